@@ -1,0 +1,21 @@
+namespace FML
+{
+    public class SR2 : obmeno.ui.chart.FormulaBase
+    {
+        /// <summary>
+        /// No parameters; Run returns a fresh empty ResultList on every call.
+        /// </summary>
+        public override obmeno.ui.chart.FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
+        {
+            obmeno.ui.chart.ResultList Result = new obmeno.ui.chart.ResultList();
+            return new obmeno.ui.chart.FormulaPackage(this, Result);
+        }
+
+
+        /// <summary>
+        /// LongName and Description both return empty strings.
+        /// </summary>
+        public override string LongName { get { return ""; } }
+        public override string Description { get { return ""; } }
+    }
+}

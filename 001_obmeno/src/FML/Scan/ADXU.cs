@@ -1,0 +1,101 @@
+using System;
+using obmeno.ui.chart;
+using obmeno.ui.chart.GDIPlus;
+using obmeno.ui.chart.DataProvider;
+using obmeno.ui;
+using System.Xml;
+using obmeno.ui.chart.DataProvider.StockDat;
+using lib.common;
+using System.Windows.Forms;
+using obmeno.common;
+
+namespace FML.Scan
+{
+    /// <summary>
+    /// Flags bars where a smoothed DX rises above N from at or below it.
+    /// </summary>
+    public class ADXU : obmeno.ui.chart.FormulaBase
+    {
+        public double N;
+        public double M;
+
+        public ADXU()
+{
+    this.NotToUse = true;
+    this.ParametersXMLDoc = new XmlDocument();
+    this.ParametersXMLDoc.LoadXml(@"<Parameters>
+        <Parameter Name = ""N"" Type=""int"" Caption=""N"" DecimalPlace=""0""/>
+        <Parameter Name = ""M"" Type=""int"" Caption=""M"" DecimalPlace=""0""/>
+</Parameters>");
+}
+
+        public override FormulaPackage Run(IDataProvider DP)
+        {
+            int Start = DP.StartOffset;
+            int End = DP.EndOffset;
+            int N = (int)this.N;
+            int M = (int)this.M;
+            // Sized to End; also reads Start-1, so StartOffset must be at least 1.
+            double[] ADXU = new double[End];
+            double[] DX = new double[End];
+            double[] ADX = new double[End];
+            double HD, LD, MTR;
+            HD = DP.HIGH[Start] - DP.HIGH[Start - 1];
+            // Here LD is today's low minus yesterday's, but the loop uses yesterday minus today.
+            LD = DP.LOW[Start] - DP.LOW[Start - 1];
+            MTR = EX.MAX(DP.HIGH[Start] - DP.LOW[Start], Math.Abs(DP.HIGH[Start] - DP.CLOSE[Start - 1]), Math.Abs(DP.LOW[Start] - DP.CLOSE[Start - 1]));
+            // A zero true range becomes 1 to avoid dividing by zero.
+            MTR = MTR == 0 ? 1 : MTR;
+            double PLUS_DI = HD > 0 && HD > LD ? HD * 100 / MTR : 0;
+            double MINUS_DI = LD > 0 && LD > HD ? LD * 100 / MTR : 0;
+            double SUM = Math.Abs(PLUS_DI + MINUS_DI);
+            // The 0.00001 floor keeps DX finite when neither direction registers, giving DX 0.
+            SUM = SUM == 0 ? 0.00001 : SUM;
+            DX[Start] = Math.Abs(PLUS_DI - MINUS_DI) / SUM * 100;
+            double ADX_NMINUS1 = DP.OPEN[Start];
+            double u_NMINUS1 = DP.OPEN[Start];
+            for (int i = Start + 1; i < End; i++)
+            {
+                HD = DP.HIGH[i] - DP.HIGH[i - 1];
+                LD = DP.LOW[i - 1] - DP.LOW[i];
+                MTR = EX.MAX(DP.HIGH[i] - DP.LOW[i], Math.Abs(DP.HIGH[i] - DP.CLOSE[i - 1]), Math.Abs(DP.LOW[i] - DP.CLOSE[i - 1]));
+                MTR = MTR == 0 ? 1 : MTR;
+                PLUS_DI = HD > 0 && HD > LD ? HD * 100 / MTR : 0;
+                MINUS_DI = LD > 0 && LD > HD ? LD * 100 / MTR : 0;
+                SUM = Math.Abs(PLUS_DI + MINUS_DI);
+                SUM = SUM == 0 ? 0.00001 : SUM;
+                DX[i] = Math.Abs(PLUS_DI - MINUS_DI) / SUM * 100;
+
+                // The smoothing divisor is max(previous ADX, N-1), e.g. N=14 and previous ADX 5
+                // gives 13.
+                ADX_NMINUS1 = ADX[i - 1] > N - 1 ? ADX[i - 1] : N - 1;
+                // u_NMINUS1 and M are never used in the output.
+                u_NMINUS1 = u_NMINUS1 >= M ? u_NMINUS1 : M;
+                // ADX[Start] is still 0, so smoothing starts from 0.
+                ADX[i] = ((ADX_NMINUS1 - 1) * ADX[i - 1] + DX[i]) / ADX_NMINUS1;
+                if (ADX[i] > N && ADX[i - 1] <= N)
+                {
+                    ADXU[i] = 1;
+                }
+            }
+
+            return new FormulaPackage("ADX", ADXU);
+        }
+
+        public override string LongName
+        {
+            get
+            {
+                return "";
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using obmeno.ui.chart;
+using obmeno.ui.chart.GDIPlus;
+using obmeno.ui.chart.DataProvider;
+using obmeno.ui;
+using System.Xml;
+using obmeno.ui.chart.DataProvider.StockDat;
+using lib.common;
+using System.Windows.Forms;
+using obmeno.common;
+
+namespace FML.Scan
+{
+    /// <summary>
+    /// Flags bars where a 2*(DIF-DEA) series turns negative from at or above zero.
+    /// </summary>
+    public class MACDD : obmeno.ui.chart.FormulaBase
+    {
+        public double LONG;
+        public double SHORT;
+        public double M;
+
+        public MACDD()
+{
+    this.NotToUse = true;
+    XmlDocument Doc = new XmlDocument();
+    Doc.LoadXml(@"<Parameters>
+<Parameter Name = ""LONG"" Type=""int"" Caption=""长周期"" DecimalPlace=""0""/>
+<Parameter Name = ""SHORT"" Type=""int"" Caption=""短周期"" DecimalPlace=""0""/>
+<Parameter Name = ""M"" Type=""int"" Caption=""M"" DecimalPlace=""0""/>
+</Parameters>");
+}
+
+        public override FormulaPackage Run(IDataProvider DP)
+        {
+
+            int Start = DP.StartOffset;
+            int End = DP.EndOffset;
+            int SHORT = (int)this.SHORT;
+            int LONG = (int)this.LONG;
+            int M = (int)this.M;
+            double[] MACDD = new double[End];
+            double[] DIF = new double[End];
+            double[] DEA = new double[End];
+            double[] MACD = new double[End];
+            // Seeded from CLOSE[0]; the first loop reads DIF[i-1], needing Start >= 1.
+            DIF[0] = DP.CLOSE[0];
+            for (int i = Start; i < End; i++)
+            {
+                // SHORT-period smoothing is applied only while i < LONG.
+                if (LONG>i)
+                {
+                    DIF[i] = (2 * DP.CLOSE[i] + DIF[i-1] * (SHORT - 1)) / (SHORT + 1);
+                }
+                else
+                {
+                    break;
+                }
+            }
+            double mean_short = 0;
+            // Adds LONG+1 entries, DIF[1..LONG+1], then divides by LONG.
+            for (int j = LONG+1; j > 0; j--)
+            {
+                mean_short = mean_short + DIF[j];
+            }
+            double divid_short;
+            if (LONG > 0)
+            {
+                divid_short = mean_short / LONG;
+            }
+            else
+            {
+                divid_short = 0;
+            }
+            DIF[LONG] = divid_short;
+            for (int i = LONG + 1; i < End; i++)
+            {
+                // Past LONG, DIF becomes a LONG-period EMA of close.
+                DIF[i] = (2 * DP.CLOSE[i] + DIF[i - 1] * (LONG - 1)) / (LONG + 1);
+            }
+            DEA[0] = DIF[0];
+            for (int i = Start+1; i < End; i++)
+            {
+                // DEA mixes current and previous DIF, not previous DEA.
+                DEA[i]  = (2 * DIF[i] + DIF[i - 1] * (M - 1)) / (M + 1);
+            }
+            for (int i = Start; i < End; i++)
+            {
+                MACD[i]  = 2 * (DIF[i] - DEA[i]);
+
+            }
+            for (int i = LONG+1; i < End; i++)
+            {
+                // Rewritten on each pass; touches Start-1, so Start must be at least 1.
+                MACDD[Start] = 0;
+                MACDD[Start - 1] = 0;
+                if (MACD[i] < 0 && MACD[i - 1] >= 0)
+                {
+                    MACDD[i] = 1;
+                }
+                else
+                {
+                    MACDD[i] = 0;
+                }
+            }
+            return new FormulaPackage("MACD", MACDD);
+        }
+ 
+        public override string LongName
+        {
+            get
+            {
+                return "";
+            }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                return "";
+            }
+        }
+    }
+}

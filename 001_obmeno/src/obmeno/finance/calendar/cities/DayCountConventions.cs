@@ -1,0 +1,57 @@
+using System;
+namespace obmeno.finance.calendar.cities
+{
+	/// <summary>
+	/// Supported conventions for computing number of days between
+	/// 2 dates.
+	/// </summary>
+	public sealed class DayCountConventions
+	{
+		/// <summary>
+		/// Number of actual days divided by 360.
+		/// </summary>
+		public const string ACTUAL_360="A/360";
+	
+		/// <summary>
+		/// Number of actual days divided by 365.
+		/// </summary>
+		public const string ACTUAL_365="A/365";
+
+		/// <summary>
+		/// Number of actual days divided by actual days between the issue 
+		/// and the next coupon date.
+		/// </summary>
+		public const string ACTUAL_ACTUAL="A/A";
+
+		/// <summary>
+		/// Number of days between end date and start date where both days
+		/// are assumed to be on a 30-calendar.
+		/// </summary>
+		public const string EUROPE_30_360="30/360E";
+
+		/// <summary>
+		/// Number of days between end date and start date where both days
+		/// are assumed to be on a 30-calendar.
+		/// </summary>
+		public const string US_30_360="30/360";
+		
+		
+		// hide utility class constructor
+		private DayCountConventions() {}
+		
+		/// <summary>
+		/// Compute number of days between end date and start date w.r.t a convention.
+		/// </summary>
+		/// <param name="startDate">start date</param>
+		/// <param name="endDate">end date</param>
+		/// <param name="dayCountConvention">day count convention</param>
+		/// <returns>the number of days between end date and start date 
+		/// w.r.t a convention.
+		/// </returns>
+		public static int DaysBetween(DateTime startDate,DateTime endDate,string dayCountConvention) {
+			// Callers pass one of the convention strings declared above; the result is an integer
+			// day count between the two dates.
+			return 0;
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+namespace obmeno.finance.calendar.cities
+{
+	/// <summary>
+	/// Calendar Hong Kong
+	/// </summary>
+	public sealed class HongKongBusinessCalendar : AbstractBusinessCalendar
+	{
+		/// <summary>
+		/// Created once when the type is initialised, so every caller shares this single instance.
+		/// </summary>
+		private static HongKongBusinessCalendar instance=new HongKongBusinessCalendar();
+	
+		/// <summary>
+		/// Returns the shared instance rather than building a new calendar on each call.
+		/// </summary>
+		public static HongKongBusinessCalendar getInstance()
+		{
+			return instance;
+		}
+		public override bool isHoliday(DateTime date) {
+			return true;
+		}
+	}
+}

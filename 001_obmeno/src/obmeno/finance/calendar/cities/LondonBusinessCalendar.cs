@@ -1,0 +1,25 @@
+using System;
+namespace obmeno.finance.calendar.cities
+{
+	/// <summary>
+	/// Brief calendar for London
+	/// </summary>
+	public sealed class LondonBusinessCalendar : AbstractBusinessCalendar
+	{
+		/// <summary>
+		/// Created once when the type is initialised, so every caller shares this single instance.
+		/// </summary>
+		private static LondonBusinessCalendar instance=new LondonBusinessCalendar();
+		
+		/// <summary>
+		/// Returns the shared instance rather than building a new calendar on each call.
+		/// </summary>
+		public static LondonBusinessCalendar getInstance()
+		{
+			return instance;
+		}
+		public override bool isHoliday(DateTime date) {
+			return true;
+		}
+	}
+}

@@ -1,0 +1,646 @@
+using System;
+using System.Runtime.InteropServices;
+using obmeno.finance.calendar;
+namespace obmeno.finance.options
+{
+    /// <summary>
+    /// Class for calculating implied volatility for options on equities and futures using a Ridders algorithm
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public class ImpliedVolatility
+    {
+        /// <summary>
+        /// Class that manages the implied volatility calculations.
+        /// </summary>
+        private ImpliedVolatilityImplementation reference;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public ImpliedVolatility()
+        { payUp(); }
+
+        /// <summary>
+        /// Calculates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+        /// </summary>
+        /// <param name="foreignRiskFree">The risk free rate in the foreign currency.</param>
+        /// <param name="exchangeRate">Current spot exchange rate (FOR/DOM).</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnCurrencyVolatility(.02, 1.3176, 1.30, 0.035, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 0.0971)
+        /// MsgBox res</code></example>
+        public double CallOnCurrencyVolatility(double foreignRiskFree, double exchangeRate, double strike, double riskFreeRate, double timeToMaturity, double callValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+        /// </summary>
+        /// <param name="foreignRiskFree">The risk free rate in the foreign currency.</param>
+        /// <param name="exchangeRate">Current spot exchange rate (FOR/DOM).</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The mat urity date.</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnCurrencyVolatility(.02, 1.3176, 1.30, 0.035, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 0.0971)
+        /// MsgBox res</code></example>
+        public double CallOnCurrencyVolatility(double foreignRiskFree, double exchangeRate, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double callValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a commodity option based on the Black-Scholes model.
+        /// </summary>
+        /// <param name="futuresPrice">The value of the futures contract.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnFuturesVolatility(21, 20, .0325, 0.25, 1.22)
+        /// MsgBox res</code></example>
+        public double CallOnFuturesVolatility(double futuresPrice, double strike, double riskFreeRate, double timeToMaturity, double callValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a futures option based on the Black-Scholes model.
+        /// </summary>
+        /// <param name="futuresPrice">The value of the futures contract.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use in the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnFuturesVolatility(21, 20, .0325, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 1.22, 'bc)
+        /// MsgBox res</code></example>
+        public double CallOnFuturesVolatility(double futuresPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double callValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a index option based on the Merton index option model.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="indexValue">Current index value.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnIndexVolatility(0.02, 485, 480, 0.05, 0.3686, 27.38)
+        /// MsgBox res</code></example>
+        public double CallOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeRate, double timeToMaturity, double callValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a index option based on the Merton index option model.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="indexValue">Current value of the index.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallOnIndexVolatility(.02, 485, 480, .05, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 27.38)
+        /// MsgBox res</code></example>
+        public double CallOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double callValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a call option based on the Black-Scholes option model.
+        /// </summary>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option ImpVol
+        /// res = oImpVol.CallVolatility(40., 42., 0.035, 30./365., 1.18)
+        /// MsgBox res </code></example>
+        public double CallVolatility(double assetPrice, double strike, double riskFreeRate, double timeToMaturity, double callValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a call option based on the Black-Scholes option model.
+        /// </summary>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use in the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option ImpVol
+        /// res = oImpVol.CallVolatility(40., 42., .035 , MakeDateTime(9, 1, 2007), MakeDateTime(9, 30, 2007), 1.18, 'bc)
+        /// MsgBox res </code></example>
+        public double CallVolatility(double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double callValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a call option based on the Merton's Black-Scholes option model with yield.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oIMPVOL.CallWithYieldVolatility(0.11, 40., 42., 0.035, 30./365., 1.18)
+        /// MsgBox res</code></example>
+        public double CallWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeRate, double timeToMaturity, double callValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a call option based on the Merton's Black-Scholes option model with yield.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="callValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.CallWithYieldVolatility(0.11, 40., 42., 0.035, MakeDateTime(1, 1, 2007), MakeDateTime(1, 31, 2007), , 1.18, 'bc)
+        /// MsgBox res</code></example>
+        public double CallWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double callValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Forces PayUp to get registered for this class.
+        /// </summary>
+        private void payUp()
+        { }
+
+        /// <summary>
+        /// Calculates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+        /// </summary>
+        /// <param name="foreignRiskFree">The risk free rate in the foreign currency.</param>
+        /// <param name="exchangeRate">Current spot exchange rate (FOR/DOM).</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnCurrencyVolatility(.02, 1.3176, 1.30, 0.035, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 0.0971)
+        /// MsgBox res</code></example>
+        public double PutOnCurrencyVolatility(double foreignRiskFree, double exchangeRate, double strike, double riskFreeRate, double timeToMaturity, double putValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+        /// </summary>
+        /// <param name="foreignRiskFree">The risk free rate in the foreign currency.</param>
+        /// <param name="exchangeRate">Current spot exchange rate (FOR/DOM).</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnCurrencyVolatility(.02, 1.3176, 1.30, 0.035, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 0.0971)
+        /// MsgBox res</code></example>
+        public double PutOnCurrencyVolatility(double foreignRiskFree, double exchangeRate, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double putValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a futures put option based on the Black-Scholes futures and futures model.
+        /// </summary>
+        /// <param name="futuresPrice">The price of the futures contract.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnFuturesVolatility(21, 20, .0325, 0.25, 0.5157)
+        /// MsgBox res</code></example>
+        public double PutOnFuturesVolatility(double futuresPrice, double strike, double riskFreeRate, double timeToMaturity, double putValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a futures option based on the Black-Scholes futures model.
+        /// </summary>
+        /// <param name="futuresPrice">The price of the futures contract.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use in the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnFuturesVolatility(21, 20, .0325, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 0.5157,'bc)
+        /// MsgBox res</code></example>
+        public double PutOnFuturesVolatility(double futuresPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double putValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a index option based on the Merton index option model.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="indexValue">Current index value.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnIndexVolatility(0.02, 485, 480, 0.05, 0.3686, 27.92)
+        /// MsgBox res</code></example>
+        public double PutOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeRate, double timeToMaturity, double putValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on an index option based on the Merton index option model.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="indexValue">Current value of the index.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutOnIndexVolatility(.02, 485, 480, .05, MakeDateTime(9, 1, 2007), MakeDateTime(12, 1, 2007), 27.92)
+        /// MsgBox res</code></example>
+        public double PutOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double putValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a put option based on the Black-Scholes option model.
+        /// </summary>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option ImpVol
+        /// res = oImpVol.PutVolatility(40., 42., 0.035, 30./365., 1.68)
+        /// MsgBox res</code></example>
+        public double PutVolatility(double assetPrice, double strike, double riskFreeRate, double timeToMaturity, double putValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a put option based on the Black-Scholes option model.
+        /// </summary>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use in the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option ImpVol
+        /// res = oImpVol.PutVolatility(40., 42., .035 , '9/1/2007 00:00:00', '10/1/2007 00:00:00', 1.18)
+        /// MsgBox res ' 1.2019</code></example>
+        public double PutVolatility(double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double putValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a put option based on the Merton's Black-Scholes option model with yield.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oIMPVOL.PutWithYieldVolatility(0.11, 40, 42, .035, MakeDateTime(30, 365), 1.68)
+        /// MsgBox res</code></example>
+        public double PutWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeRate, double timeToMaturity, double putValue)
+        { return 0; }
+
+        /// <summary>
+        /// Calculates the implied volatility on a put option based on the Merton's Black-Scholes option model with yield.
+        /// </summary>
+        /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+        /// <param name="assetPrice">The price of the security.</param>
+        /// <param name="strike">The strike price of the option.</param>
+        /// <param name="riskFreeRate">The risk free rate of interest.</param>
+        /// <param name="evaluationDate">The evaluation date.</param>
+        /// <param name="maturityDate">The maturity date.</param>
+        /// <param name="putValue">The value of the option.</param>
+        /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
+        /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+        /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+        /// <example><code>Option Impvol
+        /// res = oImpVol.PutWithYieldVolatility(0.11, 40., 42., 0.035, MakeDateTime(9, 1, 2007), MakeDateTime(9, 30, 2007), 1.68, 'bc)
+        /// MsgBox res</code></example>
+        public double PutWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime maturityDate, double putValue, BusinessCalendar businessCalendar)
+        { return 0; }
+
+        /// <summary>
+        /// This nested type is private, so the public ImpliedVolatility methods are its only
+        /// callers. ClassInterfaceType.None means COM clients get no class interface generated for
+        /// it. Per its own documentation, each root search looks for a volatility between 0 and 10
+        /// and reports 0 when none is found. A caller therefore cannot tell a zero result apart
+        /// from a failed search.
+        /// </summary>
+        [ClassInterface(ClassInterfaceType.None)]
+        private class ImpliedVolatilityImplementation
+        {
+            /// <summary>
+            /// Creates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+            /// </summary>
+            /// <param name="foreignRiskFreeInterestRate">The risk free rate of interest in the foreign currency.</param>
+            /// <param name="exchange_rate">Current exchange rate.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            public virtual double callOnCurrencyVolatility(double foreignRiskFreeInterestRate, double exchange_rate, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the call option value on futures.
+            /// </summary>
+            /// <param name="futuresPrice">The futures price.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="volatility">The underlying's volatility.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callPrice">The price of the call.</param>
+            /// <returns>Value of a call option.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double callOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity, double callPrice)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Black Scholes Futures Model.
+            /// </summary>
+            /// <param name="futuresPrice">The price of the futures contract.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double callOnFuturesVolatility(double futuresPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates implied volatility based on the Merton index option model with continuous dividend yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is 0.02).</param>
+            /// <param name="indexValue">Value of the index.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double callOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Black-Scholes option model.
+            /// </summary>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double callVolatility(double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the call value based on the Merton's Black-Scholes model with yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is 0.02).</param>
+            /// <param name="stockPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="volatility">The underlying's volatility.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Value of a call option based on Merton's Black-Scholes model.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double callWithYield(double yield, double stockPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Merton's Black-Scholes option model with dividend yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is 0.02).</param>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double callWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility on a currency option based on the Garmen-Kohlhagen currency option model.
+            /// </summary>
+            /// <param name="foreignRiskFreeInterestRate">The risk free rate of interest in the foreign currency.</param>
+            /// <param name="exchange_rate">Current exchange rate.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double putOnCurrencyVolatility(double foreignRiskFreeInterestRate, double exchange_rate, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the futures put value.
+            /// </summary>
+            /// <param name="futuresPrice">The futures price.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="volatility">The underlying's volatility.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putPrice">The price of the put.</param>
+            /// <returns>Value of a futures put option.</returns>
+            private double putOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity, double putPrice)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Black Scholes Futures Model.
+            /// </summary>
+            /// <param name="futuresPrice">The price of the futures contract.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double putOnFuturesVolatility(double futuresPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates implied volatility based on the Merton's Black-Scholes option model with continuous dividend yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+            /// <param name="indexValue">Value of the index.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double putOnIndexVolatility(double yield, double indexValue, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Black-Scholes option model.
+            /// </summary>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double putVolatility(double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the put value based on the Merton's Black-Scholes model with yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is 0.02).</param>
+            /// <param name="stockPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="volatility">The underlying's volatility.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putValue">The value of the Put.</param>
+            /// <returns>Value of a put option based on Merton's Black-Scholes model.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double putWithYield(double yield, double stockPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Creates the implied volatility based on the Merton's Black-Scholes option model with dividend yield.
+            /// </summary>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is 0.02).</param>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The time to maturity (annualized).</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied volatility, or 0 when no Implied Volatility can be calculated between 0 and 10.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            public virtual double putWithYieldVolatility(double yield, double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the implied call volatility using a Ridders Algorithm.
+            /// </summary>
+            /// <param name="precision">The level of tolerance in the calculation.</param>
+            /// <param name="calculations">The number of calculations to use in the algorithm.</param>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="callValue">The value of the option.</param>
+            /// <returns>Implied Call Volatility between 0 and 10, otherwise 0.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double riddersCall(double precision, long calculations, double yield, double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double callValue)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the implied call on futures volatility using a Ridders Algorithm.
+            /// </summary>
+            /// <param name="precision">The level of tolerance in the calculation.</param>
+            /// <param name="calculations">The number of calculations to use in the algorithm.</param>
+            /// <param name="futuresPrice">The price of the futures.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="callPrice">The price of the call option.</param>
+            /// <returns>Implied Call on Futures Volatility between 0 and 10, otherwise 0.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double riddersFuturesCall(double precision, long calculations, double futuresPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double callPrice)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the implied put on futures volatility using a Ridders Algorithm.
+            /// </summary>
+            /// <param name="precision">Level of tolerance in the calculation.</param>
+            /// <param name="calculations">The number of calculations to use in the algorithm.</param>
+            /// <param name="futuresPrice">The price of the futures.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="putPrice">The price of the put option.</param>
+            /// <returns>Implied Put on Futures Volatility between 0 and 10, otherwise 0.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double riddersFuturesPut(double precision, long calculations, double futuresPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double putPrice)
+            { return 0; }
+
+            /// <summary>
+            /// Calculates the implied put volatility using a Ridders Algorithm.
+            /// </summary>
+            /// <param name="precision">The level of tolerance in the calculation.</param>
+            /// <param name="calculations">The number of calculations to use in the algorithm.</param>
+            /// <param name="yield">The dividend rate written as a decimal (Example: 2% is .02).</param>
+            /// <param name="assetPrice">The price of the security.</param>
+            /// <param name="strike">The strike price of the option.</param>
+            /// <param name="riskFreeInterestRate">The risk free rate of interest.</param>
+            /// <param name="timeToMaturity">The maturity date of the option.</param>
+            /// <param name="putValue">The value of the option.</param>
+            /// <returns>Implied Put Volatility between 0 and 10, otherwise 0.</returns>
+            /// <exception cref="obmeno.finance.options.OptionsException"></exception>
+            private double riddersPut(double precision, long calculations, double yield, double assetPrice, double strike, double riskFreeInterestRate, double timeToMaturity, double putValue)
+            { return 0; }
+        }
+    }
+}

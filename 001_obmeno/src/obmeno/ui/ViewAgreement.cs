@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+
+using lib.ui.bean;
+using lib.ui.bean.listener;
+using lib.ui.bean.table;
+
+using lib.ui;
+using lib.ui.form;
+using lib.ui.controls;
+using lib.ui.control;
+
+using lib.common;
+using lib.info;
+
+using lib.util;
+using lib.util.filter;
+
+using mts.main;
+
+namespace obmeno.ui
+{
+    /// <summary>
+    /// Terms agreement screen. Globals.AcceptedSPAG holds "1" after Agree and "0" after Disagree.
+    /// </summary>
+    public class ViewAgreement : UIFunctionFormView
+    {
+        public ViewAgreement()
+            : base()
+        {
+            InitializeComponent();
+        }
+
+        private void init()
+        {
+            
+        }
+
+        #region View Generated Code
+        #region Do not modify using designer
+        private void InitializeComponent()
+        {
+        }
+        #endregion
+
+        #region Variables declaration 
+        #endregion
+
+        #region Event handlers declaration
+        #endregion
+
+        public override void initializeUI()
+        {
+            init();
+
+            formatButtonName();
+        }
+
+        private void formatButtonName()
+        {
+        }
+
+        /// <summary>
+        /// The flag is set first. After that, the open report is closed and every view is removed
+        /// before the main application view is loaded into the same tab handler. When this view is
+        /// not hosted in a MainWindow, only the flag changes.
+        /// </summary>
+        private void btnAgree_Click(object sender, EventArgs e)
+        {
+            Globals.AcceptedSPAG = "1";
+            obmeno.main.MainWindow l_window = this.FindForm() as obmeno.main.MainWindow;
+            if (l_window != null)
+            {
+                l_window.closeReport();
+                l_window.removeAllView();
+                MainAppHelper.loadMainApplicationView(l_window.getTabHandler());
+            }
+        }
+
+        /// <summary>
+        /// Disagree records "0" and then exits the whole application, not just this form.
+        /// </summary>
+        private void btnDisagree_Click(object sender, EventArgs e)
+        {
+            Globals.AcceptedSPAG = "0";
+            Application.Exit();
+        }
+        #endregion
+    }
+}

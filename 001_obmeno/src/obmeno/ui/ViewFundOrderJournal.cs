@@ -1,0 +1,155 @@
+using System;
+using System.Data;
+using System.ComponentModel;
+using System.Windows.Forms;
+using lib.data;
+using lib.util;
+using lib.dao;
+using lib.ui.control;
+using lib.ui.form;
+using lib.misc;
+using mts.misc;
+using mts.network;
+using fcs.misc;
+using r3.fe.webservice.lormeno;
+using mts.fund;
+
+namespace obmeno.ui
+{
+	public partial class ViewFundOrderJournal : ViewFundOrdersBook
+	{
+		public ViewFundOrderJournal() {
+			init();
+		}
+
+		/// <summary>
+		/// Journal view of fund orders.
+		/// </summary>
+		private void init() {
+		}
+
+		public override void initializeUI() {
+			this.Text = "Fund Orders";
+			base.initializeUI();
+		}
+
+		private void setSettingEffective() {
+		}
+
+		protected override void Dispose(bool disposing) {
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		private void InitializeComponent() {
+			this.SuspendLayout();
+			// 
+			// viewFundOrders
+			// 
+			this.Name = "viewFundOrders";
+			this.ResumeLayout(false);
+		}
+		#endregion
+
+		private void debugOut(object a_msg, params object[] a_param) {
+			System.Diagnostics.Debug.WriteLine(StringUtil.objectValue(a_msg), a_param);
+		}
+
+		private void tbRefresh_ActionPerformed(object sender, EventArgs e) {
+			refreshBook();
+		}
+
+		private void getDataRef(object sender, obmeno.pricefeed.PriceQuoteReceiverEventArgs e) {
+			ensureRowVisisble();
+		}
+
+		/// <summary>
+		/// Assigning the data table only triggers column auto-size and a row count log in
+		/// ViewFundOrders, whatever value is passed.
+		/// </summary>
+		protected override void refreshBook() {
+			viewFundOrders.dataTable = null;
+		}
+
+		protected override bool isJournalOrder(DataRow a_row) {
+			return true;
+		}
+
+		/// <summary>
+		/// The settings string stores the filter toggle in its first character. Null, empty or a
+		/// leading '0' means off, and any other first character means on.
+		/// </summary>
+		public override void setMiscSettings(string a_setting) {
+			this.tbFilter.Checked = (!string.IsNullOrEmpty(a_setting) && a_setting[0] != '0');
+		}
+
+		/// <summary>
+		/// Writes back the one-character form read by setMiscSettings, so the two round-trip.
+		/// </summary>
+		public override string getMiscSettings() {
+			return (this.tbFilter.Checked ? "1" : "0");
+		}
+
+		private void tbClientInfo_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void viewFundOrders_FundReceived(object sender, ViewFundOrders.FundEventArgs e) {
+		}
+
+		private void viewFundOrders_LoadingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e) {
+		}
+
+		private void viewFundOrders_RowClick(object sender, System.Windows.Forms.MouseEventArgs e) {
+		}
+
+		private void viewFundOrders_ContextMenuFunctionClicked(object sender, ViewFundOrders.ContextMenuFunctionEventArgs e) {
+			debugOut("viewFundOrders_ContextMenuFunctionClicked");
+		}
+
+		private void viewFundOrders_ContextMenuPopup(object sender, EventArgs e) {
+			debugOut("viewFundOrders_ContextMenuPopup");
+		}
+
+		private void viewFundOrders_VcmUpdated(object sender, ViewFundOrders.FundEventArgs e) {
+		}
+
+		private void viewFundOrders_FormKeyDown(object sender, KeyEventArgs e) {
+			debugOut("viewFundOrders_FormKeyDown");
+		}
+
+		private void viewVcm_VcmAcceptChange(object sender, EventArgs e) {
+		}
+
+		private void ensureRowVisisble() {
+		}
+
+		/// <summary>
+		/// Toggling the filter reloads the book, so the new filter state takes effect at once.
+		/// </summary>
+		private void tbFilter_ActionPerformed(object sender, EventArgs e) {
+			refreshBook();
+		}
+
+		private void tbDown_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbUp_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbShowPortfolio_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbUpdateOrder_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbEnqOrder_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbCancelOrder_ActionPerformed(object sender, EventArgs e) {
+		}
+
+		private void tbProcessOrder_ActionPerformed(object sender, EventArgs e) {
+		}
+	}
+}

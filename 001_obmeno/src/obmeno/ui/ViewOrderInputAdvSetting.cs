@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using Dapfor.Windows.Forms.COM;
+
+using lib.client;
+using lib.util;
+
+namespace obmeno.ui
+{
+	public class ViewOrderInputAdvSetting : lib.ui.control.UIView
+	{
+		public ViewOrderInputAdvSetting()
+		{
+			this.InitializeComponent();
+
+			this.SetForceToSave(true);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null) {components.Dispose();}
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+
+		private void btnOK_Click(Object sender, EventArgs e)
+		{
+			UOADViewManager.Instance.hideView();
+		}
+
+		private void btnCancel_Click(Object sender, EventArgs e)
+		{
+			UOADViewManager.Instance.hideView();
+		}
+
+		public override void initializeUI()
+		{
+			base.initializeUI ();
+
+
+			this.m_mainLayout_Container.initializeDirectControls (this);
+			this.m_mainLayout.initializeDirectControls (this);
+
+			this.Name = UOADViewManager.VNAME_ORDER_INPUT_ADV_SETTING;
+
+
+
+			var ps_db = InfoManager.Instance.getProductSetting (null);
+
+			var profile = new Dictionary<string, string> ()
+			{
+				{ "INFO_SOURCE_NAME", "PS_CODE" },
+				{ "INFO_SOURCE_CODE", "PS_CODE" },
+				{ "TICK_COLUMN", "TICK" },
+				{ "BIGDEAL_COLUMN", "BIG_DEAL_TICK" }
+			};
+
+			txtPSCode.QueryData += new lib.ui.events.LookupDataEventHandler ((a_sender, a_event_args) =>
+			{
+				a_event_args.Result = ps_db;
+				a_event_args.IsDone = true;
+			});
+
+			txtPSCode.setInfo (profile);
+		}
+
+		private void debugOut(Object a_msg, params Object [] a_param)
+		{
+			lib.util.Logs.logOut (this, a_msg, a_param);
+		}
+
+		public void setValues(System.Data.DataRow a_row, string a_ps_code, decimal a_decimal_denom)
+		{
+			// Rows or product codes that are null or empty leave every field as it was.
+			if (a_row == null || a_ps_code == "") { return; }
+
+			// rapid sell no allow
+			if (lib.appevent.EventCenter.Instance.getKrxMemberCode () == "NIS" && a_ps_code == "LOCAL_KR")
+			{
+				txtRapidSell.FlagValue = "F";
+				txtRapidSell.ReadOnly = true;	// disable == NIS for these conditions
+			}
+			else
+			{
+				txtRapidSell.FlagValue = Conv.nvl (a_row ["RAPID_SELL_YN"].ToString (), "F");
+				txtRapidSell.ReadOnly = false;
+			} 
+
+			// Stored quantities are divided by the denominator, so a stored 1000 with denominator
+			// 100 shows as 10. A zero denominator throws.
+			txtDispSize.Value = Conv.decimalParse (Conv.nvl (Conv.getObjectValue (a_row ["QTY_DISCLOSURE"]), 0)) / a_decimal_denom;
+			txtMinSize.Value = Conv.decimalParse (Conv.nvl (Conv.getObjectValue (a_row ["QTY_MINIMUM"]), 0)) / a_decimal_denom;
+
+			txtPSCode.SelectedValue = a_ps_code;
+		}
+
+		/// <summary>
+		/// Values are written back without multiplying by the denominator, so they come back in the
+		/// shown unit, not the stored one.
+		/// </summary>
+		public void saveValues(System.Data.DataRow a_row)
+		{
+			a_row ["QTY_DISCLOSURE"] = Conv.getObjectValue((txtDispSize.Value));
+			a_row ["QTY_MINIMUM"] = Conv.getObjectValue((txtMinSize.Value));
+		}
+
+		public void setUpdateMode()
+		{
+			// Product setting and the size fields are mutually exclusive. While the sequence is
+			// active only the sizes can be edited.
+			this.txtPSCode.Enabled = !this.SequenceAddr.IsActive;
+
+			this.txtDispSize.Enabled = this.SequenceAddr.IsActive;
+			this.txtMinSize.Enabled = this.SequenceAddr.IsActive;
+		}
+
+		private void ViewOrderInputAdvSetting_Load(Object sender, EventArgs e)
+		{
+		}
+	}
+}

@@ -1,0 +1,368 @@
+using System;
+using System.Data;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using lib.core;
+using lib.ui.events;
+using lib.ui.control;
+using lib.client;
+using lib.client.misc;
+using lib.streaming;
+using mts.client;
+using mts.client.alert;
+using mts.client.font;
+using obmeno.order;
+using mts.client.misc;
+using lib.misc;
+using lib.ui;
+using lib.ui.dockpanel.core;
+using lib.ui.misc.sound;
+using Newtonsoft.Json;
+
+namespace obmeno.ui {
+	public partial class ViewOrders : UIView
+	{
+		public class IconListIndex
+		{
+		}
+
+		public class OrderEventArgs : System.ComponentModel.CancelEventArgs
+		{
+			public OrderEventArgs(DSOrders a_order)
+			{
+			}
+		}
+
+		public class OrderContextMenuItem : System.Windows.Forms.MenuItem, lib.ui.control.UIControl
+		{
+			public OrderContextMenuItem(string a_func, string a_text,
+				System.Windows.Forms.Keys a_shortcut_key)
+			{
+			}
+
+			public string orderContextMenuFunction {
+			    get { return null; }
+			}
+
+			public void resetText()
+			{
+			}
+
+			public string shortcutKeyText {
+			    get { return null; }
+			}
+
+			public void resetTextIncludeShortcutKey()
+			{
+			}
+
+			public void initializeUI()
+			{
+			}
+
+			public virtual void applyAntialiasingText()
+			{
+			}
+		}
+
+		public class OrderContextMenuFunctionEventArgs : System.EventArgs
+		{
+			public OrderContextMenuFunctionEventArgs(string a_func)
+				: base()
+			{
+			}
+
+			public string orderContextMenuFunction {
+			    get { return null; }
+			}
+		}
+
+		#region UI Events
+
+		public event BroadcastReceiverEventHandler Disconnected;
+		public event BroadcastReceiverEventHandler Reconnected;
+		public event BroadcastReceiverEventHandler Reconnecting;
+
+		public event OrderEventHandler OrderReceived;
+		public event OrderEventHandler OrderUpdated;
+		public event OrderContextMenuFunctionEventHandler OrderContextMenuFunctionClicked;
+		public event RowLoadEventHandler LoadingRow;
+		public event EditingCellEventHandler EditingCell;
+		public event MouseEventHandler RowClick;
+		public event EventHandler OrderContextMenuPopup;
+		public event EventHandler SelectedRowChanged;
+		public event EventHandler ActionSettleClick;
+		public event EventHandler OrderAcceptChange;
+
+		#endregion
+
+		public ViewOrders()
+			: base()
+		{
+			InitializeComponent();
+			// init depends on controls and the static layout created in InitializeComponent, so it
+			// must run after it.
+			this.init();
+			this.applyAntialiasingText();
+		}
+
+		/// <summary>
+		/// The designer container adds and owns this view, so the container is responsible for
+		/// disposing it.
+		/// </summary>
+		public ViewOrders(IContainer container): base(container)
+		{
+			//Required for Windows.Forms Class Composition Designer support
+			container.Add(this);
+			InitializeComponent();
+			this.init();
+			this.applyAntialiasingText();
+		}
+
+		private void init() {
+			#region grid
+
+			ViewOrders.initOrderGrid(this.gridOrder);
+			// The symbol filter's casing is replaced by the client-wide setting, overriding the
+			// Upper casing set by the designer.
+			this.tbSymbolFilter.CharacterCasing = obmeno.springer.SpringerClient.inst.inputCharacterCasing;
+			#endregion grid
+		}
+
+		/// <summary>
+		/// Static so other grids showing the same order layout can reuse this formatting. Only
+		/// record rows are touched; group and header rows pass through unchanged.
+		/// </summary>
+		public static void rowFormatOrderGrid(RowLoadEventArgs e)
+		{
+			if(e.Row.RowType == RowType.Record)
+			{
+				// Colour coding and the "M/" marking are on unless the ENABLE_ORDER_ROW_COLOR_CODE
+				// property is explicitly set to false.
+				if(obmeno.springer.SpringerClient.prop.getBoolean("ENABLE_ORDER_ROW_COLOR_CODE", true))
+				{
+					DataRowView drView = e.Row.DataRow as DataRowView;
+					// Rows whose DataRow is not a DataRowView are skipped here but still get the
+					// general formatting below.
+					if(drView != null) {
+						DSOrders.ordersRow orow = (DSOrders.ordersRow)drView.Row;
+						// Marks orders whose TransactionUID equals "SPRINGER/" plus this machine's
+						// name, i.e. orders placed from this workstation, by prefixing "M/" to the
+						// displayed order id. For example, on a machine named DESK7 an order with
+						// TransactionUID "SPRINGER/DESK7" and id 1042 shows as "M/1042". The check
+						// only compares against the exact machine name, so orders from a
+						// workstation with a different name are never marked.
+						if(lib.generic.GenericRoutines.oc(orow.TransactionUID) && orow.TransactionUID.Equals("SPRINGER/" + System.Environment.MachineName))
+						{
+							// This rewrites the cell value during row loading, so each time a row
+							// loads the prefix is applied to whatever the cell holds at that
+							// moment.
+							e.Row.Cells["order_id"].Value = "M/" + lib.generic.GenericRoutines.noc(e.Row.Cells["order_id"].Value);
+						}
+					}
+				}
+
+				// The shared formatter runs after the "M/" prefix is applied, so it sees the
+				// prefixed order id.
+				ViewOrders.rowFormatOrderGrid(e.Row, new IconListIndex(), ActionType.DataLoading, OrderState.Null);
+
+				UserProfile logonUser = obmeno.springer.SpringerClient.logon.user;
+				string new_order_book_id = logonUser.getValue("NEW_ORDER_BOOK_ID", "");
+				// The order book column is shown only when the logged-on user has a non-empty
+				// NEW_ORDER_BOOK_ID. An empty value, which is also the default when the key is
+				// absent, hides it.
+				if(new_order_book_id.Length == 0) {
+					e.Row.Cells["order_book_id"].Visible = false;
+				}
+				else {
+					e.Row.Cells["order_book_id"].Visible = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Builds the grid from the static gridOrderSource layout scaled to the user's grid font.
+		/// Because gridOrderSource is static, every ViewOrders instance shares it, and
+		/// InitializeComponent replaces it each time an instance is built.
+		/// </summary>
+		public static void initOrderGrid(UIGrid a_grid) {
+			Janus.Windows.GridEX.GridEXLayout s;
+
+			s = AGridSetupClient.SetFontSize(UIDockContentConstants.fontName, obmeno.springer.SpringerClient.logon.user.gridFont, a_grid, ViewOrders.gridOrderSource);
+			// A grid font of zero skips restoring the scaled layout and hooking the row formatter,
+			// so the grid keeps its designer layout and rows are not formatted here. The popup
+			// menu items are appended in either case.
+			if(!(lib.generic.GenericRoutines.doubleEquals(obmeno.springer.SpringerClient.logon.user.gridFont, 0.0))) {
+				a_grid.restoreLayoutString(s.LayoutString);
+				a_grid.setAutoSizeColumns(gridRoutines.admin.autoSizeColumns);
+
+				// The row formatter is registered only after the layout is restored, so it runs
+				// against the restored columns.
+				a_grid.rowLoadExecute(ViewOrders.rowFormatOrderGrid);
+			}
+
+			// Menu items are appended in groups. Each call adds its own group, so the order of
+			// these calls sets the menu order.
+			a_grid.PopupDialog.appendPopupMenu(
+				lib.ui.control.UIGridConstants.SETUP_LAYOUT,
+				lib.ui.control.UIGridConstants.RESIZE_ITEM_LIST,
+				lib.ui.control.UIGridConstants.POPUP_MENU_SETUP_SCHEME
+			);
+			a_grid.PopupDialog.appendPopupMenu(
+				lib.ui.control.UIGridConstants.SAVE_DEFAULT_SCHEME
+			);
+			a_grid.PopupDialog.appendPopupMenu(
+				lib.ui.control.UIGridConstants.LOAD_DEFAULT_SCHEME,
+				lib.ui.control.UIGridConstants.RELOAD_DEFAULT_SCHEME,
+				lib.ui.control.UIGridConstants.RESET_SCHEME
+			);
+			a_grid.PopupDialog.appendPopupMenu(
+				lib.ui.control.UIGridConstants.SAVE_EXCEL_FILE,
+				lib.ui.control.UIGridConstants.SAVE_EXCEL_FILE_ALL_ROW,
+				lib.ui.control.UIGridConstants.VIEW_PREVIEW
+			);
+		}
+
+		public void setRecordNavigation(bool a_show) {}
+
+		protected void viewOrder_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {}
+
+		public override void initializeUI() {}
+
+		public void initBroadcastReceiver() {}
+
+		private void debugOut(object a_msg, params object[] a_param) {}
+
+		private void gridOrder_FormattingRow(object sender, RowLoadEventArgs e) {}
+
+		private void broadcastReceiver_Reconnected(object sender, BroadcastReceiverEventArgs e) {}
+
+		private void broadcastReceiver_Reconnecting(object sender, BroadcastReceiverEventArgs e) {}
+
+		private void broadcastReceiver_Disconnected(object sender, BroadcastReceiverEventArgs e) {}
+
+		private void gsPriceUpAction_LinkClicked(object sender, UIGridCellEventArgs e) {}
+
+		private void gsPriceDownAction_LinkClicked(object sender, UIGridCellEventArgs e) {}
+
+		private void updateOrder(int a_step_count) {}
+
+		public static OrderReturnInfo updateOrder(object a_obj, DataRow a_old_order_row, OrderUpdateInfo a_info)
+		{
+			return null;
+		}
+
+		private static void approveOrder(string a_order_id) {}
+
+		private static bool isAllowCancelReplace()
+		{
+			return true;
+		}
+
+		public void ExportExcelVisible(string a_excel_file) {}
+
+		private void dataMassage(DataRow a_row) {}
+
+        public DataTable dataTable
+		{
+			get { return null; }
+			set {}
+		}
+
+		public void clearAllRows() {}
+
+		private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e) {}
+
+		public void fastMergeOrders(DataTable a_order_table) {}
+
+		public void setSortOrder(string[] a_sort_columns) {}
+
+		private void gridOrder_LoadingRow(object sender, RowLoadEventArgs e) {}
+
+		public void setFilter(StreamingFilter a_filter) {}
+
+		public void setFilter(StreamingFilter a_filter, bool a_refresh_filter) {}
+
+		public void reconnectSocketConnector() {}
+
+		public void setColumnsVisible(string a_columns) {}
+
+		private void gridOrder_MouseDown(object sender, MouseEventArgs e) {}
+
+		public void setEnableOrderJournalPriceUpDownButton(bool a_enable) {}
+
+		public void setEnableOrderJournalOfflineOrder(bool a_enable) {}
+
+		private void gridOrder_EditingCell(object sender, EditingCellEventArgs e) {}
+
+		private void gridOrder_RowClick(object sender, MouseEventArgs e) {}
+
+		public OrderContextMenuItem addContextMenuFunction(string a_func_key, string a_text, Keys a_shortcut_key, int a_index)
+		{
+			return null;
+		}
+
+		private void contextMenu_Popup(object a_sender, EventArgs e) {}
+
+		public void toggleFilterOrderRow() {}
+
+		private void mnuItem_Click(object sender, EventArgs e) {}
+
+        public UIGrid grid {
+		    get { return null; }
+		}
+
+		[DefaultValue(true)]
+		public bool autoRefreshFilterWhenRemove {
+			set {}
+			get { return true; }
+		}
+
+		private void gridOrder_SelectionChanged(object sender, EventArgs a_e) {}
+
+		public static void rowApplyFilterGrid(GridEX a_grid, CancelEventArgs e) {}
+
+		private void gridOrder_ApplyingFilter(object sender, CancelEventArgs e) {}
+
+		private void gsActionSettle_LinkClicked(object sender, UIGridCellEventArgs e) {}
+
+		private void timerAcceptChange_Tick(object sender, System.EventArgs e) {}
+        
+        public DataRow getSelectedRow()
+        {
+            return null;
+        }
+
+        public ViewOrderJournal host
+        {
+            set { }
+            get { return null; }
+        }
+
+        private bool liteMode
+        {
+            get { return true; }
+        }
+
+        public ViewOrderJournalSummary summary
+        {
+            get { return null; }
+        }
+
+        public void applyFilter(UserFilter a_filter, string a_key) { }
+
+        private void reloadData(DataTable a_table) { }
+
+        private void removeData(DSOrders.ordersRow a_row) { }
+
+        private void updateData(DSOrders.ordersRow a_row) { }
+
+        private void updateSecondaryData(DSOrders.ordersRow a_row) { }
+
+        public void refreshSummary() { }
+
+        public void updateSummary(DSOrders.ordersRow a_after) { }
+    }
+}

@@ -1,0 +1,5 @@
+using obmeno.pricefeed.Pelvodex;
+
+namespace obmeno.pricefeed.Pelvodex
+{
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace obmeno.streaming {
+    [Serializable]
+    public class RefreshAeCacheMessage : CacheRefreshMessage {
+        
+    }
+}

@@ -1,0 +1,290 @@
+#region Using Directives
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using Dapfor.Data;
+
+using lib.ui.control;
+using lib.ui.events;
+using lib.ui.i18n;
+using lib.ui.win32;
+using lib.ui.form;
+
+using lib.data;
+using lib.net;
+using lib.common;
+using lib.client;
+using lib.util;
+
+using Janus.Windows.GridEX;
+
+using mts.permission;
+
+using obmeno.ui.data;
+using lib.ui;
+using obmeno.common;
+
+#endregion
+
+using obmeno.ui.CommonDialog;
+
+
+namespace obmeno.ui
+{
+    public partial class ViewBankSecAccountApproval : UIFunctionFormView
+    {
+        /// <summary>
+        /// Base approval screen for account transactions. ViewBankSecAccountEdda derives from it.
+        /// </summary>
+        public ViewBankSecAccountApproval() : base()
+        {
+            InitializeComponent();
+        }
+
+        public ViewBankSecAccountApproval(String a_role) : base(a_role)
+        {
+            InitializeComponent();
+        }
+
+
+        #region UIEvent
+        private void btnApprove_Click(object sender, System.EventArgs e)
+        {
+            
+        }
+
+        public event TransactionCancelEventHandler BeforeApprove;
+
+        private void btnReject_Click(object sender, System.EventArgs e)
+        {
+           
+        }
+        #endregion
+
+        #region Disposing
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+        
+        #endregion
+
+
+        #region InitializeComponent
+
+        private void InitializeComponent()
+        {
+            this.SetName("ViewBankSecAccountApproval");
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Sets the EDDA title for the two supervisor roles listed and adjusts the approve and
+        /// back-date controls.
+        /// </summary>
+        public override void initializeUI()
+        {
+            base.initializeUI();
+            
+            /// 2013-08-30
+            /// Begin Support for Mult Role
+            string vrRoleId = this.ScreenID;
+
+            // ScreenID may hold several roles separated by commas, and only the first one counts.
+            // A null ScreenID stays null and matches no case.
+            string[] vrRoleArray = (vrRoleId ?? string.Empty).Split(new char[] { ',' });
+            if (vrRoleId != null)
+            {
+                vrRoleId = vrRoleArray[0];
+            }
+
+            switch (vrRoleId)
+            {
+                case SecAccountApproval.Role.BankTrxSupervisor:
+                    this.title = "EDDA Processing";
+                    this.Text = this.title;
+                    break;
+                case AccountApproval.Role.BankTrxSupervisor:
+                    this.title = "EDDA Processing";
+                    this.Text = this.title;
+                    break;
+            }
+
+            /// initialize menu
+            if (TheApp.BackDateTransaction)
+            {
+                // This applies only when back-dated entry is on. Approve is hidden while the today
+                // filter is checked and shown otherwise. Without back-dating, its visibility is
+                // left as designed.
+                if (tsTodayTransaction.Checked)
+                {
+                    gsApprove.Visible = false;
+                }
+                else
+                {
+                    gsApprove.Visible = true;
+                }
+            }
+
+            // set visibility for back date transaction
+                this.chkBack.Visible = false;
+        }
+
+        #region Validator routine
+
+        /// <summary>
+        /// All four BankTrxSupervisor roles get the same filter: buy/sell code C at stage P. Any
+        /// other role leaves the parameters unchanged.
+        /// </summary>
+        protected virtual void initRetreiveCondition(
+            ParameterRow a_param,
+            SqlParameterRow a_sql_param)
+        {
+            /// 2013-08-30
+            /// Begin Support for Mult Role
+            string vrRoleId = this.ScreenID;
+
+            // As in initializeUI, only the first comma-separated role counts.
+            string[] vrRoleArray = (vrRoleId ?? string.Empty).Split(new char[] { ',' });
+            if (vrRoleId != null)
+            {
+                vrRoleId = vrRoleArray[0];
+            }
+
+            switch (vrRoleId)
+            {
+                case SecAccountApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case SecFundApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case AccountApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case FundApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+            }
+        }
+
+        public override void setMiscSettings(string a_setting)
+        {
+
+        }
+
+        protected IList getSelectedRows()
+        {
+            return null;
+        }
+
+        public override string getMiscSettings()
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region Miscellaneous Routine
+
+        /// <summary>
+        /// Every refresh clears the remark box, including refreshes from the timer.
+        /// </summary>
+        protected void refreshScreen()
+        {
+            TheApp.Invoke();
+            taRemark.ResetText();
+        }
+
+
+        #endregion
+
+        #region GUI Event Routines
+
+        private void btnRefresh_Click(object sender, System.EventArgs e)
+        {
+            refreshScreen();
+        }
+
+        protected UIGrid grid
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+       
+        #endregion
+       
+
+        private void gridData_LoadingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
+        {
+		}
+
+        private void gridData_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
+        {
+        }
+
+        private void taskFilter_ActionPerformed(object sender, EventArgs e)
+        {
+                // Any filter action hides the matching button.
+                this.btnMatching.Visible = false;
+        }
+
+		#region gridData
+        private void gridData_RowClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+           
+        }
+
+        private void gsAction_LinkClicked(object sender, UIGridCellEventArgs e)
+        {
+        }
+        #endregion
+        
+        #region timer
+        /// <summary>
+        /// Each tick refreshes the screen and so clears the remark box.
+        /// </summary>
+        private void timer_Tick(object sender, System.EventArgs e)
+        {
+            refreshScreen();
+        }
+
+        public class TransactionCancelEventArgs : System.ComponentModel.CancelEventArgs
+        {
+            public TransactionCancelEventArgs()
+            {
+            }
+        }
+
+        private void btnMatching_Click(object sender, EventArgs e)
+        {
+            
+        }
+
+        private void btnEnquiry_Click(object sender, EventArgs e)
+        {
+            
+        }
+        #endregion
+
+        public class Setting
+        {
+            public Setting()
+            {
+
+            }
+        }
+    }
+}

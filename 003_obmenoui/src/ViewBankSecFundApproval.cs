@@ -1,0 +1,313 @@
+#region Using Directives
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+using Dapfor.Data;
+
+using lib.ui.control;
+using lib.ui.events;
+using lib.ui.i18n;
+using lib.ui.win32;
+using lib.ui.form;
+
+using lib.data;
+using lib.net;
+using lib.common;
+using lib.client;
+using lib.util;
+
+using Janus.Windows.GridEX;
+
+using mts.permission;
+
+using obmeno.ui.data;
+using lib.ui;
+using obmeno.common;
+
+#endregion
+
+using obmeno.ui.CommonDialog;
+
+
+namespace obmeno.ui
+{
+    public partial class ViewBankSecFundApproval : UIFunctionFormView
+    {
+        /// <summary>
+        /// Base approval screen for fund transactions. ViewBankSecFundEdda derives from it and
+        /// supplies the voucher export.
+        /// </summary>
+        public ViewBankSecFundApproval() : base()
+        {
+            InitializeComponent();
+        }
+
+        public ViewBankSecFundApproval(String a_role) : base(a_role)
+        {
+            InitializeComponent();
+        }
+
+
+        #region UIEvent
+        private void btnApprove_Click(object sender, System.EventArgs e)
+        {
+            
+        }
+        public event TransactionCancelEventHandler BeforeApprove;
+
+        private void btnReject_Click(object sender, System.EventArgs e)
+        {
+            
+        }
+        #endregion
+
+        #region Disposing
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+        
+        #endregion
+
+
+        #region InitializeComponent
+
+        private void InitializeComponent()
+        {
+            this.SetName("ViewBankSecFundApproval");
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Sets the EDDA title for the two supervisor roles listed, then adjusts the approve,
+        /// reject and back-date controls.
+        /// </summary>
+        public override void initializeUI()
+        {
+            base.initializeUI();
+            
+            /// 2013-08-30
+            /// Begin Support for Mult Role
+            string vrRoleId = this.ScreenID;
+
+            // ScreenID may hold several roles separated by commas, and only the first one counts.
+            // A null ScreenID stays null and matches no case.
+            string[] vrRoleArray = (vrRoleId ?? string.Empty).Split(new char[] { ',' });
+            if (vrRoleId != null)
+            {
+                vrRoleId = vrRoleArray[0];
+            }
+
+            switch (vrRoleId)
+            {
+                case SecFundApproval.Role.BankTrxSupervisor:
+                    this.title = "EDDA Processing";
+                    this.Text = this.title;
+                    break;
+                case AccountApproval.Role.BankTrxSupervisor:
+                    this.title = "EDDA Processing";
+                    this.Text = this.title;
+                    break;
+            }
+
+            /// initialize menu
+            if (TheApp.BackDateTransaction)
+            {
+                // This applies only when back-dated entry is on. Approve is hidden while the today
+                // filter is checked and shown otherwise.
+                if (tsTodayTransaction.Checked)
+                {
+                    gsApprove.Visible = false;
+                }
+                else
+                {
+                    gsApprove.Visible = true;
+                }
+            }
+
+            /// 2013-09-20
+            /// Begin Support for Mult Role
+            switch (vrRoleId)
+            {
+                case SecFundApproval.Role.BankTrxSupervisor:
+                    
+                    break;
+                case AccountApproval.Role.BankTrxSupervisor:
+
+                    // For the account supervisor role, reject is shrunk to zero size rather than
+                    // hidden. It stays Visible but cannot be seen or clicked.
+                    this.btnReject.Size = new System.Drawing.Size(0, 0);
+                    break;
+                default:
+                    break;
+
+            }
+
+            // set visibility for back date transaction
+                this.chkBack.Visible = false;
+        }
+
+        #region Validator routine
+
+        /// <summary>
+        /// All four BankTrxSupervisor roles get the same filter: buy/sell code C at stage P. Any
+        /// other role leaves the parameters unchanged.
+        /// </summary>
+        protected virtual void initRetreiveCondition(
+            ParameterRow a_param,
+            SqlParameterRow a_sql_param)
+        {
+            /// 2013-08-30
+            /// Begin Support for Mult Role
+            string vrRoleId = this.ScreenID;
+
+            // As in initializeUI, only the first comma-separated role counts.
+            string[] vrRoleArray = (vrRoleId ?? string.Empty).Split(new char[] { ',' });
+            if (vrRoleId != null)
+            {
+                vrRoleId = vrRoleArray[0];
+            }
+
+            switch (vrRoleId)
+            {
+                case SecAccountApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case SecFundApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case AccountApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+                case FundApproval.Role.BankTrxSupervisor:
+                    a_param.SetValue("BUY_SELL", "C");
+                    a_param.SetValue("STAGE", "P");
+                    break;
+            }
+        }
+
+        public override void setMiscSettings(string a_setting)
+        {
+
+        }
+
+        protected IList getSelectedRows()
+        {
+            return null;
+        }
+
+        public override string getMiscSettings()
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region Miscellaneous Routine
+
+        /// <summary>
+        /// Every refresh clears the remark box, including refreshes from the timer.
+        /// </summary>
+        protected void refreshScreen()
+        {
+            TheApp.Invoke();
+            taRemark.ResetText();
+        }
+
+
+        #endregion
+
+        #region GUI Event Routines
+
+        private void btnRefresh_Click(object sender, System.EventArgs e)
+        {
+            refreshScreen();
+        }
+
+        protected UIGrid grid
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+       
+        #endregion
+       
+
+        private void gridData_LoadingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
+        {
+		}
+
+        private void gridData_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
+        {
+        }
+
+        private void taskFilter_ActionPerformed(object sender, EventArgs e)
+        {
+                this.btnMatching.Visible = false;
+        }
+
+		#region gridData
+        private void gridData_RowClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+           
+        }
+
+        private void gsAction_LinkClicked(object sender, UIGridCellEventArgs e)
+        {
+        }
+        #endregion
+        
+        #region timer
+        private void timer_Tick(object sender, System.EventArgs e)
+        {
+            refreshScreen();
+        }
+
+        public class TransactionCancelEventArgs : System.ComponentModel.CancelEventArgs
+        {
+            public TransactionCancelEventArgs()
+            {
+            }
+        }
+
+        private void btnMatching_Click(object sender, EventArgs e)
+        {
+            
+        }
+
+        private void btnEnquiry_Click(object sender, EventArgs e)
+        {
+            
+        }
+        #endregion
+
+        /// <summary>
+        /// Does nothing at this level. ViewBankSecFundEdda overrides it with the voucher export, so
+        /// a subclass that shows the button must override it to give it an action.
+        /// </summary>
+        protected virtual void tbExportVoucher_ActionPerformed(object sender, EventArgs e)
+        {
+            
+        }
+        
+        public class Setting
+        {
+            public Setting()
+            {
+
+            }
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using Janus.Windows.CalendarCombo;
+using System.Windows.Forms;
+
+using lib.app;
+using lib.app.ui;
+using lib.common;
+using lib.data;
+using lib.msg;
+using lib.ui;
+using lib.ui.data;
+using lib.ui.form;
+using lib.ui.field;
+using lib.ui.table;
+using lib.util.excel;
+using mng.data;
+using lib.ui.resource;
+
+namespace obmeno.ui
+{
+	/// <summary>
+	/// <b>ViewExchangeOrderTrade</b> is the control for the screen maintenance 
+	/// of the exchange order trades.
+	/// </summary>
+
+	public class ViewExchangeOrderTrade : UIFunctionFormView
+	{
+		#region Constructor
+
+		public ViewExchangeOrderTrade() : base()
+		{
+		}
+		#endregion
+
+		#region Dispose
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+		#endregion
+
+		#region Designer Generated Code
+
+		private void InitializeComponent()
+		{
+		}
+		#endregion
+
+		#region Control Behavior
+
+		private void txtCacc_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			// Pressing Down in an empty account box selects the first client type.
+			if (txtCacc.Value == null)
+			{
+				if (e.KeyCode == System.Windows.Forms.Keys.Down)
+				{
+					this.cmbCType.SelectedIndex = 0;
+				}
+			}
+		}
+		#endregion
+
+		#region Data Load
+		private void btnFind_Click(object sender, EventArgs e)
+		{
+			ParameterRow l_param = new ParameterRow();
+
+			// Each filter value is sent with indicator "Y". This needs every combo to have a
+			// selection and the trade date to be set; otherwise the ToString and the cast throw.
+			l_param.add("@exch_code", cmbExch.SelectedValue.ToString());
+			l_param.add("@exch_code_ind", "Y");
+			l_param.add("@ord_no", txtOrdNo.Value);
+			l_param.add("@ord_no_ind", "Y");
+			l_param.add("@prod_code", cmbProduct.SelectedValue.ToString());
+			l_param.add("@prod_code_ind", "Y");
+			// The trade date is sent as yyyyMMdd, e.g. 2024-10-04 becomes "20241004".
+			l_param.add("@eff_date", ((DateTime)txtTradedate.Value).ToString("yyyyMMdd"));
+			l_param.add("@eff_date_ind", "Y");
+			l_param.add("@ins_type", cmbCType.SelectedValue.ToString());
+			l_param.add("@ins_type_ind", "Y");
+			l_param.add("@cacc_code", txtCacc.Value);
+			l_param.add("@cacc_code_ind", "Y");
+			l_param.add("@ordType", cmbOrdType.SelectedValue.ToString());
+			l_param.add("@ordType_ind","Y");
+
+			this.retrieve(mco_etdTradeTable, "mco_etdTradeTable", "retrieveByParam", l_param);
+		}
+
+		private void btnTest_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("hi~~");
+		}
+
+		private void btnTestTrade_Click(object sender, EventArgs e)
+		{
+			string l_res = this.connect(_rb_srv, "mts.Users", "testFunction02", "60000|1700");
+			mmsg.showMessage(l_res);
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+using lib.ui;
+using lib.ui.dialog;
+using lib.ui.form;
+using obmeno.common;
+using obmeno.common.db;
+using obmeno.common.dbproc;
+using obmeno.common.dataType;
+
+
+using System.Web;
+using lib.config;
+using lib.ui.DataGridView;
+using lib.ui.appform;
+using lib.dapfor.base1.tabledef;
+using obmeno.common.utils;
+using obmeno.common.dataset.relation;
+using lib.dapfor.base1.orm;
+
+
+namespace obmeno.ui
+{
+   /// <summary>
+   /// Admin screen with a single button that generates the client-identifier report data.
+   /// </summary>
+   public class ViewGenBCANRptData : UIFunctionFormView
+   {
+      private UIButton btnGenBCANRptData;
+
+      public ViewGenBCANRptData()
+      {
+         InitializeComponent();
+      }
+
+      private void debugOut( object a_msg, params object[] a_param ) {
+      }
+
+      /// <summary>
+      /// Starts the report data generation when the button is clicked.
+      /// </summary>
+      private void btnGenBCANRptData_Click(object sender, EventArgs e)
+      {
+      }
+
+      protected override void Dispose(bool disposing)
+      {
+         base.Dispose(disposing);
+      }
+
+      private void InitializeComponent()
+      {
+      }
+   }
+}

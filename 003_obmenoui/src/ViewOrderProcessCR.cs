@@ -1,0 +1,90 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using lib.data;
+using lib.ui;
+using lib.ui.appform;
+using lib.ui.form;
+using lib.ui.util;
+using lib.sys;
+using lib.ui.dataset;
+using lib.ui.dataset.types.sql;
+using lib.queue;
+using mts.client;
+using obmeno.order;
+using Janus.Windows.GridEX;
+using lib.client;
+using obmeno.common.helpers;
+using Janus.Windows.GridEX.EditControls;
+
+namespace obmeno.ui
+{
+    public partial class ViewOrderProcessCR : lib.ui.form.UIFunctionFormView
+    {
+        #region Designer Generated
+
+        /// <summary>
+        /// Variant of the order processing screen with the same get, queue and reject actions and
+        /// its own queue distributor handler.
+        /// </summary>
+        public ViewOrderProcessCR()
+            : base()
+        {
+            // Controls must be created before setState or any handler runs against them.
+            InitializeComponent();
+        }
+
+        public override void initializeUI()
+        {
+        }
+       
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			base.Dispose( disposing );
+		}
+
+
+        private void setState(State a_state)
+        {
+
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+        }
+
+        private void debugOut(object a_msg, params object[] a_param)
+        {
+        }
+        #endregion
+        #endregion
+
+        private void taskGetOrder_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+
+        private void taskQueue_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+
+        private void taskReject_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Raised by the queue distributor when a message arrives, not by a user action.
+        /// </summary>
+        private void orderDistributor_MessageDistributed(object sender, QueueDistributorEventArgs e)
+        {
+        }
+       
+    }
+}

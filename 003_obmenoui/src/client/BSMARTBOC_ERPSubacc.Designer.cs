@@ -1,0 +1,4 @@
+namespace obmeno.ui.client {
+	public partial class BSMARTBOC_ERPSubacc {
+	}
+}

@@ -1,0 +1,10 @@
+namespace obmeno.ui.client
+{
+    /// <summary>
+    /// Holds one plain flag. Setting it raises no change notification.
+    /// </summary>
+    public class IndexSetting
+    {
+        public bool fullWidthMode;
+    }
+}

@@ -1,0 +1,12 @@
+namespace obmeno.ui.client {
+    public partial class WELREVIAViewClientBOSMortgage {
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		#region Component Designer generated code
+		#endregion
+	}
+}

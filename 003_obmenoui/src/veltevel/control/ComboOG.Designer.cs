@@ -1,0 +1,4 @@
+namespace obmeno.ui.veltevel.control {
+    public partial class ComboOG {
+    }
+}

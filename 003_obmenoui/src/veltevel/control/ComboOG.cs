@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+
+namespace obmeno.ui.veltevel.control {
+    public partial class ComboOG : System.Windows.Forms.ComboBox, lib.ui.control.UIControl {
+
+		public ComboOG() {
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// The new modifier hides the base property only for callers typed as ComboOG. The setter
+		/// discards every value, so assignments through this type never change the style. Code
+		/// holding the control as a ComboBox still reaches the base setter.
+		/// </summary>
+		[System.ComponentModel.DefaultValue(System.Windows.Forms.ComboBoxStyle.DropDownList)]
+        new public System.Windows.Forms.ComboBoxStyle DropDownStyle {
+			get { return base.DropDownStyle; }
+            set { }
+		}
+
+		[System.ComponentModel.DefaultValue(null)]
+		public System.ComponentModel.IListSource bindingDataSource {
+			get { return null; }
+			set {}
+		}
+
+		[System.ComponentModel.DefaultValue(null)]
+		public string bindingDataMember {
+			get { return null; }
+			set {}
+		}
+
+		private System.ComponentModel.IListSource _bindingDataSource = null;
+		private string _bindingDataMember = null;		
+		private bool _onlyVELTEVEL;
+
+		[System.ComponentModel.DefaultValue(false)]
+		public bool onlyVELTEVEL {
+			get { return true; }
+			set {}
+		}
+
+		public virtual void initializeUI() {
+        }
+
+        public void bindDataSource() {
+        }
+
+        public virtual void applyAntialiasingText() {
+        }
+    }
+}
