@@ -42,7 +42,7 @@ namespace obmeno.ui
         {
             base.SuspendLayout();
             base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.mainFormClassName = "mts.ui.MainForm";
+            base.mainFormClassName = "obmeno.ui.MainForm";
             base.Name = "ViewLogin";
             base.ResumeLayout(false);
         }

@@ -1,0 +1,3 @@
+// Namespaces that the files name in their usings and that hold none of the types they use yet.
+namespace lib.client { }
+namespace lib.app { }

@@ -1,0 +1,18 @@
+using System;
+
+namespace lib.security
+{
+	/// <summary>
+	/// A login session on the server.
+	/// </summary>
+	[Serializable]
+	public class SecuritySession
+	{
+		public string site_id;
+		public string session_id;
+		public string user_code;
+		public string station_id;
+		public string ip;
+		public DateTime login_time;
+	}
+}

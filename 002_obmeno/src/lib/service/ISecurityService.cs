@@ -1,0 +1,30 @@
+using System.Collections;
+using System.Data;
+using lib.security;
+
+namespace lib.service
+{
+	/// <summary>
+	/// The security service of the server: login, sessions, passwords and the user's functions.
+	/// </summary>
+	public interface ISecurityService
+	{
+		SecurityServiceBeforeLoginInfo getBeforeLoginInfo(string a_site, string a_station);
+
+		/// <summary>Logs in with the password encrypted against the before-login info; refuses a wrong user or password.</summary>
+		SecurityServiceLoginInfo login(string a_site, string a_station, string a_language, string a_user, string a_encryptedPassword);
+
+		void logout(string a_site, string a_sessionId);
+
+		SecuritySession getLoginSession(string a_site, string a_sessionId);
+
+		/// <summary>The functions of the logged-on user (function_code, caption, group_code, class_name, access_action).</summary>
+		DataTable getUserFunctions();
+
+		IDictionary getUserRemarks();
+
+		DataTable getPasswordPolicy(string a_policy);
+
+		void checkUserPassword(string a_policy, string a_user, string a_password);
+	}
+}

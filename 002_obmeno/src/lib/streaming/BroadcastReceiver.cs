@@ -1,0 +1,108 @@
+using System;
+using System.ComponentModel;
+using lib.util;
+
+namespace lib.streaming
+{
+	/// <summary>
+	/// Receives the streaming messages of a socket connector that pass its filter and raises MessageReceived
+	/// for them on the UI thread of the connector's parent control.
+	/// </summary>
+	public class BroadcastReceiver : Component
+	{
+		public bool autoRefreshFilterWhenRemove = true;
+
+		private SocketConnector m_socketReceiver;
+		private StreamingFilter m_filter;
+
+		public event BroadcastReceiverEventHandler MessageReceived;
+		public event BroadcastReceiverEventHandler Disconnected;
+		public event BroadcastReceiverEventHandler Reconnected;
+		public event BroadcastReceiverEventHandler Reconnecting;
+
+		public BroadcastReceiver()
+		{
+		}
+
+		public BroadcastReceiver(IContainer a_container)
+		{
+			a_container.Add(this);
+		}
+
+		public SocketConnector socketReceiver
+		{
+			get { return m_socketReceiver; }
+			set
+			{
+				if (m_socketReceiver != null)
+				{
+					m_socketReceiver.removeReceiver(this);
+				}
+				m_socketReceiver = value;
+				if (m_socketReceiver != null)
+				{
+					m_socketReceiver.addReceiver(this);
+				}
+			}
+		}
+
+		public StreamingFilter filter
+		{
+			get { return m_filter; }
+		}
+
+		public void setFilter(StreamingFilter a_filter)
+		{
+			setFilter(a_filter, true);
+		}
+
+		/// <summary>Sets the filter; a_refresh asks the connector to be connected now.</summary>
+		public void setFilter(StreamingFilter a_filter, bool a_refresh)
+		{
+			m_filter = a_filter;
+			if (a_refresh && m_socketReceiver != null)
+			{
+				m_socketReceiver.ensureConnected();
+			}
+		}
+
+		/// <summary>Hands on the message when it passes the filter (a receiver without a filter takes none).</summary>
+		internal void receive(StreamingMessage a_message)
+		{
+			StreamingFilter l_filter = m_filter;
+			if (l_filter == null || MessageReceived == null)
+			{
+				return;
+			}
+			try
+			{
+				if (l_filter.filter(a_message))
+				{
+					MessageReceived(this, new BroadcastReceiverEventArgs(a_message));
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, ex);
+			}
+		}
+
+		internal void raiseConnectionEvent(string a_event)
+		{
+			BroadcastReceiverEventHandler l_handler = a_event == "Disconnected" ? Disconnected : a_event == "Reconnected" ? Reconnected : Reconnecting;
+			if (l_handler != null)
+			{
+				l_handler(this, new BroadcastReceiverEventArgs(null));
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				socketReceiver = null;
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

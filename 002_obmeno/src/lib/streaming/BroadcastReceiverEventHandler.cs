@@ -1,0 +1,4 @@
+namespace lib.streaming
+{
+	public delegate void BroadcastReceiverEventHandler(object sender, BroadcastReceiverEventArgs e);
+}

@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Net.Sockets;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using System.Windows.Forms;
+using lib.util;
+
+namespace lib.streaming
+{
+	/// <summary>
+	/// The client's streaming socket to the server. Each frame is a 4-byte length and a serialized
+	/// StreamingMessage; every message goes to the broadcast receivers attached to this connector, on the UI
+	/// thread of the parent control. A lost connection is tried again up to autoReconnectCount times.
+	/// </summary>
+	public class SocketConnector : Component
+	{
+		public string hostName = "127.0.0.1";
+		public int portNo;
+		public int autoReconnectCount = 3;
+		public Control parentControl;
+
+		private TcpClient m_client;
+		private Thread m_reader;
+		private bool m_closing;
+		private List<BroadcastReceiver> m_receivers = new List<BroadcastReceiver>();
+
+		public SocketConnector()
+		{
+		}
+
+		public SocketConnector(IContainer a_container)
+		{
+			a_container.Add(this);
+		}
+
+		public bool isConnected()
+		{
+			return m_client != null && m_client.Connected;
+		}
+
+		/// <summary>Connects when not connected; a failure is reported and left for the next call.</summary>
+		public void ensureConnected()
+		{
+			lock (this)
+			{
+				if (isConnected() || portNo <= 0)
+				{
+					return;
+				}
+				try
+				{
+					connect();
+				}
+				catch (SocketException ex)
+				{
+					Library.debugOut(this, "cannot connect to " + hostName + ":" + portNo, ex.Message);
+				}
+			}
+		}
+
+		private void connect()
+		{
+			m_closing = false;
+			m_client = new TcpClient();
+			m_client.Connect(hostName, portNo);
+			TcpClient l_client = m_client;
+			m_reader = new Thread(delegate () { readMessages(l_client); });
+			m_reader.IsBackground = true;
+			m_reader.Name = "SocketConnector " + hostName + ":" + portNo;
+			m_reader.Start();
+		}
+
+		public void sendMessage(byte[] a_data)
+		{
+			ensureConnected();
+			NetworkStream l_stream = m_client.GetStream();
+			l_stream.Write(BitConverter.GetBytes(a_data.Length), 0, 4);
+			l_stream.Write(a_data, 0, a_data.Length);
+		}
+
+		public void disconnect()
+		{
+			lock (this)
+			{
+				m_closing = true;
+				if (m_client != null)
+				{
+					m_client.Close();
+					m_client = null;
+				}
+			}
+		}
+
+		internal void addReceiver(BroadcastReceiver a_receiver)
+		{
+			lock (m_receivers)
+			{
+				m_receivers.Add(a_receiver);
+			}
+		}
+
+		internal void removeReceiver(BroadcastReceiver a_receiver)
+		{
+			lock (m_receivers)
+			{
+				m_receivers.Remove(a_receiver);
+			}
+		}
+
+		private void readMessages(TcpClient a_client)
+		{
+			BinaryFormatter l_formatter = new BinaryFormatter();
+			try
+			{
+				Stream l_stream = a_client.GetStream();
+				byte[] l_length = new byte[4];
+				while (readFully(l_stream, l_length))
+				{
+					byte[] l_data = new byte[BitConverter.ToInt32(l_length, 0)];
+					if (!readFully(l_stream, l_data))
+					{
+						break;
+					}
+					StreamingMessage l_message = (StreamingMessage)l_formatter.Deserialize(new MemoryStream(l_data));
+					dispatch(delegate (BroadcastReceiver a_receiver) { a_receiver.receive(l_message); });
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, "streaming socket closed", ex.Message);
+			}
+			if (!m_closing)
+			{
+				dispatch(delegate (BroadcastReceiver a_receiver) { a_receiver.raiseConnectionEvent("Disconnected"); });
+				reconnect();
+			}
+		}
+
+		private void reconnect()
+		{
+			for (int l_try = 0; l_try < autoReconnectCount && !m_closing; l_try++)
+			{
+				dispatch(delegate (BroadcastReceiver a_receiver) { a_receiver.raiseConnectionEvent("Reconnecting"); });
+				Thread.Sleep(1000);
+				try
+				{
+					lock (this)
+					{
+						connect();
+					}
+					dispatch(delegate (BroadcastReceiver a_receiver) { a_receiver.raiseConnectionEvent("Reconnected"); });
+					return;
+				}
+				catch (SocketException)
+				{
+				}
+			}
+		}
+
+		private static bool readFully(Stream a_stream, byte[] a_buffer)
+		{
+			int l_read = 0;
+			while (l_read < a_buffer.Length)
+			{
+				int l_count = a_stream.Read(a_buffer, l_read, a_buffer.Length - l_read);
+				if (l_count <= 0)
+				{
+					return false;
+				}
+				l_read += l_count;
+			}
+			return true;
+		}
+
+		private void dispatch(Action<BroadcastReceiver> a_action)
+		{
+			BroadcastReceiver[] l_receivers;
+			lock (m_receivers)
+			{
+				l_receivers = m_receivers.ToArray();
+			}
+			MethodInvoker l_run = delegate ()
+			{
+				foreach (BroadcastReceiver l_receiver in l_receivers)
+				{
+					a_action(l_receiver);
+				}
+			};
+			if (parentControl != null && parentControl.IsHandleCreated && !parentControl.IsDisposed)
+			{
+				parentControl.BeginInvoke(l_run);
+			}
+			else
+			{
+				l_run();
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				disconnect();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
