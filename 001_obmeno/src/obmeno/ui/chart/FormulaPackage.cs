@@ -30,6 +30,54 @@ namespace obmeno.ui.chart
 			this.Description = Description;
 		}
 
+		/// <summary>
+		/// One result line named Name; the package takes the same name.
+		/// </summary>
+		public FormulaPackage(string Name,double[] Data)
+			:this(Name,Data,null)
+		{
+		}
+
+		public FormulaPackage(string Name,double[] Data,string Description)
+		{
+			Add(new FormulaData(Name,Data));
+			this.Name = Name;
+			this.Description = Description;
+		}
+
+		/// <summary>
+		/// The lines a formula collected, under the formula's class name and description.
+		/// </summary>
+		public FormulaPackage(FormulaBase Formula,ResultList Result)
+		{
+			AddRange(Result);
+			this.Name = Formula.GetType().Name;
+			this.Description = Formula.Description;
+		}
+
+		/// <summary>
+		/// The data of the first (main) line, or null when the package has no line.
+		/// </summary>
+		public object RetValue
+		{
+			get
+			{
+				if(Count>0)
+				{
+					return this[0].Data;
+				}
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Adds a secondary line after the main one.
+		/// </summary>
+		public void AddBranch(string Name,double[] Data)
+		{
+			Add(new FormulaData(Name,Data));
+		}
+
 		public virtual int Add(FormulaData fd)
 		{
 			return List.Add(fd);

@@ -1,0 +1,9 @@
+namespace obmeno.ui.chart.DataProvider
+{
+	/// <summary>
+	/// One streaming quote update, as MemoryDataManager.AddNewPacket takes it.
+	/// </summary>
+	public class DataPacket
+	{
+	}
+}
