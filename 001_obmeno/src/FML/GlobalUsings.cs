@@ -1,7 +1,8 @@
 // The formulas write DataProvider.IDataProvider inside namespace FML with only using obmeno.ui.chart.
 global using DataProvider = obmeno.ui.chart.DataProvider;
 
-// Namespaces the formula files import and use nothing from; declared so those using lines resolve.
+// Namespaces that the formula files (and ui/chart/AxisXCollection.cs) import but use nothing from;
+// declared here so those using lines resolve. Drop a line once its namespace has a real type.
 namespace obmeno.ui.chart.GDIPlus
 {
 }
