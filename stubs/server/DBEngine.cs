@@ -1,0 +1,128 @@
+// Stand-in for the back end's database engine: named queries and statements over the tables in
+// data/. data/queries.tsv maps a query name to its table; every parameter that names a column of
+// the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// (insert, update, delete) and its key columns.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using lib.data;
+using lib.service;
+
+namespace obmeno.server
+{
+	public class DBEngine : IDBEngine
+	{
+		public DateTime getSysDateTime()
+		{
+			return DateTime.Now;
+		}
+
+		public string newSeqGuid()
+		{
+			return Guid.NewGuid().ToString();
+		}
+
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions)
+		{
+			DataRow l_query = find("queries", "query_name", a_queryName);
+			DataTable l_result = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(a_conditions));
+			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			return l_result;
+		}
+
+		public void executeTransaction(Transaction a_transaction)
+		{
+			foreach (SqlStatementTransactionObject l_statement in a_transaction.statements)
+			{
+				DataRow l_definition = find("statements", "statement_name", l_statement.statementName);
+				DataTable l_table = ServerData.getTable((string)l_definition["table_name"]);
+				Dictionary<string, object> l_values = toDictionary(l_statement.parameters);
+				Dictionary<string, object> l_keys = new Dictionary<string, object>();
+				foreach (string l_key in ((string)l_definition["key_columns"]).Split(','))
+				{
+					if (l_key.Trim().Length > 0)
+					{
+						l_keys[l_key.Trim()] = l_values.ContainsKey(l_key.Trim()) ? l_values[l_key.Trim()] : null;
+					}
+				}
+				lock (l_table)
+				{
+					switch ((string)l_definition["action"])
+					{
+						case "insert":
+							DataRow l_row = l_table.NewRow();
+							setValues(l_row, l_values);
+							l_table.Rows.Add(l_row);
+							break;
+						case "update":
+							foreach (DataRow l_match in findRows(l_table, l_keys))
+							{
+								setValues(l_match, l_values);
+							}
+							break;
+						case "delete":
+							foreach (DataRow l_match in findRows(l_table, l_keys))
+							{
+								l_table.Rows.Remove(l_match);
+							}
+							break;
+					}
+				}
+			}
+		}
+
+		private static List<DataRow> findRows(DataTable a_table, Dictionary<string, object> a_keys)
+		{
+			List<DataRow> l_rows = new List<DataRow>();
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				bool l_match = a_keys.Count > 0;
+				foreach (KeyValuePair<string, object> l_key in a_keys)
+				{
+					l_match &= object.Equals(l_row[l_key.Key], ServerData.convert(l_key.Value, a_table.Columns[l_key.Key].DataType));
+				}
+				if (l_match)
+				{
+					l_rows.Add(l_row);
+				}
+			}
+			return l_rows;
+		}
+
+		private static void setValues(DataRow a_row, Dictionary<string, object> a_values)
+		{
+			foreach (KeyValuePair<string, object> l_value in a_values)
+			{
+				if (a_row.Table.Columns.Contains(l_value.Key))
+				{
+					a_row[l_value.Key] = ServerData.convert(l_value.Value, a_row.Table.Columns[l_value.Key].DataType);
+				}
+			}
+		}
+
+		private static DataRow find(string a_table, string a_column, string a_name)
+		{
+			foreach (DataRow l_row in ServerData.getTable(a_table).Rows)
+			{
+				if ((string)l_row[a_column] == a_name)
+				{
+					return l_row;
+				}
+			}
+			throw new ArgumentException("Unknown " + a_column + " " + a_name);
+		}
+
+		private static Dictionary<string, object> toDictionary(ParameterRow a_parameters)
+		{
+			Dictionary<string, object> l_result = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+			if (a_parameters != null)
+			{
+				foreach (string l_name in a_parameters.names)
+				{
+					l_result[l_name] = a_parameters[l_name];
+				}
+			}
+			return l_result;
+		}
+	}
+}
