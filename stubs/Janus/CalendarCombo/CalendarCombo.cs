@@ -82,7 +82,15 @@ namespace Janus.Windows.CalendarCombo
 				applyFormat();
 				if (l_changed)
 				{
-					OnValueChanged(EventArgs.Empty);
+					m_setting = true;
+					try
+					{
+						OnValueChanged(EventArgs.Empty);
+					}
+					finally
+					{
+						m_setting = false;
+					}
 				}
 			}
 		}
@@ -111,6 +119,20 @@ namespace Janus.Windows.CalendarCombo
 
 		#region methods
 		private void applyFormat()
+		{
+			bool l_setting = m_setting;
+			m_setting = true;
+			try
+			{
+				setFormat();
+			}
+			finally
+			{
+				m_setting = l_setting;
+			}
+		}
+
+		private void setFormat()
 		{
 			if (m_isNullDate)
 			{

@@ -118,11 +118,26 @@ namespace Janus.Windows.GridEX
 			m_binding.SuspendBinding();
 			m_binding.DataSource = null;
 			m_binding.DataMember = "";
-			m_binding.DataSource = m_dataSource;
-			if (m_dataSource != null && m_dataMember.Length > 0
-				&& ListBindingHelper.GetListItemProperties(m_dataSource).Find(m_dataMember, true) != null)
+			// A table is shown through a view of the grid's own, so that sorting and filtering the
+			// grid leaves the table's DefaultView (and other controls bound to it) alone.
+			DataTable l_table = m_dataSource as DataTable;
+			DataSet l_set = m_dataSource as DataSet;
+			if (l_set != null && m_dataMember.Length > 0 && l_set.Tables.Contains(m_dataMember))
 			{
-				m_binding.DataMember = m_dataMember;
+				l_table = l_set.Tables[m_dataMember];
+			}
+			if (l_table != null)
+			{
+				m_binding.DataSource = new DataView(l_table);
+			}
+			else
+			{
+				m_binding.DataSource = m_dataSource;
+				if (m_dataSource != null && m_dataMember.Length > 0
+					&& ListBindingHelper.GetListItemProperties(m_dataSource).Find(m_dataMember, true) != null)
+				{
+					m_binding.DataMember = m_dataMember;
+				}
 			}
 			m_binding.ResumeBinding();
 			if (m_autoColumns || m_rootTable.Columns.Count == 0)
@@ -367,7 +382,7 @@ namespace Janus.Windows.GridEX
 				GridEXColumn l_col = l_key.getColumn(m_rootTable);
 				if (l_col != null && !string.IsNullOrEmpty(l_col.DataMember))
 				{
-					l_parts.Add("[" + l_col.DataMember + "]" + (l_key.SortOrder == Janus.Windows.GridEX.SortOrder.Descending ? " DESC" : " ASC"));
+					l_parts.Add(l_col.DataMember + (l_key.SortOrder == Janus.Windows.GridEX.SortOrder.Descending ? " DESC" : " ASC"));
 				}
 			}
 			if (l_parts.Count > 0)

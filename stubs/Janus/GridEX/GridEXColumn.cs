@@ -158,6 +158,19 @@ namespace Janus.Windows.GridEX
 
 		public InheritableBoolean AllowEdit { get; set; }
 
+		/// <summary>The value of this column's cell in the grid's current row.</summary>
+		public object Value
+		{
+			get { return (m_table == null || m_table.GridEX == null) ? null : m_table.GridEX.GetValue(this); }
+			set
+			{
+				if (m_table != null && m_table.GridEX != null)
+				{
+					m_table.GridEX.SetValue(this, value);
+				}
+			}
+		}
+
 		private GridEXValueListItemCollection m_valueList;
 
 		/// <summary>Value/text pairs: a cell whose value is in the list shows the item's text.</summary>

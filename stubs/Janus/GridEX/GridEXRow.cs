@@ -32,6 +32,11 @@ namespace Janus.Windows.GridEX
 			get { return m_grid; }
 		}
 
+		public GridEX Grid
+		{
+			get { return m_grid; }
+		}
+
 		public GridEXTable Table
 		{
 			get { return m_grid.RootTable; }
