@@ -290,6 +290,7 @@ namespace Janus.Windows.GridEX
 			try
 			{
 				Columns.Clear();
+				PropertyDescriptorCollection l_fields = m_binding.GetItemProperties(null);
 				List<GridEXColumn> l_cols = new List<GridEXColumn>(m_rootTable.Columns);
 				l_cols.Sort((a, b) => a.Position != b.Position ? a.Position.CompareTo(b.Position) : a.Index.CompareTo(b.Index));
 				foreach (GridEXColumn l_col in l_cols)
@@ -305,7 +306,8 @@ namespace Janus.Windows.GridEX
 					}
 					l_view.Name = l_col.Key;
 					l_view.Tag = l_col;
-					l_view.DataPropertyName = (l_col.Bound && l_col.DataMember != null) ? l_col.DataMember : "";
+					l_view.DataPropertyName = (l_col.Bound && !string.IsNullOrEmpty(l_col.DataMember) && l_fields.Find(l_col.DataMember, true) != null)
+						? l_col.DataMember : "";
 					Columns.Add(l_view);
 					syncColumn(l_col, l_view);
 				}
@@ -675,7 +677,43 @@ namespace Janus.Windows.GridEX
 		{
 			if (!m_formatting && a_position >= 0 && a_position < Rows.Count)
 			{
+				pushUnbound(rowAt(a_position));
 				InvalidateRow(a_position);
+			}
+		}
+
+		/// <summary>Copies the values of the row's unbound cells into the DataGridView cells that show them.</summary>
+		private void pushUnbound(GridEXRow a_row)
+		{
+			if (a_row == null)
+			{
+				return;
+			}
+			bool l_building = m_building;
+			m_building = true;
+			try
+			{
+				foreach (DataGridViewColumn l_view in Columns)
+				{
+					GridEXColumn l_col = l_view.Tag as GridEXColumn;
+					if (l_col != null && l_view.DataPropertyName.Length == 0)
+					{
+						DataGridViewCell l_viewCell = Rows[a_row.m_position].Cells[l_view.Index];
+						object l_value = a_row.Cells[l_col].Value;
+						if (l_view is DataGridViewCheckBoxColumn && !(l_value is bool))
+						{
+							l_value = false;
+						}
+						if (!object.Equals(l_viewCell.Value, l_value))
+						{
+							l_viewCell.Value = l_value;
+						}
+					}
+				}
+			}
+			finally
+			{
+				m_building = l_building;
 			}
 		}
 
@@ -739,6 +777,7 @@ namespace Janus.Windows.GridEX
 				{
 					m_formatting = false;
 				}
+				pushUnbound(l_row);
 			}
 			base.OnRowPrePaint(e);
 		}

@@ -11,6 +11,7 @@ namespace Janus.Windows.GridEX
 		private string m_key;
 		private string m_caption;
 		private string m_dataMember;
+		private bool m_bound = true;
 		private int m_width = 100;
 		private bool m_visible = true;
 		private int m_position = -1;
@@ -75,7 +76,11 @@ namespace Janus.Windows.GridEX
 			set { m_dataMember = value; changed(true); }
 		}
 
-		public bool Bound { get; set; } = true;
+		public bool Bound
+		{
+			get { return m_bound; }
+			set { m_bound = value; changed(true); }
+		}
 
 		public int Width
 		{
