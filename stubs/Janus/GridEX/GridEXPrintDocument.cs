@@ -17,7 +17,7 @@ namespace Janus.Windows.GridEX
 		public GridEX GridEX { get; set; }
 		public int CardColumnsPerPage { get; set; } = 1;
 		public bool ExpandFarColumn { get; set; }
-		public bool FitColumns { get; set; }
+		public FitColumnsMode FitColumns { get; set; }
 		public string PageHeaderLeft { get; set; }
 		public string PageHeaderCenter { get; set; }
 		public string PageHeaderRight { get; set; }
@@ -69,7 +69,7 @@ namespace Janus.Windows.GridEX
 				}
 			}
 			l_cols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
-			float l_scale = (FitColumns || l_total > l_area.Width) && l_total > 0 ? (float)l_area.Width / l_total : 1f;
+			float l_scale = (FitColumns != FitColumnsMode.NoFit || l_total > l_area.Width) && l_total > 0 ? (float)l_area.Width / l_total : 1f;
 
 			float l_y = l_area.Top;
 			float l_x = l_area.Left;
