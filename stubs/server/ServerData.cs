@@ -15,7 +15,7 @@ namespace obmeno.server
 
 		public static string dataFolder
 		{
-			get { return Path.Combine(Path.GetDirectoryName(typeof(ServerData).Assembly.Location), "data"); }
+			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"); }
 		}
 
 		public static DataTable getTable(string a_name)

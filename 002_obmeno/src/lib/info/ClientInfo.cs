@@ -11,7 +11,7 @@ namespace lib.info
 {
 	/// <summary>
 	/// The logged-on client: user, language, messages, the database engine and the client's settings
-	/// (obmeno.exe.config beside the program).
+	/// (obmeno.exe.config in the program's folder).
 	/// </summary>
 	public class ClientInfo
 	{
@@ -65,7 +65,9 @@ namespace lib.info
 		{
 			if (s_config == null)
 			{
-				s_config = ConfigurationManager.OpenExeConfiguration(typeof(ClientInfo).Assembly.Location);
+				ExeConfigurationFileMap l_map = new ExeConfigurationFileMap();
+				l_map.ExeConfigFilename = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "obmeno.exe.config");
+				s_config = ConfigurationManager.OpenMappedExeConfiguration(l_map, ConfigurationUserLevel.None);
 			}
 			KeyValueConfigurationElement l_element = s_config.AppSettings.Settings[a_key];
 			return l_element == null ? null : l_element.Value;

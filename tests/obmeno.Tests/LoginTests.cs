@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+using lib.info;
+using lib.ui.appform;
+using obmeno.ui;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace obmeno.Tests
+{
+	/// <summary>The start as Main joins it: GTSLiteClientStartup shows ViewLogin, which logs in against the stand-in.</summary>
+	public class LoginTests
+	{
+		/// <summary>Runs the start-up; when the login form shows, enters the user and password and presses Login.</summary>
+		internal class TypingStartup : GTSLiteClientStartup
+		{
+			private string m_user, m_password;
+			public string message;
+
+			public TypingStartup(string a_user, string a_password)
+			{
+				m_user = a_user;
+				m_password = a_password;
+			}
+
+			protected override ViewLogin getLoginForm()
+			{
+				ViewLogin l_form = base.getLoginForm();
+				l_form.Shown += delegate (object sender, EventArgs e)
+				{
+					l_form.Controls["txtUser"].Text = m_user;
+					l_form.Controls["txtPassword"].Text = m_password;
+					((Button)l_form.Controls["btnLogin"]).PerformClick();
+					message = l_form.Controls["lblMessage"].Text;
+					if (l_form.Visible)
+					{
+						l_form.Close();
+					}
+				};
+				return l_form;
+			}
+		}
+
+		[Fact]
+		public void wrongPasswordIsRefusedOnTheForm()
+		{
+			AppInfo.CurrentSecuritySession = null;
+			TypingStartup l_startup = new TypingStartup("demo", "wrong");
+			l_startup.startup();
+			Assert.Equal("Invalid user or password", l_startup.message);
+			Assert.Null(AppInfo.CurrentSecuritySession);
+		}
+
+		[Fact]
+		public void unknownUserIsRefused()
+		{
+			TypingStartup l_startup = new TypingStartup("nobody", "demo123");
+			l_startup.startup();
+			Assert.Equal("Invalid user or password", l_startup.message);
+		}
+	}
+}
