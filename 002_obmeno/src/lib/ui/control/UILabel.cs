@@ -1,0 +1,150 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// A label that can show a column of a data source (bindingDataSource / bindingDataMember),
+	/// formatted with formatString.
+	/// </summary>
+	public class UILabel : Label
+	{
+		#region Fields
+
+		private object m_bindingDataSource = null;
+		private string m_bindingDataMember = null;
+		private string m_formatString = null;
+		private StringAlignment m_textAlignment = StringAlignment.Near;
+
+		#endregion
+
+		#region Constructors
+
+		public UILabel()
+			: base()
+		{
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DefaultValue(null)]
+		public object bindingDataSource
+		{
+			get { return m_bindingDataSource; }
+			set
+			{
+				m_bindingDataSource = value;
+				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
+			}
+		}
+
+		[DefaultValue(null)]
+		public string bindingDataMember
+		{
+			get { return m_bindingDataMember; }
+			set
+			{
+				m_bindingDataMember = value;
+				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
+			}
+		}
+
+		/// <summary>
+		/// Format of a bound value (e.g. "n2", "G").
+		/// </summary>
+		[DefaultValue(null)]
+		public string formatString
+		{
+			get { return m_formatString; }
+			set
+			{
+				m_formatString = value;
+				Binding l_binding = this.DataBindings["Text"];
+				if (l_binding != null)
+				{
+					l_binding.FormatString = value;
+				}
+			}
+		}
+
+		[Browsable(false), DefaultValue(null)]
+		public Control parentControl { get; set; }
+
+		[DefaultValue(false)]
+		public bool AutoScaleSizing { get; set; }
+
+		[DefaultValue(AutoScaleMode.None)]
+		public AutoScaleMode AutoScaleMode { get; set; }
+
+		[DefaultValue(null)]
+		public object ResourceColumn { get; set; }
+
+		[DefaultValue(null)]
+		public object TabOrderColumn { get; set; }
+
+		[DefaultValue(null)]
+		public string DisplayHint { get; set; }
+
+		/// <summary>
+		/// Horizontal alignment of the text; kept in step with TextAlign.
+		/// </summary>
+		[DefaultValue(StringAlignment.Near)]
+		public StringAlignment TextAlignment
+		{
+			get { return m_textAlignment; }
+			set
+			{
+				m_textAlignment = value;
+				switch (value)
+				{
+					case StringAlignment.Center: this.TextAlign = ContentAlignment.MiddleCenter; break;
+					case StringAlignment.Far: this.TextAlign = ContentAlignment.MiddleRight; break;
+					default: this.TextAlign = ContentAlignment.MiddleLeft; break;
+				}
+			}
+		}
+
+		[DefaultValue(false)]
+		public bool FontBold
+		{
+			get { return this.Font.Bold; }
+			set
+			{
+				if (value != this.Font.Bold)
+				{
+					this.Font = new Font(this.Font, value ? (this.Font.Style | FontStyle.Bold) : (this.Font.Style & ~FontStyle.Bold));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The shown text.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public string Value
+		{
+			get { return this.Text; }
+			set { this.Text = value; }
+		}
+
+		#endregion
+
+		#region Methods
+
+		public void setText(object a_text)
+		{
+			this.Text = (a_text == null) ? "" : Convert.ToString(a_text);
+		}
+
+		public string getText()
+		{
+			return this.Text;
+		}
+
+		#endregion
+	}
+}

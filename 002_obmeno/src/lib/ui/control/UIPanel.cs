@@ -1,0 +1,29 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// A panel with the maker's layout settings; PanelType takes a lib.ui.defines.UIPanelConst
+	/// value.
+	/// </summary>
+	public class UIPanel : Panel
+	{
+		public UIPanel()
+			: base()
+		{
+		}
+
+		[DefaultValue(0)]
+		public int PanelType { get; set; }
+
+		[DefaultValue(null)]
+		public object ResourceColumn { get; set; }
+
+		[DefaultValue(null)]
+		public object TabOrderColumn { get; set; }
+
+		[DefaultValue(false)]
+		public bool ControlSelection { get; set; }
+	}
+}
