@@ -1,0 +1,4 @@
+namespace lib.ui.events
+{
+	public delegate void LookupDataEventHandler(object a_sender, LookupDataEventArgs a_eventArgs);
+}

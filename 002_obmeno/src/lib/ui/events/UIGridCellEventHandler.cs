@@ -1,0 +1,4 @@
+namespace lib.ui.events
+{
+	public delegate void UIGridCellEventHandler(object sender, UIGridCellEventArgs e);
+}
