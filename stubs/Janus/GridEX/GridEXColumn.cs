@@ -11,6 +11,7 @@ namespace Janus.Windows.GridEX
 		private string m_key;
 		private string m_caption;
 		private string m_dataMember;
+		private bool m_bound = true;
 		private int m_width = 100;
 		private bool m_visible = true;
 		private int m_position = -1;
@@ -75,7 +76,11 @@ namespace Janus.Windows.GridEX
 			set { m_dataMember = value; changed(true); }
 		}
 
-		public bool Bound { get; set; } = true;
+		public bool Bound
+		{
+			get { return m_bound; }
+			set { m_bound = value; changed(true); }
+		}
 
 		public int Width
 		{
@@ -157,6 +162,19 @@ namespace Janus.Windows.GridEX
 		public Hashtable ExtendedProperties { get; } = new Hashtable();
 
 		public InheritableBoolean AllowEdit { get; set; }
+
+		/// <summary>The value of this column's cell in the grid's current row.</summary>
+		public object Value
+		{
+			get { return (m_table == null || m_table.GridEX == null) ? null : m_table.GridEX.GetValue(this); }
+			set
+			{
+				if (m_table != null && m_table.GridEX != null)
+				{
+					m_table.GridEX.SetValue(this, value);
+				}
+			}
+		}
 
 		private GridEXValueListItemCollection m_valueList;
 
