@@ -1,0 +1,374 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Text;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// The maker's data grid over GridEX: its columns come from gridAttribute.columnStyles (laid
+	/// out when the grid is shown or bound, see applyGridAttribute) and it hands out the data
+	/// rows behind its grid rows (getSelectedRow, getSelectedRows, getRowFromPoint). Column
+	/// order, widths and visibility can be saved and restored as a string (getColumnSettings /
+	/// populateColumnSettings), and so can the font (getFontSetting / setFontSetting).
+	/// </summary>
+	public class UIGrid : GridEX, UIControl
+	{
+		#region Fields
+
+		private readonly UIGridAttribute m_gridAttribute = new UIGridAttribute();
+		private bool m_attributeApplied = false;
+
+		#endregion
+
+		#region Constructors
+
+		public UIGrid()
+			: base()
+		{
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public UIGridAttribute gridAttribute
+		{
+			get { return m_gridAttribute; }
+		}
+
+		[DefaultValue(false)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[DefaultValue(typeof(Color), "")]
+		public Color AntialiasingBackColor { get; set; }
+
+		/// <summary>
+		/// The data source; binding it lays out the columns first.
+		/// </summary>
+		public new object DataSource
+		{
+			get { return base.DataSource; }
+			set
+			{
+				applyGridAttribute();
+				base.DataSource = value;
+			}
+		}
+
+		#endregion
+
+		#region Methods
+
+		public virtual void initializeUI()
+		{
+			applyGridAttribute();
+		}
+
+		/// <summary>
+		/// Applies gridAttribute to the grid and, when column styles are given, makes the grid's
+		/// columns from them. Runs once; later calls do nothing.
+		/// </summary>
+		public void applyGridAttribute()
+		{
+			if (m_attributeApplied)
+			{
+				return;
+			}
+			m_attributeApplied = true;
+			UIGridAttribute l_attr = m_gridAttribute;
+			this.AllowAddNew = l_attr.allowAddNew ? InheritableBoolean.True : InheritableBoolean.False;
+			this.AllowEdit = l_attr.allowEdit ? InheritableBoolean.True : InheritableBoolean.False;
+			this.AllowDelete = l_attr.allowDelete ? InheritableBoolean.True : InheritableBoolean.False;
+			this.RowHeaders = l_attr.showRowHeaders ? InheritableBoolean.True : InheritableBoolean.False;
+			this.RecordNavigator = l_attr.showRecordNavigator;
+			this.AlternatingColors = l_attr.showAlternatingColors;
+			this.MultiSelect = (l_attr.rowSelectionMode == UIGridRowSelectionMode.MultipleRow);
+			this.SelectionMode = (l_attr.cellSelectionMode == UIGridCellSelectionMode.SingleCell)
+				? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+			this.AutoSizeColumnsMode = l_attr.columnAutoResize ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+			if (l_attr.columnStyles.Count > 0)
+			{
+				GridEXTable l_table = new GridEXTable();
+				foreach (UIGridColumnStyle l_style in l_attr.columnStyles)
+				{
+					l_table.Columns.Add(l_style.createColumn());
+				}
+				this.RootTable = l_table;
+			}
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			applyGridAttribute();
+			base.OnHandleCreated(e);
+		}
+
+		/// <summary>
+		/// A link column raises its style's LinkClicked.
+		/// </summary>
+		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+		{
+			base.OnCellContentClick(e);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0)
+			{
+				return;
+			}
+			UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
+			if (l_style != null && (l_style.IsLink || l_style.editStyle == UIGridColumnEditStyle.Link))
+			{
+				l_style.performLinkClicked(this.GetRow(e.RowIndex));
+			}
+		}
+
+		/// <summary>
+		/// Shows a style's nullText in a cell that holds no value.
+		/// </summary>
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			base.OnCellFormatting(e);
+			if (e.ColumnIndex >= 0 && (e.Value == null || e.Value == DBNull.Value))
+			{
+				UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
+				if (l_style != null && l_style.nullText != null)
+				{
+					e.Value = l_style.nullText.StartsWith("=") ? l_style.nullText.Substring(1) : l_style.nullText;
+					e.FormattingApplied = true;
+				}
+			}
+		}
+
+		protected override bool ProcessDialogKey(Keys a_keyData)
+		{
+			if (a_keyData == Keys.Enter && m_gridAttribute.enterKeyBehavior == UIGridEnterKeyBehavior.EnterKey)
+			{
+				return true;
+			}
+			return base.ProcessDialogKey(a_keyData);
+		}
+
+		private static DataRow toDataRow(GridEXRow a_row)
+		{
+			if (a_row == null)
+			{
+				return null;
+			}
+			object l_item = a_row.DataRow;
+			DataRowView l_view = l_item as DataRowView;
+			return (l_view != null) ? l_view.Row : l_item as DataRow;
+		}
+
+		/// <summary>
+		/// The data row of the current row, or null when there is none.
+		/// </summary>
+		public DataRow getSelectedRow()
+		{
+			if (this.RowCount == 0 || this.Row < 0)
+			{
+				return null;
+			}
+			return toDataRow(this.GetRow());
+		}
+
+		/// <summary>
+		/// The data rows of the selected rows, in grid order; the current row when none is
+		/// selected.
+		/// </summary>
+		public DataRow[] getSelectedRows()
+		{
+			List<DataRow> l_rows = new List<DataRow>();
+			foreach (GridEXSelectedItem l_item in this.SelectedItems)
+			{
+				DataRow l_row = toDataRow(l_item.GetRow());
+				if (l_row != null && !l_rows.Contains(l_row))
+				{
+					l_rows.Add(l_row);
+				}
+			}
+			if (l_rows.Count == 0)
+			{
+				DataRow l_current = getSelectedRow();
+				if (l_current != null)
+				{
+					l_rows.Add(l_current);
+				}
+			}
+			return l_rows.ToArray();
+		}
+
+		/// <summary>
+		/// Deletes the selected data rows, after asking deleteRowWarningMessage when one is set.
+		/// Returns false when the user said no or nothing was selected.
+		/// </summary>
+		public bool deleteSelectedRows()
+		{
+			DataRow[] l_rows = getSelectedRows();
+			if (l_rows.Length == 0)
+			{
+				return false;
+			}
+			string l_warning = m_gridAttribute.deleteRowWarningMessage;
+			if (!string.IsNullOrEmpty(l_warning)
+				&& MessageBox.Show(this.FindForm(), l_warning, "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			{
+				return false;
+			}
+			foreach (DataRow l_row in l_rows)
+			{
+				l_row.Delete();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Key of the column under the point (client coordinates), or null.
+		/// </summary>
+		public string getColumnNameFromPoint(int a_x, int a_y)
+		{
+			GridHitTestInfo l_info = this.HitTest(new Point(a_x, a_y));
+			return (l_info == null || l_info.Column == null) ? null : l_info.Column.Key;
+		}
+
+		/// <summary>
+		/// The data row under the point (client coordinates), or null.
+		/// </summary>
+		public DataRow getRowFromPoint(int a_x, int a_y)
+		{
+			int l_position = this.RowPositionFromPoint(a_x, a_y);
+			if (l_position < 0 || l_position >= this.RowCount)
+			{
+				return null;
+			}
+			return toDataRow(this.GetRow(l_position));
+		}
+
+		/// <summary>
+		/// Shows only the columns named in a_columns (comma separated), in that order.
+		/// </summary>
+		public void setColumnsVisible(string a_columns)
+		{
+			setColumnsVisible(a_columns, true);
+		}
+
+		/// <summary>
+		/// With a_onlyThese, shows only the named columns, in the order given; otherwise hides the
+		/// named columns and leaves the others.
+		/// </summary>
+		public void setColumnsVisible(string a_columns, bool a_onlyThese)
+		{
+			List<string> l_names = new List<string>();
+			foreach (string l_name in (a_columns ?? "").Split(','))
+			{
+				if (l_name.Trim().Length > 0)
+				{
+					l_names.Add(l_name.Trim());
+				}
+			}
+			foreach (GridEXColumn l_column in this.RootTable.Columns)
+			{
+				bool l_named = l_names.Contains(l_column.Key);
+				if (a_onlyThese)
+				{
+					l_column.Visible = l_named;
+					if (l_named)
+					{
+						l_column.Position = l_names.IndexOf(l_column.Key);
+					}
+				}
+				else if (l_named)
+				{
+					l_column.Visible = false;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The columns' order, width and visibility as "key:width:visible;..." in shown order.
+		/// </summary>
+		public string getColumnSettings()
+		{
+			List<GridEXColumn> l_columns = new List<GridEXColumn>(this.RootTable.Columns);
+			l_columns.Sort((a, b) => a.Position.CompareTo(b.Position));
+			StringBuilder l_text = new StringBuilder();
+			foreach (GridEXColumn l_column in l_columns)
+			{
+				if (l_text.Length > 0)
+				{
+					l_text.Append(';');
+				}
+				l_text.Append(l_column.Key).Append(':').Append(l_column.Width.ToString(CultureInfo.InvariantCulture))
+					.Append(':').Append(l_column.Visible ? "1" : "0");
+			}
+			return l_text.ToString();
+		}
+
+		/// <summary>
+		/// Restores what getColumnSettings gave; unknown keys are skipped and columns not named
+		/// keep their settings.
+		/// </summary>
+		public void populateColumnSettings(string a_setting)
+		{
+			if (string.IsNullOrEmpty(a_setting))
+			{
+				return;
+			}
+			int l_position = 0;
+			foreach (string l_part in a_setting.Split(';'))
+			{
+				string[] l_fields = l_part.Split(':');
+				if (l_fields.Length < 3 || !this.RootTable.Columns.Contains(l_fields[0]))
+				{
+					continue;
+				}
+				GridEXColumn l_column = this.RootTable.Columns[l_fields[0]];
+				int l_width;
+				if (int.TryParse(l_fields[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out l_width) && l_width > 0)
+				{
+					l_column.Width = l_width;
+				}
+				l_column.Visible = (l_fields[2] == "1");
+				l_column.Position = l_position++;
+			}
+		}
+
+		/// <summary>
+		/// The grid font in invariant FontConverter form (e.g. "Arial, 9pt").
+		/// </summary>
+		public string getFontSetting()
+		{
+			return new FontConverter().ConvertToInvariantString(this.Font);
+		}
+
+		/// <summary>
+		/// Sets the grid font from getFontSetting's form; an empty or unreadable text keeps the
+		/// font.
+		/// </summary>
+		public void setFontSetting(string a_font)
+		{
+			if (string.IsNullOrEmpty(a_font))
+			{
+				return;
+			}
+			Font l_font = null;
+			try
+			{
+				l_font = new FontConverter().ConvertFromInvariantString(a_font) as Font;
+			}
+			catch (ArgumentException)
+			{
+			}
+			if (l_font != null)
+			{
+				this.Font = l_font;
+			}
+		}
+
+		#endregion
+	}
+}

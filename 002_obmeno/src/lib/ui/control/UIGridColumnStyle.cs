@@ -1,0 +1,365 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using lib.info;
+using lib.ui.events;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// One column of a UIGrid as the designer describes it: the field (key / Column /
+	/// DataMember / MappingName), the caption, the data type with its decimal places or format,
+	/// the edit style and visibility. The grid turns each style into a GridEX column.
+	/// </summary>
+	public class UIGridColumnStyle : Component
+	{
+		#region Fields
+
+		private string m_key = null;
+		private string m_dataMember = null;
+		private string m_headerText = null;
+		private DataType m_dataType = DataType.String;
+		private int m_decimalPlaces = -1;
+		private string m_formatString = null;
+
+		#endregion
+
+		#region Events
+
+		/// <summary>
+		/// A cell of a Link column was clicked.
+		/// </summary>
+		public event UIGridCellEventHandler LinkClicked;
+
+		/// <summary>
+		/// A lookup column took a new value.
+		/// </summary>
+		public event LookupValueChangedEventHandler LookupValueUpdated;
+
+		#endregion
+
+		#region Constructors
+
+		public UIGridColumnStyle()
+		{
+			this.Visible = true;
+			this.VisibleInColumnChooser = true;
+			this.ShowInCustomizationDialog = true;
+			this.Width = 0;
+		}
+
+		public UIGridColumnStyle(IContainer a_container)
+			: this()
+		{
+			if (a_container != null)
+			{
+				a_container.Add(this);
+			}
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// The column's key, and its field unless another is named.
+		/// </summary>
+		[DefaultValue(null)]
+		public string key
+		{
+			get { return m_key; }
+			set { m_key = value; }
+		}
+
+		[DefaultValue(null)]
+		public string Key
+		{
+			get { return m_key; }
+			set { m_key = value; }
+		}
+
+		/// <summary>
+		/// The field shown; the key when not set.
+		/// </summary>
+		[DefaultValue(null)]
+		public string DataMember
+		{
+			get { return string.IsNullOrEmpty(m_dataMember) ? m_key : m_dataMember; }
+			set { m_dataMember = value; }
+		}
+
+		[DefaultValue(null)]
+		public string Column
+		{
+			get { return this.DataMember; }
+			set { setField(value); }
+		}
+
+		[DefaultValue(null)]
+		public string MappingName
+		{
+			get { return this.DataMember; }
+			set { setField(value); }
+		}
+
+		[DefaultValue(null)]
+		public string headerText
+		{
+			get { return m_headerText; }
+			set { m_headerText = value; }
+		}
+
+		[DefaultValue(null)]
+		public string HeaderText
+		{
+			get { return m_headerText; }
+			set { m_headerText = value; }
+		}
+
+		[DefaultValue(DataType.String)]
+		public DataType dataType
+		{
+			get { return m_dataType; }
+			set { m_dataType = value; }
+		}
+
+		/// <summary>
+		/// Digits after the point of a numeric column; -1 shows the digits the value has.
+		/// </summary>
+		[DefaultValue(-1)]
+		public int decimalPlaces
+		{
+			get { return m_decimalPlaces; }
+			set { m_decimalPlaces = value; }
+		}
+
+		[DefaultValue(null)]
+		public string formatString
+		{
+			get { return m_formatString; }
+			set { m_formatString = value; }
+		}
+
+		[DefaultValue(null)]
+		public string FormatString
+		{
+			get { return m_formatString; }
+			set { m_formatString = value; }
+		}
+
+		[DefaultValue(null)]
+		public string NumberFormat
+		{
+			get { return m_formatString; }
+			set { m_formatString = value; }
+		}
+
+		/// <summary>
+		/// Shown in a cell whose value is null.
+		/// </summary>
+		[DefaultValue(null)]
+		public string nullText { get; set; }
+
+		[DefaultValue(UIGridColumnEditStyle.None)]
+		public UIGridColumnEditStyle editStyle { get; set; }
+
+		[DefaultValue(EditType.Default)]
+		public EditType EditType { get; set; }
+
+		[DefaultValue(UITextAlignment.General)]
+		public UITextAlignment TextAlignment { get; set; }
+
+		[DefaultValue(Janus.Windows.GridEX.TextAlignment.Empty)]
+		public Janus.Windows.GridEX.TextAlignment HeaderAlignment { get; set; }
+
+		[DefaultValue(FilterType.Text)]
+		public FilterType FilterType { get; set; }
+
+		[DefaultValue(true)]
+		public bool Visible { get; set; }
+
+		/// <summary>
+		/// Width in pixels; 0 leaves it to the grid.
+		/// </summary>
+		[DefaultValue(0)]
+		public int Width { get; set; }
+
+		[DefaultValue(false)]
+		public bool ReadOnly { get; set; }
+
+		[DefaultValue(true)]
+		public bool VisibleInColumnChooser { get; set; }
+
+		[DefaultValue(true)]
+		public bool ShowInCustomizationDialog { get; set; }
+
+		[DefaultValue(0)]
+		public int MinColumnWidthResizeMask { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsLastColumn { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsDecimal { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsDateTime { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsLink { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsImage { get; set; }
+
+		[DefaultValue(false)]
+		public bool IsApprove { get; set; }
+
+		[DefaultValue(false)]
+		public bool CellNeedReDraw { get; set; }
+
+		[DefaultValue(null)]
+		public string SortKey { get; set; }
+
+		[DefaultValue(null)]
+		public string lookupKey { get; set; }
+
+		#endregion
+
+		#region Methods
+
+		private void setField(string a_field)
+		{
+			m_dataMember = a_field;
+			if (string.IsNullOrEmpty(m_key))
+			{
+				m_key = a_field;
+			}
+		}
+
+		/// <summary>
+		/// True when the column holds numbers.
+		/// </summary>
+		public bool isNumeric()
+		{
+			return this.IsDecimal || m_dataType == DataType.Int || m_dataType == DataType.Decimal || m_dataType == DataType.Double;
+		}
+
+		/// <summary>
+		/// The format a cell of this column is shown in: formatString, else one from the data
+		/// type (thousands and decimalPlaces for numbers, date and time for dates).
+		/// </summary>
+		public string getCellFormat()
+		{
+			if (!string.IsNullOrEmpty(m_formatString))
+			{
+				return m_formatString;
+			}
+			if (m_dataType == DataType.Int)
+			{
+				return "#,##0";
+			}
+			if (isNumeric())
+			{
+				return (m_decimalPlaces >= 0) ? "N" + m_decimalPlaces.ToString(CultureInfo.InvariantCulture) : "#,##0.##########";
+			}
+			if (this.IsDateTime || m_dataType == DataType.DateTime)
+			{
+				return "yyyy-MM-dd HH:mm:ss";
+			}
+			if (m_dataType == DataType.Date)
+			{
+				return "yyyy-MM-dd";
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The caption: a "=Name" resource reference shows as Name.
+		/// </summary>
+		public string getCaption()
+		{
+			string l_text = m_headerText ?? m_key ?? "";
+			return l_text.StartsWith("=") ? l_text.Substring(1) : l_text;
+		}
+
+		/// <summary>
+		/// Makes the GridEX column for this style.
+		/// </summary>
+		public GridEXColumn createColumn()
+		{
+			GridEXColumn l_column = new GridEXColumn(m_key ?? this.DataMember, this.DataMember, true);
+			l_column.Caption = getCaption();
+			l_column.FormatString = getCellFormat();
+			l_column.Visible = this.Visible;
+			l_column.VisibleInColumnChooser = this.VisibleInColumnChooser;
+			if (this.Width > 0)
+			{
+				l_column.Width = this.Width;
+			}
+			l_column.HeaderAlignment = this.HeaderAlignment;
+			switch (this.TextAlignment)
+			{
+				case UITextAlignment.Near: l_column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Near; break;
+				case UITextAlignment.Center: l_column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center; break;
+				case UITextAlignment.Far: l_column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far; break;
+				default:
+					l_column.TextAlignment = isNumeric() ? Janus.Windows.GridEX.TextAlignment.Far : Janus.Windows.GridEX.TextAlignment.Near;
+					break;
+			}
+			switch (this.editStyle)
+			{
+				case UIGridColumnEditStyle.CheckBox:
+					l_column.ColumnType = ColumnType.CheckBox;
+					l_column.EditType = EditType.CheckBox;
+					break;
+				case UIGridColumnEditStyle.Link:
+					l_column.ColumnType = ColumnType.Link;
+					l_column.EditType = EditType.NoEdit;
+					break;
+				case UIGridColumnEditStyle.EditBox:
+					l_column.EditType = EditType.TextBox;
+					break;
+				case UIGridColumnEditStyle.DropDownList:
+					l_column.EditType = EditType.DropDownList;
+					break;
+				default:
+					l_column.EditType = (this.EditType != EditType.Default) ? this.EditType : EditType.NoEdit;
+					break;
+			}
+			if (this.ReadOnly)
+			{
+				l_column.EditType = EditType.NoEdit;
+			}
+			if (this.IsLink)
+			{
+				l_column.ColumnType = ColumnType.Link;
+			}
+			return l_column;
+		}
+
+		/// <summary>
+		/// Raises LinkClicked for a cell of a_row.
+		/// </summary>
+		public void performLinkClicked(GridEXRow a_row)
+		{
+			UIGridCellEventHandler l_handler = this.LinkClicked;
+			if (l_handler != null)
+			{
+				l_handler(this, new UIGridCellEventArgs(a_row, m_key));
+			}
+		}
+
+		public void performLookupValueUpdated(LookupValueChangedEventArgs a_e)
+		{
+			LookupValueChangedEventHandler l_handler = this.LookupValueUpdated;
+			if (l_handler != null)
+			{
+				l_handler(this, a_e);
+			}
+		}
+
+		#endregion
+	}
+}
