@@ -1,0 +1,204 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using lib.ui.events;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// A multi-column combo whose Value is bound to a column of a data source (bindingDataSource
+	/// / bindingDataMember). Its list is a code table: lookupKey names the lookup and
+	/// lookupCondition the code group within it. setFirstRowDefault picks the first row when the
+	/// value is empty, showNullForDefaultInList adds an empty first entry, and with valueInList a
+	/// typed text must match a row. LookupValueChanged reports each new value with the row it
+	/// came from.
+	/// </summary>
+	public class UICombo : MultiColumnCombo, UIControl
+	{
+		#region Fields
+
+		private object m_bindingDataSource = null;
+		private string m_bindingDataMember = null;
+		private object m_previousValue = null;
+		private string m_dropDownRowFilter = null;
+
+		#endregion
+
+		#region Events
+
+		public event LookupValueChangedEventHandler LookupValueChanged;
+
+		#endregion
+
+		#region Constructors
+
+		public UICombo()
+			: base()
+		{
+			this.valueInList = true;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DefaultValue(null)]
+		public object bindingDataSource
+		{
+			get { return m_bindingDataSource; }
+			set
+			{
+				m_bindingDataSource = value;
+				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		[DefaultValue(null)]
+		public string bindingDataMember
+		{
+			get { return m_bindingDataMember; }
+			set
+			{
+				m_bindingDataMember = value;
+				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		[DefaultValue(null)]
+		public string lookupKey { get; set; }
+
+		[DefaultValue(null)]
+		public string lookupCondition { get; set; }
+
+		[DefaultValue(null)]
+		public object lookupParameter { get; set; }
+
+		[DefaultValue(false)]
+		public bool setFirstRowDefault { get; set; }
+
+		[DefaultValue(false)]
+		public bool showNullForDefaultInList { get; set; }
+
+		[DefaultValue(true)]
+		public bool valueInList { get; set; }
+
+		[DefaultValue(null)]
+		public object defaultValue { get; set; }
+
+		[DefaultValue(false)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[DefaultValue(typeof(System.Drawing.Color), "")]
+		public System.Drawing.Color AntialiasingBackColor { get; set; }
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Sets the default value when the combo has none: defaultValue, else the first row when
+		/// setFirstRowDefault is on.
+		/// </summary>
+		public virtual void initializeUI()
+		{
+			if (this.Value == null || this.Value == DBNull.Value)
+			{
+				if (this.defaultValue != null)
+				{
+					this.Value = this.defaultValue;
+				}
+				else if (this.setFirstRowDefault && this.Items.Count > 0)
+				{
+					this.SelectedIndex = this.showNullForDefaultInList && this.Items.Count > 1 ? 1 : 0;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Shows a_table as the list, with an empty first row when showNullForDefaultInList is on.
+		/// </summary>
+		public void setData(DataTable a_table)
+		{
+			DataTable l_table = a_table;
+			if (a_table != null && this.showNullForDefaultInList)
+			{
+				l_table = a_table.Clone();
+				l_table.Rows.Add(l_table.NewRow());
+				foreach (DataRow l_row in a_table.Rows)
+				{
+					l_table.ImportRow(l_row);
+				}
+			}
+			DataView l_view = (l_table == null) ? null : new DataView(l_table);
+			if (l_view != null && m_dropDownRowFilter != null)
+			{
+				l_view.RowFilter = m_dropDownRowFilter;
+			}
+			object l_value = this.Value;
+			this.DataSource = l_view;
+			this.Value = l_value;
+			initializeUI();
+		}
+
+		/// <summary>
+		/// Limits the list to the rows matching a_filter (a DataView row filter).
+		/// </summary>
+		public void setDropDownRowFilter(string a_filter)
+		{
+			m_dropDownRowFilter = a_filter;
+			DataView l_view = this.DataSource as DataView;
+			if (l_view != null)
+			{
+				object l_value = this.Value;
+				l_view.RowFilter = a_filter;
+				this.Value = l_value;
+			}
+		}
+
+		/// <summary>
+		/// The list row of the current value, or null.
+		/// </summary>
+		public DataRow findSelectedRow()
+		{
+			DataRowView l_view = this.SelectedItem as DataRowView;
+			return (l_view == null) ? null : l_view.Row;
+		}
+
+		protected override void OnValueChanged(EventArgs e)
+		{
+			base.OnValueChanged(e);
+			object l_value = this.Value;
+			object l_previous = m_previousValue;
+			m_previousValue = l_value;
+			LookupValueChangedEventHandler l_handler = this.LookupValueChanged;
+			if (l_handler != null)
+			{
+				l_handler(this, new LookupValueChangedEventArgs(l_previous, l_value, findSelectedRow()));
+			}
+		}
+
+		/// <summary>
+		/// With valueInList, a typed text that matches no row is refused.
+		/// </summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			if (this.valueInList && this.DataSource != null && this.Text.Length > 0 && this.SelectedIndex < 0)
+			{
+				int l_index = this.FindStringExact(this.Text);
+				if (l_index < 0)
+				{
+					e.Cancel = true;
+				}
+				else
+				{
+					this.SelectedIndex = l_index;
+				}
+			}
+			base.OnValidating(e);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Janus.Windows.CalendarCombo;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// A date box bound to a column of a data source (bindingDataSource / bindingDataMember)
+	/// through BindableValue, so an empty column shows as no date. With Nullable off a null date
+	/// is replaced by today.
+	/// </summary>
+	public class UIDateTimePicker : CalendarCombo, UIControl
+	{
+		#region Fields
+
+		private object m_bindingDataSource = null;
+		private string m_bindingDataMember = null;
+		private bool m_droppedDown = false;
+
+		#endregion
+
+		#region Constructors
+
+		public UIDateTimePicker()
+			: base()
+		{
+			this.Nullable = true;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DefaultValue(null)]
+		public object bindingDataSource
+		{
+			get { return m_bindingDataSource; }
+			set
+			{
+				m_bindingDataSource = value;
+				UIBinding.bind(this, "BindableValue", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		[DefaultValue(null)]
+		public string bindingDataMember
+		{
+			get { return m_bindingDataMember; }
+			set
+			{
+				m_bindingDataMember = value;
+				UIBinding.bind(this, "BindableValue", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		/// <summary>
+		/// Whether the box may hold no date.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool Nullable { get; set; }
+
+		/// <summary>
+		/// Opens or closes the calendar.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool DroppedDown
+		{
+			get { return m_droppedDown; }
+			set
+			{
+				if (value && !m_droppedDown && this.IsHandleCreated)
+				{
+					this.Focus();
+					SendKeys.Send("%{DOWN}");
+				}
+			}
+		}
+
+		[DefaultValue(false)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[DefaultValue(typeof(System.Drawing.Color), "")]
+		public System.Drawing.Color AntialiasingBackColor { get; set; }
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Gives a box that may not be empty today's date.
+		/// </summary>
+		public virtual void initializeUI()
+		{
+			if (!this.Nullable && this.IsNullDate)
+			{
+				this.Value = DateTime.Today;
+			}
+		}
+
+		protected override void OnDropDown(EventArgs e)
+		{
+			m_droppedDown = true;
+			base.OnDropDown(e);
+		}
+
+		protected override void OnCloseUp(EventArgs e)
+		{
+			m_droppedDown = false;
+			base.OnCloseUp(e);
+		}
+
+		#endregion
+	}
+}
