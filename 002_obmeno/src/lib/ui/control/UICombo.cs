@@ -67,7 +67,7 @@ namespace lib.ui.control
 		}
 
 		[DefaultValue(null)]
-		public string lookupKey { get; set; }
+		public virtual string lookupKey { get; set; }
 
 		[DefaultValue(null)]
 		public string lookupCondition { get; set; }
