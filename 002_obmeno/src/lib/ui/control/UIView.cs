@@ -1,0 +1,316 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using lib.ui.form;
+using lib.util;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// The base of every screen: a user control that a host form (lib.ui.form.UIForm) shows, either as a
+	/// window of the main form or as a dialog. The window settings a screen's designer writes (AcceptButton,
+	/// MinimizeBox, StartPosition ...) are kept here and handed to the host form when it is made.
+	/// </summary>
+	public class UIView : UserControl
+	{
+		#region fields
+		/// <summary>True once initializeUI has run.</summary>
+		public bool isInitialized;
+
+		private DialogResult m_dialogResult = DialogResult.None;
+		private IButtonControl m_acceptButton;
+		private IButtonControl m_cancelButton;
+		private bool m_minimizeBox = true;
+		private bool m_maximizeBox = true;
+		private bool m_controlBox = true;
+		private bool m_showIcon = true;
+		private bool m_showInTaskbar = true;
+		private bool m_keyPreview;
+		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
+		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
+		#endregion
+
+		public UIView()
+		{
+		}
+
+		#region lifecycle
+		/// <summary>Sets the screen up after its controls are made; the host form calls it once, before showing it.</summary>
+		public virtual void initializeUI()
+		{
+		}
+
+		/// <summary>Runs initializeUI the first time only.</summary>
+		public void ensureInitialized()
+		{
+			if (isInitialized)
+			{
+				return;
+			}
+			isInitialized = true;
+			initializeUI();
+		}
+		#endregion
+
+		#region host form settings
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DialogResult DialogResult
+		{
+			get { return m_dialogResult; }
+			set
+			{
+				m_dialogResult = value;
+				Form l_form = FindForm();
+				if (l_form != null && l_form.Modal)
+				{
+					l_form.DialogResult = value;
+				}
+			}
+		}
+
+		public IButtonControl AcceptButton
+		{
+			get { return m_acceptButton; }
+			set
+			{
+				m_acceptButton = value;
+				Form l_form = FindForm();
+				if (l_form != null)
+				{
+					l_form.AcceptButton = value;
+				}
+			}
+		}
+
+		public IButtonControl CancelButton
+		{
+			get { return m_cancelButton; }
+			set
+			{
+				m_cancelButton = value;
+				Form l_form = FindForm();
+				if (l_form != null)
+				{
+					l_form.CancelButton = value;
+				}
+			}
+		}
+
+		public bool MinimizeBox
+		{
+			get { return m_minimizeBox; }
+			set { m_minimizeBox = value; applyToHost(); }
+		}
+
+		public bool MaximizeBox
+		{
+			get { return m_maximizeBox; }
+			set { m_maximizeBox = value; applyToHost(); }
+		}
+
+		public bool ControlBox
+		{
+			get { return m_controlBox; }
+			set { m_controlBox = value; applyToHost(); }
+		}
+
+		public bool ShowIcon
+		{
+			get { return m_showIcon; }
+			set { m_showIcon = value; applyToHost(); }
+		}
+
+		public bool ShowInTaskbar
+		{
+			get { return m_showInTaskbar; }
+			set { m_showInTaskbar = value; applyToHost(); }
+		}
+
+		public bool KeyPreview
+		{
+			get { return m_keyPreview; }
+			set { m_keyPreview = value; applyToHost(); }
+		}
+
+		public FormStartPosition StartPosition
+		{
+			get { return m_startPosition; }
+			set { m_startPosition = value; }
+		}
+
+		public FormBorderStyle FormBorderStyle
+		{
+			get { return m_formBorderStyle; }
+			set { m_formBorderStyle = value; applyToHost(); }
+		}
+
+		[Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				base.Text = value;
+				Form l_form = FindForm();
+				if (l_form is UIForm && ((UIForm)l_form).view == this)
+				{
+					l_form.Text = value;
+				}
+			}
+		}
+
+		/// <summary>Hands the window settings to a host form.</summary>
+		public virtual void applyFormSettings(Form a_form)
+		{
+			a_form.MinimizeBox = m_minimizeBox;
+			a_form.MaximizeBox = m_maximizeBox;
+			a_form.ControlBox = m_controlBox;
+			a_form.ShowIcon = m_showIcon;
+			a_form.ShowInTaskbar = m_showInTaskbar;
+			a_form.KeyPreview = a_form.KeyPreview || m_keyPreview;
+			a_form.StartPosition = m_startPosition;
+			a_form.AcceptButton = m_acceptButton;
+			a_form.CancelButton = m_cancelButton;
+			if (!Library.isEmpty(Text))
+			{
+				a_form.Text = Text;
+			}
+		}
+
+		private void applyToHost()
+		{
+			UIForm l_form = FindForm() as UIForm;
+			if (l_form != null && l_form.view == this)
+			{
+				l_form.MinimizeBox = m_minimizeBox;
+				l_form.MaximizeBox = m_maximizeBox;
+				l_form.ControlBox = m_controlBox;
+				l_form.ShowIcon = m_showIcon;
+				l_form.ShowInTaskbar = m_showInTaskbar;
+				l_form.KeyPreview = l_form.KeyPreview || m_keyPreview;
+			}
+		}
+		#endregion
+
+		#region showing and closing
+		public DialogResult ShowDialog()
+		{
+			return ShowDialog(null);
+		}
+
+		/// <summary>Shows the screen in a dialog of its own, owned by a_owner.</summary>
+		public virtual DialogResult ShowDialog(IWin32Window a_owner)
+		{
+			m_dialogResult = DialogResult.None;
+			UIForm l_form = UIForm.createDialog(this);
+			DialogResult l_result = a_owner == null ? l_form.ShowDialog() : l_form.ShowDialog(a_owner);
+			m_dialogResult = l_result;
+			return l_result;
+		}
+
+		/// <summary>Closes the host form.</summary>
+		public void Close()
+		{
+			Form l_form = FindForm();
+			if (l_form != null)
+			{
+				l_form.Close();
+			}
+		}
+
+		public void closeWindow()
+		{
+			Close();
+		}
+
+		public void closeWindow(DialogResult a_result)
+		{
+			DialogResult = a_result;
+			Close();
+		}
+		#endregion
+
+		#region keys
+		/// <summary>Whether the key moves the focus to the next control (Enter, as the dealers are used to).</summary>
+		public virtual bool isFocusNextKey(Keys a_keyData)
+		{
+			return a_keyData == Keys.Enter;
+		}
+
+		public virtual bool isFocusPreviousKey(Keys a_keyData)
+		{
+			return a_keyData == (Keys.Shift | Keys.Enter);
+		}
+
+		protected override bool ProcessDialogKey(Keys a_keyData)
+		{
+			if (!(ActiveControlIsButtonOrMultiline()))
+			{
+				if (isFocusNextKey(a_keyData))
+				{
+					SelectNextControl(ActiveControl, true, true, true, true);
+					return true;
+				}
+				if (isFocusPreviousKey(a_keyData))
+				{
+					SelectNextControl(ActiveControl, false, true, true, true);
+					return true;
+				}
+			}
+			return base.ProcessDialogKey(a_keyData);
+		}
+
+		private bool ActiveControlIsButtonOrMultiline()
+		{
+			Control l_control = ActiveControl;
+			while (l_control is ContainerControl && ((ContainerControl)l_control).ActiveControl != null)
+			{
+				l_control = ((ContainerControl)l_control).ActiveControl;
+			}
+			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline);
+		}
+		#endregion
+
+		#region data binding
+		/// <summary>Ends the edit of the current row of the table bound to this screen's controls.</summary>
+		public virtual void endCurrentEdit(DataTable a_table)
+		{
+			if (a_table == null)
+			{
+				return;
+			}
+			BindingContext[a_table].EndCurrentEdit();
+		}
+
+		/// <summary>The row of the table that the screen's bound controls show now, or null.</summary>
+		public virtual DataRow currentEditingRow(DataTable a_table)
+		{
+			if (a_table == null)
+			{
+				return null;
+			}
+			BindingManagerBase l_manager = BindingContext[a_table];
+			if (l_manager.Count == 0 || l_manager.Position < 0)
+			{
+				return null;
+			}
+			DataRowView l_rowView = l_manager.Current as DataRowView;
+			return l_rowView == null ? null : l_rowView.Row;
+		}
+		#endregion
+
+		#region debug
+		public void debug(object a_message)
+		{
+			Library.debugOut(this, a_message);
+		}
+
+		public void debug(object a_message, Exception a_exception)
+		{
+			Library.debugOut(this, a_message, a_exception);
+		}
+		#endregion
+	}
+}

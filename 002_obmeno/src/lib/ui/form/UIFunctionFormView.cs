@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Xml;
+using lib.info;
+using lib.ui.control;
+using lib.util;
+
+namespace lib.ui.form
+{
+	/// <summary>
+	/// The base of a function screen: a view that the main form opens under a function code in a UIFunctionForm,
+	/// with the host's toolbar made from its task actions (tbExit and customTaskActions), its saved settings
+	/// (getMiscSettings / setMiscSettings) and the form events it passes on (FormKeyDown, AfterExit ...).
+	/// </summary>
+	public class UIFunctionFormView : UIView
+	{
+		#region fields
+		/// <summary>The function code the screen was opened under (e.g. MTS.OrderEnquiry).</summary>
+		public string functionId = "";
+
+		/// <summary>The window group: screens of one group (an order input and its journals) work together.</summary>
+		public short formGroupCode;
+
+		/// <summary>Closes the screen.</summary>
+		public UITaskAction tbExit;
+
+		/// <summary>The screen's own task actions, shown on the toolbar after the standard ones.</summary>
+		public UITaskActionGroup customTaskActions;
+
+		/// <summary>When the host form was last activated (UIMainForm.findLastActivatedFunctionFormViews).</summary>
+		public DateTime lastActivated = DateTime.MinValue;
+
+		private bool m_autoCreateToolBar = true;
+		private bool m_locked;
+		#endregion
+
+		#region events
+		public event KeyEventHandler FormKeyDown;
+		public event KeyPressEventHandler FormKeyPress;
+		public event CancelEventHandler BeforeExit;
+		public event EventHandler AfterExit;
+		public event EventHandler MdiFormActivate;
+		#endregion
+
+		public UIFunctionFormView()
+		{
+			customTaskActions = new UITaskActionGroup();
+			tbExit = new UITaskAction();
+			tbExit.text = "=Btn.Exit";
+			tbExit.toolTipText = "=Btn.Exit";
+			tbExit.imageName = "Exit";
+			tbExit.ActionPerformed += new EventHandler(tbExit_ActionPerformed);
+		}
+
+		#region properties
+		/// <summary>Whether the host form makes a toolbar from the task actions.</summary>
+		public virtual bool autoCreateToolBar
+		{
+			get { return m_autoCreateToolBar; }
+			set { m_autoCreateToolBar = value; }
+		}
+
+		/// <summary>The window caption.</summary>
+		public string title
+		{
+			get { return Text; }
+			set { Text = value; }
+		}
+
+		public string titleText
+		{
+			get { return Text; }
+			set { Text = value; }
+		}
+
+		/// <summary>A locked screen keeps its content (it is not refilled by the other screens of its group).</summary>
+		public virtual bool locked
+		{
+			get { return m_locked; }
+			set { m_locked = value; }
+		}
+
+		/// <summary>The host form, or null while the screen is not shown.</summary>
+		public UIFunctionForm functionForm
+		{
+			get { return FindForm() as UIFunctionForm; }
+		}
+		#endregion
+
+		#region lifecycle
+		/// <summary>Runs once the screen is in its host form, after initializeUI.</summary>
+		public virtual void initializeUIForm()
+		{
+		}
+
+		/// <summary>The screen's settings to keep when it closes (layout, filters); null keeps none.</summary>
+		public virtual string getMiscSettings()
+		{
+			return null;
+		}
+
+		/// <summary>Restores what getMiscSettings returned the last time.</summary>
+		public virtual void setMiscSettings(string a_setting)
+		{
+		}
+
+		public virtual void setLayoutTheme(XmlNode a_theme_node)
+		{
+		}
+
+		public virtual void setLayoutTheme(string a_theme_code, bool a_reverse_up_down_color)
+		{
+		}
+		#endregion
+
+		#region task actions
+		/// <summary>The standard task actions and then the screen's own, in toolbar order.</summary>
+		public virtual List<UITaskAction> allTaskActions()
+		{
+			List<UITaskAction> l_actions = new List<UITaskAction>();
+			addStandardTaskActions(l_actions);
+			foreach (UITaskAction l_action in customTaskActions.actions)
+			{
+				if (l_action != null && !l_actions.Contains(l_action))
+				{
+					l_actions.Add(l_action);
+				}
+			}
+			if (!l_actions.Contains(tbExit))
+			{
+				l_actions.Add(tbExit);
+			}
+			return l_actions;
+		}
+
+		/// <summary>The standard tasks of this kind of screen before the custom ones (none here; tbExit comes last).</summary>
+		protected virtual void addStandardTaskActions(List<UITaskAction> a_actions)
+		{
+		}
+
+		/// <summary>Runs a task action as if its button was pressed.</summary>
+		public virtual void performTask(UITaskAction a_action)
+		{
+			if (a_action != null)
+			{
+				a_action.performAction();
+			}
+		}
+
+		private void tbExit_ActionPerformed(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		public void close()
+		{
+			Close();
+		}
+		#endregion
+
+		#region validation
+		/// <summary>Validates the control that has the focus; false when it refuses its value.</summary>
+		public virtual bool validateActiveControl()
+		{
+			Form l_form = FindForm();
+			ContainerControl l_container = l_form != null ? (ContainerControl)l_form : this;
+			return l_container.Validate();
+		}
+		#endregion
+
+		#region form events
+		/// <summary>The host form's KeyDown (the host previews keys): runs a task whose short-cut key it is, else raises FormKeyDown.</summary>
+		protected virtual void onFormKeyDown(KeyEventArgs e)
+		{
+			foreach (UITaskAction l_action in allTaskActions())
+			{
+				if (l_action.shortCutKeyCode != Keys.None && l_action.shortCutKeyCode == e.KeyData && l_action.enabled && l_action.visible)
+				{
+					performTask(l_action);
+					e.Handled = true;
+					return;
+				}
+			}
+			KeyEventHandler l_handler = FormKeyDown;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+
+		internal void raiseFormKeyDown(KeyEventArgs e)
+		{
+			onFormKeyDown(e);
+		}
+
+		internal void raiseFormKeyPress(KeyPressEventArgs e)
+		{
+			KeyPressEventHandler l_handler = FormKeyPress;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+
+		internal void raiseBeforeExit(CancelEventArgs e)
+		{
+			CancelEventHandler l_handler = BeforeExit;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+
+		internal void raiseAfterExit()
+		{
+			EventHandler l_handler = AfterExit;
+			if (l_handler != null)
+			{
+				l_handler(this, EventArgs.Empty);
+			}
+		}
+
+		internal void raiseMdiFormActivate()
+		{
+			EventHandler l_handler = MdiFormActivate;
+			if (l_handler != null)
+			{
+				l_handler(this, EventArgs.Empty);
+			}
+		}
+		#endregion
+
+		#region debug
+		public void debugOut(object a_message, params object[] a_args)
+		{
+			Library.debugOut(this, a_message, a_args);
+		}
+		#endregion
+	}
+}
