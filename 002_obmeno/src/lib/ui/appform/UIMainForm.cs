@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using lib.info;
 using lib.service;
 using lib.streaming;
+using lib.ui.control;
+using lib.ui.form;
 using lib.ui.util;
 using lib.util;
 
@@ -92,20 +94,23 @@ namespace lib.ui.appform
 			}
 		}
 
-		/// <summary>Opens the screen of a function.</summary>
+		#region functions
+		/// <summary>Opens the screen of a function in its window; a function the user has no right to is refused with a message.</summary>
 		public virtual void startFunction(string a_functionCode)
 		{
 			try
 			{
-				DataRow l_function = findFunction(a_functionCode);
-				if (l_function == null)
-				{
-					throw new UnauthorizedAccessException(ClientInfo.msg("Msg.NoFunctionAccess", a_functionCode));
-				}
+				DataRow l_function = getAccessibleFunction(a_functionCode);
 				Type l_type = Library.getType(Library.toString(l_function["class_name"]));
-				Form l_form = (Form)Activator.CreateInstance(l_type);
-				l_form.Text = Library.toString(l_function["caption"]);
-				showForm(l_form);
+				if (l_type != null && !typeof(UIFunctionFormView).IsAssignableFrom(l_type) && typeof(UIView).IsAssignableFrom(l_type))
+				{
+					// a plain view (lib.ui.control.UIView) goes in a plain host form
+					UIView l_view = (UIView)Activator.CreateInstance(l_type);
+					l_view.Text = Library.toString(l_function["caption"]);
+					showForm(UIForm.createForm(l_view));
+					return;
+				}
+				showForm(getFunctionForm(a_functionCode));
 			}
 			catch (Exception ex)
 			{
@@ -113,12 +118,74 @@ namespace lib.ui.appform
 			}
 		}
 
+		/// <summary>The screen of a function, made from the class the function list names, not yet in a window.</summary>
+		public virtual UIFunctionFormView getFunctionObject(string a_functionCode)
+		{
+			DataRow l_function = getAccessibleFunction(a_functionCode);
+			string l_className = Library.toString(l_function["class_name"]);
+			Type l_type = Library.getType(l_className);
+			if (l_type == null || !typeof(UIFunctionFormView).IsAssignableFrom(l_type))
+			{
+				throw new InvalidOperationException(ClientInfo.msg("Msg.FunctionClassNotFound", a_functionCode, l_className));
+			}
+			UIFunctionFormView l_view = (UIFunctionFormView)Activator.CreateInstance(l_type);
+			l_view.functionId = Library.toString(l_function["function_code"]);
+			if (Library.isEmpty(l_view.Text))
+			{
+				l_view.Text = Library.toString(l_function["caption"]);
+			}
+			return l_view;
+		}
+
+		/// <summary>The window of a function: its screen in a UIFunctionForm, initialised.</summary>
+		public virtual UIFunctionForm getFunctionForm(string a_functionCode)
+		{
+			UIFunctionFormView l_view = getFunctionObject(a_functionCode);
+			UIFunctionForm l_form = UIFunctionForm.createForm(l_view);
+			l_form.Text = Library.isEmpty(l_view.Text) ? l_form.Text : l_view.Text;
+			return l_form;
+		}
+
+		/// <summary>Throws when the user has no right to the function.</summary>
+		public void checkFunctionAccess(string a_functionCode)
+		{
+			getAccessibleFunction(a_functionCode);
+		}
+
+		/// <summary>The user's access action of the function (its rights on it), or null when the user has no right to it.</summary>
+		public string getFunctionAccessAction(string a_functionCode)
+		{
+			DataRow l_function = findFunction(a_functionCode);
+			return l_function == null ? null : Library.toString(l_function["access_action"]);
+		}
+
+		protected DataRow getAccessibleFunction(string a_functionCode)
+		{
+			DataRow l_function = findFunction(a_functionCode);
+			if (l_function == null)
+			{
+				throw new UnauthorizedAccessException(ClientInfo.msg("Msg.NoFunctionAccess", a_functionCode));
+			}
+			return l_function;
+		}
+
+		/// <summary>The function's row in the user's list; an OBMENO.X code is also looked up as MTS.X.</summary>
 		protected DataRow findFunction(string a_functionCode)
 		{
-			if (functions == null)
+			if (functions == null || a_functionCode == null)
 			{
 				return null;
 			}
+			DataRow l_row = findFunctionRow(a_functionCode);
+			if (l_row == null && a_functionCode.StartsWith("OBMENO."))
+			{
+				l_row = findFunctionRow("MTS." + a_functionCode.Substring("OBMENO.".Length));
+			}
+			return l_row;
+		}
+
+		private DataRow findFunctionRow(string a_functionCode)
+		{
 			foreach (DataRow l_row in functions.Rows)
 			{
 				if (Library.toString(l_row["function_code"]) == a_functionCode)
@@ -128,17 +195,90 @@ namespace lib.ui.appform
 			}
 			return null;
 		}
+		#endregion
 
+		#region windows
 		public void showForm(Form a_form)
+		{
+			showForm(a_form, true, FormStartPosition.WindowsDefaultLocation);
+		}
+
+		public void showForm(Form a_form, bool a_mdiChild)
+		{
+			showForm(a_form, a_mdiChild, FormStartPosition.WindowsDefaultLocation);
+		}
+
+		/// <summary>Shows a window inside the main window (a_mdiChild) or as a window of its own owned by it.</summary>
+		public void showForm(Form a_form, bool a_mdiChild, FormStartPosition a_startPosition)
 		{
 			if (!a_form.TopLevel)
 			{
 				return;
 			}
-			a_form.MdiParent = this;
+			if (a_form.Visible)
+			{
+				a_form.Activate();
+				return;
+			}
+			if (a_startPosition != FormStartPosition.WindowsDefaultLocation)
+			{
+				a_form.StartPosition = a_startPosition;
+			}
+			if (a_mdiChild)
+			{
+				a_form.MdiParent = this;
+			}
+			else
+			{
+				a_form.Owner = this;
+			}
 			a_form.Show();
 			a_form.Activate();
 		}
+
+		/// <summary>The screens of the type (a class or an interface) in the open windows.</summary>
+		public System.Collections.IList findOpenedUIFunctionFormsView(Type a_type)
+		{
+			System.Collections.ArrayList l_views = new System.Collections.ArrayList();
+			foreach (Form l_form in Application.OpenForms)
+			{
+				UIFunctionForm l_functionForm = l_form as UIFunctionForm;
+				if (l_functionForm != null && !l_functionForm.IsDisposed && l_functionForm.view != null && a_type.IsInstanceOfType(l_functionForm.view))
+				{
+					l_views.Add(l_functionForm.view);
+				}
+			}
+			return l_views;
+		}
+
+		/// <summary>The screens of the type in the open windows of a window group.</summary>
+		public System.Collections.IList findOpenedUIFunctionFormsView(short a_formGroupCode, Type a_type)
+		{
+			System.Collections.ArrayList l_views = new System.Collections.ArrayList();
+			foreach (UIFunctionFormView l_view in findOpenedUIFunctionFormsView(a_type))
+			{
+				if (l_view.formGroupCode == a_formGroupCode)
+				{
+					l_views.Add(l_view);
+				}
+			}
+			return l_views;
+		}
+
+		/// <summary>Of the screens of the type in a window group, the one whose window was activated last, or null.</summary>
+		public UIFunctionFormView findLastActivatedFunctionFormViews(short a_formGroupCode, Type a_type)
+		{
+			UIFunctionFormView l_last = null;
+			foreach (UIFunctionFormView l_view in findOpenedUIFunctionFormsView(a_formGroupCode, a_type))
+			{
+				if (l_last == null || l_view.lastActivated > l_last.lastActivated)
+				{
+					l_last = l_view;
+				}
+			}
+			return l_last;
+		}
+		#endregion
 
 		public void addAlertMsg(string a_message)
 		{
