@@ -17,5 +17,14 @@ namespace lib.service
 		void executeTransaction(Transaction a_transaction);
 
 		string newSeqGuid();
+
+		/// <summary>The data set of a maintenance screen's control key (e.g. "FIX_CLIENT") for the key conditions.</summary>
+		DataSet retrieveControlDataSet(string a_controlKey, ParameterRow a_conditions);
+
+		/// <summary>The empty data set (tables and columns) of a control key.</summary>
+		DataSet initControlDataSet(string a_controlKey);
+
+		/// <summary>Saves the changed rows of a control key's data set in one transaction, between the statements of a_before and a_after.</summary>
+		void saveControlDataSet(string a_controlKey, DataSet a_changes, Transaction a_before, Transaction a_after);
 	}
 }

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using lib.info;
+using lib.ui.form;
+using lib.util;
+
+namespace lib.ui.appform
+{
+	/// <summary>
+	/// The base of a maintenance screen: its data set (dataSet) is opened, cleared, saved and deleted by the
+	/// data-set control (datasetControl) through the New, Open, Save and Delete task actions of the toolbar.
+	/// </summary>
+	public class UIControlFormView : UIFunctionFormView
+	{
+		#region fields
+		public DataSet dataSet;
+		public UIDataSetControl datasetControl;
+		public UITaskAction tbNew;
+		public UITaskAction tbOpen;
+		public UITaskAction tbSave;
+		public UITaskAction tbDelete;
+		#endregion
+
+		public UIControlFormView()
+		{
+			dataSet = new DataSet("dataSet");
+			datasetControl = new UIDataSetControl();
+			datasetControl.dataSet = dataSet;
+			datasetControl.containerControl = this;
+			tbNew = createTask("New", new EventHandler(tbNew_ActionPerformed));
+			tbNew.shortCutKeyCode = Keys.Control | Keys.N;
+			tbOpen = createTask("Open", new EventHandler(tbOpen_ActionPerformed));
+			tbOpen.shortCutKeyCode = Keys.Control | Keys.O;
+			tbSave = createTask("Save", new EventHandler(tbSave_ActionPerformed));
+			tbSave.shortCutKeyCode = Keys.Control | Keys.S;
+			tbDelete = createTask("Delete", new EventHandler(tbDelete_ActionPerformed));
+			BeforeExit += new CancelEventHandler(UIControlFormView_BeforeExit);
+		}
+
+		private UITaskAction createTask(string a_name, EventHandler a_handler)
+		{
+			UITaskAction l_task = new UITaskAction();
+			l_task.text = "=Btn." + a_name;
+			l_task.toolTipText = "=Btn." + a_name;
+			l_task.imageName = a_name;
+			l_task.ActionPerformed += a_handler;
+			return l_task;
+		}
+
+		protected override void addStandardTaskActions(List<UITaskAction> a_actions)
+		{
+			if (datasetControl.editStyle != UIDataSetControlEditStyle.NoNewAndDelete && datasetControl.editStyle != UIDataSetControlEditStyle.ICEVIEW)
+			{
+				a_actions.Add(tbNew);
+			}
+			a_actions.Add(tbOpen);
+			if (datasetControl.editStyle != UIDataSetControlEditStyle.ICEVIEW)
+			{
+				a_actions.Add(tbSave);
+			}
+			if (datasetControl.editStyle != UIDataSetControlEditStyle.NoNewAndDelete && datasetControl.editStyle != UIDataSetControlEditStyle.ICEVIEW)
+			{
+				a_actions.Add(tbDelete);
+			}
+		}
+
+		/// <summary>Opens the data set when the control asks to, else starts with a new entry.</summary>
+		public override void initializeUIForm()
+		{
+			base.initializeUIForm();
+			try
+			{
+				if (datasetControl.openWhenInit)
+				{
+					datasetControl.Retrieve();
+				}
+				else if (datasetControl.editStyle == UIDataSetControlEditStyle.Form)
+				{
+					datasetControl.clearDataSet();
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.errHandle(this, ex);
+			}
+		}
+
+		#region task actions
+		public virtual void tbNew_ActionPerformed(object sender, EventArgs e)
+		{
+			runTask(delegate { datasetControl.clearDataSet(); });
+		}
+
+		/// <summary>Opens the data set for the key values typed in the master row (all rows when none).</summary>
+		public virtual void tbOpen_ActionPerformed(object sender, EventArgs e)
+		{
+			runTask(delegate { datasetControl.searchByKeyFields(); });
+		}
+
+		public virtual void tbSave_ActionPerformed(object sender, EventArgs e)
+		{
+			if (!validateActiveControl())
+			{
+				return;
+			}
+			runTask(delegate { datasetControl.saveDataSet(); });
+		}
+
+		public virtual void tbDelete_ActionPerformed(object sender, EventArgs e)
+		{
+			if (datasetControl.EditMasterRow == null)
+			{
+				return;
+			}
+			if (MessageBox.Show(this, ClientInfo.msg("Msg.ConfirmDelete"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			{
+				return;
+			}
+			runTask(delegate { datasetControl.deleteDataSet(); });
+		}
+
+		/// <summary>Keeps the values of the master row being edited as a new entry.</summary>
+		public virtual void tbCopyNew_ActionPerformed(object sender, EventArgs e)
+		{
+			DataRow l_source = datasetControl.EditMasterRow;
+			if (l_source == null)
+			{
+				return;
+			}
+			object[] l_values = l_source.ItemArray;
+			runTask(delegate
+			{
+				datasetControl.clearDataSet();
+				DataRow l_row = datasetControl.EditMasterRow;
+				if (l_row != null)
+				{
+					l_row.ItemArray = l_values;
+				}
+			});
+		}
+
+		private void runTask(MethodInvoker a_task)
+		{
+			try
+			{
+				Cursor = Cursors.WaitCursor;
+				a_task();
+			}
+			catch (Exception ex)
+			{
+				Library.errHandle(this, ex);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+		#endregion
+
+		private void UIControlFormView_BeforeExit(object sender, CancelEventArgs e)
+		{
+			if (datasetControl.displayExitBeforeSaveWarning && datasetControl.hasChanges() && !datasetControl.isNewClientView)
+			{
+				e.Cancel = MessageBox.Show(this, ClientInfo.msg("Msg.ExitWithoutSave"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
+			}
+		}
+	}
+}

@@ -1,0 +1,390 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using lib.data;
+using lib.info;
+using lib.util;
+
+namespace lib.ui.appform
+{
+	/// <summary>
+	/// The data-set control of a maintenance screen: opens the data set of its control key from the database
+	/// engine (by key conditions), clears it for a new entry, saves and deletes its changes in one transaction,
+	/// and raises an event before (cancellable) and after each step.
+	/// </summary>
+	[ToolboxItem(false)]
+	public class UIDataSetControl : Component
+	{
+		#region constants
+		public const int STATE_NONE = 0;
+		public const int STATE_OPENED = 1;
+		public const int STATE_CLEARED = 2;
+		public const int STATE_INSERTED = 3;
+		public const int STATE_UPDATED = 4;
+		public const int STATE_DELETED = 5;
+		#endregion
+
+		public delegate void UIDataSetControlDataSetEventHandler(object sender, UIDataSetControlDataSetEventArgs e);
+		public delegate void UIDataSetControlDataSetCancelEventHandler(object sender, UIDataSetControlDataSetCancelEventArgs e);
+
+		#region fields
+		/// <summary>The key the database engine knows the screen's data set by.</summary>
+		public string controlKey = "";
+		/// <summary>The control whose bound controls show the data set.</summary>
+		public Control containerControl;
+		public DataSet m_dataSet;
+		public UIDataSetControlEditStyle editStyle = UIDataSetControlEditStyle.Form;
+		/// <summary>Tables (comma list) that hold one row only: a new entry gets a blank row in each.</summary>
+		public string singleRowTableNames = "";
+		public bool clearAfterSave = true;
+		public bool displayMessageAfterSave = true;
+		public bool displayExitBeforeSaveWarning = true;
+		public bool openWhenInit;
+		public bool ShowInitialOrder = true;
+		/// <summary>Whether the data set holds a new entry (cleared, not yet saved).</summary>
+		public bool isNewClientView;
+		private ParameterRow m_lastConditions;
+		#endregion
+
+		#region events
+		public event UIDataSetControlDataSetCancelEventHandler DataSetOpenBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetOpenAfter;
+		public event UIDataSetControlDataSetEventHandler DataSetKeySearchBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetClearAfter;
+		public event UIDataSetControlDataSetCancelEventHandler DataSetSaveBefore;
+		public event UIDataSetControlDataSetCancelEventHandler DataSetCommitSaveBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetSaveAfter;
+		public event UIDataSetControlDataSetCancelEventHandler DataSetDeleteBefore;
+		public event UIDataSetControlDataSetCancelEventHandler DataSetCommitDeleteBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetDeleteAfter;
+		#endregion
+
+		public UIDataSetControl()
+		{
+		}
+
+		public UIDataSetControl(IContainer a_container)
+		{
+			if (a_container != null)
+			{
+				a_container.Add(this);
+			}
+		}
+
+		#region data set
+		public DataSet dataSet
+		{
+			get { return m_dataSet; }
+			set { m_dataSet = value; }
+		}
+
+		public DataSet DataSet
+		{
+			get { return m_dataSet; }
+			set { m_dataSet = value; }
+		}
+
+		public DataSet getDataSet()
+		{
+			return m_dataSet;
+		}
+
+		/// <summary>The master table: the first of the data set.</summary>
+		public DataTable DataTable
+		{
+			get { return m_dataSet == null || m_dataSet.Tables.Count == 0 ? null : m_dataSet.Tables[0]; }
+		}
+
+		/// <summary>The master row being edited: the current row of the master table in the bound controls.</summary>
+		public DataRow EditMasterRow
+		{
+			get
+			{
+				DataTable l_table = DataTable;
+				if (l_table == null)
+				{
+					return null;
+				}
+				if (containerControl != null)
+				{
+					BindingManagerBase l_manager = containerControl.BindingContext[l_table];
+					if (l_manager.Count > 0 && l_manager.Position >= 0 && l_manager.Current is DataRowView)
+					{
+						return ((DataRowView)l_manager.Current).Row;
+					}
+				}
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					if (l_row.RowState != DataRowState.Deleted)
+					{
+						return l_row;
+					}
+				}
+				return null;
+			}
+		}
+
+		public DataRow CurrentDataRow
+		{
+			get { return EditMasterRow; }
+		}
+
+		public DataRow DataRowMaster
+		{
+			get { return EditMasterRow; }
+		}
+
+		public DataRowState CurrentRowState
+		{
+			get
+			{
+				DataRow l_row = EditMasterRow;
+				return l_row == null ? DataRowState.Detached : l_row.RowState;
+			}
+		}
+
+		/// <summary>Adds a row with the columns' default values to the table and returns it.</summary>
+		public DataRow addRowWithDefaultValue(DataTable a_table)
+		{
+			DataRow l_row = a_table.NewRow();
+			a_table.Rows.Add(l_row);
+			return l_row;
+		}
+
+		/// <summary>Ends the edits of the bound controls on every table.</summary>
+		public void endCurrentEdit()
+		{
+			if (containerControl == null || m_dataSet == null)
+			{
+				return;
+			}
+			foreach (DataTable l_table in m_dataSet.Tables)
+			{
+				containerControl.BindingContext[l_table].EndCurrentEdit();
+			}
+		}
+		#endregion
+
+		#region open
+		/// <summary>Opens the data set with no key conditions (all rows).</summary>
+		public bool Retrieve()
+		{
+			return openDataSet(new ParameterRow());
+		}
+
+		/// <summary>Opens the data set again with the last conditions.</summary>
+		public bool refresh()
+		{
+			return openDataSet(m_lastConditions ?? new ParameterRow());
+		}
+
+		/// <summary>Opens the data set for the key values of the master row being edited (its primary key, else its filled columns).</summary>
+		public bool searchByKeyFields()
+		{
+			return searchByKeyFields(EditMasterRow);
+		}
+
+		public bool searchByKeyFields(DataRow a_keyRow)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			if (a_keyRow != null)
+			{
+				DataColumn[] l_keys = a_keyRow.Table.PrimaryKey;
+				if (l_keys.Length == 0)
+				{
+					l_keys = new DataColumn[a_keyRow.Table.Columns.Count];
+					a_keyRow.Table.Columns.CopyTo(l_keys, 0);
+				}
+				foreach (DataColumn l_column in l_keys)
+				{
+					if (!Library.isEmpty(a_keyRow[l_column]))
+					{
+						l_conditions.addParameter(l_column.ColumnName, a_keyRow[l_column]);
+					}
+				}
+			}
+			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
+			l_args.parameterRow = l_conditions;
+			if (DataSetKeySearchBefore != null)
+			{
+				DataSetKeySearchBefore(this, l_args);
+			}
+			return openDataSet(l_conditions);
+		}
+
+		public bool directOpenDataSet(ParameterRow a_conditions)
+		{
+			return openDataSet(a_conditions);
+		}
+
+		/// <summary>Replaces the data set's rows with those the database engine has for the conditions.</summary>
+		public virtual bool openDataSet(ParameterRow a_conditions)
+		{
+			UIDataSetControlDataSetCancelEventArgs l_before = new UIDataSetControlDataSetCancelEventArgs(m_dataSet, a_conditions ?? new ParameterRow(), null);
+			if (DataSetOpenBefore != null)
+			{
+				DataSetOpenBefore(this, l_before);
+			}
+			if (l_before.Cancel)
+			{
+				return false;
+			}
+			m_lastConditions = l_before.parameterRow;
+			DataSet l_result = ClientInfo.CurrentDBEngine.retrieveControlDataSet(controlKey, l_before.parameterRow);
+			m_dataSet.Clear();
+			if (l_result != null)
+			{
+				m_dataSet.Merge(l_result, false, MissingSchemaAction.Add);
+			}
+			m_dataSet.AcceptChanges();
+			isNewClientView = false;
+			UIDataSetControlDataSetEventArgs l_after = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_OPENED);
+			l_after.parameterRow = l_before.parameterRow;
+			if (DataSetOpenAfter != null)
+			{
+				DataSetOpenAfter(this, l_after);
+			}
+			return true;
+		}
+		#endregion
+
+		#region clear
+		/// <summary>Empties the data set for a new entry; in the form style the master and single-row tables get a blank row.</summary>
+		public virtual void clearDataSet()
+		{
+			m_dataSet.Clear();
+			if (editStyle == UIDataSetControlEditStyle.Form && DataTable != null)
+			{
+				addRowWithDefaultValue(DataTable);
+			}
+			foreach (string l_name in singleRowTableNames.Split(','))
+			{
+				string l_table = l_name.Trim();
+				if (l_table.Length > 0 && m_dataSet.Tables.Contains(l_table) && m_dataSet.Tables[l_table].Rows.Count == 0)
+				{
+					addRowWithDefaultValue(m_dataSet.Tables[l_table]);
+				}
+			}
+			isNewClientView = true;
+			if (DataSetClearAfter != null)
+			{
+				DataSetClearAfter(this, new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_CLEARED));
+			}
+		}
+		#endregion
+
+		#region save and delete
+		/// <summary>Saves the changes of the data set; false when a handler cancelled or nothing changed.</summary>
+		public virtual bool saveDataSet()
+		{
+			endCurrentEdit();
+			Transaction l_before = new Transaction();
+			UIDataSetControlDataSetCancelEventArgs l_args = new UIDataSetControlDataSetCancelEventArgs(m_dataSet, m_lastConditions, l_before);
+			if (DataSetSaveBefore != null)
+			{
+				DataSetSaveBefore(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				return false;
+			}
+			if (DataSetCommitSaveBefore != null)
+			{
+				DataSetCommitSaveBefore(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				return false;
+			}
+			int l_state = isNewClientView ? STATE_INSERTED : STATE_UPDATED;
+			if (!commit(l_before, l_state, DataSetSaveAfter))
+			{
+				return false;
+			}
+			if (displayMessageAfterSave)
+			{
+				MessageBox.Show(ClientInfo.msg("Msg.SaveSuccess"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			if (clearAfterSave)
+			{
+				clearDataSet();
+			}
+			return true;
+		}
+
+		/// <summary>Deletes a row (with its child rows) and saves the deletion.</summary>
+		public virtual bool DeleteRow(DataRow a_row)
+		{
+			if (a_row == null)
+			{
+				return false;
+			}
+			endCurrentEdit();
+			Transaction l_before = new Transaction();
+			UIDataSetControlDataSetCancelEventArgs l_args = new UIDataSetControlDataSetCancelEventArgs(m_dataSet, m_lastConditions, l_before);
+			if (DataSetDeleteBefore != null)
+			{
+				DataSetDeleteBefore(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				return false;
+			}
+			a_row.Delete();
+			if (DataSetCommitDeleteBefore != null)
+			{
+				DataSetCommitDeleteBefore(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				m_dataSet.RejectChanges();
+				return false;
+			}
+			if (!commit(l_before, STATE_DELETED, DataSetDeleteAfter))
+			{
+				return false;
+			}
+			if (editStyle == UIDataSetControlEditStyle.Form)
+			{
+				clearDataSet();
+			}
+			return true;
+		}
+
+		/// <summary>Deletes the master row being edited.</summary>
+		public bool deleteDataSet()
+		{
+			return DeleteRow(EditMasterRow);
+		}
+
+		private bool commit(Transaction a_before, int a_state, UIDataSetControlDataSetEventHandler a_afterEvent)
+		{
+			DataSet l_changes = m_dataSet.GetChanges();
+			if (l_changes == null && a_before.statements.Count == 0)
+			{
+				return false;
+			}
+			Transaction l_after = new Transaction();
+			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, a_state);
+			l_args.after_transaction = l_after;
+			l_args.parameterRow = m_lastConditions;
+			ClientInfo.CurrentDBEngine.saveControlDataSet(controlKey, l_changes, a_before, l_after);
+			m_dataSet.AcceptChanges();
+			isNewClientView = false;
+			if (a_afterEvent != null)
+			{
+				a_afterEvent(this, l_args);
+			}
+			return true;
+		}
+
+		/// <summary>Whether the data set has changes that are not saved.</summary>
+		public bool hasChanges()
+		{
+			endCurrentEdit();
+			return m_dataSet != null && m_dataSet.HasChanges();
+		}
+		#endregion
+	}
+}
