@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using lib.info;
+using lib.ui.control;
+using lib.util;
+
+namespace lib.ui.appform
+{
+	/// <summary>
+	/// The input box of one detail row (UIDetailInputView opens it for Add and Edit): it edits dataRow of
+	/// tableData; OK raises BeforeOK (a handler stops the save with cancelSave) and closes it with OK.
+	/// </summary>
+	public class UIDetailDataRowInputView : UIView
+	{
+		#region fields
+		/// <summary>The row being edited: a new, detached row of tableData in new mode.</summary>
+		public DataRow dataRow;
+		public DataTable tableData;
+		public DataSet dataSet;
+		/// <summary>The detail view that opened the input box.</summary>
+		public UIDetailInputView OwnerView;
+		/// <summary>Shown inside its owner rather than as a dialog.</summary>
+		public bool embedded;
+		public bool suspendCheckBeforeOK;
+		private bool m_cancelSave;
+		#endregion
+
+		#region events
+		public event EventHandler BeforeOK;
+		/// <summary>Raised when the input box gets its row; handlers protect the key fields of existing rows.</summary>
+		public event EventHandler DataRowChanged;
+		public event EventHandler ProtectKeyFields;
+		#endregion
+
+		public UIDetailDataRowInputView()
+		{
+			StartPosition = FormStartPosition.CenterParent;
+			MinimizeBox = false;
+			MaximizeBox = false;
+			ShowInTaskbar = false;
+		}
+
+		/// <summary>Gives the input box the row to edit.</summary>
+		public virtual void setDataRow(DataTable a_table, DataRow a_row)
+		{
+			tableData = a_table;
+			dataSet = a_table == null ? null : a_table.DataSet;
+			dataRow = a_row;
+			raise(DataRowChanged);
+			raise(ProtectKeyFields);
+		}
+
+		/// <summary>Whether the row is a new one, not yet in its table.</summary>
+		public bool isNewMode()
+		{
+			return dataRow == null || dataRow.RowState == DataRowState.Detached || dataRow.RowState == DataRowState.Added;
+		}
+
+		/// <summary>Called by a BeforeOK handler: the OK does not save or close.</summary>
+		public void cancelSave()
+		{
+			m_cancelSave = true;
+		}
+
+		/// <summary>Checks before OK; false keeps the input box open.</summary>
+		public virtual bool validateBeforeOK()
+		{
+			return validateActiveControl();
+		}
+
+		public bool validateActiveControl()
+		{
+			Form l_form = FindForm();
+			return l_form == null ? Validate() : l_form.Validate();
+		}
+
+		/// <summary>The OK button: BeforeOK, the checks, then closes with OK.</summary>
+		public virtual void btnOK_Click(object sender, EventArgs e)
+		{
+			if (!validateActiveControl())
+			{
+				return;
+			}
+			m_cancelSave = false;
+			if (!suspendCheckBeforeOK)
+			{
+				raise(BeforeOK);
+				if (m_cancelSave || !validateBeforeOK())
+				{
+					return;
+				}
+			}
+			closeWindow(DialogResult.OK);
+		}
+
+		public virtual void btnCancel_Click(object sender, EventArgs e)
+		{
+			closeWindow(DialogResult.Cancel);
+		}
+
+		/// <summary>Sets a column of the row being edited.</summary>
+		public void setDataValue(string a_column, object a_value)
+		{
+			if (dataRow != null)
+			{
+				dataRow[a_column] = a_value ?? DBNull.Value;
+			}
+		}
+
+		#region messages
+		public DialogResult showMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+		}
+
+		public DialogResult showConfirmMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+
+		public DialogResult showQuestionMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+		}
+
+		public void showErrorMessage(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		public void InfoMessageBox(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+		#endregion
+
+		private void raise(EventHandler a_handler)
+		{
+			if (a_handler != null)
+			{
+				a_handler(this, EventArgs.Empty);
+			}
+		}
+	}
+}

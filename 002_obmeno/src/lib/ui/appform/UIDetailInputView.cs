@@ -1,0 +1,220 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using lib.info;
+using lib.ui.control;
+using lib.util;
+
+namespace lib.ui.appform
+{
+	/// <summary>
+	/// A detail tab of a master-detail screen: the rows of tableData in a grid with Add, Edit and Delete. Add and
+	/// Edit open the screen's input box (createInputView) on the row; a new row goes into the table on OK unless
+	/// its key fields repeat a row that is there.
+	/// </summary>
+	public class UIDetailInputView : UIView
+	{
+		#region fields
+		public DataTable tableData;
+		public DataSet dataSet;
+		/// <summary>Columns (comma list) whose values must not repeat in the table.</summary>
+		public string keyFields = "";
+		/// <summary>The field names told in the message when the key repeats.</summary>
+		public string keyFieldsErrorMsg = "";
+		public bool allowInsert = true;
+		public bool allowEdit = true;
+		public bool allowDelete = true;
+		public bool embedded;
+		public bool suspendCheckBeforeOK;
+		public bool suspendCheckConstraints;
+		/// <summary>The input box open now, or null.</summary>
+		public UIDetailDataRowInputView inputView;
+
+		protected DataGridView m_grid = new DataGridView();
+		protected FlowLayoutPanel m_buttons = new FlowLayoutPanel();
+		protected Button btnAdd = new Button();
+		protected Button btnEdit = new Button();
+		public Button btnDelete = new Button();
+		#endregion
+
+		public UIDetailInputView()
+		{
+			m_grid.Dock = DockStyle.Fill;
+			m_grid.ReadOnly = true;
+			m_grid.AllowUserToAddRows = false;
+			m_grid.AllowUserToDeleteRows = false;
+			m_grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			m_grid.MultiSelect = false;
+			m_grid.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) { btnEdit_Click(sender, e); } };
+			m_buttons.Dock = DockStyle.Bottom;
+			m_buttons.AutoSize = true;
+			m_buttons.FlowDirection = FlowDirection.RightToLeft;
+			btnAdd.Text = ClientInfo.msg("Btn.Add");
+			btnEdit.Text = ClientInfo.msg("Btn.Edit");
+			btnDelete.Text = ClientInfo.msg("Btn.Delete");
+			btnAdd.Click += new EventHandler(btnAdd_Click);
+			btnEdit.Click += new EventHandler(btnEdit_Click);
+			btnDelete.Click += new EventHandler(btnDelete_Click);
+			m_buttons.Controls.AddRange(new Control[] { btnDelete, btnEdit, btnAdd });
+			Controls.Add(m_grid);
+			Controls.Add(m_buttons);
+		}
+
+		/// <summary>The table the tab shows (also sets tableData).</summary>
+		public DataTable dataSource
+		{
+			get { return tableData; }
+			set
+			{
+				tableData = value;
+				dataSet = value == null ? dataSet : value.DataSet;
+				m_grid.DataSource = value;
+			}
+		}
+
+		/// <summary>The screen's input box for one row.</summary>
+		protected virtual UIDetailDataRowInputView createInputView()
+		{
+			return null;
+		}
+
+		public override void initializeUI()
+		{
+			base.initializeUI();
+			if (tableData != null && m_grid.DataSource == null)
+			{
+				m_grid.DataSource = tableData;
+			}
+			btnAdd.Visible = allowInsert;
+			btnEdit.Visible = allowEdit;
+			btnDelete.Visible = allowDelete;
+		}
+
+		public void setTitle(string a_title)
+		{
+			Text = a_title;
+		}
+
+		/// <summary>The row selected in the grid, or null.</summary>
+		public DataRow getSelectedRow()
+		{
+			if (m_grid.CurrentRow == null)
+			{
+				return null;
+			}
+			DataRowView l_view = m_grid.CurrentRow.DataBoundItem as DataRowView;
+			return l_view == null ? null : l_view.Row;
+		}
+
+		#region buttons
+		public virtual void btnAdd_Click(object sender, EventArgs e)
+		{
+			if (!allowInsert || tableData == null)
+			{
+				return;
+			}
+			DataRow l_row = tableData.NewRow();
+			if (openInputView(l_row) == DialogResult.OK)
+			{
+				if (!suspendCheckConstraints && isKeyRepeated(l_row))
+				{
+					MessageBox.Show(this, ClientInfo.msg("Msg.DuplicateKey", UITaskActionText(keyFieldsErrorMsg)), ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+				tableData.Rows.Add(l_row);
+			}
+		}
+
+		public virtual void btnEdit_Click(object sender, EventArgs e)
+		{
+			DataRow l_row = getSelectedRow();
+			if (!allowEdit || l_row == null)
+			{
+				return;
+			}
+			l_row.BeginEdit();
+			if (openInputView(l_row) == DialogResult.OK)
+			{
+				l_row.EndEdit();
+			}
+			else
+			{
+				l_row.CancelEdit();
+			}
+		}
+
+		public virtual void btnDelete_Click(object sender, EventArgs e)
+		{
+			DataRow l_row = getSelectedRow();
+			if (!allowDelete || l_row == null)
+			{
+				return;
+			}
+			if (MessageBox.Show(this, ClientInfo.msg("Msg.ConfirmDelete"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				l_row.Delete();
+			}
+		}
+		#endregion
+
+		/// <summary>Shows the input box on the row as a dialog.</summary>
+		protected DialogResult openInputView(DataRow a_row)
+		{
+			UIDetailDataRowInputView l_view = createInputView();
+			if (l_view == null)
+			{
+				return DialogResult.Cancel;
+			}
+			inputView = l_view;
+			try
+			{
+				l_view.OwnerView = this;
+				l_view.suspendCheckBeforeOK = suspendCheckBeforeOK;
+				l_view.setDataRow(tableData, a_row);
+				return l_view.ShowDialog(FindForm());
+			}
+			finally
+			{
+				inputView = null;
+				l_view.Dispose();
+			}
+		}
+
+		/// <summary>Whether another row of the table has the same key field values.</summary>
+		protected bool isKeyRepeated(DataRow a_row)
+		{
+			string[] l_keys = keyFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			if (l_keys.Length == 0)
+			{
+				return false;
+			}
+			foreach (DataRow l_row in tableData.Rows)
+			{
+				if (l_row == a_row || l_row.RowState == DataRowState.Deleted)
+				{
+					continue;
+				}
+				bool l_same = true;
+				foreach (string l_key in l_keys)
+				{
+					if (!Equals(l_row[l_key.Trim()], a_row[l_key.Trim()]))
+					{
+						l_same = false;
+						break;
+					}
+				}
+				if (l_same)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private static string UITaskActionText(string a_text)
+		{
+			return lib.ui.form.UITaskAction.localize(a_text);
+		}
+	}
+}
