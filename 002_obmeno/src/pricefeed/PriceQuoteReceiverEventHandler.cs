@@ -1,0 +1,4 @@
+namespace obmeno.pricefeed
+{
+	public delegate void PriceQuoteReceiverEventHandler(object sender, PriceQuoteReceiverEventArgs e);
+}
