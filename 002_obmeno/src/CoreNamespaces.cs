@@ -1,0 +1,12 @@
+// Namespaces that the files of 002_obmeno's core name in their usings and that hold none of the types they use.
+namespace obmeno.veltevel.encryption { }
+namespace lib.span { }
+namespace lib.csp { }
+namespace lib.database { }
+namespace mtdb.exception { }
+namespace bsmart.common { }
+namespace mts.data { }
+namespace obmeno.veltevel.common { }
+namespace lib.core.logging { }
+namespace lib.domain.client { }
+namespace mts.client { }
