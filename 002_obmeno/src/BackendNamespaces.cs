@@ -1,0 +1,4 @@
+// Namespaces that the service bridges and proxies (lib/proxy) name in their usings and that hold none of the types they use.
+namespace mts.user { }
+namespace mts.product { }
+namespace mts.setting { }
