@@ -1,7 +1,8 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table; every parameter that names a column of
 // the table is a condition. data/statements.tsv maps a statement name to its table, its action
-// (insert, update, delete) and its key columns.
+// (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
+// tables (comma list, the first is the master) and their key columns.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -69,6 +70,87 @@ namespace obmeno.server
 					}
 				}
 			}
+		}
+
+		public DataSet retrieveControlDataSet(string a_controlKey, ParameterRow a_conditions)
+		{
+			DataSet l_result = new DataSet(a_controlKey);
+			foreach (string l_name in getControlTables(a_controlKey))
+			{
+				DataTable l_table = ServerData.select(ServerData.getTable(l_name), toDictionary(a_conditions));
+				l_table.TableName = l_name;
+				l_result.Tables.Add(l_table);
+			}
+			return l_result;
+		}
+
+		public DataSet initControlDataSet(string a_controlKey)
+		{
+			DataSet l_result = new DataSet(a_controlKey);
+			foreach (string l_name in getControlTables(a_controlKey))
+			{
+				l_result.Tables.Add(ServerData.getTable(l_name).Clone());
+			}
+			return l_result;
+		}
+
+		/// <summary>Runs a_before, writes the added, changed and deleted rows of each table by its key columns, then runs a_after.</summary>
+		public void saveControlDataSet(string a_controlKey, DataSet a_changes, Transaction a_before, Transaction a_after)
+		{
+			if (a_before != null)
+			{
+				executeTransaction(a_before);
+			}
+			string[] l_keys = ((string)find("control_sets", "control_key", a_controlKey)["key_columns"]).Split(',');
+			foreach (DataTable l_changes in a_changes.Tables)
+			{
+				DataTable l_table = ServerData.getTable(l_changes.TableName);
+				lock (l_table)
+				{
+					foreach (DataRow l_change in l_changes.Rows)
+					{
+						DataRowVersion l_version = l_change.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+						Dictionary<string, object> l_key = new Dictionary<string, object>();
+						foreach (string l_column in l_keys)
+						{
+							if (l_changes.Columns.Contains(l_column.Trim()))
+							{
+								l_key[l_column.Trim()] = l_change[l_column.Trim(), l_version];
+							}
+						}
+						List<DataRow> l_rows = findRows(l_table, l_key);
+						if (l_change.RowState == DataRowState.Deleted)
+						{
+							l_rows.ForEach(delegate (DataRow a_row) { l_table.Rows.Remove(a_row); });
+							continue;
+						}
+						Dictionary<string, object> l_values = new Dictionary<string, object>();
+						foreach (DataColumn l_column in l_changes.Columns)
+						{
+							l_values[l_column.ColumnName] = l_change[l_column];
+						}
+						if (l_rows.Count == 0)
+						{
+							DataRow l_row = l_table.NewRow();
+							setValues(l_row, l_values);
+							l_table.Rows.Add(l_row);
+						}
+						else
+						{
+							l_rows.ForEach(delegate (DataRow a_row) { setValues(a_row, l_values); });
+						}
+					}
+				}
+			}
+			if (a_after != null)
+			{
+				executeTransaction(a_after);
+			}
+		}
+
+		private static string[] getControlTables(string a_controlKey)
+		{
+			return ((string)find("control_sets", "control_key", a_controlKey)["table_names"]).Split(',');
 		}
 
 		private static List<DataRow> findRows(DataTable a_table, Dictionary<string, object> a_keys)
