@@ -244,7 +244,7 @@ namespace obmeno.ui
 					// The cache is reset before the views refresh so their portfolio pages read
 					// the new SPAN data.
 					MTSClientInfo.resetProductSPANInfoCache();
-					foreach (ViewClientPositionBase view in UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(typeof(ViewClientPositionBase)))
+					foreach (ViewClientPositionBase view in lib.ui.appform.UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(typeof(ViewClientPositionBase)))
 					{
 						if (view != null)
 							view.refreshPortfolioPage();
