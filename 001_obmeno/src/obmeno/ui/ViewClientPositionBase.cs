@@ -1845,9 +1845,9 @@ namespace obmeno.ui {
                 e.Handled = true;
                 // Escape jumps to the nearest order input screen in the same form group, if one is
                 // open.
-                UIView l_view = UILib.focusLeftTopestView( this.formGroupCode, typeof( ViewOrderInput ) );
-                if(l_view != null) {
-                    ClientLib.setFirstControlFocus( l_view );
+                UIView l_input_view = UILib.focusLeftTopestView( this.formGroupCode, typeof( ViewOrderInput ) );
+                if(l_input_view != null) {
+                    ClientLib.setFirstControlFocus( l_input_view );
                 }
                 
             }
@@ -2097,7 +2097,7 @@ namespace obmeno.ui {
         }
 
         protected virtual string findInfoClassName() {
-            return "mts.ui.ViewClientAccInfo";
+            return "obmeno.ui.ViewClientAccInfo";
         }
 
         private IViewClientPortfolio getPortfolioView(string a_product_type_group) {
