@@ -6,3 +6,5 @@ namespace lib.model { }
 namespace mts.client { }
 namespace mts.connector { }
 namespace mts.util { }
+namespace lib.ui.component { }
+namespace mts.server { }
