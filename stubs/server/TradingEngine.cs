@@ -1,0 +1,1228 @@
+// Stand-in for the back end's trading engine, over data/orders.tsv, trades.tsv, positions.tsv,
+// cacc_cash.tsv, client_accs.tsv, products.tsv and the movement tables. A placed order is checked
+// (account, product, lot size, price range, cash or stock), stored with its own number and, when its
+// price meets the other side of the snapshot in products.tsv, executed at once: the trade, the
+// position and the cash follow. Each change is broadcast as an OrderJournalMessage (and a
+// TradeJournalMessage for an execution).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using lib.data;
+using lib.exception;
+using lib.info;
+using lib.service;
+using lib.streaming;
+using lib.util;
+using mts.company;
+using obmeno.exception;
+using obmeno.order;
+using obmeno.pricefeed;
+using obmeno.streaming;
+
+namespace obmeno.server
+{
+	public class TradingEngine : ITradingEngine
+	{
+		/// <summary>A price further than this part of the nominal price asks for a confirmation.</summary>
+		private const decimal PRICE_WARNING_RATIO = 0.1m;
+
+		#region data helpers
+		private static DataTable table(string a_name)
+		{
+			return ServerData.getTable(a_name);
+		}
+
+		private static DataTable select(string a_table, params object[] a_conditions)
+		{
+			Dictionary<string, object> l_conditions = new Dictionary<string, object>();
+			for (int i = 0; i + 1 < a_conditions.Length; i += 2)
+			{
+				l_conditions[(string)a_conditions[i]] = a_conditions[i + 1];
+			}
+			return ServerData.select(table(a_table), l_conditions);
+		}
+
+		private static DataRow find(string a_table, params object[] a_conditions)
+		{
+			DataTable l_table = table(a_table);
+			foreach (DataRow l_row in l_table.Rows)
+			{
+				bool l_match = true;
+				for (int i = 0; i + 1 < a_conditions.Length && l_match; i += 2)
+				{
+					l_match = Library.toString(l_row[(string)a_conditions[i]]) == Library.toString(a_conditions[i + 1]);
+				}
+				if (l_match)
+				{
+					return l_row;
+				}
+			}
+			return null;
+		}
+
+		private static DataRow findClientAcc(string a_cacc)
+		{
+			DataRow l_row = find("client_accs", "client_acc_id", a_cacc);
+			return l_row != null ? l_row : find("client_accs", "client_acc_code", a_cacc);
+		}
+
+		private static DataRow getOrderRow(string a_order_id)
+		{
+			DataRow l_order = find("orders", "order_id", a_order_id);
+			if (l_order == null)
+			{
+				throw new AppException("Error.RecordNotFound", a_order_id);
+			}
+			return l_order;
+		}
+
+		private static decimal getCashAvailable(string a_cacc)
+		{
+			decimal l_cash = 0;
+			foreach (DataRow l_row in select("cacc_cash", "client_acc_id", a_cacc).Rows)
+			{
+				l_cash += Library.toDecimal(l_row["cash_bal"]) - Library.toDecimal(l_row["hold_amt"]);
+			}
+			foreach (DataRow l_order in select("orders", "client_acc_id", a_cacc, "bs_flag", BSFlag.Buy).Rows)
+			{
+				if (OrderStatus.isOutstanding((string)l_order["order_status"]))
+				{
+					l_cash -= Library.toDecimal(l_order["outstand_qty"]) * Library.toDecimal(l_order["price"]);
+				}
+			}
+			return l_cash;
+		}
+
+		private static decimal getPositionQty(string a_cacc, string a_product_id)
+		{
+			decimal l_qty = 0;
+			foreach (DataRow l_row in select("positions", "client_acc_id", a_cacc, "product_id", a_product_id).Rows)
+			{
+				l_qty += Library.toDecimal(l_row["qty"]);
+			}
+			return l_qty;
+		}
+
+		private static decimal getOutstandSellQty(string a_cacc, string a_product_id)
+		{
+			decimal l_qty = 0;
+			foreach (DataRow l_order in select("orders", "client_acc_id", a_cacc, "product_id", a_product_id, "bs_flag", BSFlag.Sell).Rows)
+			{
+				if (OrderStatus.isOutstanding((string)l_order["order_status"]))
+				{
+					l_qty += Library.toDecimal(l_order["outstand_qty"]);
+				}
+			}
+			return l_qty;
+		}
+
+		/// <summary>The order as a DSOrders: its row and its executions.</summary>
+		private static DSOrders toDSOrders(DataRow a_order)
+		{
+			DSOrders l_orders = new DSOrders();
+			if (a_order != null)
+			{
+				l_orders.orders.Merge(copy(a_order), false, MissingSchemaAction.Ignore);
+				l_orders.executed_trades.Merge(select("trades", "order_id", a_order["order_id"]), false, MissingSchemaAction.Ignore);
+			}
+			return l_orders;
+		}
+
+		private static DataTable copy(DataRow a_row)
+		{
+			DataTable l_table = a_row.Table.Clone();
+			l_table.ImportRow(a_row);
+			return l_table;
+		}
+
+		private static DataTable filterRows(DataTable a_table, Predicate<DataRow> a_match)
+		{
+			DataTable l_result = a_table.Clone();
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				if (a_match(l_row))
+				{
+					l_result.ImportRow(l_row);
+				}
+			}
+			return l_result;
+		}
+
+		private static void broadcast(StreamingMessage a_message)
+		{
+			((IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(a_message);
+		}
+
+		private static void broadcastOrder(DataRow a_order)
+		{
+			broadcast(new OrderJournalMessage(toDSOrders(a_order)));
+		}
+
+		private static string currentUser()
+		{
+			return SecurityService.currentSession == null ? null : SecurityService.currentSession.user_code;
+		}
+		#endregion
+
+		#region orders
+		public OrderReturnInfo placeOrder(OrderInputInfo a_order)
+		{
+			DataRow l_cacc = findClientAcc(a_order.client_acc_code);
+			if (l_cacc == null)
+			{
+				throw new AppException("Error.InvalidValue", "=client_acc_code", a_order.client_acc_code);
+			}
+			DataRow l_product = find("products", "exchange_code", a_order.exchange_code, "product_code", a_order.product_code);
+			if (l_product == null)
+			{
+				throw new AppException("Error.InvalidValue", "=product_code", a_order.product_code);
+			}
+			if (a_order.bs_flag != BSFlag.Buy && a_order.bs_flag != BSFlag.Sell)
+			{
+				throw new AppException("Error.InvalidValue", "=bs_flag", a_order.bs_flag);
+			}
+			decimal l_lot = Library.toDecimal(l_product["lot_size"]);
+			if (a_order.qty <= 0 || (l_lot > 0 && a_order.qty % l_lot != 0))
+			{
+				throw new InvalidLotSizeQtyException(l_lot);
+			}
+			bool l_market = a_order.order_type == "M";
+			decimal l_price = l_market ? (a_order.bs_flag == BSFlag.Buy ? Library.toDecimal(l_product["ask"]) : Library.toDecimal(l_product["bid"])) : a_order.price;
+			if (l_price <= 0)
+			{
+				throw new AppException("Error.NullValue", "=price");
+			}
+			if (a_order.enablePriceWarningChecking && !l_market)
+			{
+				PriceWarning l_warning = checkPrice(l_product, l_price);
+				if (l_warning.nominalPercentWarning || l_warning.noNominalWarning)
+				{
+					decimal l_nominal = Library.toDecimal(l_product["nominal"]);
+					PriceWarningException l_exception = new PriceWarningException(new string[] { Library.toString(l_nominal), Library.toString(l_nominal * (1 - PRICE_WARNING_RATIO)), Library.toString(l_nominal * (1 + PRICE_WARNING_RATIO)) });
+					l_exception.nominalPercentWarning = l_warning.nominalPercentWarning;
+					l_exception.noNominalWarning = l_warning.noNominalWarning;
+					throw l_exception;
+				}
+			}
+			string l_cacc_id = (string)l_cacc["client_acc_id"];
+			string l_status = OrderStatus.Queued;
+			if (a_order.bs_flag == BSFlag.Buy)
+			{
+				decimal l_amount = a_order.qty * l_price;
+				decimal l_available = getCashAvailable(l_cacc_id);
+				if (l_amount > l_available)
+				{
+					if (a_order.enableApprovalWarning)
+					{
+						throw new CreditCheckerWarningException(new string[] { "CASH" }, new decimal[] { l_amount - l_available }, new string[] { "" }, new string[0], new string[0], l_cacc_id);
+					}
+					l_status = OrderStatus.WaitForApprove;
+				}
+			}
+			else if (a_order.qty > getPositionQty(l_cacc_id, (string)l_product["product_id"]) - getOutstandSellQty(l_cacc_id, (string)l_product["product_id"]))
+			{
+				throw new CreditCheckerException("POSITION", l_cacc_id);
+			}
+
+			DataTable l_orders = table("orders");
+			DataRow l_order;
+			lock (l_orders)
+			{
+				long l_seq = SeqGenerator.next("ORDER");
+				l_order = l_orders.NewRow();
+				l_order["order_id"] = "O" + l_seq.ToString("000000");
+				l_order["order_no"] = l_seq.ToString("000000");
+				l_order["client_acc_id"] = l_cacc_id;
+				l_order["client_acc_code"] = l_cacc["client_acc_code"];
+				l_order["client_acc_name"] = l_cacc["client_acc_name"];
+				l_order["ae_code"] = l_cacc["ae_code"];
+				l_order["exchange_code"] = l_product["exchange_code"];
+				l_order["product_id"] = l_product["product_id"];
+				l_order["product_code"] = l_product["product_code"];
+				l_order["product_name"] = l_product["product_name"];
+				l_order["bs_flag"] = a_order.bs_flag;
+				l_order["order_type"] = Library.isEmpty(a_order.order_type) ? "L" : a_order.order_type;
+				l_order["order_class"] = Library.isEmpty(a_order.order_class) ? OrderClass.Normal : a_order.order_class;
+				l_order["price"] = l_price;
+				l_order["qty"] = a_order.qty;
+				l_order["exec_qty"] = 0m;
+				l_order["exec_amt"] = 0m;
+				l_order["avg_price"] = 0m;
+				l_order["outstand_qty"] = a_order.qty;
+				l_order["order_status"] = l_status;
+				l_order["order_validity"] = a_order.order_validity;
+				l_order["input_channel"] = a_order.input_channel;
+				l_order["ccy"] = l_product["ccy"];
+				l_order["reference"] = a_order.reference;
+				l_order["reference1"] = a_order.reference1;
+				l_order["hold_release_condition"] = a_order.hold_release_condition;
+				l_order["ack"] = "N";
+				l_order["unknown_flag"] = "N";
+				l_order["create_user"] = currentUser();
+				l_order["create_time"] = DateTime.Now;
+				l_order["updated_time"] = DateTime.Now;
+				l_orders.Rows.Add(l_order);
+			}
+			if (l_status == OrderStatus.Queued)
+			{
+				tryExecute(l_order, l_product);
+			}
+			broadcastOrder(l_order);
+
+			OrderReturnInfo l_return = new OrderReturnInfo();
+			l_return.order_id = (string)l_order["order_id"];
+			l_return.order_no = (string)l_order["order_no"];
+			l_return.returnValue = l_order["order_status"];
+			return l_return;
+		}
+
+		/// <summary>Executes the outstanding quantity when the price meets the other side of the snapshot.</summary>
+		private static void tryExecute(DataRow a_order, DataRow a_product)
+		{
+			bool l_buy = (string)a_order["bs_flag"] == BSFlag.Buy;
+			decimal l_market = Library.toDecimal(a_product[l_buy ? "ask" : "bid"]);
+			decimal l_price = Library.toDecimal(a_order["price"]);
+			if (l_market <= 0 || (l_buy ? l_price < l_market : l_price > l_market))
+			{
+				return;
+			}
+			execute(a_order, Library.toDecimal(a_order["outstand_qty"]), l_market);
+		}
+
+		private static void execute(DataRow a_order, decimal a_qty, decimal a_price)
+		{
+			bool l_buy = (string)a_order["bs_flag"] == BSFlag.Buy;
+			DataTable l_trades = table("trades");
+			DataRow l_trade;
+			lock (l_trades)
+			{
+				l_trade = l_trades.NewRow();
+				l_trade["trade_id"] = "T" + SeqGenerator.next("TRADE").ToString("000000");
+				foreach (string l_column in new string[] { "order_id", "order_no", "client_acc_id", "ae_code", "exchange_code", "product_id", "product_code", "bs_flag" })
+				{
+					l_trade[l_column] = a_order[l_column];
+				}
+				l_trade["price"] = a_price;
+				l_trade["qty"] = a_qty;
+				l_trade["amount"] = a_qty * a_price;
+				l_trade["trade_time"] = DateTime.Now;
+				l_trades.Rows.Add(l_trade);
+			}
+			decimal l_exec_qty = Library.toDecimal(a_order["exec_qty"]) + a_qty;
+			decimal l_exec_amt = Library.toDecimal(a_order["exec_amt"]) + a_qty * a_price;
+			a_order["exec_qty"] = l_exec_qty;
+			a_order["exec_amt"] = l_exec_amt;
+			a_order["avg_price"] = l_exec_amt / l_exec_qty;
+			a_order["outstand_qty"] = Library.toDecimal(a_order["qty"]) - l_exec_qty;
+			a_order["order_status"] = Library.toDecimal(a_order["outstand_qty"]) == 0 ? OrderStatus.FullyExec : OrderStatus.PartialExec;
+			a_order["updated_time"] = DateTime.Now;
+
+			string l_cacc = (string)a_order["client_acc_id"];
+			moveProduct(l_cacc, (string)a_order["exchange_code"], (string)a_order["product_id"], (string)a_order["product_code"], l_buy ? a_qty : -a_qty, a_price);
+			moveCash(l_cacc, (string)a_order["ccy"], l_buy ? -a_qty * a_price : a_qty * a_price);
+			broadcast(new TradeJournalMessage(copy(l_trade)));
+		}
+
+		private static void moveProduct(string a_cacc, string a_exchange, string a_product_id, string a_product_code, decimal a_qty, decimal a_price)
+		{
+			DataTable l_positions = table("positions");
+			lock (l_positions)
+			{
+				DataRow l_position = find("positions", "client_acc_id", a_cacc, "product_id", a_product_id);
+				if (l_position == null)
+				{
+					l_position = l_positions.Rows.Add(a_cacc, a_exchange, a_product_id, a_product_code, 0m, 0m);
+				}
+				decimal l_qty = Library.toDecimal(l_position["qty"]);
+				if (a_qty > 0 && l_qty + a_qty != 0)
+				{
+					l_position["avg_cost"] = (l_qty * Library.toDecimal(l_position["avg_cost"]) + a_qty * a_price) / (l_qty + a_qty);
+				}
+				l_position["qty"] = l_qty + a_qty;
+			}
+		}
+
+		private static void moveCash(string a_cacc, string a_ccy, decimal a_amount)
+		{
+			DataTable l_cash = table("cacc_cash");
+			lock (l_cash)
+			{
+				DataRow l_row = find("cacc_cash", "client_acc_id", a_cacc, "ccy", a_ccy);
+				if (l_row == null)
+				{
+					l_row = l_cash.Rows.Add(a_cacc, a_ccy, 0m, 0m);
+				}
+				l_row["cash_bal"] = Library.toDecimal(l_row["cash_bal"]) + a_amount;
+			}
+		}
+
+		private static DataRow getOutstandingOrder(string a_order_id, string a_action)
+		{
+			DataRow l_order = getOrderRow(a_order_id);
+			if (!OrderStatus.isOutstanding((string)l_order["order_status"]))
+			{
+				throw new InvalidOrderActionException(a_action, (string)l_order["order_status"]);
+			}
+			return l_order;
+		}
+
+		public OrderReturnInfo updateOrder(OrderUpdateInfo a_order)
+		{
+			DataRow l_order = getOutstandingOrder(a_order.order_id, OrderActionCode.Update);
+			DataRow l_product = find("products", "product_id", l_order["product_id"]);
+			decimal l_lot = Library.toDecimal(l_product["lot_size"]);
+			if (a_order.qty <= Library.toDecimal(l_order["exec_qty"]) || (l_lot > 0 && a_order.qty % l_lot != 0))
+			{
+				throw new InvalidLotSizeQtyException(l_lot);
+			}
+			if (a_order.price <= 0)
+			{
+				throw new AppException("Error.NullValue", "=price");
+			}
+			if (a_order.enablePriceWarningChecking && checkPrice(l_product, a_order.price).nominalPercentWarning)
+			{
+				PriceWarningException l_exception = new PriceWarningException(new string[] { Library.toString(l_product["nominal"]), "", "" });
+				l_exception.nominalPercentWarning = true;
+				throw l_exception;
+			}
+			table("order_amendments").Rows.Add("A" + SeqGenerator.next("AMEND").ToString("000000"), l_order["order_id"], l_order["price"], l_order["qty"], a_order.price, a_order.qty, "A", currentUser(), DateTime.Now);
+			l_order["price"] = a_order.price;
+			l_order["qty"] = a_order.qty;
+			l_order["outstand_qty"] = a_order.qty - Library.toDecimal(l_order["exec_qty"]);
+			if (a_order.reference != null)
+			{
+				l_order["reference"] = a_order.reference;
+			}
+			if (a_order.reference1 != null)
+			{
+				l_order["reference1"] = a_order.reference1;
+			}
+			if (a_order.hold_release_condition != null)
+			{
+				l_order["hold_release_condition"] = a_order.hold_release_condition;
+			}
+			l_order["updated_time"] = DateTime.Now;
+			if ((string)l_order["order_status"] != OrderStatus.WaitForApprove)
+			{
+				tryExecute(l_order, l_product);
+			}
+			broadcastOrder(l_order);
+			return toReturnInfo(l_order);
+		}
+
+		public OrderReturnInfo cancelOrder(OrderCancelInfo a_order)
+		{
+			DataRow l_order = getOutstandingOrder(a_order.order_id, OrderActionCode.Cancel);
+			l_order["order_status"] = OrderStatus.Cancelled;
+			l_order["outstand_qty"] = 0m;
+			l_order["updated_time"] = DateTime.Now;
+			broadcastOrder(l_order);
+			return toReturnInfo(l_order);
+		}
+
+		private static OrderReturnInfo toReturnInfo(DataRow a_order)
+		{
+			OrderReturnInfo l_return = new OrderReturnInfo();
+			l_return.order_id = (string)a_order["order_id"];
+			l_return.order_no = (string)a_order["order_no"];
+			l_return.returnValue = a_order["order_status"];
+			return l_return;
+		}
+
+		public void cancelOrderGroup(string a_group_order_no, string a_cacc_id, string a_ip)
+		{
+			foreach (DataRow l_order in select("orders", "client_acc_id", a_cacc_id, "reference", a_group_order_no).Rows)
+			{
+				if (OrderStatus.isOutstanding((string)l_order["order_status"]))
+				{
+					OrderCancelInfo l_info = new OrderCancelInfo(OrderInputChannel.TradingStation);
+					l_info.order_id = (string)l_order["order_id"];
+					cancelOrder(l_info);
+				}
+			}
+		}
+
+		public void cancelAllCaccOrders(string a_cacc_id)
+		{
+			foreach (DataRow l_order in select("orders", "client_acc_id", a_cacc_id).Rows)
+			{
+				if (OrderStatus.isOutstanding((string)l_order["order_status"]))
+				{
+					OrderCancelInfo l_info = new OrderCancelInfo(OrderInputChannel.TradingStation);
+					l_info.order_id = (string)l_order["order_id"];
+					cancelOrder(l_info);
+				}
+			}
+		}
+
+		public void approveOrder(OrderApprovalInfo a_info)
+		{
+			DataRow l_order = getOrderRow(a_info.order_id);
+			if ((string)l_order["order_status"] != OrderStatus.WaitForApprove)
+			{
+				throw new InvalidOrderActionException("Approve", (string)l_order["order_status"]);
+			}
+			l_order["order_status"] = OrderStatus.Queued;
+			l_order["updated_time"] = DateTime.Now;
+			tryExecute(l_order, find("products", "product_id", l_order["product_id"]));
+			broadcastOrder(l_order);
+		}
+
+		public void rejectOrder(OrderApprovalInfo a_info)
+		{
+			DataRow l_order = getOrderRow(a_info.order_id);
+			if ((string)l_order["order_status"] != OrderStatus.WaitForApprove)
+			{
+				throw new InvalidOrderActionException(OrderActionCode.Reject, (string)l_order["order_status"]);
+			}
+			l_order["order_status"] = OrderStatus.Rejected;
+			l_order["outstand_qty"] = 0m;
+			l_order["updated_time"] = DateTime.Now;
+			broadcastOrder(l_order);
+		}
+
+		public void acknowledgeOrder(string a_order_id)
+		{
+			DataRow l_order = getOrderRow(a_order_id);
+			l_order["ack"] = "Y";
+			broadcastOrder(l_order);
+		}
+
+		public void unacknowledgeOrder(string a_order_id)
+		{
+			DataRow l_order = getOrderRow(a_order_id);
+			l_order["ack"] = "N";
+			broadcastOrder(l_order);
+		}
+
+		public void updateOrderRef(OrderUpdateInfo a_info)
+		{
+			DataRow l_order = getOrderRow(a_info.order_id);
+			l_order["reference"] = a_info.reference;
+			l_order["reference1"] = a_info.reference1;
+			broadcastOrder(l_order);
+		}
+
+		public void dayEndCancelOrders(string a_routing_id, DateTime a_end_time, bool a_cancel_pex)
+		{
+			dayEndCancelOrdersByExchange(a_routing_id, a_end_time, a_cancel_pex);
+		}
+
+		/// <summary>Cancels the outstanding orders of the exchange placed before the end time (the partially executed ones only when asked).</summary>
+		public void dayEndCancelOrdersByExchange(string a_exchange, DateTime a_end_time, bool a_cancel_pex)
+		{
+			foreach (DataRow l_order in select("orders", "exchange_code", a_exchange).Rows)
+			{
+				string l_status = (string)l_order["order_status"];
+				if (OrderStatus.isOutstanding(l_status) && (a_cancel_pex || l_status != OrderStatus.PartialExec) && (DateTime)l_order["create_time"] <= a_end_time)
+				{
+					OrderCancelInfo l_info = new OrderCancelInfo(OrderInputChannel.TradingStation);
+					l_info.order_id = (string)l_order["order_id"];
+					cancelOrder(l_info);
+				}
+			}
+		}
+
+		public void dayEndCancelOrders(DataTable a_table, bool a_cancel_all)
+		{
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				dayEndCancelOrdersByExchange(Library.toString(l_row["exchange_code"]), a_cancel_all ? DateTime.MaxValue : DateTime.Now, a_cancel_all);
+			}
+		}
+
+		public DSOrders getOrderById(string a_order_id)
+		{
+			return toDSOrders(find("orders", "order_id", a_order_id));
+		}
+
+		public DSOrders getOrderByNo(string a_order_no)
+		{
+			return toDSOrders(find("orders", "order_no", a_order_no));
+		}
+
+		public DSOrders getExternalOrderById(string a_order_id)
+		{
+			return getOrderById(a_order_id);
+		}
+
+		public DSOrders getExternalOrderByNo(string a_order_no)
+		{
+			return getOrderByNo(a_order_no);
+		}
+
+		public decimal cancelExternalOrder(OrderCancelInfo a_order)
+		{
+			decimal l_qty = Library.toDecimal(getOutstandingOrder(a_order.order_id, OrderActionCode.Cancel)["outstand_qty"]);
+			cancelOrder(a_order);
+			return l_qty;
+		}
+
+		public DataTable getCaccOrders(string a_cacc_id)
+		{
+			return select("orders", "client_acc_id", a_cacc_id);
+		}
+
+		public DataTable getCaccOutstandOrders(string a_cacc_id)
+		{
+			return filterRows(getCaccOrders(a_cacc_id), delegate(DataRow r) { return OrderStatus.isOutstanding((string)r["order_status"]); });
+		}
+
+		public DataTable getCaccPortfolioOSOrders(DataRow a_current_order)
+		{
+			return getCaccPortfolioOSOrders(null, Library.toString(a_current_order["client_acc_id"]), 0, Library.toString(a_current_order["product_id"]));
+		}
+
+		public DataTable getCaccPortfolioOSOrders(string a_site_id, string a_cacc_id, int a_order_qty, string a_product_id)
+		{
+			return filterRows(getCaccOutstandOrders(a_cacc_id), delegate(DataRow r) { return (string)r["product_id"] == a_product_id; });
+		}
+
+		public DataTable getOrderJournalOrders(OrderJournalFilter a_filter)
+		{
+			return filterRows(table("orders"), delegate(DataRow r) { return a_filter == null || a_filter.isJournalOrder(true, r); });
+		}
+
+		public DSOrders getApprovalJournalOrders(OrderApprovalJournalFilter a_filter)
+		{
+			DSOrders l_orders = new DSOrders();
+			l_orders.orders.Merge(filterRows(table("orders"), delegate(DataRow r) { return a_filter.isApprovalOrder(true, r); }), false, MissingSchemaAction.Ignore);
+			return l_orders;
+		}
+
+		public DataTable getTradeJournalTrades(TradeJournalFilter a_filter)
+		{
+			return filterRows(table("trades"), delegate(DataRow r) { return a_filter == null || a_filter.isJournalTrade(r); });
+		}
+
+		public DataTable getOrderExecutions(string a_order_id)
+		{
+			return select("trades", "order_id", a_order_id);
+		}
+
+		public DataTable getOrderExecutionsDetail(string a_order_id)
+		{
+			return getOrderExecutions(a_order_id);
+		}
+
+		public DataTable getOrderAmendments(string a_order_id)
+		{
+			return select("order_amendments", "order_id", a_order_id);
+		}
+
+		public DataTable getTradeVolmue(string a_cacc_id, string a_product_code, string a_create_user)
+		{
+			DataTable l_result = new DataTable("trade_volume");
+			l_result.Columns.Add("qty", typeof(decimal));
+			l_result.Columns.Add("amount", typeof(decimal));
+			decimal l_qty = 0, l_amount = 0;
+			foreach (DataRow l_trade in select("trades", "client_acc_id", a_cacc_id, "product_code", a_product_code).Rows)
+			{
+				l_qty += (decimal)l_trade["qty"];
+				l_amount += (decimal)l_trade["amount"];
+			}
+			l_result.Rows.Add(l_qty, l_amount);
+			return l_result;
+		}
+		#endregion
+
+		#region price and quantity checks
+		private static PriceWarning checkPrice(DataRow a_product, decimal a_price)
+		{
+			PriceWarning l_warning = new PriceWarning();
+			decimal l_nominal = Library.toDecimal(a_product["nominal"]);
+			decimal l_spread = Library.toDecimal(a_product["spread"]);
+			if (l_nominal <= 0)
+			{
+				l_warning.noNominalWarning = true;
+				return l_warning;
+			}
+			l_warning.nominalPercentWarning = Math.Abs(a_price - l_nominal) > l_nominal * PRICE_WARNING_RATIO;
+			l_warning.rangeWarning = l_spread > 0 && a_price % l_spread != 0;
+			return l_warning;
+		}
+
+		public PriceWarning checkPriceSpread(string a_channel, string a_bs, string a_exchange, string a_product_code, decimal a_price)
+		{
+			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			if (l_product == null)
+			{
+				throw new AppException("Error.InvalidValue", "=product_code", a_product_code);
+			}
+			return checkPrice(l_product, a_price);
+		}
+
+		public PriceWarning checkPriceSpread(string a_channel, string a_bs, string a_exchange, decimal a_decimal_denom, string a_pscode, string a_sub_type, decimal a_price, PriceFeedData a_mktprice)
+		{
+			PriceWarning l_warning = new PriceWarning();
+			decimal l_nominal = a_mktprice == null ? 0 : a_mktprice.getEffectiveNominal();
+			l_warning.noNominalWarning = l_nominal <= 0;
+			l_warning.nominalPercentWarning = l_nominal > 0 && Math.Abs(a_price - l_nominal) > l_nominal * PRICE_WARNING_RATIO;
+			return l_warning;
+		}
+
+		/// <summary>The number of ticks between the prices, a tick being one unit of the last of a_decimal_denom decimals.</summary>
+		public int getPriceSpreadCount(decimal a_decimal_denom, string a_ps_code, decimal a_price1, decimal a_price2)
+		{
+			decimal l_tick = 1;
+			for (int i = 0; i < (int)a_decimal_denom; i++)
+			{
+				l_tick /= 10;
+			}
+			return (int)Math.Round((a_price2 - a_price1) / l_tick);
+		}
+
+		public bool isHoliday(string a_exchange, DateTime a_date)
+		{
+			return a_date.DayOfWeek == DayOfWeek.Saturday || a_date.DayOfWeek == DayOfWeek.Sunday || find("holidays", "exchange_code", a_exchange, "holiday_date", a_date.Date) != null;
+		}
+
+		public decimal getMaxBuyQty(string a_cacc_id, string a_channel, string a_exchange, string a_product_code, decimal a_price)
+		{
+			return getMaxBuyQty(a_cacc_id, a_channel, a_exchange, a_product_code, a_price, decimal.MaxValue);
+		}
+
+		/// <summary>The most whole lots that the available cash (and the amount, when smaller) buys at the price.</summary>
+		public decimal getMaxBuyQty(string a_cacc_id, string a_channel, string a_exchange, string a_product_code, decimal a_price, decimal a_amt)
+		{
+			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			if (l_product == null || a_price <= 0)
+			{
+				return 0;
+			}
+			decimal l_lot = Math.Max(1, Library.toDecimal(l_product["lot_size"]));
+			decimal l_amount = Math.Min(getCashAvailable(a_cacc_id), a_amt);
+			return l_amount <= 0 ? 0 : Math.Floor(l_amount / a_price / l_lot) * l_lot;
+		}
+
+		public decimal getMaxSellQty(string a_cacc_id, string a_exchange, string a_product_code)
+		{
+			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			if (l_product == null)
+			{
+				return 0;
+			}
+			string l_product_id = (string)l_product["product_id"];
+			return Math.Max(0, getPositionQty(a_cacc_id, l_product_id) - getOutstandSellQty(a_cacc_id, l_product_id));
+		}
+		#endregion
+
+		#region accounts and positions
+		public DataTable getUserManagedAE(string a_user)
+		{
+			DataRow l_managed = find("user_managed", "user_code", a_user);
+			if (l_managed == null || Library.isEmpty(l_managed["ae_code"]))
+			{
+				return table("aes").Copy();
+			}
+			return select("aes", "ae_code", l_managed["ae_code"]);
+		}
+
+		public DataTable getUserManagedCacc(string a_user)
+		{
+			DataTable l_aes = getUserManagedAE(a_user);
+			return filterRows(table("client_accs"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
+		}
+
+		/// <summary>The accounts of the user whose cash is below zero.</summary>
+		public DataTable getMarginCallCacc(string a_user)
+		{
+			DataTable l_caccs = getUserManagedCacc(a_user);
+			return filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+		}
+
+		public DataTable getMarginCallCacc_Ccy(string a_user)
+		{
+			DataTable l_caccs = getMarginCallCacc(a_user);
+			return filterRows(table("cacc_cash"), delegate(DataRow r) { return l_caccs.Select("client_acc_id = '" + ((string)r["client_acc_id"]).Replace("'", "''") + "'").Length > 0 && (decimal)r["cash_bal"] < 0; });
+		}
+
+		public DataTable getAssManageJournal(string a_user)
+		{
+			return getUserManagedCacc(a_user);
+		}
+
+		/// <summary>The positions of the account with the product's nominal price and market value.</summary>
+		public DataTable getPortfolioAll(string a_cacc_id)
+		{
+			DataTable l_result = select("positions", "client_acc_id", a_cacc_id);
+			l_result.TableName = "portfolio";
+			l_result.Columns.Add("product_name", typeof(string));
+			l_result.Columns.Add("nominal", typeof(decimal));
+			l_result.Columns.Add("market_value", typeof(decimal));
+			l_result.Columns.Add("unrealized_pl", typeof(decimal));
+			l_result.Columns.Add("ccy", typeof(string));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				DataRow l_product = find("products", "product_id", l_row["product_id"]);
+				decimal l_nominal = l_product == null ? 0 : Library.toDecimal(l_product["nominal"]);
+				l_row["product_name"] = l_product == null ? null : l_product["product_name"];
+				l_row["ccy"] = l_product == null ? null : l_product["ccy"];
+				l_row["nominal"] = l_nominal;
+				l_row["market_value"] = (decimal)l_row["qty"] * l_nominal;
+				l_row["unrealized_pl"] = (decimal)l_row["qty"] * (l_nominal - Library.toDecimal(l_row["avg_cost"]));
+			}
+			return l_result;
+		}
+
+		public DataTable getPortfolioEquity(string a_cacc_id)
+		{
+			return getPortfolioAll(a_cacc_id);
+		}
+
+		/// <summary>The data set has no futures or options, so this is the empty portfolio table.</summary>
+		public DataTable getPortfolioFutureOption(string a_cacc_id)
+		{
+			return getPortfolioAll(a_cacc_id).Clone();
+		}
+
+		public DataTable getCashPosition(string a_cacc_id)
+		{
+			return select("cacc_cash", "client_acc_id", a_cacc_id);
+		}
+
+		public DataTable getCaccTrades(string a_cacc_id)
+		{
+			return select("trades", "client_acc_id", a_cacc_id);
+		}
+
+		/// <summary>The positions of the account with the bought and sold quantities of its trades.</summary>
+		public DataTable getCaccTradesPosition(string a_cacc_id)
+		{
+			DataTable l_result = select("positions", "client_acc_id", a_cacc_id);
+			l_result.Columns.Add("buy_qty", typeof(decimal));
+			l_result.Columns.Add("sell_qty", typeof(decimal));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				decimal l_buy = 0, l_sell = 0;
+				foreach (DataRow l_trade in select("trades", "client_acc_id", a_cacc_id, "product_id", l_row["product_id"]).Rows)
+				{
+					if ((string)l_trade["bs_flag"] == BSFlag.Buy)
+					{
+						l_buy += (decimal)l_trade["qty"];
+					}
+					else
+					{
+						l_sell += (decimal)l_trade["qty"];
+					}
+				}
+				l_row["buy_qty"] = l_buy;
+				l_row["sell_qty"] = l_sell;
+			}
+			return l_result;
+		}
+
+		public DataSet getCaccOtherInfo(string a_cacc_id)
+		{
+			DataSet l_result = new DataSet("cacc_other_info");
+			DataTable l_cash = getCashPosition(a_cacc_id);
+			l_cash.TableName = "cash";
+			DataTable l_limits = select("cacc_limits", "client_acc_id", a_cacc_id);
+			l_limits.TableName = "limits";
+			l_result.Tables.Add(l_cash);
+			l_result.Tables.Add(l_limits);
+			return l_result;
+		}
+
+		/// <summary>The parts named in a_datas (position, JournalDataByDate, Orders, OrdersOutstanding), each under its name.</summary>
+		public Hashtable getCaccTradingEngineData(string a_cacc_id, string[] a_datas)
+		{
+			Hashtable l_result = new Hashtable();
+			foreach (string l_data in a_datas)
+			{
+				switch (l_data)
+				{
+					case "position":
+						l_result[l_data] = getPortfolioAll(a_cacc_id);
+						break;
+					case "JournalDataByDate":
+						l_result[l_data] = getCaccTrades(a_cacc_id);
+						break;
+					case "Orders":
+						l_result[l_data] = getCaccOrders(a_cacc_id);
+						break;
+					default:
+						l_result[l_data] = getCaccOutstandOrders(a_cacc_id);
+						break;
+				}
+			}
+			return l_result;
+		}
+		#endregion
+
+		#region cash and stock movements
+		public CaccCashMoveInfo[] insertCaccCash(CaccCashMoveInfo a_info)
+		{
+			return insertCaccCashByBatch(new CaccCashMoveInfo[] { a_info });
+		}
+
+		public CaccCashMoveInfo[] insertCaccCashByBatch(CaccCashMoveInfo[] a_infos)
+		{
+			foreach (CaccCashMoveInfo l_info in a_infos)
+			{
+				if (findClientAcc(l_info.client_acc_id) == null)
+				{
+					throw new AppException("Error.InvalidValue", "=client_acc_id", l_info.client_acc_id);
+				}
+				if (l_info.amount == 0)
+				{
+					throw new AppException("Error.NullValue", "=amount");
+				}
+			}
+			foreach (CaccCashMoveInfo l_info in a_infos)
+			{
+				l_info.id = "CM" + SeqGenerator.next("CASH").ToString("000000");
+				table("cash_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.ccy, l_info.tran_type, l_info.amount, "P", l_info.bank_time, l_info.bank_acc_id, l_info.cheque_no, l_info.remark, null, DateTime.Now);
+				if (l_info.status == "A")
+				{
+					approveCaccCash(l_info.id, null);
+				}
+			}
+			return a_infos;
+		}
+
+		public void approveCaccCash(string a_id, Transaction a_other_tran)
+		{
+			approveCaccCash(a_id, a_other_tran, new string[] { "P" });
+		}
+
+		public void approveCaccCash(string a_id, Transaction a_other_tran, string[] a_allowed_status)
+		{
+			DataRow l_move = getMovement("cash_moves", a_id, a_allowed_status);
+			moveCash((string)l_move["client_acc_id"], (string)l_move["ccy"], (decimal)l_move["amount"]);
+			l_move["status"] = "A";
+			runTransaction(a_other_tran);
+		}
+
+		public void rejectCaccCash(string a_id, Transaction a_other_tran, string a_reject_reason)
+		{
+			rejectCaccCash(a_id, a_other_tran, new string[] { "P" }, a_reject_reason);
+		}
+
+		public void rejectCaccCash(string a_id, Transaction a_other_tran, string[] a_allowed_status, string a_reject_reason)
+		{
+			DataRow l_move = getMovement("cash_moves", a_id, a_allowed_status);
+			l_move["status"] = "R";
+			l_move["reject_reason"] = a_reject_reason;
+			runTransaction(a_other_tran);
+		}
+
+		public void rejectExternalCaccCashByFile(string a_file_name, Transaction a_other_tran, string a_reject_reason)
+		{
+			foreach (DataRow l_move in select("cash_moves", "remark", a_file_name, "status", "P").Rows)
+			{
+				rejectCaccCash((string)l_move["id"], null, a_reject_reason);
+			}
+			runTransaction(a_other_tran);
+		}
+
+		public DataTable validateCaccCashUpload(DataTable a_upload_table)
+		{
+			DataTable l_result = a_upload_table.Copy();
+			if (!l_result.Columns.Contains("error"))
+			{
+				l_result.Columns.Add("error", typeof(string));
+			}
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				l_row["error"] = findClientAcc(Library.toString(l_row["client_acc_id"])) == null ? "Error.InvalidValue client_acc_id"
+					: Library.toDecimal(l_row["amount"]) == 0 ? "Error.NullValue amount" : null;
+			}
+			return l_result;
+		}
+
+		public string uploadCaccCash(DataTable a_upload_table, bool a_noApprovalRequired)
+		{
+			List<CaccCashMoveInfo> l_infos = new List<CaccCashMoveInfo>();
+			foreach (DataRow l_row in a_upload_table.Rows)
+			{
+				CaccCashMoveInfo l_info = new CaccCashMoveInfo();
+				l_info.client_acc_id = Library.toString(l_row["client_acc_id"]);
+				l_info.ccy = Library.toString(l_row["ccy"]);
+				l_info.amount = Library.toDecimal(l_row["amount"]);
+				l_info.tran_type = l_info.amount < 0 ? "Withdraw" : "Deposit";
+				l_info.status = a_noApprovalRequired ? "A" : "P";
+				l_infos.Add(l_info);
+			}
+			insertCaccCashByBatch(l_infos.ToArray());
+			return l_infos.Count.ToString();
+		}
+
+		public void insertCaccProduct(CaccProductMoveInfo a_info)
+		{
+			insertCaccProductByBatch(new CaccProductMoveInfo[] { a_info });
+		}
+
+		public void insertCaccProductByBatch(CaccProductMoveInfo[] a_infos)
+		{
+			foreach (CaccProductMoveInfo l_info in a_infos)
+			{
+				if (findClientAcc(l_info.client_acc_id) == null)
+				{
+					throw new AppException("Error.InvalidValue", "=client_acc_id", l_info.client_acc_id);
+				}
+				if (find("products", "product_id", l_info.product_id) == null)
+				{
+					throw new AppException("Error.InvalidValue", "=product_id", l_info.product_id);
+				}
+				if (l_info.qty < 0 && -l_info.qty > getPositionQty(l_info.client_acc_id, l_info.product_id) - getOutstandSellQty(l_info.client_acc_id, l_info.product_id))
+				{
+					throw new CreditCheckerException("POSITION", l_info.client_acc_id);
+				}
+			}
+			foreach (CaccProductMoveInfo l_info in a_infos)
+			{
+				l_info.id = "PM" + SeqGenerator.next("PRODUCT").ToString("000000");
+				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "P", l_info.remark, null, DateTime.Now);
+				if (l_info.status == "A")
+				{
+					approveCaccProduct(l_info.id, null);
+				}
+			}
+		}
+
+		public void approveCaccProduct(string a_id, Transaction a_other_tran)
+		{
+			approveCaccProduct(a_id, a_other_tran, new string[] { "P" });
+		}
+
+		public void approveCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status)
+		{
+			DataRow l_move = getMovement("product_moves", a_id, a_allowed_status);
+			DataRow l_product = find("products", "product_id", l_move["product_id"]);
+			moveProduct((string)l_move["client_acc_id"], (string)l_product["exchange_code"], (string)l_product["product_id"], (string)l_product["product_code"], (decimal)l_move["qty"], Library.toDecimal(l_move["price"]));
+			l_move["status"] = "A";
+			runTransaction(a_other_tran);
+		}
+
+		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string a_reject_reason)
+		{
+			rejectCaccProduct(a_id, a_other_tran, new string[] { "P" }, a_reject_reason);
+		}
+
+		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status, string a_reject_reason)
+		{
+			DataRow l_move = getMovement("product_moves", a_id, a_allowed_status);
+			l_move["status"] = "R";
+			l_move["reject_reason"] = a_reject_reason;
+			runTransaction(a_other_tran);
+		}
+
+		private static DataRow getMovement(string a_table, string a_id, string[] a_allowed_status)
+		{
+			DataRow l_move = find(a_table, "id", a_id);
+			if (l_move == null)
+			{
+				throw new AppException("Error.RecordNotFound", a_id);
+			}
+			if (a_allowed_status != null && Array.IndexOf(a_allowed_status, (string)l_move["status"]) < 0)
+			{
+				throw new InvalidOrderActionException("Approve", (string)l_move["status"]);
+			}
+			return l_move;
+		}
+
+		private static void runTransaction(Transaction a_transaction)
+		{
+			if (a_transaction != null)
+			{
+				((IDBEngine)ObjectRepository.getServerService(ServiceNames.DB_ENGINE)).executeTransaction(a_transaction);
+			}
+		}
+		#endregion
+
+		#region trade allocation
+		public void insertTradeAllocation(CaccTradeAllocInfo a_info)
+		{
+			if (findClientAcc(a_info.client_acc_id) == null)
+			{
+				throw new AppException("Error.InvalidValue", "=client_acc_id", a_info.client_acc_id);
+			}
+			a_info.alloc_id = "AL" + SeqGenerator.next("ALLOC").ToString("000000");
+			foreach (DataRow l_row in a_info.allocTrades.Rows)
+			{
+				table("trade_allocs").Rows.Add(a_info.alloc_id, l_row["trade_id"], a_info.client_acc_id, Library.toDecimal(l_row["qty"]), "P", "N", null, a_info.trade_date);
+			}
+		}
+
+		public void cancelTradeAllocation(CaccTradeAllocInfo[] a_info)
+		{
+			foreach (CaccTradeAllocInfo l_info in a_info)
+			{
+				setAllocation(l_info.alloc_id, "status", "C", null);
+			}
+		}
+
+		public void updateTradeAllocation(CaccTradeAllocInfo a_info)
+		{
+			cancelTradeAllocation(new CaccTradeAllocInfo[] { a_info });
+			insertTradeAllocation(a_info);
+		}
+
+		public void approveTradeAllocation(string a_alloc_id, string a_remark)
+		{
+			setAllocation(a_alloc_id, "status", "A", a_remark);
+		}
+
+		public void rejectTradeAllocation(string a_alloc_id, string a_remark)
+		{
+			setAllocation(a_alloc_id, "status", "R", a_remark);
+		}
+
+		public void acknowledgeTradeAllocation(string a_alloc_id)
+		{
+			setAllocation(a_alloc_id, "ack", "Y", null);
+		}
+
+		public void unacknowledgeTradeAllocation(string a_alloc_id)
+		{
+			setAllocation(a_alloc_id, "ack", "N", null);
+		}
+
+		private static void setAllocation(string a_alloc_id, string a_column, string a_value, string a_remark)
+		{
+			bool l_found = false;
+			foreach (DataRow l_row in table("trade_allocs").Rows)
+			{
+				if ((string)l_row["alloc_id"] == a_alloc_id)
+				{
+					l_row[a_column] = a_value;
+					if (a_remark != null)
+					{
+						l_row["remark"] = a_remark;
+					}
+					l_found = true;
+				}
+			}
+			if (!l_found)
+			{
+				throw new TradeAllocationException(a_alloc_id);
+			}
+		}
+		#endregion
+
+		#region batch orders, margin calls and IPO
+		/// <summary>Each row (client_acc_code, exchange_code, product_code, bs_flag, order_type, price, qty) is kept as a pending batch order.</summary>
+		public void uploadBatchOrders(DataTable a_table)
+		{
+			DataTable l_pending = table("batch_orders");
+			lock (l_pending)
+			{
+				foreach (DataRow l_row in a_table.Rows)
+				{
+					l_pending.Rows.Add(Library.toString(l_row["client_acc_code"]), Library.toString(l_row["exchange_code"]), Library.toString(l_row["product_code"]),
+						Library.toString(l_row["bs_flag"]), Library.toString(l_row["order_type"]), Library.toDecimal(l_row["price"]), Library.toDecimal(l_row["qty"]), "P", null);
+				}
+			}
+		}
+
+		/// <summary>Places the pending batch orders; each keeps its order number or the error that refused it.</summary>
+		public void sendPendingBatchOrders()
+		{
+			foreach (DataRow l_row in table("batch_orders").Select("status = 'P'"))
+			{
+				OrderInputInfo l_info = new OrderInputInfo();
+				l_info.client_acc_code = (string)l_row["client_acc_code"];
+				l_info.exchange_code = (string)l_row["exchange_code"];
+				l_info.product_code = (string)l_row["product_code"];
+				l_info.bs_flag = (string)l_row["bs_flag"];
+				l_info.order_type = (string)l_row["order_type"];
+				l_info.price = (decimal)l_row["price"];
+				l_info.qty = (decimal)l_row["qty"];
+				l_info.input_channel = OrderInputChannel.TradingStation;
+				l_info.enablePriceWarningChecking = false;
+				l_info.enableApprovalWarning = false;
+				try
+				{
+					l_row["result"] = placeOrder(l_info).order_no;
+					l_row["status"] = "S";
+				}
+				catch (AppException l_exception)
+				{
+					l_row["result"] = l_exception.getReskey();
+					l_row["status"] = "E";
+				}
+			}
+		}
+
+		public string inputBatchOrdersMapping(DataTable a_table)
+		{
+			uploadBatchOrders(a_table);
+			return a_table.Rows.Count.ToString();
+		}
+
+		public void sendMarginCall(DataTable a_table)
+		{
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				table("margin_calls").Rows.Add(Library.toString(l_row["client_acc_id"]), getCashAvailable(Library.toString(l_row["client_acc_id"])), DateTime.Now);
+			}
+		}
+
+		public void sendIPOApp(string a_ipo_id, IList a_add_list, IList a_delete_list, bool a_validate_new)
+		{
+			DataTable l_apps = table("ipo_apps");
+			foreach (object l_item in a_delete_list ?? new ArrayList())
+			{
+				foreach (DataRow l_row in l_apps.Select("ipo_id = '" + a_ipo_id.Replace("'", "''") + "' AND client_acc_id = '" + Library.toString(getField(l_item, "client_acc_id")).Replace("'", "''") + "'"))
+				{
+					l_apps.Rows.Remove(l_row);
+				}
+			}
+			foreach (object l_item in a_add_list ?? new ArrayList())
+			{
+				string l_cacc = Library.toString(getField(l_item, "client_acc_id"));
+				if (a_validate_new && findClientAcc(l_cacc) == null)
+				{
+					throw new AppException("Error.InvalidValue", "=client_acc_id", l_cacc);
+				}
+				l_apps.Rows.Add(a_ipo_id, l_cacc, Library.toDecimal(getField(l_item, "apply_qty")), Library.toDecimal(getField(l_item, "apply_amt")), "P");
+			}
+		}
+
+		private static object getField(object a_item, string a_name)
+		{
+			if (a_item is DataRow)
+			{
+				return ((DataRow)a_item).Table.Columns.Contains(a_name) ? ((DataRow)a_item)[a_name] : null;
+			}
+			if (a_item is IDictionary)
+			{
+				return ((IDictionary)a_item)[a_name];
+			}
+			System.Reflection.FieldInfo l_field = a_item.GetType().GetField(a_name);
+			return l_field == null ? null : l_field.GetValue(a_item);
+		}
+
+		public void releaseIPOHold(string a_ipo_id, IList a_release_list)
+		{
+			foreach (object l_item in a_release_list)
+			{
+				foreach (DataRow l_row in table("ipo_apps").Select("ipo_id = '" + a_ipo_id.Replace("'", "''") + "' AND client_acc_id = '" + Library.toString(getField(l_item, "client_acc_id")).Replace("'", "''") + "'"))
+				{
+					l_row["status"] = "R";
+				}
+			}
+		}
+
+		public void sendIPOApp(IPOOrderInputInfo a_ipo_info)
+		{
+			sendIPOApp(a_ipo_info.ipo_id, new ArrayList { a_ipo_info }, null, true);
+		}
+
+		public DataTable acknowledgeIPOApp(IPOOrderInputInfo a_ipo_info)
+		{
+			DataTable l_apps = ServerData.select(table("ipo_apps"), new Dictionary<string, object> { { "ipo_id", a_ipo_info.ipo_id }, { "client_acc_id", a_ipo_info.client_acc_id } });
+			foreach (DataRow l_row in table("ipo_apps").Select("ipo_id = '" + a_ipo_info.ipo_id.Replace("'", "''") + "'"))
+			{
+				if ((string)l_row["client_acc_id"] == a_ipo_info.client_acc_id)
+				{
+					l_row["status"] = "A";
+				}
+			}
+			return l_apps;
+		}
+		#endregion
+	}
+}
