@@ -1,0 +1,176 @@
+// Stand-in for the back end's order flow manager: performs the flow actions (queued, executed,
+// cancelled, rejected, hold, release ...) on the orders of data/orders.tsv, refusing an action that
+// the order's status does not allow, and broadcasts the changed order.
+using System;
+using System.Data;
+using lib.info;
+using lib.service;
+using lib.util;
+using obmeno.exception;
+using obmeno.order;
+using obmeno.streaming;
+
+namespace obmeno.server
+{
+	public class OrderFlowManager : IOrderFlowManager
+	{
+		public void performOrderAction(OrderAction a_action)
+		{
+			performOrderActionAndReturnOrder(a_action);
+		}
+
+		public DSOrders performOrderActionAndReturnOrder(OrderAction a_action)
+		{
+			DSOrders.ordersRow l_input = a_action.actionOrder.orders[0];
+			DataRow l_order = findOrder("order_id", l_input.order_id);
+			if (l_order == null)
+			{
+				throw new lib.exception.AppException("Error.RecordNotFound", l_input.order_id);
+			}
+			string l_status = (string)l_order["order_status"];
+			bool l_outstanding = OrderStatus.isOutstanding(l_status);
+			switch (a_action.actionCode)
+			{
+				case OrderActionCode.Queued:
+				case OrderActionCode.ReleaseHold:
+				case OrderActionCode.ReleaseProcessing:
+					check(l_outstanding, a_action.actionCode, l_status);
+					l_order["order_status"] = OrderStatus.Queued;
+					break;
+				case OrderActionCode.Hold:
+					check(l_outstanding, a_action.actionCode, l_status);
+					l_order["order_status"] = OrderStatus.Processing;
+					break;
+				case OrderActionCode.Exec:
+					check(l_outstanding, a_action.actionCode, l_status);
+					foreach (DSOrders.executed_tradesRow l_trade in a_action.actionOrder.executed_trades)
+					{
+						check(l_trade.qty <= Library.toDecimal(l_order["outstand_qty"]), a_action.actionCode, l_status);
+						execute(l_order, l_trade);
+					}
+					break;
+				case OrderActionCode.Cancel:
+				case OrderActionCode.Reject:
+					check(l_outstanding, a_action.actionCode, l_status);
+					l_order["order_status"] = a_action.actionCode == OrderActionCode.Cancel ? OrderStatus.Cancelled : OrderStatus.Rejected;
+					l_order["outstand_qty"] = 0m;
+					break;
+				case OrderActionCode.Update:
+				case OrderActionCode.ConfirmCR:
+					check(l_outstanding, a_action.actionCode, l_status);
+					if (!l_input.IspriceNull())
+					{
+						l_order["price"] = l_input.price;
+					}
+					if (!l_input.IsqtyNull())
+					{
+						l_order["qty"] = l_input.qty;
+						l_order["outstand_qty"] = l_input.qty - Library.toDecimal(l_order["exec_qty"]);
+					}
+					l_order["cr_amend_status"] = DBNull.Value;
+					break;
+				case OrderActionCode.RejectCR:
+					l_order["cr_amend_status"] = AmendStatus.Rejected;
+					break;
+				case OrderActionCode.CancelExec:
+					check(Library.toDecimal(l_order["exec_qty"]) > 0, a_action.actionCode, l_status);
+					l_order["outstand_qty"] = Library.toDecimal(l_order["outstand_qty"]) + Library.toDecimal(l_order["exec_qty"]);
+					l_order["exec_qty"] = 0m;
+					l_order["exec_amt"] = 0m;
+					l_order["order_status"] = OrderStatus.Queued;
+					break;
+				case OrderActionCode.ExchangeStatus:
+					if (!l_input.Isexch_order_noNull())
+					{
+						l_order["exch_order_no"] = l_input.exch_order_no;
+					}
+					break;
+				default:
+					throw new InvalidOrderActionException(a_action.actionCode, l_status);
+			}
+			l_order["updated_time"] = DateTime.Now;
+			DSOrders l_result = new TradingEngine().getOrderById((string)l_order["order_id"]);
+			((IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(new OrderJournalMessage(l_result));
+			return l_result;
+		}
+
+		private static void check(bool a_allowed, string a_action, string a_status)
+		{
+			if (!a_allowed)
+			{
+				throw new InvalidOrderActionException(a_action, a_status);
+			}
+		}
+
+		private static void execute(DataRow a_order, DSOrders.executed_tradesRow a_trade)
+		{
+			DataTable l_trades = ServerData.getTable("trades");
+			lock (l_trades)
+			{
+				l_trades.Rows.Add("T" + SeqGenerator.next("TRADE").ToString("000000"), a_order["order_id"], a_order["order_no"], a_order["client_acc_id"], a_order["ae_code"],
+					a_order["exchange_code"], a_order["product_id"], a_order["product_code"], a_order["bs_flag"], a_trade.price, a_trade.qty, a_trade.price * a_trade.qty, DateTime.Now);
+			}
+			decimal l_exec_qty = Library.toDecimal(a_order["exec_qty"]) + a_trade.qty;
+			decimal l_exec_amt = Library.toDecimal(a_order["exec_amt"]) + a_trade.qty * a_trade.price;
+			a_order["exec_qty"] = l_exec_qty;
+			a_order["exec_amt"] = l_exec_amt;
+			a_order["avg_price"] = l_exec_amt / l_exec_qty;
+			a_order["outstand_qty"] = Library.toDecimal(a_order["qty"]) - l_exec_qty;
+			a_order["order_status"] = Library.toDecimal(a_order["outstand_qty"]) == 0 ? OrderStatus.FullyExec : OrderStatus.PartialExec;
+		}
+
+		private static DataRow findOrder(string a_column, string a_value)
+		{
+			foreach (DataRow l_row in ServerData.getTable("orders").Rows)
+			{
+				if (Library.toString(l_row[a_column]) == a_value)
+				{
+					return l_row;
+				}
+			}
+			return null;
+		}
+
+		public DSOrders findOrderByExchangeNoAndOtherFieldValue(string a_exch_order_no, string a_column, string a_value)
+		{
+			foreach (DataRow l_row in ServerData.getTable("orders").Rows)
+			{
+				if (Library.toString(l_row["exch_order_no"]) == a_exch_order_no && (a_column == null || Library.toString(l_row[a_column]) == a_value))
+				{
+					return new TradingEngine().getOrderById((string)l_row["order_id"]);
+				}
+			}
+			return new DSOrders();
+		}
+
+		/// <summary>The order, if the current user manages its account.</summary>
+		public DSOrders getUserOrderById(string a_order_id)
+		{
+			return userOrder(findOrder("order_id", a_order_id));
+		}
+
+		public DSOrders getUserOrderByNo(string a_order_no)
+		{
+			return userOrder(findOrder("order_no", a_order_no));
+		}
+
+		private static DSOrders userOrder(DataRow a_order)
+		{
+			if (a_order == null)
+			{
+				return new DSOrders();
+			}
+			string l_user = SecurityService.currentSession == null ? null : SecurityService.currentSession.user_code;
+			DataTable l_managed = new TradingEngine().getUserManagedCacc(l_user);
+			if (l_managed.Select("client_acc_id = '" + ((string)a_order["client_acc_id"]).Replace("'", "''") + "'").Length == 0)
+			{
+				return new DSOrders();
+			}
+			return new TradingEngine().getOrderById((string)a_order["order_id"]);
+		}
+
+		public void removeTradingLineCache()
+		{
+		}
+	}
+}
