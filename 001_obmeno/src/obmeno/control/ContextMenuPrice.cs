@@ -227,7 +227,7 @@ namespace obmeno.control {
 		public void performTask(decimal a_value) {
 			dispose();
 			if (ActionPerformed != null)
-				ActionPerformed(((LibUICommon) getParentControl().BindingContext[getParentControl().DataBindings[0].DataSource, getParentControl().DataBindings[0].BindingMemberInfo].Current).NAME, new StateEventArg(a_value));
+				ActionPerformed(((LibUICommon) getParentControl().BindingContext[getParentControl().DataBindings[0].DataSource, getParentControl().DataBindings[0].BindingMemberInfo.BindingPath].Current).NAME, new StateEventArgs(a_value));
 		}
 	}
 }

@@ -1,0 +1,4 @@
+namespace lib.events
+{
+	public delegate void StateEventHandler(object sender, StateEventArgs e);
+}
