@@ -1,5 +1,5 @@
 // Stand-in for the back end's price snapshots: the bid, ask, nominal and previous close of
-// data/products.tsv.
+// data/products.tsv; its quote servers stream the prices to the client.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,6 +13,12 @@ namespace obmeno.server
 {
 	public class PriceFeedService : IPriceFeedService
 	{
+		/// <summary>The quote servers (PriceQuoteServer) start with the price feed service.</summary>
+		public PriceFeedService()
+		{
+			PriceQuoteServer.start();
+		}
+
 		private static DataRow find(string a_exchange_code, string a_product_code)
 		{
 			foreach (DataRow l_row in ServerData.getTable("products").Rows)

@@ -1,0 +1,359 @@
+// Stand-in for the back end's price quote servers: listens on 127.0.0.1 at the ports of the settings
+// PortQuoteDistribution and PortMarketDepthQuote and speaks the line protocol of the client's
+// PriceQuoteConnector ("LOGIN|user|token" answered "LOGIN|OK" or "LOGIN|FAIL|reason", "SUB|id",
+// "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|..."). The products and their first
+// prices come from data/products.tsv; every second the price of each product moves a spread up or
+// down (or stays), and the products that moved are sent to the clients that subscribe them.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using lib.info;
+using lib.util;
+using obmeno.pricefeed;
+
+namespace obmeno.server
+{
+	public class PriceQuoteServer
+	{
+		#region product quotes
+		/// <summary>The moving quote of one product.</summary>
+		private class Quote
+		{
+			public string id;
+			public string name;
+			public string exchange;
+			public decimal spread;
+			public decimal lot;
+			public decimal nominal;
+			public decimal open;
+			public decimal high;
+			public decimal low;
+			public decimal prevClose;
+			public decimal volume;
+			public decimal turnover;
+			public decimal lastQty;
+		}
+
+		private static Dictionary<string, Quote> s_quotes;
+		private static List<PriceQuoteServer> s_servers = new List<PriceQuoteServer>();
+		private static Timer s_timer;
+		private static Random s_random = new Random();
+
+		/// <summary>Starts the servers of both ports once; later calls do nothing.</summary>
+		public static void start()
+		{
+			lock (s_servers)
+			{
+				if (s_quotes != null)
+				{
+					return;
+				}
+				s_quotes = loadQuotes();
+				foreach (string l_setting in new string[] { "PortQuoteDistribution", "PortMarketDepthQuote" })
+				{
+					int l_port = Library.toInt(ClientInfo.getSetting(l_setting));
+					if (l_port > 0)
+					{
+						s_servers.Add(new PriceQuoteServer(l_port));
+					}
+				}
+				s_timer = new Timer(delegate (object a_state) { moveQuotes(); }, null, 1000, 1000);
+			}
+		}
+
+		private static Dictionary<string, Quote> loadQuotes()
+		{
+			Dictionary<string, Quote> l_quotes = new Dictionary<string, Quote>();
+			DataTable l_products = ServerData.getTable("products");
+			lock (l_products)
+			{
+				foreach (DataRow l_row in l_products.Rows)
+				{
+					Quote l_quote = new Quote();
+					l_quote.exchange = (string)l_row["exchange_code"];
+					l_quote.id = PriceQuoteReceiver.toProductId(l_quote.exchange, (string)l_row["product_code"]);
+					l_quote.name = (string)l_row["product_name"];
+					l_quote.spread = Library.toDecimal(l_row["spread"]);
+					l_quote.lot = Math.Max(1, Library.toDecimal(l_row["lot_size"]));
+					l_quote.nominal = Library.toDecimal(l_row["nominal"]);
+					l_quote.prevClose = Library.toDecimal(l_row["prev_close"]);
+					l_quote.open = l_quote.nominal;
+					l_quote.high = l_quote.nominal;
+					l_quote.low = l_quote.nominal;
+					l_quotes[l_quote.id] = l_quote;
+				}
+			}
+			return l_quotes;
+		}
+
+		/// <summary>Moves every price a spread up, down or not at all, with a trade of a few lots, and sends the quotes that changed.</summary>
+		private static void moveQuotes()
+		{
+			List<PriceQuoteData> l_changed = new List<PriceQuoteData>();
+			lock (s_quotes)
+			{
+				foreach (Quote l_quote in s_quotes.Values)
+				{
+					int l_step;
+					lock (s_random)
+					{
+						l_step = s_random.Next(3) - 1;
+						l_quote.lastQty = l_quote.lot * (1 + s_random.Next(5));
+					}
+					if (l_step == 0 || l_quote.nominal + l_step * l_quote.spread <= 0)
+					{
+						continue;
+					}
+					l_quote.nominal += l_step * l_quote.spread;
+					l_quote.high = Math.Max(l_quote.high, l_quote.nominal);
+					l_quote.low = Math.Min(l_quote.low, l_quote.nominal);
+					l_quote.volume += l_quote.lastQty;
+					l_quote.turnover += l_quote.lastQty * l_quote.nominal;
+					l_changed.Add(toData(l_quote));
+				}
+			}
+			foreach (PriceQuoteServer l_server in s_servers)
+			{
+				foreach (PriceQuoteData l_data in l_changed)
+				{
+					l_server.publish(l_data);
+				}
+			}
+		}
+
+		/// <summary>The full quote of a product: prices, day figures and five levels of price depth; null for an unknown product.</summary>
+		private static PriceQuoteData getQuote(string a_product_id)
+		{
+			lock (s_quotes)
+			{
+				Quote l_quote;
+				return s_quotes.TryGetValue(a_product_id, out l_quote) ? toData(l_quote) : null;
+			}
+		}
+
+		private static PriceQuoteData toData(Quote a_quote)
+		{
+			PriceQuoteData l_data = new PriceQuoteData(a_quote.id);
+			l_data.setValue(PQField.Name, a_quote.name);
+			l_data.setValue(PQField.EXCHANGE_CODE, a_quote.exchange);
+			l_data.setValue(PQField.NOMINAL, toText(a_quote.nominal));
+			l_data.setValue(PQField.LAST, toText(a_quote.nominal));
+			l_data.setValue(PQField.LastQty, toText(a_quote.lastQty));
+			l_data.setValue(PQField.LAST_TIME, DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
+			l_data.setValue(PQField.BID, toText(a_quote.nominal - a_quote.spread));
+			l_data.setValue(PQField.Ask, toText(a_quote.nominal));
+			l_data.setValue(PQField.BidVol, toText(a_quote.lot * 10));
+			l_data.setValue(PQField.AskVol, toText(a_quote.lot * 8));
+			l_data.setValue(PQField.DayOpen, toText(a_quote.open));
+			l_data.setValue(PQField.DayHigh, toText(a_quote.high));
+			l_data.setValue(PQField.DayLow, toText(a_quote.low));
+			l_data.setValue(PQField.PrevClose, toText(a_quote.prevClose));
+			l_data.setValue(PQField.DAYVOLUME, toText(a_quote.volume));
+			l_data.setValue(PQField.DayTurnover, toText(a_quote.turnover));
+			ArrayList l_bids = new ArrayList();
+			ArrayList l_asks = new ArrayList();
+			for (int i = 0; i < 5; i++)
+			{
+				l_bids.Add(toDepth(a_quote, a_quote.nominal - (i + 1) * a_quote.spread, 10 + 5 * i, 3 + i));
+				l_asks.Add(toDepth(a_quote, a_quote.nominal + i * a_quote.spread, 8 + 4 * i, 2 + i));
+			}
+			l_data.setValueList(PQFieldList.BID, l_bids);
+			l_data.setValueList(PQFieldList.ASK, l_asks);
+			return l_data;
+		}
+
+		private static PriceQuoteData toDepth(Quote a_quote, decimal a_price, int a_lots, int a_orders)
+		{
+			PriceQuoteData l_item = new PriceQuoteData(a_quote.id);
+			l_item.setValue(PQField.PRICE, toText(a_price));
+			l_item.setValue(PQField.VOLUME, toText(a_quote.lot * a_lots));
+			l_item.setValue(PQField.NUMBER_OF_ORDERS, a_orders.ToString(CultureInfo.InvariantCulture));
+			return l_item;
+		}
+
+		private static string toText(decimal a_value)
+		{
+			return a_value.ToString(CultureInfo.InvariantCulture);
+		}
+		#endregion
+
+		#region one port
+		/// <summary>A connected client: its writer and the products it subscribes.</summary>
+		private class Client
+		{
+			public StreamWriter writer;
+			public bool loggedIn;
+			public HashSet<string> products = new HashSet<string>();
+		}
+
+		private TcpListener m_listener;
+		private List<Client> m_clients = new List<Client>();
+
+		private PriceQuoteServer(int a_port)
+		{
+			m_listener = new TcpListener(IPAddress.Loopback, a_port);
+			m_listener.Start();
+			Thread l_thread = new Thread(acceptClients);
+			l_thread.IsBackground = true;
+			l_thread.Name = "PriceQuoteServer " + a_port;
+			l_thread.Start();
+		}
+
+		private void acceptClients()
+		{
+			while (true)
+			{
+				TcpClient l_tcp = m_listener.AcceptTcpClient();
+				Thread l_thread = new Thread(delegate () { serve(l_tcp); });
+				l_thread.IsBackground = true;
+				l_thread.Start();
+			}
+		}
+
+		/// <summary>Reads the client's requests until it goes away.</summary>
+		private void serve(TcpClient a_tcp)
+		{
+			Client l_client = new Client();
+			l_client.writer = new StreamWriter(a_tcp.GetStream(), new UTF8Encoding(false));
+			l_client.writer.AutoFlush = true;
+			lock (m_clients)
+			{
+				m_clients.Add(l_client);
+			}
+			try
+			{
+				StreamReader l_reader = new StreamReader(a_tcp.GetStream(), Encoding.UTF8);
+				string l_line;
+				while ((l_line = l_reader.ReadLine()) != null)
+				{
+					handle(l_client, l_line.Split('|'));
+				}
+			}
+			catch (IOException)
+			{
+			}
+			finally
+			{
+				lock (m_clients)
+				{
+					m_clients.Remove(l_client);
+				}
+				a_tcp.Close();
+			}
+		}
+
+		private void handle(Client a_client, string[] a_parts)
+		{
+			if (a_parts[0] == "LOGIN")
+			{
+				a_client.loggedIn = a_parts.Length > 2 && isValidToken(a_parts[2]);
+				send(a_client, a_client.loggedIn ? "LOGIN|OK" : "LOGIN|FAIL|invalid token");
+				if (a_client.loggedIn)
+				{
+					foreach (string l_id in getProducts(a_client))
+					{
+						sendQuote(a_client, l_id);
+					}
+				}
+				return;
+			}
+			if (a_parts.Length < 2)
+			{
+				return;
+			}
+			switch (a_parts[0])
+			{
+				case "SUB":
+					lock (a_client.products)
+					{
+						a_client.products.Add(a_parts[1]);
+					}
+					sendQuote(a_client, a_parts[1]);
+					break;
+				case "UNSUB":
+					lock (a_client.products)
+					{
+						a_client.products.Remove(a_parts[1]);
+					}
+					break;
+				case "RFQ":
+					sendQuote(a_client, a_parts[1]);
+					break;
+			}
+		}
+
+		/// <summary>The token of the login: the token key of the settings with this hour or the one before.</summary>
+		private static bool isValidToken(string a_token)
+		{
+			string l_key = Library.toString(ClientInfo.getSetting("PriceQuoteLoginTokenKey"));
+			DateTime l_now = DateTime.Now;
+			return a_token == Library.createValidToken(l_now, l_key) || a_token == Library.createValidToken(l_now.AddHours(-1), l_key);
+		}
+
+		private static string[] getProducts(Client a_client)
+		{
+			lock (a_client.products)
+			{
+				string[] l_ids = new string[a_client.products.Count];
+				a_client.products.CopyTo(l_ids);
+				return l_ids;
+			}
+		}
+
+		private void sendQuote(Client a_client, string a_product_id)
+		{
+			PriceQuoteData l_data = getQuote(a_product_id);
+			if (l_data != null && a_client.loggedIn)
+			{
+				send(a_client, l_data.toLine());
+			}
+		}
+
+		private void publish(PriceQuoteData a_data)
+		{
+			Client[] l_clients;
+			lock (m_clients)
+			{
+				l_clients = m_clients.ToArray();
+			}
+			string l_line = a_data.toLine();
+			foreach (Client l_client in l_clients)
+			{
+				bool l_subscribed;
+				lock (l_client.products)
+				{
+					l_subscribed = l_client.products.Contains(a_data.product_id);
+				}
+				if (l_subscribed && l_client.loggedIn)
+				{
+					send(l_client, l_line);
+				}
+			}
+		}
+
+		private static void send(Client a_client, string a_line)
+		{
+			lock (a_client)
+			{
+				try
+				{
+					a_client.writer.Write(a_line + "\n");
+				}
+				catch (IOException)
+				{
+				}
+				catch (ObjectDisposedException)
+				{
+				}
+			}
+		}
+		#endregion
+	}
+}
