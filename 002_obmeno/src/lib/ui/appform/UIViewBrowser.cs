@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using lib.ui.form;
+using lib.util;
+using mts.busLib;
+
+namespace lib.ui.appform
+{
+	/// <summary>
+	/// A function screen that shows a web page in an embedded browser. A page that asks for a new
+	/// window opens it in a new form (createStartNewWindowForm) showing another browser view on that
+	/// address; m_size ("width,height") gives the size of such a form.
+	/// </summary>
+	public class UIViewBrowser : UIFunctionFormView
+	{
+		protected WebBrowser browser;
+		protected string m_size;
+
+		public UIViewBrowser()
+		{
+			this.browser = new WebBrowser();
+			this.browser.Dock = DockStyle.Fill;
+			this.browser.Name = "browser";
+			this.browser.NewWindow += new CancelEventHandler(this.browser_NewWindow);
+			this.autoCreateToolBar = false;
+		}
+
+		#region browser
+		/// <summary>Shows the page of a_url.</summary>
+		public void gotoURL(string a_url)
+		{
+			debugOut("gotoURL", a_url);
+			this.browser.Navigate(a_url);
+		}
+
+		/// <summary>Calls a script function of the page shown; null when no page is loaded.</summary>
+		public object callJavaScript(string a_function, params object[] a_args)
+		{
+			if (this.browser.Document == null)
+			{
+				return null;
+			}
+			return this.browser.Document.InvokeScript(a_function, a_args);
+		}
+
+		private void browser_NewWindow(object sender, CancelEventArgs e)
+		{
+			string l_url = this.browser.StatusText;
+			UIBrowserNavigatingEventArgs l_args = new UIBrowserNavigatingEventArgs(l_url);
+			browser_StartNewWindow(sender, l_args);
+			e.Cancel = l_args.Cancel;
+		}
+
+		/// <summary>Opens the page that asks for a new window in a form of its own, unless createStartNewWindowForm gives none.</summary>
+		protected virtual void browser_StartNewWindow(object sender, UIBrowserNavigatingEventArgs e)
+		{
+			UIViewBrowser l_view = new UIViewBrowser();
+			l_view.m_size = this.m_size;
+			UIForm l_form = createStartNewWindowForm(l_view);
+			if (l_form == null)
+			{
+				return;
+			}
+			e.Cancel = true;
+			l_form.Show();
+			if (!Library.isEmpty(e.url))
+			{
+				l_view.gotoURL(e.url);
+			}
+		}
+
+		protected virtual UIForm createStartNewWindowForm(UIViewBrowser a_view)
+		{
+			UIForm l_form = UIForm.createForm(a_view);
+			if (!Library.isEmpty(m_size))
+			{
+				string[] l_size = m_size.Split(',');
+				l_form.ClientSize = new System.Drawing.Size(Library.toInt(l_size[0]), Library.toInt(l_size[1]));
+			}
+			return l_form;
+		}
+		#endregion
+
+		public override void initializeUI()
+		{
+			base.initializeUI();
+			if (!this.Controls.Contains(this.browser))
+			{
+				this.Controls.Add(this.browser);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				this.browser.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
