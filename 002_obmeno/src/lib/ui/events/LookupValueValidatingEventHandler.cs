@@ -1,0 +1,4 @@
+namespace lib.ui.events
+{
+	public delegate void LookupValueValidatingEventHandler(object sender, LookupValueValidatingEventArgs e);
+}
