@@ -1,0 +1,65 @@
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace lib.ui.control
+{
+	/// <summary>
+	/// A drop-down of Y, N or the default (empty, stored as null), its value bound to a column of
+	/// bindingDataSource (bindingDataMember).
+	/// </summary>
+	public class UIComboYesNoDefault : ComboBox
+	{
+		#region Fields
+
+		private object m_bindingDataSource = null;
+		private string m_bindingDataMember = null;
+
+		#endregion
+
+		#region Constructors
+
+		public UIComboYesNoDefault()
+			: base()
+		{
+			this.DropDownStyle = ComboBoxStyle.DropDownList;
+			DataTable l_table = new DataTable("YesNoDefault");
+			l_table.Columns.Add("value", typeof(string));
+			l_table.Columns.Add("text", typeof(string));
+			l_table.Rows.Add(null, "");
+			l_table.Rows.Add("Y", "Y");
+			l_table.Rows.Add("N", "N");
+			this.DisplayMember = "text";
+			this.ValueMember = "value";
+			this.DataSource = l_table;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DefaultValue(null)]
+		public object bindingDataSource
+		{
+			get { return m_bindingDataSource; }
+			set
+			{
+				m_bindingDataSource = value;
+				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		[DefaultValue(null)]
+		public string bindingDataMember
+		{
+			get { return m_bindingDataMember; }
+			set
+			{
+				m_bindingDataMember = value;
+				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
+			}
+		}
+
+		#endregion
+	}
+}
