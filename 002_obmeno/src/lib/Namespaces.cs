@@ -8,3 +8,8 @@ namespace mts.connector { }
 namespace mts.util { }
 namespace lib.ui.component { }
 namespace mts.server { }
+namespace lib.misc { }
+namespace lib.ui.misc.sound { }
+namespace mts.client.alert { }
+namespace mts.client.font { }
+namespace mts.client.misc { }

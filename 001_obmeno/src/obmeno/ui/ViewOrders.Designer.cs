@@ -100,7 +100,7 @@ namespace obmeno.ui {
             // 
             // tbSymbolFilter
             // 
-            this.tbSymbolFilter.BorderStyle = Janus.Windows.GridEX.BorderStyle.Flat;
+            this.tbSymbolFilter.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.tbSymbolFilter.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.tbSymbolFilter.Location = new System.Drawing.Point(13, 33);
             this.tbSymbolFilter.Name = "tbSymbolFilter";

@@ -24,14 +24,22 @@ using Newtonsoft.Json;
 namespace obmeno.ui {
 	public partial class ViewOrders : UIView
 	{
+		#region delegate
+		public delegate void OrderEventHandler(object sender, OrderEventArgs e);
+		public delegate void OrderContextMenuFunctionEventHandler(object sender, OrderContextMenuFunctionEventArgs e);
+		#endregion
+
 		public class IconListIndex
 		{
 		}
 
 		public class OrderEventArgs : System.ComponentModel.CancelEventArgs
 		{
+			public DSOrders order;
+
 			public OrderEventArgs(DSOrders a_order)
 			{
+				this.order = a_order;
 			}
 		}
 
@@ -65,6 +73,10 @@ namespace obmeno.ui {
 			public virtual void applyAntialiasingText()
 			{
 			}
+
+			public bool UseTextAntialiasing { get; set; }
+
+			public System.Drawing.Color AntialiasingBackColor { get; set; }
 		}
 
 		public class OrderContextMenuFunctionEventArgs : System.EventArgs
@@ -183,6 +195,15 @@ namespace obmeno.ui {
 		}
 
 		/// <summary>
+		/// The formatting shared by the order grids for a row being loaded or updated. The order
+		/// layout of this view carries no rules beyond the "M/" marking done by the caller, so the
+		/// row stays as loaded.
+		/// </summary>
+		public static void rowFormatOrderGrid(GridEXRow a_row, IconListIndex a_icons, ActionType a_action, OrderState a_state)
+		{
+		}
+
+		/// <summary>
 		/// Builds the grid from the static gridOrderSource layout scaled to the user's grid font.
 		/// Because gridOrderSource is static, every ViewOrders instance shares it, and
 		/// InitializeComponent replaces it each time an instance is built.
@@ -267,8 +288,8 @@ namespace obmeno.ui {
 
         public DataTable dataTable
 		{
-			get { return null; }
-			set {}
+			get { return this.gridOrder.DataSource as DataTable; }
+			set { this.gridOrder.DataSource = value; }
 		}
 
 		public void clearAllRows() {}
@@ -311,7 +332,7 @@ namespace obmeno.ui {
 		private void mnuItem_Click(object sender, EventArgs e) {}
 
         public UIGrid grid {
-		    get { return null; }
+		    get { return this.gridOrder; }
 		}
 
 		[DefaultValue(true)]

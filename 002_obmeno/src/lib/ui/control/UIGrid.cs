@@ -17,7 +17,7 @@ namespace lib.ui.control
 	/// order, widths and visibility can be saved and restored as a string (getColumnSettings /
 	/// populateColumnSettings), and so can the font (getFontSetting / setFontSetting).
 	/// </summary>
-	public class UIGrid : GridEX, UIControl
+	public partial class UIGrid : GridEX, UIControl
 	{
 		#region Fields
 

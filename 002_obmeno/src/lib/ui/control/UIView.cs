@@ -36,9 +36,23 @@ namespace lib.ui.control
 		{
 		}
 
+		/// <summary>For views made by a designer container; the subclass adds itself to the container.</summary>
+		public UIView(IContainer a_container)
+			: this()
+		{
+		}
+
 		#region lifecycle
 		/// <summary>Sets the screen up after its controls are made; the host form calls it once, before showing it.</summary>
 		public virtual void initializeUI()
+		{
+		}
+
+		/// <summary>
+		/// Lets the view's text follow the antialiasing of its host; the views draw with the
+		/// system's text rendering, so there is nothing to switch.
+		/// </summary>
+		public virtual void applyAntialiasingText()
 		{
 		}
 
