@@ -1,6 +1,6 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
-// data/. data/queries.tsv maps a query name to its table; every parameter that names a column of
-// the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
+// in their order); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
@@ -27,6 +27,11 @@ namespace obmeno.server
 		{
 			DataRow l_query = find("queries", "query_name", a_queryName);
 			DataTable l_result = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(a_conditions));
+			string l_columns = l_query["columns"] as string;
+			if (!string.IsNullOrEmpty(l_columns))
+			{
+				l_result = new DataView(l_result).ToTable(false, Array.ConvertAll(l_columns.Split(','), a_column => a_column.Trim()));
+			}
 			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
 			return l_result;
 		}
