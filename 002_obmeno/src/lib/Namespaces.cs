@@ -8,3 +8,7 @@ namespace mts.connector { }
 namespace mts.util { }
 namespace lib.ui.component { }
 namespace mts.server { }
+namespace lib.config { }
+namespace lib.http { }
+namespace lib.http.util { }
+namespace obmeno.common.ui { }
