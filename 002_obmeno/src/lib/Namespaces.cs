@@ -13,3 +13,7 @@ namespace lib.ui.misc.sound { }
 namespace mts.client.alert { }
 namespace mts.client.font { }
 namespace mts.client.misc { }
+namespace lib.config { }
+namespace lib.http { }
+namespace lib.http.util { }
+namespace obmeno.common.ui { }
