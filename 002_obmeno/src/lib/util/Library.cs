@@ -536,5 +536,17 @@ namespace lib.util
 			return l_result;
 		}
 		#endregion
+
+		#region join
+		/// <summary>Appends the text to the builder, after the separator when the builder is not empty.</summary>
+		public static void joinString(StringBuilder a_sb, string a_separator, string a_text)
+		{
+			if (a_sb.Length > 0)
+			{
+				a_sb.Append(a_separator);
+			}
+			a_sb.Append(a_text);
+		}
+		#endregion
 	}
 }
