@@ -9,6 +9,12 @@ namespace obmeno.pricefeed
 	{
 		public PriceQuoteData data;
 
+		/// <summary>The name the quote was registered under (its product id).</summary>
+		public string name
+		{
+			get { return data == null ? null : data.product_id; }
+		}
+
 		public PriceQuoteReceiverEventArgs(PriceQuoteData a_data)
 		{
 			data = a_data;

@@ -12,6 +12,9 @@ namespace obmeno.ui
 	/// </summary>
 	public class ViewClientAccTradesDetail: lib.ui.control.UIView
 	{
+		/// <summary>The UID of the view that opened this dialog.</summary>
+		public string from_ctrl_id;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ViewClientAccTradesDetail()
 		{

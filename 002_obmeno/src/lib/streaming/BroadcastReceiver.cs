@@ -96,6 +96,54 @@ namespace lib.streaming
 			}
 		}
 
+		#region shared receiver
+		private static BroadcastReceiver s_instance;
+		private System.Collections.Generic.Dictionary<BroadcastReceiverHandler, BroadcastReceiverEventHandler> m_handlers = new System.Collections.Generic.Dictionary<BroadcastReceiverHandler, BroadcastReceiverEventHandler>();
+
+		/// <summary>The receiver that views share on the main form's connector (connect attaches it).</summary>
+		public static BroadcastReceiver Instance
+		{
+			get
+			{
+				if (s_instance == null)
+				{
+					s_instance = new BroadcastReceiver();
+				}
+				return s_instance;
+			}
+		}
+
+		public void registerHandler(BroadcastReceiverHandler a_handler)
+		{
+			BroadcastReceiverEventHandler l_handler = delegate(object sender, BroadcastReceiverEventArgs e) { a_handler(e); };
+			m_handlers[a_handler] = l_handler;
+			MessageReceived += l_handler;
+		}
+
+		public void unregisterHandler(BroadcastReceiverHandler a_handler)
+		{
+			BroadcastReceiverEventHandler l_handler;
+			if (m_handlers.TryGetValue(a_handler, out l_handler))
+			{
+				MessageReceived -= l_handler;
+				m_handlers.Remove(a_handler);
+			}
+		}
+
+		/// <summary>Attaches the receiver to the main form's connector and has it connected.</summary>
+		public void connect()
+		{
+			if (m_socketReceiver == null && lib.ui.appform.UIMainForm.activeMainForm != null)
+			{
+				socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			}
+			if (m_socketReceiver != null)
+			{
+				m_socketReceiver.ensureConnected();
+			}
+		}
+		#endregion
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

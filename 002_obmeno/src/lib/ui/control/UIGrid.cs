@@ -46,6 +46,9 @@ namespace lib.ui.control
 		[DefaultValue(false)]
 		public bool UseTextAntialiasing { get; set; }
 
+		/// <summary>Whether currency columns show the currency code (set by the views, read by their formatting).</summary>
+		public bool IsCurrencyCode { get; set; }
+
 		[DefaultValue(typeof(Color), "")]
 		public Color AntialiasingBackColor { get; set; }
 
