@@ -31,6 +31,22 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows)
+		{
+			DataTable l_all = retrieveTable(a_queryName, a_conditions);
+			DataTable l_result = l_all.Clone();
+			int l_count = 0;
+			foreach (DataRowView l_row in new DataView(l_all, null, a_sort, DataViewRowState.CurrentRows))
+			{
+				if (a_maxRows > 0 && l_count++ >= a_maxRows)
+				{
+					break;
+				}
+				l_result.ImportRow(l_row.Row);
+			}
+			return l_result;
+		}
+
 		public void executeTransaction(Transaction a_transaction)
 		{
 			foreach (SqlStatementTransactionObject l_statement in a_transaction.statements)

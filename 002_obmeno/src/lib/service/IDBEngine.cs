@@ -14,6 +14,9 @@ namespace lib.service
 		/// <summary>Runs the named query (e.g. "ViewOrderJournal.GetOSOrder") with the conditions of the parameter row.</summary>
 		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions);
 
+		/// <summary>The same, sorted by a_sort when given and cut to the first a_maxRows rows (0: all).</summary>
+		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows);
+
 		void executeTransaction(Transaction a_transaction);
 
 		string newSeqGuid();

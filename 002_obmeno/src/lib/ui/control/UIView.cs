@@ -30,6 +30,7 @@ namespace lib.ui.control
 		private bool m_keyPreview;
 		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
 		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
+		private ToolTip m_toolTip;
 		#endregion
 
 		public UIView()
@@ -282,6 +283,26 @@ namespace lib.ui.control
 				return;
 			}
 			BindingContext[a_table].EndCurrentEdit();
+		}
+
+		/// <summary>Drops the pending edit of the current row of the table bound to this screen's controls.</summary>
+		public virtual void cancelCurrentEdit(DataTable a_table)
+		{
+			if (a_table == null)
+			{
+				return;
+			}
+			BindingContext[a_table].CancelCurrentEdit();
+		}
+
+		/// <summary>Shows a_text as the tool tip of a_control (one tool tip per screen).</summary>
+		public void setToolTip(Control a_control, string a_text)
+		{
+			if (m_toolTip == null)
+			{
+				m_toolTip = new ToolTip();
+			}
+			m_toolTip.SetToolTip(a_control, a_text);
 		}
 
 		/// <summary>The row of the table that the screen's bound controls show now, or null.</summary>

@@ -34,6 +34,9 @@ namespace lib.ui.form
 
 		private bool m_autoCreateToolBar = true;
 		private bool m_locked;
+
+		/// <summary>The key data of the last key pressed on the host form.</summary>
+		public Keys lastKeyDown = Keys.None;
 		#endregion
 
 		#region events
@@ -174,6 +177,7 @@ namespace lib.ui.form
 		/// <summary>The host form's KeyDown (the host previews keys): runs a task whose short-cut key it is, else raises FormKeyDown.</summary>
 		protected virtual void onFormKeyDown(KeyEventArgs e)
 		{
+			lastKeyDown = e.KeyData;
 			foreach (UITaskAction l_action in allTaskActions())
 			{
 				if (l_action.shortCutKeyCode != Keys.None && l_action.shortCutKeyCode == e.KeyData && l_action.enabled && l_action.visible)
