@@ -17,7 +17,7 @@ namespace lib.ui.control
 	/// order, widths and visibility can be saved and restored as a string (getColumnSettings /
 	/// populateColumnSettings), and so can the font (getFontSetting / setFontSetting).
 	/// </summary>
-	public class UIGrid : GridEX, UIControl
+	public partial class UIGrid : GridEX, UIControl
 	{
 		#region Fields
 
@@ -45,6 +45,9 @@ namespace lib.ui.control
 
 		[DefaultValue(false)]
 		public bool UseTextAntialiasing { get; set; }
+
+		/// <summary>Whether currency columns show the currency code (set by the views, read by their formatting).</summary>
+		public bool IsCurrencyCode { get; set; }
 
 		[DefaultValue(typeof(Color), "")]
 		public Color AntialiasingBackColor { get; set; }
