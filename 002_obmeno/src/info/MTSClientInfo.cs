@@ -7,7 +7,7 @@ namespace obmeno.info
     /// <summary>
     /// The client's trading information: feature switches, common settings and the caches read from the server.
     /// </summary>
-    public class MTSClientInfo
+    public partial class MTSClientInfo
     {
         public static MTSSystemFeature CurrentFeature = new MTSSystemFeature();
         public static MTSCommonClientSetting CurrentCommonClientSetting = new MTSCommonClientSetting();

@@ -31,6 +31,18 @@ namespace obmeno.pricefeed
 			product_id = a_product_id;
 		}
 
+		/// <summary>The exchange part of product_id.</summary>
+		public string exchange_code
+		{
+			get { int l_colon = product_id == null ? -1 : product_id.IndexOf(':'); return l_colon < 0 ? null : product_id.Substring(0, l_colon); }
+		}
+
+		/// <summary>The product part of product_id.</summary>
+		public string product_code
+		{
+			get { int l_colon = product_id == null ? -1 : product_id.IndexOf(':'); return l_colon < 0 ? product_id : product_id.Substring(l_colon + 1); }
+		}
+
 		/// <summary>The quote of a product as last received (a copy), or an empty one.</summary>
 		public static PriceQuoteData create(string a_product_id)
 		{

@@ -521,6 +521,27 @@ namespace lib.util
 			}
 		}
 
+		/// <summary>Gives the controls of the tag (every control under a_parent when a_tag is null) the context menu.</summary>
+		public static void setControlsContextMenu(Control a_parent, string a_tag, ContextMenu a_menu)
+		{
+			List<Control> l_controls = a_tag == null ? findControls(a_parent) : findControlsByTag(a_parent, a_tag);
+			foreach (Control l_control in l_controls)
+			{
+				l_control.ContextMenu = a_menu;
+			}
+		}
+
+		private static List<Control> findControls(Control a_parent)
+		{
+			List<Control> l_result = new List<Control>();
+			foreach (Control l_control in a_parent.Controls)
+			{
+				l_result.Add(l_control);
+				l_result.AddRange(findControls(l_control));
+			}
+			return l_result;
+		}
+
 		public static List<Control> findControlsByTag(Control a_parent, string a_tag)
 		{
 			List<Control> l_result = new List<Control>();
