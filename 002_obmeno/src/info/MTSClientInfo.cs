@@ -317,11 +317,72 @@ namespace obmeno.info
                     l_keys.ActiveClientList = keyOf(l_system, "show_active_cacc_key_code");
                 }
                 l_keys.ClearScreen = System.Windows.Forms.Keys.Escape;
-                l_keys.loadKeys(retrieveRow("GetUserShortcut", "user_id", ClientInfo.CurrentLogonUser));
+                System.Data.DataRow l_user = retrieveRow("GetUserShortcut", "user_id", ClientInfo.CurrentLogonUser);
+                if (l_user != null)
+                {
+                    for (int i = 0; i + 1 < s_shortcutColumns.Length; i += 2)
+                    {
+                        System.Windows.Forms.Keys l_key = keyOf(l_user, s_shortcutColumns[i + 1]);
+                        if (l_key != System.Windows.Forms.Keys.None)
+                        {
+                            typeof(obmeno.control.OrderInputShortcutKeys).GetField(s_shortcutColumns[i]).SetValue(l_keys, l_key);
+                        }
+                    }
+                }
                 s_orderInputShortcutKeys = l_keys;
             }
             return s_orderInputShortcutKeys;
         }
+
+        /// <summary>Each key of OrderInputShortcutKeys and the column of the user's shortcut row (as the user screen edits it) that holds it.</summary>
+        private static readonly string[] s_shortcutColumns = new string[]
+        {
+            "Buy", "key_buy",
+            "Sell", "key_sell",
+            "SellPortfolio", "key_sell_portfolio",
+            "BuyTran", "key_buy_mkt",
+            "SellTran", "key_sell_mkt",
+            "BuyBestAsk", "key_buy_bestask",
+            "BuyBestBid", "key_buy_bestbid",
+            "SellBestAsk", "key_sell_bestask",
+            "SellBestBid", "key_sell_bestbid",
+            "GoToClient", "key_goto_client",
+            "GoToProduct", "key_goto_product",
+            "GoToPrice", "key_goto_price",
+            "GoToQty", "key_goto_qty",
+            "GoToType", "key_goto_type",
+            "LockClient", "key_lock_client",
+            "LockProduct", "key_lock_product",
+            "LockPrice", "key_lock_price",
+            "LockQty", "key_lock_qty",
+            "LockType", "key_lock_type",
+            "PriceUp", "key_price_up",
+            "PriceDown", "key_price_down",
+            "QtyUp", "key_qty_up",
+            "QtyDown", "key_qty_down",
+            "ActiveClientList", "key_active_client",
+            "ClientPortfolio", "key_portfolio",
+            "OrderEnq", "key_order_enq",
+            "Send", "key_send",
+            "HoldLastOrder", "key_hold_last_order",
+            "HoldAllOrders", "key_hold_all_orders",
+            "ReleaseLastOrder", "key_release_last_order",
+            "ReleaseAllOrders", "key_release_all_orders",
+            "ClearField", "key_clear_field",
+            "ClearScreen", "key_clear_screen",
+            "OrderCancelLast", "key_cancel_last_order",
+            "OrderUpdateLastPrice", "key_update_last_order_price",
+            "OrderUpdateLastQty", "key_update_last_order_qty",
+            "LastTrade", "key_last_trade",
+            "OrderCancelAll", "key_cancel_all_orders",
+            "Keys000", "key_000",
+            "Keys000000", "key_000000",
+            "Keys000000000", "key_000000000",
+            "OrderCancelBuy", "key_cancel_buy_orders",
+            "OrderCancelSell", "key_cancel_sell_orders",
+            "OrderUpdate", "key_order_update",
+            "OrderCancel", "key_order_cancel",
+        };
 
         private static System.Windows.Forms.Keys keyOf(System.Data.DataRow a_row, string a_column)
         {

@@ -1,16 +1,16 @@
 using System;
 
-namespace obmeno.control
+namespace lib.ui.window
 {
 	/// <summary>
-	/// The keys of an order input screen as kept with its settings (XML): the field names of
-	/// OrderInputShortcutKeys and their keys as text.
+	/// The order input shortcut keys as a screen keeps them in its saved settings (XML): one
+	/// "name=key" line a key.
 	/// </summary>
 	[Serializable]
 	public class OrderInputShortcutKeysSetting
 	{
-		public string[] names;
 		public string[] keys;
+
 		public bool moveCursorWhenBS = true;
 
 		public OrderInputShortcutKeysSetting()
