@@ -558,21 +558,6 @@ namespace obmeno.info
             }
             return l_data;
         }
-
-        /// <summary>Forgets the system, user and exchange settings read so far.</summary>
-        public static void resetSettingCache()
-        {
-            s_systemSetting = null;
-            s_orderInputShortcut = null;
-            s_orderInputShortcutKeys = null;
-            foreach (System.Collections.Hashtable l_cache in new System.Collections.Hashtable[] { s_userExchange, s_exchange, s_exchangeChannel, s_productGroup, s_ccyRate, s_caccRemark })
-            {
-                lock (l_cache)
-                {
-                    l_cache.Clear();
-                }
-            }
-        }
         #endregion
     }
 }
