@@ -2477,7 +2477,7 @@ namespace obmeno.ui {
             }
             catch(System.IO.FileNotFoundException e) {
                 Library.errHandle("ViewClientAccBase", e);
-                ClientLib.showError(a_control, ClientInfo.msg("Error.NoFile") + Environment.NewLine + e.Message);
+                ClientLib.showError(a_control as Control, ClientInfo.msg("Error.NoFile") + Environment.NewLine + e.Message);
             }
         }
 
