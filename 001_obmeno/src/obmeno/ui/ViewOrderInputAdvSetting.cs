@@ -11,6 +11,17 @@ namespace obmeno.ui
 {
 	public class ViewOrderInputAdvSetting : lib.ui.control.UIView
 	{
+		private System.ComponentModel.IContainer components;
+		private lib.ui.control.UILayoutPanel m_mainLayout_Container;
+		private lib.ui.control.UILayoutPanel m_mainLayout;
+		private lib.ui.control.UIInfoCombo txtPSCode;
+		private lib.ui.control.UIFlagCheckBox txtRapidSell;
+		private lib.ui.control.UINumericTextBox txtDispSize;
+		private lib.ui.control.UINumericTextBox txtMinSize;
+		private SequenceAddr SequenceAddr = new SequenceAddr();
+		public ViewOrderInput host;
+		public bool isFocusConditionalOrderInputWhenOpen;
+
 		public ViewOrderInputAdvSetting()
 		{
 			this.InitializeComponent();
@@ -30,6 +41,22 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.m_mainLayout_Container = new lib.ui.control.UILayoutPanel();
+			this.m_mainLayout = new lib.ui.control.UILayoutPanel();
+			this.txtPSCode = new lib.ui.control.UIInfoCombo();
+			this.txtRapidSell = new lib.ui.control.UIFlagCheckBox();
+			this.txtDispSize = new lib.ui.control.UINumericTextBox();
+			this.txtMinSize = new lib.ui.control.UINumericTextBox();
+			this.txtRapidSell.Text = "Rapid Sell";
+			this.m_mainLayout.AutoSize = true;
+			this.m_mainLayout.Controls.Add(this.txtPSCode);
+			this.m_mainLayout.Controls.Add(this.txtRapidSell);
+			this.m_mainLayout.Controls.Add(this.txtDispSize);
+			this.m_mainLayout.Controls.Add(this.txtMinSize);
+			this.m_mainLayout_Container.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.m_mainLayout_Container.Controls.Add(this.m_mainLayout);
+			this.Controls.Add(this.m_mainLayout_Container);
+			this.Size = new System.Drawing.Size(240, 160);
 		}
 
 		private void btnOK_Click(Object sender, EventArgs e)
@@ -78,7 +105,7 @@ namespace obmeno.ui
 			lib.util.Logs.logOut (this, a_msg, a_param);
 		}
 
-		public void setValues(System.Data.DataRow a_row, string a_ps_code, decimal a_decimal_denom)
+		public void setValues(System.Data.DataRow a_row, string a_ps_code, decimal a_decimal_denom = 1)
 		{
 			// Rows or product codes that are null or empty leave every field as it was.
 			if (a_row == null || a_ps_code == "") { return; }

@@ -12,10 +12,6 @@ using lib.ui.util;
 using obmeno.common.model;
 using obmeno.common.service;
 using obmeno.common.service.obj;
-using obmeno.ui.context;
-using obmeno.ui.Form;
-using obmeno.ui.product;
-using obmeno.ui.util;
 using System.Text;
 using lib.ui;
 using System.Drawing;
@@ -25,7 +21,7 @@ namespace obmeno.ui.sp {
     public partial class ViewSPConfirmation : UIView {
         #region Contructor
         public ViewSPConfirmation() : base() {
-
+            InitializeComponent();
         }
         #endregion
 
@@ -249,8 +245,46 @@ namespace obmeno.ui.sp {
             base.Dispose(disposing);
         }
 
-        private void InitializeComponent() {
+        private System.ComponentModel.IContainer components = null;
+        private UIButton btnTitle;
+        private UILabel txtMsg;
+        private UIButton btnYes;
+        private UIButton btnNo;
+        private bool IsClosing;
 
+        private void InitializeComponent() {
+            this.btnTitle = new UIButton();
+            this.txtMsg = new UILabel();
+            this.btnYes = new UIButton();
+            this.btnNo = new UIButton();
+            this.btnTitle.Location = new Point(8, 8);
+            this.btnTitle.Size = new Size(284, 28);
+            this.txtMsg.Location = new Point(8, 44);
+            this.txtMsg.Size = new Size(284, 40);
+            this.btnYes.Location = new Point(128, 92);
+            this.btnYes.Text = "Yes";
+            this.btnYes.DialogResult = DialogResult.Yes;
+            this.btnYes.Click += new EventHandler(this.btnYes_Click);
+            this.btnNo.Location = new Point(212, 92);
+            this.btnNo.Text = "No";
+            this.btnNo.DialogResult = DialogResult.No;
+            this.btnNo.Click += new EventHandler(this.btnNo_Click);
+            this.Controls.Add(this.btnTitle);
+            this.Controls.Add(this.txtMsg);
+            this.Controls.Add(this.btnYes);
+            this.Controls.Add(this.btnNo);
+            this.Size = new Size(300, 124);
+        }
+
+        /// <summary>Shows the trade of a_trade_row and waits for the answer.</summary>
+        private DialogResult showTrade2(IWin32Window a_win, DataRow a_trade_row) {
+            setTrade(a_trade_row);
+            return ShowMessageDialog(a_win);
+        }
+
+        /// <summary>The answer given, for the message it confirmed.</summary>
+        private string getAction() {
+            return this.DialogResult.ToString();
         }
         #endregion
     }

@@ -176,6 +176,12 @@ namespace lib.ui.control
 
 		#region Methods
 
+		/// <summary>Sets the button's caption.</summary>
+		public void setTitle(string a_title)
+		{
+			this.Text = a_title;
+		}
+
 		public void setImage(string a_imageName)
 		{
 			this.imageName = a_imageName;

@@ -31,6 +31,7 @@ namespace lib.ui.control
 		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
 		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
 		private ToolTip m_toolTip;
+		private bool m_forceToSave;
 		#endregion
 
 		public UIView()
@@ -293,6 +294,12 @@ namespace lib.ui.control
 				return;
 			}
 			BindingContext[a_table].CancelCurrentEdit();
+		}
+
+		/// <summary>Marks the view's values to be saved even when they did not change.</summary>
+		public void SetForceToSave(bool a_force)
+		{
+			m_forceToSave = a_force;
 		}
 
 		/// <summary>Shows a_text as the tool tip of a_control (one tool tip per screen).</summary>
