@@ -1,9 +1,10 @@
 // Stand-in for the back end's price quote servers: listens on 127.0.0.1 at the ports of the settings
 // PortQuoteDistribution and PortMarketDepthQuote and speaks the line protocol of the client's
 // PriceQuoteConnector ("LOGIN|user|token" answered "LOGIN|OK" or "LOGIN|FAIL|reason", "SUB|id",
-// "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|..."). The products and their first
-// prices come from data/products.tsv; every second the price of each product moves a spread up or
-// down (or stays), and the products that moved are sent to the clients that subscribe them.
+// "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|...", the full one sent on "SUB" and
+// "RFQ" marked "complete"). The products and their first prices come from data/products.tsv; every
+// second the price of each product moves a spread up or down (or stays), and the products that moved
+// are sent to the clients that subscribe them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -59,9 +60,17 @@ namespace obmeno.server
 				foreach (string l_setting in new string[] { "PortQuoteDistribution", "PortMarketDepthQuote" })
 				{
 					int l_port = Library.toInt(ClientInfo.getSetting(l_setting));
-					if (l_port > 0)
+					if (l_port <= 0)
+					{
+						continue;
+					}
+					try
 					{
 						s_servers.Add(new PriceQuoteServer(l_port));
+					}
+					catch (SocketException ex)
+					{
+						Library.debugOut(typeof(PriceQuoteServer), "cannot listen on the quote port " + l_port, ex.Message);
 					}
 				}
 				s_timer = new Timer(delegate (object a_state) { moveQuotes(); }, null, 1000, 1000);
@@ -312,6 +321,7 @@ namespace obmeno.server
 			PriceQuoteData l_data = getQuote(a_product_id);
 			if (l_data != null && a_client.loggedIn)
 			{
+				l_data.setCompleteData(true);
 				send(a_client, l_data.toLine());
 			}
 		}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using lib.service;
 using lib.util;
 using obmeno.info;
 using obmeno.pricefeed;
@@ -7,12 +8,12 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Prices: the quote servers of the stand-in (started with the session) and the client's quote connector and receiver.</summary>
+	/// <summary>Prices: the quote servers of the stand-in (started with its price feed service) and the client's quote connector and receiver.</summary>
 	public class PriceScreensTests
 	{
 		private static PriceQuoteConnector connect(string a_token_key)
 		{
-			TestSession.mainForm();
+			ObjectRepository.getServerService(MTSServiceNames.PriceFeed);
 			PriceQuoteConnector l_connector = new PriceQuoteConnector();
 			l_connector.hostName = MTSClientInfo.CurrentFeature.PriceQuoteServer;
 			l_connector.portNo = MTSClientInfo.CurrentCommonClientSetting.ServerSetting.PortQuoteDistribution;

@@ -12,7 +12,9 @@ namespace obmeno.pricefeed
 	/// PRICE, VOLUME, NUMBER_OF_ORDERS ... A quote from the stream carries only the fields that
 	/// changed; copyFrom lays it over the quote known before.
 	/// In the stream a quote is the line
-	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping).
+	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping);
+	/// a part "complete" marks the full quote sent when a product is subscribed or asked for (isCompleteData),
+	/// the other quotes are updates.
 	/// </summary>
 	[Serializable]
 	public class PriceQuoteData
@@ -21,6 +23,7 @@ namespace obmeno.pricefeed
 		public DateTime timestamp = DateTime.Now;
 
 		private Dictionary<int, object> m_values = new Dictionary<int, object>();
+		private bool m_complete;
 
 		public PriceQuoteData()
 		{
@@ -53,6 +56,17 @@ namespace obmeno.pricefeed
 				l_data.copyFrom(l_cached);
 			}
 			return l_data;
+		}
+
+		/// <summary>True for the full quote of a product (not an update).</summary>
+		public bool isCompleteData()
+		{
+			return m_complete;
+		}
+
+		public void setCompleteData(bool a_complete)
+		{
+			m_complete = a_complete;
 		}
 
 		public string getValue(PQField a_field)
@@ -139,6 +153,11 @@ namespace obmeno.pricefeed
 			PriceQuoteData l_data = new PriceQuoteData(l_parts[1]);
 			for (int i = 2; i < l_parts.Length; i++)
 			{
+				if (l_parts[i] == "complete")
+				{
+					l_data.m_complete = true;
+					continue;
+				}
 				int l_equal = l_parts[i].IndexOf('=');
 				if (l_equal <= 0)
 				{
@@ -191,6 +210,10 @@ namespace obmeno.pricefeed
 		public string toLine()
 		{
 			StringBuilder l_line = new StringBuilder("PQ|").Append(product_id);
+			if (m_complete)
+			{
+				l_line.Append("|complete");
+			}
 			foreach (KeyValuePair<int, object> l_value in m_values)
 			{
 				l_line.Append('|').Append(PQMapping.getAttribute(l_value.Key).fieldName).Append('=');

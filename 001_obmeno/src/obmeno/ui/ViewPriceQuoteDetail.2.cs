@@ -35,7 +35,7 @@ namespace obmeno.ui
 		protected bool showBrokerName = false;
 		protected bool showHistReverseOrder = false;
 		private System.Windows.Forms.MenuItem menuShowReverseOrder;
-		private System.ComponentModel.Container components;
+		protected System.ComponentModel.Container components;
 
 		public event EventHandler ProductChanged;
 
@@ -222,7 +222,7 @@ namespace obmeno.ui
 		// ************ field internal events handlers ***********************************
 
 		[MethodImpl (MethodImplOptions.NoInlining)]
-		private void txtProductCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		protected virtual void txtProductCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return)
 			{
@@ -248,7 +248,7 @@ namespace obmeno.ui
 
 		// ************ class methods **********************************
 		[MethodImpl (MethodImplOptions.NoInlining)]
-		public void setProduct(String a_exchange, String a_product_code)
+		public virtual void setProduct(String a_exchange, String a_product_code)
 		{
 			txtExchange.Value = a_exchange;
 			txtProductCode.Value = a_product_code;
