@@ -711,7 +711,7 @@ namespace obmeno.server
 		#region accounts and positions
 		public DataTable getUserManagedAE(string a_user)
 		{
-			DataRow l_managed = find("user_managed", "user_code", a_user);
+			DataRow l_managed = find("user_managed", "user_id", a_user);
 			if (l_managed == null || Library.isEmpty(l_managed["ae_code"]))
 			{
 				return table("aes").Copy();
