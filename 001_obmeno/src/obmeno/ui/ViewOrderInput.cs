@@ -1285,7 +1285,7 @@ namespace obmeno.ui
                 if (feature != null && feature.SPSimulation)
                 {
                     if (obmeno.ui.sp.ViewSPConfirmation.showDialog(this, (DataRow)this.dsOrder.orders[0],
-                        ClientInfo.msg("Btn.Input")) != System.Windows.Forms.DialogResult.Yes)
+                        ClientInfo.msg("Btn.Input"), default(obmeno.ui.sp.DialogType)) != System.Windows.Forms.DialogResult.Yes)
                     {
                         return;
                     }
@@ -1865,7 +1865,7 @@ namespace obmeno.ui
         /// when no price was fetched.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void txtProduct_Validated(object sender, System.EventArgs e)
+        public virtual void txtProduct_Validated(object sender, System.EventArgs e)
         {
             try
             {
