@@ -1,2 +1,3 @@
 // Namespaces that the order entry screens name in their usings and that hold none of the types they use.
 namespace lib.ui.db { }
+namespace lib.@event { }
