@@ -1,6 +1,6 @@
 namespace obmeno.ui
 {
-    public class ViewPendingOrdersByProduct : lib.ui.form.UIFunctionFormView
+    public partial class ViewPendingOrdersByProduct : lib.ui.form.UIFunctionFormView
     {
         /// <summary>
         /// Required designer variable.
@@ -30,6 +30,7 @@ namespace obmeno.ui
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewPendingOrdersByProduct));
+            this.formContentContainer = new lib.ui.layout.UIPanel();
             this.pnOrdList = new lib.ui.layout.UIPanel();
             this.contextMenuListOrder = new lib.ui.control.UIContextMenu(this.components);
             this.panel1 = new lib.ui.layout.UIPanel();
@@ -43,10 +44,13 @@ namespace obmeno.ui
             // formContentContainer
             // 
             resources.ApplyResources(this.formContentContainer, "formContentContainer");
+            this.formContentContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.formContentContainer.Controls.Add(this.pnOrdList);
             // 
             // pnOrdList
             // 
             resources.ApplyResources(this.pnOrdList, "pnOrdList");
+            this.pnOrdList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnOrdList.Name = "pnOrdList";
             // 
             // contextMenuListOrder
@@ -58,6 +62,9 @@ namespace obmeno.ui
             this.panel1.Controls.Add(this.ibUpdate);
             this.panel1.Controls.Add(this.ibPin);
             resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel1.Height = 32;
+            this.ibUpdate.Location = new System.Drawing.Point(88, 4);
             this.panel1.Name = "panel1";
             // 
             // ibPin
@@ -87,6 +94,7 @@ namespace obmeno.ui
             // ViewPendingOrdersByProduct
             // 
             resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.formContentContainer);
             this.Controls.Add(this.panel1);
             this.MenuSrc = null;
             this.Name = "ViewPendingOrdersByProduct";
@@ -101,6 +109,8 @@ namespace obmeno.ui
 
         #endregion
 
+        private lib.ui.layout.UIPanel formContentContainer;
+        private object MenuSrc;
         private lib.ui.layout.UIPanel pnOrdList;
         private lib.ui.control.UIContextMenu contextMenuListOrder;
         private lib.ui.form.action.UIButtonAction ibPin;
