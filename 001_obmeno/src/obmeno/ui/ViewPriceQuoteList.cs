@@ -1143,7 +1143,7 @@ namespace obmeno.ui
         /// registeredStock are ignored. EndEdit sits in finally so the row leaves edit mode even if
         /// a field fails.
         /// </summary>
-        private void receiver_MessageReceived( object sender, obmeno.pricefeed.PriceQuoteReceiverEventArgs e )
+        protected virtual void receiver_MessageReceived( object sender, obmeno.pricefeed.PriceQuoteReceiverEventArgs e )
         {
             string pid = e.data.product_id;
             DataRow row = registeredStock[pid] as DataRow;
@@ -1796,7 +1796,7 @@ namespace obmeno.ui
         /// Colours chg and nominal by the sign of chg. With no change the style is set to null, so
         /// a row that returns to zero loses its earlier colour.
         /// </summary>
-        private void grid_FormattingRow( object sender, RowLoadEventArgs e )
+        protected virtual void grid_FormattingRow( object sender, RowLoadEventArgs e )
         {
             try
             {
@@ -2237,7 +2237,7 @@ namespace obmeno.ui
         /// prices as stored. product_group_name has no column in tablePQ, so it is filled here on
         /// every row load.
         /// </summary>
-        private void grid_LoadingRow( object sender, RowLoadEventArgs e )
+        protected virtual void grid_LoadingRow( object sender, RowLoadEventArgs e )
         {
             try
             {
