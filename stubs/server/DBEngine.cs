@@ -1,6 +1,6 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
-// in their order); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// in their order, "x as y" naming column x y); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
@@ -30,7 +30,7 @@ namespace obmeno.server
 			string l_columns = l_query["columns"] as string;
 			if (!string.IsNullOrEmpty(l_columns))
 			{
-				l_result = new DataView(l_result).ToTable(false, Array.ConvertAll(l_columns.Split(','), a_column => a_column.Trim()));
+				l_result = selectColumns(l_result, l_columns.Split(','));
 			}
 			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
 			return l_result;
@@ -151,6 +151,28 @@ namespace obmeno.server
 			{
 				executeTransaction(a_after);
 			}
+		}
+
+		/// <summary>The columns a_columns of a_table in their order; "x as y" gives column x named y.</summary>
+		private static DataTable selectColumns(DataTable a_table, string[] a_columns)
+		{
+			DataTable l_result = new DataTable();
+			foreach (string l_column in a_columns)
+			{
+				string[] l_parts = l_column.Trim().Split(new string[] { " as " }, StringSplitOptions.None);
+				l_result.Columns.Add(l_parts[l_parts.Length - 1].Trim(), a_table.Columns[l_parts[0].Trim()].DataType);
+			}
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				DataRow l_new = l_result.NewRow();
+				for (int i = 0; i < a_columns.Length; i++)
+				{
+					l_new[i] = l_row[a_columns[i].Trim().Split(new string[] { " as " }, StringSplitOptions.None)[0].Trim()];
+				}
+				l_result.Rows.Add(l_new);
+			}
+			l_result.AcceptChanges();
+			return l_result;
 		}
 
 		private static string[] getControlTables(string a_controlKey)

@@ -1,0 +1,220 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+using lib.data;
+using lib.ui.control;
+using lib.util;
+
+using lib.info;
+
+namespace obmeno.control
+{
+	/// <summary>
+	/// Client account code box. On leaving, the typed code (trimmed, upper case) is looked up by
+	/// the named query TextBoxClient.GetClientAcc (condition client_acc_code, and status A when
+	/// activeOnly); the account found is clientInfo, its name goes to labelName and its id is kept
+	/// as lastValidCaccId. ValidatedValueChanged tells when the account taken changes, and the
+	/// Callback is called after the user has entered an account.
+	/// </summary>
+	[ToolboxBitmap(typeof(TextBox))]
+	public class TextBoxClient : UITextBox
+	{
+		#region Delegates
+
+		public delegate void CallbackDelegate();
+
+		#endregion
+
+		#region Fields
+
+		private DataRow m_clientInfo = null;
+		private string m_lastValidCaccId = null;
+
+		#endregion
+
+		#region Events
+
+		public event EventHandler ValidatedValueChanged;
+
+		#endregion
+
+		#region Constructors
+
+		public TextBoxClient()
+			: base()
+		{
+			this.CharacterCasing = CharacterCasing.Upper;
+			this.fieldValidation = true;
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// Called once the user has entered an account (the box validated).
+		/// </summary>
+		[DefaultValue(null)]
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public CallbackDelegate Callback { get; set; }
+
+		/// <summary>
+		/// The label that shows the account name.
+		/// </summary>
+		[DefaultValue(null)]
+		public Label labelName { get; set; }
+
+		/// <summary>
+		/// Only accounts of status A are found.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool activeOnly { get; set; }
+
+		/// <summary>
+		/// An unknown code keeps the focus in the box.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool fieldValidation { get; set; }
+
+		/// <summary>
+		/// The account row taken last; null when none is.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DataRow clientInfo
+		{
+			get { return m_clientInfo; }
+		}
+
+		/// <summary>
+		/// The client_acc_id of the account taken last; null when none is.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public string lastValidCaccId
+		{
+			get { return m_lastValidCaccId; }
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// The typed code as it is looked up: trimmed and upper case.
+		/// </summary>
+		public string getFormattedClientAccCode()
+		{
+			return this.Text.Trim().ToUpper();
+		}
+
+		/// <summary>
+		/// The account of code a_code, or null.
+		/// </summary>
+		public DataRow retrieveClientInfo(string a_code)
+		{
+			if (Library.isEmpty(a_code))
+			{
+				return null;
+			}
+			ParameterRow l_conditions = new ParameterRow();
+			l_conditions.addParameter("client_acc_code", a_code);
+			if (this.activeOnly)
+			{
+				l_conditions.addParameter("status", "A");
+			}
+			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("TextBoxClient.GetClientAcc", l_conditions);
+			return (l_table == null || l_table.Rows.Count == 0) ? null : l_table.Rows[0];
+		}
+
+		/// <summary>
+		/// The account of the code in the box: the one taken when the text is still its code,
+		/// else looked up afresh; null for an empty or unknown code.
+		/// </summary>
+		public DataRow findClientInfo()
+		{
+			string l_code = getFormattedClientAccCode();
+			if (m_clientInfo != null && Library.toString(m_clientInfo["client_acc_code"]) == l_code)
+			{
+				return m_clientInfo;
+			}
+			return retrieveClientInfo(l_code);
+		}
+
+		/// <summary>
+		/// Puts a_code in the box and takes its account (no Callback).
+		/// </summary>
+		public void setClientAccCode(string a_code)
+		{
+			this.Text = (a_code == null) ? "" : a_code.Trim().ToUpper();
+			setClientInfo(findClientInfo());
+		}
+
+		/// <summary>
+		/// Empties the box and drops the account taken.
+		/// </summary>
+		public void clearText()
+		{
+			this.Text = "";
+			setClientInfo(null);
+		}
+
+		/// <summary>
+		/// Takes a_row as the account: name on labelName, id as lastValidCaccId; raises
+		/// ValidatedValueChanged when the id changes.
+		/// </summary>
+		private void setClientInfo(DataRow a_row)
+		{
+			string l_old = m_lastValidCaccId;
+			m_clientInfo = a_row;
+			m_lastValidCaccId = (a_row == null) ? null : Library.toString(a_row["client_acc_id"]);
+			if (this.labelName != null)
+			{
+				this.labelName.Text = (a_row == null || !a_row.Table.Columns.Contains("name")) ? "" : Library.toString(a_row["name"]);
+			}
+			if (l_old != m_lastValidCaccId)
+			{
+				OnValidatedValueChanged(EventArgs.Empty);
+			}
+		}
+
+		protected virtual void OnValidatedValueChanged(EventArgs e)
+		{
+			EventHandler l_handler = this.ValidatedValueChanged;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			DataRow l_row = findClientInfo();
+			setClientInfo(l_row);
+			if (l_row == null && this.Text.Trim().Length > 0 && this.fieldValidation)
+			{
+				e.Cancel = true;
+			}
+			else
+			{
+				this.Text = getFormattedClientAccCode();
+			}
+			base.OnValidating(e);
+		}
+
+		protected override void OnValidated(EventArgs e)
+		{
+			base.OnValidated(e);
+			if (this.Callback != null)
+			{
+				this.Callback();
+			}
+		}
+
+		#endregion
+	}
+}
