@@ -34,6 +34,7 @@ namespace lib.ui.control
 		public UINumericTextBox()
 			: base()
 		{
+			this.Keys000 = "K .";
 		}
 
 		#endregion
@@ -71,6 +72,13 @@ namespace lib.ui.control
 
 		[DefaultValue(false)]
 		public bool enableFastThousandInput { get; set; }
+
+		/// <summary>
+		/// The characters (either case) that type "000" under enableFastThousandInput; null for
+		/// none.
+		/// </summary>
+		[DefaultValue("K .")]
+		public string Keys000 { get; set; }
 
 		[DefaultValue(typeof(decimal), "0")]
 		public decimal ScaleMultiple { get; set; }
@@ -191,9 +199,14 @@ namespace lib.ui.control
 				{
 					e.Handled = true;
 				}
-				else if (this.enableFastThousandInput && (e.KeyChar == 'k' || e.KeyChar == 'K' || e.KeyChar == 'm' || e.KeyChar == 'M'))
+				else if (this.enableFastThousandInput && this.Keys000 != null && this.Keys000.ToUpper().IndexOf(char.ToUpper(e.KeyChar)) >= 0)
 				{
-					this.SelectedText = (e.KeyChar == 'k' || e.KeyChar == 'K') ? "000" : "000000";
+					this.SelectedText = "000";
+					e.Handled = true;
+				}
+				else if (this.enableFastThousandInput && (e.KeyChar == 'm' || e.KeyChar == 'M'))
+				{
+					this.SelectedText = "000000";
 					e.Handled = true;
 				}
 			}
