@@ -32,11 +32,10 @@ namespace obmeno.control {
 
 		
 		/// <summary>
-		/// Hides the base key with "new", so code holding a UICombo reference still reads the base
-		/// value, not DOCUMENT.
+		/// Always DOCUMENT, also for code holding a UICombo reference.
 		/// </summary>
 		[DefaultValueAttribute("DOCUMENT")]
-		public new string lookupKey {
+		public override string lookupKey {
 			get {
 				return (COMBO_KEY.DOCUMENT);
 			}		

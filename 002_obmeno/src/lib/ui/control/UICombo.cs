@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
+using lib.data;
 using lib.ui.events;
 
 namespace lib.ui.control
@@ -23,6 +24,13 @@ namespace lib.ui.control
 		private string m_bindingDataMember = null;
 		private object m_previousValue = null;
 		private string m_dropDownRowFilter = null;
+		private DataTable m_dbData = null;
+		private string m_dbDataKey = null;
+
+		/// <summary>
+		/// Lookup key of the exchanges.
+		/// </summary>
+		public const string lookup_EXCHANGE = "EXCHANGE";
 
 		#endregion
 
@@ -93,6 +101,38 @@ namespace lib.ui.control
 		[DefaultValue(typeof(System.Drawing.Color), "")]
 		public System.Drawing.Color AntialiasingBackColor { get; set; }
 
+		/// <summary>
+		/// The lookup's rows (query Lookup.&lt;lookupKey&gt;, see UIWinCombo.retrieveLookupTable),
+		/// read once per key; null without a key.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		protected DataTable dbData
+		{
+			get
+			{
+				string l_key = this.lookupKey;
+				if (string.IsNullOrEmpty(l_key))
+				{
+					return null;
+				}
+				if (m_dbData == null || m_dbDataKey != l_key)
+				{
+					m_dbData = UIWinCombo.retrieveLookupTable(l_key, this.lookupCondition, this.lookupParameter as ParameterRow);
+					m_dbDataKey = l_key;
+				}
+				return m_dbData;
+			}
+		}
+
+		/// <summary>
+		/// The control the user edits in: the combo itself.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Control ActiveInstance
+		{
+			get { return this; }
+		}
+
 		#endregion
 
 		#region Methods
@@ -103,6 +143,11 @@ namespace lib.ui.control
 		/// </summary>
 		public virtual void initializeUI()
 		{
+			if (this.DataSource == null && !this.DesignMode && this.dbData != null)
+			{
+				setData(this.dbData);
+				return;
+			}
 			if (this.Value == null || this.Value == DBNull.Value)
 			{
 				if (this.defaultValue != null)
@@ -130,6 +175,11 @@ namespace lib.ui.control
 				{
 					l_table.ImportRow(l_row);
 				}
+			}
+			if (l_table != null && l_table.Columns.Count > 0 && string.IsNullOrEmpty(this.ValueMember))
+			{
+				this.ValueMember = l_table.Columns[0].ColumnName;
+				this.DisplayMember = l_table.Columns[l_table.Columns.Count > 1 ? 1 : 0].ColumnName;
 			}
 			DataView l_view = (l_table == null) ? null : new DataView(l_table);
 			if (l_view != null && m_dropDownRowFilter != null)
