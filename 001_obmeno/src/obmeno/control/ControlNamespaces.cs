@@ -1,0 +1,2 @@
+// Namespaces that the project's controls name in their usings and that hold none of the types they use yet.
+namespace obmeno.core { }
