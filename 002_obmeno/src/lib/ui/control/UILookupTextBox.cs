@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using lib.dal;
 using lib.data;
 using lib.ui.events;
 
@@ -20,6 +21,11 @@ namespace lib.ui.control
 
 		private DataTable m_lookupTable = null;
 		private string m_lookupKey = null;
+
+		/// <summary>
+		/// The lookup of the box: its search settings and the row taken last.
+		/// </summary>
+		protected UILookup mLookup = new UILookup();
 
 		#endregion
 
@@ -50,7 +56,18 @@ namespace lib.ui.control
 			{
 				m_lookupKey = value;
 				m_lookupTable = null;
+				mLookup.setLookupID(value);
 			}
+		}
+
+		/// <summary>
+		/// The search settings of the lookup (mLookup).
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		protected UILookupSearchPanel searchPanel
+		{
+			get { return mLookup.searchPanel; }
 		}
 
 		[DefaultValue(null)]
@@ -112,7 +129,20 @@ namespace lib.ui.control
 		{
 			if (m_lookupTable == null && !string.IsNullOrEmpty(m_lookupKey))
 			{
-				m_lookupTable = UIWinCombo.retrieveLookupTable(m_lookupKey, null, this.lookupParameter);
+				ParameterRow l_parameter = this.lookupParameter;
+				if (mLookup.activeOnly)
+				{
+					l_parameter = new ParameterRow();
+					if (this.lookupParameter != null)
+					{
+						foreach (string l_name in this.lookupParameter.names)
+						{
+							l_parameter.addParameter(l_name, this.lookupParameter[l_name]);
+						}
+					}
+					l_parameter.addParameter("status", "A");
+				}
+				m_lookupTable = UIWinCombo.retrieveLookupTable(m_lookupKey, null, l_parameter);
 			}
 			return m_lookupTable;
 		}
@@ -143,6 +173,7 @@ namespace lib.ui.control
 		/// </summary>
 		protected virtual void setSelectedRow(DataRow a_row)
 		{
+			mLookup.setSelectedRow(a_row);
 			this.lookupValue = (a_row == null) ? null : Convert.ToString(a_row[0]).Trim();
 			if (this.LabelDescription != null)
 			{
