@@ -1,2 +1,4 @@
 // Namespaces that the project's controls name in their usings and that hold none of the types they use yet.
 namespace obmeno.core { }
+namespace lib.common.us { }
+namespace MTSWCF { }
