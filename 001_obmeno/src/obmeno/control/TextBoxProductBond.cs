@@ -244,7 +244,7 @@ namespace obmeno.control {
 		}
 		protected virtual void OnLookupValueChanging(LookupValueChangingEventArgs e) {
 			if (this.LookupValueChanging != null)
-				this.LookupValueChanging(e);
+				this.LookupValueChanging(this, e);
 		}
 		protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e) {
 			// Listed keys with no modifier are swallowed before the base handler sees them.
