@@ -37,6 +37,14 @@ namespace obmeno.control
             }
         }
 
+        /// <summary>
+        /// The quantity in the box, as the list of quantities the caller takes.
+        /// </summary>
+        public decimal[] getQtys()
+        {
+            return new decimal[] { this.txtQty.getValue() };
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             try
@@ -193,6 +201,7 @@ namespace obmeno.control
         }
         #endregion
 
+        private System.ComponentModel.IContainer components = null;
         private UIPanel panel2;
         private UIButton btnOK;
         private UIButton btnCancel;
