@@ -13,7 +13,7 @@ using lib.ui;
 using lib.ui.appform;
 using lib.ui.control;
 using obmeno.info;
-using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.ui
 {

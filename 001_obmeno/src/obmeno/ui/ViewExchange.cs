@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using lib.info;
 using lib.service;
 using lib.ui.appform;
-using mts.cache;
+using obmeno.cache;
 using obmeno.info;
 using obmeno.pricefeed;
 

@@ -20,7 +20,7 @@ using System.Drawing;
 using lib.ui ;
 using lib.exception ;
 
-using mts.cache ;
+using obmeno.cache;
 using obmeno.info ;
 
 namespace obmeno.ui

@@ -23,7 +23,7 @@ using lib.security;
 
 using obmeno.info;
 using obmeno.order;
-using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.ui
 {

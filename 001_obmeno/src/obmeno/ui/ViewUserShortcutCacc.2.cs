@@ -18,7 +18,7 @@ namespace obmeno.ui {
 	using mts.exchangeclient;
 	using obmeno.ui.control;
 	using obmeno.control;
-	using mts.cache;
+	using obmeno.cache;
 	using mts.symbol;
 
 
