@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using lib.ui.appform;
 using lib.data;
 using lib.Util;
+using lib.ui.control;
 
 namespace obmeno.ui
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using lib.ui;
 using lib.ui.form;
 using lib.ui.appform;
+using lib.ui.control;
 using obmeno.common;
 using obmeno.common.db;
 using obmeno.common.dataType;

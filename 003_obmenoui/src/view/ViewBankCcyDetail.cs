@@ -32,6 +32,8 @@ namespace obmeno.ui.view
       base.Dispose(disposing);
     }
 
+    private System.ComponentModel.IContainer components = null;
+
     #region Component Designer generated code
 
     /// <summary>

@@ -35,6 +35,8 @@ namespace obmeno.ui.view
       base.Dispose(disposing);
     }
 
+    private System.ComponentModel.IContainer components = null;
+
     #region Component Designer generated code
 
     /// <summary>

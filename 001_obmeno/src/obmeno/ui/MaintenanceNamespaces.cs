@@ -71,3 +71,4 @@ namespace obmeno.ui.control { }
 namespace obmeno.ui.labels { }
 namespace obmeno.ui.task { }
 namespace mts.util.info { }
+namespace lib_util { }

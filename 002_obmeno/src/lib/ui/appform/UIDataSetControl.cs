@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using lib.data;
 using lib.info;
+using lib.ui.collection;
 using lib.util;
 
 namespace lib.ui.appform
@@ -44,6 +46,8 @@ namespace lib.ui.appform
 		public bool ShowInitialOrder = true;
 		/// <summary>Whether the data set holds a new entry (cleared, not yet saved).</summary>
 		public bool isNewClientView;
+		/// <summary>The controls the master key is typed in; the search ones give their text as key conditions.</summary>
+		public List<ControlComponent> keyFieldControls = new List<ControlComponent>();
 		private ParameterRow m_lastConditions;
 		#endregion
 
@@ -202,6 +206,13 @@ namespace lib.ui.appform
 					{
 						l_conditions.addParameter(l_column.ColumnName, a_keyRow[l_column]);
 					}
+				}
+			}
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && !Library.isEmpty(l_key.searchColumn) && l_key.control != null && l_key.control.Text.Trim().Length > 0)
+				{
+					l_conditions.addParameter(l_key.searchColumn, l_key.control.Text.Trim());
 				}
 			}
 			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
