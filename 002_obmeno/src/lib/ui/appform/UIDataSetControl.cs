@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using lib.data;
 using lib.info;
+using lib.service;
 using lib.ui.collection;
 using lib.util;
 
@@ -31,8 +32,7 @@ namespace lib.ui.appform
 		public delegate void UIDataSetControlDataSetCancelEventHandler(object sender, UIDataSetControlDataSetCancelEventArgs e);
 
 		#region fields
-		/// <summary>The key the database engine knows the screen's data set by.</summary>
-		public string controlKey = "";
+		private string m_controlKey = "";
 		/// <summary>The control whose bound controls show the data set.</summary>
 		public Control containerControl;
 		public DataSet m_dataSet;
@@ -77,16 +77,52 @@ namespace lib.ui.appform
 		}
 
 		#region data set
+		/// <summary>The key the database engine knows the screen's data set by.</summary>
+		public string controlKey
+		{
+			get { return m_controlKey; }
+			set
+			{
+				m_controlKey = value == null ? "" : value;
+				initSchema();
+			}
+		}
+
 		public DataSet dataSet
 		{
 			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			set
+			{
+				m_dataSet = value;
+				initSchema();
+			}
 		}
 
 		public DataSet DataSet
 		{
-			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			get { return dataSet; }
+			set { dataSet = value; }
+		}
+
+		/// <summary>Adds the tables and columns of the control key's data set that the screen's data set lacks, so its controls can bind to them.</summary>
+		private void initSchema()
+		{
+			if (m_dataSet == null || m_controlKey.Length == 0)
+			{
+				return;
+			}
+			try
+			{
+				IDBEngine l_engine = ClientInfo.CurrentDBEngine;
+				if (l_engine != null)
+				{
+					m_dataSet.Merge(l_engine.initControlDataSet(m_controlKey), false, MissingSchemaAction.Add);
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, "no data set for control key " + m_controlKey, ex);
+			}
 		}
 
 		public DataSet getDataSet()
