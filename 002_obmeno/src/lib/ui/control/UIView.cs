@@ -30,15 +30,30 @@ namespace lib.ui.control
 		private bool m_keyPreview;
 		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
 		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
+		private ToolTip m_toolTip;
 		#endregion
 
 		public UIView()
 		{
 		}
 
+		/// <summary>For views made by a designer container; the subclass adds itself to the container.</summary>
+		public UIView(IContainer a_container)
+			: this()
+		{
+		}
+
 		#region lifecycle
 		/// <summary>Sets the screen up after its controls are made; the host form calls it once, before showing it.</summary>
 		public virtual void initializeUI()
+		{
+		}
+
+		/// <summary>
+		/// Lets the view's text follow the antialiasing of its host; the views draw with the
+		/// system's text rendering, so there is nothing to switch.
+		/// </summary>
+		public virtual void applyAntialiasingText()
 		{
 		}
 
@@ -282,6 +297,26 @@ namespace lib.ui.control
 				return;
 			}
 			BindingContext[a_table].EndCurrentEdit();
+		}
+
+		/// <summary>Drops the pending edit of the current row of the table bound to this screen's controls.</summary>
+		public virtual void cancelCurrentEdit(DataTable a_table)
+		{
+			if (a_table == null)
+			{
+				return;
+			}
+			BindingContext[a_table].CancelCurrentEdit();
+		}
+
+		/// <summary>Shows a_text as the tool tip of a_control (one tool tip per screen).</summary>
+		public void setToolTip(Control a_control, string a_text)
+		{
+			if (m_toolTip == null)
+			{
+				m_toolTip = new ToolTip();
+			}
+			m_toolTip.SetToolTip(a_control, a_text);
 		}
 
 		/// <summary>The row of the table that the screen's bound controls show now, or null.</summary>
