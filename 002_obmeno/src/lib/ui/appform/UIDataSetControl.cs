@@ -111,6 +111,14 @@ namespace lib.ui.appform
 			{
 				return;
 			}
+			System.ComponentModel.ISupportInitializeNotification l_init = m_dataSet;
+			if (!l_init.IsInitialized)
+			{
+				// The designer is still adding the screen's own tables: merge after they are in.
+				l_init.Initialized -= dataSet_Initialized;
+				l_init.Initialized += dataSet_Initialized;
+				return;
+			}
 			try
 			{
 				IDBEngine l_engine = ClientInfo.CurrentDBEngine;
@@ -123,6 +131,12 @@ namespace lib.ui.appform
 			{
 				Library.debugOut(this, "no data set for control key " + m_controlKey, ex);
 			}
+		}
+
+		private void dataSet_Initialized(object sender, EventArgs e)
+		{
+			((System.ComponentModel.ISupportInitializeNotification)sender).Initialized -= dataSet_Initialized;
+			initSchema();
 		}
 
 		public DataSet getDataSet()
