@@ -16,7 +16,7 @@ using lib.ui.appform;
 using System.Windows.Forms;
 using lib.bizapi;
 using lib.ui.control;
-using obmeno.ui.ViewCashMoveApproval;
+using static obmeno.ui.ViewCashMoveApproval;
 using lib.data.filter;
 using lib.security;
 using lib.api;

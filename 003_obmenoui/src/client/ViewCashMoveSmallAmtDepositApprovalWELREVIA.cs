@@ -3,7 +3,7 @@ using lib.data;
 using lib.data.filter;
 using Extension;
 using obmeno.common.constant;
-using obmeno.ui.ViewCashMoveApproval;
+using static obmeno.ui.ViewCashMoveApproval;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -15,7 +15,7 @@ using lib.ui.appform;
 using System.Windows.Forms;
 using lib.bizapi;
 using lib.ui.control;
-using obmeno.ui.ViewCashMoveApproval;
+using static obmeno.ui.ViewCashMoveApproval;
 
 namespace obmeno.ui.client 
 {

@@ -2,7 +2,7 @@ using lib.data;
 using lib.data.filter;
 using Extension;
 using obmeno.common.constant;
-using obmeno.ui.ViewCashMoveApproval;
+using static obmeno.ui.ViewCashMoveApproval;
 
 namespace obmeno.ui.client 
 {

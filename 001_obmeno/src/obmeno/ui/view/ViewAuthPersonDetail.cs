@@ -5,7 +5,6 @@ namespace obmeno.ui.view
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Janus.Windows.GridEX;
-	using lib.lib;
 	using lib.ui;
 	using lib.ui.appform;
 	using lib.ui.control;
