@@ -1477,7 +1477,7 @@ namespace obmeno.ui
                         // is the default. That decides what a stray Enter does on the warning.
                         System.Windows.Forms.MessageBoxDefaultButton defaultButton = (MTSClientInfo.CurrentFeature.WarningConfirmationDefault == true
                         ? System.Windows.Forms.MessageBoxDefaultButton.Button1 : System.Windows.Forms.MessageBoxDefaultButton.Button2);
-                        if (ClientLib.showConfirm(a_obj, msg,
+                        if (ClientLib.showConfirm((Control)a_obj, msg,
                             System.Windows.Forms.MessageBoxButtons.YesNo,
                             defaultButton) == System.Windows.Forms.DialogResult.No)
                         {
@@ -1499,7 +1499,7 @@ namespace obmeno.ui
 
                         // retrieve approve reason directly from client
                         string reason = null;
-                        DialogResult dlgResult = UILib.showMessageInput(a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage)
+                        DialogResult dlgResult = UILib.showMessageInput((Control)a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage)
                             + Environment.NewLine + Environment.NewLine
                             + ClientInfo.msg("Error.NullValue", "=Reason"), "APPROVE_REASON", ref reason);
                         if (dlgResult == DialogResult.Cancel)
@@ -1514,7 +1514,7 @@ namespace obmeno.ui
 
                         System.Windows.Forms.MessageBoxDefaultButton defaultButton = (MTSClientInfo.CurrentFeature.WarningConfirmationDefault == true
                         ? System.Windows.Forms.MessageBoxDefaultButton.Button1 : System.Windows.Forms.MessageBoxDefaultButton.Button2);
-                        if (ClientLib.showConfirm(a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage),
+                        if (ClientLib.showConfirm((Control)a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage),
                             System.Windows.Forms.MessageBoxButtons.YesNo,
                             defaultButton) == System.Windows.Forms.DialogResult.No)
                         {
@@ -1530,7 +1530,7 @@ namespace obmeno.ui
                 }
                 catch (obmeno.exception.CreditCheckerAlertException cce)
                 {
-                    if (ClientLib.showConfirm(a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage),
+                    if (ClientLib.showConfirm((Control)a_obj, cce.getLocalizedExceptionMessage(ClientInfo.CurrentLanguage),
                         System.Windows.Forms.MessageBoxButtons.YesNo,
                         (MTSClientInfo.CurrentFeature.WarningConfirmationDefault == true ?
                             System.Windows.Forms.MessageBoxDefaultButton.Button1 :
@@ -1553,7 +1553,7 @@ namespace obmeno.ui
                 if (!Library.isEmpty(MTSClientInfo.userInfo()["APPROVAL_LEVEL"]))
                 {
                     // SELF_APPROVAL
-                    if (showConfirmation && ClientLib.showConfirm(a_obj, Library.msg(ClientInfo.CurrentLanguage, "SelfApproval"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                    if (showConfirmation && ClientLib.showConfirm((Control)a_obj, Library.msg(ClientInfo.CurrentLanguage, "SelfApproval"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                     {
                         // This reaches the approval journal view through the main form by its
                         // function code. An AppException from approving is shown in a plain
