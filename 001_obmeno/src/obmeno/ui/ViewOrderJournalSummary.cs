@@ -10,6 +10,7 @@ using lib.ui.form;
 using lib.ui.component;
 using lib.ui.event_args;
 using lib.client;
+using lib.util;
 
 using obmeno.common;
 using obmeno.ui.component;
@@ -389,8 +390,78 @@ namespace obmeno.ui
         /// </summary>
         private void InitializeComponent()
         {
-             
+            this.panelButtons = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnRefresh = new lib.ui.control.UIButton();
+            this.btnSelectAll = new lib.ui.control.UIButton();
+            this.btnUnSelectAll = new lib.ui.control.UIButton();
+            this.btnExport = new lib.ui.control.UIButton();
+            this.btnConfig = new lib.ui.control.UIButton();
+            this.gridSummary = new lib.ui.control.UIGrid();
+            this.panelButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelButtons
+            // 
+            this.panelButtons.Controls.Add(this.btnRefresh);
+            this.panelButtons.Controls.Add(this.btnSelectAll);
+            this.panelButtons.Controls.Add(this.btnUnSelectAll);
+            this.panelButtons.Controls.Add(this.btnExport);
+            this.panelButtons.Controls.Add(this.btnConfig);
+            this.panelButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelButtons.Height = 30;
+            this.panelButtons.Name = "panelButtons";
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Text = "&Refresh";
+            // 
+            // btnSelectAll
+            // 
+            this.btnSelectAll.Name = "btnSelectAll";
+            this.btnSelectAll.Text = "Select &All";
+            // 
+            // btnUnSelectAll
+            // 
+            this.btnUnSelectAll.Name = "btnUnSelectAll";
+            this.btnUnSelectAll.Text = "&Unselect All";
+            // 
+            // btnExport
+            // 
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Text = "E&xport";
+            // 
+            // btnConfig
+            // 
+            this.btnConfig.Name = "btnConfig";
+            this.btnConfig.Text = "&Config";
+            // 
+            // gridSummary
+            // 
+            this.gridSummary.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridSummary.Name = "gridSummary";
+            this.gridSummary.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.gridSummary_FormattingRow);
+            // 
+            // ViewOrderJournalSummary
+            // 
+            this.Controls.Add(this.gridSummary);
+            this.Controls.Add(this.panelButtons);
+            this.Name = "ViewOrderJournalSummary";
+            this.Size = new System.Drawing.Size(600, 300);
+            this.Load += new System.EventHandler(this.ViewOrderJournalSummary_Load);
+            this.panelButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
+
+        private string _orderBookFuncCode;
+        private string _nonStandard;
+        private System.Windows.Forms.FlowLayoutPanel panelButtons;
+        private lib.ui.control.UIButton btnRefresh;
+        private lib.ui.control.UIButton btnSelectAll;
+        private lib.ui.control.UIButton btnUnSelectAll;
+        private lib.ui.control.UIButton btnExport;
+        private lib.ui.control.UIButton btnConfig;
+        private lib.ui.control.UIGrid gridSummary;
  
         #endregion
     }

@@ -285,6 +285,63 @@ namespace lib.ui.control
 			this.OnClick(EventArgs.Empty);
 		}
 
+		#region global hot key and permission
+		/// <summary>
+		/// Makes the button's mnemonic (the letter after '&amp;' in its text) work from the whole screen: Alt and the
+		/// letter pressed anywhere on the screen clicks it.
+		/// </summary>
+		public void setGlobalHotKey()
+		{
+			lib.ui.form.UIFunctionFormView l_view = findFunctionFormView();
+			if (l_view != null)
+			{
+				l_view.FormKeyDown += new KeyEventHandler(globalHotKey_KeyDown);
+			}
+		}
+
+		/// <summary>
+		/// Binds the button to the user's rights: when it is shown, it is enabled only if the user has access
+		/// to the function of its screen.
+		/// </summary>
+		public void setPermissionKeyBinding()
+		{
+			this.HandleCreated += new EventHandler(permission_HandleCreated);
+		}
+
+		private lib.ui.form.UIFunctionFormView findFunctionFormView()
+		{
+			Control l_parent = this.Parent;
+			while (l_parent != null && !(l_parent is lib.ui.form.UIFunctionFormView))
+			{
+				l_parent = l_parent.Parent;
+			}
+			return (lib.ui.form.UIFunctionFormView)l_parent;
+		}
+
+		private void globalHotKey_KeyDown(object a_sender, KeyEventArgs a_e)
+		{
+			int l_pos = this.Text.IndexOf('&');
+			if (l_pos < 0 || l_pos + 1 >= this.Text.Length || this.Text[l_pos + 1] == '&')
+			{
+				return;
+			}
+			if (a_e.Alt && a_e.KeyCode == (Keys)char.ToUpperInvariant(this.Text[l_pos + 1]) && this.Enabled && this.Visible)
+			{
+				this.PerformClick();
+				a_e.Handled = true;
+			}
+		}
+
+		private void permission_HandleCreated(object a_sender, EventArgs a_e)
+		{
+			lib.ui.form.UIFunctionFormView l_view = findFunctionFormView();
+			if (l_view != null && !string.IsNullOrEmpty(l_view.functionId) && lib.ui.appform.UIMainForm.activeMainForm != null)
+			{
+				this.Enabled = lib.ui.appform.UIMainForm.activeMainForm.getFunctionAccessAction(l_view.functionId) != null;
+			}
+		}
+		#endregion
+
 		protected override void Dispose(bool a_disposing)
 		{
 			if (a_disposing)

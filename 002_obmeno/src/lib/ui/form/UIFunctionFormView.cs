@@ -37,6 +37,8 @@ namespace lib.ui.form
 
 		/// <summary>The key data of the last key pressed on the host form.</summary>
 		public Keys lastKeyDown = Keys.None;
+
+		private bool m_globalFormHotKey = true;
 		#endregion
 
 		#region events
@@ -178,7 +180,7 @@ namespace lib.ui.form
 		protected virtual void onFormKeyDown(KeyEventArgs e)
 		{
 			lastKeyDown = e.KeyData;
-			foreach (UITaskAction l_action in allTaskActions())
+			foreach (UITaskAction l_action in m_globalFormHotKey ? allTaskActions() : new List<UITaskAction>())
 			{
 				if (l_action.shortCutKeyCode != Keys.None && l_action.shortCutKeyCode == e.KeyData && l_action.enabled && l_action.visible)
 				{
@@ -232,6 +234,38 @@ namespace lib.ui.form
 			if (l_handler != null)
 			{
 				l_handler(this, EventArgs.Empty);
+			}
+		}
+		#endregion
+
+		#region global settings
+		/// <summary>Whether the short-cut keys of the screen's task actions work from the whole screen (on by default).</summary>
+		public void setGlobalFormHotKey(bool a_enabled)
+		{
+			m_globalFormHotKey = a_enabled;
+		}
+
+		/// <summary>Sets the text colour of the screen (its controls inherit it) to the shared scheme's.</summary>
+		public void setGlobalFontColor(UIGlobalSetting.FontColor a_fontColor)
+		{
+			this.ForeColor = UIGlobalSetting.getFontColor(a_fontColor);
+		}
+
+		/// <summary>Sets the column header text colour of the screen's grids to the shared scheme's.</summary>
+		public void setGlobalGridHeaderColor(UIGlobalSetting.FontColor a_fontColor)
+		{
+			setGridHeaderColor(this, UIGlobalSetting.getGridHeaderColor(a_fontColor));
+		}
+
+		private static void setGridHeaderColor(Control a_parent, System.Drawing.Color a_color)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				if (l_control is DataGridView)
+				{
+					((DataGridView)l_control).ColumnHeadersDefaultCellStyle.ForeColor = a_color;
+				}
+				setGridHeaderColor(l_control, a_color);
 			}
 		}
 		#endregion
