@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using lib.info;
 using lib.util;
-using LNameValue = lib.info.LangInfo.NameValue;
-using GSplit = obmeno.ui.Order.GroupSplitCheckField;
 using System.ComponentModel;
 
 namespace obmeno.ui

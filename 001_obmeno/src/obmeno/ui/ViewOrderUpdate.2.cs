@@ -11,14 +11,10 @@ using lib.service;
 namespace obmeno.ui
 {
 	using AppInfo = lib.info.AppInfo;
-	using Exception = lib.util.MyException;
 	using Library = lib.util.Library;
-	using StatusBar = lib.ui.StatusBar;
 	using MTSClientInfo = obmeno.info.MTSClientInfo;
 	using MTSCommonClientSetting = obmeno.info.MTSCommonClientSetting;
-	using OrderInfo = obmeno.info.OrderInfo;
 	using OrderInputShortcutKeys = obmeno.control.OrderInputShortcutKeys;
-	using StockBasicInfo = obmeno.info.StockBasicInfo;
 	/// <summary>
 	/// A view is the only object visible to user. A mts user can:
 	///		1. Enter command by keyboard
