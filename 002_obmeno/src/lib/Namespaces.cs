@@ -17,3 +17,10 @@ namespace lib.config { }
 namespace lib.http { }
 namespace lib.http.util { }
 namespace obmeno.common.ui { }
+namespace lib.data.database { }
+namespace lib.ui.notify { }
+namespace lib.ui.utils { }
+namespace obmeno.core { }
+namespace obmeno.dataobj { }
+namespace obmeno.ui.helper { }
+namespace obmeno.utils { }

@@ -430,5 +430,8 @@ namespace obmeno.ui
         private System.Windows.Forms.BindingSource bindingUpdatedQty;
         private System.Windows.Forms.BindingSource bindingExpDate;
         private System.Windows.Forms.BindingSource bindingSelCriteria;
+        private System.Collections.ArrayList ShortcutFunctions = new System.Collections.ArrayList();
+        private System.Collections.ArrayList MenuItems = new System.Collections.ArrayList();
+        private System.Collections.ArrayList ToolBarItems = new System.Collections.ArrayList();
     }
 }
