@@ -12,7 +12,9 @@ namespace obmeno.pricefeed
 	/// PRICE, VOLUME, NUMBER_OF_ORDERS ... A quote from the stream carries only the fields that
 	/// changed; copyFrom lays it over the quote known before.
 	/// In the stream a quote is the line
-	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping).
+	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping);
+	/// a part "complete" marks the full quote sent when a product is subscribed or asked for (isCompleteData),
+	/// the other quotes are updates.
 	/// </summary>
 	[Serializable]
 	public class PriceQuoteData
@@ -21,6 +23,7 @@ namespace obmeno.pricefeed
 		public DateTime timestamp = DateTime.Now;
 
 		private Dictionary<int, object> m_values = new Dictionary<int, object>();
+		private bool m_complete;
 
 		public PriceQuoteData()
 		{
@@ -29,6 +32,18 @@ namespace obmeno.pricefeed
 		public PriceQuoteData(string a_product_id)
 		{
 			product_id = a_product_id;
+		}
+
+		/// <summary>The exchange part of product_id.</summary>
+		public string exchange_code
+		{
+			get { int l_colon = product_id == null ? -1 : product_id.IndexOf(':'); return l_colon < 0 ? null : product_id.Substring(0, l_colon); }
+		}
+
+		/// <summary>The product part of product_id.</summary>
+		public string product_code
+		{
+			get { int l_colon = product_id == null ? -1 : product_id.IndexOf(':'); return l_colon < 0 ? product_id : product_id.Substring(l_colon + 1); }
 		}
 
 		/// <summary>The quote of a product as last received (a copy), or an empty one.</summary>
@@ -41,6 +56,17 @@ namespace obmeno.pricefeed
 				l_data.copyFrom(l_cached);
 			}
 			return l_data;
+		}
+
+		/// <summary>True for the full quote of a product (not an update).</summary>
+		public bool isCompleteData()
+		{
+			return m_complete;
+		}
+
+		public void setCompleteData(bool a_complete)
+		{
+			m_complete = a_complete;
 		}
 
 		public string getValue(PQField a_field)
@@ -127,6 +153,11 @@ namespace obmeno.pricefeed
 			PriceQuoteData l_data = new PriceQuoteData(l_parts[1]);
 			for (int i = 2; i < l_parts.Length; i++)
 			{
+				if (l_parts[i] == "complete")
+				{
+					l_data.m_complete = true;
+					continue;
+				}
 				int l_equal = l_parts[i].IndexOf('=');
 				if (l_equal <= 0)
 				{
@@ -179,6 +210,10 @@ namespace obmeno.pricefeed
 		public string toLine()
 		{
 			StringBuilder l_line = new StringBuilder("PQ|").Append(product_id);
+			if (m_complete)
+			{
+				l_line.Append("|complete");
+			}
 			foreach (KeyValuePair<int, object> l_value in m_values)
 			{
 				l_line.Append('|').Append(PQMapping.getAttribute(l_value.Key).fieldName).Append('=');

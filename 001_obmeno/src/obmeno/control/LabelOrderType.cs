@@ -1,16 +1,69 @@
+using System.Data;
+using System.Windows.Forms;
+
+using lib.data;
+using lib.info;
+using lib.ui.control;
+
 namespace obmeno.control
 {
 	/// <summary>
-	/// Shows the type of an order (order_type) as its text from the system lookup (code group ORDER_TYPE).
+	/// A label bound to an order type column: shows the type's description from the code table
+	/// ORDER_TYPE (query LabelOrderType.GetOrderType) of the exchange.
 	/// </summary>
-	public class LabelOrderType : LabelSysLookup
+	public class LabelOrderType : UILabel
 	{
-		/// <summary>The exchange of the order whose type is shown.</summary>
-		public string exchange { get; set; }
+		private DataTable m_types;
 
-		protected override string lookupCondition
+		/// <summary>The exchange whose order types the label names.</summary>
+		public string exchange;
+
+		public LabelOrderType()
 		{
-			get { return "ORDER_TYPE"; }
+		}
+
+		public new object bindingDataSource
+		{
+			get { return base.bindingDataSource; }
+			set { base.bindingDataSource = value; formatBinding(); }
+		}
+
+		public new string bindingDataMember
+		{
+			get { return base.bindingDataMember; }
+			set { base.bindingDataMember = value; formatBinding(); }
+		}
+
+		private void formatBinding()
+		{
+			Binding l_binding = this.DataBindings["Text"];
+			if (l_binding != null)
+			{
+				l_binding.Format += new ConvertEventHandler(this.binding_Format);
+			}
+		}
+
+		private void binding_Format(object sender, ConvertEventArgs e)
+		{
+			string l_type = e.Value == null ? "" : e.Value.ToString();
+			if (l_type.Length == 0)
+			{
+				return;
+			}
+			if (m_types == null)
+			{
+				ParameterRow l_parameter = new ParameterRow();
+				l_parameter.addParameter("table_code", "ORDER_TYPE");
+				m_types = ClientInfo.CurrentDBEngine.retrieveTable("LabelOrderType.GetOrderType", l_parameter);
+			}
+			foreach (DataRow l_row in m_types.Rows)
+			{
+				if (l_row["code"].ToString() == l_type)
+				{
+					e.Value = l_row["description"].ToString();
+					return;
+				}
+			}
 		}
 	}
 }

@@ -1,11 +1,14 @@
-using System.Windows.Forms;
+using lib.ui.control;
 
 namespace lib.ui.form.action
 {
 	/// <summary>
-	/// A push button of a dialog view that runs one of its actions (its Click).
+	/// A button of a screen's action bar.
 	/// </summary>
-	public class UIButtonAction : Button
+	public class UIButtonAction : UIButton
 	{
+		public UIButtonAction()
+		{
+		}
 	}
 }
