@@ -25,15 +25,7 @@ namespace obmeno.server
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions)
 		{
-			DataRow l_query = find("queries", "query_name", a_queryName);
-			DataTable l_result = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(a_conditions));
-			string l_columns = l_query["columns"] as string;
-			if (!string.IsNullOrEmpty(l_columns))
-			{
-				l_result = selectColumns(l_result, l_columns.Split(','));
-			}
-			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
-			return l_result;
+			return retrieveTable(a_queryName, a_conditions, (SqlParameterRow)null);
 		}
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows)
@@ -50,6 +42,45 @@ namespace obmeno.server
 				l_result.ImportRow(l_row.Row);
 			}
 			return l_result;
+		}
+
+		/// <summary>
+		/// The named query with the conditions of both rows. A SQL place holder whose name ends in
+		/// "condition" stands for a piece of a WHERE clause: its text filters the rows (as a DataTable
+		/// expression, which reads the plain comparisons the screens pass).
+		/// </summary>
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			foreach (ParameterRow l_row in new ParameterRow[] { a_conditions, a_sqlParameters })
+			{
+				if (l_row != null)
+				{
+					foreach (string l_name in l_row.names)
+					{
+						l_conditions.addParameter(l_name, l_row[l_name]);
+					}
+				}
+			}
+			DataRow l_query = find("queries", "query_name", a_queryName);
+			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(l_conditions));
+			if (a_sqlParameters != null)
+			{
+				foreach (KeyValuePair<string, string> l_replace in a_sqlParameters.sqlReplaceParameters)
+				{
+					if (l_replace.Key.EndsWith("condition", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(l_replace.Value))
+					{
+						l_table = new DataView(l_table, l_replace.Value, null, DataViewRowState.CurrentRows).ToTable();
+					}
+				}
+			}
+			string l_columns = l_query["columns"] as string;
+			if (!string.IsNullOrEmpty(l_columns))
+			{
+				l_table = selectColumns(l_table, l_columns.Split(','));
+			}
+			l_table.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			return l_table;
 		}
 
 		public void executeTransaction(Transaction a_transaction)

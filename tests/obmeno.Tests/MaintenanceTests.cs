@@ -96,5 +96,44 @@ namespace obmeno.Tests
 			Assert.NotNull(findRow(l_aes, "ae_code", "AE01"));
 			Assert.Null(findRow(l_aes, "ae_code", "AE03"));
 		}
+
+		[Fact]
+		public void userOpensWithItsAEsAndKeepsAnAddedAE()
+		{
+			ViewUser l_view = openView<ViewUser>("MTS.User");
+			l_view.datasetControl.EditMasterRow["user_code"] = "demo";
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			DataSet l_data = l_view.datasetControl.DataSet;
+			Assert.NotNull(findRow(l_data.Tables["user_ae"], "ae_code", "AE01"));
+			Assert.Equal("ORDER_VALUE", l_data.Tables["user_limit"].Rows[0]["limit_code"]);
+			Assert.Equal("HKEX", l_data.Tables["user_mts_info"].Rows[0]["default_exchange_code"]);
+			DataRow l_ae = l_data.Tables["user_ae"].NewRow();
+			l_ae["ae_code"] = "AE02";
+			l_ae["name"] = "Bob Lee";
+			l_data.Tables["user_ae"].Rows.Add(l_ae);
+			l_view.datasetControl.clearAfterSave = false;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			ViewUser l_again = openView<ViewUser>("MTS.User");
+			l_again.datasetControl.EditMasterRow["user_code"] = "demo";
+			l_again.datasetControl.searchByKeyFields();
+			DataTable l_aes = l_again.datasetControl.DataSet.Tables["user_ae"];
+			Assert.NotNull(findRow(l_aes, "ae_code", "AE01"));
+			Assert.NotNull(findRow(l_aes, "ae_code", "AE02"));
+		}
+
+		[Fact]
+		public void limitLookupOffersTheLimitsOfTheTypeAsked()
+		{
+			lib.data.SqlParameterRow l_param = new lib.data.SqlParameterRow();
+			l_param.addSqlReplaceParameter("type_condition", "limit_type = 'User'");
+			using (UIViewLookup l_lookup = UIViewLookup.createViewLookup("ENABLED_TRADING_LIMIT", null, l_param))
+			{
+				DataTable l_limits = (DataTable)l_lookup.gridLookup.DataSource;
+				Assert.Equal(2, l_limits.Rows.Count);
+				Assert.NotNull(findRow(l_limits, "limit_code", "ORDER_QTY"));
+				Assert.Null(findRow(l_limits, "limit_code", "CACC_CREDIT"));
+			}
+		}
 	}
 }

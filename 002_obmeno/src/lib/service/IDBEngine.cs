@@ -17,6 +17,9 @@ namespace lib.service
 		/// <summary>The same, sorted by a_sort when given and cut to the first a_maxRows rows (0: all).</summary>
 		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows);
 
+		/// <summary>The same, with the SQL place holders of the query replaced by the texts of a_sqlParameters.</summary>
+		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters);
+
 		void executeTransaction(Transaction a_transaction);
 
 		string newSeqGuid();

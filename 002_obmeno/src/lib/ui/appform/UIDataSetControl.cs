@@ -202,6 +202,14 @@ namespace lib.ui.appform
 		public DataRow addRowWithDefaultValue(DataTable a_table)
 		{
 			DataRow l_row = a_table.NewRow();
+			foreach (DataColumn l_key in a_table.PrimaryKey)
+			{
+				// a key column takes no null: the blank row's key is empty text until it is typed in
+				if (l_key.DataType == typeof(string) && l_row.IsNull(l_key))
+				{
+					l_row[l_key] = "";
+				}
+			}
 			a_table.Rows.Add(l_row);
 			return l_row;
 		}

@@ -42,6 +42,9 @@ namespace lib.ui.appform
 
 		public UIViewUser()
 		{
+			// The screens' designers add their own tables to dataSet: the control key's schema is merged after
+			// they are in (their EndInit, else initializeUIForm).
+			((System.ComponentModel.ISupportInitialize)dataSet).BeginInit();
 			tableUsers = new DataTable("users");
 			tableUsers.Columns.Add(USER_CODE, typeof(string));
 			tableUsers.Columns.Add("user_name", typeof(string));
@@ -89,6 +92,15 @@ namespace lib.ui.appform
 			datasetControl.DataSetCommitSaveBefore += new UIDataSetControl.UIDataSetControlDataSetCancelEventHandler(UIViewUser_DataSetCommitSaveBefore);
 			datasetControl.DataSetOpenAfter += new UIDataSetControl.UIDataSetControlDataSetEventHandler(UIViewUser_DataSetOpenAfter);
 			Size = new System.Drawing.Size(528, 452);
+		}
+
+		public override void initializeUIForm()
+		{
+			if (!((System.ComponentModel.ISupportInitializeNotification)dataSet).IsInitialized)
+			{
+				((System.ComponentModel.ISupportInitialize)dataSet).EndInit();
+			}
+			base.initializeUIForm();
 		}
 
 		private UITextBox addSummaryField(ref UILabel a_label, string a_caption, string a_column, int a_row)

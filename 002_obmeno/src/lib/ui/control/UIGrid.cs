@@ -180,6 +180,19 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
+		/// Commits the edit in progress: the cell's value to the current row, then the row to its table.
+		/// </summary>
+		public void postData()
+		{
+			this.EndEdit();
+			GridEXRow l_row = (this.RowCount == 0 || this.Row < 0) ? null : this.GetRow();
+			if (l_row != null)
+			{
+				l_row.EndEdit();
+			}
+		}
+
+		/// <summary>
 		/// The data rows of the selected rows, in grid order; the current row when none is
 		/// selected.
 		/// </summary>
