@@ -135,5 +135,89 @@ namespace obmeno.Tests
 				Assert.Null(findRow(l_limits, "limit_code", "CACC_CREDIT"));
 			}
 		}
+
+		private static T openByKey<T>(string a_functionCode, string a_keyColumn, string a_key) where T : UIControlFormView
+		{
+			T l_view = openView<T>(a_functionCode);
+			l_view.datasetControl.EditMasterRow[a_keyColumn] = a_key;
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			l_view.datasetControl.clearAfterSave = false;
+			return l_view;
+		}
+
+		[Fact]
+		public void aeGroupMemberRemovedIsGoneOnReopen()
+		{
+			ViewAEGroupMultiAE l_view = openByKey<ViewAEGroupMultiAE>("MTS.AEGroupMultiAE", "ae_group_code", "RETAIL");
+			DataTable l_members = l_view.datasetControl.DataSet.Tables["ae_group_ae"];
+			Assert.NotNull(findRow(l_members, "ae_code", "AE01"));
+			findRow(l_members, "ae_code", "AE02").Delete();
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			ViewAEGroupMultiAE l_again = openByKey<ViewAEGroupMultiAE>("MTS.AEGroupMultiAE", "ae_group_code", "RETAIL");
+			Assert.Null(findRow(l_again.datasetControl.DataSet.Tables["ae_group_ae"], "ae_code", "AE02"));
+			Assert.NotNull(findRow(l_again.datasetControl.DataSet.Tables["ae_group_ae"], "ae_code", "AE01"));
+		}
+
+		[Fact]
+		public void aeJoinsAnotherGroup()
+		{
+			ViewAEMultiGroup l_view = openByKey<ViewAEMultiGroup>("MTS.AEMultiGroup", "ae_code", "AE01");
+			DataTable l_groups = l_view.datasetControl.DataSet.Tables["ae_group_ae"];
+			Assert.Null(findRow(l_groups, "ae_group_code", "INST"));
+			DataRow l_group = l_groups.NewRow();
+			l_group["ae_group_code"] = "INST";
+			l_group["name"] = "Institutional AEs";
+			l_groups.Rows.Add(l_group);
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			ViewAEMultiGroup l_again = openByKey<ViewAEMultiGroup>("MTS.AEMultiGroup", "ae_code", "AE01");
+			Assert.Equal("AE01", findRow(l_again.datasetControl.DataSet.Tables["ae_group_ae"], "ae_group_code", "INST")["ae_code"]);
+		}
+
+		[Fact]
+		public void productGroupShowsItsProducts()
+		{
+			ViewProductGroup l_view = openByKey<ViewProductGroup>("MTS.ProductGroup", "product_group_code", "TECH");
+			Assert.Equal("Technology", l_view.datasetControl.EditMasterRow["name"]);
+			DataTable l_members = l_view.datasetControl.DataSet.Tables["product_group_product"];
+			Assert.Equal(1, l_members.Rows.Count);
+			Assert.Equal("00700", l_members.Rows[0]["product_code"]);
+		}
+
+		[Fact]
+		public void approvalLevelShowsItsLimits()
+		{
+			ViewApprovalLevel l_view = openByKey<ViewApprovalLevel>("MTS.ApprovalLevel", "approval_level", "L2");
+			Assert.Equal("Supervisor", l_view.datasetControl.EditMasterRow["name"]);
+			DataRow l_limit = findRow(l_view.datasetControl.DataSet.Tables["approval_level_limit"], "limit_code", "ORDER_VALUE");
+			Assert.Equal(5000000m, Convert.ToDecimal(l_limit["max_exposure"]));
+		}
+
+		[Fact]
+		public void productInfoLoanPercentIsSaved()
+		{
+			ViewProductInfo l_view = openByKey<ViewProductInfo>("MTS.ProductInfo", "product_code", "00005");
+			Assert.Equal("HSBC Holdings", l_view.datasetControl.EditMasterRow["name"]);
+			DataRow l_info = l_view.datasetControl.DataSet.Tables["product_info"].Rows[0];
+			Assert.Equal(70m, Convert.ToDecimal(l_info["loan_percent"]));
+			l_info["loan_percent"] = 60m;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			ViewProductInfo l_again = openByKey<ViewProductInfo>("MTS.ProductInfo", "product_code", "00005");
+			Assert.Equal(60m, Convert.ToDecimal(l_again.datasetControl.DataSet.Tables["product_info"].Rows[0]["loan_percent"]));
+		}
+
+		[Fact]
+		public void accTypeMarginRatioIsSaved()
+		{
+			ViewAccType l_view = openByKey<ViewAccType>("MTS.AccType", "acc_type", "MARGIN");
+			Assert.NotNull(findRow(l_view.datasetControl.DataSet.Tables["acc_type_limit"], "limit_code", "CACC_CREDIT"));
+			l_view.datasetControl.EditMasterRow["margin_ratio"] = 40m;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			ViewAccType l_again = openByKey<ViewAccType>("MTS.AccType", "acc_type", "MARGIN");
+			Assert.Equal(40m, Convert.ToDecimal(l_again.datasetControl.EditMasterRow["margin_ratio"]));
+		}
 	}
 }

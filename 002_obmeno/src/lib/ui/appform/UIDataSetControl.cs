@@ -429,6 +429,7 @@ namespace lib.ui.appform
 
 		private bool commit(Transaction a_before, int a_state, UIDataSetControlDataSetEventHandler a_afterEvent)
 		{
+			fillDetailKeys();
 			DataSet l_changes = m_dataSet.GetChanges();
 			if (l_changes == null && a_before.statements.Count == 0)
 			{
@@ -446,6 +447,46 @@ namespace lib.ui.appform
 				a_afterEvent(this, l_args);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// The rows added to the other tables belong to the master row: they take the values they lack of its
+		/// key (its primary key and the columns the data set was opened by).
+		/// </summary>
+		private void fillDetailKeys()
+		{
+			DataRow l_master = EditMasterRow;
+			if (l_master == null || l_master.RowState == DataRowState.Deleted)
+			{
+				return;
+			}
+			List<string> l_keys = new List<string>();
+			foreach (DataColumn l_column in l_master.Table.PrimaryKey)
+			{
+				l_keys.Add(l_column.ColumnName);
+			}
+			if (m_lastConditions != null)
+			{
+				l_keys.AddRange(m_lastConditions.names);
+			}
+			foreach (DataTable l_table in m_dataSet.Tables)
+			{
+				if (l_table == l_master.Table)
+				{
+					continue;
+				}
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					foreach (string l_key in l_keys)
+					{
+						if (l_row.RowState == DataRowState.Added && l_table.Columns.Contains(l_key) && l_master.Table.Columns.Contains(l_key)
+							&& l_row.IsNull(l_key) && !l_master.IsNull(l_key))
+						{
+							l_row[l_key] = l_master[l_key];
+						}
+					}
+				}
+			}
 		}
 
 		/// <summary>Whether the data set has changes that are not saved.</summary>
