@@ -2,3 +2,6 @@
 namespace obmeno.core { }
 namespace lib.common.us { }
 namespace MTSWCF { }
+namespace lib.util.lookup { }
+namespace lib.util.Threading { }
+namespace lib.data.manager { }

@@ -217,6 +217,14 @@ namespace obmeno.control
             this.btnLookUp_Exchange = new UILookup();
             this.SuspendLayout();
             // 
+            // btnLookUp_Divisa
+            // 
+            this.btnLookUp_Divisa.lookupID = "PRODUCT";
+            // 
+            // btnLookUp_Exchange
+            // 
+            this.btnLookUp_Exchange.lookupID = "EXCHANGE";
+            // 
             // ViewLookupProduct
             // 
             this.Name = "ViewLookupProduct";
@@ -225,6 +233,7 @@ namespace obmeno.control
         }
         #endregion
 
+        private System.ComponentModel.IContainer components = null;
         private UILookup btnLookUp_Divisa;
         private UILookup btnLookUp_Exchange;
     }
