@@ -18,7 +18,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 			BackColor = Color.White;
 		}
 
-		/// <summary>The report document shown: text, a DataTable, or any object shown by its text.</summary>
+		/// <summary>The report document shown: a SectionDocument, text, a DataTable, or any object shown by its text.</summary>
 		public object Document
 		{
 			get { return m_document; }
@@ -34,7 +34,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 		{
 			base.OnPaint(e);
 			string l_text;
-			DataTable l_table = m_document as DataTable;
+			DataTable l_table = m_document is Document.SectionDocument ? ((Document.SectionDocument)m_document).getTable() : m_document as DataTable;
 			if (l_table != null)
 			{
 				l_text = string.Join("\t", l_table.Columns.Cast<DataColumn>().Select(c => c.Caption)) + "\n"

@@ -1,5 +1,6 @@
 // Stand-in for the back end's broadcast centre: listens on the streaming port of the settings
-// (Host.BROADCAST, on this machine) and sends each message to every connected client.
+// (Host.BROADCAST, on this machine) and sends each message to every connected client that one of
+// its filters passes; a client that has sent no filters (SocketConnector.refreshBroadcastReceiverFilter) gets every message.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +19,7 @@ namespace obmeno.server
 	{
 		private TcpListener m_listener;
 		private List<TcpClient> m_clients = new List<TcpClient>();
+		private Dictionary<TcpClient, StreamingFilter[]> m_filters = new Dictionary<TcpClient, StreamingFilter[]>();
 
 		public BroadcastCentre()
 		{
@@ -37,7 +39,71 @@ namespace obmeno.server
 				{
 					m_clients.Add(l_client);
 				}
+				Thread l_reader = new Thread(delegate () { readFilters(l_client); });
+				l_reader.IsBackground = true;
+				l_reader.Start();
 			}
+		}
+
+		/// <summary>Keeps the last filter array that the client sent; other frames are left aside.</summary>
+		private void readFilters(TcpClient a_client)
+		{
+			try
+			{
+				NetworkStream l_in = a_client.GetStream();
+				BinaryReader l_reader = new BinaryReader(l_in);
+				while (true)
+				{
+					byte[] l_data = l_reader.ReadBytes(l_reader.ReadInt32());
+					object l_frame;
+					try
+					{
+						l_frame = new BinaryFormatter().Deserialize(new MemoryStream(l_data));
+					}
+					catch (System.Runtime.Serialization.SerializationException)
+					{
+						continue;
+					}
+					if (l_frame is StreamingFilter[])
+					{
+						lock (m_clients)
+						{
+							m_filters[a_client] = (StreamingFilter[])l_frame;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+				lock (m_clients)
+				{
+					m_clients.Remove(a_client);
+					m_filters.Remove(a_client);
+				}
+			}
+		}
+
+		private bool passes(TcpClient a_client, StreamingMessage a_message)
+		{
+			StreamingFilter[] l_filters;
+			if (!m_filters.TryGetValue(a_client, out l_filters))
+			{
+				return true;
+			}
+			foreach (StreamingFilter l_filter in l_filters)
+			{
+				try
+				{
+					if (l_filter.filter(a_message))
+					{
+						return true;
+					}
+				}
+				catch (Exception)
+				{
+				}
+			}
+			return false;
 		}
 
 		public void sendMsg(StreamingMessage a_message)
@@ -49,6 +115,10 @@ namespace obmeno.server
 			{
 				foreach (TcpClient l_client in m_clients.ToArray())
 				{
+					if (!passes(l_client, a_message))
+					{
+						continue;
+					}
 					try
 					{
 						NetworkStream l_out = l_client.GetStream();

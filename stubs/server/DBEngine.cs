@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using lib.data;
+using lib.security;
 using lib.service;
 
 namespace obmeno.server
@@ -167,6 +168,26 @@ namespace obmeno.server
 			{
 				executeTransaction(a_after);
 			}
+		}
+
+		/// <summary>Fills in who, from where and when from the session, and inserts the entry with "AuditTrail.Insert".</summary>
+		public void logSiteAuditTrail(Exception a_exception, AuditLogParameter a_param)
+		{
+			SecuritySession l_session = SecurityService.currentSession;
+			a_param.sys_user = l_session != null ? l_session.user_code : a_param.sys_user;
+			a_param.ip = l_session != null ? l_session.ip : a_param.ip;
+			a_param.sys_updtime = DateTime.Now;
+			SqlStatementTransactionObject l_statement = new SqlStatementTransactionObject("AuditTrail.Insert", null);
+			l_statement.addParameter("sys_user", a_param.sys_user);
+			l_statement.addParameter("sys_updtime", a_param.sys_updtime);
+			l_statement.addParameter("ip", a_param.ip);
+			l_statement.addParameter("func_code", a_param.func_code);
+			l_statement.addParameter("action", a_param.action);
+			l_statement.addParameter("control_key_value", a_param.control_key_value);
+			l_statement.addParameter("remark", a_exception != null ? a_exception.Message : null);
+			Transaction l_transaction = new Transaction();
+			l_transaction.addSqlStatement(l_statement);
+			executeTransaction(l_transaction);
 		}
 
 		private static string[] getControlTables(string a_controlKey)

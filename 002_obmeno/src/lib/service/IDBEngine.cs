@@ -29,5 +29,8 @@ namespace lib.service
 
 		/// <summary>Saves the changed rows of a control key's data set in one transaction, between the statements of a_before and a_after.</summary>
 		void saveControlDataSet(string a_controlKey, DataSet a_changes, Transaction a_before, Transaction a_after);
+
+		/// <summary>Records an audit trail entry of the site for the session's user; a_exception (or null) is the failure of the audited action.</summary>
+		void logSiteAuditTrail(Exception a_exception, AuditLogParameter a_param);
 	}
 }

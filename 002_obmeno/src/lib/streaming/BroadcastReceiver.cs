@@ -56,13 +56,13 @@ namespace lib.streaming
 			setFilter(a_filter, true);
 		}
 
-		/// <summary>Sets the filter; a_refresh asks the connector to be connected now.</summary>
+		/// <summary>Sets the filter; a_refresh has the connector send the receivers' filters to the server now.</summary>
 		public void setFilter(StreamingFilter a_filter, bool a_refresh)
 		{
 			m_filter = a_filter;
 			if (a_refresh && m_socketReceiver != null)
 			{
-				m_socketReceiver.ensureConnected();
+				m_socketReceiver.refreshBroadcastReceiverFilter();
 			}
 		}
 

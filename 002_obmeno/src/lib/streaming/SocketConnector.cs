@@ -81,6 +81,31 @@ namespace lib.streaming
 			l_stream.Write(a_data, 0, a_data.Length);
 		}
 
+		/// <summary>Sends the filters of all receivers attached to this connector to the server, which then streams
+		/// only the messages that one of them passes (a frame holding a serialized StreamingFilter array).</summary>
+		public void refreshBroadcastReceiverFilter()
+		{
+			List<StreamingFilter> l_filters = new List<StreamingFilter>();
+			lock (m_receivers)
+			{
+				foreach (BroadcastReceiver l_receiver in m_receivers)
+				{
+					if (l_receiver.filter != null)
+					{
+						l_filters.Add(l_receiver.filter);
+					}
+				}
+			}
+			ensureConnected();
+			if (!isConnected())
+			{
+				return;
+			}
+			MemoryStream l_stream = new MemoryStream();
+			new BinaryFormatter().Serialize(l_stream, l_filters.ToArray());
+			sendMessage(l_stream.ToArray());
+		}
+
 		public void disconnect()
 		{
 			lock (this)
