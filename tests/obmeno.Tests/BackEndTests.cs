@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using lib.data;
@@ -6,6 +8,7 @@ using lib.proxy;
 using lib.service;
 using obmeno.exception;
 using obmeno.info;
+using obmeno.match;
 using obmeno.order;
 using Xunit;
 
@@ -90,6 +93,39 @@ namespace obmeno.Tests
 			UIActiveReport l_report = new UIActiveReport();
 			l_report.activeReport.Document.Load(new MemoryStream(l_data.data));
 			Assert.Equal("Client account trades of today", l_report.activeReport.Document.Name);
+		}
+	
+		[Serializable]
+		private class MatchRequest : IMatchOrderRequest
+		{
+			public string orderNo;
+		}
+
+		private class MatchEngine : IDistributedMatchEngine
+		{
+			public List<IMatchOrderRequest> requests = new List<IMatchOrderRequest>();
+
+			public void addRequest(IMatchOrderRequest a_request)
+			{
+				requests.Add(a_request);
+			}
+		}
+
+		[Fact]
+		public void proxyCallCarriesTheRequestToTheServersEngine()
+		{
+			DistributedMatchEngineProxy l_server = new DistributedMatchEngineProxy();
+			MatchEngine l_engine = new MatchEngine();
+			l_server.host = l_engine;
+			IDistributedMatchEngine l_client = new DistributedMatchEngineProxyImpl("Test.MatchEngine", l_server);
+			MatchRequest l_request = new MatchRequest();
+			l_request.orderNo = "000123";
+
+			l_client.addRequest(l_request);
+
+			Assert.Single(l_engine.requests);
+			Assert.NotSame(l_request, l_engine.requests[0]);
+			Assert.Equal("000123", ((MatchRequest)l_engine.requests[0]).orderNo);
 		}
 	}
 }
