@@ -115,6 +115,8 @@ namespace obmeno.order
 				Columns.Add("condition_code", typeof(string));
 				Columns.Add("cacc_order_id", typeof(string));
 				Columns.Add("exch_order_no", typeof(string));
+				Columns.Add("reject_reason", typeof(string));
+				Columns.Add("group_order_no", typeof(string));
 				Columns.Add("org_order_id", typeof(string));
 				Columns.Add("new_order_id", typeof(string));
 				Columns.Add("ord_id", typeof(string));
@@ -356,6 +358,10 @@ namespace obmeno.order
 			public string exch_order_no { get { return (string)getValue("exch_order_no"); } set { this["exch_order_no"] = value; } }
 			public bool Isexch_order_noNull() { return IsNull("exch_order_no"); }
 			public void Setexch_order_noNull() { this["exch_order_no"] = DBNull.Value; }
+			public string reject_reason { get { return (string)getValue("reject_reason"); } set { this["reject_reason"] = value; } }
+			public bool Isreject_reasonNull() { return IsNull("reject_reason"); }
+			public string group_order_no { get { return (string)getValue("group_order_no"); } set { this["group_order_no"] = value; } }
+			public bool Isgroup_order_noNull() { return IsNull("group_order_no"); }
 			public string org_order_id { get { return (string)getValue("org_order_id"); } set { this["org_order_id"] = value; } }
 			public bool Isorg_order_idNull() { return IsNull("org_order_id"); }
 			public void Setorg_order_idNull() { this["org_order_id"] = DBNull.Value; }

@@ -8,6 +8,7 @@ using lib.util;
 using lib.app;
 using lib.ui;
 using lib.ui.form;
+using lib.ui.appform;
 using lib.info;
 using lib.report;
 using lib.streaming;

@@ -40,6 +40,9 @@ namespace obmeno.ui {
         UITimer timerDataDisplay;
         UITimer timerConnectingBlink;
         private IContainer components;
+        public obmeno.control.ContextMenuPrice contextMenuPrice;
+        public obmeno.control.ContextMenuQty contextMenuQty;
+        public UIContextMenu contextMenu;
 
 		//Required by the Windows.Forms Class Composition Designer
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -53,6 +56,10 @@ namespace obmeno.ui {
 		//Required by the Windows.Forms Class Composition Designer
 		private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
+            this.contextMenuPrice = new obmeno.control.ContextMenuPrice(this.components);
+            this.contextMenuQty = new obmeno.control.ContextMenuQty(this.components);
+            this.contextMenu = new lib.ui.control.UIContextMenu(this.components);
+            this.contextMenu.Popup += new System.EventHandler(this.contextMenu_Popup);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewOrders));
             this.pnlFilter = new lib.ui.dockpanel.core.UIDockPanel();
             this.pnlValueFilter = new lib.ui.dockpanel.core.UIDockPanel();

@@ -298,7 +298,7 @@ namespace obmeno.ui {
 
 		public void fastMergeOrders(DataTable a_order_table) {}
 
-		public void setSortOrder(string[] a_sort_columns) {}
+		public void setSortOrder(params string[] a_sort_columns) {}
 
 		private void gridOrder_LoadingRow(object sender, RowLoadEventArgs e) {}
 

@@ -1812,7 +1812,7 @@ namespace obmeno.ui
 			if (!e.Handled)
 			{
 				OrderInputShortcutKeys sc = MTSClientInfo.getOrderInputShortcutKeys();
-				control.UIView uiView ;
+				lib.ui.control.UIView uiView ;
 				if (e.KeyData == sc.Buy || e.KeyData == sc.BuyBestBid || e.KeyData == sc.BuyBestAsk 
 					|| e.KeyData == sc.BuyTran || e.KeyData == sc.Sell || e.KeyData == sc.SellBestAsk
 					|| e.KeyData == sc.SellBestBid || e.KeyData == sc.SellTran || e.KeyData == sc.SellPortfolio || e.KeyData == sc.LastTrade)

@@ -15,7 +15,7 @@ namespace lib.service
 		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions);
 
 		/// <summary>The same, sorted by a_sort when given and cut to the first a_maxRows rows (0: all).</summary>
-		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows);
+		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows = 0);
 
 		void executeTransaction(Transaction a_transaction);
 

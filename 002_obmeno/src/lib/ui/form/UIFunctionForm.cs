@@ -74,6 +74,12 @@ namespace lib.ui.form
 			m_toolBar.Visible = a_visible && m_toolBar.Items.Count > 0;
 		}
 
+		/// <summary>Builds the tool bar again from the screen's task actions (their short-cut keys changed).</summary>
+		internal void rebuildToolBar()
+		{
+			buildToolBar();
+		}
+
 		/// <summary>One button a task action of the screen that wants one.</summary>
 		protected virtual void buildToolBar()
 		{

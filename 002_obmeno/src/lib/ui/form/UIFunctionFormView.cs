@@ -238,6 +238,18 @@ namespace lib.ui.form
 		}
 		#endregion
 
+		#region task short-cut keys
+		/// <summary>Applies changed short-cut keys of the task actions: the host's tool bar is built again from them.</summary>
+		protected void resetTaskShortcutKeys()
+		{
+			UIFunctionForm l_form = functionForm;
+			if (l_form != null)
+			{
+				l_form.rebuildToolBar();
+			}
+		}
+		#endregion
+
 		#region global settings
 		/// <summary>Whether the short-cut keys of the screen's task actions work from the whole screen (on by default).</summary>
 		public void setGlobalFormHotKey(bool a_enabled)
