@@ -72,6 +72,9 @@ namespace lib.ui.control
 		[DefaultValue(false)]
 		public bool enableFastThousandInput { get; set; }
 
+		/// <summary>The keys (characters, upper case) that type "000"; null for none.</summary>
+		public string Keys000 { get; set; }
+
 		[DefaultValue(typeof(decimal), "0")]
 		public decimal ScaleMultiple { get; set; }
 
@@ -189,6 +192,11 @@ namespace lib.ui.control
 			{
 				if (NumberFormatInfo.CurrentInfo.NegativeSign.IndexOf(e.KeyChar) >= 0 && !this.enableNegativeNumber)
 				{
+					e.Handled = true;
+				}
+				else if (!string.IsNullOrEmpty(this.Keys000) && e.KeyChar != ' ' && this.Keys000.IndexOf(char.ToUpper(e.KeyChar)) >= 0)
+				{
+					this.SelectedText = "000";
 					e.Handled = true;
 				}
 				else if (this.enableFastThousandInput && (e.KeyChar == 'k' || e.KeyChar == 'K' || e.KeyChar == 'm' || e.KeyChar == 'M'))
