@@ -3,88 +3,189 @@ using System.Collections.Generic;
 using System.Data;
 
 using lib.data;
-using lib.exception;
 using lib.info;
 using lib.util;
+
+using obmeno.exception;
 
 namespace obmeno.order
 {
 	/// <summary>
-	/// The price spreads (ticks) of the exchanges. A spread group (ps_code) is a table of bands:
-	/// from a lower to an upper price the price moves by the band's spread. The bands are read from
-	/// the server once (query PriceSpreadChecker.GetPriceSpread: ps_code, from_price, to_price,
-	/// spread). A checker made for a group and a price has that group as currentTable, with the
-	/// tick at the price as its delta; a group without bands leaves the checker disabled.
+	/// Checks and steps prices by the price spread table of a price spread code (ps_code): bands of
+	/// prices (lower, upper) each with its own spread (tick), read by the named query
+	/// PriceSpreadChecker.GetPriceSpread (condition ps_code) and kept once read. Built for a
+	/// current price, the checker holds that code's table as currentTable with delta the tick of the
+	/// band the price is in; with no table it is disabled. getPrice steps a price a number of ticks
+	/// up or down, crossing bands as it goes; checkPrice refuses a price off the ticks.
 	/// </summary>
 	public class PriceSpreadChecker
 	{
-		#region types
-		/// <summary>One band of a spread group.</summary>
-		public class SpreadCode
-		{
-			public decimal lower;
-			public decimal upper;
-			public decimal spread;
-		}
+		#region Fields
 
-		/// <summary>The bands of a spread group, lowest first, and the tick at the checker's price.</summary>
-		public class SpreadTable
-		{
-			public decimal delta;
-			public List<SpreadCode> codes = new List<SpreadCode>();
+		private static Dictionary<string, PriceSpreadTable> s_tables = new Dictionary<string, PriceSpreadTable>();
 
-			public int size
-			{
-				get { return codes.Count; }
-			}
-		}
+		private PriceSpreadTable m_currentTable = null;
+		private string m_psCode = null;
+		private string m_subType = null;
+		private string m_exchange = null;
+		private decimal m_decimalDenom = 0;
+		private decimal m_minPrice = 0;
+		private decimal m_maxPrice = 0;
+		private decimal m_currPrice = 0;
+
 		#endregion
 
-		private static DataTable s_bands;
-
-		public SpreadTable currentTable;
-		public bool disabled;
+		#region Constructors
 
 		public PriceSpreadChecker()
 		{
 		}
 
-		public PriceSpreadChecker(string a_ps_code, string a_sub_type, decimal a_min_price, decimal a_max_price, decimal a_prev_close, decimal a_curr_price, string a_exchange)
-		{
-			currentTable = getTable(a_ps_code);
-			disabled = currentTable.size == 0;
-			if (!disabled)
-			{
-				currentTable.delta = getSpread(a_curr_price, true);
-				if (currentTable.delta == 0)
-				{
-					currentTable.delta = currentTable.codes[0].spread;
-				}
-			}
-		}
-
-		#region methods
 		/// <summary>
-		/// a_price moved by a_spread ticks of the spread group a_ps_code (up when a_spread is above
-		/// zero, down when below). A price outside every band of the group stays where it is.
+		/// A checker for the table of a_ps_code at a_curr_price; a_min_price / a_max_price, when not
+		/// zero, narrow the prices the table allows.
 		/// </summary>
-		public virtual decimal getPrice(decimal a_decimal_denom, string a_ps_code, string a_product_sub_type, decimal a_price, int a_spread)
+		public PriceSpreadChecker(string a_ps_code, string a_sub_type, decimal a_decimal_denom, decimal a_min_price, decimal a_max_price, decimal a_curr_price, string a_exchange)
 		{
-			currentTable = getTable(a_ps_code);
-			decimal l_price = a_price;
-			for (int i = 0; i < Math.Abs(a_spread); i++)
+			m_psCode = a_ps_code;
+			m_subType = a_sub_type;
+			m_decimalDenom = a_decimal_denom;
+			m_minPrice = a_min_price;
+			m_maxPrice = a_max_price;
+			m_currPrice = a_curr_price;
+			m_exchange = a_exchange;
+
+			PriceSpreadTable l_table = getTable(a_ps_code);
+			if (l_table != null)
 			{
-				decimal l_tick = getSpread(l_price, a_spread > 0);
-				if (l_tick <= 0)
-				{
-					break;
-				}
-				l_price = a_spread > 0 ? l_price + l_tick : l_price - l_tick;
+				m_currentTable = new PriceSpreadTable(a_ps_code);
+				m_currentTable.codes = l_table.codes;
+				m_currentTable.delta = l_table.findUp(a_curr_price).spread;
 			}
-			return l_price;
 		}
 
-		/// <summary>Throws when a_price is not a price of the spread group a_ps_code.</summary>
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// The table of the checker's code, its delta the tick at the current price; null when
+		/// disabled.
+		/// </summary>
+		public PriceSpreadTable currentTable
+		{
+			get { return m_currentTable; }
+		}
+
+		/// <summary>
+		/// No table is held: nothing is checked.
+		/// </summary>
+		public bool disabled
+		{
+			get { return m_currentTable == null; }
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// The spread table of a_ps_code, or null when it has none.
+		/// </summary>
+		public static PriceSpreadTable getTable(string a_ps_code)
+		{
+			if (Library.isEmpty(a_ps_code))
+			{
+				return null;
+			}
+			lock (s_tables)
+			{
+				PriceSpreadTable l_table;
+				if (!s_tables.TryGetValue(a_ps_code, out l_table))
+				{
+					l_table = retrieveTable(a_ps_code);
+					s_tables[a_ps_code] = l_table;
+				}
+				return l_table;
+			}
+		}
+
+		private static PriceSpreadTable retrieveTable(string a_ps_code)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			l_conditions.addParameter("ps_code", a_ps_code);
+			DataTable l_rows = ClientInfo.CurrentDBEngine.retrieveTable("PriceSpreadChecker.GetPriceSpread", l_conditions);
+			if (l_rows == null || l_rows.Rows.Count == 0)
+			{
+				return null;
+			}
+			PriceSpreadTable l_table = new PriceSpreadTable(a_ps_code);
+			foreach (DataRow l_row in l_rows.Rows)
+			{
+				l_table.codes.Add(new PriceSpreadRange(Library.toDecimal(l_row["lower"]), Library.toDecimal(l_row["upper"]), Library.toDecimal(l_row["spread"])));
+			}
+			l_table.codes.Sort(delegate (PriceSpreadRange a_x, PriceSpreadRange a_y) { return a_x.lower.CompareTo(a_y.lower); });
+			l_table.delta = l_table.codes[0].spread;
+			return l_table;
+		}
+
+		/// <summary>
+		/// The lowest price allowed: the minimum price given, else the table's first lower bound.
+		/// </summary>
+		public decimal minPriceAll()
+		{
+			if (m_minPrice != 0 || disabled)
+			{
+				return m_minPrice;
+			}
+			return m_currentTable.codes[0].lower;
+		}
+
+		/// <summary>
+		/// The highest price allowed: the maximum price given, else the table's last upper bound.
+		/// </summary>
+		public decimal maxPriceMkt()
+		{
+			if (m_maxPrice != 0 || disabled)
+			{
+				return m_maxPrice;
+			}
+			return m_currentTable.codes[m_currentTable.codes.Count - 1].upper;
+		}
+
+		public bool isValidNumber(decimal a_price)
+		{
+			return isValidNumber(a_price, false);
+		}
+
+		/// <summary>
+		/// Whether a_price lies on a tick of its band and within the table; the minimum and maximum
+		/// prices given narrow it too unless a_table_only. A disabled checker takes every price.
+		/// </summary>
+		public bool isValidNumber(decimal a_price, bool a_table_only)
+		{
+			if (disabled)
+			{
+				return true;
+			}
+			return isOnTick(m_currentTable, a_price)
+				&& (a_table_only || ((m_minPrice == 0 || a_price >= m_minPrice) && (m_maxPrice == 0 || a_price <= m_maxPrice)));
+		}
+
+		private static bool isOnTick(PriceSpreadTable a_table, decimal a_price)
+		{
+			if (a_price < a_table.codes[0].lower || a_price > a_table.codes[a_table.codes.Count - 1].upper)
+			{
+				return false;
+			}
+			PriceSpreadRange l_range = a_table.findUp(a_price);
+			return l_range.spread <= 0 || (a_price - l_range.lower) % l_range.spread == 0;
+		}
+
+		/// <summary>
+		/// Throws a PriceWarningException (rangeWarning) when a_price is off the ticks of the table
+		/// of a_ps_code; a code with no table passes every price.
+		/// </summary>
 		public void checkPrice(decimal a_decimal_denom, string a_ps_code, decimal a_price)
 		{
 			checkPrice(a_ps_code, a_price);
@@ -92,82 +193,57 @@ namespace obmeno.order
 
 		public void checkPrice(string a_ps_code, decimal a_price)
 		{
-			currentTable = getTable(a_ps_code);
-			if (currentTable.size > 0 && !isValidNumber(a_price))
+			PriceSpreadTable l_table = getTable(a_ps_code);
+			if (l_table != null && !isOnTick(l_table, a_price))
 			{
-				throw new AppException("Error.InvalidValue", "=Price");
+				PriceWarningException l_exception = new PriceWarningException(new string[] { a_price.ToString("0.##########") });
+				l_exception.rangeWarning = true;
+				throw l_exception;
 			}
 		}
 
-		public bool isValidNumber(decimal a_price)
+		/// <summary>
+		/// a_price moved a_num_spread ticks (up when positive) along the table of a_ps_code; a price
+		/// off the ticks takes the nearest tick in that direction as its first step. With no table a
+		/// tick is 1 / a_decimal_denom (a_decimal_denom above 1), else the price stays.
+		/// </summary>
+		public virtual decimal getPrice(decimal a_decimal_denom, string a_ps_code, string a_sub_type, decimal a_price, int a_num_spread)
 		{
-			return isValidNumber(a_price, true);
+			PriceSpreadTable l_table = getTable(a_ps_code);
+			if (l_table == null)
+			{
+				return (a_decimal_denom > 1) ? a_price + a_num_spread / a_decimal_denom : a_price;
+			}
+			decimal l_price = a_price;
+			for (int i = 0; i < Math.Abs(a_num_spread); i++)
+			{
+				l_price = (a_num_spread > 0) ? stepUp(l_table, l_price) : stepDown(l_table, l_price);
+			}
+			return l_price;
 		}
 
-		/// <summary>Whether a_price lies in the bands of currentTable and, with a_check_tick, on a tick of its band.</summary>
-		public bool isValidNumber(decimal a_price, bool a_check_tick)
+		private static decimal stepUp(PriceSpreadTable a_table, decimal a_price)
 		{
-			if (currentTable == null || currentTable.size == 0 || a_price < minPriceAll() || a_price > maxPriceMkt())
+			PriceSpreadRange l_range = a_table.findUp(a_price);
+			if (l_range.spread <= 0)
 			{
-				return false;
+				return a_price;
 			}
-			if (!a_check_tick)
-			{
-				return true;
-			}
-			foreach (SpreadCode l_code in currentTable.codes)
-			{
-				if (a_price >= l_code.lower && a_price <= l_code.upper && (a_price - l_code.lower) % l_code.spread == 0)
-				{
-					return true;
-				}
-			}
-			return false;
+			decimal l_next = l_range.lower + (Math.Floor((a_price - l_range.lower) / l_range.spread) + 1) * l_range.spread;
+			return (a_price < l_range.upper && l_next > l_range.upper) ? l_range.upper : l_next;
 		}
 
-		/// <summary>The lowest price of currentTable.</summary>
-		public decimal minPriceAll()
+		private static decimal stepDown(PriceSpreadTable a_table, decimal a_price)
 		{
-			return currentTable.codes[0].lower;
+			PriceSpreadRange l_range = a_table.findDown(a_price);
+			if (l_range.spread <= 0)
+			{
+				return a_price;
+			}
+			decimal l_next = l_range.lower + (Math.Ceiling((a_price - l_range.lower) / l_range.spread) - 1) * l_range.spread;
+			return (a_price > l_range.lower && l_next < l_range.lower) ? l_range.lower : l_next;
 		}
 
-		/// <summary>The highest price of currentTable.</summary>
-		public decimal maxPriceMkt()
-		{
-			return currentTable.codes[currentTable.size - 1].upper;
-		}
-
-		/// <summary>The tick above a_price (a_up) or below it in currentTable, 0 when no band holds it.</summary>
-		protected decimal getSpread(decimal a_price, bool a_up)
-		{
-			foreach (SpreadCode l_code in currentTable.codes)
-			{
-				if ((a_up && a_price >= l_code.lower && a_price < l_code.upper) || (!a_up && a_price > l_code.lower && a_price <= l_code.upper))
-				{
-					return l_code.spread;
-				}
-			}
-			return 0;
-		}
-
-		/// <summary>The bands of a spread group, lowest first.</summary>
-		protected static SpreadTable getTable(string a_ps_code)
-		{
-			if (s_bands == null)
-			{
-				s_bands = ClientInfo.CurrentDBEngine.retrieveTable("PriceSpreadChecker.GetPriceSpread", new ParameterRow());
-			}
-			SpreadTable l_table = new SpreadTable();
-			foreach (DataRow l_row in s_bands.Select("ps_code = '" + (a_ps_code ?? "").Replace("'", "''") + "'", "from_price"))
-			{
-				SpreadCode l_code = new SpreadCode();
-				l_code.lower = Library.toDecimal(l_row["from_price"]);
-				l_code.upper = Library.toDecimal(l_row["to_price"]);
-				l_code.spread = Library.toDecimal(l_row["spread"]);
-				l_table.codes.Add(l_code);
-			}
-			return l_table;
-		}
 		#endregion
 	}
 }

@@ -34,6 +34,7 @@ namespace lib.ui.control
 		public UINumericTextBox()
 			: base()
 		{
+			this.Keys000 = "K .";
 		}
 
 		#endregion
@@ -72,7 +73,11 @@ namespace lib.ui.control
 		[DefaultValue(false)]
 		public bool enableFastThousandInput { get; set; }
 
-		/// <summary>The keys (characters, upper case) that type "000"; null for none.</summary>
+		/// <summary>
+		/// The characters (either case) that type "000" under enableFastThousandInput; null for
+		/// none.
+		/// </summary>
+		[DefaultValue("K .")]
 		public string Keys000 { get; set; }
 
 		[DefaultValue(typeof(decimal), "0")]
@@ -194,14 +199,14 @@ namespace lib.ui.control
 				{
 					e.Handled = true;
 				}
-				else if (!string.IsNullOrEmpty(this.Keys000) && e.KeyChar != ' ' && this.Keys000.IndexOf(char.ToUpper(e.KeyChar)) >= 0)
+				else if (this.enableFastThousandInput && this.Keys000 != null && this.Keys000.ToUpper().IndexOf(char.ToUpper(e.KeyChar)) >= 0)
 				{
 					this.SelectedText = "000";
 					e.Handled = true;
 				}
-				else if (this.enableFastThousandInput && (e.KeyChar == 'k' || e.KeyChar == 'K' || e.KeyChar == 'm' || e.KeyChar == 'M'))
+				else if (this.enableFastThousandInput && (e.KeyChar == 'm' || e.KeyChar == 'M'))
 				{
-					this.SelectedText = (e.KeyChar == 'k' || e.KeyChar == 'K') ? "000" : "000000";
+					this.SelectedText = "000000";
 					e.Handled = true;
 				}
 			}
