@@ -15,7 +15,7 @@ namespace lib.service
 		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions);
 
 		/// <summary>The same, sorted by a_sort when given and cut to the first a_maxRows rows (0: all).</summary>
-		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows);
+		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows = 0);
 
 		void executeTransaction(Transaction a_transaction);
 
@@ -29,5 +29,8 @@ namespace lib.service
 
 		/// <summary>Saves the changed rows of a control key's data set in one transaction, between the statements of a_before and a_after.</summary>
 		void saveControlDataSet(string a_controlKey, DataSet a_changes, Transaction a_before, Transaction a_after);
+
+		/// <summary>Records an audit trail entry of the site for the session's user; a_exception (or null) is the failure of the audited action.</summary>
+		void logSiteAuditTrail(Exception a_exception, AuditLogParameter a_param);
 	}
 }
