@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using Dapfor.Net.Data;
 
 namespace Dapfor.Net.Ui
 {
@@ -121,8 +122,58 @@ namespace Dapfor.Net.Ui
 			{
 				return l_row.Table.Columns.Contains(a_id) ? l_row[a_id] : null;
 			}
-			PropertyDescriptor l_prop = TypeDescriptor.GetProperties(DataObject).Find(a_id, false);
-			return l_prop?.GetValue(DataObject);
+			return fieldValue(DataObject, a_id);
+		}
+
+		/// <summary>A field of a plain object: the property of that name or carrying [Field(id)], else one
+		/// found inside its [CompositeField] properties (a dictionary's key or the inner object's field).</summary>
+		internal static object fieldValue(object a_data, string a_id)
+		{
+			if (a_data == null)
+			{
+				return null;
+			}
+			IDictionary l_dict = a_data as IDictionary;
+			if (l_dict != null)
+			{
+				return l_dict.Contains(a_id) ? l_dict[a_id] : null;
+			}
+			PropertyDescriptor l_prop = findField(a_data, a_id);
+			if (l_prop != null)
+			{
+				return l_prop.GetValue(a_data);
+			}
+			foreach (PropertyDescriptor l_p in TypeDescriptor.GetProperties(a_data))
+			{
+				if (l_p.Attributes[typeof(CompositeFieldAttribute)] != null)
+				{
+					object l_value = fieldValue(l_p.GetValue(a_data), a_id);
+					if (l_value != null)
+					{
+						return l_value;
+					}
+				}
+			}
+			return null;
+		}
+
+		internal static PropertyDescriptor findField(object a_data, string a_id)
+		{
+			PropertyDescriptorCollection l_props = TypeDescriptor.GetProperties(a_data);
+			PropertyDescriptor l_prop = l_props.Find(a_id, false);
+			if (l_prop != null)
+			{
+				return l_prop;
+			}
+			foreach (PropertyDescriptor l_p in l_props)
+			{
+				FieldAttribute l_field = (FieldAttribute)l_p.Attributes[typeof(FieldAttribute)];
+				if (l_field != null && l_field.Id == a_id)
+				{
+					return l_p;
+				}
+			}
+			return null;
 		}
 
 		internal void setValue(string a_id, object a_value)
@@ -138,7 +189,7 @@ namespace Dapfor.Net.Ui
 			}
 			else if (DataObject != null)
 			{
-				PropertyDescriptor l_prop = TypeDescriptor.GetProperties(DataObject).Find(a_id, false);
+				PropertyDescriptor l_prop = findField(DataObject, a_id);
 				if (l_prop != null && !l_prop.IsReadOnly)
 				{
 					l_prop.SetValue(DataObject, a_value);

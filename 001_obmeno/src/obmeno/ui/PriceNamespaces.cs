@@ -56,3 +56,4 @@ namespace javaswing.ui.env { }
 namespace com.welronix.qualaza.hisnotify.entity { }
 namespace Dware { }
 namespace mts.app { }
+namespace CommonLib { }
