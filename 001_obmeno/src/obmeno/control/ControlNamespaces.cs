@@ -5,3 +5,4 @@ namespace MTSWCF { }
 namespace lib.util.lookup { }
 namespace lib.util.Threading { }
 namespace lib.data.manager { }
+namespace lib.ui.customcontrol { }

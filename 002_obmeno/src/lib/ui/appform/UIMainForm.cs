@@ -285,6 +285,15 @@ namespace lib.ui.appform
 			lblMessage.Text = a_message;
 		}
 
+		/// <summary>
+		/// Whether the code boxes keep a text that is no code of their lookup (setting
+		/// AllowFreeText = Y).
+		/// </summary>
+		public bool checkAllowFreeText()
+		{
+			return "Y".Equals(ClientInfo.getSetting("AllowFreeText"));
+		}
+
 		public void activateMainForm()
 		{
 			if (WindowState == FormWindowState.Minimized)

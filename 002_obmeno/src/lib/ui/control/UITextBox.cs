@@ -34,6 +34,16 @@ namespace lib.ui.control
 
 		#region Properties
 
+		/// <summary>
+		/// The main window of the program, whose settings the box follows.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public lib.ui.appform.UIMainForm MainForm
+		{
+			get { return lib.ui.appform.UIMainForm.activeMainForm; }
+		}
+
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
