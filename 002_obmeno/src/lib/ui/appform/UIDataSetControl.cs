@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using lib.data;
 using lib.info;
+using lib.service;
+using lib.ui.collection;
 using lib.util;
 
 namespace lib.ui.appform
@@ -29,8 +32,7 @@ namespace lib.ui.appform
 		public delegate void UIDataSetControlDataSetCancelEventHandler(object sender, UIDataSetControlDataSetCancelEventArgs e);
 
 		#region fields
-		/// <summary>The key the database engine knows the screen's data set by.</summary>
-		public string controlKey = "";
+		private string m_controlKey = "";
 		/// <summary>The control whose bound controls show the data set.</summary>
 		public Control containerControl;
 		public DataSet m_dataSet;
@@ -44,6 +46,8 @@ namespace lib.ui.appform
 		public bool ShowInitialOrder = true;
 		/// <summary>Whether the data set holds a new entry (cleared, not yet saved).</summary>
 		public bool isNewClientView;
+		/// <summary>The controls the master key is typed in; the search ones give their text as key conditions.</summary>
+		public List<ControlComponent> keyFieldControls = new List<ControlComponent>();
 		private ParameterRow m_lastConditions;
 		#endregion
 
@@ -73,16 +77,52 @@ namespace lib.ui.appform
 		}
 
 		#region data set
+		/// <summary>The key the database engine knows the screen's data set by.</summary>
+		public string controlKey
+		{
+			get { return m_controlKey; }
+			set
+			{
+				m_controlKey = value == null ? "" : value;
+				initSchema();
+			}
+		}
+
 		public DataSet dataSet
 		{
 			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			set
+			{
+				m_dataSet = value;
+				initSchema();
+			}
 		}
 
 		public DataSet DataSet
 		{
-			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			get { return dataSet; }
+			set { dataSet = value; }
+		}
+
+		/// <summary>Adds the tables and columns of the control key's data set that the screen's data set lacks, so its controls can bind to them.</summary>
+		private void initSchema()
+		{
+			if (m_dataSet == null || m_controlKey.Length == 0)
+			{
+				return;
+			}
+			try
+			{
+				IDBEngine l_engine = ClientInfo.CurrentDBEngine;
+				if (l_engine != null)
+				{
+					m_dataSet.Merge(l_engine.initControlDataSet(m_controlKey), false, MissingSchemaAction.Add);
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, "no data set for control key " + m_controlKey, ex);
+			}
 		}
 
 		public DataSet getDataSet()
@@ -202,6 +242,13 @@ namespace lib.ui.appform
 					{
 						l_conditions.addParameter(l_column.ColumnName, a_keyRow[l_column]);
 					}
+				}
+			}
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && !Library.isEmpty(l_key.searchColumn) && l_key.control != null && l_key.control.Text.Trim().Length > 0)
+				{
+					l_conditions.addParameter(l_key.searchColumn, l_key.control.Text.Trim());
 				}
 			}
 			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
