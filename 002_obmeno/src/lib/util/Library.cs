@@ -548,5 +548,36 @@ namespace lib.util
 			a_sb.Append(a_text);
 		}
 		#endregion
+
+		#region mail
+		/// <summary>
+		/// Sends a mail through the SMTP host a_smtp ("name" or "name:port"); a_userAndPassword
+		/// ("user:password") logs on to it when given, a_securityMode "SSL" or "TLS" asks for an
+		/// encrypted connection.
+		/// </summary>
+		public static void sendEmail(string a_smtp, string a_userAndPassword, string a_securityMode, System.Net.Mail.MailMessage a_mail)
+		{
+			if (isEmpty(a_smtp))
+			{
+				throw new lib.exception.AppException("Error.SMTPNotSet");
+			}
+			int l_colon = a_smtp.LastIndexOf(':');
+			System.Net.Mail.SmtpClient l_client = l_colon < 0
+				? new System.Net.Mail.SmtpClient(a_smtp)
+				: new System.Net.Mail.SmtpClient(a_smtp.Substring(0, l_colon), toInt(a_smtp.Substring(l_colon + 1)));
+			using (l_client)
+			{
+				if (!isEmpty(a_userAndPassword))
+				{
+					int l_sep = a_userAndPassword.IndexOf(':');
+					l_client.Credentials = l_sep < 0
+						? new System.Net.NetworkCredential(a_userAndPassword, "")
+						: new System.Net.NetworkCredential(a_userAndPassword.Substring(0, l_sep), a_userAndPassword.Substring(l_sep + 1));
+				}
+				l_client.EnableSsl = a_securityMode == "SSL" || a_securityMode == "TLS";
+				l_client.Send(a_mail);
+			}
+		}
+		#endregion
 	}
 }

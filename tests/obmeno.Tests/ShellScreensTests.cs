@@ -1,0 +1,37 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using lib.exception;
+using obmeno.server;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The shell's own screens and the IPO, bond and fund, report, operations, gateway and kiosk screens.</summary>
+	public class ShellScreensTests
+	{
+		[Fact]
+		public void sendDocMailsTheClientAndLogsTheSend()
+		{
+			TestSession.mainForm();
+			MailServer.start();
+			// As the position screen's "send document" task fills it.
+			ViewSendDoc l_view = new ViewSendDoc();
+			l_view.clientAccId = "C0002";
+			l_view.setEmailTo("", true);
+			l_view.setFaxNo("", true);
+			l_view.setPhoneNo("", true);
+			l_view.setLanguage("en", true);
+			Assert.Throws<AppException>(() => l_view.send());
+			l_view.setEmailTo("wong@example.com", true);
+			l_view.Controls.Find("txtSubject", true)[0].Text = "Statement";
+			l_view.Controls.Find("txtContent", true)[0].Text = "Your statement of the month";
+			l_view.send();
+			Assert.Contains(MailServer.receivedMails, m => m.to.Contains("wong@example.com") && m.data.Contains("Subject: Statement"));
+			DataRow l_log = ServerData.getTable("notifications").Select("notify_code = 'E_SendDoc'").Last();
+			Assert.Equal("wong@example.com", l_log["destination"]);
+			Assert.StartsWith("Client C0002 Statement", (string)l_log["content"]);
+		}
+	}
+}
