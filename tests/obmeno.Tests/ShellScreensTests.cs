@@ -2,6 +2,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using lib.exception;
+using lib.ui.control;
+using lib.ui.form;
 using obmeno.server;
 using obmeno.ui;
 using Xunit;
@@ -32,6 +34,26 @@ namespace obmeno.Tests
 			DataRow l_log = ServerData.getTable("notifications").Select("notify_code = 'E_SendDoc'").Last();
 			Assert.Equal("wong@example.com", l_log["destination"]);
 			Assert.StartsWith("Client C0002 Statement", (string)l_log["content"]);
+		}
+
+		[Fact]
+		public void dayEndOffersTheExchangesOfTheBackEnd()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.DayEnd");
+			Assert.IsType<ViewDayEnd>(l_form.view);
+			UICombo l_exchange = (UICombo)l_form.view.Controls.Find("txtExchange", true)[0];
+			Assert.Equal("VELTEVEL", l_exchange.Value);
+		}
+
+		[Theory]
+		[InlineData("MTS.ChangePasswordCSSF", "ViewChangePasswordCSSF")]
+		[InlineData("MTS.Kiosk", "ViewKiosk")]
+		[InlineData("MTS.OAPIConfig", "ViewOAPIConfig")]
+		[InlineData("MTS.OMDConfig", "ViewOMDConfig")]
+		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			Assert.Equal(a_className, l_form.view.GetType().Name);
 		}
 	}
 }
