@@ -6,6 +6,7 @@ using lib.ui.control;
 using lib.ui.form;
 using obmeno.server;
 using obmeno.ui;
+using obmeno.ui.client.bribevik;
 using Xunit;
 
 namespace obmeno.Tests
@@ -31,18 +32,19 @@ namespace obmeno.Tests
 			l_view.Controls.Find("txtContent", true)[0].Text = "Your statement of the month";
 			l_view.send();
 			Assert.Contains(MailServer.receivedMails, m => m.to.Contains("wong@example.com") && m.data.Contains("Subject: Statement"));
-			DataRow l_log = ServerData.getTable("notifications").Select("notify_code = 'E_SendDoc'").Last();
+			DataRow l_log = ServerData.getTable("notification_log").Select("notify_code = 'E_SendDoc'").Last();
 			Assert.Equal("wong@example.com", l_log["destination"]);
 			Assert.StartsWith("Client C0002 Statement", (string)l_log["content"]);
 		}
 
 		[Fact]
-		public void dayEndOffersTheExchangesOfTheBackEnd()
+		public void dayEndCancelsBeforeTheServerTime()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.DayEnd");
 			Assert.IsType<ViewDayEnd>(l_form.view);
-			UICombo l_exchange = (UICombo)l_form.view.Controls.Find("txtExchange", true)[0];
-			Assert.Equal("VELTEVEL", l_exchange.Value);
+			UIDateTimePicker l_before = (UIDateTimePicker)l_form.view.Controls.Find("dtCancelBefore", true)[0];
+			Assert.Equal(System.DateTime.Today, l_before.Value.Date);
+			l_form.Dispose();
 		}
 
 		[Theory]
@@ -50,10 +52,34 @@ namespace obmeno.Tests
 		[InlineData("MTS.Kiosk", "ViewKiosk")]
 		[InlineData("MTS.OAPIConfig", "ViewOAPIConfig")]
 		[InlineData("MTS.OMDConfig", "ViewOMDConfig")]
+		[InlineData("MTS.Disclaimer", "ViewDisclaimer")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
 			Assert.Equal(a_className, l_form.view.GetType().Name);
+			l_form.Dispose();
+		}
+
+		private class UnexecutedOrderExport : ViewUnexecutedOrderCSVExportBRIBEVIK
+		{
+			public UnexecutedOrderExport() : base("mts.report.RptUnexecutedOrders")
+			{
+			}
+
+			public string export()
+			{
+				return toCSV(getReportDataSet());
+			}
+		}
+
+		[Fact]
+		public void unexecutedOrderExportCountsBuysAndSellsOfTheReport()
+		{
+			TestSession.mainForm();
+			string[] l_lines = new UnexecutedOrderExport().export().Split(new string[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+			Assert.Contains("共買入  2筆，賣出  1筆", l_lines[1]);
+			Assert.Equal(3 + 3, l_lines.Length);
+			Assert.StartsWith("2026/12/11,R2,,C0002,S,HKEX,00700,TENCENT,L,HKD,380,100,", l_lines[4]);
 		}
 	}
 }
