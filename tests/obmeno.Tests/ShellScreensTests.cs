@@ -53,6 +53,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.OAPIConfig", "ViewOAPIConfig")]
 		[InlineData("MTS.OMDConfig", "ViewOMDConfig")]
 		[InlineData("MTS.Disclaimer", "ViewDisclaimer")]
+		[InlineData("MTS.SendEmail", "ViewSendEmail")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
