@@ -65,6 +65,7 @@ namespace obmeno.server
 			currentSession = l_session;
 			ObjectRepository.getServerService(ServiceNames.BROADCAST);
 			ObjectRepository.getServerService(obmeno.info.MTSServiceNames.PriceFeed);
+			MailServer.start();
 
 			SecurityServiceLoginInfo l_info = new SecurityServiceLoginInfo();
 			l_info.session = l_session;

@@ -58,7 +58,7 @@ namespace lib.ui.control
 		{
 		}
 
-		/// <summary>Runs initializeUI the first time only.</summary>
+		/// <summary>Runs initializeUI the first time only, after the view's own widgets (lookup lists ...) are set up.</summary>
 		public void ensureInitialized()
 		{
 			if (isInitialized)
@@ -66,7 +66,24 @@ namespace lib.ui.control
 				return;
 			}
 			isInitialized = true;
+			initializeControls(this);
 			initializeUI();
+		}
+
+		private static void initializeControls(Control a_parent)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				if (l_control is UIView)
+				{
+					continue;
+				}
+				if (l_control is UIControl)
+				{
+					((UIControl)l_control).initializeUI();
+				}
+				initializeControls(l_control);
+			}
 		}
 		#endregion
 
