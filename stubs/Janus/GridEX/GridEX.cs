@@ -499,6 +499,20 @@ namespace Janus.Windows.GridEX
 			get { return GetRow(); }
 		}
 
+		/// <summary>Position of the current column, -1 when there is none. Setting it moves the current cell along the current row.</summary>
+		public int Col
+		{
+			get { return CurrentCellAddress.X; }
+			set
+			{
+				int l_row = CurrentCellAddress.Y;
+				if (l_row >= 0 && value >= 0 && value < ColumnCount && Columns[value].Visible)
+				{
+					CurrentCell = Rows[l_row].Cells[value];
+				}
+			}
+		}
+
 		/// <summary>Position of the current row, -1 when there is none. Setting it moves the current row.</summary>
 		public int Row
 		{

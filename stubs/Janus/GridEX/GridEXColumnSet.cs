@@ -7,6 +7,7 @@ namespace Janus.Windows.GridEX
 	public class GridEXColumnSet
 	{
 		private List<GridEXColumn> m_columns = new List<GridEXColumn>();
+		private Dictionary<GridEXColumn, int> m_rows = new Dictionary<GridEXColumn, int>();
 		private GridEXFormatStyle m_headerStyle;
 
 		public string Key { get; set; }
@@ -28,13 +29,28 @@ namespace Janus.Windows.GridEX
 		/// <summary>Places the column in the set at this row and column of the set.</summary>
 		public void Add(GridEXColumn a_column, int a_row, int a_col)
 		{
+			Add(a_column, a_row, a_col, 1, 1);
+		}
+
+		/// <summary>Places the column at this row and column of the set, spanning that many rows and columns.</summary>
+		public void Add(GridEXColumn a_column, int a_row, int a_col, int a_rowSpan, int a_colSpan)
+		{
 			m_columns.Remove(a_column);
 			m_columns.Add(a_column);
+			m_rows[a_column] = a_row;
+		}
+
+		/// <summary>The row of the set the column was placed on (0 when placed without one).</summary>
+		public int getColumnRow(GridEXColumn a_column)
+		{
+			int l_row;
+			return m_rows.TryGetValue(a_column, out l_row) ? l_row : 0;
 		}
 
 		public void Clear()
 		{
 			m_columns.Clear();
+			m_rows.Clear();
 		}
 	}
 }

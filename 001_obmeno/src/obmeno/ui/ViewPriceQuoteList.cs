@@ -1107,6 +1107,14 @@ namespace obmeno.ui
         private void debugOut( object a_msg, params object[] a_param ) { Library.debugOut( this, a_msg, a_param ); }
 
         /// <summary>
+        /// Applies a product's own settings (from its product master row) to the list; the list
+        /// itself has none, subclasses that show per-product settings override it.
+        /// </summary>
+        protected virtual void setProductSettings( DataRow a_row )
+        {
+        }
+
+        /// <summary>
         /// Fixes the exchange and locks the picker, so products can only be typed for that
         /// exchange.
         /// </summary>

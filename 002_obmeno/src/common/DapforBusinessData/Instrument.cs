@@ -4,7 +4,7 @@ namespace obmeno.common.DapforBusinessData
 {
 	/// <summary>
 	/// The product a price list row shows: its exchange, code and name. Isin is the product id the
-	/// price feed sends (exchange "." code, as the product master keys it), so the lists find a
+	/// price feed sends ("exchange:code"), so the lists find a
 	/// row's feeder by the id of an incoming quote; Solace_Code is the same id as the feed
 	/// subscribes and the list settings save it.
 	/// </summary>
@@ -49,7 +49,7 @@ namespace obmeno.common.DapforBusinessData
 
 		public string Isin
 		{
-			get { return _exchange + "." + _code; }
+			get { return _exchange + ":" + _code; }
 		}
 
 		public string Solace_Code

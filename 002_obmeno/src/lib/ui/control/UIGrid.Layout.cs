@@ -22,11 +22,21 @@ namespace lib.ui.control
 		/// <summary>A mouse click on a record row.</summary>
 		public event MouseEventHandler RowClick;
 
+		/// <summary>Before the selected records are deleted (set Cancel to keep them).</summary>
+		public event System.ComponentModel.CancelEventHandler BeforeDeletingRecords
+		{
+			add { this.DeletingRecords += value; }
+			remove { this.DeletingRecords -= value; }
+		}
+
 		#endregion
 
 		#region Properties
 
 		public bool AutoEditOnKeyPress { get; set; }
+
+		/// <summary>A row click does not scroll the grid (the stand-in grid never scrolls on a click).</summary>
+		public bool noScrollWhenRowClick { get; set; }
 
 		/// <summary>The text shown while the grid has no rows.</summary>
 		public string EmptyText { get; set; }
@@ -90,6 +100,47 @@ namespace lib.ui.control
 			{
 				RowClick(this, e);
 			}
+		}
+
+		/// <summary>
+		/// True when the visible columns take one row of their column sets (all begin on the sets'
+		/// first row), as in a summary view; false when some visible column is placed on a lower row.
+		/// </summary>
+		public bool isSingleColumnSetVisibleRow()
+		{
+			foreach (GridEXColumnSet l_set in this.RootTable.ColumnSets)
+			{
+				foreach (GridEXColumn l_column in l_set.Columns)
+				{
+					if (l_column.Visible && l_set.getColumnRow(l_column) > 0)
+					{
+						return false;
+					}
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The grid's own menu (a font choice), set as its ContextMenu; views merge their items
+		/// into it.
+		/// </summary>
+		public ContextMenu createDefaultContextMenu()
+		{
+			ContextMenu l_menu = new ContextMenu();
+			l_menu.MenuItems.Add("Font...", (s, e) =>
+			{
+				using (FontDialog l_dialog = new FontDialog())
+				{
+					l_dialog.Font = this.Font;
+					if (l_dialog.ShowDialog(this) == DialogResult.OK)
+					{
+						this.Font = l_dialog.Font;
+					}
+				}
+			});
+			this.ContextMenu = l_menu;
+			return l_menu;
 		}
 
 		#endregion

@@ -23,6 +23,9 @@ namespace lib.ui.form
 		/// <summary>The window group: screens of one group (an order input and its journals) work together.</summary>
 		public short formGroupCode;
 
+		/// <summary>The screen's scale step as the designer saved it (0: as laid out).</summary>
+		public short scale_size;
+
 		/// <summary>Closes the screen.</summary>
 		public UITaskAction tbExit;
 
