@@ -23,6 +23,9 @@ namespace lib.ui.form
 		/// <summary>The window group: screens of one group (an order input and its journals) work together.</summary>
 		public short formGroupCode;
 
+		/// <summary>The screen's scale step as the designer saved it (0: as laid out).</summary>
+		public short scale_size;
+
 		/// <summary>Closes the screen.</summary>
 		public UITaskAction tbExit;
 
@@ -234,6 +237,18 @@ namespace lib.ui.form
 			if (l_handler != null)
 			{
 				l_handler(this, EventArgs.Empty);
+			}
+		}
+		#endregion
+
+		#region task short-cut keys
+		/// <summary>Applies changed short-cut keys of the task actions: the host's tool bar is built again from them.</summary>
+		protected void resetTaskShortcutKeys()
+		{
+			UIFunctionForm l_form = functionForm;
+			if (l_form != null)
+			{
+				l_form.rebuildToolBar();
 			}
 		}
 		#endregion
