@@ -219,5 +219,64 @@ namespace obmeno.Tests
 			ViewAccType l_again = openByKey<ViewAccType>("MTS.AccType", "acc_type", "MARGIN");
 			Assert.Equal(40m, Convert.ToDecimal(l_again.datasetControl.EditMasterRow["margin_ratio"]));
 		}
+
+		[Fact]
+		public void exchangeChannelOpensByExchange()
+		{
+			ViewExchange l_view = openView<ViewExchange>("MTS.Exchange");
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("exchange_code", "NYSE");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			Assert.Equal("TS", l_view.datasetControl.EditMasterRow["input_channel"]);
+			Assert.Equal(1000m, Convert.ToDecimal(l_view.datasetControl.EditMasterRow["max_lot"]));
+		}
+
+		[Fact]
+		public void brokerAddedToTheColouredListIsSaved()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BrokerQuoteColor");
+			ViewBrokerQuoteColor l_view = Assert.IsType<ViewBrokerQuoteColor>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			l_form.Show();
+			try
+			{
+				Assert.True(l_view.datasetControl.Retrieve());
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAddAll", true)[0]).PerformClick();
+				DataTable l_colours = l_view.datasetControl.DataSet.Tables["broker_quote_color"];
+				Assert.NotNull(findRow(l_colours, "broker_eng", "Harbour Brokers"));
+				Assert.True(l_view.datasetControl.saveDataSet());
+			}
+			finally
+			{
+				l_form.Close();
+			}
+
+			ViewBrokerQuoteColor l_again = openView<ViewBrokerQuoteColor>("MTS.BrokerQuoteColor");
+			l_again.datasetControl.Retrieve();
+			Assert.Equal(2, l_again.datasetControl.DataSet.Tables["broker_quote_color"].Rows.Count);
+		}
+
+		[Fact]
+		public void orderRouterShowsItsStatus()
+		{
+			obmeno.ui.interfaces.ViewOrderRouterConfig l_view = openView<obmeno.ui.interfaces.ViewOrderRouterConfig>("MTS.OrderRouterConfig");
+			Assert.Equal("HKEX_OG1", l_view.datasetControl.EditMasterRow["router_id"]);
+			Assert.Equal("STOPPED", l_view.Controls.Find("txtStatus", true)[0].Text);
+		}
+
+		[Fact]
+		public void webClientUserScreenOpens()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserWebClient");
+			Assert.IsType<ViewUserWebClient>(l_form.view);
+		}
+
+		[Fact]
+		public void welreviaUserScreenOpensAUser()
+		{
+			obmeno.ui.client.ViewUserInputWELREVIA l_view = openByKey<obmeno.ui.client.ViewUserInputWELREVIA>("MTS.UserInputWELREVIA", "user_code", "trader");
+			Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
+			Assert.Equal("N", l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0]["retain_bs"]);
+		}
 	}
 }

@@ -32,6 +32,15 @@ namespace obmeno.info
             }
         }
 
+        /// <summary>Forgets the brokers read, so that their colours are read again.</summary>
+        public static void refreshBrokerQuoteColor()
+        {
+            lock (s_velteVelBrokerByNum)
+            {
+                s_velteVelBrokerByNum.Clear();
+            }
+        }
+
         /// <summary>The style of a broker number's cell in its broker's colour; null when the broker has none.</summary>
         public static GridEXFormatStyle findVelteVelBrokerQuoteColor(string a_broker_num)
         {
