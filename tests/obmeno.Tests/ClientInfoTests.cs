@@ -11,7 +11,7 @@ namespace obmeno.Tests
 		public void productByCodeIsTheRowOfThatExchangeAndCode()
 		{
 			DataRow l_product = MTSClientInfo.getProductByCode("HKEX", "00700");
-			Assert.Equal("HKEX.00700", l_product["product_id"]);
+			Assert.Equal("HKEX:00700", l_product["product_id"]);
 			Assert.Equal(100m, l_product["lot_size"]);
 			Assert.Null(MTSClientInfo.getProductByCode("HKEX", "99999"));
 		}

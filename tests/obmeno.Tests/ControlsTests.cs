@@ -41,7 +41,7 @@ namespace obmeno.Tests
 			{
 				DataRow l_row = new ViewLookupProduct().showLookup(null, "HKEX");
 				Assert.NotNull(l_row);
-				Assert.Equal("HKEX.00700", l_row["product_id"]);
+				Assert.Equal("HKEX:00700", l_row["product_id"]);
 				Assert.Equal("Tencent", l_row["product_name"]);
 			}
 		}
