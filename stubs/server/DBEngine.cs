@@ -46,6 +46,18 @@ namespace obmeno.server
 						l_keys[l_key.Trim()] = l_values.ContainsKey(l_key.Trim()) ? l_values[l_key.Trim()] : null;
 					}
 				}
+				// a statement that passes old_X and new_X checks column X for the old value and sets it to the new one
+				foreach (string l_name in new List<string>(l_values.Keys))
+				{
+					if (l_name.StartsWith("old_", StringComparison.OrdinalIgnoreCase) && l_table.Columns.Contains(l_name.Substring(4)))
+					{
+						l_keys[l_name.Substring(4)] = l_values[l_name];
+					}
+					else if (l_name.StartsWith("new_", StringComparison.OrdinalIgnoreCase) && l_table.Columns.Contains(l_name.Substring(4)))
+					{
+						l_values[l_name.Substring(4)] = l_values[l_name];
+					}
+				}
 				lock (l_table)
 				{
 					switch ((string)l_definition["action"])

@@ -984,7 +984,8 @@ namespace obmeno.server
 
 		public void approveCaccProduct(string a_id, Transaction a_other_tran)
 		{
-			approveCaccProduct(a_id, a_other_tran, new string[] { "P" });
+			// "N" is the pending status the approval screens list (ViewProductMoveApproval)
+			approveCaccProduct(a_id, a_other_tran, new string[] { "P", "N" });
 		}
 
 		public void approveCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status)

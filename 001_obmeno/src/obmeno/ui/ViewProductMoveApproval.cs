@@ -316,7 +316,7 @@ namespace obmeno.ui
 			{
 				string id = dr["id"].ToString();
 				ITradingEngine service = (ITradingEngine) ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
-				service.approveCaccProduct(id);
+				service.approveCaccProduct(id, null);
 			}
 
 			// Reloads so approved rows leave the pending list.
