@@ -37,6 +37,27 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>The stand-in's queries are tables, not SQL text: the SQL parameters filter as further conditions.</summary>
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
+		{
+			if (a_sqlParameters == null)
+			{
+				return retrieveTable(a_queryName, a_conditions);
+			}
+			ParameterRow l_conditions = new ParameterRow();
+			foreach (ParameterRow l_row in new ParameterRow[] { a_conditions, a_sqlParameters })
+			{
+				if (l_row != null)
+				{
+					foreach (string l_name in l_row.names)
+					{
+						l_conditions.addParameter(l_name, l_row[l_name]);
+					}
+				}
+			}
+			return retrieveTable(a_queryName, l_conditions);
+		}
+
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows)
 		{
 			DataTable l_all = retrieveTable(a_queryName, a_conditions);

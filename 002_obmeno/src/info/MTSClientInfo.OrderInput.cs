@@ -93,6 +93,40 @@ namespace obmeno.info
 			return l_views.Count;
 		}
 
+		/// <summary>Fills the group's order input screens with a condition; opens one when none is open.</summary>
+		public static int fillDataToOrderInputScreen(Control a_control, short a_formGroupCode, string a_client_acc_code, string a_bs, string a_order_type, string a_exchange, string a_product_code, decimal a_price, decimal a_qty, string a_condition)
+		{
+			return fillDataToOrderInputScreen(a_control, a_formGroupCode, a_client_acc_code, a_bs, a_order_type, a_exchange, a_product_code, a_price, a_qty, a_condition, true);
+		}
+
+		/// <summary>Fills an order copied from another (condition, validity and expiry with it); opens a screen when none is open.</summary>
+		public static int fillDataToOrderInputScreen(Control a_control, int a_formGroupCode, string a_client_acc_code, string a_bs, string a_order_type, string a_exchange, string a_product_code, decimal a_price, decimal a_qty, string a_condition, string a_validity, DateTime a_expiry_date)
+		{
+			return fillDataToOrderInputScreen(a_control, (short)a_formGroupCode, a_client_acc_code, a_bs, a_order_type, a_exchange, a_product_code, a_price, a_qty, a_condition, null, a_validity, a_expiry_date, true, true);
+		}
+
+		/// <summary>Shows the product on the real-time quote screens of the window group that take its exchange.</summary>
+		public static void changeRTQuoteStock(Control a_control, short a_formGroupCode, string a_exchange, string a_product_code)
+		{
+			foreach (UIFunctionFormView l_view in UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(a_formGroupCode, typeof(IViewPriceQuoteDetail)))
+			{
+				IViewPriceQuoteDetail l_quote = (IViewPriceQuoteDetail)l_view;
+				if (l_quote.isExchangeSupported(a_exchange))
+				{
+					l_quote.setProduct(a_exchange, a_product_code);
+				}
+			}
+		}
+
+		/// <summary>Shows the client account on the client position screens of the window group.</summary>
+		public static void fillDataToClientEnquiryScreen(Control a_control, short a_formGroupCode, string a_client_acc_code)
+		{
+			foreach (ViewClientPositionBase l_view in UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(a_formGroupCode, typeof(ViewClientPositionBase)))
+			{
+				l_view.setClientAcc(a_client_acc_code);
+			}
+		}
+
 		/// <summary>The window group of the screen holding the control; 0 outside a screen.</summary>
 		private static short getFormGroupCode(Control a_control)
 		{

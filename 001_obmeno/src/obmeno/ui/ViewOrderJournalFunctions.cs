@@ -1,5 +1,5 @@
 using lib.ui.control;
-using obmeno.ui.Control;
+using Popup = lib.ui.form.UIForm;
 using System.Windows.Forms;
 
 namespace obmeno.ui
@@ -37,12 +37,12 @@ namespace obmeno.ui
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnExit = new System.Windows.Forms.Button();
-            this.btnCancelOrder = new System.Windows.Forms.Button();
-            this.btnUpdateOrder = new System.Windows.Forms.Button();
-            this.btnEnqOrder = new System.Windows.Forms.Button();
-            this.btnAckOrder = new System.Windows.Forms.Button();
-            this.btnOrderAlloc = new System.Windows.Forms.Button();
+            this.btnExit = new lib.ui.control.UIButton();
+            this.btnCancelOrder = new lib.ui.control.UIButton();
+            this.btnUpdateOrder = new lib.ui.control.UIButton();
+            this.btnEnqOrder = new lib.ui.control.UIButton();
+            this.btnAckOrder = new lib.ui.control.UIButton();
+            this.btnOrderAlloc = new lib.ui.control.UIButton();
             this.panelButton = new System.Windows.Forms.Panel();
 
             //-- Work Area Layout --------------------------------------------------------

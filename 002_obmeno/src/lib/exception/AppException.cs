@@ -72,5 +72,11 @@ namespace lib.exception
 		{
 			get { return getLocalizedExceptionMessage(ClientInfo.CurrentLanguage); }
 		}
+
+		/// <summary>The message in the user's language (the same as Message).</summary>
+		public string errorMessage
+		{
+			get { return Message; }
+		}
 	}
 }

@@ -17,6 +17,9 @@ namespace lib.service
 		/// <summary>The same, sorted by a_sort when given and cut to the first a_maxRows rows (0: all).</summary>
 		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows = 0);
 
+		/// <summary>The same, with the parameters that go into the query's SQL text (null: none).</summary>
+		DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters);
+
 		void executeTransaction(Transaction a_transaction);
 
 		string newSeqGuid();

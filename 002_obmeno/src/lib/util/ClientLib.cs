@@ -42,6 +42,12 @@ namespace lib.util
 			return show(a_control, a_message, ClientInfo.msg("Msg.Confirm"), a_buttons, MessageBoxIcon.Question, a_defaultButton);
 		}
 
+		/// <summary>The confirmation for a caller that holds its screen as an object (as errHandle takes it).</summary>
+		public static DialogResult showConfirm(object a_sender, string a_message, MessageBoxButtons a_buttons, MessageBoxDefaultButton a_defaultButton)
+		{
+			return showConfirm(a_sender as Control, a_message, a_buttons, a_defaultButton);
+		}
+
 		private static DialogResult show(Control a_control, string a_message, string a_title, MessageBoxButtons a_buttons, MessageBoxIcon a_icon, MessageBoxDefaultButton a_defaultButton)
 		{
 			Form l_owner = findForm(a_control);

@@ -393,6 +393,14 @@ namespace lib.util
 		}
 		#endregion
 
+		#region settings
+		/// <summary>An application setting (appSettings of obmeno.exe.config), null when not set.</summary>
+		public static string getApplicationSetting(string a_key)
+		{
+			return ClientInfo.getSetting(a_key);
+		}
+		#endregion
+
 		#region messages
 		public static string msg(string a_language, string a_key, params object[] a_args)
 		{

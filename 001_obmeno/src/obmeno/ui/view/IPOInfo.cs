@@ -14,6 +14,13 @@ namespace obmeno.ui.view
         private DataRow infoRow;
 
         /// <summary>
+        /// An IPO not read yet: no info row and no quantities.
+        /// </summary>
+        public IPOInfo()
+        {
+        }
+
+        /// <summary>
         /// Only the first row of a_ipo_info is read; an empty table throws here.
         /// </summary>
         public IPOInfo(System.Data.DataTable a_ipo_info, System.Data.DataTable a_ipo_qty)

@@ -14,6 +14,7 @@ using lib.data.dataset;
 using lib.data.dao;
 using lib.client;
 using lib.events;
+using lib.exception;
 
 namespace obmeno.ui.view
 {

@@ -52,7 +52,7 @@ namespace obmeno.ui.view
         private System.ComponentModel.Container components;
 
         private bool inputByDeposit = false;
-		public ViewProductIPOAppDetail.IPOInfo ipoInfo;
+		public IPOInfo ipoInfo;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ViewProductIPOAppDetailInput()

@@ -24,6 +24,8 @@ namespace lib.ui.appform
 		public bool embedded;
 		public bool suspendCheckBeforeOK;
 		private bool m_cancelSave;
+		protected Button btnOK = new Button();
+		protected Button btnCancel = new Button();
 		#endregion
 
 		#region events
@@ -39,6 +41,35 @@ namespace lib.ui.appform
 			MinimizeBox = false;
 			MaximizeBox = false;
 			ShowInTaskbar = false;
+			btnOK.Text = ClientInfo.msg("Btn.OK");
+			btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			btnOK.Location = new System.Drawing.Point(Width - 170, Height - 30);
+			btnOK.Click += delegate (object sender, EventArgs e) { btnOK_Click(sender, e); };
+			btnCancel.Text = ClientInfo.msg("Btn.Cancel");
+			btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			btnCancel.Location = new System.Drawing.Point(Width - 85, Height - 30);
+			btnCancel.Click += delegate (object sender, EventArgs e) { btnCancel_Click(sender, e); };
+			Controls.Add(btnOK);
+			Controls.Add(btnCancel);
+			AcceptButton = btnOK;
+			CancelButton = btnCancel;
+		}
+
+		/// <summary>The window group of the screen whose detail view opened the input box; 0 for none.</summary>
+		public short formGroupCode
+		{
+			get
+			{
+				for (Control l_control = OwnerView; l_control != null; l_control = l_control.Parent)
+				{
+					lib.ui.form.UIFunctionFormView l_view = l_control as lib.ui.form.UIFunctionFormView;
+					if (l_view != null)
+					{
+						return l_view.formGroupCode;
+					}
+				}
+				return 0;
+			}
 		}
 
 		/// <summary>Gives the input box the row to edit.</summary>

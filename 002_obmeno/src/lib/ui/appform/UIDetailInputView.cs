@@ -144,7 +144,7 @@ namespace lib.ui.appform
 			}
 		}
 
-		public virtual void btnDelete_Click(object sender, EventArgs e)
+		protected virtual void btnDelete_Click(object sender, EventArgs e)
 		{
 			DataRow l_row = getSelectedRow();
 			if (!allowDelete || l_row == null)

@@ -33,6 +33,7 @@ namespace lib.ui.control
 		#region Fields
 
 		private Size m_imageSize = new Size(16, 16);
+		private UIThemedImage m_themedImage;
 		private string m_imageName = null;
 		private string m_toolTipText = null;
 		private ToolTip m_toolTip = null;
@@ -177,6 +178,20 @@ namespace lib.ui.control
 		#region Methods
 
 		/// <summary>Sets the button's caption.</summary>
+		/// <summary>The button's image by theme.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public UIThemedImage ThemedImage
+		{
+			get
+			{
+				if (m_themedImage == null)
+				{
+					m_themedImage = new UIThemedImage(this);
+				}
+				return m_themedImage;
+			}
+		}
+
 		public void setTitle(string a_title)
 		{
 			this.Text = a_title;

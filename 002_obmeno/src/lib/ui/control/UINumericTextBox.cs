@@ -177,6 +177,12 @@ namespace lib.ui.control
 			m_oldValue = this.Value;
 		}
 
+		/// <summary>Forgets the old value: none is remembered until the next focus or updateOldValue.</summary>
+		public void clearOldValue()
+		{
+			m_oldValue = null;
+		}
+
 		/// <summary>
 		/// True when the value differs from the one at focus or at the last setValue.
 		/// </summary>
