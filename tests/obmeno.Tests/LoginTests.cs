@@ -45,11 +45,11 @@ namespace obmeno.Tests
 		[Fact]
 		public void wrongPasswordIsRefusedOnTheForm()
 		{
-			AppInfo.CurrentSecuritySession = null;
+			lib.security.SecuritySession l_before = AppInfo.CurrentSecuritySession;
 			TypingStartup l_startup = new TypingStartup("demo", "wrong");
 			l_startup.startup();
 			Assert.Equal("Invalid user or password", l_startup.message);
-			Assert.Null(AppInfo.CurrentSecuritySession);
+			Assert.Same(l_before, AppInfo.CurrentSecuritySession);
 		}
 
 		[Fact]

@@ -21,7 +21,6 @@ namespace obmeno.Tests
 		[Fact]
 		public void receiverHandsOnOnlyTheMessagesItsFilterTakes()
 		{
-			AppInfo.CurrentSecuritySession = null;
 			IBroadcastCentre l_centre = (IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST);
 			SocketConnector l_connector = new SocketConnector();
 			l_connector.portNo = ClientInfo.getConnectHost("BROADCAST").servicePort;

@@ -126,13 +126,9 @@ namespace obmeno.ui.view
 		private void gridData_LoadingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
 		{
 		}
-		/// <summary>
-		/// Always returns null, so callers such as btnDelete_Click get a NullReferenceException,
-		/// which its catch shows as an error.
-		/// </summary>
 		public UIGrid grid
 		{
-			get { return null; }
+			get { return gridData; }
 		}
 		private void gridData_DeletingRecords(object sender, CancelEventArgs e)
 		{

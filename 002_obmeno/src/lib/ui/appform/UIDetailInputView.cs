@@ -31,7 +31,8 @@ namespace lib.ui.appform
 		/// <summary>The input box open now, or null.</summary>
 		public UIDetailDataRowInputView inputView;
 
-		protected DataGridView m_grid = new DataGridView();
+		/// <summary>The grid of the rows (the screens hook its LoadingRow, FormattingRow and DeletingRecords events).</summary>
+		protected UIGrid gridData = new UIGrid();
 		protected FlowLayoutPanel m_buttons = new FlowLayoutPanel();
 		protected Button btnAdd = new Button();
 		protected Button btnEdit = new Button();
@@ -40,13 +41,13 @@ namespace lib.ui.appform
 
 		public UIDetailInputView()
 		{
-			m_grid.Dock = DockStyle.Fill;
-			m_grid.ReadOnly = true;
-			m_grid.AllowUserToAddRows = false;
-			m_grid.AllowUserToDeleteRows = false;
-			m_grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			m_grid.MultiSelect = false;
-			m_grid.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) { btnEdit_Click(sender, e); } };
+			gridData.Dock = DockStyle.Fill;
+			gridData.ReadOnly = true;
+			gridData.AllowUserToAddRows = false;
+			gridData.AllowUserToDeleteRows = false;
+			gridData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			gridData.MultiSelect = false;
+			gridData.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) { btnEdit_Click(sender, e); } };
 			m_buttons.Dock = DockStyle.Bottom;
 			m_buttons.AutoSize = true;
 			m_buttons.FlowDirection = FlowDirection.RightToLeft;
@@ -57,7 +58,7 @@ namespace lib.ui.appform
 			btnEdit.Click += new EventHandler(btnEdit_Click);
 			btnDelete.Click += new EventHandler(btnDelete_Click);
 			m_buttons.Controls.AddRange(new Control[] { btnDelete, btnEdit, btnAdd });
-			Controls.Add(m_grid);
+			Controls.Add(gridData);
 			Controls.Add(m_buttons);
 		}
 
@@ -69,7 +70,7 @@ namespace lib.ui.appform
 			{
 				tableData = value;
 				dataSet = value == null ? dataSet : value.DataSet;
-				m_grid.DataSource = value;
+				gridData.DataSource = value;
 			}
 		}
 
@@ -82,9 +83,9 @@ namespace lib.ui.appform
 		public override void initializeUI()
 		{
 			base.initializeUI();
-			if (tableData != null && m_grid.DataSource == null)
+			if (tableData != null && gridData.DataSource == null)
 			{
-				m_grid.DataSource = tableData;
+				gridData.DataSource = tableData;
 			}
 			btnAdd.Visible = allowInsert;
 			btnEdit.Visible = allowEdit;
@@ -99,12 +100,7 @@ namespace lib.ui.appform
 		/// <summary>The row selected in the grid, or null.</summary>
 		public DataRow getSelectedRow()
 		{
-			if (m_grid.CurrentRow == null)
-			{
-				return null;
-			}
-			DataRowView l_view = m_grid.CurrentRow.DataBoundItem as DataRowView;
-			return l_view == null ? null : l_view.Row;
+			return gridData.getSelectedRow();
 		}
 
 		#region buttons
