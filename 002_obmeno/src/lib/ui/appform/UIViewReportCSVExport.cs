@@ -12,7 +12,7 @@ namespace lib.ui.appform
 {
 	/// <summary>
 	/// A screen that exports a report of the server (its report key) to a CSV file: the report's
-	/// document is fetched, its data set handed to toCSV, and the file it writes is named to the user.
+	/// document is fetched, its data set handed to toCSV, and the file the CSV went to is named to the user.
 	/// </summary>
 	public class UIViewReportCSVExport : UIView
 	{
@@ -68,7 +68,7 @@ namespace lib.ui.appform
 			return l_data;
 		}
 
-		/// <summary>Writes the data set's first table to a CSV file in the temp folder; returns the file's path, or null when nothing was written.</summary>
+		/// <summary>The CSV text of the data set's first table (a header line, then a line a row); null when there is nothing to export. A screen that writes its own file (UiUtil.createAndRememberCSVFilePath) returns that file's path instead.</summary>
 		protected virtual string toCSV(DataSet a_dataset)
 		{
 			if (a_dataset.Tables.Count == 0)
@@ -91,8 +91,20 @@ namespace lib.ui.appform
 				}
 				l_csv.AppendLine(string.Join(",", l_values));
 			}
-			string l_path = Path.Combine(Path.GetTempPath(), l_table.TableName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
-			File.WriteAllText(l_path, l_csv.ToString(), Encoding.UTF8);
+			return l_csv.ToString();
+		}
+
+		/// <summary>Exports the report: the file the screen wrote itself, else a file in the temp folder holding the CSV text toCSV gave; returns its path, or null when nothing was exported.</summary>
+		protected virtual string export()
+		{
+			UiUtil.takeRememberedCSVFilePath();
+			string l_csv = toCSV(getReportDataSet());
+			string l_path = UiUtil.takeRememberedCSVFilePath();
+			if (l_path == null && l_csv != null)
+			{
+				l_path = Path.Combine(Path.GetTempPath(), Path.GetFileName(reportKey) + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
+				File.WriteAllText(l_path, l_csv, Encoding.UTF8);
+			}
 			return l_path;
 		}
 
@@ -105,7 +117,7 @@ namespace lib.ui.appform
 		{
 			try
 			{
-				string l_path = toCSV(getReportDataSet());
+				string l_path = export();
 				if (l_path != null)
 				{
 					ClientLib.showMessage(this, l_path);
