@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lib.exception;
@@ -6,6 +7,7 @@ using lib.ui.control;
 using lib.ui.form;
 using obmeno.server;
 using obmeno.ui;
+using obmeno.ui.client;
 using obmeno.ui.client.bribevik;
 using Xunit;
 
@@ -81,6 +83,52 @@ namespace obmeno.Tests
 			Assert.Contains("共買入  2筆，賣出  1筆", l_lines[1]);
 			Assert.Equal(3 + 3, l_lines.Length);
 			Assert.StartsWith("2026/12/11,R2,,C0002,S,HKEX,00700,TENCENT,L,HKD,380,100,", l_lines[4]);
+		}
+
+		[Fact]
+		public void interfaceFileUploadsItsLinesAndExportsItsQuery()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.InterfaceFile");
+			ViewInterfaceFile l_view = (ViewInterfaceFile)l_form.view;
+			DataRow l_upload = l_view.files.Select("file_code = 'CACC_REMARK'")[0];
+			string l_in = Path.Combine(Path.GetTempPath(), "obmeno_interface", "in");
+			Directory.CreateDirectory(l_in);
+			File.Delete(Path.Combine(l_in, "cacc_remarks.csv"));
+			Assert.Throws<AppException>(() => l_view.processFile(l_upload));
+			File.WriteAllText(Path.Combine(l_in, "cacc_remarks.csv"), "client_acc_id,remark_code,remark_value\nC0002,UPLOADED,from file\n");
+			l_view.processFile(l_upload);
+			Assert.Single(ServerData.getTable("cacc_remarks").Select("client_acc_id = 'C0002' and remark_code = 'UPLOADED'"));
+			Assert.Equal("1 line(s) processed", l_view.files.Select("file_code = 'CACC_REMARK'")[0]["last_status"]);
+			l_view.processFile(l_view.files.Select("file_code = 'CLIENT_ACC'")[0]);
+			string[] l_export = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "obmeno_interface", "out", "client_accs.csv"));
+			Assert.StartsWith("C0001,Chan Tai Man,", l_export[1]);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void caccOpenPosExportWritesNoFileForItsReport()
+		{
+			TestSession.mainForm();
+			OpenPosExport l_view = new OpenPosExport();
+			Assert.NotEqual(0, l_view.reportRows());
+			Assert.Null(l_view.exportFile());
+		}
+
+		private class OpenPosExport : ViewCaccOpenPosCSVExport
+		{
+			public OpenPosExport() : base("mts.report.RptCaccPositions")
+			{
+			}
+
+			public int reportRows()
+			{
+				return getReportDataSet().Tables[0].Rows.Count;
+			}
+
+			public string exportFile()
+			{
+				return export();
+			}
 		}
 	}
 }

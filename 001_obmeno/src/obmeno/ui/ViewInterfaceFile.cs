@@ -5,7 +5,7 @@ using lib.data;
 using lib.info;
 using lib.service;
 using lib.util;
-using mts.cache;
+using obmeno.cache;
 using obmeno.info;
 
 namespace obmeno.ui
