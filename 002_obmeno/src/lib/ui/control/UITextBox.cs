@@ -115,6 +115,13 @@ namespace lib.ui.control
 		[DefaultValue(true)]
 		public bool selectOnEntry { get; set; }
 
+		/// <summary>Whether what is typed is turned to capitals.</summary>
+		public bool Upper
+		{
+			get { return CharacterCasing == CharacterCasing.Upper; }
+			set { CharacterCasing = value ? CharacterCasing.Upper : CharacterCasing.Normal; }
+		}
+
 		[DefaultValue(typeof(Color), "")]
 		public Color FocusBackColor
 		{

@@ -30,6 +30,9 @@ namespace lib.ui.control
 		private bool m_keyPreview;
 		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
 		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
+		private Icon m_icon;
+		private SizeGripStyle m_sizeGripStyle = SizeGripStyle.Auto;
+		private Size m_autoScaleBaseSize;
 		private ToolTip m_toolTip;
 		private bool m_forceToSave;
 		#endregion
@@ -179,6 +182,26 @@ namespace lib.ui.control
 			set { m_formBorderStyle = value; applyToHost(); }
 		}
 
+		/// <summary>The host form's icon; none keeps the form's own.</summary>
+		public Icon Icon
+		{
+			get { return m_icon; }
+			set { m_icon = value; applyToHost(); }
+		}
+
+		public SizeGripStyle SizeGripStyle
+		{
+			get { return m_sizeGripStyle; }
+			set { m_sizeGripStyle = value; applyToHost(); }
+		}
+
+		/// <summary>The font size the designer laid the screen out in; kept only, the host form does not scale by it (the view is laid out already).</summary>
+		public Size AutoScaleBaseSize
+		{
+			get { return m_autoScaleBaseSize; }
+			set { m_autoScaleBaseSize = value; }
+		}
+
 		[Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
 		public override string Text
 		{
@@ -206,6 +229,11 @@ namespace lib.ui.control
 			a_form.StartPosition = m_startPosition;
 			a_form.AcceptButton = m_acceptButton;
 			a_form.CancelButton = m_cancelButton;
+			a_form.SizeGripStyle = m_sizeGripStyle;
+			if (m_icon != null)
+			{
+				a_form.Icon = m_icon;
+			}
 			if (!Library.isEmpty(Text))
 			{
 				a_form.Text = Text;
@@ -223,6 +251,11 @@ namespace lib.ui.control
 				l_form.ShowIcon = m_showIcon;
 				l_form.ShowInTaskbar = m_showInTaskbar;
 				l_form.KeyPreview = l_form.KeyPreview || m_keyPreview;
+				l_form.SizeGripStyle = m_sizeGripStyle;
+				if (m_icon != null)
+				{
+					l_form.Icon = m_icon;
+				}
 			}
 		}
 		#endregion
