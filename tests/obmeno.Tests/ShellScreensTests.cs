@@ -56,6 +56,8 @@ namespace obmeno.Tests
 		[InlineData("MTS.OMDConfig", "ViewOMDConfig")]
 		[InlineData("MTS.Disclaimer", "ViewDisclaimer")]
 		[InlineData("MTS.SendEmail", "ViewSendEmail")]
+		[InlineData("MTS.ScreenDump", "ViewScreenDump")]
+		[InlineData("MTS.InterfaceFileScheduler", "ViewInterfaceFileScheduler")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
@@ -129,6 +131,39 @@ namespace obmeno.Tests
 			{
 				return export();
 			}
+		}
+
+		/// <summary>The window the main form opened for a plain view of the function list.</summary>
+		private static UIForm openPlainView(string a_functionCode)
+		{
+			TestSession.mainForm().startFunction(a_functionCode);
+			return TestSession.mainForm().MdiChildren.OfType<UIForm>().Last(f => f.view != null && f.view.GetType().Name == a_functionCode.Substring(4).Insert(0, "View"));
+		}
+
+		[Theory]
+		[InlineData("MTS.ValidateUserCode")]
+		[InlineData("MTS.ValidateIdCode")]
+		[InlineData("MTS.ResetPassword")]
+		public void plainShellViewsOpenInTheirOwnWindow(string a_functionCode)
+		{
+			UIForm l_form = openPlainView(a_functionCode);
+			Assert.Same(TestSession.mainForm(), l_form.MdiParent);
+			l_form.Close();
+		}
+
+		[Fact]
+		public void kioskOrderUpdateKeyPadsKeyTheirOwnValue()
+		{
+			UIForm l_form = openPlainView("MTS.KioskOrderUpdate");
+			Control l_pad = l_form.view.Controls.Find("panelKeyPad1", true)[0];
+			foreach (string l_key in new string[] { "btnKey6", "btnKey10", "btnKey9", "btnKey9", "btnKey11" })
+			{
+				// a click as the user's (PerformClick needs a shown window; the main window is not shown here)
+				typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(l_pad.Controls.Find(l_key, false)[0], new object[] { System.EventArgs.Empty });
+			}
+			Assert.Equal("1.0", l_pad.Controls.Find("txtValue", false)[0].Text);
+			Assert.Equal("", l_form.view.Controls.Find("panelKeyPad2", true)[0].Controls.Find("txtValue", false)[0].Text);
+			l_form.Close();
 		}
 	}
 }
