@@ -8,7 +8,8 @@ namespace obmeno.Tests
 	{
 		public static UIMainForm mainForm()
 		{
-			if (UIMainForm.activeMainForm == null)
+			// a test of the login or the streaming may have ended the session
+			if (UIMainForm.activeMainForm == null || AppInfo.CurrentSecuritySession == null)
 			{
 				new LoginTests.TypingStartup("demo", "demo123").startup();
 			}
