@@ -32,13 +32,13 @@ namespace obmeno.Tests
 				field<Button>(l_view, "btnRefresh").PerformClick();
 				DataTable l_list = field<DataTable>(l_view, "tableData");
 				Assert.Equal(new string[] { "PM900001", "PM900002" }, new string[] { (string)l_list.Rows[0]["id"], (string)l_list.Rows[1]["id"] });
-				decimal l_before = (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX.00005'")[0]["qty"];
+				decimal l_before = (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX:00005'")[0]["qty"];
 
 				UIGrid l_grid = field<UIGrid>(l_view, "gridData");
 				l_grid.Row = 0;
 				field<Button>(l_view, "btnApprove").PerformClick();
 				Assert.Equal("A", move("PM900001")["status"]);
-				Assert.Equal(l_before + 800, (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX.00005'")[0]["qty"]);
+				Assert.Equal(l_before + 800, (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX:00005'")[0]["qty"]);
 
 				Assert.Equal(1, l_list.Rows.Count);
 				l_grid.Row = 0;
