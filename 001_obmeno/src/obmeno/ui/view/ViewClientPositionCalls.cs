@@ -43,6 +43,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			initializeControls();
 			gridData.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__ClientPositionCall;
             // 
             // ViewClientPositionCalls

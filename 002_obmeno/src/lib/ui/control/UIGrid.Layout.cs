@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
@@ -53,6 +54,13 @@ namespace lib.ui.control
 
 		public string handleDragAndDropKey { get; set; }
 
+		/// <summary>The grid's description for accessibility clients.</summary>
+		public string AccessibilityDescription
+		{
+			get { return this.AccessibleDescription; }
+			set { this.AccessibleDescription = value; }
+		}
+
 		/// <summary>The grid's popup menu of layout, scheme and export functions.</summary>
 		public UIGridPopupDialog PopupDialog
 		{
@@ -76,6 +84,21 @@ namespace lib.ui.control
 			GridEXLayout l_layout = new GridEXLayout();
 			l_layout.LayoutString = a_layoutString;
 			this.LoadLayout(l_layout);
+		}
+
+		/// <summary>Binds the grid again to its data source, after the source was given another table.</summary>
+		public void ActivateDataSource()
+		{
+			this.DataSource = this.DataSource;
+		}
+
+		/// <summary>Deletes the selected data rows (the caller has asked the user).</summary>
+		public void doDeleteRecords()
+		{
+			foreach (DataRow l_row in this.getSelectedRows())
+			{
+				l_row.Delete();
+			}
 		}
 
 		/// <summary>Sizes the columns to their contents when a_autoSize is set.</summary>

@@ -259,6 +259,22 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
+		/// Shows the first table of a_set as the list (see setDataSource).
+		/// </summary>
+		public void SetDataSource(DataSet a_set)
+		{
+			setDataSource(a_set == null || a_set.Tables.Count == 0 ? null : a_set.Tables[0]);
+		}
+
+		/// <summary>
+		/// Selects the entry of value a_value (as setData).
+		/// </summary>
+		public void SetValue(object a_value)
+		{
+			setData(a_value);
+		}
+
+		/// <summary>
 		/// Selects the entry of value a_value.
 		/// </summary>
 		public void setData(object a_value)

@@ -1,0 +1,10 @@
+namespace embedded.atp_ui
+{
+	/// <summary>
+	/// The descriptions that the screens give their grids and panels for accessibility clients.
+	/// </summary>
+	public static class __Global
+	{
+		public const string acc_desc__ClientPositionCall = "Calls of the client account";
+	}
+}
