@@ -18,7 +18,7 @@ namespace obmeno.ui
 	/// <summary>
 	/// Summary description for ViewOrderJournalSetting.
 	/// </summary>
-	public class ViewOrderJournalSetting : UIView
+	public partial class ViewOrderJournalSetting : UIView
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ViewOrderJournalSetting()
@@ -75,6 +75,7 @@ namespace obmeno.ui
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.createControls();
 			//替換成UIManager
 			lib.UILib.UIManager _UIManager = lib.UILib.UIManager.GetUIManager();
 		}
@@ -128,11 +129,11 @@ namespace obmeno.ui
 		{
 			if(a_msg is int)
 			{
-				debug.debugOut((int) a_msg, a_param);
+				lib.util.Library.debugOut(this, a_msg, a_param);
 			}
 			else
 			{
-				debug.writeVerbose(a_msg, a_param);
+				lib.util.Library.debugOut(this, a_msg, a_param);
 			}
 		}
 
