@@ -3678,5 +3678,142 @@ namespace obmeno.ui
                 ClientLib.setFocus(this, _focus_control);
             }
         }
+
+        // The side for an order brought in from another screen (ViewExternalOrderEnquiry): the order's
+        // data (orderDataSet), its order id box, and amend mode, in which saving amends that order
+        // instead of placing a new one.
+        #region external order
+        /// <summary>The order brought in; setNDataSetControlRow puts a row of it on the screen.</summary>
+        public NDataSource orderDataSet = new NDataSource();
+
+        /// <summary>
+        /// The limit prices around the amended order's price, one tick apart, its own price in the middle
+        /// (index 3). Choosing one sets the price.
+        /// </summary>
+        public ComboBox txtLimitPrice = new ComboBox();
+
+        private lib.ui.control.UITextBox txtOrdId = new lib.ui.control.UITextBox();
+        private lib.ui.control.UICheckBox cbAddOnQty = new lib.ui.control.UICheckBox();
+        private FlowLayoutPanel panelAmend;
+        private DataRow amendOrderRow;
+
+        public lib.ui.control.UITextBox getTxtOrdId()
+        {
+            return txtOrdId;
+        }
+
+        public lib.ui.control.UICheckBox getCbAddOnQty()
+        {
+            return cbAddOnQty;
+        }
+
+        /// <summary>The disclosed quantity of the amended order; 0 when its row has none.</summary>
+        public decimal getDisclosedQty()
+        {
+            if (amendOrderRow == null || !amendOrderRow.Table.Columns.Contains("disclosed_qty"))
+            {
+                return 0;
+            }
+            return Library.toDecimal(amendOrderRow["disclosed_qty"]);
+        }
+
+        /// <summary>A new order id from the trading system; a_with_channel puts the station's input channel before it.</summary>
+        public string generateOrderID(bool a_with_channel)
+        {
+            return new mts.core.global.FrontEnd().generateOrderId(a_with_channel ? MTSClientInfo.getStationOrderInputChannel() : "");
+        }
+
+        /// <summary>Puts the row of the screen's data source of the name (a field, e.g. orderDataSet) on the screen.</summary>
+        public void setNDataSetControlRow(string a_name, int a_row)
+        {
+            System.Reflection.FieldInfo l_field = GetType().GetField(a_name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            NDataSource l_source = (NDataSource)l_field.GetValue(this);
+            setOrderValues(l_source.CurrentTable.Global.Rows[a_row]);
+        }
+
+        /// <summary>
+        /// Puts the first of the order rows on the screen in amend mode: its account, product and side are
+        /// kept, saving amends the order; a_price_list fills txtLimitPrice around its price.
+        /// </summary>
+        public void changeOrderToAmend(ICollection a_rows, bool a_price_list)
+        {
+            foreach (DataRow l_row in a_rows)
+            {
+                amendOrderRow = l_row;
+                break;
+            }
+            setOrderValues(amendOrderRow);
+            this.txtCacc.Enabled = false;
+            this.txtProduct.Enabled = false;
+            this.txtBS.Enabled = false;
+            showAmendPanel();
+
+            txtLimitPrice.Items.Clear();
+            DataRow l_pro_row = txtProduct.productInfo;
+            if (a_price_list && !amendOrderRow.IsNull("price") && l_pro_row != null)
+            {
+                decimal l_price = Convert.ToDecimal(amendOrderRow["price"]);
+                for (int i = -3; i <= 3; i++)
+                {
+                    txtLimitPrice.Items.Add(priceChecker.getPrice(Library.toDecimal(l_pro_row["decimal_denom"]), l_pro_row["ps_code"].ToString(), l_pro_row["product_sub_type"].ToString(), l_price, i));
+                }
+            }
+            this.SaveBefore -= new CancelEventHandler(amendOrder);
+            this.SaveBefore += new CancelEventHandler(amendOrder);
+        }
+
+        private void setOrderValues(DataRow a_row)
+        {
+            setValue(
+                Library.toString(a_row["bs_flag"]), Library.toString(a_row["exchange_code"]), Library.toString(a_row["product_code"]),
+                Library.toString(a_row["client_acc_code"]), Library.toString(a_row["order_type"]),
+                a_row.IsNull("price") ? Library.toDecimal("-1") : Convert.ToDecimal(a_row["price"]), Library.toDecimal(a_row["qty"]),
+                Library.toString(a_row["hold_release_condition"]), null, Library.toString(a_row["order_validity"]),
+                a_row.IsNull("order_expiry_date") ? DateTime.MinValue : Convert.ToDateTime(a_row["order_expiry_date"]));
+        }
+
+        private void showAmendPanel()
+        {
+            if (panelAmend != null)
+            {
+                return;
+            }
+            lib.ui.control.UILabel l_label = new lib.ui.control.UILabel();
+            l_label.AutoSize = true;
+            l_label.Text = "Order ID";
+            txtOrdId.ReadOnly = true;
+            txtLimitPrice.DropDownStyle = ComboBoxStyle.DropDownList;
+            txtLimitPrice.SelectedIndexChanged += new EventHandler(txtLimitPrice_SelectedIndexChanged);
+            cbAddOnQty.Text = "Add-on Qty";
+            panelAmend = new FlowLayoutPanel();
+            panelAmend.AutoSize = true;
+            panelAmend.Dock = DockStyle.Top;
+            panelAmend.Controls.AddRange(new Control[] { l_label, txtOrdId, txtLimitPrice, cbAddOnQty });
+            this.Controls.Add(panelAmend);
+        }
+
+        private void txtLimitPrice_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (txtLimitPrice.SelectedItem != null)
+            {
+                this.txtPrice.Value = (decimal)txtLimitPrice.SelectedItem;
+            }
+        }
+
+        /// <summary>In amend mode saving sends the screen's price and quantity as an update of the order, not a new order.</summary>
+        private void amendOrder(object sender, CancelEventArgs e)
+        {
+            e.Cancel = true;
+            DSOrders.ordersRow l_row = this.dsOrder.orders[0];
+            OrderUpdateInfo l_info = new OrderUpdateInfo(MTSClientInfo.getStationOrderInputChannel());
+            l_info.order_id = amendOrderRow["order_id"].ToString();
+            l_info.price = Library.toDecimal(l_row["price"]);
+            l_info.qty = Library.toDecimal(l_row["qty"]);
+            l_info.reference = Library.toNonZeroLengthString(l_row["reference"].ToString());
+            l_info.reference1 = Library.toNonZeroLengthString(l_row["reference1"].ToString());
+            l_info.hold_release_condition = Library.toNonZeroLengthString(l_row["hold_release_condition"].ToString());
+            ViewOrderAmend.updateOrder(this, amendOrderRow, l_info);
+        }
+        #endregion
     }
 }
