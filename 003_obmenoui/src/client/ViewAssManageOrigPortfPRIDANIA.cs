@@ -55,6 +55,7 @@ namespace  obmeno.ui.client
 			base.Dispose(disposing);
 		}
 
+		private System.ComponentModel.IContainer components = null;
 		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.

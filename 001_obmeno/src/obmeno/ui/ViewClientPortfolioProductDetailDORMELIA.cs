@@ -46,6 +46,7 @@ namespace obmeno.ui
             base.Dispose(disposing);
         }
 
+        private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.

@@ -55,7 +55,12 @@ namespace obmeno.ui {
             base.Dispose(disposing);
         }
 
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Timer refreshTimer;
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            this.refreshTimer = new System.Windows.Forms.Timer(this.components);
+            this.refreshTimer.Tick += new System.EventHandler(this.refreshTimer_Tick);
         }
         #endregion Codes for google Protobuffer
     }
