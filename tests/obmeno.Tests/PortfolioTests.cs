@@ -1,10 +1,14 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.server;
 using obmeno.ui;
 using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The pages of the client position screen, filled from the back end's account tables.</summary>
+	/// <summary>The pages of the client position screen and the portfolio, margin and limit screens, filled from the back end's tables.</summary>
 	public class PortfolioTests
 	{
 		[Fact]
@@ -18,6 +22,39 @@ namespace obmeno.Tests
 			Assert.Equal("MARGIN", l_view.Controls.Find("txtAccType", true)[0].Text);
 			l_view.retrieveClientAcc(null);
 			Assert.Equal("", l_name.Text);
+		}
+
+		[Theory]
+		[InlineData("MTS.TotalNegativeCashBalance", "ViewTotalNegativeCashBalance")]
+		[InlineData("MTS.RefreshSystemProductSPAN", "ViewRefreshSystemProductSPAN")]
+		[InlineData("MTS.AssManageCurrPortfPRIDANIA", "ViewAssManageCurrPortfPRIDANIA")]
+		[InlineData("MTS.AssManageJournalPRIDANIA", "ViewAssManageJournalPRIDANIA")]
+		[InlineData("MTS.AssManageOrigPortfPRIDANIA", "ViewAssManageOrigPortfPRIDANIA")]
+		[InlineData("MTS.ProductPositionEnquiryBRARAVEX", "ViewProductPositionEnquiryBRARAVEX")]
+		[InlineData("MTS.ProductPositionSummaryBRARAVEX", "ViewProductPositionSummaryBRARAVEX")]
+		public void menuFunctionOpensItsScreen(string a_functionCode, string a_className)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			Assert.Equal(a_className, l_form.view.GetType().Name);
+		}
+
+		[Fact]
+		public void tradingLimitOfATypeIsShownNamedAndSaved()
+		{
+			ViewTradingLimit l_view = Assert.IsType<ViewTradingLimit>(TestSession.mainForm().getFunctionForm("MTS.TradingLimit").view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			Assert.False(l_view.tbSave.enabled);
+			l_view.datasetControl.EditMasterRow["limit_type"] = "MARGIN";
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			DataRow l_limit = l_view.datasetControl.EditMasterRow;
+			Assert.Equal("Trading limit", l_limit["name"]);
+			Assert.Equal(2000000m, Convert.ToDecimal(l_limit["limit_amt"]));
+			Assert.True(l_view.tbSave.enabled);
+
+			l_limit["limit_amt"] = 2500000m;
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.False(l_view.tbSave.enabled);
+			Assert.Equal(2500000m, Convert.ToDecimal(ServerData.getTable("default_limits").Select("limit_type = 'MARGIN'")[0]["limit_amt"]));
 		}
 	}
 }

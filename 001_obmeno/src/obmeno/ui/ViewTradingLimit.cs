@@ -26,6 +26,7 @@ using Janus.Windows.UI.Dock;
 using System.Data;
 using lib.ui.other;
 using obmeno.order;
+using obmeno.cache;
 
 namespace obmeno.ui
 {

@@ -11,6 +11,7 @@ using lib.info;
 using lib.ui.appform;
 using lib.service;
 using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.ui.veltevel.oapi
 {

@@ -9,6 +9,7 @@ using lib.ui.controller;
 using lib.ui.form;
 using lib.util;
 using mts.cache;
+using obmeno.cache;
 using obmeno.info;
 using mts.modMTS;
 using mts.service;
