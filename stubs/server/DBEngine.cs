@@ -53,9 +53,25 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>A statement given several rows of parameters runs once for each row.</summary>
+		private static IEnumerable<SqlStatementTransactionObject> eachRun(IEnumerable<SqlStatementTransactionObject> a_statements)
+		{
+			foreach (SqlStatementTransactionObject l_statement in a_statements)
+			{
+				if (l_statement.parameterRows.Count == 0)
+				{
+					yield return l_statement;
+				}
+				foreach (ParameterRow l_parameters in l_statement.parameterRows)
+				{
+					yield return new SqlStatementTransactionObject(l_statement.statementName, l_parameters);
+				}
+			}
+		}
+
 		public void executeTransaction(Transaction a_transaction)
 		{
-			foreach (SqlStatementTransactionObject l_statement in a_transaction.statements)
+			foreach (SqlStatementTransactionObject l_statement in eachRun(a_transaction.statements))
 			{
 				DataRow l_definition = find("statements", "statement_name", l_statement.statementName);
 				DataTable l_table = ServerData.getTable((string)l_definition["table_name"]);

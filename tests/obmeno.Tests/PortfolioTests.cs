@@ -32,6 +32,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.AssManageOrigPortfPRIDANIA", "ViewAssManageOrigPortfPRIDANIA")]
 		[InlineData("MTS.ProductPositionEnquiryBRARAVEX", "ViewProductPositionEnquiryBRARAVEX")]
 		[InlineData("MTS.ProductPositionSummaryBRARAVEX", "ViewProductPositionSummaryBRARAVEX")]
+		[InlineData("MTS.IBMarginAdj", "ViewIBMarginAdj")]
 		public void menuFunctionOpensItsScreen(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
@@ -55,6 +56,24 @@ namespace obmeno.Tests
 			Assert.True(l_view.datasetControl.saveDataSet());
 			Assert.False(l_view.tbSave.enabled);
 			Assert.Equal(2500000m, Convert.ToDecimal(ServerData.getTable("default_limits").Select("limit_type = 'MARGIN'")[0]["limit_amt"]));
+		}
+
+		[Fact]
+		public void spanMarginAdjustmentShowsTheFuturesExchangeCategories()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPANMarginAdj");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				DataTable l_table = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridData", true)[0]).DataSource;
+				Assert.Equal(3, l_table.Rows.Count);
+				Assert.Equal(98000m, Convert.ToDecimal(l_table.Select("category_code = 'HSI'")[0]["old_value"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
 		}
 	}
 }

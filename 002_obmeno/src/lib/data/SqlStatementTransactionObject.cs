@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace lib.data
 {
@@ -10,6 +11,13 @@ namespace lib.data
 	{
 		public string statementName;
 		public ParameterRow parameters;
+		/// <summary>The rows of parameters added one by one: the statement runs once for each (none: once with parameters).</summary>
+		public List<ParameterRow> parameterRows = new List<ParameterRow>();
+
+		public SqlStatementTransactionObject(string a_statementName)
+			: this(a_statementName, null)
+		{
+		}
 
 		public SqlStatementTransactionObject(string a_statementName, ParameterRow a_parameters)
 		{
@@ -20,6 +28,11 @@ namespace lib.data
 		public void addParameter(string a_name, object a_value)
 		{
 			parameters.addParameter(a_name, a_value);
+		}
+
+		public void addParameter(ParameterRow a_parameters)
+		{
+			parameterRows.Add(a_parameters);
 		}
 	}
 }
