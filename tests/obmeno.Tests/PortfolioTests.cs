@@ -33,6 +33,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.ProductPositionEnquiryBRARAVEX", "ViewProductPositionEnquiryBRARAVEX")]
 		[InlineData("MTS.ProductPositionSummaryBRARAVEX", "ViewProductPositionSummaryBRARAVEX")]
 		[InlineData("MTS.IBMarginAdj", "ViewIBMarginAdj")]
+		[InlineData("MTS.HSharePortfolioMonitor", "ViewHSharePortfolioMonitor")]
 		public void menuFunctionOpensItsScreen(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

@@ -72,12 +72,71 @@ namespace obmeno.ui.client.cyvilor
         #endregion
 
         #region Component Designer generated code
+        private System.ComponentModel.IContainer components = null;
+        private lib.ui.control.UILabel lblClientAccCode;
+        private lib.ui.control.UITextBox txtClientAccCode;
+        private lib.ui.control.UILabel lblProductNo;
+        private lib.ui.control.UITextBox txtProductNo;
+        private lib.ui.control.UILabel lblEquityPower;
+        private lib.ui.control.UINumericTextBox txtEquityPower;
+        private lib.ui.control.UILabel lblBankPower;
+        private lib.ui.control.UINumericTextBox txtBankPower;
+        private lib.ui.control.UILabel lblTotalPower;
+        private lib.ui.control.UINumericTextBox txtTotalPower;
+        private lib.ui.control.UIButton btnOK;
         /// <summary>
         ///  此為設計工具支援所必須的方法 - 請勿使用程式碼編輯器修改
         ///  這個方法的內容。
         /// </summary>
         private void InitializeComponent()
         {
+            this.lblClientAccCode = new lib.ui.control.UILabel();
+            this.txtClientAccCode = new lib.ui.control.UITextBox();
+            this.lblProductNo = new lib.ui.control.UILabel();
+            this.txtProductNo = new lib.ui.control.UITextBox();
+            this.lblEquityPower = new lib.ui.control.UILabel();
+            this.txtEquityPower = new lib.ui.control.UINumericTextBox();
+            this.lblBankPower = new lib.ui.control.UILabel();
+            this.txtBankPower = new lib.ui.control.UINumericTextBox();
+            this.lblTotalPower = new lib.ui.control.UILabel();
+            this.txtTotalPower = new lib.ui.control.UINumericTextBox();
+            this.btnOK = new lib.ui.control.UIButton();
+            this.SuspendLayout();
+            this.lblClientAccCode.Location = new System.Drawing.Point(8, 8);
+            this.lblClientAccCode.Size = new System.Drawing.Size(112, 23);
+            this.lblClientAccCode.Text = "=ClientAcc";
+            this.txtClientAccCode.Location = new System.Drawing.Point(124, 8);
+            this.txtClientAccCode.Name = "txtClientAccCode";
+            this.txtClientAccCode.ReadOnly = true;
+            this.lblProductNo.Location = new System.Drawing.Point(8, 32);
+            this.lblProductNo.Size = new System.Drawing.Size(112, 23);
+            this.lblProductNo.Text = "=Product";
+            this.txtProductNo.Location = new System.Drawing.Point(124, 32);
+            this.txtProductNo.Name = "txtProductNo";
+            this.txtProductNo.ReadOnly = true;
+            this.lblEquityPower.Location = new System.Drawing.Point(8, 56);
+            this.lblEquityPower.Size = new System.Drawing.Size(112, 23);
+            this.lblEquityPower.Text = "=EquityPower";
+            this.txtEquityPower.Location = new System.Drawing.Point(124, 56);
+            this.txtEquityPower.Name = "txtEquityPower";
+            this.lblBankPower.Location = new System.Drawing.Point(8, 80);
+            this.lblBankPower.Size = new System.Drawing.Size(112, 23);
+            this.lblBankPower.Text = "=BankPower";
+            this.txtBankPower.Location = new System.Drawing.Point(124, 80);
+            this.txtBankPower.Name = "txtBankPower";
+            this.lblTotalPower.Location = new System.Drawing.Point(8, 104);
+            this.lblTotalPower.Size = new System.Drawing.Size(112, 23);
+            this.lblTotalPower.Text = "=TotalPower";
+            this.txtTotalPower.Location = new System.Drawing.Point(124, 104);
+            this.txtTotalPower.Name = "txtTotalPower";
+            this.btnOK.Location = new System.Drawing.Point(124, 136);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Text = "=Btn.OK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblClientAccCode, this.txtClientAccCode, this.lblProductNo, this.txtProductNo, this.lblEquityPower, this.txtEquityPower, this.lblBankPower, this.txtBankPower, this.lblTotalPower, this.txtTotalPower, this.btnOK });
+            this.Name = "ViewPurchasePowerInfo";
+            this.Size = new System.Drawing.Size(320, 176);
+            this.ResumeLayout(false);
         }
         #endregion
 
