@@ -17,6 +17,7 @@ namespace obmeno.ui.client.sybetra
 		}
 
 		#region Windows Form Designer generated code
+		private System.ComponentModel.IContainer components = null;
 		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
