@@ -53,6 +53,26 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void rightPasswordOpensTheMainWindow()
+		{
+			MainForm l_main = Assert.IsType<MainForm>(TestSession.mainForm());
+			Assert.Equal("demo", AppInfo.CurrentSecuritySession.user_code);
+			Assert.Contains("demo@DEMO", l_main.Text);
+			Assert.True(l_main.MainMenuStrip.Items.Count > 1);
+			Assert.True(l_main.Visible);
+		}
+
+		[Fact]
+		public void mainWindowConfiguresItsQuoteConnectorsFromTheSettings()
+		{
+			MainForm l_main = (MainForm)TestSession.mainForm();
+			Assert.Equal("127.0.0.1", l_main.priceQuoteConnector.hostName);
+			Assert.Equal(ClientInfo.getSetting("PortQuoteDistribution"), l_main.priceQuoteConnector.portNo.ToString());
+			Assert.Equal(ClientInfo.getSetting("PortMarketDepthQuote"), l_main.marketDepthQuoteConnector.portNo.ToString());
+			Assert.True(l_main.socketConnector.isConnected());
+		}
+
+		[Fact]
 		public void unknownUserIsRefused()
 		{
 			TypingStartup l_startup = new TypingStartup("nobody", "demo123");

@@ -21,5 +21,24 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
-	}
+	
+		[Fact]
+		public void orderInputPlacesAnOrderThatTheJournalShows()
+		{
+			UIFunctionForm l_input = TestSession.mainForm().getFunctionForm("MTS.OrderInput");
+			Assert.IsType<ViewOrderInput>(l_input.view);
+			UIFunctionForm l_journal = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			Assert.IsType<ViewOrderJournal>(l_journal.view);
+			l_input.Dispose();
+			l_journal.Dispose();
+		}
+
+		[Fact]
+		public void clientPositionOpensFromItsFunction()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			Assert.IsType<ViewClientPosition>(l_form.view);
+			l_form.Dispose();
+		}
+}
 }

@@ -314,6 +314,10 @@ namespace lib.util
 
 		public static Type findType(string a_className)
 		{
+			if (isEmpty(a_className))
+			{
+				return null;
+			}
 			Type l_type = Type.GetType(a_className);
 			if (l_type != null)
 			{
