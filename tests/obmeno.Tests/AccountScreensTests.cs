@@ -1,6 +1,8 @@
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Collections;
+using lib.ui.appform;
 using lib.ui.control;
 using lib.ui.form;
 using obmeno.server;
@@ -16,35 +18,36 @@ namespace obmeno.Tests
 			return (T)a_view.GetType().BaseType.GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);
 		}
 
-		private static DataRow move(string a_id)
+		/// <summary>A checker screen that keeps what it was given after an approval.</summary>
+		private class CheckerScreen : UIViewCheckerApproval
 		{
-			return ServerData.getTable("product_moves").Select("id = '" + a_id + "'")[0];
+			public string approved;
+
+			protected override void doAfterApprove(IList a_rows)
+			{
+				approved = (string)((DataRow)a_rows[0])["APPLY_NO"];
+			}
 		}
 
 		[Fact]
-		public void stockMovementApprovalListsPendingMovesAndApprovesAndRejectsThem()
+		public void checkerApprovesTheSelectedRequestAndStampsIt()
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMoveRejectApproved");
+			TestSession.mainForm();
+			CheckerScreen l_view = new CheckerScreen();
+			UIFunctionForm l_form = UIFunctionForm.createForm(l_view);
 			l_form.Show();
 			try
 			{
-				UIFunctionFormView l_view = l_form.view;
-				field<Button>(l_view, "btnRefresh").PerformClick();
-				DataTable l_list = field<DataTable>(l_view, "tableData");
-				Assert.Equal(new string[] { "PM900001", "PM900002" }, new string[] { (string)l_list.Rows[0]["id"], (string)l_list.Rows[1]["id"] });
-				decimal l_before = (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX.00005'")[0]["qty"];
-
+				l_view.refreshData();
 				UIGrid l_grid = field<UIGrid>(l_view, "gridData");
-				l_grid.Row = 0;
+				l_grid.Row = 1;
 				field<Button>(l_view, "btnApprove").PerformClick();
-				Assert.Equal("A", move("PM900001")["status"]);
-				Assert.Equal(l_before + 800, (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' and product_id = 'HKEX.00005'")[0]["qty"]);
 
-				Assert.Equal(1, l_list.Rows.Count);
-				l_grid.Row = 0;
-				field<Button>(l_view, "btnReject").PerformClick();
-				Assert.Equal("Rej", move("PM900002")["status"]);
-				Assert.Equal(0, l_list.Rows.Count);
+				Assert.Equal("AP000002", l_view.approved);
+				DataRow l_request = ServerData.getTable("checker_approvals").Select("APPLY_NO = 'AP000002'")[0];
+				Assert.Equal("A", l_request["status"]);
+				Assert.Equal("demo", l_request["CHECKER"]);
+				Assert.Equal(1, field<DataTable>(l_view, "tableData").Rows.Count);
 			}
 			finally
 			{
