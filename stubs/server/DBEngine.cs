@@ -1,12 +1,13 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
-// data/. data/queries.tsv maps a query name to its table; every parameter that names a column of
-// the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
+// in their order, "x as y" naming column x y); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using lib.data;
+using lib.security;
 using lib.service;
 
 namespace obmeno.server
@@ -25,15 +26,83 @@ namespace obmeno.server
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions)
 		{
-			DataRow l_query = find("queries", "query_name", a_queryName);
-			DataTable l_result = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(a_conditions));
-			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			return retrieveTable(a_queryName, a_conditions, (SqlParameterRow)null);
+		}
+
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows)
+		{
+			DataTable l_all = retrieveTable(a_queryName, a_conditions);
+			DataTable l_result = l_all.Clone();
+			int l_count = 0;
+			foreach (DataRowView l_row in new DataView(l_all, null, a_sort, DataViewRowState.CurrentRows))
+			{
+				if (a_maxRows > 0 && l_count++ >= a_maxRows)
+				{
+					break;
+				}
+				l_result.ImportRow(l_row.Row);
+			}
 			return l_result;
+		}
+
+		/// <summary>A statement given several rows of parameters runs once for each row.</summary>
+		private static IEnumerable<SqlStatementTransactionObject> eachRun(IEnumerable<SqlStatementTransactionObject> a_statements)
+		{
+			foreach (SqlStatementTransactionObject l_statement in a_statements)
+			{
+				if (l_statement.parameterRows.Count == 0)
+				{
+					yield return l_statement;
+				}
+				foreach (ParameterRow l_parameters in l_statement.parameterRows)
+				{
+					yield return new SqlStatementTransactionObject(l_statement.statementName, l_parameters);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The named query with the conditions of both rows. A SQL place holder whose name ends in
+		/// "condition" stands for a piece of a WHERE clause: its text filters the rows (as a DataTable
+		/// expression, which reads the plain comparisons the screens pass).
+		/// </summary>
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			foreach (ParameterRow l_row in new ParameterRow[] { a_conditions, a_sqlParameters })
+			{
+				if (l_row != null)
+				{
+					foreach (string l_name in l_row.names)
+					{
+						l_conditions.addParameter(l_name, l_row[l_name]);
+					}
+				}
+			}
+			DataRow l_query = find("queries", "query_name", a_queryName);
+			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(l_conditions));
+			if (a_sqlParameters != null)
+			{
+				foreach (KeyValuePair<string, string> l_replace in a_sqlParameters.sqlReplaceParameters)
+				{
+					if (l_replace.Key.EndsWith("condition", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(l_replace.Value))
+					{
+						l_table = new DataView(l_table, l_replace.Value, null, DataViewRowState.CurrentRows).ToTable();
+					}
+				}
+			}
+			string l_columns = l_query["columns"] as string;
+			if (!string.IsNullOrEmpty(l_columns))
+			{
+				l_table = selectColumns(l_table, l_columns.Split(','));
+			}
+			l_table.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			return l_table;
 		}
 
 		public void executeTransaction(Transaction a_transaction)
 		{
-			foreach (SqlStatementTransactionObject l_statement in a_transaction.statements)
+			foreach (SqlStatementTransactionObject l_statement in eachRun(a_transaction.statements))
 			{
 				DataRow l_definition = find("statements", "statement_name", l_statement.statementName);
 				DataTable l_table = ServerData.getTable((string)l_definition["table_name"]);
@@ -158,6 +227,48 @@ namespace obmeno.server
 			{
 				executeTransaction(a_after);
 			}
+		}
+
+		/// <summary>Fills in who, from where and when from the session, and inserts the entry with "AuditTrail.Insert".</summary>
+		public void logSiteAuditTrail(Exception a_exception, AuditLogParameter a_param)
+		{
+			SecuritySession l_session = SecurityService.currentSession;
+			a_param.sys_user = l_session != null ? l_session.user_code : a_param.sys_user;
+			a_param.ip = l_session != null ? l_session.ip : a_param.ip;
+			a_param.sys_updtime = DateTime.Now;
+			SqlStatementTransactionObject l_statement = new SqlStatementTransactionObject("AuditTrail.Insert", null);
+			l_statement.addParameter("sys_user", a_param.sys_user);
+			l_statement.addParameter("sys_updtime", a_param.sys_updtime);
+			l_statement.addParameter("ip", a_param.ip);
+			l_statement.addParameter("func_code", a_param.func_code);
+			l_statement.addParameter("action", a_param.action);
+			l_statement.addParameter("control_key_value", a_param.control_key_value);
+			l_statement.addParameter("remark", a_exception != null ? a_exception.Message : null);
+			Transaction l_transaction = new Transaction();
+			l_transaction.addSqlStatement(l_statement);
+			executeTransaction(l_transaction);
+		}
+
+		/// <summary>The columns a_columns of a_table in their order; "x as y" gives column x named y.</summary>
+		private static DataTable selectColumns(DataTable a_table, string[] a_columns)
+		{
+			DataTable l_result = new DataTable();
+			foreach (string l_column in a_columns)
+			{
+				string[] l_parts = l_column.Trim().Split(new string[] { " as " }, StringSplitOptions.None);
+				l_result.Columns.Add(l_parts[l_parts.Length - 1].Trim(), a_table.Columns[l_parts[0].Trim()].DataType);
+			}
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				DataRow l_new = l_result.NewRow();
+				for (int i = 0; i < a_columns.Length; i++)
+				{
+					l_new[i] = l_row[a_columns[i].Trim().Split(new string[] { " as " }, StringSplitOptions.None)[0].Trim()];
+				}
+				l_result.Rows.Add(l_new);
+			}
+			l_result.AcceptChanges();
+			return l_result;
 		}
 
 		private static string[] getControlTables(string a_controlKey)

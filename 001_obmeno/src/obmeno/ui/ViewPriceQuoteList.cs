@@ -1107,6 +1107,14 @@ namespace obmeno.ui
         private void debugOut( object a_msg, params object[] a_param ) { Library.debugOut( this, a_msg, a_param ); }
 
         /// <summary>
+        /// Applies a product's own settings (from its product master row) to the list; the list
+        /// itself has none, subclasses that show per-product settings override it.
+        /// </summary>
+        protected virtual void setProductSettings( DataRow a_row )
+        {
+        }
+
+        /// <summary>
         /// Fixes the exchange and locks the picker, so products can only be typed for that
         /// exchange.
         /// </summary>
@@ -1143,7 +1151,7 @@ namespace obmeno.ui
         /// registeredStock are ignored. EndEdit sits in finally so the row leaves edit mode even if
         /// a field fails.
         /// </summary>
-        private void receiver_MessageReceived( object sender, obmeno.pricefeed.PriceQuoteReceiverEventArgs e )
+        protected virtual void receiver_MessageReceived( object sender, obmeno.pricefeed.PriceQuoteReceiverEventArgs e )
         {
             string pid = e.data.product_id;
             DataRow row = registeredStock[pid] as DataRow;
@@ -1796,7 +1804,7 @@ namespace obmeno.ui
         /// Colours chg and nominal by the sign of chg. With no change the style is set to null, so
         /// a row that returns to zero loses its earlier colour.
         /// </summary>
-        private void grid_FormattingRow( object sender, RowLoadEventArgs e )
+        protected virtual void grid_FormattingRow( object sender, RowLoadEventArgs e )
         {
             try
             {
@@ -2237,7 +2245,7 @@ namespace obmeno.ui
         /// prices as stored. product_group_name has no column in tablePQ, so it is filled here on
         /// every row load.
         /// </summary>
-        private void grid_LoadingRow( object sender, RowLoadEventArgs e )
+        protected virtual void grid_LoadingRow( object sender, RowLoadEventArgs e )
         {
             try
             {

@@ -56,13 +56,13 @@ namespace lib.streaming
 			setFilter(a_filter, true);
 		}
 
-		/// <summary>Sets the filter; a_refresh asks the connector to be connected now.</summary>
+		/// <summary>Sets the filter; a_refresh has the connector send the receivers' filters to the server now.</summary>
 		public void setFilter(StreamingFilter a_filter, bool a_refresh)
 		{
 			m_filter = a_filter;
 			if (a_refresh && m_socketReceiver != null)
 			{
-				m_socketReceiver.ensureConnected();
+				m_socketReceiver.refreshBroadcastReceiverFilter();
 			}
 		}
 
@@ -95,6 +95,54 @@ namespace lib.streaming
 				l_handler(this, new BroadcastReceiverEventArgs(null));
 			}
 		}
+
+		#region shared receiver
+		private static BroadcastReceiver s_instance;
+		private System.Collections.Generic.Dictionary<BroadcastReceiverHandler, BroadcastReceiverEventHandler> m_handlers = new System.Collections.Generic.Dictionary<BroadcastReceiverHandler, BroadcastReceiverEventHandler>();
+
+		/// <summary>The receiver that views share on the main form's connector (connect attaches it).</summary>
+		public static BroadcastReceiver Instance
+		{
+			get
+			{
+				if (s_instance == null)
+				{
+					s_instance = new BroadcastReceiver();
+				}
+				return s_instance;
+			}
+		}
+
+		public void registerHandler(BroadcastReceiverHandler a_handler)
+		{
+			BroadcastReceiverEventHandler l_handler = delegate(object sender, BroadcastReceiverEventArgs e) { a_handler(e); };
+			m_handlers[a_handler] = l_handler;
+			MessageReceived += l_handler;
+		}
+
+		public void unregisterHandler(BroadcastReceiverHandler a_handler)
+		{
+			BroadcastReceiverEventHandler l_handler;
+			if (m_handlers.TryGetValue(a_handler, out l_handler))
+			{
+				MessageReceived -= l_handler;
+				m_handlers.Remove(a_handler);
+			}
+		}
+
+		/// <summary>Attaches the receiver to the main form's connector and has it connected.</summary>
+		public void connect()
+		{
+			if (m_socketReceiver == null && lib.ui.appform.UIMainForm.activeMainForm != null)
+			{
+				socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			}
+			if (m_socketReceiver != null)
+			{
+				m_socketReceiver.ensureConnected();
+			}
+		}
+		#endregion
 
 		protected override void Dispose(bool disposing)
 		{

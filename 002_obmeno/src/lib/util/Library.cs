@@ -393,6 +393,14 @@ namespace lib.util
 		}
 		#endregion
 
+		#region settings
+		/// <summary>An application setting (appSettings of obmeno.exe.config), null when not set.</summary>
+		public static string getApplicationSetting(string a_key)
+		{
+			return ClientInfo.getSetting(a_key);
+		}
+		#endregion
+
 		#region messages
 		public static string msg(string a_language, string a_key, params object[] a_args)
 		{
@@ -521,6 +529,27 @@ namespace lib.util
 			}
 		}
 
+		/// <summary>Gives the controls of the tag (every control under a_parent when a_tag is null) the context menu.</summary>
+		public static void setControlsContextMenu(Control a_parent, string a_tag, ContextMenu a_menu)
+		{
+			List<Control> l_controls = a_tag == null ? findControls(a_parent) : findControlsByTag(a_parent, a_tag);
+			foreach (Control l_control in l_controls)
+			{
+				l_control.ContextMenu = a_menu;
+			}
+		}
+
+		private static List<Control> findControls(Control a_parent)
+		{
+			List<Control> l_result = new List<Control>();
+			foreach (Control l_control in a_parent.Controls)
+			{
+				l_result.Add(l_control);
+				l_result.AddRange(findControls(l_control));
+			}
+			return l_result;
+		}
+
 		public static List<Control> findControlsByTag(Control a_parent, string a_tag)
 		{
 			List<Control> l_result = new List<Control>();
@@ -534,6 +563,49 @@ namespace lib.util
 				l_result.AddRange(findControlsByTag(l_control, a_tag));
 			}
 			return l_result;
+		}
+		#endregion
+
+		#region join
+		/// <summary>Appends the text to the builder, after the separator when the builder is not empty.</summary>
+		public static void joinString(StringBuilder a_sb, string a_separator, string a_text)
+		{
+			if (a_sb.Length > 0)
+			{
+				a_sb.Append(a_separator);
+			}
+			a_sb.Append(a_text);
+		}
+		#endregion
+
+		#region mail
+		/// <summary>
+		/// Sends a mail through the SMTP host a_smtp ("name" or "name:port"); a_userAndPassword
+		/// ("user:password") logs on to it when given, a_securityMode "SSL" or "TLS" asks for an
+		/// encrypted connection.
+		/// </summary>
+		public static void sendEmail(string a_smtp, string a_userAndPassword, string a_securityMode, System.Net.Mail.MailMessage a_mail)
+		{
+			if (isEmpty(a_smtp))
+			{
+				throw new lib.exception.AppException("Error.SMTPNotSet");
+			}
+			int l_colon = a_smtp.LastIndexOf(':');
+			System.Net.Mail.SmtpClient l_client = l_colon < 0
+				? new System.Net.Mail.SmtpClient(a_smtp)
+				: new System.Net.Mail.SmtpClient(a_smtp.Substring(0, l_colon), toInt(a_smtp.Substring(l_colon + 1)));
+			using (l_client)
+			{
+				if (!isEmpty(a_userAndPassword))
+				{
+					int l_sep = a_userAndPassword.IndexOf(':');
+					l_client.Credentials = l_sep < 0
+						? new System.Net.NetworkCredential(a_userAndPassword, "")
+						: new System.Net.NetworkCredential(a_userAndPassword.Substring(0, l_sep), a_userAndPassword.Substring(l_sep + 1));
+				}
+				l_client.EnableSsl = a_securityMode == "SSL" || a_securityMode == "TLS";
+				l_client.Send(a_mail);
+			}
 		}
 		#endregion
 	}

@@ -4,7 +4,6 @@ namespace obmeno.ui.view
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using lib.lib;
 	using lib.ui;
 	using lib.ui.appform;
 	using lib.ui.control;
@@ -44,6 +43,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			initializeControls();
 			gridData.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__ClientPositionCall;
             // 
             // ViewClientPositionCalls

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using lib.data;
 using lib.info;
+using lib.service;
+using lib.ui.collection;
 using lib.util;
 
 namespace lib.ui.appform
@@ -29,8 +32,7 @@ namespace lib.ui.appform
 		public delegate void UIDataSetControlDataSetCancelEventHandler(object sender, UIDataSetControlDataSetCancelEventArgs e);
 
 		#region fields
-		/// <summary>The key the database engine knows the screen's data set by.</summary>
-		public string controlKey = "";
+		private string m_controlKey = "";
 		/// <summary>The control whose bound controls show the data set.</summary>
 		public Control containerControl;
 		public DataSet m_dataSet;
@@ -44,6 +46,8 @@ namespace lib.ui.appform
 		public bool ShowInitialOrder = true;
 		/// <summary>Whether the data set holds a new entry (cleared, not yet saved).</summary>
 		public bool isNewClientView;
+		/// <summary>The controls the master key is typed in; the search ones give their text as key conditions.</summary>
+		public List<ControlComponent> keyFieldControls = new List<ControlComponent>();
 		private ParameterRow m_lastConditions;
 		#endregion
 
@@ -73,16 +77,66 @@ namespace lib.ui.appform
 		}
 
 		#region data set
+		/// <summary>The key the database engine knows the screen's data set by.</summary>
+		public string controlKey
+		{
+			get { return m_controlKey; }
+			set
+			{
+				m_controlKey = value == null ? "" : value;
+				initSchema();
+			}
+		}
+
 		public DataSet dataSet
 		{
 			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			set
+			{
+				m_dataSet = value;
+				initSchema();
+			}
 		}
 
 		public DataSet DataSet
 		{
-			get { return m_dataSet; }
-			set { m_dataSet = value; }
+			get { return dataSet; }
+			set { dataSet = value; }
+		}
+
+		/// <summary>Adds the tables and columns of the control key's data set that the screen's data set lacks, so its controls can bind to them.</summary>
+		private void initSchema()
+		{
+			if (m_dataSet == null || m_controlKey.Length == 0)
+			{
+				return;
+			}
+			System.ComponentModel.ISupportInitializeNotification l_init = m_dataSet;
+			if (!l_init.IsInitialized)
+			{
+				// The designer is still adding the screen's own tables: merge after they are in.
+				l_init.Initialized -= dataSet_Initialized;
+				l_init.Initialized += dataSet_Initialized;
+				return;
+			}
+			try
+			{
+				IDBEngine l_engine = ClientInfo.CurrentDBEngine;
+				if (l_engine != null)
+				{
+					m_dataSet.Merge(l_engine.initControlDataSet(m_controlKey), false, MissingSchemaAction.Add);
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, "no data set for control key " + m_controlKey, ex);
+			}
+		}
+
+		private void dataSet_Initialized(object sender, EventArgs e)
+		{
+			((System.ComponentModel.ISupportInitializeNotification)sender).Initialized -= dataSet_Initialized;
+			initSchema();
 		}
 
 		public DataSet getDataSet()
@@ -148,6 +202,14 @@ namespace lib.ui.appform
 		public DataRow addRowWithDefaultValue(DataTable a_table)
 		{
 			DataRow l_row = a_table.NewRow();
+			foreach (DataColumn l_key in a_table.PrimaryKey)
+			{
+				// a key column takes no null: the blank row's key is empty text until it is typed in
+				if (l_key.DataType == typeof(string) && l_row.IsNull(l_key))
+				{
+					l_row[l_key] = "";
+				}
+			}
 			a_table.Rows.Add(l_row);
 			return l_row;
 		}
@@ -202,6 +264,13 @@ namespace lib.ui.appform
 					{
 						l_conditions.addParameter(l_column.ColumnName, a_keyRow[l_column]);
 					}
+				}
+			}
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && !Library.isEmpty(l_key.searchColumn) && l_key.control != null && l_key.control.Text.Trim().Length > 0)
+				{
+					l_conditions.addParameter(l_key.searchColumn, l_key.control.Text.Trim());
 				}
 			}
 			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
@@ -360,6 +429,7 @@ namespace lib.ui.appform
 
 		private bool commit(Transaction a_before, int a_state, UIDataSetControlDataSetEventHandler a_afterEvent)
 		{
+			fillDetailKeys();
 			DataSet l_changes = m_dataSet.GetChanges();
 			if (l_changes == null && a_before.statements.Count == 0)
 			{
@@ -377,6 +447,46 @@ namespace lib.ui.appform
 				a_afterEvent(this, l_args);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// The rows added to the other tables belong to the master row: they take the values they lack of its
+		/// key (its primary key and the columns the data set was opened by).
+		/// </summary>
+		private void fillDetailKeys()
+		{
+			DataRow l_master = EditMasterRow;
+			if (l_master == null || l_master.RowState == DataRowState.Deleted)
+			{
+				return;
+			}
+			List<string> l_keys = new List<string>();
+			foreach (DataColumn l_column in l_master.Table.PrimaryKey)
+			{
+				l_keys.Add(l_column.ColumnName);
+			}
+			if (m_lastConditions != null)
+			{
+				l_keys.AddRange(m_lastConditions.names);
+			}
+			foreach (DataTable l_table in m_dataSet.Tables)
+			{
+				if (l_table == l_master.Table)
+				{
+					continue;
+				}
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					foreach (string l_key in l_keys)
+					{
+						if (l_row.RowState == DataRowState.Added && l_table.Columns.Contains(l_key) && l_master.Table.Columns.Contains(l_key)
+							&& l_row.IsNull(l_key) && !l_master.IsNull(l_key))
+						{
+							l_row[l_key] = l_master[l_key];
+						}
+					}
+				}
+			}
 		}
 
 		/// <summary>Whether the data set has changes that are not saved.</summary>

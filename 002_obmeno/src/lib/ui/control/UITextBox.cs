@@ -34,6 +34,16 @@ namespace lib.ui.control
 
 		#region Properties
 
+		/// <summary>
+		/// The main window of the program, whose settings the box follows.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public lib.ui.appform.UIMainForm MainForm
+		{
+			get { return lib.ui.appform.UIMainForm.activeMainForm; }
+		}
+
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
@@ -104,6 +114,13 @@ namespace lib.ui.control
 
 		[DefaultValue(true)]
 		public bool selectOnEntry { get; set; }
+
+		/// <summary>Whether what is typed is turned to capitals.</summary>
+		public bool Upper
+		{
+			get { return CharacterCasing == CharacterCasing.Upper; }
+			set { CharacterCasing = value ? CharacterCasing.Upper : CharacterCasing.Normal; }
+		}
 
 		[DefaultValue(typeof(Color), "")]
 		public Color FocusBackColor

@@ -30,9 +30,20 @@ namespace lib.ui.control
 		private bool m_keyPreview;
 		private FormStartPosition m_startPosition = FormStartPosition.WindowsDefaultLocation;
 		private FormBorderStyle m_formBorderStyle = FormBorderStyle.Sizable;
+		private Icon m_icon;
+		private SizeGripStyle m_sizeGripStyle = SizeGripStyle.Auto;
+		private Size m_autoScaleBaseSize;
+		private ToolTip m_toolTip;
+		private bool m_forceToSave;
 		#endregion
 
 		public UIView()
+		{
+		}
+
+		/// <summary>For views made by a designer container; the subclass adds itself to the container.</summary>
+		public UIView(IContainer a_container)
+			: this()
 		{
 		}
 
@@ -42,7 +53,15 @@ namespace lib.ui.control
 		{
 		}
 
-		/// <summary>Runs initializeUI the first time only.</summary>
+		/// <summary>
+		/// Lets the view's text follow the antialiasing of its host; the views draw with the
+		/// system's text rendering, so there is nothing to switch.
+		/// </summary>
+		public virtual void applyAntialiasingText()
+		{
+		}
+
+		/// <summary>Runs initializeUI the first time only, after the view's own widgets (lookup lists ...) are set up.</summary>
 		public void ensureInitialized()
 		{
 			if (isInitialized)
@@ -50,7 +69,24 @@ namespace lib.ui.control
 				return;
 			}
 			isInitialized = true;
+			initializeControls(this);
 			initializeUI();
+		}
+
+		private static void initializeControls(Control a_parent)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				if (l_control is UIView)
+				{
+					continue;
+				}
+				if (l_control is UIControl)
+				{
+					((UIControl)l_control).initializeUI();
+				}
+				initializeControls(l_control);
+			}
 		}
 		#endregion
 
@@ -146,6 +182,26 @@ namespace lib.ui.control
 			set { m_formBorderStyle = value; applyToHost(); }
 		}
 
+		/// <summary>The host form's icon; none keeps the form's own.</summary>
+		public Icon Icon
+		{
+			get { return m_icon; }
+			set { m_icon = value; applyToHost(); }
+		}
+
+		public SizeGripStyle SizeGripStyle
+		{
+			get { return m_sizeGripStyle; }
+			set { m_sizeGripStyle = value; applyToHost(); }
+		}
+
+		/// <summary>The font size the designer laid the screen out in; kept only, the host form does not scale by it (the view is laid out already).</summary>
+		public Size AutoScaleBaseSize
+		{
+			get { return m_autoScaleBaseSize; }
+			set { m_autoScaleBaseSize = value; }
+		}
+
 		[Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
 		public override string Text
 		{
@@ -173,6 +229,11 @@ namespace lib.ui.control
 			a_form.StartPosition = m_startPosition;
 			a_form.AcceptButton = m_acceptButton;
 			a_form.CancelButton = m_cancelButton;
+			a_form.SizeGripStyle = m_sizeGripStyle;
+			if (m_icon != null)
+			{
+				a_form.Icon = m_icon;
+			}
 			if (!Library.isEmpty(Text))
 			{
 				a_form.Text = Text;
@@ -190,6 +251,11 @@ namespace lib.ui.control
 				l_form.ShowIcon = m_showIcon;
 				l_form.ShowInTaskbar = m_showInTaskbar;
 				l_form.KeyPreview = l_form.KeyPreview || m_keyPreview;
+				l_form.SizeGripStyle = m_sizeGripStyle;
+				if (m_icon != null)
+				{
+					l_form.Icon = m_icon;
+				}
 			}
 		}
 		#endregion
@@ -282,6 +348,32 @@ namespace lib.ui.control
 				return;
 			}
 			BindingContext[a_table].EndCurrentEdit();
+		}
+
+		/// <summary>Drops the pending edit of the current row of the table bound to this screen's controls.</summary>
+		public virtual void cancelCurrentEdit(DataTable a_table)
+		{
+			if (a_table == null)
+			{
+				return;
+			}
+			BindingContext[a_table].CancelCurrentEdit();
+		}
+
+		/// <summary>Marks the view's values to be saved even when they did not change.</summary>
+		public void SetForceToSave(bool a_force)
+		{
+			m_forceToSave = a_force;
+		}
+
+		/// <summary>Shows a_text as the tool tip of a_control (one tool tip per screen).</summary>
+		public void setToolTip(Control a_control, string a_text)
+		{
+			if (m_toolTip == null)
+			{
+				m_toolTip = new ToolTip();
+			}
+			m_toolTip.SetToolTip(a_control, a_text);
 		}
 
 		/// <summary>The row of the table that the screen's bound controls show now, or null.</summary>

@@ -1,0 +1,8 @@
+// Namespaces that the project's controls name in their usings and that hold none of the types they use yet.
+namespace obmeno.core { }
+namespace lib.common.us { }
+namespace MTSWCF { }
+namespace lib.util.lookup { }
+namespace lib.util.Threading { }
+namespace lib.data.manager { }
+namespace lib.ui.customcontrol { }
