@@ -8,14 +8,14 @@ namespace obmeno.Tests
 	/// <summary>The logged-on main window that the screen tests open their functions from: started once, as Main starts it.</summary>
 	internal static class TestSession
 	{
-		/// <summary>The texts of the message boxes that the screens showed, closed so that no test waits for a person.</summary>
+		/// <summary>The texts of the message boxes that the screens showed, answered so that no test waits for a person.</summary>
 		public static List<string> messages = new List<string>();
 
 		private static Timer s_closer;
 
 		public static UIMainForm mainForm()
 		{
-			closeMessageBoxes();
+			answerMessageBoxes();
 			if (UIMainForm.activeMainForm == null)
 			{
 				new LoginTests.TypingStartup("demo", "demo123").startup();
@@ -23,8 +23,25 @@ namespace obmeno.Tests
 			return UIMainForm.activeMainForm;
 		}
 
-		/// <summary>Closes, on the test's UI thread, each message box that opens (they pump this timer while they wait).</summary>
-		public static void closeMessageBoxes()
+		/// <summary>Answers as a user who goes on: Yes, else OK, else closes the box.</summary>
+		private static void answer(Form a_box)
+		{
+			foreach (string l_caption in new string[] { "Yes", "OK" })
+			{
+				foreach (Control l_control in a_box.Controls)
+				{
+					if (l_control is Button && l_control.Text.Replace("&", "") == l_caption)
+					{
+						((Button)l_control).PerformClick();
+						return;
+					}
+				}
+			}
+			a_box.Close();
+		}
+
+		/// <summary>Answers, on the test's UI thread, each message box that opens (they pump this timer while they wait).</summary>
+		public static void answerMessageBoxes()
 		{
 			if (s_closer != null)
 			{
@@ -48,8 +65,8 @@ namespace obmeno.Tests
 							}
 						}
 						messages.Add(l_text);
-						Console.WriteLine("message box closed: " + l_text);
-						l_form.Close();
+						Console.WriteLine("message box answered: " + l_text);
+						answer(l_form);
 					}
 				}
 			};
