@@ -1,4 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using lib.proxy;
+using lib.service;
 using lib.ui.form;
+using obmeno.info;
+using obmeno.order;
 using obmeno.ui;
 using Xunit;
 
@@ -40,5 +49,143 @@ namespace obmeno.Tests
 			Assert.IsType<ViewClientPosition>(l_form.view);
 			l_form.Dispose();
 		}
-}
+
+		#region order journal
+		/// <summary>A field of the view or of one of its bases (the designer's controls and tasks).</summary>
+		private static T field<T>(object a_view, string a_name)
+		{
+			for (Type l_type = a_view.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (l_field != null)
+				{
+					return (T)l_field.GetValue(a_view);
+				}
+			}
+			throw new MissingFieldException(a_view.GetType().Name, a_name);
+		}
+
+		/// <summary>Pumps the window messages until the condition holds (the broadcast comes in on the UI thread).</summary>
+		private static bool waitFor(Func<bool> a_condition)
+		{
+			DateTime l_until = DateTime.Now.AddSeconds(10);
+			while (!a_condition() && DateTime.Now < l_until)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return a_condition();
+		}
+
+		private static DataRow journalRow(ViewOrders a_orders, string a_order_id)
+		{
+			DataRow[] l_rows = a_orders.dataTable == null ? new DataRow[0] : a_orders.dataTable.Select("order_id = '" + a_order_id + "'");
+			return l_rows.Length == 0 ? null : l_rows[0];
+		}
+
+		private static OrderReturnInfo placeBuyOrder()
+		{
+			ITradingEngine l_engine = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
+			OrderInputInfo l_order = new OrderInputInfo();
+			l_order.client_acc_code = "C0001";
+			l_order.exchange_code = "HKEX";
+			l_order.product_code = "00005";
+			l_order.bs_flag = BSFlag.Buy;
+			l_order.order_type = "L";
+			l_order.price = 60.00m;
+			l_order.qty = 400;
+			l_order.order_validity = "DAY";
+			return l_engine.placeOrder(l_order);
+		}
+
+		[Fact]
+		public void orderJournalShowsTheOrdersAfterItsRefresh()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			try
+			{
+				ViewOrderJournal l_journal = (ViewOrderJournal)l_form.view;
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+				ViewOrders l_orders = field<ViewOrders>(l_journal, "viewOrder");
+				DataRow l_row = journalRow(l_orders, "O000001");
+				Assert.NotNull(l_row);
+				Assert.Equal("C0001", l_row["client_acc_code"]);
+				Assert.Equal("00005", l_row["product_code"]);
+				Assert.Equal(l_orders.dataTable.Rows.Count, l_orders.grid.RowCount);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void orderPlacedElsewhereComesIntoTheJournalByBroadcast()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			try
+			{
+				ViewOrderJournal l_journal = (ViewOrderJournal)l_form.view;
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+				ViewOrders l_orders = field<ViewOrders>(l_journal, "viewOrder");
+				OrderReturnInfo l_placed = placeBuyOrder();
+				Assert.True(waitFor(() => journalRow(l_orders, l_placed.order_id) != null));
+				Assert.Equal(OrderStatus.Queued, journalRow(l_orders, l_placed.order_id)["order_status"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void cancelFromTheJournalCancelsTheOrder()
+		{
+			OrderReturnInfo l_placed = placeBuyOrder();
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			// The cancel dialog (confirm_cancel_order is on for demo) is confirmed as its user would.
+			Timer l_confirm = new Timer();
+			l_confirm.Interval = 200;
+			l_confirm.Tick += delegate (object sender, EventArgs e)
+			{
+				foreach (Form l_open in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+				{
+					if (l_open.Modal)
+					{
+						Control[] l_found = l_open.Controls.Find("ViewOrderCancel", true);
+						if (l_found.Length > 0)
+						{
+							((ViewOrderCancel)l_found[0]).cancelOrder();
+						}
+						if (l_open.Visible)
+						{
+							l_open.Close();
+						}
+					}
+				}
+			};
+			l_confirm.Start();
+			try
+			{
+				ViewOrderJournal l_journal = (ViewOrderJournal)l_form.view;
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+				ViewOrders l_orders = field<ViewOrders>(l_journal, "viewOrder");
+				DataRow l_row = journalRow(l_orders, l_placed.order_id);
+				l_orders.grid.Row = l_orders.dataTable.Rows.IndexOf(l_row);
+				Assert.Equal(l_placed.order_id, l_orders.grid.getSelectedRow()["order_id"]);
+
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbCancel"));
+
+				Assert.True(waitFor(() => OrderStatus.Cancelled.Equals(journalRow(l_orders, l_placed.order_id)["order_status"])));
+				DSOrders l_server = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getOrderByNo(l_placed.order_no);
+				Assert.Equal(OrderStatus.Cancelled, l_server.orders[0].order_status);
+			}
+			finally
+			{
+				l_confirm.Dispose();
+				l_form.Dispose();
+			}
+		}
+		#endregion
+	}
 }

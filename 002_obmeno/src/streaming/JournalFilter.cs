@@ -18,6 +18,7 @@ namespace obmeno.streaming
 	{
 		protected StringCollection ae = new StringCollection();
 		protected StringCollection cacc = new StringCollection();
+		[NonSerialized]
 		protected DataRow setting;
 
 		public JournalFilter()
@@ -108,7 +109,10 @@ namespace obmeno.streaming
 			{
 				foreach (DataRow l_row in a_table.Rows)
 				{
-					l_values.Add(Library.toString(l_row[a_column]));
+					if (!Library.isEmpty(l_row[a_column]))
+					{
+						l_values.Add(Library.toString(l_row[a_column]));
+					}
 				}
 			}
 			return l_values;

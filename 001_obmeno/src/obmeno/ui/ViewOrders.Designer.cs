@@ -43,6 +43,7 @@ namespace obmeno.ui {
         public obmeno.control.ContextMenuPrice contextMenuPrice;
         public obmeno.control.ContextMenuQty contextMenuQty;
         public UIContextMenu contextMenu;
+        private lib.streaming.BroadcastReceiver broadcastReceiver;
 
 		//Required by the Windows.Forms Class Composition Designer
 		[System.Diagnostics.DebuggerNonUserCode]
@@ -60,6 +61,11 @@ namespace obmeno.ui {
             this.contextMenuQty = new obmeno.control.ContextMenuQty(this.components);
             this.contextMenu = new lib.ui.control.UIContextMenu(this.components);
             this.contextMenu.Popup += new System.EventHandler(this.contextMenu_Popup);
+            this.broadcastReceiver = new lib.streaming.BroadcastReceiver(this.components);
+            this.broadcastReceiver.MessageReceived += new lib.streaming.BroadcastReceiverEventHandler(this.broadcastReceiver_MessageReceived);
+            this.broadcastReceiver.Reconnected += new lib.streaming.BroadcastReceiverEventHandler(this.broadcastReceiver_Reconnected);
+            this.broadcastReceiver.Reconnecting += new lib.streaming.BroadcastReceiverEventHandler(this.broadcastReceiver_Reconnecting);
+            this.broadcastReceiver.Disconnected += new lib.streaming.BroadcastReceiverEventHandler(this.broadcastReceiver_Disconnected);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewOrders));
             this.pnlFilter = new lib.ui.dockpanel.core.UIDockPanel();
             this.pnlValueFilter = new lib.ui.dockpanel.core.UIDockPanel();

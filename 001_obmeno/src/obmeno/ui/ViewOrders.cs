@@ -252,17 +252,34 @@ namespace obmeno.ui {
 
 		public override void initializeUI() {}
 
-		public void initBroadcastReceiver() {}
+		/// <summary>Receives the orders that the server broadcasts on the main form's connector.</summary>
+		public void initBroadcastReceiver()
+		{
+			this.broadcastReceiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			this.broadcastReceiver.socketReceiver.ensureConnected();
+		}
 
 		private void debugOut(object a_msg, params object[] a_param) {}
 
 		private void gridOrder_FormattingRow(object sender, RowLoadEventArgs e) {}
 
-		private void broadcastReceiver_Reconnected(object sender, BroadcastReceiverEventArgs e) {}
+		private void broadcastReceiver_Reconnected(object sender, BroadcastReceiverEventArgs e)
+		{
+			if (this.Reconnected != null)
+				this.Reconnected(sender, e);
+		}
 
-		private void broadcastReceiver_Reconnecting(object sender, BroadcastReceiverEventArgs e) {}
+		private void broadcastReceiver_Reconnecting(object sender, BroadcastReceiverEventArgs e)
+		{
+			if (this.Reconnecting != null)
+				this.Reconnecting(sender, e);
+		}
 
-		private void broadcastReceiver_Disconnected(object sender, BroadcastReceiverEventArgs e) {}
+		private void broadcastReceiver_Disconnected(object sender, BroadcastReceiverEventArgs e)
+		{
+			if (this.Disconnected != null)
+				this.Disconnected(sender, e);
+		}
 
 		private void gsPriceUpAction_LinkClicked(object sender, UIGridCellEventArgs e) {}
 
@@ -294,7 +311,35 @@ namespace obmeno.ui {
 
 		public void clearAllRows() {}
 
-		private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e) {}
+		/// <summary>
+		/// A broadcast order goes to the host first (OrderReceived); unless it cancels, the order
+		/// replaces its row in the grid, or is added, and OrderUpdated follows.
+		/// </summary>
+		private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e)
+		{
+			obmeno.streaming.OrderJournalMessage l_msg = e.data as obmeno.streaming.OrderJournalMessage;
+			if (l_msg == null || l_msg.data == null || l_msg.data.orders.Rows.Count == 0 || this.dataTable == null)
+			{
+				return;
+			}
+			OrderEventArgs l_args = new OrderEventArgs(l_msg.data);
+			if (this.OrderReceived != null)
+			{
+				this.OrderReceived(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				return;
+			}
+			foreach (DSOrders.ordersRow l_row in l_msg.data.orders.Rows)
+			{
+				updateData(l_row);
+			}
+			if (this.OrderUpdated != null)
+			{
+				this.OrderUpdated(this, l_args);
+			}
+		}
 
 		public void fastMergeOrders(DataTable a_order_table) {}
 
@@ -302,11 +347,25 @@ namespace obmeno.ui {
 
 		private void gridOrder_LoadingRow(object sender, RowLoadEventArgs e) {}
 
-		public void setFilter(StreamingFilter a_filter) {}
+		public void setFilter(StreamingFilter a_filter)
+		{
+			setFilter(a_filter, true);
+		}
 
-		public void setFilter(StreamingFilter a_filter, bool a_refresh_filter) {}
+		public void setFilter(StreamingFilter a_filter, bool a_refresh_filter)
+		{
+			if (this.broadcastReceiver.socketReceiver == null)
+			{
+				initBroadcastReceiver();
+			}
+			this.broadcastReceiver.setFilter(a_filter, a_refresh_filter);
+		}
 
-		public void reconnectSocketConnector() {}
+		public void reconnectSocketConnector()
+		{
+			this.broadcastReceiver.socketReceiver.ensureConnected();
+			this.broadcastReceiver.socketReceiver.refreshBroadcastReceiverFilter();
+		}
 
 		public void setColumnsVisible(string a_columns) {}
 
@@ -378,7 +437,29 @@ namespace obmeno.ui {
 
         private void removeData(DSOrders.ordersRow a_row) { }
 
-        private void updateData(DSOrders.ordersRow a_row) { }
+        /// <summary>The row of the same order_id takes the order's values; an order not shown yet is added.</summary>
+        private void updateData(DSOrders.ordersRow a_row)
+        {
+            DataTable l_table = this.dataTable;
+            DataRow l_target = null;
+            foreach (DataRow l_row in l_table.Select("order_id = '" + a_row["order_id"].ToString().Replace("'", "''") + "'"))
+            {
+                l_target = l_row;
+            }
+            if (l_target == null)
+            {
+                l_target = l_table.NewRow();
+                l_table.Rows.Add(l_target);
+            }
+            foreach (DataColumn l_column in a_row.Table.Columns)
+            {
+                if (l_table.Columns.Contains(l_column.ColumnName))
+                {
+                    l_target[l_column.ColumnName] = a_row[l_column];
+                }
+            }
+            l_table.AcceptChanges();
+        }
 
         private void updateSecondaryData(DSOrders.ordersRow a_row) { }
 
