@@ -22,10 +22,10 @@ namespace AxSTOCKCHARTXLib
 
 	public class _DStockChartXEvents_ItemLeftClickEvent
 	{
-		public int objectType;
+		public STOCKCHARTXLib.ObjectType objectType;
 		public string name;
 
-		public _DStockChartXEvents_ItemLeftClickEvent(int a_object_type, string a_name)
+		public _DStockChartXEvents_ItemLeftClickEvent(STOCKCHARTXLib.ObjectType a_object_type, string a_name)
 		{
 			objectType = a_object_type;
 			name = a_name;

@@ -950,7 +950,7 @@ namespace AxSTOCKCHARTXLib
 			ChartObject l_hit = hitTest(e.Location);
 			if (l_hit != null)
 			{
-				ItemLeftClick?.Invoke(this, new _DStockChartXEvents_ItemLeftClickEvent((int)l_hit.Type, l_hit.Name));
+				ItemLeftClick?.Invoke(this, new _DStockChartXEvents_ItemLeftClickEvent(l_hit.Type, l_hit.Name));
 			}
 			ClickEvent?.Invoke(this, EventArgs.Empty);
 		}

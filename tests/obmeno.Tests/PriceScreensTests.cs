@@ -1,14 +1,20 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using lib.service;
+using lib.ui.form;
 using lib.util;
 using obmeno.info;
 using obmeno.pricefeed;
+using obmeno.ui;
 using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Prices: the quote servers of the stand-in (started with its price feed service) and the client's quote connector and receiver.</summary>
+	/// <summary>Prices: the quote servers of the stand-in (started with its price feed service), the client's quote connector and receiver, and the price screens fed by them.</summary>
 	public class PriceScreensTests
 	{
 		private static PriceQuoteConnector connect(string a_token_key)
@@ -65,5 +71,119 @@ namespace obmeno.Tests
 
 			Assert.Empty(l_quotes);
 		}
+
+		#region screens
+		/// <summary>A field of the screen (its designer fields are not public).</summary>
+		private static object field(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
+		}
+
+		/// <summary>Types a_text into the screen's text box a_box and presses Return there.</summary>
+		private static void typeAndReturn(object a_view, string a_box, string a_text, string a_handler)
+		{
+			((Control)field(a_view, a_box)).Text = a_text;
+			for (Type l_type = a_view.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				MethodInfo l_method = l_type.GetMethod(a_handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (l_method != null)
+				{
+					l_method.Invoke(a_view, new object[] { field(a_view, a_box), new KeyEventArgs(Keys.Return) });
+					return;
+				}
+			}
+			throw new MissingMethodException(a_view.GetType().Name, a_handler);
+		}
+
+		/// <summary>Pumps the screen's messages until a_done holds, for up to a few seconds.</summary>
+		private static bool waitFor(Func<bool> a_done)
+		{
+			DateTime l_until = DateTime.Now.AddSeconds(8);
+			while (!a_done())
+			{
+				if (DateTime.Now > l_until)
+				{
+					return false;
+				}
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			return true;
+		}
+
+		private static UIFunctionForm open(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			l_form.Show();
+			return l_form;
+		}
+
+		[Fact]
+		public void quoteDetailShowsTheQuoteOfTheEnteredProduct()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteDetailVELTEVEL");
+			try
+			{
+				ViewPriceQuoteDetailVELTEVEL l_view = Assert.IsType<ViewPriceQuoteDetailVELTEVEL>(l_form.view);
+				((obmeno.control.TextBoxExchange)field(l_view, "txtExchange")).Value = "HKEX";
+				typeAndReturn(l_view, "txtProductCode", "700", "txtProductCode_KeyDown");
+				Assert.Equal("00700", l_view.currentProductCode);
+				DataTable l_summary = (DataTable)field(l_view, "tableSummary");
+				Assert.True(waitFor(() => !Library.isEmpty(l_summary.Rows[0]["nominal"])), "no quote arrived");
+				Assert.Equal(365.40m, Library.toDecimal(l_summary.Rows[0]["prev_close"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void marketDepthShowsFiveLevelsOfTheProduct()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteDetailMD");
+			try
+			{
+				ViewPriceQuoteDetailMarketDepth l_view = Assert.IsType<ViewPriceQuoteDetailMarketDepth>(l_form.view);
+				l_view.setProduct("HKEX", "00700");
+				DataTable l_depth = (DataTable)field(l_view, "tableData");
+				Assert.True(waitFor(() => l_depth.Rows.Count == 5), "no depth arrived");
+				Assert.Equal("00700 (HKEX)", l_view.Text);
+				Assert.Equal(0.2m, Library.toDecimal(l_depth.Rows[0]["ask_price"]) - Library.toDecimal(l_depth.Rows[0]["bid_price"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void quoteListAddsTheEnteredProductAndShowsItsPrice()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteList");
+			try
+			{
+				ViewPriceQuoteList l_view = Assert.IsType<ViewPriceQuoteList>(l_form.view);
+				l_view.setExchange("HKEX");
+				typeAndReturn(l_view, "txtStock", "700", "txtStock_KeyDown");
+				DataTable l_table = (DataTable)field(l_view, "tablePQ");
+				DataRow[] l_rows = l_table.Select("product_id = 'HKEX:00700'");
+				Assert.Single(l_rows);
+				Assert.True(waitFor(() => !Library.isEmpty(l_rows[0]["nominal"])), "no quote arrived");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
 	}
 }

@@ -692,6 +692,12 @@ namespace Dapfor.Net.Ui
 		#endregion
 
 		#region mouse and keys
+		/// <summary>The cell under a point of the client area (null over a header or empty space); HitTests gives the header, row and column.</summary>
+		public Cell HitTest(Point a_point)
+		{
+			return HitTests.CellTest(a_point);
+		}
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Focus();

@@ -98,7 +98,7 @@ namespace obmeno.ui
 		protected lib.ui.control.UILabel uiLabel1;
 		private System.Data.DataColumn dataColumn1;
 		private System.Data.DataColumn dataColumn2;
-		private order.PriceSpreadChecker checker = new control.ClientPriceSpreadChecker();
+		private order.PriceSpreadChecker checker = new obmeno.control.ClientPriceSpreadChecker();
 		protected lib.ui.control.UILabel lblBidSize;
 		protected lib.ui.control.UILabel txtAskSize;
 		protected lib.ui.control.UILabel txtBidSize;

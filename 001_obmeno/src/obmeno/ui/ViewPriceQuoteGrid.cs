@@ -835,7 +835,7 @@ namespace obmeno.ui
 							if (ret == 0)
 							{
 								ViewOrderInput view = orderInputViewFactory.showOrderInputForm(a_exchange_code);
-								view.setValue(a_bsFlag, a_exchange_code, a_product_code, obmeno.info.MTSClientInfo.getDefaultClientAcc(null), null, a_price, -1);
+								view.setValue(a_bsFlag, a_exchange_code, a_product_code, obmeno.info.MTSClientInfo.getDefaultClientAcc(null), null, a_price, -1, null, null, null, DateTime.MinValue);
 								// Lets the newly shown form finish painting before focus is moved
 								// into it.
 								Application.DoEvents();
@@ -1048,12 +1048,12 @@ namespace obmeno.ui
 				// The effective price is chosen from bid, ask and nominal so the menu has a price
 				// to show even when one side is empty.
 				price = obmeno.pricefeed.PriceFeedData.getEffectiveBid(bid, ask, nominal);
-				this.contextMenuBuy.show(this.grid, price, ps_code, exchange_code, title, a_x, a_y, true);
+				this.contextMenuBuy.show(this.grid, price, Library.toDecimal(info["decimal_denom"]), ps_code, info["product_sub_type"].ToString(), exchange_code, title, a_x, a_y, true);
 			}
 			else if (a_bs == BSFlag.Sell)
 			{
 				price = obmeno.pricefeed.PriceFeedData.getEffectiveAsk(bid, ask, nominal);
-				this.contextMenuSell.show(this.grid, price, ps_code, exchange_code, title, a_x, a_y, true);
+				this.contextMenuSell.show(this.grid, price, Library.toDecimal(info["decimal_denom"]), ps_code, info["product_sub_type"].ToString(), exchange_code, title, a_x, a_y, true);
 			}
 		}
 		#endregion
