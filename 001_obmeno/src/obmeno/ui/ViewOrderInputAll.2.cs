@@ -195,7 +195,7 @@ namespace obmeno.ui
                 lblAmt.Visible = false;
         }
 
-        protected void setupExchangeInfo(string a_exchange)
+        protected virtual void setupExchangeInfo(string a_exchange)
         {
             // 將恰當的exchange_code 設定至product combobox
             // 以及拿取適合的Order Type List

@@ -15,6 +15,8 @@ namespace obmeno.ui
     /// </summary>
     public partial class ViewOrderInputConditionStopLossStopGain : UIView
     {
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary>
         /// 
         /// </summary>

@@ -237,7 +237,7 @@ namespace obmeno.ui
             DataRow drProd = txtProduct.productInfo;
             // Max quantity is asked for at the row's current price, which only the buy or sell
             // click sets; it may be from the previous order or unset.
-            int qty = te.getMaxBuyQty(txtCacc.clientInfo["client_acc_id"].ToString(), this.getInputChannel(),
+            decimal qty = te.getMaxBuyQty(txtCacc.clientInfo["client_acc_id"].ToString(), this.getInputChannel(),
                 drProd["exchange_code"].ToString(), drProd["product_code"].ToString(),
                 Library.toDecimal(dr["price"]));
             dr["qty"] = qty;

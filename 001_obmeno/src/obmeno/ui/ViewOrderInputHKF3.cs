@@ -25,11 +25,11 @@ namespace obmeno.ui
 		}
 
         /// <summary>
-        /// Passes every argument unchanged to the base setValue, including a_t1_session.
+        /// Passes every argument but a_t1_session unchanged to the base setValue, which has no T+1 session.
         /// </summary>
         public void setValue(String a_bs, String a_exchange, String a_product_code, String a_client_acc_code, String a_order_type, Decimal a_price, Decimal a_qty, String a_condition, global::System.Data.DataRow a_cacc_order_row, String a_validity, DateTime a_expiry_date, bool a_t1_session)
         {
-            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date, a_t1_session);
+            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
 		#region Component Designer generated code
