@@ -112,6 +112,23 @@ namespace Janus.Windows.GridEX.EditControls
 			}
 		}
 
+		/// <summary>A new list keeps the value: no row is picked for it, as the combo of the library does.</summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			object l_value = m_value;
+			m_settingValue = true;
+			try
+			{
+				base.OnDataSourceChanged(e);
+				m_value = l_value;
+				SelectedIndex = indexOfValue(l_value);
+			}
+			finally
+			{
+				m_settingValue = false;
+			}
+		}
+
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);
