@@ -26,15 +26,7 @@ namespace obmeno.server
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions)
 		{
-			DataRow l_query = find("queries", "query_name", a_queryName);
-			DataTable l_result = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(a_conditions));
-			string l_columns = l_query["columns"] as string;
-			if (!string.IsNullOrEmpty(l_columns))
-			{
-				l_result = selectColumns(l_result, l_columns.Split(','));
-			}
-			l_result.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
-			return l_result;
+			return retrieveTable(a_queryName, a_conditions, (SqlParameterRow)null);
 		}
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, string a_sort, int a_maxRows)
@@ -53,9 +45,64 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>A statement given several rows of parameters runs once for each row.</summary>
+		private static IEnumerable<SqlStatementTransactionObject> eachRun(IEnumerable<SqlStatementTransactionObject> a_statements)
+		{
+			foreach (SqlStatementTransactionObject l_statement in a_statements)
+			{
+				if (l_statement.parameterRows.Count == 0)
+				{
+					yield return l_statement;
+				}
+				foreach (ParameterRow l_parameters in l_statement.parameterRows)
+				{
+					yield return new SqlStatementTransactionObject(l_statement.statementName, l_parameters);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The named query with the conditions of both rows. A SQL place holder whose name ends in
+		/// "condition" stands for a piece of a WHERE clause: its text filters the rows (as a DataTable
+		/// expression, which reads the plain comparisons the screens pass).
+		/// </summary>
+		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			foreach (ParameterRow l_row in new ParameterRow[] { a_conditions, a_sqlParameters })
+			{
+				if (l_row != null)
+				{
+					foreach (string l_name in l_row.names)
+					{
+						l_conditions.addParameter(l_name, l_row[l_name]);
+					}
+				}
+			}
+			DataRow l_query = find("queries", "query_name", a_queryName);
+			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(l_conditions));
+			if (a_sqlParameters != null)
+			{
+				foreach (KeyValuePair<string, string> l_replace in a_sqlParameters.sqlReplaceParameters)
+				{
+					if (l_replace.Key.EndsWith("condition", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(l_replace.Value))
+					{
+						l_table = new DataView(l_table, l_replace.Value, null, DataViewRowState.CurrentRows).ToTable();
+					}
+				}
+			}
+			string l_columns = l_query["columns"] as string;
+			if (!string.IsNullOrEmpty(l_columns))
+			{
+				l_table = selectColumns(l_table, l_columns.Split(','));
+			}
+			l_table.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			return l_table;
+		}
+
 		public void executeTransaction(Transaction a_transaction)
 		{
-			foreach (SqlStatementTransactionObject l_statement in a_transaction.statements)
+			foreach (SqlStatementTransactionObject l_statement in eachRun(a_transaction.statements))
 			{
 				DataRow l_definition = find("statements", "statement_name", l_statement.statementName);
 				DataTable l_table = ServerData.getTable((string)l_definition["table_name"]);
@@ -66,6 +113,18 @@ namespace obmeno.server
 					if (l_key.Trim().Length > 0)
 					{
 						l_keys[l_key.Trim()] = l_values.ContainsKey(l_key.Trim()) ? l_values[l_key.Trim()] : null;
+					}
+				}
+				// a statement that passes old_X and new_X checks column X for the old value and sets it to the new one
+				foreach (string l_name in new List<string>(l_values.Keys))
+				{
+					if (l_name.StartsWith("old_", StringComparison.OrdinalIgnoreCase) && l_table.Columns.Contains(l_name.Substring(4)))
+					{
+						l_keys[l_name.Substring(4)] = l_values[l_name];
+					}
+					else if (l_name.StartsWith("new_", StringComparison.OrdinalIgnoreCase) && l_table.Columns.Contains(l_name.Substring(4)))
+					{
+						l_values[l_name.Substring(4)] = l_values[l_name];
 					}
 				}
 				lock (l_table)

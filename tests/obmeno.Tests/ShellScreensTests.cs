@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lib.exception;
@@ -6,6 +7,7 @@ using lib.ui.control;
 using lib.ui.form;
 using obmeno.server;
 using obmeno.ui;
+using obmeno.ui.client;
 using obmeno.ui.client.bribevik;
 using Xunit;
 
@@ -54,6 +56,8 @@ namespace obmeno.Tests
 		[InlineData("MTS.OMDConfig", "ViewOMDConfig")]
 		[InlineData("MTS.Disclaimer", "ViewDisclaimer")]
 		[InlineData("MTS.SendEmail", "ViewSendEmail")]
+		[InlineData("MTS.ScreenDump", "ViewScreenDump")]
+		[InlineData("MTS.InterfaceFileScheduler", "ViewInterfaceFileScheduler")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
@@ -81,6 +85,85 @@ namespace obmeno.Tests
 			Assert.Contains("共買入  2筆，賣出  1筆", l_lines[1]);
 			Assert.Equal(3 + 3, l_lines.Length);
 			Assert.StartsWith("2026/12/11,R2,,C0002,S,HKEX,00700,TENCENT,L,HKD,380,100,", l_lines[4]);
+		}
+
+		[Fact]
+		public void interfaceFileUploadsItsLinesAndExportsItsQuery()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.InterfaceFile");
+			ViewInterfaceFile l_view = (ViewInterfaceFile)l_form.view;
+			DataRow l_upload = l_view.files.Select("file_code = 'CACC_REMARK'")[0];
+			string l_in = Path.Combine(Path.GetTempPath(), "obmeno_interface", "in");
+			Directory.CreateDirectory(l_in);
+			File.Delete(Path.Combine(l_in, "cacc_remarks.csv"));
+			Assert.Throws<AppException>(() => l_view.processFile(l_upload));
+			File.WriteAllText(Path.Combine(l_in, "cacc_remarks.csv"), "client_acc_id,remark_code,remark_value\nC0002,UPLOADED,from file\n");
+			l_view.processFile(l_upload);
+			Assert.Single(ServerData.getTable("cacc_remarks").Select("client_acc_id = 'C0002' and remark_code = 'UPLOADED'"));
+			Assert.Equal("1 line(s) processed", l_view.files.Select("file_code = 'CACC_REMARK'")[0]["last_status"]);
+			l_view.processFile(l_view.files.Select("file_code = 'CLIENT_ACC'")[0]);
+			string[] l_export = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "obmeno_interface", "out", "client_accs.csv"));
+			Assert.StartsWith("C0001,Chan Tai Man,", l_export[1]);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void caccOpenPosExportWritesNoFileForItsReport()
+		{
+			TestSession.mainForm();
+			OpenPosExport l_view = new OpenPosExport();
+			Assert.NotEqual(0, l_view.reportRows());
+			Assert.Null(l_view.exportFile());
+		}
+
+		private class OpenPosExport : ViewCaccOpenPosCSVExport
+		{
+			public OpenPosExport() : base("mts.report.RptCaccPositions")
+			{
+			}
+
+			public int reportRows()
+			{
+				return getReportDataSet().Tables[0].Rows.Count;
+			}
+
+			public string exportFile()
+			{
+				return export();
+			}
+		}
+
+		/// <summary>The window the main form opened for a plain view of the function list.</summary>
+		private static UIForm openPlainView(string a_functionCode)
+		{
+			TestSession.mainForm().startFunction(a_functionCode);
+			return TestSession.mainForm().MdiChildren.OfType<UIForm>().Last(f => f.view != null && f.view.GetType().Name == a_functionCode.Substring(4).Insert(0, "View"));
+		}
+
+		[Theory]
+		[InlineData("MTS.ValidateUserCode")]
+		[InlineData("MTS.ValidateIdCode")]
+		[InlineData("MTS.ResetPassword")]
+		public void plainShellViewsOpenInTheirOwnWindow(string a_functionCode)
+		{
+			UIForm l_form = openPlainView(a_functionCode);
+			Assert.Same(TestSession.mainForm(), l_form.MdiParent);
+			l_form.Close();
+		}
+
+		[Fact]
+		public void kioskOrderUpdateKeyPadsKeyTheirOwnValue()
+		{
+			UIForm l_form = openPlainView("MTS.KioskOrderUpdate");
+			Control l_pad = l_form.view.Controls.Find("panelKeyPad1", true)[0];
+			foreach (string l_key in new string[] { "btnKey6", "btnKey10", "btnKey9", "btnKey9", "btnKey11" })
+			{
+				// a click as the user's (PerformClick needs a shown window; the main window is not shown here)
+				typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(l_pad.Controls.Find(l_key, false)[0], new object[] { System.EventArgs.Empty });
+			}
+			Assert.Equal("1.0", l_pad.Controls.Find("txtValue", false)[0].Text);
+			Assert.Equal("", l_form.view.Controls.Find("panelKeyPad2", true)[0].Controls.Find("txtValue", false)[0].Text);
+			l_form.Close();
 		}
 	}
 }
