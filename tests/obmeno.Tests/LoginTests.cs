@@ -73,6 +73,17 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void functionWithoutRightIsRefusedWithAMessage()
+		{
+			UIMainForm l_main = TestSession.mainForm();
+			Assert.Null(l_main.getFunctionAccessAction("MTS.SetupClientAccDeleteCalls"));
+			Assert.Throws<UnauthorizedAccessException>(() => l_main.checkFunctionAccess("MTS.SetupClientAccDeleteCalls"));
+			int l_shown = TestSession.messages.Count;
+			l_main.startFunction("MTS.SetupClientAccDeleteCalls");
+			Assert.Contains("You have no right to the function MTS.SetupClientAccDeleteCalls", TestSession.messages[l_shown]);
+		}
+
+		[Fact]
 		public void unknownUserIsRefused()
 		{
 			TypingStartup l_startup = new TypingStartup("nobody", "demo123");

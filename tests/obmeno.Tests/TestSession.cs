@@ -11,7 +11,7 @@ namespace obmeno.Tests
 		/// <summary>The texts of the message boxes that the screens showed, answered so that no test waits for a person.</summary>
 		public static List<string> messages = new List<string>();
 
-		private static Timer s_closer;
+		private static System.Threading.Timer s_answerer;
 
 		public static UIMainForm mainForm()
 		{
@@ -26,6 +26,10 @@ namespace obmeno.Tests
 		/// <summary>Answers as a user who goes on: Yes, else OK, else closes the box.</summary>
 		private static void answer(Form a_box)
 		{
+			if (a_box.IsDisposed || !a_box.Visible)
+			{
+				return;
+			}
 			foreach (string l_caption in new string[] { "Yes", "OK" })
 			{
 				foreach (Control l_control in a_box.Controls)
@@ -40,37 +44,50 @@ namespace obmeno.Tests
 			a_box.Close();
 		}
 
-		/// <summary>Answers, on the test's UI thread, each message box that opens (they pump this timer while they wait).</summary>
+		/// <summary>Answers each message box that opens, on the thread that shows it, whichever thread runs the test.</summary>
 		public static void answerMessageBoxes()
 		{
-			if (s_closer != null)
+			if (s_answerer != null)
 			{
 				return;
 			}
 			System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
-			s_closer = new Timer();
-			s_closer.Interval = 200;
-			s_closer.Tick += delegate (object sender, EventArgs e)
+			s_answerer = new System.Threading.Timer(delegate (object a_state)
 			{
-				foreach (Form l_form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+				Form[] l_forms;
+				try
 				{
-					if (l_form.GetType().Name == "MessageBoxForm")
+					l_forms = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+				}
+				catch (InvalidOperationException)
+				{
+					return;
+				}
+				foreach (Form l_form in l_forms)
+				{
+					if (l_form.GetType().Name == "MessageBoxForm" && l_form.IsHandleCreated && !l_form.IsDisposed)
 					{
-						string l_text = l_form.Text;
-						foreach (System.Reflection.FieldInfo l_field in l_form.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
-						{
-							if (l_field.FieldType == typeof(string))
-							{
-								l_text += " | " + l_field.GetValue(l_form);
-							}
-						}
-						messages.Add(l_text);
-						Console.WriteLine("message box answered: " + l_text);
-						answer(l_form);
+						l_form.BeginInvoke(new MethodInvoker(delegate () { record(l_form); answer(l_form); }));
 					}
 				}
-			};
-			s_closer.Start();
+			}, null, 200, 200);
+		}
+
+		private static void record(Form a_box)
+		{
+			string l_text = a_box.Text;
+			foreach (System.Reflection.FieldInfo l_field in a_box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+			{
+				if (l_field.FieldType == typeof(string))
+				{
+					l_text += " | " + l_field.GetValue(a_box);
+				}
+			}
+			lock (messages)
+			{
+				messages.Add(l_text);
+			}
+			Console.WriteLine("message box answered: " + l_text);
 		}
 	}
 }

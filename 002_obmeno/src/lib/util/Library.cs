@@ -468,10 +468,7 @@ namespace lib.util
 		public static void errHandle(object a_sender, Exception a_exception)
 		{
 			debugOut(a_sender, a_exception);
-			if (Environment.UserInteractive && Application.OpenForms.Count > 0)
-			{
-				MessageBox.Show(getExceptionMessage(a_exception), ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-			}
+			MessageBox.Show(getExceptionMessage(a_exception), ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		public static string getExceptionMessage(Exception a_exception)
