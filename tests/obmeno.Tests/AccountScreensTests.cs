@@ -1,6 +1,8 @@
+using System.Collections;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
+using lib.ui.appform;
 using lib.ui.control;
 using lib.ui.form;
 using obmeno.server;
@@ -45,6 +47,43 @@ namespace obmeno.Tests
 				field<Button>(l_view, "btnReject").PerformClick();
 				Assert.Equal("Rej", move("PM900002")["status"]);
 				Assert.Equal(0, l_list.Rows.Count);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
+
+		/// <summary>A checker screen that keeps what it was given after an approval.</summary>
+		private class CheckerScreen : UIViewCheckerApproval
+		{
+			public string approved;
+
+			protected override void doAfterApprove(IList a_rows)
+			{
+				approved = (string)((DataRow)a_rows[0])["APPLY_NO"];
+			}
+		}
+
+		[Fact]
+		public void checkerApprovesTheSelectedRequestAndStampsIt()
+		{
+			TestSession.mainForm();
+			CheckerScreen l_view = new CheckerScreen();
+			UIFunctionForm l_form = UIFunctionForm.createForm(l_view);
+			l_form.Show();
+			try
+			{
+				l_view.refreshData();
+				UIGrid l_grid = field<UIGrid>(l_view, "gridData");
+				l_grid.Row = 1;
+				field<Button>(l_view, "btnApprove").PerformClick();
+
+				Assert.Equal("AP000002", l_view.approved);
+				DataRow l_request = ServerData.getTable("checker_approvals").Select("APPLY_NO = 'AP000002'")[0];
+				Assert.Equal("A", l_request["status"]);
+				Assert.Equal("demo", l_request["CHECKER"]);
+				Assert.Equal(1, field<DataTable>(l_view, "tableData").Rows.Count);
 			}
 			finally
 			{
