@@ -570,6 +570,51 @@ namespace lib.util
 		}
 		#endregion
 
+		#region font and colour text
+		/// <summary>A font from its invariant FontConverter text (e.g. "Arial, 9pt"); a_default for an empty or unreadable text.</summary>
+		public static System.Drawing.Font convertStringToFont(string a_text, System.Drawing.Font a_default)
+		{
+			if (isEmpty(a_text))
+			{
+				return a_default;
+			}
+			try
+			{
+				return (new System.Drawing.FontConverter().ConvertFromInvariantString(a_text) as System.Drawing.Font) ?? a_default;
+			}
+			catch (ArgumentException)
+			{
+				return a_default;
+			}
+		}
+
+		public static string convertFontToString(System.Drawing.Font a_font)
+		{
+			return a_font == null ? "" : new System.Drawing.FontConverter().ConvertToInvariantString(a_font);
+		}
+
+		/// <summary>A colour from its ARGB text in hex (e.g. "ff0000ff"), else from its name; a_default for an empty or unknown text.</summary>
+		public static System.Drawing.Color convertStringToColor(string a_text, System.Drawing.Color a_default)
+		{
+			if (isEmpty(a_text))
+			{
+				return a_default;
+			}
+			int l_argb;
+			if (int.TryParse(a_text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out l_argb))
+			{
+				return System.Drawing.Color.FromArgb(l_argb);
+			}
+			System.Drawing.Color l_color = System.Drawing.Color.FromName(a_text);
+			return l_color.IsKnownColor ? l_color : a_default;
+		}
+
+		public static string convertColorToString(System.Drawing.Color a_color)
+		{
+			return a_color.ToArgb().ToString("x8", System.Globalization.CultureInfo.InvariantCulture);
+		}
+		#endregion
+
 		#region mail
 		/// <summary>
 		/// Sends a mail through the SMTP host a_smtp ("name" or "name:port"); a_userAndPassword

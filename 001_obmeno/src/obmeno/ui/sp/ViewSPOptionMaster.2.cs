@@ -22,7 +22,7 @@ namespace obmeno.ui.sp {
 /**
  * View for SP & Underlying option master
  */
-public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.IViewSP {
+public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 	private ViewSPSelectProduct viewSelectProduct;
 	private Dictionary<string, OptionCalnoDorer> rowsData = new Dictionary<string, OptionCalnoDorer>();
 	private string selectedExchange, selectedProductGroup;

@@ -15,7 +15,7 @@ using obmeno.pricefeed;
 
 namespace obmeno.ui.sp
 {
-    public class ViewSPPriceDepth : lib.ui.form.UIFunctionFormView, obmeno.info.IViewPriceQuoteDetail, obmeno.info.IViewSP
+    public class ViewSPPriceDepth : lib.ui.form.UIFunctionFormView, obmeno.ui.IViewPriceQuoteDetail, obmeno.ui.sp.IViewSP
     {
         public class PriceQuoteV
         {
@@ -271,6 +271,11 @@ namespace obmeno.ui.sp
         private UIGridColumnStyle gsAsk4;
         private UIGridColumnStyle gsAsk5;
         private bool allowAutoFill = true;
+        private System.Windows.Forms.ToolStripMenuItem menuChooseFG;
+        private System.Windows.Forms.ToolStripMenuItem menuChooseBG;
+        private System.Windows.Forms.ToolStripMenuItem menuResetColor;
+        private System.Windows.Forms.ToolStripSeparator menuLineSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem menuScaleForm;
 
         public ViewSPPriceDepth()
         {
@@ -915,6 +920,11 @@ namespace obmeno.ui.sp
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.menuChooseFG = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuChooseBG = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuResetColor = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLineSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuScaleForm = new System.Windows.Forms.ToolStripMenuItem();
             Dapfor.Net.Ui.Header header3 = new Dapfor.Net.Ui.Header();
             Dapfor.Net.Ui.Column column17 = new Dapfor.Net.Ui.Column();
             Dapfor.Net.Ui.Column column18 = new Dapfor.Net.Ui.Column();

@@ -88,6 +88,11 @@ namespace obmeno.ui.sp
         private lib.ui.control.UIColorEdit txtOrderEntryColor;
         private lib.ui.control.UIColorEdit txtTableColor2;
         private lib.ui.control.UIColorEdit txtTableColor1;
+        private System.Windows.Forms.ToolStripMenuItem menuChooseFG;
+        private System.Windows.Forms.ToolStripMenuItem menuChooseBG;
+        private System.Windows.Forms.ToolStripMenuItem menuResetColor;
+        private System.Windows.Forms.ToolStripSeparator menuLineSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem menuScaleForm;
     
 		public ViewSPUserSetting()
         {
@@ -243,6 +248,11 @@ namespace obmeno.ui.sp
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewSPUserSetting));
+            this.menuChooseFG = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuChooseBG = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuResetColor = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLineSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuScaleForm = new System.Windows.Forms.ToolStripMenuItem();
             this.pagesPreference = new lib.ui.control.UITabControl();
             this.pageGeneral = new System.Windows.Forms.TabPage();
             this.uiNumericTextBox8 = new lib.ui.control.UINumericTextBox();

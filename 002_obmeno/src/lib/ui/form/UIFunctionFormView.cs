@@ -166,6 +166,12 @@ namespace lib.ui.form
 		{
 			Close();
 		}
+
+		/// <summary>Closes the screen (its host form closes with it).</summary>
+		public void exitForm()
+		{
+			Close();
+		}
 		#endregion
 
 		#region validation
