@@ -33,6 +33,7 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("SP.TradeJournal", "ViewSPTradeJournal")]
 		[InlineData("SP.PriceIndication", "ViewSPPriceIndication")]
+		[InlineData("SP.PriceDepthLong", "ViewSPPriceDepthLong")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

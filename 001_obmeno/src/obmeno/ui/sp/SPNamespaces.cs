@@ -28,7 +28,6 @@ namespace obmeno.ui.contract { }
 namespace obmeno.ui.context { }
 namespace obmeno.ui.combo { }
 namespace obmeno.streaming.BroadcastNotifier { }
-namespace obmeno.pricefeed.objects { }
 namespace obmeno.option { }
 namespace obmeno.main { }
 namespace obmeno.javascripting { }
