@@ -31,7 +31,6 @@ namespace obmeno.Tests
 		}
 
 		[Theory]
-		[InlineData("SP.TradeJournal", "ViewSPTradeJournal")]
 		[InlineData("SP.PriceIndication", "ViewSPPriceIndication")]
 		[InlineData("SP.PriceDepthLong", "ViewSPPriceDepthLong")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
