@@ -22,9 +22,9 @@ using mts.util;
 namespace obmeno.ui.sp
 {
     /// <summary>
-    /// Raised without event data; subscribers read prices from the sender.
+    /// Raised with the price, quantity, side and product to fill into an order input.
     /// </summary>
-    public delegate void AutoFillEventHandler(object sender);
+    public delegate void AutoFillEventHandler(object sender, AutoFillEventArgs e);
 
     public class ViewSPOrderInputQuote : UIView
     {

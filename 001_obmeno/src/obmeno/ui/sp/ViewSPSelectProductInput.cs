@@ -14,7 +14,6 @@ using obmeno.common.service;
 using obmeno.ui;
 using obmeno.ui.context;
 using obmeno.ui.util;
-using obmeno.ui.Form;
 using obmeno.ui.entry.tenor;
 using obmeno.ui.sp;
 using obmeno.ui.contract;
@@ -87,6 +86,12 @@ namespace obmeno.ui.sp{
         /// The Windows Forms designer rewrites this method, so hand edits here can be lost.
         /// Controls added later sit lower in the z-order.
         /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private lib.ui.control.UILabel lb_product;
+        private lib.ui.control.UIEButton btnOK;
+        private lib.ui.control.UIEButton btnCancel;
+        private lib.ui.control.UIEButton btnShowTree;
+
         private void InitializeComponent(){
             this.lb_product = new lib.ui.control.UILabel();
             this.btnOK = new lib.ui.control.UIEButton();
