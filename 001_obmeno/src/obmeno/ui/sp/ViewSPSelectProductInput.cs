@@ -82,16 +82,16 @@ namespace obmeno.ui.sp{
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// The Windows Forms designer rewrites this method, so hand edits here can be lost.
-        /// Controls added later sit lower in the z-order.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
         private lib.ui.control.UILabel lb_product;
         private lib.ui.control.UIEButton btnOK;
         private lib.ui.control.UIEButton btnCancel;
         private lib.ui.control.UIEButton btnShowTree;
 
+        /// <summary>
+        /// The Windows Forms designer rewrites this method, so hand edits here can be lost.
+        /// Controls added later sit lower in the z-order.
+        /// </summary>
         private void InitializeComponent(){
             this.lb_product = new lib.ui.control.UILabel();
             this.btnOK = new lib.ui.control.UIEButton();
