@@ -64,6 +64,7 @@ namespace Dapfor.Net.Ui
 		public FocusSettings FocusSettings { get; } = new FocusSettings();
 		public RowSelector RowSelector { get; } = new RowSelector();
 		public DragAndDrop DragAndDrop { get; } = new DragAndDrop();
+		public DataObjectCollection DataObjects => new DataObjectCollection(this);
 
 		public Theming.Theme Theme
 		{
