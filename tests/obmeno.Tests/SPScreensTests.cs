@@ -39,5 +39,16 @@ namespace obmeno.Tests
 			Assert.Equal(a_className, l_form.view.GetType().Name);
 			l_form.Dispose();
 		}
+
+		[Fact]
+		public void dealTickerFollowsTheProductItIsGiven()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.DealTicker");
+			ViewSPDealTicker l_view = Assert.IsType<ViewSPDealTicker>(l_form.view);
+			l_view.setProductId("HKEX:00941");
+			Assert.Contains("00941", l_form.Text);
+			Assert.Equal(0, l_view.grid.Rows.Count);
+			l_form.Dispose();
+		}
 	}
 }

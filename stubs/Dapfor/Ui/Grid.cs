@@ -14,7 +14,7 @@ using Dapfor.Net.Data;
 
 namespace Dapfor.Net.Ui
 {
-	public class Grid : Control
+	public class Grid : Control, ISupportInitialize
 	{
 		#region fields
 		private const int SELECTOR_WIDTH = 12;
@@ -65,6 +65,15 @@ namespace Dapfor.Net.Ui
 		public RowSelector RowSelector { get; } = new RowSelector();
 		public DragAndDrop DragAndDrop { get; } = new DragAndDrop();
 		public DataObjectCollection DataObjects => new DataObjectCollection(this);
+
+		/// <summary>The designer's bracket around setting the grid up; the grid needs no deferred work.</summary>
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 
 		public Theming.Theme Theme
 		{
