@@ -4,7 +4,7 @@
 // "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|...", the full one sent on "SUB" and
 // "RFQ" marked "complete"). The products and their first prices come from data/products.tsv; every
 // second the price of each product moves a spread up or down (or stays), and the products that moved
-// are sent to the clients that subscribe them.
+// are sent to the clients that subscribe them and kept as the day's ticks (table price_ticks).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -128,12 +128,27 @@ namespace obmeno.server
 					l_changed.Add(toData(l_quote));
 				}
 			}
+			recordTicks(l_changed);
 			foreach (PriceQuoteServer l_server in s_servers)
 			{
 				foreach (PriceQuoteData l_data in l_changed)
 				{
 					l_server.publish(l_data);
 				}
+			}
+		}
+
+		/// <summary>Keeps each trade of the moves in table price_ticks (product_id, quote_time, price, volume): the day's history that the charts read.</summary>
+		private static void recordTicks(List<PriceQuoteData> a_changed)
+		{
+			DataTable l_ticks = ServerData.getTable("price_ticks");
+			lock (l_ticks)
+			{
+				foreach (PriceQuoteData l_data in a_changed)
+				{
+					l_ticks.Rows.Add(l_data.product_id, DateTime.Now, Library.toDecimal(l_data.getValue(PQField.NOMINAL)), Library.toDecimal(l_data.getValue(PQField.LastQty)));
+				}
+				l_ticks.AcceptChanges();
 			}
 		}
 

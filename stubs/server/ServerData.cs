@@ -93,6 +93,8 @@ namespace obmeno.server
 		public static DataTable select(DataTable a_table, IDictionary<string, object> a_conditions)
 		{
 			DataTable l_result = a_table.Clone();
+			lock (a_table)
+			{
 			foreach (DataRow l_row in a_table.Rows)
 			{
 				if (l_row.RowState == DataRowState.Deleted)
@@ -113,6 +115,7 @@ namespace obmeno.server
 				{
 					l_result.ImportRow(l_row);
 				}
+			}
 			}
 			return l_result;
 		}

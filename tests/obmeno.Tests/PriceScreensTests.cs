@@ -126,19 +126,24 @@ namespace obmeno.Tests
 			return l_form;
 		}
 
-		[Fact]
-		public void quoteDetailShowsTheQuoteOfTheEnteredProduct()
+		[Theory]
+		[InlineData("MTS.PriceQuoteDetailVELTEVEL")]
+		[InlineData("MTS.PriceQuoteDetailVELTEVEL2")]
+		[InlineData("MTS.PriceQuoteDetailVELTEVEL3")]
+		[InlineData("MTS.PriceQuoteDetailVELTEVEL4")]
+		public void quoteDetailShowsTheQuoteOfTheEnteredProduct(string a_function)
 		{
-			UIFunctionForm l_form = open("MTS.PriceQuoteDetailVELTEVEL");
+			UIFunctionForm l_form = open(a_function);
 			try
 			{
-				ViewPriceQuoteDetailVELTEVEL l_view = Assert.IsType<ViewPriceQuoteDetailVELTEVEL>(l_form.view);
+				ViewPriceQuoteDetail l_view = Assert.IsAssignableFrom<ViewPriceQuoteDetail>(l_form.view);
 				((obmeno.control.TextBoxExchange)field(l_view, "txtExchange")).Value = "HKEX";
 				typeAndReturn(l_view, "txtProductCode", "700", "txtProductCode_KeyDown");
 				Assert.Equal("00700", l_view.currentProductCode);
 				DataTable l_summary = (DataTable)field(l_view, "tableSummary");
-				Assert.True(waitFor(() => !Library.isEmpty(l_summary.Rows[0]["nominal"])), "no quote arrived");
+				Assert.True(waitFor(() => !Library.isEmpty(l_summary.Rows[0]["prev_close"])), "no quote arrived");
 				Assert.Equal(365.40m, Library.toDecimal(l_summary.Rows[0]["prev_close"]));
+				Assert.NotEqual(0m, Library.toDecimal(l_summary.Rows[0]["nominal"]));
 			}
 			finally
 			{
@@ -178,6 +183,82 @@ namespace obmeno.Tests
 				DataRow[] l_rows = l_table.Select("product_id = 'HKEX:00700'");
 				Assert.Single(l_rows);
 				Assert.True(waitFor(() => !Library.isEmpty(l_rows[0]["nominal"])), "no quote arrived");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		[Theory]
+		[InlineData("MTS.PriceQuoteListMon")]
+		[InlineData("MTS.PriceQuoteList3")]
+		public void realTimeListShowsThePriceOfTheEnteredProduct(string a_function)
+		{
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				enterIntoRealTimeList(l_form.view);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Enters HKEX 00700 into a list of feeders (Dapfor grid) and waits for its price.</summary>
+		private static void enterIntoRealTimeList(object a_list)
+		{
+			a_list.GetType().GetMethod("setExchange").Invoke(a_list, new object[] { "HKEX" });
+			typeAndReturn(a_list, "txtStock", "700", "txtStock_KeyDown");
+			System.Collections.IDictionary l_feeders = (System.Collections.IDictionary)field(a_list, "instrumentHashtable");
+			obmeno.common.DapforBusinessData.Feeder l_feeder = (obmeno.common.DapforBusinessData.Feeder)l_feeders["HKEX:00700"];
+			Assert.NotNull(l_feeder);
+			Assert.True(waitFor(() => l_feeder.Nominal > 0), "no quote arrived");
+		}
+
+		[Theory]
+		[InlineData("MTS.PriceQuoteSummary", typeof(ViewPriceQuoteList))]
+		[InlineData("MTS.PriceQuoteSummary2", typeof(ViewPriceQuoteListSolace))]
+		public void summaryHasTenPagesOfQuoteLists(string a_function, Type a_list)
+		{
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				object[] l_lists = (object[])field(l_form.view, "allViews");
+				Assert.Equal(10, l_lists.Length);
+				Assert.All(l_lists, l_list => Assert.IsType(a_list, l_list));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void quoteGridOpensFromItsFunction()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteGrid");
+			try
+			{
+				Assert.IsType<ViewPriceQuoteGrid>(l_form.view);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void dayChartDrawsTheQuotesOfTheProduct()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteDayChart");
+			try
+			{
+				ViewPriceQuoteDayChart l_view = Assert.IsType<ViewPriceQuoteDayChart>(l_form.view);
+				l_view.setProduct("HKEX", "00700");
+				Assert.Equal("HKEX:00700 Tencent", l_view.Text);
+				System.Collections.IList l_prices = (System.Collections.IList)field(field(l_view, "chart"), "m_prices");
+				Assert.True(waitFor(() => l_prices.Count > 0), "no trades drawn");
 			}
 			finally
 			{

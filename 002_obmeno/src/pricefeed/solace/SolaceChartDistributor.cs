@@ -14,8 +14,8 @@ namespace obmeno.pricefeed.solace
 	/// <summary>
 	/// The chart history side of the Solace message bus: subscribePriceChart answers the minute
 	/// bars of a product between two times. No Solace client library is available, so the bars
-	/// come from the back end's price chart history (query SolaceChartDistributor.getPriceChart of
-	/// the product), oldest first. cacheConnect needs no connection of its own: the history is read
+	/// are made from the day's trades of the product that the back end keeps (query
+	/// SolaceChartDistributor.getPriceChart), oldest first. cacheConnect needs no connection of its own: the history is read
 	/// through the program's own back-end session.
 	/// </summary>
 	public class SolaceChartDistributor : Component
@@ -49,29 +49,42 @@ namespace obmeno.pricefeed.solace
 			return m_connected;
 		}
 
-		/// <summary>The bars of a_product_id from a_from to a_to (both "yyyy-MM-dd HH:mm:ss"), as ChartHistoryData, by time.</summary>
+		/// <summary>
+		/// The one-minute bars of a_product_id from a_from to a_to (both "yyyy-MM-dd HH:mm:ss"), as
+		/// ChartHistoryData by time: the trades of each minute give its open, high, low, close and
+		/// volume.
+		/// </summary>
 		public ArrayList subscribePriceChart(string a_product_id, string a_from, string a_to)
 		{
 			DateTime l_from = DateTime.ParseExact(a_from, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			DateTime l_to = DateTime.ParseExact(a_to, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			ParameterRow l_parameter = new ParameterRow();
 			l_parameter.addParameter("product_id", a_product_id);
-			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("SolaceChartDistributor.getPriceChart", l_parameter);
+			DataTable l_ticks = ClientInfo.CurrentDBEngine.retrieveTable("SolaceChartDistributor.getPriceChart", l_parameter);
 			ArrayList l_bars = new ArrayList();
-			foreach (DataRow l_row in l_table.Select(null, "time"))
+			ChartHistoryData l_bar = null;
+			foreach (DataRow l_row in l_ticks.Select(null, "quote_time"))
 			{
-				ChartHistoryData l_bar = new ChartHistoryData();
-				l_bar.time = Convert.ToDateTime(l_row["time"], CultureInfo.InvariantCulture);
-				if (l_bar.time < l_from || l_bar.time > l_to)
+				DateTime l_time = Library.toDateTime(l_row["quote_time"]);
+				if (l_time < l_from || l_time > l_to)
 				{
 					continue;
 				}
-				l_bar.open = Library.toDecimal(l_row["open"]);
-				l_bar.high = Library.toDecimal(l_row["high"]);
-				l_bar.low = Library.toDecimal(l_row["low"]);
-				l_bar.close = Library.toDecimal(l_row["close"]);
-				l_bar.vol = Library.toDecimal(l_row["vol"]);
-				l_bars.Add(l_bar);
+				DateTime l_minute = new DateTime(l_time.Year, l_time.Month, l_time.Day, l_time.Hour, l_time.Minute, 0);
+				decimal l_price = Library.toDecimal(l_row["price"]);
+				if (l_bar == null || l_bar.time != l_minute)
+				{
+					l_bar = new ChartHistoryData();
+					l_bar.time = l_minute;
+					l_bar.open = l_price;
+					l_bar.high = l_price;
+					l_bar.low = l_price;
+					l_bars.Add(l_bar);
+				}
+				l_bar.high = Math.Max(l_bar.high, l_price);
+				l_bar.low = Math.Min(l_bar.low, l_price);
+				l_bar.close = l_price;
+				l_bar.vol += Library.toDecimal(l_row["volume"]);
 			}
 			return l_bars;
 		}
