@@ -24,6 +24,31 @@ namespace obmeno.Tests
 			Assert.Equal("", l_name.Text);
 		}
 
+		[Fact]
+		public void positionScreenShowsThePortfolioOfTheClientEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
+				l_client.Focus();
+				l_client.Text = "c0001";
+				Assert.True(l_form.ValidateChildren());
+				Application.DoEvents();
+				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
+				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
+				Assert.Equal(2, l_positions.Rows.Count);
+				Assert.Equal(4000m, Convert.ToDecimal(l_positions.Select("product_code = '00005'")[0]["qty"]));
+				Assert.Equal(300m, Convert.ToDecimal(l_positions.Select("product_code = '00700'")[0]["qty"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		[Theory]
 		[InlineData("MTS.TotalNegativeCashBalance", "ViewTotalNegativeCashBalance")]
 		[InlineData("MTS.RefreshSystemProductSPAN", "ViewRefreshSystemProductSPAN")]

@@ -18,7 +18,8 @@ namespace obmeno.streaming
 	{
 		protected StringCollection ae = new StringCollection();
 		protected StringCollection cacc = new StringCollection();
-		protected DataRow setting;
+		// The setting's table, not its row: the filter is serialized to the server and a DataRow is not serializable.
+		protected DataTable setting;
 
 		public JournalFilter()
 			: base()
@@ -41,7 +42,7 @@ namespace obmeno.streaming
 		public void setSetting(DataSet a_setting)
 		{
 			DataTable l_table = a_setting == null ? null : a_setting.Tables["setting"];
-			setting = l_table == null || l_table.Rows.Count == 0 ? null : l_table.Rows[0];
+			setting = l_table == null || l_table.Rows.Count == 0 ? null : l_table.Copy();
 		}
 
 		public override bool filter(StreamingMessage a_obj)
@@ -81,13 +82,14 @@ namespace obmeno.streaming
 			{
 				return true;
 			}
-			foreach (DataColumn l_column in setting.Table.Columns)
+			DataRow l_setting = setting.Rows[0];
+			foreach (DataColumn l_column in setting.Columns)
 			{
 				if (l_column.DataType != typeof(string) || !a_row.Table.Columns.Contains(l_column.ColumnName))
 				{
 					continue;
 				}
-				string l_value = Library.toString(setting[l_column]).Trim();
+				string l_value = Library.toString(l_setting[l_column]).Trim();
 				if (l_value.Length == 0)
 				{
 					continue;

@@ -17,11 +17,9 @@ using lib.util.web;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using lib.util;
-using mts.lib.client;
 using obmeno.pricefeed;
 using mts.service;
 using System.Data;
-using mts.lib.grid;
 using mts.service.client;
 using mts.service.exchange;
 using lib.radar.core.util;
@@ -31,12 +29,13 @@ using lib.util.misc.async;
 using lib.util.api;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Viewer.Win;
-using mts.lib.exchange.order;
 using mts.service.login;
+using lib.service;
+using obmeno.info;
+using obmeno.order;
 using NDde.Client;
 using lib.commonclient;
 using lib.ui.message;
-using mts.lib.exchange.auction;
 #endregion
 
 
@@ -71,8 +70,9 @@ namespace obmeno.ui
         #endregion Public Member
         #region Private Member
 
-
-
+        private System.ComponentModel.IContainer components;
+        private UIGrid gridPortfolio;
+        private UIGrid gridCash;
 
         #endregion Private Member
         #region Private Method
@@ -98,6 +98,29 @@ namespace obmeno.ui
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.gridPortfolio = new UIGrid();
+            this.gridCash = new UIGrid();
+            // 
+            // gridPortfolio
+            // 
+            this.gridPortfolio.Name = "gridPortfolio";
+            this.gridPortfolio.Dock = DockStyle.Fill;
+            this.gridPortfolio.LoadingRow += new RowLoadEventHandler(this.gridPortfolio_LoadingRow);
+            this.gridPortfolio.MouseClick += new MouseEventHandler(this.gridPortfolio_RowClick);
+            // 
+            // gridCash
+            // 
+            this.gridCash.Name = "gridCash";
+            this.gridCash.Dock = DockStyle.Bottom;
+            this.gridCash.Height = 120;
+            this.gridCash.MouseClick += new MouseEventHandler(this.gridCash_RowClick);
+            // 
+            // ViewClientPortfolioFutureOption
+            // 
+            this.Name = "ViewClientPortfolioFutureOption";
+            this.Controls.Add(this.gridPortfolio);
+            this.Controls.Add(this.gridCash);
         }
 
         /// <summary>
@@ -154,12 +177,24 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Returns null instead of an empty table, so callers must check for null before reading
-		/// the portfolio.
+		/// Retrieves the futures and options positions and the cash of the account into the two
+		/// grids (a null row clears them) and returns its outstanding orders under "cacc_os_orders".
 		/// </summary>
 		public Hashtable retrievePortfolio(DataRow a_cacc_row)
         {
-            return null;
+            Hashtable l_result = new Hashtable();
+            if (a_cacc_row == null)
+            {
+                this.gridPortfolio.DataSource = null;
+                this.gridCash.DataSource = null;
+                return l_result;
+            }
+            string l_cacc_id = a_cacc_row["client_acc_id"].ToString();
+            ITradingEngine l_service = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
+            this.gridPortfolio.DataSource = l_service.getPortfolioFutureOption(l_cacc_id);
+            this.gridCash.DataSource = l_service.getCashPosition(l_cacc_id);
+            l_result["cacc_os_orders"] = l_service.getCaccOutstandOrders(l_cacc_id);
+            return l_result;
 		}
 			
 		public override void initializeUI()

@@ -23,12 +23,8 @@ using mts.service.client;
 using lib.util.misc.async;
 using lib.core;
 using lib.util.multilanguage;
-using mts.lib.client;
 using System.Collections.Generic;
-using mts.lib.pricefeed;
-using mts.lib.calnodor;
 using System.Data.SqlClient;
-using mts.lib.exchange.order;
 using mts.service.print;
 using mts.service.setting;
 using mts.service.order;
@@ -53,15 +49,14 @@ using lib.util.multilanguage;
 using lib.util.web;
 using lib.ui.message;
 using lib.margin.data;
-using mts.lib.margin;
-using mts.lib.client;
-using mts.lib.grid;
-using mts.lib.pricefeed;
-using mts.lib.exchange.auction;
 using System.Timers;
 using mts.service.exchange.execreport;
 using obmeno.pricefeed;
 using lib.core.service;
+using lib.streaming;
+using lib.service;
+using obmeno.info;
+using obmeno.order;
 #endregion
 
 namespace obmeno.ui
@@ -96,8 +91,15 @@ namespace obmeno.ui
 
         #region Private Member
 
-
-
+        private System.ComponentModel.IContainer components;
+        private UIPanel pnlButton;
+        private UIButton settleOrderButton;
+        private UIButton consSettingButton;
+        private UITabControl tabPortfolio;
+        private TabPage pageProduct;
+        private TabPage pageCash;
+        private UIGrid gridPortfolio;
+        private UIGrid gridCash;
 
         #endregion Private Member
 
@@ -129,6 +131,74 @@ namespace obmeno.ui
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.pnlButton = new UIPanel();
+            this.settleOrderButton = new UIButton();
+            this.consSettingButton = new UIButton();
+            this.tabPortfolio = new UITabControl();
+            this.pageProduct = new TabPage();
+            this.pageCash = new TabPage();
+            this.gridPortfolio = new UIGrid();
+            this.gridCash = new UIGrid();
+            // 
+            // settleOrderButton
+            // 
+            this.settleOrderButton.Name = "settleOrderButton";
+            this.settleOrderButton.Text = "Settle";
+            this.settleOrderButton.Dock = DockStyle.Left;
+            // 
+            // consSettingButton
+            // 
+            this.consSettingButton.Name = "consSettingButton";
+            this.consSettingButton.Text = "Setting";
+            this.consSettingButton.Dock = DockStyle.Left;
+            // 
+            // pnlButton
+            // 
+            this.pnlButton.Name = "pnlButton";
+            this.pnlButton.Dock = DockStyle.Bottom;
+            this.pnlButton.Height = 28;
+            this.pnlButton.Controls.Add(this.consSettingButton);
+            this.pnlButton.Controls.Add(this.settleOrderButton);
+            // 
+            // gridPortfolio
+            // 
+            this.gridPortfolio.Name = "gridPortfolio";
+            this.gridPortfolio.Dock = DockStyle.Fill;
+            this.gridPortfolio.LoadingRow += new RowLoadEventHandler(this.gridPortfolio_LoadingRow);
+            this.gridPortfolio.MouseClick += new MouseEventHandler(this.gridPortfolio_RowClick);
+            // 
+            // gridCash
+            // 
+            this.gridCash.Name = "gridCash";
+            this.gridCash.Dock = DockStyle.Fill;
+            this.gridCash.MouseClick += new MouseEventHandler(this.gridCash_RowClick);
+            // 
+            // pageProduct
+            // 
+            this.pageProduct.Name = "pageProduct";
+            this.pageProduct.Text = "Product";
+            this.pageProduct.Controls.Add(this.gridPortfolio);
+            // 
+            // pageCash
+            // 
+            this.pageCash.Name = "pageCash";
+            this.pageCash.Text = "Cash";
+            this.pageCash.Controls.Add(this.gridCash);
+            // 
+            // tabPortfolio
+            // 
+            this.tabPortfolio.Name = "tabPortfolio";
+            this.tabPortfolio.Dock = DockStyle.Fill;
+            this.tabPortfolio.Controls.Add(this.pageProduct);
+            this.tabPortfolio.Controls.Add(this.pageCash);
+            // 
+            // ViewClientPortfolioSecurities
+            // 
+            this.Name = "ViewClientPortfolioSecurities";
+            this.Controls.Add(this.tabPortfolio);
+            this.Controls.Add(this.pnlButton);
+            this.Load += new EventHandler(this.ViewClientPortfolioSecurities_Load);
         }
 
         /// <summary>
@@ -287,12 +357,24 @@ namespace obmeno.ui
         }
 
         /// <summary>
-        /// Returns null instead of an empty table, so callers must check for null before reading
-        /// the portfolio.
+        /// Retrieves the equity positions and cash of the account into the two grids (a null row
+        /// clears them) and returns its outstanding orders under "cacc_os_orders".
         /// </summary>
         public Hashtable retrievePortfolio(DataRow a_cacc_row)
         {
-            return null;
+            Hashtable l_result = new Hashtable();
+            if (a_cacc_row == null)
+            {
+                this.gridPortfolio.DataSource = null;
+                this.gridCash.DataSource = null;
+                return l_result;
+            }
+            string l_cacc_id = a_cacc_row["client_acc_id"].ToString();
+            ITradingEngine l_service = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
+            this.gridPortfolio.DataSource = l_service.getPortfolioEquity(l_cacc_id);
+            this.gridCash.DataSource = l_service.getCashPosition(l_cacc_id);
+            l_result["cacc_os_orders"] = l_service.getCaccOutstandOrders(l_cacc_id);
+            return l_result;
         }
 
 
