@@ -50,6 +50,26 @@ namespace obmeno.Tests
 		}
 
 		[Theory]
+		[InlineData("MTS.MarginCallJournal")]
+		[InlineData("MTS.MarginCJournalRRatioSybetra")]
+		public void marginCallJournalListsTheAccountsBelowZeroCash(string a_functionCode)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			try
+			{
+				Assert.IsAssignableFrom<ViewMarginCallJournal>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				DataTable l_calls = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridCacc", true)[0]).DataSource;
+				Assert.Equal(new string[] { "C0004" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(l_calls.Select(), r => (string)r["client_acc_id"])));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Theory]
 		[InlineData("MTS.TotalNegativeCashBalance", "ViewTotalNegativeCashBalance")]
 		[InlineData("MTS.RefreshSystemProductSPAN", "ViewRefreshSystemProductSPAN")]
 		[InlineData("MTS.AssManageCurrPortfPRIDANIA", "ViewAssManageCurrPortfPRIDANIA")]

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using mts.util;
 using obmeno.info;
+using obmeno.pricefeed;
 using lib.data;
 using lib.ui.form;
 
