@@ -14,7 +14,6 @@ using obmeno.common.service;
 using obmeno.ui;
 using obmeno.ui.context;
 using obmeno.ui.util;
-using obmeno.ui.Form;
 using obmeno.ui.entry.tenor;
 using obmeno.ui.sp;
 using obmeno.ui.contract;
@@ -82,6 +81,12 @@ namespace obmeno.ui.sp{
             }
             base.Dispose(disposing);
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private lib.ui.control.UILabel lb_product;
+        private lib.ui.control.UIEButton btnOK;
+        private lib.ui.control.UIEButton btnCancel;
+        private lib.ui.control.UIEButton btnShowTree;
 
         /// <summary>
         /// The Windows Forms designer rewrites this method, so hand edits here can be lost.
