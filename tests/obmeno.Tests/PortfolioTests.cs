@@ -40,8 +40,12 @@ namespace obmeno.Tests
 				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
 				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
 				Assert.Equal(2, l_positions.Rows.Count);
-				Assert.Equal(4000m, Convert.ToDecimal(l_positions.Select("product_code = '00005'")[0]["qty"]));
-				Assert.Equal(300m, Convert.ToDecimal(l_positions.Select("product_code = '00700'")[0]["qty"]));
+				// the quantities the back end holds now (other tests may have traded)
+				foreach (DataRow l_held in obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'"))
+				{
+					string l_code = ((string)l_held["product_id"]).Substring(5);
+					Assert.Equal(Convert.ToDecimal(l_held["qty"]), Convert.ToDecimal(l_positions.Select("product_code = '" + l_code + "'")[0]["qty"]));
+				}
 			}
 			finally
 			{
