@@ -76,6 +76,7 @@ namespace lib.ui.appform
 			l_system.DropDownItems.Add(ClientInfo.msg("Menu.Logout"), null, delegate (object sender, EventArgs e) { Close(); });
 			mainMenu.Items.Add(l_system);
 			Dictionary<string, ToolStripMenuItem> l_groups = new Dictionary<string, ToolStripMenuItem>();
+			l_groups["System"] = l_system;
 			foreach (DataRow l_row in functions.Rows)
 			{
 				string l_group = Library.toString(l_row["group_code"]);

@@ -69,8 +69,23 @@ namespace lib.ui.control
 				return;
 			}
 			isInitialized = true;
+			translateTexts(this);
 			initializeControls(this);
 			initializeUI();
+		}
+
+		/// <summary>Shows the message of each "=key" text that the designer gave the view's controls.</summary>
+		private static void translateTexts(Control a_parent)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				string l_text = l_control.Text;
+				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
+				{
+					l_control.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
+				}
+				translateTexts(l_control);
+			}
 		}
 
 		private static void initializeControls(Control a_parent)
