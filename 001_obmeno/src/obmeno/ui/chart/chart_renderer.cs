@@ -22,6 +22,11 @@ namespace obmeno.ui.chart
   /// </summary>
   public class FloatArrayEditor : ArrayEditor
   {      
+    public FloatArrayEditor(Type type)
+      : base(type)
+    {
+    }
+
     public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
     {
       frm_TechAnalysis fm_root = (frm_TechAnalysis)provider.GetService(typeof(frm_TechAnalysis));
