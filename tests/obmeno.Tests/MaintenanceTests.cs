@@ -278,5 +278,27 @@ namespace obmeno.Tests
 			Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
 			Assert.Equal("N", l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0]["retain_bs"]);
 		}
+
+		[Fact]
+		public void clientAccShortcutAddedIsKeptForTheUser()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserShortcutCacc");
+			l_form.Show();
+			try
+			{
+				ViewUserShortcutCacc l_view = Assert.IsType<ViewUserShortcutCacc>(l_form.view);
+				Assert.Equal(new string[] { "C0001", "C0002" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DataRow>(l_view.datasetControl.DataTable.Rows), r => (string)r["shortcut_value"])));
+				l_view.Controls.Find("txtShortcutKey", true)[0].Text = "9";
+				((obmeno.control.TextBoxClient)l_view.Controls.Find("txtCacc", true)[0]).setClientAccCode("C0003");
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAdd", true)[0]).PerformClick();
+				DataRow l_saved = obmeno.server.ServerData.getTable("user_shortcut").Select("user_code = 'demo' AND shortcut_key = '9'")[0];
+				Assert.Equal("C0003", l_saved["shortcut_value"]);
+				Assert.Equal("ClientAcc", l_saved["shortcut_type"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

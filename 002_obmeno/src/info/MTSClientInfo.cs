@@ -189,6 +189,15 @@ namespace obmeno.info
                 s_clientAccById.Remove(a_client_acc_id);
             }
         }
+
+        /// <summary>Forgets the client accounts read so far, after the user's account shortcuts changed.</summary>
+        public static void resetCaccShortcut()
+        {
+            lock (s_clientAccById)
+            {
+                s_clientAccById.Clear();
+            }
+        }
         #endregion
         #region user, system and exchange settings
         private static System.Data.DataRow s_systemSetting;
