@@ -766,6 +766,28 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>The positions with their quantity free to sell, and their market and loan values in the base currency (product_info's loan_percent).</summary>
+		public DataTable getPortfolio(string a_cacc_id)
+		{
+			DataTable l_result = getPortfolioAll(a_cacc_id);
+			l_result.Columns.Add("avail_qty", typeof(decimal));
+			l_result.Columns.Add("loan_percent", typeof(decimal));
+			l_result.Columns.Add("avail_base_mv", typeof(decimal));
+			l_result.Columns.Add("avail_base_lv", typeof(decimal));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				DataRow l_info = find("product_info", "product_id", l_row["product_id"]);
+				DataRow l_rate = find("ccy_rates", "ccy", l_row["ccy"]);
+				decimal l_mv = (decimal)l_row["market_value"] * (l_rate == null ? 1 : Library.toDecimal(l_rate["rate"]));
+				decimal l_loanPercent = l_info == null ? 0 : Library.toDecimal(l_info["loan_percent"]);
+				l_row["avail_qty"] = l_row["qty"];
+				l_row["loan_percent"] = l_loanPercent;
+				l_row["avail_base_mv"] = l_mv;
+				l_row["avail_base_lv"] = Math.Round(l_mv * l_loanPercent / 100, 2);
+			}
+			return l_result;
+		}
+
 		public DataTable getPortfolioEquity(string a_cacc_id)
 		{
 			return getPortfolioAll(a_cacc_id);

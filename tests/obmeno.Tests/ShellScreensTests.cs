@@ -165,5 +165,33 @@ namespace obmeno.Tests
 			Assert.Equal("", l_form.view.Controls.Find("panelKeyPad2", true)[0].Controls.Find("txtValue", false)[0].Text);
 			l_form.Close();
 		}
+
+		[Fact]
+		public void kioskPortfolioShowsPositionsWithLoanValueAndOutstandingSells()
+		{
+			TestSession.mainForm();
+			ViewKioskPortfolio l_view = new ViewKioskPortfolio();
+			l_view.initializeUI();
+			DataTable l_caccs = obmeno.info.MTSClientInfo.getClientAccById("C0001").Table.Copy();
+			l_caccs.Columns.Add("margin_ratio", typeof(decimal));
+			l_caccs.Columns.Add("cash_ratio", typeof(decimal));
+			DataTable l_orders = new DataTable();
+			foreach (string l_column in new string[] { "exchange_code", "product_code", "ccy", "bs_flag" })
+			{
+				l_orders.Columns.Add(l_column);
+			}
+			foreach (string l_column in new string[] { "outstand_qty", "outstand_price", "loan_percent" })
+			{
+				l_orders.Columns.Add(l_column, typeof(decimal));
+			}
+			l_orders.Rows.Add("HKEX", "00005", "HKD", "S", 400m, 63m, 70m);
+			l_view.retrievePortfolio(l_caccs.Select("client_acc_id = 'C0001'")[0], l_orders);
+			DataTable l_portfolio = (DataTable)typeof(ViewKioskPortfolio).GetField("tablePortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_view);
+			DataRow l_hsbc = l_portfolio.Select("product_code = '00005'")[0];
+			Assert.Equal(175000m, (decimal)l_hsbc["avail_base_lv"]);
+			Assert.Equal(400m, (decimal)l_hsbc["outstand_qty"]);
+			Assert.True(l_portfolio.Select("product_code = '00700'")[0].IsNull("outstand_qty"));
+			l_view.Dispose();
+		}
 	}
 }

@@ -57,6 +57,7 @@ namespace obmeno.order
 		DataTable getMarginCallCacc_Ccy(string a_user);
 		DataTable getAssManageJournal(string a_user);
 		DataTable getPortfolioAll(string a_cacc_id);
+		DataTable getPortfolio(string a_cacc_id);
 		DataTable getPortfolioEquity(string a_cacc_id);
 		DataTable getPortfolioFutureOption(string a_cacc_id);
 		DataTable getCashPosition(string a_cacc_id);

@@ -20,7 +20,7 @@ using lib.streaming;
 using obmeno.info;
 using obmeno.order;
 using obmeno.streaming;
-using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.ui {
 

@@ -508,6 +508,11 @@ namespace lib.proxy
             return host.getPortfolioAll(a_cacc_id);
         }
 
+        public virtual DataTable getPortfolio(string a_cacc_id)
+        {
+            return host.getPortfolio(a_cacc_id);
+        }
+
         /// <summary>
         /// Get Portfolio Equity
         /// </summary>

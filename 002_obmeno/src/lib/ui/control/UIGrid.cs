@@ -265,6 +265,15 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
+		/// Sorts the rows by the column a_key alone.
+		/// </summary>
+		public void sortColumn(string a_key, bool a_ascending)
+		{
+			this.RootTable.SortKeys.Clear();
+			this.RootTable.SortKeys.Add(new GridEXSortKey(this.RootTable.Columns[a_key], a_ascending ? Janus.Windows.GridEX.SortOrder.Ascending : Janus.Windows.GridEX.SortOrder.Descending));
+		}
+
+		/// <summary>
 		/// Shows only the columns named in a_columns (comma separated), in that order.
 		/// </summary>
 		public void setColumnsVisible(string a_columns)

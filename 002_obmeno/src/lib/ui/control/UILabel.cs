@@ -133,6 +133,22 @@ namespace lib.ui.control
 
 		#endregion
 
+		#region Events
+
+		/// <summary>Raised when the shown value (the text) changes.</summary>
+		public event EventHandler ValueChanged;
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (ValueChanged != null)
+			{
+				ValueChanged(this, e);
+			}
+		}
+
+		#endregion
+
 		#region Methods
 
 		public void setText(object a_text)
