@@ -58,6 +58,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.SendEmail", "ViewSendEmail")]
 		[InlineData("MTS.ScreenDump", "ViewScreenDump")]
 		[InlineData("MTS.InterfaceFileScheduler", "ViewInterfaceFileScheduler")]
+		[InlineData("MTS.ProductIPOBrokerApplication", "ViewProductIPOBrokerApplication")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

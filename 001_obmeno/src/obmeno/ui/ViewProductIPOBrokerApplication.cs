@@ -58,6 +58,8 @@ namespace obmeno.ui
             }
             base.Dispose(disposing);
         }
+        private System.ComponentModel.IContainer components = null;
+
 
         /// <summary>
         /// 

@@ -59,6 +59,8 @@ namespace obmeno.ui
         #endregion DISPOSE
 
         #region COMPONENT DESIGN
+        private System.ComponentModel.IContainer components = null;
+
         private void InitializeComponent()
         {
         }

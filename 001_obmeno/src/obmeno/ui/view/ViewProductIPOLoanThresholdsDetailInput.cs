@@ -24,6 +24,8 @@ namespace obmeno.ui.view
         }
 
         #region Component Designer generated code
+        private System.ComponentModel.IContainer components = null;
+
 
         /// <summary> 
         /// Required method for Designer support - do not modify 
