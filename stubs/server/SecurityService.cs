@@ -149,5 +149,59 @@ namespace obmeno.server
 				throw new SecurityException("Invalid user or password");
 			}
 		}
+
+		private Dictionary<string, PasswordInfo> m_passwordInfos = new Dictionary<string, PasswordInfo>();
+
+		/// <summary>"Logged on since ..." while the user has a session, else empty.</summary>
+		public string getLoginStatus(string a_language, string a_policy, string a_user)
+		{
+			lock (m_sessions)
+			{
+				foreach (SecuritySession l_session in m_sessions.Values)
+				{
+					if (string.Equals(l_session.user_code, a_user, StringComparison.OrdinalIgnoreCase))
+					{
+						return "Logged on since " + l_session.login_time.ToString("yyyy-MM-dd HH:mm:ss");
+					}
+				}
+			}
+			return "";
+		}
+
+		/// <summary>A random password of the policy's least length (letters and digits), stored as the user's.</summary>
+		public string generatePassword(string a_policy, string a_user)
+		{
+			DataRow l_user = findUser(currentSession.site_id, a_user);
+			if (l_user == null)
+			{
+				throw new SecurityException("Invalid user or password");
+			}
+			DataTable l_policy = getPasswordPolicy(a_policy);
+			int l_length = l_policy.Rows.Count > 0 ? (int)l_policy.Rows[0]["min_length"] : 8;
+			const string l_chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnpqrstuvwxyz23456789";
+			byte[] l_random = new byte[l_length];
+			using (System.Security.Cryptography.RandomNumberGenerator l_generator = System.Security.Cryptography.RandomNumberGenerator.Create())
+			{
+				l_generator.GetBytes(l_random);
+			}
+			char[] l_password = new char[l_length];
+			for (int i = 0; i < l_length; i++)
+			{
+				l_password[i] = l_chars[l_random[i] % l_chars.Length];
+			}
+			lock (l_user.Table)
+			{
+				l_user["password"] = new string(l_password);
+			}
+			return new string(l_password);
+		}
+
+		public void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info)
+		{
+			lock (m_passwordInfos)
+			{
+				m_passwordInfos[a_policy + "/" + a_user.ToLowerInvariant()] = a_info;
+			}
+		}
 	}
 }

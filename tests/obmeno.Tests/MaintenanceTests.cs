@@ -300,5 +300,19 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		[Fact]
+		public void userSettingOpensTheLoggedOnUsersOwnSettingsAndSavesThem()
+		{
+			ViewUserSetting l_view = openView<ViewUserSetting>("MTS.UserSetting");
+			DataTable l_users = l_view.datasetControl.DataSet.Tables["users"];
+			Assert.Equal(1, l_users.Rows.Count);
+			Assert.Equal("demo", l_users.Rows[0]["user_code"]);
+			DataRow l_info = l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0];
+			Assert.Equal("Y", l_info["retain_bs"]);
+			l_info["retain_qty"] = "Y";
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("Y", obmeno.server.ServerData.getTable("user_mts_info").Select("user_code = 'demo'")[0]["retain_qty"]);
+		}
 	}
 }

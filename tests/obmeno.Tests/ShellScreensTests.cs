@@ -189,7 +189,10 @@ namespace obmeno.Tests
 			l_view.retrievePortfolio(l_caccs.Select("client_acc_id = 'C0001'")[0], l_orders);
 			DataTable l_portfolio = (DataTable)typeof(ViewKioskPortfolio).GetField("tablePortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_view);
 			DataRow l_hsbc = l_portfolio.Select("product_code = '00005'")[0];
-			Assert.Equal(175000m, (decimal)l_hsbc["avail_base_lv"]);
+			decimal l_qty = (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' AND product_id = 'HKEX:00005'")[0]["qty"];
+			decimal l_nominal = (decimal)ServerData.getTable("products").Select("product_id = 'HKEX:00005'")[0]["nominal"];
+			decimal l_loanPercent = (decimal)ServerData.getTable("product_info").Select("product_id = 'HKEX:00005'")[0]["loan_percent"];
+			Assert.Equal(System.Math.Round(l_qty * l_nominal * l_loanPercent / 100, 2), (decimal)l_hsbc["avail_base_lv"]);
 			Assert.Equal(400m, (decimal)l_hsbc["outstand_qty"]);
 			Assert.True(l_portfolio.Select("product_code = '00700'")[0].IsNull("outstand_qty"));
 			l_view.Dispose();

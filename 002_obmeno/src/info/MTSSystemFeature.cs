@@ -249,6 +249,11 @@ namespace obmeno.info
 
         public string SMSAccOpenMode { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
 
+        /// <summary>
+        /// Zero: web-licence users hold any number of client accounts.
+        /// </summary>
+        public int WebUserMaxClientCount { [MethodImpl(MethodImplOptions.NoInlining)] get { return 0; } }
+
         public string BSSAutoGenCTFOrderMode { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
 
         public bool BSSAutoRecoveryOGOrder { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }

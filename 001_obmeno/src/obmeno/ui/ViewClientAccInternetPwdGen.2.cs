@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using lib.util;
 using lib.ui.control;
+using lib.ui;
 using obmeno.control;
 
 namespace obmeno.ui
@@ -489,6 +490,14 @@ namespace obmeno.ui
 		}
 
 		#region event handlers
+
+		/// <summary>
+		/// OK needs at least one way to send the password: e-mail or SMS.
+		/// </summary>
+		private void computeOkButtonState()
+		{
+			this.btnOK.Enabled = this.cbEmail.Checked || this.cbSMS.Checked;
+		}
 
 		private void cbEmail_CheckedChanged(object sender, System.EventArgs e)
 		{

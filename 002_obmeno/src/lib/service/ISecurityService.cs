@@ -26,5 +26,13 @@ namespace lib.service
 		DataTable getPasswordPolicy(string a_policy);
 
 		void checkUserPassword(string a_policy, string a_user, string a_password);
+
+		/// <summary>How the user stands with the logins of the policy (logged on since, locked ...), in a_language; empty if never logged on.</summary>
+		string getLoginStatus(string a_language, string a_policy, string a_user);
+
+		/// <summary>Gives the user a new password of the policy and returns it.</summary>
+		string generatePassword(string a_policy, string a_user);
+
+		void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info);
 	}
 }

@@ -7,9 +7,21 @@ namespace lib.ui
 	/// </summary>
 	public class Translator
 	{
+		private static Translator s_instance = new Translator();
+
 		public static string translate(string a_key)
 		{
 			return ClientInfo.msg(a_key);
+		}
+
+		public static Translator getInstance()
+		{
+			return s_instance;
+		}
+
+		public string getString(string a_key)
+		{
+			return translate(a_key);
 		}
 	}
 }

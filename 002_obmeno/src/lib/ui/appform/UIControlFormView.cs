@@ -67,7 +67,7 @@ namespace lib.ui.appform
 			}
 		}
 
-		/// <summary>Opens the data set when the control asks to, else starts with a new entry.</summary>
+		/// <summary>Opens the data set when the control asks to, else starts with a new entry unless the view's initializeUI already opened one.</summary>
 		public override void initializeUIForm()
 		{
 			base.initializeUIForm();
@@ -77,7 +77,7 @@ namespace lib.ui.appform
 				{
 					datasetControl.Retrieve();
 				}
-				else if (datasetControl.editStyle == UIDataSetControlEditStyle.Form)
+				else if (datasetControl.editStyle == UIDataSetControlEditStyle.Form && datasetControl.EditMasterRow == null)
 				{
 					datasetControl.clearDataSet();
 				}

@@ -282,6 +282,18 @@ namespace lib.ui.appform
 			return openDataSet(l_conditions);
 		}
 
+		/// <summary>Opens the data set for the key values given.</summary>
+		public bool searchByKeyFields(ParameterRow a_conditions)
+		{
+			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
+			l_args.parameterRow = a_conditions;
+			if (DataSetKeySearchBefore != null)
+			{
+				DataSetKeySearchBefore(this, l_args);
+			}
+			return openDataSet(a_conditions);
+		}
+
 		public bool directOpenDataSet(ParameterRow a_conditions)
 		{
 			return openDataSet(a_conditions);

@@ -16,8 +16,9 @@ namespace lib.ui.appform
 	public class UIDetailInputView : UIView
 	{
 		#region fields
-		public DataTable tableData;
-		public DataSet dataSet;
+		/// <summary>The designer's table of the tab (in dataSet), until dataSource names another.</summary>
+		public DataTable tableData = new DataTable();
+		public DataSet dataSet = new DataSet();
 		/// <summary>Columns (comma list) whose values must not repeat in the table.</summary>
 		public string keyFields = "";
 		/// <summary>The field names told in the message when the key repeats.</summary>
@@ -41,6 +42,7 @@ namespace lib.ui.appform
 
 		public UIDetailInputView()
 		{
+			dataSet.Tables.Add(tableData);
 			gridData.Dock = DockStyle.Fill;
 			gridData.ReadOnly = true;
 			gridData.AllowUserToAddRows = false;

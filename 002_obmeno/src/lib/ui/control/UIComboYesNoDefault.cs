@@ -38,6 +38,16 @@ namespace lib.ui.control
 
 		#region Properties
 
+		/// <summary>
+		/// A read-only box shows its value but cannot be changed.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool ReadOnly
+		{
+			get { return !this.Enabled; }
+			set { this.Enabled = !value; }
+		}
+
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{

@@ -44,6 +44,16 @@ namespace lib.ui.control
 			get { return lib.ui.appform.UIMainForm.activeMainForm; }
 		}
 
+		/// <summary>
+		/// Flat shows a single-line border, the other styles the sunken one.
+		/// </summary>
+		[DefaultValue(FlatStyle.Standard)]
+		public FlatStyle FlatStyle
+		{
+			get { return this.BorderStyle == BorderStyle.FixedSingle ? FlatStyle.Flat : FlatStyle.Standard; }
+			set { this.BorderStyle = value == FlatStyle.Flat ? BorderStyle.FixedSingle : BorderStyle.Fixed3D; }
+		}
+
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{

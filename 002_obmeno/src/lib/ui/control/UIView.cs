@@ -261,6 +261,14 @@ namespace lib.ui.control
 		#endregion
 
 		#region showing and closing
+		/// <summary>Set by a dialog's OK (false) or Cancel (true): the dialog that shows the view closes with OK or Cancel.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool canceled
+		{
+			get { return m_dialogResult == DialogResult.Cancel; }
+			set { DialogResult = value ? DialogResult.Cancel : DialogResult.OK; }
+		}
+
 		public DialogResult ShowDialog()
 		{
 			return ShowDialog(null);
