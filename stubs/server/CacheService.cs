@@ -1,5 +1,5 @@
 // Stand-in for the back end's cache of the site's master data: reads go to the tables in data/
-// (client_accs, acc_types, cacc_limits, cacc_remarks); a remove drops the cached copy of the entry,
+// (client_accs, acc_type, cacc_limits, cacc_remarks); a remove drops the cached copy of the entry,
 // which the next read builds again from the table.
 using System;
 using System.Collections;
@@ -43,7 +43,7 @@ namespace obmeno.server
 
 		public DataTable getAccType(string a_acc_type)
 		{
-			return cached("acc_types", "acc_type", a_acc_type);
+			return cached("acc_type", "acc_type", a_acc_type);
 		}
 
 		public DataTable getCaccLimits(string a_client_acc_id)
@@ -70,12 +70,12 @@ namespace obmeno.server
 
 		public void removeAECache(string a_ae_code)
 		{
-			remove("aes", a_ae_code);
+			remove("ae", a_ae_code);
 		}
 
 		public void removeAccTypeCache(string a_acc_type)
 		{
-			remove("acc_types", a_acc_type);
+			remove("acc_type", a_acc_type);
 		}
 
 		public void removeDefaultLimitCache(string a_limit_type)
@@ -90,7 +90,7 @@ namespace obmeno.server
 
 		public void removeProductInfoCache(string a_product_id)
 		{
-			remove("products", a_product_id);
+			remove("product", a_product_id);
 		}
 
 		public void removeSiteCache(string a_site_id)

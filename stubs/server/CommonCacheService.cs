@@ -1,4 +1,4 @@
-// Stand-in for the back end's cache of the data that all sites share: products (data/products.tsv)
+// Stand-in for the back end's cache of the data that all sites share: products (data/product.tsv)
 // and their legs (data/product_legs.tsv). A remove broadcasts a cache refresh to the clients.
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace obmeno.server
 	{
 		public DataTable findProductByCode(string a_exchange_code, string a_product_code)
 		{
-			return ServerData.select(ServerData.getTable("products"), new Dictionary<string, object> { { "exchange_code", a_exchange_code }, { "product_code", a_product_code } });
+			return ServerData.select(ServerData.getTable("product"), new Dictionary<string, object> { { "exchange_code", a_exchange_code }, { "product_code", a_product_code } });
 		}
 
 		public DataTable getProductLegs(string a_product_id)

@@ -1,5 +1,5 @@
 // Stand-in for the back end's price snapshots: the bid, ask, nominal and previous close of
-// data/products.tsv; its quote servers stream the prices to the client.
+// data/product.tsv; its quote servers stream the prices to the client.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +21,7 @@ namespace obmeno.server
 
 		private static DataRow find(string a_exchange_code, string a_product_code)
 		{
-			foreach (DataRow l_row in ServerData.getTable("products").Rows)
+			foreach (DataRow l_row in ServerData.getTable("product").Rows)
 			{
 				if ((string)l_row["exchange_code"] == a_exchange_code && (string)l_row["product_code"] == a_product_code)
 				{
@@ -62,11 +62,11 @@ namespace obmeno.server
 			l_row["prev_close"] = a_data.prev_close;
 		}
 
-		/// <summary>Keeps the snapshots as they stand: products.tsv (beside the stand-in) is written back.</summary>
+		/// <summary>Keeps the snapshots as they stand: product.tsv (beside the stand-in) is written back.</summary>
 		public void savePriceFeedData()
 		{
-			DataTable l_table = ServerData.getTable("products");
-			string l_file = Path.Combine(ServerData.dataFolder, "products.tsv");
+			DataTable l_table = ServerData.getTable("product");
+			string l_file = Path.Combine(ServerData.dataFolder, "product.tsv");
 			List<string> l_lines = new List<string>();
 			l_lines.Add(File.ReadAllLines(l_file)[0]);
 			lock (l_table)

@@ -2,7 +2,7 @@
 // PortQuoteDistribution and PortMarketDepthQuote and speaks the line protocol of the client's
 // PriceQuoteConnector ("LOGIN|user|token" answered "LOGIN|OK" or "LOGIN|FAIL|reason", "SUB|id",
 // "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|...", the full one sent on "SUB" and
-// "RFQ" marked "complete"). The products and their first prices come from data/products.tsv; every
+// "RFQ" marked "complete"). The products and their first prices come from data/product.tsv; every
 // second the price of each product moves a spread up or down (or stays), and the products that moved
 // are sent to the clients that subscribe them.
 using System;
@@ -80,7 +80,7 @@ namespace obmeno.server
 		private static Dictionary<string, Quote> loadQuotes()
 		{
 			Dictionary<string, Quote> l_quotes = new Dictionary<string, Quote>();
-			DataTable l_products = ServerData.getTable("products");
+			DataTable l_products = ServerData.getTable("product");
 			lock (l_products)
 			{
 				foreach (DataRow l_row in l_products.Rows)
@@ -88,7 +88,7 @@ namespace obmeno.server
 					Quote l_quote = new Quote();
 					l_quote.exchange = (string)l_row["exchange_code"];
 					l_quote.id = PriceQuoteReceiver.toProductId(l_quote.exchange, (string)l_row["product_code"]);
-					l_quote.name = (string)l_row["product_name"];
+					l_quote.name = (string)l_row["name"];
 					l_quote.spread = Library.toDecimal(l_row["spread"]);
 					l_quote.lot = Math.Max(1, Library.toDecimal(l_row["lot_size"]));
 					l_quote.nominal = Library.toDecimal(l_row["nominal"]);

@@ -1,7 +1,7 @@
 // Stand-in for the back end's trading engine, over data/orders.tsv, trades.tsv, positions.tsv,
-// cacc_cash.tsv, client_accs.tsv, products.tsv and the movement tables. A placed order is checked
+// cacc_cash.tsv, client_accs.tsv, product.tsv and the movement tables. A placed order is checked
 // (account, product, lot size, price range, cash or stock), stored with its own number and, when its
-// price meets the other side of the snapshot in products.tsv, executed at once: the trade, the
+// price meets the other side of the snapshot in product.tsv, executed at once: the trade, the
 // position and the cash follow. Each change is broadcast as an OrderJournalMessage (and a
 // TradeJournalMessage for an execution).
 using System;
@@ -173,7 +173,7 @@ namespace obmeno.server
 			{
 				throw new AppException("Error.InvalidValue", "=client_acc_code", a_order.client_acc_code);
 			}
-			DataRow l_product = find("products", "exchange_code", a_order.exchange_code, "product_code", a_order.product_code);
+			DataRow l_product = find("product", "exchange_code", a_order.exchange_code, "product_code", a_order.product_code);
 			if (l_product == null)
 			{
 				throw new AppException("Error.InvalidValue", "=product_code", a_order.product_code);
@@ -240,7 +240,7 @@ namespace obmeno.server
 				l_order["exchange_code"] = l_product["exchange_code"];
 				l_order["product_id"] = l_product["product_id"];
 				l_order["product_code"] = l_product["product_code"];
-				l_order["product_name"] = l_product["product_name"];
+				l_order["product_name"] = l_product["name"];
 				l_order["bs_flag"] = a_order.bs_flag;
 				l_order["order_type"] = Library.isEmpty(a_order.order_type) ? "L" : a_order.order_type;
 				l_order["order_class"] = Library.isEmpty(a_order.order_class) ? OrderClass.Normal : a_order.order_class;
@@ -370,7 +370,7 @@ namespace obmeno.server
 		public OrderReturnInfo updateOrder(OrderUpdateInfo a_order)
 		{
 			DataRow l_order = getOutstandingOrder(a_order.order_id, OrderActionCode.Update);
-			DataRow l_product = find("products", "product_id", l_order["product_id"]);
+			DataRow l_product = find("product", "product_id", l_order["product_id"]);
 			decimal l_lot = Library.toDecimal(l_product["lot_size"]);
 			if (a_order.qty <= Library.toDecimal(l_order["exec_qty"]) || (l_lot > 0 && a_order.qty % l_lot != 0))
 			{
@@ -465,7 +465,7 @@ namespace obmeno.server
 			}
 			l_order["order_status"] = OrderStatus.Queued;
 			l_order["updated_time"] = DateTime.Now;
-			tryExecute(l_order, find("products", "product_id", l_order["product_id"]));
+			tryExecute(l_order, find("product", "product_id", l_order["product_id"]));
 			broadcastOrder(l_order);
 		}
 
@@ -645,7 +645,7 @@ namespace obmeno.server
 
 		public PriceWarning checkPriceSpread(string a_channel, string a_bs, string a_exchange, string a_product_code, decimal a_price)
 		{
-			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			DataRow l_product = find("product", "exchange_code", a_exchange, "product_code", a_product_code);
 			if (l_product == null)
 			{
 				throw new AppException("Error.InvalidValue", "=product_code", a_product_code);
@@ -686,7 +686,7 @@ namespace obmeno.server
 		/// <summary>The most whole lots that the available cash (and the amount, when smaller) buys at the price.</summary>
 		public decimal getMaxBuyQty(string a_cacc_id, string a_channel, string a_exchange, string a_product_code, decimal a_price, decimal a_amt)
 		{
-			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			DataRow l_product = find("product", "exchange_code", a_exchange, "product_code", a_product_code);
 			if (l_product == null || a_price <= 0)
 			{
 				return 0;
@@ -698,7 +698,7 @@ namespace obmeno.server
 
 		public decimal getMaxSellQty(string a_cacc_id, string a_exchange, string a_product_code)
 		{
-			DataRow l_product = find("products", "exchange_code", a_exchange, "product_code", a_product_code);
+			DataRow l_product = find("product", "exchange_code", a_exchange, "product_code", a_product_code);
 			if (l_product == null)
 			{
 				return 0;
@@ -714,9 +714,9 @@ namespace obmeno.server
 			DataRow l_managed = find("user_managed", "user_id", a_user);
 			if (l_managed == null || Library.isEmpty(l_managed["ae_code"]))
 			{
-				return table("aes").Copy();
+				return table("ae").Copy();
 			}
-			return select("aes", "ae_code", l_managed["ae_code"]);
+			return select("ae", "ae_code", l_managed["ae_code"]);
 		}
 
 		public DataTable getUserManagedCacc(string a_user)
@@ -755,9 +755,9 @@ namespace obmeno.server
 			l_result.Columns.Add("ccy", typeof(string));
 			foreach (DataRow l_row in l_result.Rows)
 			{
-				DataRow l_product = find("products", "product_id", l_row["product_id"]);
+				DataRow l_product = find("product", "product_id", l_row["product_id"]);
 				decimal l_nominal = l_product == null ? 0 : Library.toDecimal(l_product["nominal"]);
-				l_row["product_name"] = l_product == null ? null : l_product["product_name"];
+				l_row["product_name"] = l_product == null ? null : l_product["name"];
 				l_row["ccy"] = l_product == null ? null : l_product["ccy"];
 				l_row["nominal"] = l_nominal;
 				l_row["market_value"] = (decimal)l_row["qty"] * l_nominal;
@@ -962,7 +962,7 @@ namespace obmeno.server
 				{
 					throw new AppException("Error.InvalidValue", "=client_acc_id", l_info.client_acc_id);
 				}
-				if (find("products", "product_id", l_info.product_id) == null)
+				if (find("product", "product_id", l_info.product_id) == null)
 				{
 					throw new AppException("Error.InvalidValue", "=product_id", l_info.product_id);
 				}
@@ -991,7 +991,7 @@ namespace obmeno.server
 		public void approveCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status)
 		{
 			DataRow l_move = getMovement("product_moves", a_id, a_allowed_status);
-			DataRow l_product = find("products", "product_id", l_move["product_id"]);
+			DataRow l_product = find("product", "product_id", l_move["product_id"]);
 			moveProduct((string)l_move["client_acc_id"], (string)l_product["exchange_code"], (string)l_product["product_id"], (string)l_product["product_code"], (decimal)l_move["qty"], Library.toDecimal(l_move["price"]));
 			l_move["status"] = "A";
 			runTransaction(a_other_tran);

@@ -278,5 +278,26 @@ namespace obmeno.Tests
 			Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
 			Assert.Equal("N", l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0]["retain_bs"]);
 		}
+
+		[Fact]
+		public void productPrevCloseSavedReachesThePriceFeed()
+		{
+			ViewProduct l_view = openView<ViewProduct>("MTS.Product");
+			l_view.datasetControl.EditMasterRow["exchange_code"] = "HKEX";
+			l_view.datasetControl.EditMasterRow["product_code"] = "00700";
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			Assert.Equal("Tencent", l_view.datasetControl.EditMasterRow["name"]);
+			l_view.datasetControl.EditMasterRow["prev_close"] = 366.2m;
+			l_view.datasetControl.clearAfterSave = false;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			obmeno.pricefeed.IPriceFeedService l_feed = (obmeno.pricefeed.IPriceFeedService)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.PriceFeed);
+			Assert.Equal(366.2m, l_feed.getPriceFeedData("HKEX", "00700").prev_close);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("exchange_code", "HKEX");
+			l_key.addParameter("product_code", "00700");
+			DataTable l_lookup = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_key);
+			Assert.Equal(366.2m, Convert.ToDecimal(l_lookup.Rows[0]["prev_close"]));
+		}
 	}
 }

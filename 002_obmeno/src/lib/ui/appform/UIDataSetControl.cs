@@ -253,6 +253,26 @@ namespace lib.ui.appform
 			if (a_keyRow != null)
 			{
 				DataColumn[] l_keys = a_keyRow.Table.PrimaryKey;
+				if (l_keys.Length == 0 && keyFieldControls.Count > 0)
+				{
+					// the key columns are those the key field controls are bound to
+					List<DataColumn> l_bound = new List<DataColumn>();
+					foreach (ControlComponent l_key in keyFieldControls)
+					{
+						if (l_key.control == null)
+						{
+							continue;
+						}
+						foreach (Binding l_binding in l_key.control.DataBindings)
+						{
+							if (a_keyRow.Table.Columns.Contains(l_binding.BindingMemberInfo.BindingField))
+							{
+								l_bound.Add(a_keyRow.Table.Columns[l_binding.BindingMemberInfo.BindingField]);
+							}
+						}
+					}
+					l_keys = l_bound.ToArray();
+				}
 				if (l_keys.Length == 0)
 				{
 					l_keys = new DataColumn[a_keyRow.Table.Columns.Count];
