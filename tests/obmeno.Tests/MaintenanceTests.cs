@@ -299,5 +299,35 @@ namespace obmeno.Tests
 			DataTable l_lookup = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_key);
 			Assert.Equal(366.2m, Convert.ToDecimal(l_lookup.Rows[0]["prev_close"]));
 		}
+
+		[Fact]
+		public void clientGroupShortcutAddedIsSavedAndTheShortcutFindsItsGroup()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup");
+			ViewUserShortcutClientGroup l_view = Assert.IsType<ViewUserShortcutClientGroup>(l_form.view);
+			DataTable l_shortcuts = l_view.datasetControl.DataSet.Tables["user_shortcut"];
+			Assert.Equal("VIP", findRow(l_shortcuts, "shortcut_key", "V")["shortcut_value"]);
+			obmeno.control.TextBoxClientGroup l_group = (obmeno.control.TextBoxClientGroup)l_view.Controls.Find("txtClientGroup", true)[0];
+			l_group.Text = "STAFF";
+			typeof(System.Windows.Forms.Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(l_group, new object[] { new System.ComponentModel.CancelEventArgs() });
+			Assert.Equal("Staff accounts", l_view.Controls.Find("lblName", true)[0].Text);
+			l_view.Controls.Find("txtShortcutKey", true)[0].Text = "S";
+			l_form.Show();
+			try
+			{
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAdd", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Close();
+			}
+
+			ViewUserShortcutClientGroup l_again = Assert.IsType<ViewUserShortcutClientGroup>(TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup").view);
+			DataRow l_saved = findRow(l_again.datasetControl.DataSet.Tables["user_shortcut"], "shortcut_key", "S");
+			Assert.Equal("STAFF", l_saved["shortcut_value"]);
+			Assert.Equal("Staff accounts", l_saved["name"]);
+			Assert.Equal("VIP", l_group.retrieveClientGroupInfo("V")["client_group_code"]);
+		}
 	}
 }

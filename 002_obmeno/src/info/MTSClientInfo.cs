@@ -488,6 +488,32 @@ namespace obmeno.info
             return Library.toDecimal(l_ccy["rate"]);
         }
 
+        private static System.Data.DataTable s_clientGroupShortcut;
+
+        /// <summary>The user's client group shortcuts (table user_shortcut of type ClientGrp: shortcut_key to the client_group_code in shortcut_value).</summary>
+        public static string getClientGroupShortcut(string a_shortcut_key)
+        {
+            System.Data.DataTable l_shortcuts = s_clientGroupShortcut;
+            if (l_shortcuts == null)
+            {
+                l_shortcuts = s_clientGroupShortcut = retrieveTable("GetUserShortcutOfType", "user_code", ClientInfo.CurrentLogonUser, "shortcut_type", "ClientGrp");
+            }
+            foreach (System.Data.DataRow l_row in l_shortcuts.Rows)
+            {
+                if (Library.toString(l_row["shortcut_key"]) == a_shortcut_key)
+                {
+                    return Library.toString(l_row["shortcut_value"]);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Forgets the client group shortcuts; the next use reads them again.</summary>
+        public static void resetClientGroupShortcut()
+        {
+            s_clientGroupShortcut = null;
+        }
+
         /// <summary>The account type (table acc_type: margin_ratio, cash_ratio ...); null for an unknown one.</summary>
         public static System.Data.DataRow getAccType(string a_acc_type)
         {
