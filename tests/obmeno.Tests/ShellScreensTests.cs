@@ -190,7 +190,7 @@ namespace obmeno.Tests
 			DataTable l_portfolio = (DataTable)typeof(ViewKioskPortfolio).GetField("tablePortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_view);
 			DataRow l_hsbc = l_portfolio.Select("product_code = '00005'")[0];
 			decimal l_qty = (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0001' AND product_id = 'HKEX:00005'")[0]["qty"];
-			decimal l_nominal = (decimal)ServerData.getTable("products").Select("product_id = 'HKEX:00005'")[0]["nominal"];
+			decimal l_nominal = (decimal)ServerData.getTable("product").Select("product_id = 'HKEX:00005'")[0]["nominal"];
 			decimal l_loanPercent = (decimal)ServerData.getTable("product_info").Select("product_id = 'HKEX:00005'")[0]["loan_percent"];
 			Assert.Equal(System.Math.Round(l_qty * l_nominal * l_loanPercent / 100, 2), (decimal)l_hsbc["avail_base_lv"]);
 			Assert.Equal(400m, (decimal)l_hsbc["outstand_qty"]);
