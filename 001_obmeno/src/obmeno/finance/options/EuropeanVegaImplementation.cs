@@ -11,12 +11,9 @@ namespace obmeno.finance.options
 		private partial class EuropeanVegaImplementation
 		{
 			#region Normal distribution
-			/// <summary>
-			/// Standard normal density: e^(-x^2/2) / sqrt(2 pi).
-			/// </summary>
 			private double NormalDensity(double a_x)
 			{
-				return Math.Exp(-0.5 * a_x * a_x) / Math.Sqrt(2.0 * Math.PI);
+				return NormalDistribution.NormalDensity(a_x);
 			}
 			#endregion
 		}
