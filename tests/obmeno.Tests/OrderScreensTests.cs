@@ -187,5 +187,59 @@ namespace obmeno.Tests
 			}
 		}
 		#endregion
+
+		#region journals of other users, approval
+		[Theory]
+		[InlineData("MTS.DealerOrderJournal", typeof(ViewDealerOrderJournal))]
+		[InlineData("MTS.DealerOrderJournalIOL", typeof(ViewDealerOrderJournalIOL))]
+		[InlineData("MTS.OrderJournalHistory8SEC", typeof(obmeno.ui.client.zenranex.ViewOrderJournalHistory8SEC))]
+		public void journalOfItsKindShowsTheOrders(string a_function, Type a_view)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				Assert.IsType(a_view, l_form.view);
+				l_form.view.performTask(field<UITaskAction>(l_form.view, "tbRefresh"));
+				Assert.NotNull(journalRow(field<ViewOrders>(l_form.view, "viewOrder"), "O000002"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void orderWaitingForApprovalIsApprovedFromTheApprovalJournal()
+		{
+			OrderInputInfo l_order = new OrderInputInfo();
+			l_order.client_acc_code = "C0004";
+			l_order.exchange_code = "HKEX";
+			l_order.product_code = "00005";
+			l_order.bs_flag = BSFlag.Buy;
+			l_order.order_type = "L";
+			l_order.price = 60.00m;
+			l_order.qty = 400;
+			l_order.order_validity = "DAY";
+			// as sent again after the user confirmed the credit warning
+			l_order.enableApprovalWarning = false;
+			ITradingEngine l_engine = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
+			OrderReturnInfo l_placed = l_engine.placeOrder(l_order);
+
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderApprovalJournal");
+			try
+			{
+				DataRow l_row = journalRow(field<ViewOrders>(l_form.view, "viewOrder"), l_placed.order_id);
+				Assert.NotNull(l_row);
+				Assert.Equal(OrderStatus.WaitForApprove, l_row["order_status"]);
+
+				((IViewOrderApproval)l_form.view).approveOrder(l_placed.order_id);
+				Assert.Equal(OrderStatus.Queued, l_engine.getOrderByNo(l_placed.order_no).orders[0].order_status);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
 	}
 }

@@ -110,10 +110,7 @@ namespace obmeno.streaming
 			{
 				foreach (DataRow l_row in a_table.Rows)
 				{
-					if (!Library.isEmpty(l_row[a_column]))
-					{
-						l_values.Add(Library.toString(l_row[a_column]));
-					}
+					l_values.Add(Library.toString(l_row[a_column]));
 				}
 			}
 			return l_values;

@@ -15,7 +15,7 @@ using lib.exception;
 
 namespace obmeno.ui
 {
-	public class ViewOrderApprovalJournal : obmeno.ui.ViewOrderBook
+	public class ViewOrderApprovalJournal : obmeno.ui.ViewOrderBook, IViewOrderApproval
 	{
 		private UITaskAction taskRefresh;
 		private UITaskAction taskOpen;
@@ -236,6 +236,17 @@ namespace obmeno.ui
 		}
 
 		#region action handling
+		/// <summary>Approves an order by id for the screens that ask the journal (IViewOrderApproval).</summary>
+		public void approveOrder(string a_order_id)
+		{
+			new ViewOrderApproval().approveOrder(a_order_id);
+		}
+
+		public void rejectOrder(string a_order_id)
+		{
+			new ViewOrderApproval().rejectOrder(a_order_id);
+		}
+
 		private void taskApprove_ActionPerformed(object sender, EventArgs e)
 		{
 			DataRow row = viewOrder.grid.getSelectedRow();
