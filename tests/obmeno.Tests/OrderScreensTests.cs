@@ -241,5 +241,26 @@ namespace obmeno.Tests
 			}
 		}
 		#endregion
+
+		#region trade volume and allocation journals
+		[Theory]
+		[InlineData("MTS.TradeVolume", typeof(ViewTradeVolume))]
+		[InlineData("MTS.ClOrderAmendJournal", typeof(ViewClOrderAmendJournal))]
+		[InlineData("MTS.ClientAccTradeAllocJournal", typeof(ViewClientAccTradeAllocJournal))]
+		[InlineData("MTS.OrderTradeAllocJournal", typeof(ViewOrderTradeAllocJournal))]
+		[InlineData("MTS.OrderTradeAllocAEJournal", typeof(ViewOrderTradeAllocAEJournal))]
+		public void tradeScreenOpensFromItsFunction(string a_function, Type a_view)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				Assert.IsType(a_view, l_form.view);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
 	}
 }
