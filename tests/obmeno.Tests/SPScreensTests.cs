@@ -1,7 +1,10 @@
 using System.Data;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using lib.ui.control;
 using lib.ui.form;
+using obmeno.server;
 using obmeno.ui.sp;
 using Xunit;
 
@@ -48,6 +51,61 @@ namespace obmeno.Tests
 			l_view.setProductId("HKEX:00941");
 			Assert.Contains("00941", l_form.Text);
 			Assert.Equal(0, l_view.grid.Rows.Count);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void priceDepthNamesTheProductItIsGiven()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.PriceDepth");
+			ViewSPPriceDepth l_view = Assert.IsType<ViewSPPriceDepth>(l_form.view);
+			l_view.setProductId("HKEX:00700");
+			Assert.Contains("00700", l_form.Text);
+			Assert.Equal(5, l_view.gridV.Rows.Count);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void priceQuoteListShowsTheQuoteOfItsProductAndSendsAQuoteRequest()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.PriceQuoteList");
+			ViewSPPriceQuoteList l_view = Assert.IsType<ViewSPPriceQuoteList>(l_form.view);
+			// the product is added as a drop from the product tree adds it
+			typeof(ViewSPPriceQuoteList).GetMethod("addProduct", BindingFlags.Instance | BindingFlags.NonPublic, null, new System.Type[] { typeof(string), typeof(int) }, null)
+				.Invoke(l_view, new object[] { "HKEX:00700", 0 });
+			PriceQuoteCalnoDorer l_quote = (PriceQuoteCalnoDorer)l_view.grid.Rows[0].DataObject;
+			for (int i = 0; i < 100 && string.IsNullOrEmpty(l_quote.name); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.Equal("Tencent", l_quote.name);
+			Assert.NotEqual("", l_quote.bid);
+
+			// the quote request dialog on the focused row, sent as the user would press OK
+			l_view.grid.FocusedRow = l_view.grid.Rows[0];
+			System.Windows.Forms.Timer l_user = new System.Windows.Forms.Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate (object sender, System.EventArgs e)
+			{
+				foreach (Form l_open in Application.OpenForms)
+				{
+					if (l_open is ViewSPQuoteRequest)
+					{
+						l_user.Stop();
+						((Button)l_open.Controls["btnSend"]).PerformClick();
+						return;
+					}
+				}
+			};
+			l_user.Start();
+			int l_before = ServerData.getTable("quote_requests").Rows.Count;
+			typeof(ViewSPPriceQuoteList).GetMethod("menuQuoteRequest_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(l_view, new object[] { null, System.EventArgs.Empty });
+			l_user.Dispose();
+			DataTable l_requests = ServerData.getTable("quote_requests");
+			Assert.Equal(l_before + 1, l_requests.Rows.Count);
+			Assert.Equal("00700", l_requests.Rows[l_before]["product_code"]);
 			l_form.Dispose();
 		}
 	}
