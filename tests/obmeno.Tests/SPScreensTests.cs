@@ -2,8 +2,11 @@ using System.Data;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using lib.service;
 using lib.ui.control;
 using lib.ui.form;
+using obmeno.info;
+using obmeno.order;
 using obmeno.server;
 using obmeno.ui.sp;
 using Xunit;
@@ -107,6 +110,25 @@ namespace obmeno.Tests
 			Assert.Equal(l_before + 1, l_requests.Rows.Count);
 			Assert.Equal("00700", l_requests.Rows[l_before]["product_code"]);
 			l_form.Dispose();
+		}
+			[Fact]
+		public void orderEntryBuyButtonSendsTheOrderToTheEngine()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.OrderEntry");
+			try
+			{
+				ViewSPOrderEntry l_view = Assert.IsType<ViewSPOrderEntry>(l_form.view);
+				l_form.Show();
+				l_view.setValue(null, "HKEX", "00941", "C0001", null, 71.35m, 500m, null, null, null, System.DateTime.MinValue);
+				Assert.Contains("00941", l_form.Text);
+				((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			DataTable l_orders = ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders("C0001");
+			Assert.Single(l_orders.Select("product_code = '00941' and bs_flag = 'B' and qty = 500 and price = 71.35"));
 		}
 	}
 }

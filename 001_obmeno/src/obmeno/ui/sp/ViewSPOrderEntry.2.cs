@@ -28,6 +28,12 @@ namespace obmeno.ui.sp
         private MenuItem menuSwitchPQ;
         private UILabel lblAO;
         private ViewSPOrderInputValidity viewValidity;
+        private MenuItem menuLineSeparator1;
+        private MenuItem menuChooseFG;
+        private MenuItem menuChooseBG;
+        private MenuItem menuResetColor;
+        private MenuItem menuLineSeparator3;
+        private MenuItem menuScaleForm;
 
         public ViewSPOrderEntry()
         {
@@ -220,7 +226,7 @@ namespace obmeno.ui.sp
 
         private void btnTest_Click(object sender, EventArgs e)
         {
-            UIView l_view = new ViewSPPriceQuoteSummary();
+            UIView l_view = new ViewSPPriceQuoteList();
 
             UIMainForm.activeMainForm.showForm(UIForm.createForm(l_view));
         }
@@ -294,6 +300,12 @@ namespace obmeno.ui.sp
             this.cbAO = new lib.ui.control.UICheckBox();
             this.contextMenu = new lib.ui.control.UIContextMenu();
             this.menuSwitchPQ = new System.Windows.Forms.MenuItem();
+            this.menuLineSeparator1 = new System.Windows.Forms.MenuItem("-");
+            this.menuChooseFG = new System.Windows.Forms.MenuItem();
+            this.menuChooseBG = new System.Windows.Forms.MenuItem();
+            this.menuResetColor = new System.Windows.Forms.MenuItem();
+            this.menuLineSeparator3 = new System.Windows.Forms.MenuItem("-");
+            this.menuScaleForm = new System.Windows.Forms.MenuItem();
             this.lblAO = new lib.ui.control.UILabel();
             this.viewValidity = new obmeno.ui.sp.ViewSPOrderInputValidity();
             ((System.ComponentModel.ISupportInitialize)(this.dsOrder)).BeginInit();
@@ -553,7 +565,13 @@ namespace obmeno.ui.sp
             // contextMenu
             // 
             this.contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuSwitchPQ});
+            this.menuSwitchPQ,
+            this.menuLineSeparator1,
+            this.menuChooseFG,
+            this.menuChooseBG,
+            this.menuResetColor,
+            this.menuLineSeparator3,
+            this.menuScaleForm});
             // 
             // menuSwitchPQ
             // 

@@ -393,6 +393,18 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region group boxes
+		/// <summary>A group box's Paint handler: the box takes the view's background colour.</summary>
+		public void setGroupBoxBackgroundColor(object a_sender, PaintEventArgs a_event)
+		{
+			Control l_box = a_sender as Control;
+			if (l_box != null && l_box.BackColor != this.BackColor)
+			{
+				l_box.BackColor = this.BackColor;
+			}
+		}
+		#endregion
+
 		#region debug
 		public void debug(object a_message)
 		{
