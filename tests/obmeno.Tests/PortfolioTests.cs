@@ -24,6 +24,55 @@ namespace obmeno.Tests
 			Assert.Equal("", l_name.Text);
 		}
 
+		[Fact]
+		public void positionScreenShowsThePortfolioOfTheClientEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
+				l_client.Focus();
+				l_client.Text = "c0001";
+				Assert.True(l_form.ValidateChildren());
+				Application.DoEvents();
+				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
+				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
+				Assert.Equal(2, l_positions.Rows.Count);
+				// the quantities the back end holds now (other tests may have traded)
+				foreach (DataRow l_held in obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'"))
+				{
+					string l_code = ((string)l_held["product_id"]).Substring(5);
+					Assert.Equal(Convert.ToDecimal(l_held["qty"]), Convert.ToDecimal(l_positions.Select("product_code = '" + l_code + "'")[0]["qty"]));
+				}
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Theory]
+		[InlineData("MTS.MarginCallJournal")]
+		[InlineData("MTS.MarginCJournalRRatioSybetra")]
+		public void marginCallJournalListsTheAccountsBelowZeroCash(string a_functionCode)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			try
+			{
+				Assert.IsAssignableFrom<ViewMarginCallJournal>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				DataTable l_calls = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridCacc", true)[0]).DataSource;
+				Assert.Equal(new string[] { "C0004" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(l_calls.Select(), r => (string)r["client_acc_id"])));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		[Theory]
 		[InlineData("MTS.TotalNegativeCashBalance", "ViewTotalNegativeCashBalance")]
 		[InlineData("MTS.RefreshSystemProductSPAN", "ViewRefreshSystemProductSPAN")]
