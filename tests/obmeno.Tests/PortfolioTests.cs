@@ -39,9 +39,10 @@ namespace obmeno.Tests
 				Application.DoEvents();
 				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
 				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
-				Assert.Equal(2, l_positions.Rows.Count);
-				// the quantities the back end holds now (other tests may have traded)
-				foreach (DataRow l_held in obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'"))
+				// the positions the back end holds now (other tests may have traded)
+				DataRow[] l_holdings = obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'");
+				Assert.Equal(l_holdings.Length, l_positions.Rows.Count);
+				foreach (DataRow l_held in l_holdings)
 				{
 					string l_code = ((string)l_held["product_id"]).Substring(5);
 					Assert.Equal(Convert.ToDecimal(l_held["qty"]), Convert.ToDecimal(l_positions.Select("product_code = '" + l_code + "'")[0]["qty"]));
