@@ -13,7 +13,7 @@ namespace lib.ui.control
 	/// window of the main form or as a dialog. The window settings a screen's designer writes (AcceptButton,
 	/// MinimizeBox, StartPosition ...) are kept here and handed to the host form when it is made.
 	/// </summary>
-	public class UIView : UserControl
+	public class UIView : UserControl, UIControl
 	{
 		#region fields
 		/// <summary>True once initializeUI has run.</summary>
@@ -52,6 +52,12 @@ namespace lib.ui.control
 		public virtual void initializeUI()
 		{
 		}
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Color AntialiasingBackColor { get; set; }
 
 		/// <summary>
 		/// Lets the view's text follow the antialiasing of its host; the views draw with the
@@ -94,6 +100,8 @@ namespace lib.ui.control
 			{
 				if (l_control is UIView)
 				{
+					// a view placed in the view sets itself up, widgets first
+					((UIView)l_control).ensureInitialized();
 					continue;
 				}
 				if (l_control is UIControl)
