@@ -57,6 +57,8 @@ namespace lib.ui.form
 		protected virtual void setView(UIView a_view, bool a_dialog)
 		{
 			m_view = a_view;
+			// Set up before it goes into the hidden form: its buttons can still be pressed (PerformClick) there.
+			a_view.ensureInitialized();
 			Size l_size = a_view.Size;
 			a_view.Dock = DockStyle.Fill;
 			m_viewPanel.Controls.Add(a_view);
@@ -73,7 +75,6 @@ namespace lib.ui.form
 				StartPosition = FormStartPosition.CenterParent;
 			}
 			ClientSize = new Size(l_size.Width, l_size.Height + getExtraHeight());
-			a_view.ensureInitialized();
 		}
 
 		/// <summary>Height the form adds above the view (the toolbar of UIFunctionForm).</summary>
