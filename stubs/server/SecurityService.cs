@@ -149,5 +149,86 @@ namespace obmeno.server
 				throw new SecurityException("Invalid user or password");
 			}
 		}
+	
+		#region logins of client accounts and users under a policy (data/login_passwords.tsv)
+		private static DataRow findLogin(string a_policy, string a_user, bool a_create)
+		{
+			DataTable l_logins = ServerData.getTable("login_passwords");
+			lock (l_logins)
+			{
+				foreach (DataRow l_row in l_logins.Rows)
+				{
+					if (l_row.RowState != DataRowState.Deleted && (string)l_row["policy_code"] == a_policy && (string)l_row["user_code"] == a_user)
+					{
+						return l_row;
+					}
+				}
+				if (!a_create)
+				{
+					return null;
+				}
+				DataRow l_new = l_logins.NewRow();
+				l_new["policy_code"] = a_policy;
+				l_new["user_code"] = a_user;
+				l_new["password_set"] = "N";
+				l_new["force_change"] = "N";
+				l_new["never_expired"] = "N";
+				l_new["failed_count"] = 0;
+				l_logins.Rows.Add(l_new);
+				return l_new;
+			}
+		}
+
+		public void setPassword(string a_policy, string a_user, string a_password)
+		{
+			DataRow l_login = findLogin(a_policy, a_user, true);
+			l_login["password"] = a_password;
+			l_login["password_set"] = "Y";
+			l_login["password_time"] = DateTime.Now;
+			l_login["failed_count"] = 0;
+		}
+
+		public PasswordInfo getPasswordInfo(string a_policy, string a_user)
+		{
+			DataRow l_login = findLogin(a_policy, a_user, false);
+			PasswordInfo l_info = new PasswordInfo();
+			if (l_login != null)
+			{
+				l_info.passwordSet = Library.toString(l_login["password_set"]) == "Y";
+				l_info.forceChangePassword = Library.toString(l_login["force_change"]) == "Y";
+				l_info.passwordNeverExpired = Library.toString(l_login["never_expired"]) == "Y";
+			}
+			return l_info;
+		}
+
+		public void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info)
+		{
+			DataRow l_login = findLogin(a_policy, a_user, true);
+			l_login["force_change"] = a_info.forceChangePassword ? "Y" : "N";
+			l_login["never_expired"] = a_info.passwordNeverExpired ? "Y" : "N";
+		}
+
+		/// <summary>Locked after the policy's failed logins, expired past its age, else empty.</summary>
+		public string getLoginStatus(string a_language, string a_policy, string a_user)
+		{
+			DataRow l_login = findLogin(a_policy, a_user, false);
+			if (l_login == null || Library.toString(l_login["password_set"]) != "Y")
+			{
+				return "";
+			}
+			DataTable l_policy = getPasswordPolicy(a_policy);
+			if (l_policy.Rows.Count > 0 && l_policy.Columns.Contains("max_fail_count") && l_login["failed_count"] != DBNull.Value
+				&& l_policy.Rows[0]["max_fail_count"] != DBNull.Value && (int)l_login["failed_count"] >= (int)l_policy.Rows[0]["max_fail_count"])
+			{
+				return "Locked";
+			}
+			if (l_policy.Rows.Count > 0 && Library.toString(l_login["never_expired"]) != "Y" && l_login["password_time"] != DBNull.Value && l_policy.Rows[0]["max_age_days"] != DBNull.Value
+				&& ((DateTime)l_login["password_time"]).AddDays((int)l_policy.Rows[0]["max_age_days"]) < DateTime.Now)
+			{
+				return "Password expired";
+			}
+			return "";
+		}
+		#endregion
 	}
 }

@@ -14,6 +14,18 @@ namespace obmeno.info
 	/// </summary>
 	public class MTSInfo
 	{
+		#region logins
+		/// <summary>
+		/// The IVRS login id of an account code in the site's format (setting IVRSLoginIdFormat, a format of one
+		/// argument); null when the site has no fixed format.
+		/// </summary>
+		public static string formatIVRSLoginId(string a_site, string a_code)
+		{
+			string l_format = lib.info.ClientInfo.getSetting("IVRSLoginIdFormat");
+			return Library.isEmpty(l_format) || a_code == null ? null : string.Format(l_format, a_code);
+		}
+		#endregion
+
 		#region buy / sell
 		public static string toggleBuySell(string a_bs)
 		{

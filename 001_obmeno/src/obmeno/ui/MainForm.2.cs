@@ -30,6 +30,12 @@ namespace obmeno.ui
 
 		#region constructor, initialization
 
+		/// <summary>True once the main form is made (the screens opened before it set up nothing that needs it).</summary>
+		public static bool IsMainFormInitialized()
+		{
+			return activeMainForm != null;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MainForm() 
 		{

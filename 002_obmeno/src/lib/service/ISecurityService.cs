@@ -26,5 +26,15 @@ namespace lib.service
 		DataTable getPasswordPolicy(string a_policy);
 
 		void checkUserPassword(string a_policy, string a_user, string a_password);
+
+		/// <summary>Sets the password of a login (a client account or a user) under a policy.</summary>
+		void setPassword(string a_policy, string a_user, string a_password);
+
+		PasswordInfo getPasswordInfo(string a_policy, string a_user);
+
+		void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info);
+
+		/// <summary>The login's status under the policy (locked, password expired ...) in the language given; empty when it may log in.</summary>
+		string getLoginStatus(string a_language, string a_policy, string a_user);
 	}
 }

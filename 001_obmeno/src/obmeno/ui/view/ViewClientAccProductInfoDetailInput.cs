@@ -44,9 +44,20 @@ namespace obmeno.ui.view
 			base.Dispose( disposing );
 		}
 
+		private lib.ui.control.UITextBox txtExchange;
+
 		private void InitializeComponent()
 		{
+			this.txtExchange = new lib.ui.control.UITextBox();
 			this.SuspendLayout();
+			// 
+			// txtExchange
+			// 
+			this.txtExchange.Location = new System.Drawing.Point(8, 8);
+			this.txtExchange.Name = "txtExchange";
+			this.txtExchange.Size = new System.Drawing.Size(120, 20);
+			this.txtExchange.TextChanged += this.txtExchange_ValueChanged;
+			this.Controls.Add(this.txtExchange);
 			// 
 			// ViewClientAccProductInfoDetailInput
 			// 

@@ -55,6 +55,12 @@ namespace lib.ui.appform
 			CancelButton = btnCancel;
 		}
 
+		/// <summary>Whether initializeUI has run.</summary>
+		public bool initializedUI
+		{
+			get { return isInitialized; }
+		}
+
 		/// <summary>The window group of the screen whose detail view opened the input box; 0 for none.</summary>
 		public short formGroupCode
 		{

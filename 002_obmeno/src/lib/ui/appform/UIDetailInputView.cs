@@ -39,6 +39,9 @@ namespace lib.ui.appform
 		public Button btnDelete = new Button();
 		#endregion
 
+		/// <summary>Raised by Add with the new row (the state) before its input box opens.</summary>
+		public event lib.events.StateEventHandler AddButtonClick;
+
 		public UIDetailInputView()
 		{
 			gridData.Dock = DockStyle.Fill;
@@ -111,6 +114,10 @@ namespace lib.ui.appform
 				return;
 			}
 			DataRow l_row = tableData.NewRow();
+			if (AddButtonClick != null)
+			{
+				AddButtonClick(this, new lib.events.StateEventArgs(l_row));
+			}
 			if (openInputView(l_row) == DialogResult.OK)
 			{
 				if (!suspendCheckConstraints && isKeyRepeated(l_row))
