@@ -90,5 +90,26 @@ namespace obmeno.Tests
 				l_form.Close();
 			}
 		}
+	
+		[Fact]
+		public void clientAccountOpensWithItsCallsAndSavesAnEditedEmail()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBase");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewClientAccBase>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0001");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+
+			DataTable l_cacc = l_view.datasetControl.dataSet.Tables["client_acc"];
+			Assert.Equal("Chan Tai Man", l_cacc.Rows[0]["name"]);
+			Assert.Equal(2, l_view.datasetControl.dataSet.Tables["cacc_calls_history"].Rows.Count);
+
+			l_cacc.Rows[0]["email"] = "tai.man@example.com";
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("tai.man@example.com", ServerData.getTable("client_acc").Select("client_acc_id = 'C0001'")[0]["email"]);
+			Assert.Equal(1, ServerData.getTable("cacc_login").Select("client_acc_id = 'C0001' and policy_code = 'INTERNET'").Length);
+			l_form.Dispose();
+		}
 	}
 }

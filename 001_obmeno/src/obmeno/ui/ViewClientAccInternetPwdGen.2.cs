@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using lib.util;
+using lib.ui;
 using lib.ui.control;
 using obmeno.control;
 
@@ -100,6 +101,7 @@ namespace obmeno.ui
 			this.btnOK.TabIndex = 0;
 			this.btnOK.Text = "uiButton1";
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			// 
 			// btnCancel
 			// 
@@ -109,6 +111,8 @@ namespace obmeno.ui
 			this.btnCancel.Size = new System.Drawing.Size(72, 24);
 			this.btnCancel.TabIndex = 1;
 			this.btnCancel.Text = "uiButton2";
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// lblMsg
@@ -486,6 +490,12 @@ namespace obmeno.ui
 			this.uiLabel4.Text = Translator.getInstance().getString("Others");
 			// default
 			this.isTextEnabled = true;
+		}
+
+		/// <summary>OK is enabled once a way to send the password (e-mail, SMS or the pin mailer) is ticked.</summary>
+		private void computeOkButtonState()
+		{
+			this.btnOK.Enabled = this.cbEmail.Checked || this.cbSMS.Checked || this.cbPinMailer.Checked;
 		}
 
 		#region event handlers

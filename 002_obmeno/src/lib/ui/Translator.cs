@@ -7,6 +7,19 @@ namespace lib.ui
 	/// </summary>
 	public class Translator
 	{
+		private static Translator s_instance = new Translator();
+
+		public static Translator getInstance()
+		{
+			return s_instance;
+		}
+
+		/// <summary>The text of a_key in the user's language.</summary>
+		public string getString(string a_key)
+		{
+			return translate(a_key);
+		}
+
 		public static string translate(string a_key)
 		{
 			return ClientInfo.msg(a_key);

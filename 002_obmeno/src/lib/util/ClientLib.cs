@@ -32,6 +32,12 @@ namespace lib.util
 			return show(a_control, a_message, ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 		}
 
+		/// <summary>As showError(Control, string) for a sender that may be a control.</summary>
+		public static DialogResult showError(object a_control, string a_message)
+		{
+			return showError(a_control as Control, a_message);
+		}
+
 		public static DialogResult showConfirm(Control a_control, string a_message, MessageBoxButtons a_buttons)
 		{
 			return showConfirm(a_control, a_message, a_buttons, MessageBoxDefaultButton.Button1);

@@ -44,6 +44,10 @@ namespace lib.ui.appform
 
 		public UIDetailInputView()
 		{
+			// The designers of the tabs add their columns to these until the master gives its table (dataSource).
+			dataSet = new DataSet();
+			tableData = new DataTable();
+			dataSet.Tables.Add(tableData);
 			gridData.Dock = DockStyle.Fill;
 			gridData.ReadOnly = true;
 			gridData.AllowUserToAddRows = false;

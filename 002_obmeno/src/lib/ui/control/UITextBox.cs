@@ -11,6 +11,14 @@ namespace lib.ui.control
 	/// </summary>
 	public class UITextBox : TextBox, UIControl
 	{
+		/// <summary>Flat draws a single-line border, Standard the sunken one.</summary>
+		[DefaultValue(FlatStyle.Standard)]
+		public FlatStyle FlatStyle
+		{
+			get { return BorderStyle == BorderStyle.FixedSingle ? FlatStyle.Flat : FlatStyle.Standard; }
+			set { BorderStyle = value == FlatStyle.Standard ? BorderStyle.Fixed3D : BorderStyle.FixedSingle; }
+		}
+
 		#region Fields
 
 		private object m_bindingDataSource = null;

@@ -18,6 +18,8 @@ namespace lib.ui.control
 		#region fields
 		/// <summary>True once initializeUI has run.</summary>
 		public bool isInitialized;
+		/// <summary>Set by a dialog's buttons: true when the user cancelled it.</summary>
+		public bool canceled;
 
 		private DialogResult m_dialogResult = DialogResult.None;
 		private IButtonControl m_acceptButton;
