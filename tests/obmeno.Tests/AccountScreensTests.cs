@@ -111,5 +111,69 @@ namespace obmeno.Tests
 			Assert.Equal(1, ServerData.getTable("cacc_login").Select("client_acc_id = 'C0001' and policy_code = 'INTERNET'").Length);
 			l_form.Dispose();
 		}
+	
+		private static T own<T>(object a_view, string a_name)
+		{
+			return (T)a_view.GetType().GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);
+		}
+
+		[Fact]
+		public void clientAccountScreenShowsTheAccountAskedFor()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAcc");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewClientAcc>(l_form.view);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0002");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			DataRow l_cacc = l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0];
+			Assert.Equal("Wong Siu Ming", l_cacc["name"]);
+			Assert.Equal("MARGIN", l_cacc["acc_type"]);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void cashMovementRefusesANilAmountAndBooksADeposit()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CashMove");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewCashMove>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			own<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0002");
+			DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+			l_move["tran_type"] = "Deposit";
+			l_move["ccy"] = "HKD";
+			l_move["amount"] = 0m;
+			int l_before = ServerData.getTable("cash_moves").Rows.Count;
+			Assert.Equal("Error.NullValue", Assert.Throws<lib.exception.AppException>(delegate { l_view.datasetControl.saveDataSet(); }).Message);
+			Assert.Equal(l_before, ServerData.getTable("cash_moves").Rows.Count);
+
+			l_move["amount"] = 25000m;
+			Assert.True(l_view.datasetControl.saveDataSet());
+			DataRow l_booked = ServerData.getTable("cash_moves").Rows[l_before];
+			Assert.Equal("C0002", l_booked["client_acc_id"]);
+			Assert.Equal(25000m, l_booked["amount"]);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void stockMovementWithdrawalIsBookedAsANegativeQuantity()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMove");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewProductMove>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			own<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0001");
+			obmeno.control.TextBoxProduct l_product = own<obmeno.control.TextBoxProduct>(l_view, "txtProduct");
+			l_product.exchangeCode = "HKEX";
+			l_product.setProductCode("00005");
+			DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+			l_move["tran_type"] = "Withdraw";
+			l_move["qty"] = 100m;
+			l_move["price"] = 60m;
+			int l_before = ServerData.getTable("product_moves").Rows.Count;
+			Assert.True(l_view.datasetControl.saveDataSet());
+			DataRow l_booked = ServerData.getTable("product_moves").Rows[l_before];
+			Assert.Equal("HKEX:00005", l_booked["product_id"]);
+			Assert.Equal(-100m, l_booked["qty"]);
+			l_form.Dispose();
+		}
 	}
 }

@@ -13,6 +13,7 @@ using lib.ui.util;
 using lib.exception;
 using obmeno.info;
 using mts.cache;
+using obmeno.cache;
 using lib.ui.form;
 
 namespace obmeno.ui
