@@ -149,86 +149,108 @@ namespace obmeno.server
 				throw new SecurityException("Invalid user or password");
 			}
 		}
-	
-		#region logins of client accounts and users under a policy (data/login_passwords.tsv)
-		private static DataRow findLogin(string a_policy, string a_user, bool a_create)
+
+		private Dictionary<string, PasswordInfo> m_passwordInfos = new Dictionary<string, PasswordInfo>();
+
+		/// <summary>"Logged on since ..." while the user has a session, else empty.</summary>
+		public string getLoginStatus(string a_language, string a_policy, string a_user)
 		{
-			DataTable l_logins = ServerData.getTable("login_passwords");
-			lock (l_logins)
+			lock (m_sessions)
 			{
-				foreach (DataRow l_row in l_logins.Rows)
+				foreach (SecuritySession l_session in m_sessions.Values)
 				{
-					if (l_row.RowState != DataRowState.Deleted && (string)l_row["policy_code"] == a_policy && (string)l_row["user_code"] == a_user)
+					if (string.Equals(l_session.user_code, a_user, StringComparison.OrdinalIgnoreCase))
 					{
-						return l_row;
+						return "Logged on since " + l_session.login_time.ToString("yyyy-MM-dd HH:mm:ss");
 					}
 				}
-				if (!a_create)
-				{
-					return null;
-				}
-				DataRow l_new = l_logins.NewRow();
-				l_new["policy_code"] = a_policy;
-				l_new["user_code"] = a_user;
-				l_new["password_set"] = "N";
-				l_new["force_change"] = "N";
-				l_new["never_expired"] = "N";
-				l_new["failed_count"] = 0;
-				l_logins.Rows.Add(l_new);
-				return l_new;
 			}
+			return "";
 		}
 
-		public void setPassword(string a_policy, string a_user, string a_password)
+		/// <summary>A random password of the policy's least length (letters and digits), stored as the user's.</summary>
+		public string generatePassword(string a_policy, string a_user)
 		{
-			DataRow l_login = findLogin(a_policy, a_user, true);
-			l_login["password"] = a_password;
-			l_login["password_set"] = "Y";
-			l_login["password_time"] = DateTime.Now;
-			l_login["failed_count"] = 0;
-		}
-
-		public PasswordInfo getPasswordInfo(string a_policy, string a_user)
-		{
-			DataRow l_login = findLogin(a_policy, a_user, false);
-			PasswordInfo l_info = new PasswordInfo();
-			if (l_login != null)
+			DataRow l_user = findUser(currentSession.site_id, a_user);
+			if (l_user == null)
 			{
-				l_info.passwordSet = Library.toString(l_login["password_set"]) == "Y";
-				l_info.forceChangePassword = Library.toString(l_login["force_change"]) == "Y";
-				l_info.passwordNeverExpired = Library.toString(l_login["never_expired"]) == "Y";
+				throw new SecurityException("Invalid user or password");
 			}
-			return l_info;
+			DataTable l_policy = getPasswordPolicy(a_policy);
+			int l_length = l_policy.Rows.Count > 0 ? (int)l_policy.Rows[0]["min_length"] : 8;
+			const string l_chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnpqrstuvwxyz23456789";
+			byte[] l_random = new byte[l_length];
+			using (System.Security.Cryptography.RandomNumberGenerator l_generator = System.Security.Cryptography.RandomNumberGenerator.Create())
+			{
+				l_generator.GetBytes(l_random);
+			}
+			char[] l_password = new char[l_length];
+			for (int i = 0; i < l_length; i++)
+			{
+				l_password[i] = l_chars[l_random[i] % l_chars.Length];
+			}
+			lock (l_user.Table)
+			{
+				l_user["password"] = new string(l_password);
+			}
+			return new string(l_password);
 		}
 
 		public void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info)
 		{
-			DataRow l_login = findLogin(a_policy, a_user, true);
-			l_login["force_change"] = a_info.forceChangePassword ? "Y" : "N";
-			l_login["never_expired"] = a_info.passwordNeverExpired ? "Y" : "N";
+			lock (m_passwordInfos)
+			{
+				m_passwordInfos[a_policy + "/" + a_user.ToLowerInvariant()] = a_info;
+			}
+		}
+	
+		/// <summary>A user's password goes on the user; a client account's login keeps it in data/login_passwords.tsv.</summary>
+		public void setPassword(string a_policy, string a_user, string a_password)
+		{
+			DataRow l_user = findUser(currentSession.site_id, a_user);
+			if (l_user != null)
+			{
+				lock (l_user.Table)
+				{
+					l_user["password"] = a_password;
+				}
+				return;
+			}
+			DataTable l_logins = ServerData.getTable("login_passwords");
+			lock (l_logins)
+			{
+				DataRow[] l_rows = l_logins.Select("policy_code = '" + a_policy.Replace("'", "''") + "' and user_code = '" + a_user.Replace("'", "''") + "'");
+				if (l_rows.Length > 0)
+				{
+					l_rows[0]["password"] = a_password;
+				}
+				else
+				{
+					l_logins.Rows.Add(a_policy, a_user, a_password);
+				}
+			}
 		}
 
-		/// <summary>Locked after the policy's failed logins, expired past its age, else empty.</summary>
-		public string getLoginStatus(string a_language, string a_policy, string a_user)
+		public PasswordInfo getPasswordInfo(string a_policy, string a_user)
 		{
-			DataRow l_login = findLogin(a_policy, a_user, false);
-			if (l_login == null || Library.toString(l_login["password_set"]) != "Y")
+			PasswordInfo l_info;
+			lock (m_passwordInfos)
 			{
-				return "";
+				m_passwordInfos.TryGetValue(a_policy + "/" + a_user.ToLowerInvariant(), out l_info);
 			}
-			DataTable l_policy = getPasswordPolicy(a_policy);
-			if (l_policy.Rows.Count > 0 && l_policy.Columns.Contains("max_fail_count") && l_login["failed_count"] != DBNull.Value
-				&& l_policy.Rows[0]["max_fail_count"] != DBNull.Value && (int)l_login["failed_count"] >= (int)l_policy.Rows[0]["max_fail_count"])
+			PasswordInfo l_result = new PasswordInfo();
+			if (l_info != null)
 			{
-				return "Locked";
+				l_result.forceChangePassword = l_info.forceChangePassword;
+				l_result.passwordNeverExpired = l_info.passwordNeverExpired;
 			}
-			if (l_policy.Rows.Count > 0 && Library.toString(l_login["never_expired"]) != "Y" && l_login["password_time"] != DBNull.Value && l_policy.Rows[0]["max_age_days"] != DBNull.Value
-				&& ((DateTime)l_login["password_time"]).AddDays((int)l_policy.Rows[0]["max_age_days"]) < DateTime.Now)
+			DataTable l_logins = ServerData.getTable("login_passwords");
+			lock (l_logins)
 			{
-				return "Password expired";
+				l_result.passwordSet = findUser(currentSession.site_id, a_user) != null
+					|| l_logins.Select("policy_code = '" + a_policy.Replace("'", "''") + "' and user_code = '" + a_user.Replace("'", "''") + "'").Length > 0;
 			}
-			return "";
+			return l_result;
 		}
-		#endregion
 	}
 }

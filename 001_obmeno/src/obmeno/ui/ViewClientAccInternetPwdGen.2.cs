@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using lib.util;
-using lib.ui;
 using lib.ui.control;
+using lib.ui;
 using obmeno.control;
 
 namespace obmeno.ui
@@ -101,7 +101,6 @@ namespace obmeno.ui
 			this.btnOK.TabIndex = 0;
 			this.btnOK.Text = "uiButton1";
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			// 
 			// btnCancel
 			// 
@@ -111,8 +110,6 @@ namespace obmeno.ui
 			this.btnCancel.Size = new System.Drawing.Size(72, 24);
 			this.btnCancel.TabIndex = 1;
 			this.btnCancel.Text = "uiButton2";
-			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
-			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// lblMsg
@@ -492,13 +489,15 @@ namespace obmeno.ui
 			this.isTextEnabled = true;
 		}
 
-		/// <summary>OK is enabled once a way to send the password (e-mail, SMS or the pin mailer) is ticked.</summary>
+		#region event handlers
+
+		/// <summary>
+		/// OK needs at least one way to send the password: e-mail or SMS.
+		/// </summary>
 		private void computeOkButtonState()
 		{
-			this.btnOK.Enabled = this.cbEmail.Checked || this.cbSMS.Checked || this.cbPinMailer.Checked;
+			this.btnOK.Enabled = this.cbEmail.Checked || this.cbSMS.Checked;
 		}
-
-		#region event handlers
 
 		private void cbEmail_CheckedChanged(object sender, System.EventArgs e)
 		{

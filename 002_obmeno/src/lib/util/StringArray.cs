@@ -1,11 +1,9 @@
-using System;
-using System.Collections.Generic;
+using lib.ui;
 
 namespace lib.util
 {
 	/// <summary>
-	/// A list of codes (a string[]) that is shown joined: as the codes themselves or as their texts in the
-	/// user's language.
+	/// A list of codes, written out one way or the other with a separator between them.
 	/// </summary>
 	public class StringArray
 	{
@@ -13,7 +11,7 @@ namespace lib.util
 
 		public StringArray(string[] a_values)
 		{
-			m_values = a_values == null ? new string[0] : a_values;
+			m_values = a_values ?? new string[0];
 		}
 
 		public static explicit operator StringArray(string[] a_values)
@@ -21,21 +19,21 @@ namespace lib.util
 			return new StringArray(a_values);
 		}
 
-		/// <summary>The codes joined by a_separator.</summary>
+		/// <summary>The codes as they are, joined by a_separator.</summary>
 		public string ToSplittedDefaultValue(string a_separator)
 		{
-			return String.Join(a_separator, m_values);
+			return string.Join(a_separator, m_values);
 		}
 
-		/// <summary>The codes' texts (lib.ui.Translator) joined by a_separator.</summary>
+		/// <summary>The codes in the user's language, joined by a_separator.</summary>
 		public string ToSplittedTranslatedText(string a_separator)
 		{
-			List<string> l_texts = new List<string>();
-			foreach (string l_value in m_values)
+			string[] l_texts = new string[m_values.Length];
+			for (int i = 0; i < m_values.Length; i++)
 			{
-				l_texts.Add(lib.ui.Translator.translate(l_value));
+				l_texts[i] = Translator.translate(m_values[i]);
 			}
-			return String.Join(a_separator, l_texts.ToArray());
+			return string.Join(a_separator, l_texts);
 		}
 	}
 }

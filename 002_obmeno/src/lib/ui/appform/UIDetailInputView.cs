@@ -16,8 +16,9 @@ namespace lib.ui.appform
 	public class UIDetailInputView : UIView
 	{
 		#region fields
-		public DataTable tableData;
-		public DataSet dataSet;
+		/// <summary>The designer's table of the tab (in dataSet), until dataSource names another.</summary>
+		public DataTable tableData = new DataTable();
+		public DataSet dataSet = new DataSet();
 		/// <summary>Columns (comma list) whose values must not repeat in the table.</summary>
 		public string keyFields = "";
 		/// <summary>The field names told in the message when the key repeats.</summary>
@@ -44,9 +45,6 @@ namespace lib.ui.appform
 
 		public UIDetailInputView()
 		{
-			// The designers of the tabs add their columns to these until the master gives its table (dataSource).
-			dataSet = new DataSet();
-			tableData = new DataTable();
 			dataSet.Tables.Add(tableData);
 			gridData.Dock = DockStyle.Fill;
 			gridData.ReadOnly = true;

@@ -11,14 +11,6 @@ namespace lib.ui.control
 	/// </summary>
 	public class UITextBox : TextBox, UIControl
 	{
-		/// <summary>Flat draws a single-line border, Standard the sunken one.</summary>
-		[DefaultValue(FlatStyle.Standard)]
-		public FlatStyle FlatStyle
-		{
-			get { return BorderStyle == BorderStyle.FixedSingle ? FlatStyle.Flat : FlatStyle.Standard; }
-			set { BorderStyle = value == FlatStyle.Standard ? BorderStyle.Fixed3D : BorderStyle.FixedSingle; }
-		}
-
 		#region Fields
 
 		private object m_bindingDataSource = null;
@@ -50,6 +42,16 @@ namespace lib.ui.control
 		public lib.ui.appform.UIMainForm MainForm
 		{
 			get { return lib.ui.appform.UIMainForm.activeMainForm; }
+		}
+
+		/// <summary>
+		/// Flat shows a single-line border, the other styles the sunken one.
+		/// </summary>
+		[DefaultValue(FlatStyle.Standard)]
+		public FlatStyle FlatStyle
+		{
+			get { return this.BorderStyle == BorderStyle.FixedSingle ? FlatStyle.Flat : FlatStyle.Standard; }
+			set { this.BorderStyle = value == FlatStyle.Flat ? BorderStyle.FixedSingle : BorderStyle.Fixed3D; }
 		}
 
 		[DefaultValue(null)]

@@ -1,65 +1,64 @@
-using System;
+using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
-using lib.info;
 using lib.ui.control;
 
 namespace lib.ui.view
 {
 	/// <summary>
-	/// A picker dialog over a list (dataSource: the first column the value, the second the text): one entry, or
-	/// several with multiSelect. selectedValue is the value picked, or the string[] of values with multiSelect.
+	/// A dialog that picks one or (multiSelect) several values of a list (dataSource), each shown in the
+	/// user's language; selectedValue is the value, or the string[] of values, picked.
 	/// </summary>
 	public class ViewListSelection : UIView
 	{
-		private CheckedListBox m_list = new CheckedListBox();
-		private Button m_ok = new Button();
-		private Button m_cancel = new Button();
-		private DataTable m_dataSource;
+		private CheckedListBox m_list;
+		private Button m_ok;
+		private Button m_cancel;
+		private object m_dataSource;
 		private object m_selectedValue;
-
-		/// <summary>Several entries may be ticked.</summary>
-		public bool multiSelect;
+		private bool m_multiSelect;
 
 		public ViewListSelection()
 		{
-			m_list.Dock = DockStyle.Fill;
+			m_list = new CheckedListBox();
 			m_list.CheckOnClick = true;
+			m_list.SetBounds(8, 8, 240, 160);
 			m_list.ItemCheck += new ItemCheckEventHandler(list_ItemCheck);
-			FlowLayoutPanel l_buttons = new FlowLayoutPanel();
-			l_buttons.Dock = DockStyle.Bottom;
-			l_buttons.AutoSize = true;
-			l_buttons.FlowDirection = FlowDirection.RightToLeft;
-			m_ok.Text = ClientInfo.msg("Btn.OK");
-			m_ok.DialogResult = DialogResult.OK;
-			m_ok.Click += new EventHandler(ok_Click);
-			m_cancel.Text = ClientInfo.msg("Btn.Cancel");
-			m_cancel.DialogResult = DialogResult.Cancel;
-			l_buttons.Controls.AddRange(new Control[] { m_cancel, m_ok });
-			Controls.Add(m_list);
-			Controls.Add(l_buttons);
-			AcceptButton = m_ok;
-			CancelButton = m_cancel;
-			Size = new System.Drawing.Size(260, 240);
+			m_ok = new Button();
+			m_ok.Text = "OK";
+			m_ok.SetBounds(92, 176, 75, 23);
+			m_ok.Click += delegate { accept(); };
+			m_cancel = new Button();
+			m_cancel.Text = "Cancel";
+			m_cancel.SetBounds(173, 176, 75, 23);
+			m_cancel.Click += delegate { closeWindow(DialogResult.Cancel); };
+			this.Controls.Add(m_list);
+			this.Controls.Add(m_ok);
+			this.Controls.Add(m_cancel);
+			this.Size = new System.Drawing.Size(256, 208);
+			this.AcceptButton = m_ok;
+			this.CancelButton = m_cancel;
 		}
 
-		public DataTable dataSource
+		public object dataSource
 		{
 			get { return m_dataSource; }
 			set
 			{
 				m_dataSource = value;
 				m_list.Items.Clear();
-				if (value != null)
+				foreach (object l_value in (IEnumerable)value)
 				{
-					foreach (DataRow l_row in value.Rows)
-					{
-						m_list.Items.Add(new Entry(l_row[0], value.Columns.Count > 1 ? Convert.ToString(l_row[1]) : Convert.ToString(l_row[0])));
-					}
+					m_list.Items.Add(new Item(l_value));
 				}
 				showSelection();
 			}
+		}
+
+		public bool multiSelect
+		{
+			get { return m_multiSelect; }
+			set { m_multiSelect = value; }
 		}
 
 		public object selectedValue
@@ -72,69 +71,74 @@ namespace lib.ui.view
 			}
 		}
 
+		public override void initializeUI()
+		{
+			m_ok.Text = Translator.translate("Btn.OK");
+			m_cancel.Text = Translator.translate("Btn.Cancel");
+		}
+
 		private void showSelection()
 		{
-			List<string> l_values = new List<string>();
+			List<object> l_selected = new List<object>();
 			if (m_selectedValue is string[])
 			{
-				l_values.AddRange((string[])m_selectedValue);
+				l_selected.AddRange((string[])m_selectedValue);
 			}
 			else if (m_selectedValue != null)
 			{
-				l_values.Add(Convert.ToString(m_selectedValue));
+				l_selected.Add(m_selectedValue);
 			}
 			for (int i = 0; i < m_list.Items.Count; i++)
 			{
-				m_list.SetItemChecked(i, l_values.Contains(Convert.ToString(((Entry)m_list.Items[i]).value)));
+				m_list.SetItemChecked(i, l_selected.Contains(((Item)m_list.Items[i]).value));
 			}
 		}
 
+		/// <summary>Without multiSelect, checking one value unchecks the others.</summary>
 		private void list_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			if (!multiSelect && e.NewValue == CheckState.Checked)
+			if (!m_multiSelect && e.NewValue == CheckState.Checked)
 			{
-				for (int i = 0; i < m_list.Items.Count; i++)
+				foreach (int l_index in m_list.CheckedIndices)
 				{
-					if (i != e.Index && m_list.GetItemChecked(i))
+					if (l_index != e.Index)
 					{
-						m_list.SetItemChecked(i, false);
+						m_list.SetItemCheckState(l_index, CheckState.Unchecked);
 					}
 				}
 			}
 		}
 
-		private void ok_Click(object sender, EventArgs e)
+		private void accept()
 		{
 			List<string> l_values = new List<string>();
-			foreach (Entry l_entry in m_list.CheckedItems)
+			foreach (Item l_item in m_list.CheckedItems)
 			{
-				l_values.Add(Convert.ToString(l_entry.value));
+				l_values.Add(System.Convert.ToString(l_item.value));
 			}
-			if (multiSelect)
+			if (m_multiSelect)
 			{
 				m_selectedValue = l_values.ToArray();
 			}
 			else
 			{
-				m_selectedValue = l_values.Count == 0 ? null : l_values[0];
+				m_selectedValue = l_values.Count > 0 ? l_values[0] : null;
 			}
-			DialogResult = DialogResult.OK;
+			closeWindow(DialogResult.OK);
 		}
 
-		private class Entry
+		private class Item
 		{
 			public object value;
-			private string m_text;
 
-			public Entry(object a_value, string a_text)
+			public Item(object a_value)
 			{
 				value = a_value;
-				m_text = a_text;
 			}
 
 			public override string ToString()
 			{
-				return m_text;
+				return Translator.translate(System.Convert.ToString(value));
 			}
 		}
 	}
