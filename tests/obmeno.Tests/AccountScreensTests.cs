@@ -175,5 +175,24 @@ namespace obmeno.Tests
 			Assert.Equal(-100m, l_booked["qty"]);
 			l_form.Dispose();
 		}
+	
+		[Fact]
+		public void fixClientAccountMapsASessionToTheAccountTyped()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.FIXClientAcc");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewFIXClientAcc>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("comp_id", "BRKA");
+			l_key.addParameter("sub_id", "DESK1");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			obmeno.control.TextBoxClient l_cacc = own<obmeno.control.TextBoxClient>(l_view, "txtCacc");
+			Assert.Equal("C0001", l_cacc.Text);
+
+			l_cacc.setClientAccCode("C0002");
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("C0002", ServerData.getTable("fix_client_acc").Select("comp_id = 'BRKA' and sub_id = 'DESK1'")[0]["client_acc_id"]);
+			l_form.Dispose();
+		}
 	}
 }
