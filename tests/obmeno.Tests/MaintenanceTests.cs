@@ -314,5 +314,56 @@ namespace obmeno.Tests
 			Assert.True(l_view.datasetControl.saveDataSet());
 			Assert.Equal("Y", obmeno.server.ServerData.getTable("user_mts_info").Select("user_code = 'demo'")[0]["retain_qty"]);
 		}
+
+		[Fact]
+		public void productPrevCloseSavedReachesThePriceFeed()
+		{
+			ViewProduct l_view = openView<ViewProduct>("MTS.Product");
+			l_view.datasetControl.EditMasterRow["exchange_code"] = "HKEX";
+			l_view.datasetControl.EditMasterRow["product_code"] = "00700";
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			Assert.Equal("Tencent", l_view.datasetControl.EditMasterRow["name"]);
+			l_view.datasetControl.EditMasterRow["prev_close"] = 366.2m;
+			l_view.datasetControl.clearAfterSave = false;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			obmeno.pricefeed.IPriceFeedService l_feed = (obmeno.pricefeed.IPriceFeedService)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.PriceFeed);
+			Assert.Equal(366.2m, l_feed.getPriceFeedData("HKEX", "00700").prev_close);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("exchange_code", "HKEX");
+			l_key.addParameter("product_code", "00700");
+			DataTable l_lookup = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_key);
+			Assert.Equal(366.2m, Convert.ToDecimal(l_lookup.Rows[0]["prev_close"]));
+		}
+
+		[Fact]
+		public void clientGroupShortcutAddedIsSavedAndTheShortcutFindsItsGroup()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup");
+			ViewUserShortcutClientGroup l_view = Assert.IsType<ViewUserShortcutClientGroup>(l_form.view);
+			DataTable l_shortcuts = l_view.datasetControl.DataSet.Tables["user_shortcut"];
+			Assert.Equal("VIP", findRow(l_shortcuts, "shortcut_key", "V")["shortcut_value"]);
+			obmeno.control.TextBoxClientGroup l_group = (obmeno.control.TextBoxClientGroup)l_view.Controls.Find("txtClientGroup", true)[0];
+			l_group.Text = "STAFF";
+			typeof(System.Windows.Forms.Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(l_group, new object[] { new System.ComponentModel.CancelEventArgs() });
+			Assert.Equal("Staff accounts", l_view.Controls.Find("lblName", true)[0].Text);
+			l_view.Controls.Find("txtShortcutKey", true)[0].Text = "S";
+			l_form.Show();
+			try
+			{
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAdd", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Close();
+			}
+
+			ViewUserShortcutClientGroup l_again = Assert.IsType<ViewUserShortcutClientGroup>(TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup").view);
+			DataRow l_saved = findRow(l_again.datasetControl.DataSet.Tables["user_shortcut"], "shortcut_key", "S");
+			Assert.Equal("STAFF", l_saved["shortcut_value"]);
+			Assert.Equal("Staff accounts", l_saved["name"]);
+			Assert.Equal("VIP", l_group.retrieveClientGroupInfo("V")["client_group_code"]);
+		}
 	}
 }
