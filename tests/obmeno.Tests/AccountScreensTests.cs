@@ -194,5 +194,27 @@ namespace obmeno.Tests
 			Assert.Equal("C0002", ServerData.getTable("fix_client_acc").Select("comp_id = 'BRKA' and sub_id = 'DESK1'")[0]["client_acc_id"]);
 			l_form.Dispose();
 		}
+	
+		[Fact]
+		public void siteStockMovementBooksADepositAsEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMoveWELREVIA");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.client.ViewProductMoveWELREVIA>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			FieldInfo l_cacc = typeof(obmeno.ui.ViewProductMove).GetField("txtCacc", BindingFlags.Instance | BindingFlags.NonPublic);
+			((obmeno.control.TextBoxClient)l_cacc.GetValue(l_view)).setClientAccCode("C0002");
+			obmeno.control.TextBoxProduct l_product = (obmeno.control.TextBoxProduct)typeof(obmeno.ui.ViewProductMove).GetField("txtProduct", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_view);
+			l_product.exchangeCode = "HKEX";
+			l_product.setProductCode("00941");
+			DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+			l_move["tran_type"] = "Deposit";
+			l_move["qty"] = 500m;
+			int l_before = ServerData.getTable("product_moves").Rows.Count;
+			Assert.True(l_view.datasetControl.saveDataSet());
+			DataRow l_booked = ServerData.getTable("product_moves").Rows[l_before];
+			Assert.Equal("C0002", l_booked["client_acc_id"]);
+			Assert.Equal(500m, l_booked["qty"]);
+			l_form.Dispose();
+		}
 	}
 }

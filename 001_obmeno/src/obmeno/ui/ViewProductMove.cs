@@ -328,8 +328,14 @@ namespace obmeno.ui
             // Only "Withdraw" makes the quantity negative; any other type keeps it as entered, so
             // 100 withdrawn is sent as -100.
             structure.qty = (this.defaultType == "Withdraw") ? -num : num;
+            beforeSave(structure);
             ITradingEngine service = (ITradingEngine) lib.service.ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
             service.insertCaccProduct(structure);
+        }
+
+        /// <summary>Lets a site's screen complete the movement before it is sent.</summary>
+        protected virtual void beforeSave(CaccProductMoveInfo a_info)
+        {
         }
 
         /// <summary>
