@@ -203,5 +203,54 @@ namespace obmeno.server
 				m_passwordInfos[a_policy + "/" + a_user.ToLowerInvariant()] = a_info;
 			}
 		}
+	
+		/// <summary>A user's password goes on the user; a client account's login keeps it in data/login_passwords.tsv.</summary>
+		public void setPassword(string a_policy, string a_user, string a_password)
+		{
+			DataRow l_user = findUser(currentSession.site_id, a_user);
+			if (l_user != null)
+			{
+				lock (l_user.Table)
+				{
+					l_user["password"] = a_password;
+				}
+				return;
+			}
+			DataTable l_logins = ServerData.getTable("login_passwords");
+			lock (l_logins)
+			{
+				DataRow[] l_rows = l_logins.Select("policy_code = '" + a_policy.Replace("'", "''") + "' and user_code = '" + a_user.Replace("'", "''") + "'");
+				if (l_rows.Length > 0)
+				{
+					l_rows[0]["password"] = a_password;
+				}
+				else
+				{
+					l_logins.Rows.Add(a_policy, a_user, a_password);
+				}
+			}
+		}
+
+		public PasswordInfo getPasswordInfo(string a_policy, string a_user)
+		{
+			PasswordInfo l_info;
+			lock (m_passwordInfos)
+			{
+				m_passwordInfos.TryGetValue(a_policy + "/" + a_user.ToLowerInvariant(), out l_info);
+			}
+			PasswordInfo l_result = new PasswordInfo();
+			if (l_info != null)
+			{
+				l_result.forceChangePassword = l_info.forceChangePassword;
+				l_result.passwordNeverExpired = l_info.passwordNeverExpired;
+			}
+			DataTable l_logins = ServerData.getTable("login_passwords");
+			lock (l_logins)
+			{
+				l_result.passwordSet = findUser(currentSession.site_id, a_user) != null
+					|| l_logins.Select("policy_code = '" + a_policy.Replace("'", "''") + "' and user_code = '" + a_user.Replace("'", "''") + "'").Length > 0;
+			}
+			return l_result;
+		}
 	}
 }
