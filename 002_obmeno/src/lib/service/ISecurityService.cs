@@ -34,5 +34,11 @@ namespace lib.service
 		string generatePassword(string a_policy, string a_user);
 
 		void setPasswordInfo(string a_policy, string a_user, PasswordInfo a_info);
+
+		/// <summary>Sets the password of a login (a user, or a client account's INTERNET / IVRS login) under the policy.</summary>
+		void setPassword(string a_policy, string a_user, string a_password);
+
+		/// <summary>The flags of the login's password, and whether one is set.</summary>
+		PasswordInfo getPasswordInfo(string a_policy, string a_user);
 	}
 }
