@@ -197,5 +197,74 @@ namespace obmeno.Tests
 			Assert.True(l_portfolio.Select("product_code = '00700'")[0].IsNull("outstand_qty"));
 			l_view.Dispose();
 		}
+
+		private static T field<T>(object a_view, string a_name)
+		{
+			return (T)a_view.GetType().GetField(a_name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(a_view);
+		}
+
+		private static void click(object a_view, string a_button)
+		{
+			typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field<Button>(a_view, a_button), new object[] { System.EventArgs.Empty });
+		}
+
+		[Fact]
+		public void bssOrdersPagesTheGatewayOrderLogAndBulkCancels()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BSSOrders");
+			UIFunctionFormView l_view = l_form.view;
+			field<Control>(l_view, "txtOG").Text = "BSS1";
+			Assert.ThrowsAny<System.Exception>(() => click(l_view, "btnRetrieve"));
+			field<Control>(l_view, "txtBroker").Text = "12";
+			click(l_view, "btnRetrieve");
+			DataTable l_activity = field<DataSet>(l_view, "dataSet").Tables[0];
+			Assert.Equal(obmeno.server.BSSController.PAGE_SIZE, l_activity.Rows.Count);
+			Assert.Equal("00005", l_activity.Rows[0]["scty_code"]);
+			Assert.True(field<Button>(l_view, "btnNext").Enabled);
+			click(l_view, "btnNext");
+			Assert.Equal("08001", l_activity.Rows[0]["scty_code"]);
+			Assert.False(field<Button>(l_view, "btnNext").Enabled);
+
+			field<Control>(l_view, "txtMarket").Text = "MAIN";
+			field<Control>(l_view, "txtSide").Text = "S";
+			click(l_view, "btnBulkCancel");
+			Assert.Equal(2, ServerData.getTable("bss_order_log").Select("og_code = 'BSS1' AND order_operation = 'CANCEL' AND order_side = 'S'").Length);
+			Assert.Equal("Q", ServerData.getTable("bss_order_log").Select("log_id = 1")[0]["status"]);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void bssMarketInfoShowsThePageAndTheMostActiveOfTheMarket()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BSSMarketInfo");
+			UIFunctionFormView l_view = l_form.view;
+			field<Control>(l_view, "txtOG").Text = "BSS1";
+			field<UINumericTextBox>(l_view, "txtPageNo").Value = 1;
+			click(l_view, "btnPageRetrieve");
+			Assert.StartsWith("MARKET OPEN 09:30", field<Control>(l_view, "txtPage").Text);
+			field<Control>(l_view, "txtMarket").Text = "MAIN";
+			click(l_view, "btnMostActiveRetrieve");
+			Assert.StartsWith("00005 6,000", field<Control>(l_view, "txtByQty").Text);
+			Assert.StartsWith("00005 362,900\n00700 175,000", field<Control>(l_view, "txtByTurnover").Text);
+			l_form.Dispose();
+		}
+
+		[Fact]
+		public void bssConfigStopsTheGatewayAndRefusesAWrongTraderPassword()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BSSConfig");
+			UIFunctionFormView l_view = l_form.view;
+			Assert.Equal("STARTED", field<Control>(l_view, "txtStatus").Text);
+			DataRow l_og = ServerData.getTable("sites_bss_info").Select("og_code = 'BSS1'")[0];
+			l_og["trader_pw"] = "changed";
+			Assert.ThrowsAny<System.Exception>(() => click(l_view, "btnChangePwd"));
+			l_og["trader_pw"] = "trader1";
+			click(l_view, "btnStop");
+			click(l_view, "btnRefresh");
+			Assert.Equal("STOPPED", field<Control>(l_view, "txtStatus").Text);
+			click(l_view, "btnStart");
+			Assert.Equal("STARTED", l_og["status"]);
+			l_form.Dispose();
+		}
 	}
 }

@@ -3,6 +3,7 @@ using System.Data ;
 using System.ComponentModel ;
 using System.Windows.Forms ;
 using mts.cache ;
+using obmeno.cache ;
 using lib.client ;
 using lib.ui.control ;
 using lib.ui.form ;
