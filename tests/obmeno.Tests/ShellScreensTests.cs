@@ -266,5 +266,18 @@ namespace obmeno.Tests
 			Assert.Equal("STARTED", l_og["status"]);
 			l_form.Dispose();
 		}
+
+		[Fact]
+		public void ipoGroupQuotaInputListsTheAEGroups()
+		{
+			TestSession.mainForm();
+			using (obmeno.ui.view.ViewProductIPOGroupQuotaDetailInput l_input = new obmeno.ui.view.ViewProductIPOGroupQuotaDetailInput())
+			{
+				ComboBox l_groups = (ComboBox)l_input.Controls.Find("cmbAEGroups", true)[0];
+				l_groups.PerformLayout();
+				Assert.Equal(ServerData.getTable("ae_group").Rows.Count, l_groups.Items.Count);
+				Assert.Equal(ServerData.getTable("ae_group").Rows[0]["name"], l_groups.GetItemText(l_groups.Items[0]));
+			}
+		}
 	}
 }

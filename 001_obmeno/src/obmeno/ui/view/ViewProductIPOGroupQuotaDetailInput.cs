@@ -32,6 +32,7 @@ namespace obmeno.ui.view
         /// </summary>
         private void InitializeComponent()
         {
+            initializeControls();
         }
         #endregion
 
