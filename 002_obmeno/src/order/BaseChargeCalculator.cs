@@ -4,6 +4,7 @@ using lib.service;
 using System.Collections;
 using obmeno.info;
 using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.order
 {
