@@ -369,7 +369,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             double ret = 0;
 
-            SLong.ToDecimal(a_lng, ret);
+            ret = (double)SLong.ToDecimal(a_lng);
 
             return ret;
         }
@@ -377,7 +377,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             decimal ret = (decimal)0;
 
-            SLong.ToDecimal(a_lng, ret);
+            ret = new SLong(a_lng).getDecValue();
 
             return ret;
         }

@@ -563,9 +563,15 @@ namespace obmeno.pricefeed.Pelvodex
     {
         protected int contentType;
         protected int byteLength;
+        protected bool _loaded;
 
         public MsgContents()
         {
+        }
+
+        public MsgContents(byte[] a_body)
+        {
+            loadFromByteArray(a_body);
         }
 
         public virtual int getByteLength()
