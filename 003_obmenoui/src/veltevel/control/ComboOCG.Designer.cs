@@ -1,4 +1,16 @@
 namespace obmeno.ui.veltevel.control {
     public partial class ComboOCG {
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent() {
+			components = new System.ComponentModel.Container();
+		}
     }
 }

@@ -41,6 +41,12 @@ namespace obmeno.ui.veltevel.control {
 			set {}
 		}
 
+		[System.ComponentModel.DefaultValue(false)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "")]
+		public System.Drawing.Color AntialiasingBackColor { get; set; }
+
 		public virtual void initializeUI() {
         }
 
