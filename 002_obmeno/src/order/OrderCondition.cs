@@ -22,6 +22,45 @@ namespace obmeno.order
 		public decimal stopPrice;
 		#endregion
 
+		#region condition panel fields
+		/// <summary>Condition codes whose validity is always the day (outside the chart view).</summary>
+		public const string CODE_B230MC = "B230MC";
+		public const string CODE_BPOSMC = "BPOSMC";
+
+		/// <summary>How the trigger price is given.</summary>
+		public class PriceTypes
+		{
+			public const string COMMON = "COMMON";
+		}
+
+		/// <summary>Whether a quantity is given (NUMERIC) or not (NONE).</summary>
+		public class QuantityType
+		{
+			public const string NONE = "0";
+			public const string NUMERIC = "1";
+		}
+
+		public string PriceType;
+		/// <summary>The compare code of the trigger: CGIC (rises to), CLIC (falls to), CRIC.</summary>
+		public string RefreshSide;
+		public decimal ConditionPrice;
+		public decimal ConditionQty;
+		public string ConditionQtyType;
+		public decimal MaxUnfilledQty;
+		public string OrderQtyType;
+		public string OrderCondCode;
+		public string OrderCondCd;
+		public string ConditionValidity;
+		public string OrderValidity;
+		public decimal BasePrice;
+		public string ConditionDate;
+		public string OrderDate;
+		public string ConditionTime;
+		public string OrderTime;
+		public string ConditionExpiryDate;
+		public string OrderExpiryDate;
+		#endregion
+
 		#region constructor
 		public OrderCondition()
 		{

@@ -40,9 +40,70 @@ namespace obmeno.ui
 			base.Dispose(disposing);
 		}
 
+		private System.ComponentModel.IContainer components;
+		private UILayoutPanel m_mainLayout_Container;
+		private UILayoutPanel m_mainLayout;
+		private UILookupField txtExchange;
+		private UILookupField txtOrderClass;
+		private UILookupField txtCond;
+		private UILookupField txtMoment;
+		private UINumberField txtMomentValue;
+		private UINumberField txtQty;
+		private UINumberField txtMax;
+		private UINumberField txtBasePrice;
+		public UILookupField txtValidity;
+		public UINumberField txtExpiryDay;
+		/// <summary>The condition lists hold the common conditions (Y) rather than the exchange's own (N).</summary>
+		private bool orderCommonCondition;
+
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.m_mainLayout_Container = new UILayoutPanel();
+			this.m_mainLayout = new UILayoutPanel();
+			this.txtExchange = new UILookupField();
+			this.txtOrderClass = new UILookupField();
+			this.txtCond = new UILookupField();
+			this.txtMoment = new UILookupField();
+			this.txtMomentValue = new UINumberField();
+			this.txtQty = new UINumberField();
+			this.txtMax = new UINumberField();
+			this.txtBasePrice = new UINumberField();
+			this.txtValidity = new UILookupField();
+			this.txtExpiryDay = new UINumberField();
+			this.txtExchange.Name = "txtExchange";
+			this.txtOrderClass.Name = "txtOrderClass";
+			this.txtCond.Name = "txtCond";
+			this.txtMoment.Name = "txtMoment";
+			this.txtMomentValue.Name = "txtMomentValue";
+			this.txtQty.Name = "txtQty";
+			this.txtMax.Name = "txtMax";
+			this.txtBasePrice.Name = "txtBasePrice";
+			this.txtValidity.Name = "txtValidity";
+			this.txtExpiryDay.Name = "txtExpiryDay";
+			this.m_mainLayout.AutoSize = true;
+			this.m_mainLayout.Controls.Add(this.txtExchange);
+			this.m_mainLayout.Controls.Add(this.txtOrderClass);
+			this.m_mainLayout.Controls.Add(this.txtCond);
+			this.m_mainLayout.Controls.Add(this.txtMoment);
+			this.m_mainLayout.Controls.Add(this.txtMomentValue);
+			this.m_mainLayout.Controls.Add(this.txtQty);
+			this.m_mainLayout.Controls.Add(this.txtMax);
+			this.m_mainLayout.Controls.Add(this.txtBasePrice);
+			this.m_mainLayout.Controls.Add(this.txtValidity);
+			this.m_mainLayout.Controls.Add(this.txtExpiryDay);
+			this.m_mainLayout_Container.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.m_mainLayout_Container.AutoScroll = true;
+			this.m_mainLayout_Container.Controls.Add(this.m_mainLayout);
+			this.Controls.Add(this.m_mainLayout_Container);
+			this.Name = "ViewOrderInputCondition";
+			this.Size = new System.Drawing.Size(226, 212);
+		}
+
+		/// <summary>The condition code of a receipt order: its internal code is its flag code.</summary>
+		private string setChangeFlagOrder(string a_internal_code)
+		{
+			return a_internal_code;
 		}
 		
 		public override void initializeUI()
@@ -110,7 +171,7 @@ namespace obmeno.ui
 		{
 			OrderCondition cond = new OrderCondition();
 
-			cond.PriceType = OrderCondition.PriceType.COMMON;
+			cond.PriceType = OrderCondition.PriceTypes.COMMON;
 			cond.RefreshSide = getCompareOperator(a_bs);
 			cond.ConditionPrice = (Decimal) this.txtMomentValue.convertToPrice();
 
@@ -275,7 +336,7 @@ namespace obmeno.ui
 			onConditionChanged(EventArgs.Empty);
 		}
 
-		public void setPSCode(String a_ps_code, decimal a_decimal_denom)
+		public void setPSCode(String a_ps_code)
 		{
 			
 		}

@@ -16,7 +16,7 @@ namespace obmeno.ui {
         protected UIButton btnBuy;
         protected UIButton btnSell;
         private ViewOrderInputCondition viewOrderInputCondition;
-        private System.ComponentModel.Container components = null;
+        protected System.ComponentModel.Container components = null;
 
         public ViewOrderInputGlobal() {
             //

@@ -9,6 +9,7 @@ namespace lib.client
 	public class UOADViewManager
 	{
 		public const string VNAME_ORDER_INPUT_ADV_SETTING = "ORDER_INPUT_ADV_SETTING";
+		public const string VNAME_ORDER_INPUT_GLOBAL_BUY = "ORDER_INPUT_GLOBAL_BUY";
 
 		private static readonly UOADViewManager s_instance = new UOADViewManager();
 

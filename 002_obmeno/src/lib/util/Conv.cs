@@ -36,6 +36,43 @@ namespace lib.util
 			}
 			return Convert.ToDecimal(a_value);
 		}
+		/// <summary>The number a value reads as (as decimalParse).</summary>
+		public static decimal toDecimal(object a_value)
+		{
+			return decimalParse(a_value);
+		}
+
+		/// <summary>The whole number a value reads as; null and empty read as 0.</summary>
+		public static int toInt(object a_value)
+		{
+			return (int)decimalParse(a_value);
+		}
+
+		/// <summary>The text of a value, or a_default when it is null or DBNull.</summary>
+		public static string ifNull(object a_value, string a_default)
+		{
+			return a_value == null || a_value == DBNull.Value ? a_default : a_value.ToString();
+		}
+
+		/// <summary>Today's date.</summary>
+		public static DateTime getDate()
+		{
+			return DateTime.Today;
+		}
+
+		/// <summary>
+		/// The validity type of an order row: its own validity (RESERVED4) when it has one, else the
+		/// input type (IP_TYPE) of an ordinary order; a receipt order (internal code 30 and above)
+		/// lasts the day.
+		/// </summary>
+		public static string convAlnoZoVailDitityType(string a_ipType, int a_internalCode, string a_reserved4)
+		{
+			if (!string.IsNullOrEmpty(a_reserved4))
+			{
+				return a_reserved4;
+			}
+			return a_internalCode >= 30 ? "DAY" : a_ipType;
+		}
 		#endregion
 	}
 }

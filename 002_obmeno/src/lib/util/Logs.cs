@@ -9,5 +9,11 @@ namespace lib.util
 		{
 			Library.debugOut(a_sender, a_message, a_args);
 		}
+
+		/// <summary>Logs an exception that a_sender caught, with its stack trace.</summary>
+		public static void logExcept(object a_sender, System.Exception a_exception)
+		{
+			Library.debugOut(a_sender, a_exception.ToString());
+		}
 	}
 }

@@ -181,28 +181,27 @@ namespace lib.ui.control
 				this.ValueMember = l_table.Columns[0].ColumnName;
 				this.DisplayMember = l_table.Columns[l_table.Columns.Count > 1 ? 1 : 0].ColumnName;
 			}
-			DataView l_view = (l_table == null) ? null : new DataView(l_table);
-			if (l_view != null && m_dropDownRowFilter != null)
+			if (l_table != null && m_dropDownRowFilter != null)
 			{
-				l_view.RowFilter = m_dropDownRowFilter;
+				l_table.DefaultView.RowFilter = m_dropDownRowFilter;
 			}
 			object l_value = this.Value;
-			this.DataSource = l_view;
+			this.DataSource = l_table;
 			this.Value = l_value;
 			initializeUI();
 		}
 
 		/// <summary>
-		/// Limits the list to the rows matching a_filter (a DataView row filter).
+		/// Limits the list to the rows matching a_filter (a row filter on the table's DefaultView, which the list shows).
 		/// </summary>
 		public void setDropDownRowFilter(string a_filter)
 		{
 			m_dropDownRowFilter = a_filter;
-			DataView l_view = this.DataSource as DataView;
-			if (l_view != null)
+			DataTable l_table = this.DataSource as DataTable;
+			if (l_table != null)
 			{
 				object l_value = this.Value;
-				l_view.RowFilter = a_filter;
+				l_table.DefaultView.RowFilter = a_filter;
 				this.Value = l_value;
 			}
 		}

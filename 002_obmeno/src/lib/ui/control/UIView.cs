@@ -393,6 +393,54 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region order panels
+		/// <summary>Handlers a host gives the view by name ("changed" ...), read by _getNotUnder.</summary>
+		public readonly System.Collections.Generic.Dictionary<string, EventHandler> namedHandlers = new System.Collections.Generic.Dictionary<string, EventHandler>();
+
+		/// <summary>Where the view was opened from (_service_name, e.g. CHART_VIEW).</summary>
+		public UIBookmarker _bookmarker = new UIBookmarker();
+
+		/// <summary>The order sequence the view edits, with the values saved along with it (AddInfo).</summary>
+		public lib.client.SequenceAddr sequence = new lib.client.SequenceAddr();
+
+		public string _name
+		{
+			get { return this.Name; }
+		}
+
+		/// <summary>The handler the host gave under a_name, or null.</summary>
+		public EventHandler _getNotUnder(string a_name)
+		{
+			EventHandler l_handler;
+			return namedHandlers.TryGetValue(a_name, out l_handler) ? l_handler : null;
+		}
+
+		/// <summary>A lookup profile of code table a_codeType: its code and name columns and the popup that lists it.</summary>
+		public UILookupProfile makeCodeLookup(string a_codeType, string a_codeColumn, string a_nameColumn, string a_popupClassName, string a_popupArgument, object a_owner)
+		{
+			UILookupProfile l_profile = new UILookupProfile();
+			l_profile.CodeType = a_codeType;
+			l_profile.CodeColumn = a_codeColumn;
+			l_profile.NameColumn = a_nameColumn;
+			l_profile.PopupClassName = a_popupClassName;
+			l_profile.PopupArgument = a_popupArgument;
+			l_profile.Owner = a_owner;
+			return l_profile;
+		}
+
+		/// <summary>The trade date as a number (yyyyMMdd).</summary>
+		public decimal getTradeTime()
+		{
+			return decimal.Parse(Conv.getDate().ToString("yyyyMMdd"));
+		}
+
+		/// <summary>Forgets the values saved with the sequence, so those of a_row are shown.</summary>
+		public void deleteSequence(DataRow a_row)
+		{
+			sequence.AddInfo.Clear();
+		}
+		#endregion
+
 		#region debug
 		public void debug(object a_message)
 		{
