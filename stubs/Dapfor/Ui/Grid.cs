@@ -14,7 +14,7 @@ using Dapfor.Net.Data;
 
 namespace Dapfor.Net.Ui
 {
-	public class Grid : Control
+	public class Grid : Control, ISupportInitialize
 	{
 		#region fields
 		private const int SELECTOR_WIDTH = 12;
@@ -64,6 +64,16 @@ namespace Dapfor.Net.Ui
 		public FocusSettings FocusSettings { get; } = new FocusSettings();
 		public RowSelector RowSelector { get; } = new RowSelector();
 		public DragAndDrop DragAndDrop { get; } = new DragAndDrop();
+		public DataObjectCollection DataObjects => new DataObjectCollection(this);
+
+		/// <summary>The designer's bracket around setting the grid up; the grid needs no deferred work.</summary>
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 
 		public Theming.Theme Theme
 		{
@@ -692,6 +702,12 @@ namespace Dapfor.Net.Ui
 		#endregion
 
 		#region mouse and keys
+		/// <summary>The cell under a point of the client area (null over a header or empty space); HitTests gives the header, row and column.</summary>
+		public Cell HitTest(Point a_point)
+		{
+			return HitTests.CellTest(a_point);
+		}
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Focus();
