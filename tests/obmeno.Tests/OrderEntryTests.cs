@@ -46,5 +46,26 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>The user's order input shortcuts: listed from the stand-in, a change saved goes back to it.</summary>
+		[Fact]
+		public void orderInputShortcutChangeIsSavedToTheStandIn()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputShortcut");
+			try
+			{
+				ViewOrderInputShortcut l_view = Assert.IsType<ViewOrderInputShortcut>(l_form.view);
+				DataRow l_row = l_view.tableData.Select("shortcut_key_code = 'F9'").Single();
+				Assert.Equal("00005", l_row["product_code"]);
+				l_row["qty"] = 800m;
+				l_view.performTask(l_view.tbSave);
+				DataRow l_saved = obmeno.info.MTSClientInfo.tableOrderInputShortcut.Select("shortcut_key_code = 'F9'").Single();
+				Assert.Equal(800m, l_saved["qty"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -47,11 +47,11 @@ namespace obmeno.info
 			fillDataToOrderInputScreen(a_control, getFormGroupCode(a_control), a_bs, a_exchange, a_product_code, a_price);
 		}
 
-		/// <summary>Opens a new order input screen for the exchange and side and sets the values on it (the default client account when a_client_acc_code is empty).</summary>
-		public static void openNewOrderInputScreen(Control a_control, string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price, decimal a_qty)
+		/// <summary>Opens a new order input screen for the exchange and side and sets the values (and condition) on it (the default client account when a_client_acc_code is empty).</summary>
+		public static void openNewOrderInputScreen(Control a_control, string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price, decimal a_qty, string a_condition = null)
 		{
 			ViewOrderInput l_view = new OrderInputFormFactory().showOrderInputForm(a_exchange, false, a_bs);
-			l_view.setValue(a_bs, a_exchange, a_product_code, getDefaultClientAcc(a_client_acc_code), a_order_type, a_price, a_qty, null, null, null, DateTime.MinValue);
+			l_view.setValue(a_bs, a_exchange, a_product_code, getDefaultClientAcc(a_client_acc_code), a_order_type, a_price, a_qty, a_condition, null, null, DateTime.MinValue);
 			l_view.setFocus();
 		}
 

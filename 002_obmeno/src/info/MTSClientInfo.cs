@@ -294,7 +294,7 @@ namespace obmeno.info
             {
                 if (s_orderInputShortcut == null)
                 {
-                    s_orderInputShortcut = retrieveTable("GetOrderInputShortcut", "user_id", ClientInfo.CurrentLogonUser);
+                    s_orderInputShortcut = retrieveTable("GetOrderInputShortcut", "user_code", ClientInfo.CurrentLogonUser);
                 }
                 return s_orderInputShortcut;
             }

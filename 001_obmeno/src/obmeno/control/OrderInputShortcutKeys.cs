@@ -28,6 +28,9 @@ namespace obmeno.control
 		public Keys Send = Keys.None;
 		public Keys LastTrade = Keys.None;
 		public Keys OrderEnq = Keys.None;
+		public Keys OrderNew = Keys.None;
+		public Keys OrderNewSell = Keys.None;
+		public Keys OrderEnquire = Keys.None;
 		public Keys OrderUpdate = Keys.None;
 		public Keys OrderCancel = Keys.None;
 		public Keys OrderUpdateLastQty = Keys.None;

@@ -38,6 +38,7 @@ namespace obmeno.ui
         private TextBoxPrice txtPrice;
         private TextBoxProduct txtProduct;
         private TextBoxQty txtQty;
+        private DataSet dataSet;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ViewOrderInputShortcutEdit()
@@ -134,8 +135,22 @@ namespace obmeno.ui
             this.uiLabel5 = new UILabel();
             this.txtCacc = new TextBoxClient();
             this.uiCheckBox1 = new UICheckBox();
+            this.dataSet = new DataSet();
+            this.tableData = new DataTable("user_order_input_shortcut");
+            this.dataSet.Tables.Add(this.tableData);
             this.dataSet.BeginInit();
             this.tableData.BeginInit();
+            this.tableData.Columns.Add("shortcut_key_code");
+            this.tableData.Columns.Add("bs_flag");
+            this.tableData.Columns.Add("order_type");
+            this.tableData.Columns.Add("product_code");
+            this.tableData.Columns.Add("exchange_code");
+            this.tableData.Columns.Add("price", typeof(decimal));
+            this.tableData.Columns.Add("price_delta", typeof(decimal));
+            this.tableData.Columns.Add("qty", typeof(decimal));
+            this.tableData.Columns.Add("client_acc_code");
+            this.tableData.Columns.Add("auto_send").DefaultValue = "N";
+            this.tableData.Columns.Add("user_code");
             base.SuspendLayout();
             this.uiLabel1.Location = new Point(8, 0x98);
             this.uiLabel1.Name = "uiLabel1";

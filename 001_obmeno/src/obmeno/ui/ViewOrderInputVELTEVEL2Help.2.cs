@@ -72,8 +72,8 @@ namespace obmeno.ui
 			this.keyUpdateOrder.setKey(this.shortcutKeys.OrderUpdate);
 			this.keyEnquireOrder.setKey(this.shortcutKeys.OrderEnquire);
 
-			this.txtKeyClientPortfolio.Text = this.shortcutKeys.ClientPortfolio;
-			this.txtKeyActiveClientList.Text = this.shortcutKeys.ActiveClientList;
+			this.txtKeyClientPortfolio.Text = this.shortcutKeys.ClientPortfolio.ToString();
+			this.txtKeyActiveClientList.Text = this.shortcutKeys.ActiveClientList.ToString();
 		}
 
 		#region Windows Form Designer generated code
@@ -290,6 +290,19 @@ namespace obmeno.ui
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			this.canceled = false;
+		}
+
+		/// <summary>
+		/// The key box being read is highlighted while it has the focus.
+		/// </summary>
+		private void keyEdit_Enter(object sender, EventArgs e)
+		{
+			((Control)sender).BackColor = SystemColors.Info;
+		}
+
+		private void keyEdit_Leave(object sender, EventArgs e)
+		{
+			((Control)sender).BackColor = SystemColors.Window;
 		}
 
 		#region properties

@@ -19,6 +19,9 @@ namespace lib.ui.control
 		/// <summary>True once initializeUI has run.</summary>
 		public bool isInitialized;
 
+		/// <summary>True until the view, shown as a dialog, is accepted (its OK sets it false).</summary>
+		public bool canceled = true;
+
 		private DialogResult m_dialogResult = DialogResult.None;
 		private IButtonControl m_acceptButton;
 		private IButtonControl m_cancelButton;
