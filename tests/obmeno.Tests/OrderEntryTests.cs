@@ -67,5 +67,25 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>The VELTEVEL order input places an order the stand-in's engine keeps.</summary>
+		[Fact]
+		public void veltevelOrderInputPlacesAnOrder()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL");
+			try
+			{
+				ViewOrderInputVELTEVEL l_view = Assert.IsType<ViewOrderInputVELTEVEL>(l_form.view);
+				l_form.Show();
+				l_view.setValue("B", "VELTEVEL", "1101", "C0001", "L", 36.5m, 300m, null, null, null, System.DateTime.MinValue);
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			DataTable l_orders = ((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).getCaccOrders("C0001");
+			Assert.Single(l_orders.Select("product_code = '1101' and bs_flag = 'B' and qty = 300 and price = 36.5"));
+		}
 	}
 }

@@ -16,8 +16,6 @@ namespace obmeno.ui
 
   using coreLib = lib;
 
-  using LocLib = lib.util.locale;
-
   // ---------------------------------------------------------------------------------------
   /// <summary>
   /// Summary description for ViewOrderInputVELTEVEL.

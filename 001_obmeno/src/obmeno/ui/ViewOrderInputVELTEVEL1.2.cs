@@ -2,10 +2,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using lib.util;
-using lib.appnote;
 using Janus.Windows.GridEX;
 using System.Data;
-using lib.appchart;
 
 namespace obmeno.ui {
     /// <summary>

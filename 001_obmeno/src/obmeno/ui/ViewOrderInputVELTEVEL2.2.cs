@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using lib.util;
 using lib.ui.control;
-using lib.ui.MDIChild;
 using lib.ui.form;
 using obmeno.info;
 using obmeno.pricefeed;

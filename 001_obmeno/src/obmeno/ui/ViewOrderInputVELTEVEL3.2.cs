@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using lib.ui.control;
 using lib.util;
-using lib.util.component;
 using lib.info;
 using lib.client;
 using Janus.Windows.GridEX;
@@ -18,7 +17,6 @@ using mts.client;
 using obmeno.ui;
 using obmeno.order;
 using obmeno.info;
-using mts.cacheData;
 using System.Data.SqlTypes;
 using obmeno.control;
 

@@ -11,10 +11,7 @@ using obmeno.info;
 
 
 using obmeno;
-using mts.proxy;
-using mts.convert;
 
-using lib.ui.control.button;
 using lib.util.thread;
 using System.Data;
 

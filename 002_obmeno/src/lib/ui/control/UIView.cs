@@ -76,10 +76,16 @@ namespace lib.ui.control
 			initializeUI();
 		}
 
+		/// <summary>
+		/// Sets up the controls from the last of the collection to the first: a subclass's designer
+		/// brings the controls it places (SetChildIndex 0) to the front, so the base screen's lists
+		/// (order types ...) are loaded before those controls raise their value events.
+		/// </summary>
 		private static void initializeControls(Control a_parent)
 		{
-			foreach (Control l_control in a_parent.Controls)
+			for (int i = a_parent.Controls.Count - 1; i >= 0; i--)
 			{
+				Control l_control = a_parent.Controls[i];
 				if (l_control is UIView)
 				{
 					continue;
