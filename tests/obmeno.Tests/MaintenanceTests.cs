@@ -278,5 +278,92 @@ namespace obmeno.Tests
 			Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
 			Assert.Equal("N", l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0]["retain_bs"]);
 		}
+
+		[Fact]
+		public void clientAccShortcutAddedIsKeptForTheUser()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserShortcutCacc");
+			l_form.Show();
+			try
+			{
+				ViewUserShortcutCacc l_view = Assert.IsType<ViewUserShortcutCacc>(l_form.view);
+				Assert.Equal(new string[] { "C0001", "C0002" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DataRow>(l_view.datasetControl.DataTable.Rows), r => (string)r["shortcut_value"])));
+				l_view.Controls.Find("txtShortcutKey", true)[0].Text = "9";
+				((obmeno.control.TextBoxClient)l_view.Controls.Find("txtCacc", true)[0]).setClientAccCode("C0003");
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAdd", true)[0]).PerformClick();
+				DataRow l_saved = obmeno.server.ServerData.getTable("user_shortcut").Select("user_code = 'demo' AND shortcut_key = '9'")[0];
+				Assert.Equal("C0003", l_saved["shortcut_value"]);
+				Assert.Equal("ClientAcc", l_saved["shortcut_type"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void userSettingOpensTheLoggedOnUsersOwnSettingsAndSavesThem()
+		{
+			ViewUserSetting l_view = openView<ViewUserSetting>("MTS.UserSetting");
+			DataTable l_users = l_view.datasetControl.DataSet.Tables["users"];
+			Assert.Equal(1, l_users.Rows.Count);
+			Assert.Equal("demo", l_users.Rows[0]["user_code"]);
+			DataRow l_info = l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0];
+			Assert.Equal("Y", l_info["retain_bs"]);
+			l_info["retain_qty"] = "Y";
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("Y", obmeno.server.ServerData.getTable("user_mts_info").Select("user_code = 'demo'")[0]["retain_qty"]);
+		}
+
+		[Fact]
+		public void productPrevCloseSavedReachesThePriceFeed()
+		{
+			ViewProduct l_view = openView<ViewProduct>("MTS.Product");
+			l_view.datasetControl.EditMasterRow["exchange_code"] = "HKEX";
+			l_view.datasetControl.EditMasterRow["product_code"] = "00700";
+			Assert.True(l_view.datasetControl.searchByKeyFields());
+			Assert.Equal("Tencent", l_view.datasetControl.EditMasterRow["name"]);
+			l_view.datasetControl.EditMasterRow["prev_close"] = 366.2m;
+			l_view.datasetControl.clearAfterSave = false;
+			Assert.True(l_view.datasetControl.saveDataSet());
+
+			obmeno.pricefeed.IPriceFeedService l_feed = (obmeno.pricefeed.IPriceFeedService)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.PriceFeed);
+			Assert.Equal(366.2m, l_feed.getPriceFeedData("HKEX", "00700").prev_close);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("exchange_code", "HKEX");
+			l_key.addParameter("product_code", "00700");
+			DataTable l_lookup = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_key);
+			Assert.Equal(366.2m, Convert.ToDecimal(l_lookup.Rows[0]["prev_close"]));
+		}
+
+		[Fact]
+		public void clientGroupShortcutAddedIsSavedAndTheShortcutFindsItsGroup()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup");
+			ViewUserShortcutClientGroup l_view = Assert.IsType<ViewUserShortcutClientGroup>(l_form.view);
+			DataTable l_shortcuts = l_view.datasetControl.DataSet.Tables["user_shortcut"];
+			Assert.Equal("VIP", findRow(l_shortcuts, "shortcut_key", "V")["shortcut_value"]);
+			obmeno.control.TextBoxClientGroup l_group = (obmeno.control.TextBoxClientGroup)l_view.Controls.Find("txtClientGroup", true)[0];
+			l_group.Text = "STAFF";
+			typeof(System.Windows.Forms.Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(l_group, new object[] { new System.ComponentModel.CancelEventArgs() });
+			Assert.Equal("Staff accounts", l_view.Controls.Find("lblName", true)[0].Text);
+			l_view.Controls.Find("txtShortcutKey", true)[0].Text = "S";
+			l_form.Show();
+			try
+			{
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnAdd", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Close();
+			}
+
+			ViewUserShortcutClientGroup l_again = Assert.IsType<ViewUserShortcutClientGroup>(TestSession.mainForm().getFunctionForm("MTS.UserShortcutClientGroup").view);
+			DataRow l_saved = findRow(l_again.datasetControl.DataSet.Tables["user_shortcut"], "shortcut_key", "S");
+			Assert.Equal("STAFF", l_saved["shortcut_value"]);
+			Assert.Equal("Staff accounts", l_saved["name"]);
+			Assert.Equal("VIP", l_group.retrieveClientGroupInfo("V")["client_group_code"]);
+		}
 	}
 }

@@ -253,6 +253,26 @@ namespace lib.ui.appform
 			if (a_keyRow != null)
 			{
 				DataColumn[] l_keys = a_keyRow.Table.PrimaryKey;
+				if (l_keys.Length == 0 && keyFieldControls.Count > 0)
+				{
+					// the key columns are those the key field controls are bound to
+					List<DataColumn> l_bound = new List<DataColumn>();
+					foreach (ControlComponent l_key in keyFieldControls)
+					{
+						if (l_key.control == null)
+						{
+							continue;
+						}
+						foreach (Binding l_binding in l_key.control.DataBindings)
+						{
+							if (a_keyRow.Table.Columns.Contains(l_binding.BindingMemberInfo.BindingField))
+							{
+								l_bound.Add(a_keyRow.Table.Columns[l_binding.BindingMemberInfo.BindingField]);
+							}
+						}
+					}
+					l_keys = l_bound.ToArray();
+				}
 				if (l_keys.Length == 0)
 				{
 					l_keys = new DataColumn[a_keyRow.Table.Columns.Count];
@@ -280,6 +300,18 @@ namespace lib.ui.appform
 				DataSetKeySearchBefore(this, l_args);
 			}
 			return openDataSet(l_conditions);
+		}
+
+		/// <summary>Opens the data set for the key values given.</summary>
+		public bool searchByKeyFields(ParameterRow a_conditions)
+		{
+			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_NONE);
+			l_args.parameterRow = a_conditions;
+			if (DataSetKeySearchBefore != null)
+			{
+				DataSetKeySearchBefore(this, l_args);
+			}
+			return openDataSet(a_conditions);
 		}
 
 		public bool directOpenDataSet(ParameterRow a_conditions)

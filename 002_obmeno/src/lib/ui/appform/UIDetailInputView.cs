@@ -16,8 +16,9 @@ namespace lib.ui.appform
 	public class UIDetailInputView : UIView
 	{
 		#region fields
-		public DataTable tableData;
-		public DataSet dataSet;
+		/// <summary>The designer's table of the tab (in dataSet), until dataSource names another.</summary>
+		public DataTable tableData = new DataTable();
+		public DataSet dataSet = new DataSet();
 		/// <summary>Columns (comma list) whose values must not repeat in the table.</summary>
 		public string keyFields = "";
 		/// <summary>The field names told in the message when the key repeats.</summary>
@@ -39,8 +40,12 @@ namespace lib.ui.appform
 		public Button btnDelete = new Button();
 		#endregion
 
+		/// <summary>Raised by Add with the new row (the state) before its input box opens.</summary>
+		public event lib.events.StateEventHandler AddButtonClick;
+
 		public UIDetailInputView()
 		{
+			dataSet.Tables.Add(tableData);
 			gridData.Dock = DockStyle.Fill;
 			gridData.ReadOnly = true;
 			gridData.AllowUserToAddRows = false;
@@ -111,6 +116,10 @@ namespace lib.ui.appform
 				return;
 			}
 			DataRow l_row = tableData.NewRow();
+			if (AddButtonClick != null)
+			{
+				AddButtonClick(this, new lib.events.StateEventArgs(l_row));
+			}
 			if (openInputView(l_row) == DialogResult.OK)
 			{
 				if (!suspendCheckConstraints && isKeyRepeated(l_row))

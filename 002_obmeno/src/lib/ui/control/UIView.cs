@@ -13,14 +13,11 @@ namespace lib.ui.control
 	/// window of the main form or as a dialog. The window settings a screen's designer writes (AcceptButton,
 	/// MinimizeBox, StartPosition ...) are kept here and handed to the host form when it is made.
 	/// </summary>
-	public class UIView : UserControl
+	public class UIView : UserControl, UIControl
 	{
 		#region fields
 		/// <summary>True once initializeUI has run.</summary>
 		public bool isInitialized;
-
-		/// <summary>True until the view, shown as a dialog, is accepted (its OK sets it false).</summary>
-		public bool canceled = true;
 
 		private DialogResult m_dialogResult = DialogResult.None;
 		private IButtonControl m_acceptButton;
@@ -56,6 +53,12 @@ namespace lib.ui.control
 		{
 		}
 
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool UseTextAntialiasing { get; set; }
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Color AntialiasingBackColor { get; set; }
+
 		/// <summary>
 		/// Lets the view's text follow the antialiasing of its host; the views draw with the
 		/// system's text rendering, so there is nothing to switch.
@@ -72,8 +75,23 @@ namespace lib.ui.control
 				return;
 			}
 			isInitialized = true;
+			translateTexts(this);
 			initializeControls(this);
 			initializeUI();
+		}
+
+		/// <summary>Shows the message of each "=key" text that the designer gave the view's controls.</summary>
+		private static void translateTexts(Control a_parent)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				string l_text = l_control.Text;
+				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
+				{
+					l_control.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
+				}
+				translateTexts(l_control);
+			}
 		}
 
 		/// <summary>
@@ -88,6 +106,8 @@ namespace lib.ui.control
 				Control l_control = a_parent.Controls[i];
 				if (l_control is UIView)
 				{
+					// a view placed in the view sets itself up, widgets first
+					((UIView)l_control).ensureInitialized();
 					continue;
 				}
 				if (l_control is UIControl)
@@ -270,6 +290,14 @@ namespace lib.ui.control
 		#endregion
 
 		#region showing and closing
+		/// <summary>Set by a dialog's OK (false) or Cancel (true): the dialog that shows the view closes with OK or Cancel.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool canceled
+		{
+			get { return m_dialogResult == DialogResult.Cancel; }
+			set { DialogResult = value ? DialogResult.Cancel : DialogResult.OK; }
+		}
+
 		public DialogResult ShowDialog()
 		{
 			return ShowDialog(null);
@@ -447,6 +475,18 @@ namespace lib.ui.control
 		public void deleteSequence(DataRow a_row)
 		{
 			sequence.AddInfo.Clear();
+		}
+		#endregion
+
+		#region group boxes
+		/// <summary>A group box's Paint handler: the box takes the view's background colour.</summary>
+		public void setGroupBoxBackgroundColor(object a_sender, PaintEventArgs a_event)
+		{
+			Control l_box = a_sender as Control;
+			if (l_box != null && l_box.BackColor != this.BackColor)
+			{
+				l_box.BackColor = this.BackColor;
+			}
 		}
 		#endregion
 
