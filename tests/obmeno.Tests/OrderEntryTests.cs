@@ -87,5 +87,25 @@ namespace obmeno.Tests
 			DataTable l_orders = ((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).getCaccOrders("C0001");
 			Assert.Single(l_orders.Select("product_code = '1101' and bs_flag = 'B' and qty = 300 and price = 36.5"));
 		}
+
+		/// <summary>The VELTEVEL order input with a condition panel sends a buy from its buy button.</summary>
+		[Fact]
+		public void veltevelConditionOrderInputBuysFromItsButton()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL5");
+			try
+			{
+				ViewOrderInputVELTEVEL5 l_view = Assert.IsType<ViewOrderInputVELTEVEL5>(l_form.view);
+				l_form.Show();
+				l_view.setValue("B", "VELTEVEL", "1101", "C0002", "L", 36.45m, 500m, null, null, null, System.DateTime.MinValue);
+				((System.Windows.Forms.Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			DataTable l_orders = ((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).getCaccOrders("C0002");
+			Assert.Single(l_orders.Select("product_code = '1101' and bs_flag = 'B' and qty = 500 and price = 36.45"));
+		}
 	}
 }

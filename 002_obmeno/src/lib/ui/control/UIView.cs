@@ -431,6 +431,12 @@ namespace lib.ui.control
 		#endregion
 
 		#region order panels
+		/// <summary>Colours the view's panel (the controls on it show through).</summary>
+		public virtual void setControlBackColor(Color a_color)
+		{
+			this.BackColor = a_color;
+		}
+
 		/// <summary>Handlers a host gives the view by name ("changed" ...), read by _getNotUnder.</summary>
 		public readonly System.Collections.Generic.Dictionary<string, EventHandler> namedHandlers = new System.Collections.Generic.Dictionary<string, EventHandler>();
 
