@@ -44,7 +44,7 @@ namespace obmeno.Tests
 				Assert.Equal(l_holdings.Length, l_positions.Rows.Count);
 				foreach (DataRow l_held in l_holdings)
 				{
-					string l_code = ((string)l_held["product_id"]).Substring(5);
+					string l_code = ((string)l_held["product_id"]).Substring(((string)l_held["product_id"]).IndexOf(':') + 1);
 					Assert.Equal(Convert.ToDecimal(l_held["qty"]), Convert.ToDecimal(l_positions.Select("product_code = '" + l_code + "'")[0]["qty"]));
 				}
 			}
