@@ -216,5 +216,30 @@ namespace obmeno.Tests
 			Assert.Equal(500m, l_booked["qty"]);
 			l_form.Dispose();
 		}
+
+		/// <summary>Opens a site's client account screen on an account and returns the account's row.</summary>
+		private static DataRow openSiteAccount(string a_code, string a_cacc)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_code);
+			UIControlFormView l_view = Assert.IsAssignableFrom<obmeno.ui.ViewClientAccBase>(l_form.view);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", a_cacc);
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			DataRow l_row = l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0];
+			l_form.Dispose();
+			return l_row;
+		}
+
+		[Fact]
+		public void talledexClientAccountShowsTheAccountAskedFor()
+		{
+			Assert.Equal("Wong Siu Ming", openSiteAccount("MTS.ClientAccTALLEDEX", "C0002")["name"]);
+		}
+
+		[Fact]
+		public void eightSecClientAccountShowsTheAccountAskedFor()
+		{
+			Assert.Equal("Chan Tai Man", openSiteAccount("MTS.ClientAcc8SEC", "C0001")["name"]);
+		}
 	}
 }

@@ -6,5 +6,9 @@ namespace embedded.atp_ui
 	public static class __Global
 	{
 		public const string acc_desc__ClientPositionCall = "Calls of the client account";
+		public const string acc_desc__ClientAccountPayee = "Payees of the client account";
+		public const string acc_desc__ClientAccountAuthorizedPerson = "Authorized persons of the client account";
+		public const string acc_desc__AuthorizedPerson = "Authorized persons";
+		public const string acc_desc__InputPanel = "Input panel";
 	}
 }

@@ -21,7 +21,6 @@ namespace lib.ui.appform
 		/// <summary>The detail view that opened the input box.</summary>
 		public UIDetailInputView OwnerView;
 		/// <summary>Shown inside its owner rather than as a dialog.</summary>
-		public bool embedded;
 		public bool suspendCheckBeforeOK;
 		private bool m_cancelSave;
 		protected Button btnOK = new Button();

@@ -26,7 +26,6 @@ namespace lib.ui.appform
 		public bool allowInsert = true;
 		public bool allowEdit = true;
 		public bool allowDelete = true;
-		public bool embedded;
 		public bool suspendCheckBeforeOK;
 		public bool suspendCheckConstraints;
 		/// <summary>The input box open now, or null.</summary>
@@ -42,6 +41,8 @@ namespace lib.ui.appform
 
 		/// <summary>Raised by Add with the new row (the state) before its input box opens.</summary>
 		public event lib.events.StateEventHandler AddButtonClick;
+		/// <summary>Raised by a mouse click on the grid's rows.</summary>
+		public event MouseEventHandler GridRowClick;
 
 		public UIDetailInputView()
 		{
@@ -53,6 +54,7 @@ namespace lib.ui.appform
 			gridData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			gridData.MultiSelect = false;
 			gridData.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) { btnEdit_Click(sender, e); } };
+			gridData.MouseClick += delegate (object sender, MouseEventArgs e) { if (GridRowClick != null) { GridRowClick(this, e); } };
 			m_buttons.Dock = DockStyle.Bottom;
 			m_buttons.AutoSize = true;
 			m_buttons.FlowDirection = FlowDirection.RightToLeft;
