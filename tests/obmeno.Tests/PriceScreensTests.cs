@@ -266,5 +266,31 @@ namespace obmeno.Tests
 			}
 		}
 		#endregion
+
+		#region news
+		[Fact]
+		public void newsJournalListsTodaysNewsAndAddsBroadcastNews()
+		{
+			UIFunctionForm l_form = open("MTS.MarketNewsJournal");
+			try
+			{
+				DataTable l_news = (DataTable)field(l_form.view, "tableData");
+				Assert.Equal(2, l_news.Rows.Count);
+				Assert.NotNull(l_news.Rows.Find("1"));
+				Assert.Null(l_news.Rows.Find("3"));
+
+				DataTable l_item = l_news.Clone();
+				l_item.Rows.Add(DateTime.Now, "Bank raises prime rate", "AASTOCKS", "90");
+				Thread.Sleep(300);
+				((IBroadcastCentre)ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST)).sendMsg(new obmeno.streaming.MarketNewsJournalMessage(l_item));
+				Assert.True(waitFor(() => l_news.Rows.Count == 3), "the broadcast news did not arrive");
+				Assert.Equal("Bank raises prime rate", l_news.Rows.Find("90")["news_header"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
 	}
 }

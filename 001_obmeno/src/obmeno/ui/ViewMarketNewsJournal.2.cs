@@ -7,6 +7,7 @@ namespace obmeno.ui
     using lib.ui.control;
     using lib.ui.form;
     using lib.util;
+    using obmeno.info;
     using obmeno.pricefeed;
     using obmeno.streaming;
     using obmeno.ui.finet;
