@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -288,6 +289,53 @@ namespace obmeno.Tests
 			}
 			finally
 			{
+				l_form.Dispose();
+			}
+		}
+		[Fact]
+		public void companyAnnouncementsShowThePageOfTheSiteAndLanguage()
+		{
+			UIFunctionForm l_form = open("MTS.CompanyAnnounce");
+			try
+			{
+				WebBrowser l_browser = (WebBrowser)field(l_form.view, "browser");
+				string l_url = (string)field(l_form.view, "myUrl");
+				Assert.Equal("http://announce.broker.example/" + lib.info.AppInfo.CurrentSecuritySession.site_id + "/" + lib.info.ClientInfo.CurrentLanguage + "/announce.html", l_url);
+				Assert.Contains(l_browser, ((Control)l_form.view).Controls.Cast<Control>());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
+		#region price feed pages
+		/// <summary>Each quote site page frames its site in the web host's quote page, with the user's site remarks as its login.</summary>
+		[Theory]
+		[InlineData("MTS.PriceFeedAAStock", "http://quote.aastocks.example/rtquote.aspx?site=DEMO&language={0}&user=aauser&password=aapwd")]
+		[InlineData("MTS.PriceFeedETNet", "/mts.web/RTQuotes_ETNet.aspx?site=DEMO&language={0}&user=etuser&password=etpwd")]
+		[InlineData("MTS.PriceFeedFinet", "http://quote.finet.example/rtquote.aspx?site=DEMO&language={0}&user=fnuser&password=fnpwd")]
+		[InlineData("MTS.PriceFeedQuotePower", "http://quote.quotepower.example/rtquote.aspx?site=DEMO&language={0}&user=qpuser&password=qppwd")]
+		[InlineData("MTS.PriceFeedOther", "http://quote.other.example/rtquote.aspx?lang={0}")]
+		public void priceFeedPageOpensTheQuoteSiteInTheWebHostsPage(string a_function, string a_site)
+		{
+			// The browser under Mono keeps no address without a page engine: the address the page
+			// asked for is read from the framework's debug output of gotoURL.
+			System.IO.StringWriter l_log = new System.IO.StringWriter();
+			System.Diagnostics.TextWriterTraceListener l_listener = new System.Diagnostics.TextWriterTraceListener(l_log);
+			System.Diagnostics.Trace.Listeners.Add(l_listener);
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				l_listener.Flush();
+				string l_line = l_log.ToString().Split('\n').First(l => l.Contains(": gotoURL "));
+				Uri l_url = new Uri(l_line.Substring(l_line.IndexOf(": gotoURL ") + 10).Trim());
+				Assert.Equal("http://127.0.0.1:47105/mts.web/RTQuotes.aspx", l_url.GetLeftPart(UriPartial.Path));
+				Assert.Equal("?url=" + string.Format(a_site, lib.info.ClientInfo.CurrentLanguage), Uri.UnescapeDataString(l_url.Query));
+			}
+			finally
+			{
+				System.Diagnostics.Trace.Listeners.Remove(l_listener);
 				l_form.Dispose();
 			}
 		}

@@ -8,16 +8,8 @@ namespace obmeno.info
     /// </summary>
     public class MTSCommonClientSetting
     {
-        public MTSServerSetting ServerSetting = new MTSServerSetting();
+        public MTSClientServerSetting ServerSetting = new MTSClientServerSetting();
         public MTSHostSetting HostInfo = new MTSHostSetting();
-
-        public class MTSServerSetting
-        {
-            public string PriceQuoteLoginTokenKey = ClientInfo.getSetting("PriceQuoteLoginTokenKey");
-            public int PortQuoteDistribution = Library.toInt(ClientInfo.getSetting("PortQuoteDistribution"));
-            public int PortMarketDepthQuote = Library.toInt(ClientInfo.getSetting("PortMarketDepthQuote"));
-            public string TradingHourRealTimePQ = ClientInfo.getSetting("TradingHourRealTimePQ");
-        }
 
         public class MTSHostSetting
         {

@@ -31,7 +31,7 @@ namespace obmeno.ui
 	[ComVisible(true)]
 	public class ViewPriceFeed : UIViewBrowser, IViewPriceQuoteDetail
 	{
-		private System.ComponentModel.IContainer components = null;
+		protected System.ComponentModel.IContainer components = null;
 		private System.Drawing.Size defaultFormSize;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ViewPriceFeed(string a_size)
