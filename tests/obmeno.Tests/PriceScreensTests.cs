@@ -132,6 +132,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL2")]
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL3")]
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL4")]
+		[InlineData("MTS.PriceQuoteDetailVELTEVELGreyMkt")]
 		public void quoteDetailShowsTheQuoteOfTheEnteredProduct(string a_function)
 		{
 			UIFunctionForm l_form = open(a_function);
@@ -337,6 +338,34 @@ namespace obmeno.Tests
 			{
 				System.Diagnostics.Trace.Listeners.Remove(l_listener);
 				l_form.Dispose();
+			}
+		}
+		#endregion
+		#region price export connectors
+		/// <summary>The connector connects to the local price program and sends it the product picked (its change command).</summary>
+		[Theory]
+		[InlineData("MTS.ExPQConnector", 47106)]
+		[InlineData("MTS.AFEConnector", 7001)]
+		public void exportConnectorSendsThePickedProductToThePriceProgram(string a_function, int a_port)
+		{
+			System.Net.Sockets.TcpListener l_program = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, a_port);
+			l_program.Start();
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				System.Threading.Tasks.Task<System.Net.Sockets.TcpClient> l_accept = l_program.AcceptTcpClientAsync();
+				Assert.True(waitFor(() => l_accept.IsCompleted), "the connector did not connect");
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Connected")), "no connected status");
+				((IViewPriceQuoteDetail)l_form.view).setProduct("VELTEVEL", "00005");
+				System.IO.StreamReader l_reader = new System.IO.StreamReader(l_accept.Result.GetStream());
+				Assert.Equal("Cmd=Chg&EquityNo=5", l_reader.ReadLine());
+				l_accept.Result.Close();
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Disconnected")), "no disconnected status");
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_program.Stop();
 			}
 		}
 		#endregion

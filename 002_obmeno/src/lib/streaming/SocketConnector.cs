@@ -14,6 +14,8 @@ namespace lib.streaming
 	/// The client's streaming socket to the server. Each frame is a 4-byte length and a serialized
 	/// StreamingMessage; every message goes to the broadcast receivers attached to this connector, on the UI
 	/// thread of the parent control. A lost connection is tried again up to autoReconnectCount times.
+	/// With a socketReader the connector speaks the other side's raw protocol instead: what it reads goes
+	/// to the reader as it comes, and what it sends goes out unframed.
 	/// </summary>
 	public class SocketConnector : Component
 	{
@@ -21,6 +23,7 @@ namespace lib.streaming
 		public int portNo;
 		public int autoReconnectCount = 3;
 		public Control parentControl;
+		public RawMessageSocketReader socketReader;
 
 		private TcpClient m_client;
 		private Thread m_reader;
@@ -77,7 +80,10 @@ namespace lib.streaming
 		{
 			ensureConnected();
 			NetworkStream l_stream = m_client.GetStream();
-			l_stream.Write(BitConverter.GetBytes(a_data.Length), 0, 4);
+			if (socketReader == null)
+			{
+				l_stream.Write(BitConverter.GetBytes(a_data.Length), 0, 4);
+			}
 			l_stream.Write(a_data, 0, a_data.Length);
 		}
 
@@ -137,6 +143,11 @@ namespace lib.streaming
 
 		private void readMessages(TcpClient a_client)
 		{
+			if (socketReader != null)
+			{
+				readRawMessages(a_client);
+				return;
+			}
 			BinaryFormatter l_formatter = new BinaryFormatter();
 			try
 			{
@@ -161,6 +172,31 @@ namespace lib.streaming
 			{
 				dispatch(delegate (BroadcastReceiver a_receiver) { a_receiver.raiseConnectionEvent("Disconnected"); });
 				reconnect();
+			}
+		}
+
+		private void readRawMessages(TcpClient a_client)
+		{
+			RawMessageSocketReader l_reader = socketReader;
+			try
+			{
+				Stream l_stream = a_client.GetStream();
+				byte[] l_buffer = new byte[8192];
+				int l_count;
+				while ((l_count = l_stream.Read(l_buffer, 0, l_buffer.Length)) > 0)
+				{
+					byte[] l_message = new byte[l_count];
+					Array.Copy(l_buffer, l_message, l_count);
+					onParentThread(delegate () { l_reader.raiseMessageReceived(l_message); });
+				}
+			}
+			catch (Exception ex)
+			{
+				Library.debugOut(this, "raw socket closed", ex.Message);
+			}
+			if (!m_closing)
+			{
+				onParentThread(delegate () { l_reader.raiseSocketDisconnected(); });
 			}
 		}
 
@@ -207,13 +243,18 @@ namespace lib.streaming
 			{
 				l_receivers = m_receivers.ToArray();
 			}
-			MethodInvoker l_run = delegate ()
+			onParentThread(delegate ()
 			{
 				foreach (BroadcastReceiver l_receiver in l_receivers)
 				{
 					a_action(l_receiver);
 				}
-			};
+			});
+		}
+
+		private void onParentThread(MethodInvoker a_run)
+		{
+			MethodInvoker l_run = a_run;
 			if (parentControl != null && parentControl.IsHandleCreated && !parentControl.IsDisposed)
 			{
 				parentControl.BeginInvoke(l_run);

@@ -1,0 +1,4 @@
+namespace lib.streaming
+{
+	public delegate void SocketReaderEventHandler(object sender, SocketReaderEventArgs e);
+}
