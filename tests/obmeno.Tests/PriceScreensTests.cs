@@ -221,7 +221,7 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.PriceQuoteSummary", typeof(ViewPriceQuoteList))]
 		[InlineData("MTS.PriceQuoteSummary2", typeof(ViewPriceQuoteListSolace))]
-		public void summaryHasTenPagesOfQuoteLists(string a_function, Type a_list)
+		public void summaryPagesTakeTheEnteredProduct(string a_function, Type a_list)
 		{
 			UIFunctionForm l_form = open(a_function);
 			try
@@ -229,6 +229,19 @@ namespace obmeno.Tests
 				object[] l_lists = (object[])field(l_form.view, "allViews");
 				Assert.Equal(10, l_lists.Length);
 				Assert.All(l_lists, l_list => Assert.IsType(a_list, l_list));
+				if (l_lists[0] is ViewPriceQuoteList)
+				{
+					ViewPriceQuoteList l_list = (ViewPriceQuoteList)l_lists[0];
+					l_list.setExchange("HKEX");
+					typeAndReturn(l_list, "txtStock", "700", "txtStock_KeyDown");
+					DataRow[] l_rows = ((DataTable)field(l_list, "tablePQ")).Select("product_id = 'HKEX:00700'");
+					Assert.Single(l_rows);
+					Assert.True(waitFor(() => !Library.isEmpty(l_rows[0]["nominal"])), "no quote arrived");
+				}
+				else
+				{
+					enterIntoRealTimeList(l_lists[0]);
+				}
 			}
 			finally
 			{

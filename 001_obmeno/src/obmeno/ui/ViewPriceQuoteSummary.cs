@@ -715,6 +715,10 @@ namespace obmeno.ui
 			base.initializeUI();
 
 			this.contextMenuStrip.initializeUI();
+			foreach(ViewPriceQuoteList viewPriceQuoteList in allViews)
+			{
+				viewPriceQuoteList.ensureInitialized();
+			}
 		}
 
 		private void editHeadingToolStripMenuItem_Click(object sender, EventArgs e)

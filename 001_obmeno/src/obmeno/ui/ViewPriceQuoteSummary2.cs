@@ -816,6 +816,10 @@ namespace obmeno.ui
         base.initializeUI();
 
         this.contextMenuStrip.initializeUI();
+        foreach (ViewPriceQuoteListSolace viewPriceQuoteList in allViews)
+        {
+            viewPriceQuoteList.ensureInitialized();
+        }
     }
 
     private void editHeadingToolStripMenuItem_Click(object sender, System.EventArgs e)
