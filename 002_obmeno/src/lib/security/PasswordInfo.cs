@@ -5,6 +5,8 @@ namespace lib.security
 	/// </summary>
 	public class PasswordInfo
 	{
+		/// <summary>True once a password has been set (generated) for the login.</summary>
+		public bool passwordSet;
 		public bool forceChangePassword;
 		public bool passwordNeverExpired;
 	}
