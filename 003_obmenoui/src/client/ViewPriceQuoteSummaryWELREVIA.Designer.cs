@@ -10,6 +10,7 @@ namespace obmeno.ui.client
         #endregion //Class Setting 
 
         #region Component Designer generated code
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Clean up any resources being used.

@@ -777,6 +777,9 @@ namespace obmeno.ui {
 
 			// contextMenuStrip
 			contextMenuStrip.initializeUI();
+			foreach (ViewPriceQuoteList3 viewPriceQuoteList in allViews) {
+				viewPriceQuoteList.ensureInitialized();
+			}
 		}
 
 		private void editHeadingToolStripMenuItem_Click(object sender, EventArgs e) {
