@@ -332,6 +332,8 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceFeedFinet", "http://quote.finet.example/rtquote.aspx?site=DEMO&language={0}&user=fnuser&password=fnpwd")]
 		[InlineData("MTS.PriceFeedQuotePower", "http://quote.quotepower.example/rtquote.aspx?site=DEMO&language={0}&user=qpuser&password=qppwd")]
 		[InlineData("MTS.PriceFeedOther", "http://quote.other.example/rtquote.aspx?lang={0}")]
+		[InlineData("MTS.PriceFeedInfocast", "/mts.web/RTQuotes_Infocast.aspx?site=DEMO&language={0}&user=icuser&password=icpwd")]
+		[InlineData("MTS.PriceFeedPowerTicker", "/mts.web/RTQuotes_PowerTicker.aspx?site=DEMO&language={0}&user=ptuser&password=ptpwd")]
 		public void priceFeedPageOpensTheQuoteSiteInTheWebHostsPage(string a_function, string a_site)
 		{
 			// The browser under Mono keeps no address without a page engine: the address the page

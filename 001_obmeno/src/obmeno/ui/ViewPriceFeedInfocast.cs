@@ -60,7 +60,7 @@ namespace obmeno.ui
 			// in them stay inside their values.
 			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(remarks["INFOCAST_RTQUOTE_USR"] as string)
 				+ "&password=" + HttpUtility.UrlEncode(remarks["INFOCAST_RTQUOTE_PWD"] as string);
-			string urlFinal = getBaseWebUrl() + url + HttpUtility.UrlEncode(url);
+			string urlFinal = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes + "?url=" + HttpUtility.UrlEncode(url);
 
 			// The log shows the base only, without the credentials.
 			debugOut("on load url = " + urlBase);
