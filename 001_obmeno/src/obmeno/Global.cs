@@ -14,5 +14,29 @@ namespace obmeno
 		{
 			get { return "Y".Equals(ClientInfo.getSetting("EnableWordWrapOfOJAndNB")); }
 		}
+
+		/// <summary>
+		/// Whether a fund order's shown total adds the handling fee and remisier; the setting TotalAmtIncludeHandlingFee = "Y".
+		/// </summary>
+		public static bool TOTAL_AMT_INCLUDE_HANDLING_FEE
+		{
+			get { return "Y".Equals(ClientInfo.getSetting("TotalAmtIncludeHandlingFee")); }
+		}
+
+		/// <summary>
+		/// Whether a fund order's shown total adds the management fee; the setting TotalAmtIncludeManagementFee = "Y".
+		/// </summary>
+		public static bool TOTAL_AMT_INCLUDE_MANAGEMENT_FEE
+		{
+			get { return "Y".Equals(ClientInfo.getSetting("TotalAmtIncludeManagementFee")); }
+		}
+
+		/// <summary>
+		/// Whether fund subscriptions use the new net amount formula (debit cash marked); the setting NewSubsNetAmountFormula = "Y".
+		/// </summary>
+		public static bool NEW_SUBS_NET_AMOUNT_FORMULA
+		{
+			get { return "Y".Equals(ClientInfo.getSetting("NewSubsNetAmountFormula")); }
+		}
 	}
 }

@@ -484,6 +484,12 @@ namespace Janus.Windows.GridEX
 			return l_row;
 		}
 
+		/// <summary>Sizes the columns to their cells once, by ColumnAutoSizeMode.</summary>
+		public void AutoSizeColumns()
+		{
+			AutoResizeColumns(AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None ? DataGridViewAutoSizeColumnsMode.AllCells : AutoSizeColumnsMode);
+		}
+
 		public GridEXRow[] GetRows()
 		{
 			GridEXRow[] l_rows = new GridEXRow[RowCount];
@@ -1161,6 +1167,7 @@ namespace Janus.Windows.GridEX
 		public FilterRowButtonStyle FilterRowButtonStyle { get; set; }
 		public bool DynamicFiltering { get; set; }
 		public HideSelection HideSelection { get; set; }
+		public BackColorAlphaMode BackColorAlphaMode { get; set; }
 		public GridLineStyle GridLineStyle { get; set; }
 		public ActiveRowBorderStyle ActiveRowBorderStyle { get; set; }
 		public EnterKeyBehavior EnterKeyBehavior { get; set; }

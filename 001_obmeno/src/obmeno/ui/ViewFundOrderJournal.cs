@@ -26,6 +26,7 @@ namespace obmeno.ui
 		/// Journal view of fund orders.
 		/// </summary>
 		private void init() {
+			InitializeComponent();
 		}
 
 		public override void initializeUI() {
@@ -42,8 +43,28 @@ namespace obmeno.ui
 
 		#region Windows Form Designer generated code
 
+		private ViewFundOrders viewFundOrders;
+		private UITaskAction tbFilter;
+
 		private void InitializeComponent() {
+			this.viewFundOrders = new ViewFundOrders();
+			this.tbFilter = new UITaskAction();
 			this.SuspendLayout();
+			// 
+			// tbFilter
+			// 
+			this.tbFilter.toolTipText = "=Btn.FilterOrder";
+			this.tbFilter.ActionPerformed += new System.EventHandler(this.tbFilter_ActionPerformed);
+			// 
+			// viewFundOrders
+			// 
+			this.viewFundOrders.Dock = DockStyle.Fill;
+			this.viewFundOrders.FundReceived += new ViewFundOrders.FundEventHandler(this.viewFundOrders_FundReceived);
+			this.viewFundOrders.LoadingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.viewFundOrders_LoadingRow);
+			this.viewFundOrders.RowClick += new MouseEventHandler(this.viewFundOrders_RowClick);
+			this.viewFundOrders.ContextMenuFunctionClicked += new ViewFundOrders.ContextMenuFunctionEventHandler(this.viewFundOrders_ContextMenuFunctionClicked);
+			this.viewFundOrders.ContextMenuPopup += new System.EventHandler(this.viewFundOrders_ContextMenuPopup);
+			this.Controls.Add(this.viewFundOrders);
 			// 
 			// viewFundOrders
 			// 
@@ -81,14 +102,14 @@ namespace obmeno.ui
 		/// leading '0' means off, and any other first character means on.
 		/// </summary>
 		public override void setMiscSettings(string a_setting) {
-			this.tbFilter.Checked = (!string.IsNullOrEmpty(a_setting) && a_setting[0] != '0');
+			this.tbFilter.pushed = (!string.IsNullOrEmpty(a_setting) && a_setting[0] != '0');
 		}
 
 		/// <summary>
 		/// Writes back the one-character form read by setMiscSettings, so the two round-trip.
 		/// </summary>
 		public override string getMiscSettings() {
-			return (this.tbFilter.Checked ? "1" : "0");
+			return (this.tbFilter.pushed ? "1" : "0");
 		}
 
 		private void tbClientInfo_ActionPerformed(object sender, EventArgs e) {

@@ -9,6 +9,7 @@ using lib.util;
 using lib.ui.control;
 using mts.network;
 using lib.streaming;
+using obmeno.order;
 
 namespace obmeno.ui
 {
@@ -36,6 +37,7 @@ namespace obmeno.ui
         }
 
 		private void init() {
+			InitializeComponent();
         }
 		/// <summary>
 		/// Formats one order row as it loads: fixed date and amount text, rounding labels, fee
@@ -219,7 +221,7 @@ namespace obmeno.ui
 			Janus.Windows.GridEX.GridEXColumn gridExColumn16 = new Janus.Windows.GridEX.GridEXColumn("foorder_ftp_matching_status");
 			gridExColumn16.Width = 45;
 			Janus.Windows.GridEX.GridEXColumn gridExColumn17 = new Janus.Windows.GridEX.GridEXColumn("foorder_other_info");
-			a_grid.HideSelection = false;
+			a_grid.HideSelection = HideSelection.Highlight;
 
 			Janus.Windows.GridEX.GridEXColumn gridExColumn18, gridExColumn19, gridExColumn21, gridExColumn22, gridExColumn23,
 				gridExColumn24, gridExColumn25, gridExColumn26, gridExColumn27, gridExColumn28, gridExColumn29,
@@ -352,14 +354,36 @@ namespace obmeno.ui
 			base.Dispose(disposing);
 		}
 
+		private UIGrid gridData;
+		private DataTable dataSource;
+
 		private void InitializeComponent() {
+			this.gridData = new UIGrid();
+			this.dataSource = new DataTable();
 			this.SuspendLayout();
+			// 
+			// gridData
+			// 
+			this.gridData.Dock = DockStyle.Fill;
+			this.gridData.Name = "gridData";
+			this.Controls.Add(this.gridData);
 			// 
 			// viewFundOrders
 			// 
 			this.Name = "viewFundOrders";
 			this.ResumeLayout(false);
 
+		}
+
+		/// <summary>
+		/// A null or empty text becomes a_replace.
+		/// </summary>
+		private static string replaceNull(string a_value, string a_replace) {
+			return (string.IsNullOrEmpty(a_value) ? a_replace : a_value);
+		}
+
+		private static string quote(string a_value) {
+			return "\"" + a_value + "\"";
 		}
 
 		private void debugOut(object a_msg, params object[] a_param) {
@@ -377,7 +401,7 @@ namespace obmeno.ui
             set {
 				gridData.ColumnAutoSizeMode = ColumnAutoSizeMode.DataAndHeader;
 				gridData.AutoSizeColumns();
-				debugOut("Rows Count {0}", gridData.AllRows.Count);
+				debugOut("Rows Count {0}", gridData.RowCount);
             }
         }
 
@@ -485,6 +509,8 @@ namespace obmeno.ui
 			public FundEventArgs(DataTable data) {
 			}
 		}
+		public delegate void FundEventHandler(object sender, FundEventArgs e);
+		public delegate void ContextMenuFunctionEventHandler(object sender, ContextMenuFunctionEventArgs e);
 
         private void mnuItem_Click(object sender, EventArgs e) {
         }

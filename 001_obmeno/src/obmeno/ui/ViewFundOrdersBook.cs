@@ -10,6 +10,7 @@ using mts.network;
 using mts.util;
 using r3.util;
 using obmeno.order;
+using lib.streaming;
 using Encoding = System.Text.Encoding;
 
 namespace obmeno.ui

@@ -45,8 +45,31 @@ namespace obmeno.ui
 
 		#region Windows Form Designer generated code
 
+		private UIButton btnOK;
+		private UIButton btnCancel;
+
 		private void InitializeComponent() {
+			this.btnOK = new UIButton();
+			this.btnCancel = new UIButton();
 			this.SuspendLayout();
+			// 
+			// btnOK
+			// 
+			this.btnOK.Location = new System.Drawing.Point(456, 236);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Size = new System.Drawing.Size(80, 26);
+			this.btnOK.Text = "OK";
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(544, 236);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new System.Drawing.Size(80, 26);
+			this.btnCancel.Text = "Cancel";
+			this.Controls.Add(this.btnOK);
+			this.Controls.Add(this.btnCancel);
 
 			// 
 			// ViewOrderInputConfirmation
@@ -70,6 +93,13 @@ namespace obmeno.ui
 		/// </summary>
 		private void ViewOrderInputConfirmation_Load(object sender, EventArgs e) {
 			btnCancel.Focus();
+		}
+
+		/// <summary>
+		/// Shows the warning of message key a_key over a_owner.
+		/// </summary>
+		private static DialogResult showFormWarn(IWin32Window a_owner, string a_key) {
+			return MessageBox.Show(a_owner, lib.info.ClientInfo.msg(a_key), lib.info.ClientInfo.msg("Msg.Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		private void debugOut(object a_msg, params object[] a_param) {

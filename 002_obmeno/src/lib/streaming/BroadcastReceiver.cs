@@ -92,7 +92,10 @@ namespace lib.streaming
 			BroadcastReceiverEventHandler l_handler = a_event == "Disconnected" ? Disconnected : a_event == "Reconnected" ? Reconnected : Reconnecting;
 			if (l_handler != null)
 			{
-				l_handler(this, new BroadcastReceiverEventArgs(null));
+				BroadcastReceiverEventArgs l_args = new BroadcastReceiverEventArgs(null);
+				l_args.feedDescription = Convert.ToString(m_socketReceiver);
+				l_args.message = a_event;
+				l_handler(this, l_args);
 			}
 		}
 

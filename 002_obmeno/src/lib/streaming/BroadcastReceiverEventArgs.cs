@@ -8,6 +8,9 @@ namespace lib.streaming
 	public class BroadcastReceiverEventArgs : EventArgs
 	{
 		public object data;
+		/// <summary>For connection events: the connector the receiver listens on, and the event.</summary>
+		public string feedDescription;
+		public string message;
 
 		public BroadcastReceiverEventArgs(object a_data)
 		{
