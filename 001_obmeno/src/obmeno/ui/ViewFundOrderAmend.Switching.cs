@@ -89,6 +89,8 @@ namespace obmeno.ui
         /// Method for Designer support - do not modify
         /// the contents of this method with the code editor
         /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         private void InitializeComponent()
         {
         }

@@ -97,6 +97,8 @@ namespace obmeno.ui
             base.Dispose(disposing);
         }
 
+        private System.ComponentModel.IContainer components = null;
+
         private void InitializeComponent()
         {
         }

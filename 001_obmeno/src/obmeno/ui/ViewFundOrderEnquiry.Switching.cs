@@ -61,6 +61,8 @@ namespace obmeno.ui
         }
         #endregion
 
+        private System.ComponentModel.IContainer components = null;
+
         private void InitializeComponent()
         {
         }

@@ -18,6 +18,9 @@ namespace obmeno.ui
 		public event BroadcastReceiverEventHandler Reconnected;
 		public event BroadcastReceiverEventHandler Reconnecting;
 
+		public delegate void FundEventHandler(object sender, FundEventArgs e);
+		public delegate void ContextMenuFunctionEventHandler(object sender, ContextMenuFunctionEventArgs e);
+
 		public event FundEventHandler FundReceived;
 		public event FundEventHandler FundUpdated;
 		public event FundEventHandler FundAcceptChange;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using lib.util;
 using lib.ui.control;
 using lib.ui.form;
+using lib.streaming;
 using mts.network;
 using mts.util;
 using r3.util;

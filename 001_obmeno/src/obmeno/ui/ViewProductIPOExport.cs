@@ -13,7 +13,6 @@ using lib.common;
 using lib.ui.control;
 using Janus.Windows.GridEX;
 
-using Utils = obmeno.common.Utils;
 using System.Web.Script.Serialization;
 using obmeno.common.login;
 
@@ -45,6 +44,8 @@ namespace obmeno.ui
         }
 
         #region PRIVATE METHODS
+
+        private System.ComponentModel.IContainer components = null;
 
         private void InitializeComponent()
         {

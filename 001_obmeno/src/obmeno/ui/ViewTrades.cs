@@ -578,6 +578,10 @@ namespace obmeno.ui
 		}
 
 		#region Events
+		public delegate void TradeEventHandler(object sender, TradeEventArgs e);
+
+		public delegate void ContextMenuFunctionEventHandler(object sender, ContextMenuFunctionEventArgs e);
+
 		public event lib.streaming.BroadcastReceiverEventHandler Disconnected;
 
 		public event lib.streaming.BroadcastReceiverEventHandler Reconnected;
