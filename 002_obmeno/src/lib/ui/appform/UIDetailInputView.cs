@@ -43,6 +43,9 @@ namespace lib.ui.appform
 		/// <summary>Raised by Add with the new row (the state) before its input box opens.</summary>
 		public event lib.events.StateEventHandler AddButtonClick;
 
+		/// <summary>Raised by a click on a row of the grid.</summary>
+		public event MouseEventHandler GridRowClick;
+
 		public UIDetailInputView()
 		{
 			dataSet.Tables.Add(tableData);
@@ -53,6 +56,7 @@ namespace lib.ui.appform
 			gridData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			gridData.MultiSelect = false;
 			gridData.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) { btnEdit_Click(sender, e); } };
+			gridData.CellMouseClick += delegate (object sender, DataGridViewCellMouseEventArgs e) { if (e.RowIndex >= 0 && GridRowClick != null) { GridRowClick(this, e); } };
 			m_buttons.Dock = DockStyle.Bottom;
 			m_buttons.AutoSize = true;
 			m_buttons.FlowDirection = FlowDirection.RightToLeft;

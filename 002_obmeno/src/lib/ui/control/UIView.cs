@@ -322,6 +322,11 @@ namespace lib.ui.control
 			Close();
 		}
 
+		public void closeForm()
+		{
+			Close();
+		}
+
 		public void closeWindow(DialogResult a_result)
 		{
 			DialogResult = a_result;
