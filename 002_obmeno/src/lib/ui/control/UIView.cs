@@ -94,10 +94,16 @@ namespace lib.ui.control
 			}
 		}
 
+		/// <summary>
+		/// Sets up the controls from the last of the collection to the first: a subclass's designer
+		/// brings the controls it places (SetChildIndex 0) to the front, so the base screen's lists
+		/// (order types ...) are loaded before those controls raise their value events.
+		/// </summary>
 		private static void initializeControls(Control a_parent)
 		{
-			foreach (Control l_control in a_parent.Controls)
+			for (int i = a_parent.Controls.Count - 1; i >= 0; i--)
 			{
+				Control l_control = a_parent.Controls[i];
 				if (l_control is UIView)
 				{
 					// a view placed in the view sets itself up, widgets first
@@ -426,6 +432,60 @@ namespace lib.ui.control
 			}
 			DataRowView l_rowView = l_manager.Current as DataRowView;
 			return l_rowView == null ? null : l_rowView.Row;
+		}
+		#endregion
+
+		#region order panels
+		/// <summary>Colours the view's panel (the controls on it show through).</summary>
+		public virtual void setControlBackColor(Color a_color)
+		{
+			this.BackColor = a_color;
+		}
+
+		/// <summary>Handlers a host gives the view by name ("changed" ...), read by _getNotUnder.</summary>
+		public readonly System.Collections.Generic.Dictionary<string, EventHandler> namedHandlers = new System.Collections.Generic.Dictionary<string, EventHandler>();
+
+		/// <summary>Where the view was opened from (_service_name, e.g. CHART_VIEW).</summary>
+		public UIBookmarker _bookmarker = new UIBookmarker();
+
+		/// <summary>The order sequence the view edits, with the values saved along with it (AddInfo).</summary>
+		public lib.client.SequenceAddr sequence = new lib.client.SequenceAddr();
+
+		public string _name
+		{
+			get { return this.Name; }
+		}
+
+		/// <summary>The handler the host gave under a_name, or null.</summary>
+		public EventHandler _getNotUnder(string a_name)
+		{
+			EventHandler l_handler;
+			return namedHandlers.TryGetValue(a_name, out l_handler) ? l_handler : null;
+		}
+
+		/// <summary>A lookup profile of code table a_codeType: its code and name columns and the popup that lists it.</summary>
+		public UILookupProfile makeCodeLookup(string a_codeType, string a_codeColumn, string a_nameColumn, string a_popupClassName, string a_popupArgument, object a_owner)
+		{
+			UILookupProfile l_profile = new UILookupProfile();
+			l_profile.CodeType = a_codeType;
+			l_profile.CodeColumn = a_codeColumn;
+			l_profile.NameColumn = a_nameColumn;
+			l_profile.PopupClassName = a_popupClassName;
+			l_profile.PopupArgument = a_popupArgument;
+			l_profile.Owner = a_owner;
+			return l_profile;
+		}
+
+		/// <summary>The trade date as a number (yyyyMMdd).</summary>
+		public decimal getTradeTime()
+		{
+			return decimal.Parse(Conv.getDate().ToString("yyyyMMdd"));
+		}
+
+		/// <summary>Forgets the values saved with the sequence, so those of a_row are shown.</summary>
+		public void deleteSequence(DataRow a_row)
+		{
+			sequence.AddInfo.Clear();
 		}
 		#endregion
 
