@@ -14,7 +14,7 @@ namespace obmeno.riskcontrol
         RCPriceAlertData GetPriceAlertData();
         void SetDBAlertData(RCPortfolioChangeAlertData a_data);
         RCPortfolioChangeAlertData GetDBAlertData();
-        void SetRiskControlResults(RCResults a_Result);
+        bool SetRiskControlResults(RCResults a_Result);
         DateTime GetCaccPortfolioChangedTime();
         /// <summary>
         /// Reference values are looked up per product id.

@@ -15,6 +15,15 @@ namespace lib.remote
 		private static Dictionary<string, AbstractServiceImpl> s_services = new Dictionary<string, AbstractServiceImpl>();
 		private Dictionary<string, MethodBase> m_methods = new Dictionary<string, MethodBase>();
 
+		/// <summary>Reads the table of named values that a call's bytes hold (the stubs whose handlers take "aData").</summary>
+		protected Serializer serializer = new Serializer();
+
+		/// <summary>Writes the reply's table of named values ("aReturnValue") as bytes.</summary>
+		protected Deserializer deserializer = new Deserializer();
+
+		/// <summary>The implementation that a stub bound to a client module (setClientModulePrivateImpl) calls.</summary>
+		public ServiceImpl ServiceImpl;
+
 		/// <summary>The stub that serves the service: this one.</summary>
 		protected object instance
 		{
@@ -25,6 +34,12 @@ namespace lib.remote
 
 		public void connectServerService()
 		{
+		}
+
+		/// <summary>Binds the stub to the implementation that a_module holds under a_service_name.</summary>
+		public void setClientModulePrivateImpl(ClientModulePrivateImpl a_module, string a_service_name)
+		{
+			ServiceImpl = a_module.getService(a_service_name);
 		}
 
 		protected void register(string a_service_name, MethodBase a_method)
