@@ -2,6 +2,8 @@ namespace obmeno.ui.client
 {
 	public partial class ViewPriceQuoteSummaryWELREVIA
 	{
+		private System.ComponentModel.IContainer components = null;
+
         #region Class Setting (1)
 
         public class Setting

@@ -2,6 +2,8 @@ namespace obmeno.ui.client.braravex
 {
     partial class ViewCaccTodayTradeNetAmtBRARAVEX
     {
+        private System.ComponentModel.IContainer components = null;
+
         #region Private Structs (1)
 
         private struct CcyAmount
