@@ -223,7 +223,13 @@ namespace Dapfor.Net.Ui
 			get
 			{
 				object l_value = Value;
-				return l_value == null || l_value is DBNull ? string.Empty : Convert.ToString(l_value);
+				if (l_value == null || l_value is DBNull)
+				{
+					return string.Empty;
+				}
+				PropertyDescriptor l_prop = Row.DataObject == null ? null : Row.findField(Row.DataObject, Column.Id);
+				Dapfor.Net.Formats.FormatAttribute l_format = l_prop == null ? null : (Dapfor.Net.Formats.FormatAttribute)l_prop.Attributes[typeof(Dapfor.Net.Formats.FormatAttribute)];
+				return l_format != null && l_value is IFormattable ? ((IFormattable)l_value).ToString(l_format.Format, null) : Convert.ToString(l_value);
 			}
 		}
 
