@@ -15,6 +15,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceQuoteSummaryWELREVIA", typeof(obmeno.ui.client.ViewPriceQuoteSummaryWELREVIA))]
 		[InlineData("MTS.TickerWELREVIA", typeof(obmeno.ui.client.ViewTickerWELREVIA))]
 		[InlineData("MTS.CaccTodayTradeNetAmtBRARAVEX", typeof(obmeno.ui.client.braravex.ViewCaccTodayTradeNetAmtBRARAVEX))]
+		[InlineData("MTS.ClientTradeSummary", typeof(obmeno.ui.client.dalbevan.ViewClientTradeSummary))]
 		public void hollowClientScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

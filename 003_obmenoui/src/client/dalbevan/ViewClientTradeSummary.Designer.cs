@@ -2,6 +2,9 @@ namespace obmeno.ui.client.dalbevan
 {
 	public partial class ViewClientTradeSummary
 	{
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.TreeView treeCaccBuySell;
+
 		#region Component Designer generated code /// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -22,6 +25,16 @@ namespace obmeno.ui.client.dalbevan
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.treeCaccBuySell = new System.Windows.Forms.TreeView();
+			this.SuspendLayout();
+			//
+			// treeCaccBuySell
+			//
+			this.treeCaccBuySell.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.treeCaccBuySell.Name = "treeCaccBuySell";
+			this.Controls.Add(this.treeCaccBuySell);
+			this.Name = "ViewClientTradeSummary";
+			this.ResumeLayout(false);
 		}
 		#endregion
 	#endregion
