@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using lib.ui.appform;
+using lib.ui.control;
 using lib.ui.form;
+using obmeno.server;
 using Xunit;
 
 namespace obmeno.Tests
@@ -46,6 +50,40 @@ namespace obmeno.Tests
 				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
 				DataTable l_cacc = l_view.datasetControl.dataSet.Tables["client_acc"];
 				Assert.Equal("Chan Tai Man", l_cacc.Rows[0]["name"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		private static T field<T>(object a_view, string a_name)
+		{
+			return (T)typeof(obmeno.ui.ViewProductMoveApproval).GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);
+		}
+
+		[Fact]
+		public void stockMovementApprovalOfWELREVIAListsPendingMovesAndLetsBeforeApproveVetoAnApproval()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMoveApprovalWELREVIA");
+			try
+			{
+				l_form.Show();
+				obmeno.ui.client.ViewProductMoveApprovalWELREVIA l_view = Assert.IsType<obmeno.ui.client.ViewProductMoveApprovalWELREVIA>(l_form.view);
+				DataTable l_list = field<DataTable>(l_view, "tableData");
+				DataRow[] l_pending = ServerData.getTable("product_moves").Select("status = 'N'", "id");
+				Assert.NotEmpty(l_pending);
+				Assert.Equal(l_pending.Length, l_list.Rows.Count);
+				Assert.Equal(l_pending[0]["id"], l_list.Select("", "id")[0]["id"]);
+
+				l_view.BeforeApprove += delegate (object sender, obmeno.ui.ViewProductMoveApproval.TransactionCancelEventArgs e)
+				{
+					e.Cancel = true;
+				};
+				field<UIGrid>(l_view, "gridData").Row = 0;
+				string l_id = (string)l_list.Rows[0]["id"];
+				field<Button>(l_view, "btnApprove").PerformClick();
+				Assert.Equal("N", ServerData.getTable("product_moves").Select("id = '" + l_id + "'")[0]["status"]);
 			}
 			finally
 			{

@@ -47,6 +47,23 @@ namespace obmeno.ui
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
+		#region Approval event
+		/// <summary>
+		/// Cancellable event args, so a BeforeApprove subscriber can veto an approval.
+		/// </summary>
+		public class TransactionCancelEventArgs : CancelEventArgs
+		{
+		}
+
+		public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
+
+		/// <summary>
+		/// Raised before the selected rows are approved; a subscriber cancels the approval through
+		/// the event args.
+		/// </summary>
+		public event TransactionCancelEventHandler BeforeApprove;
+		#endregion
+
 		public ViewProductMoveApproval()
 		{
 			//
@@ -311,6 +328,12 @@ namespace obmeno.ui
 			// Each selected row is approved by its own engine call, so a failure part way leaves
 			// the earlier rows approved.
 			if (selectRows == null) return;
+			if (BeforeApprove != null)
+			{
+				TransactionCancelEventArgs l_args = new TransactionCancelEventArgs();
+				BeforeApprove(this, l_args);
+				if (l_args.Cancel) return;
+			}
 
 			foreach (DataRow dr in selectRows)
 			{
