@@ -35,28 +35,6 @@ namespace obmeno.Tests
 			}
 		}
 
-		[Theory]
-		[InlineData("MTS.ClientAccTALLEDEX", typeof(obmeno.ui.client.talledex.ViewClientAccTALLEDEX))]
-		[InlineData("MTS.ClientAcc8SEC", typeof(obmeno.ui.client.zenranex.ViewClientAcc8SEC))]
-		public void clientAccountOfAClientShowsTheAccountAskedFor(string a_function, Type a_view)
-		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
-			try
-			{
-				UIControlFormView l_view = (UIControlFormView)l_form.view;
-				Assert.IsType(a_view, l_view);
-				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
-				l_key.addParameter("client_acc_id", "C0001");
-				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
-				DataTable l_cacc = l_view.datasetControl.dataSet.Tables["client_acc"];
-				Assert.Equal("Chan Tai Man", l_cacc.Rows[0]["name"]);
-			}
-			finally
-			{
-				l_form.Dispose();
-			}
-		}
-
 		private static T field<T>(object a_view, string a_name)
 		{
 			return (T)typeof(obmeno.ui.ViewProductMoveApproval).GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);

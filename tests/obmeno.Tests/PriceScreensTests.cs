@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -131,6 +132,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL2")]
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL3")]
 		[InlineData("MTS.PriceQuoteDetailVELTEVEL4")]
+		[InlineData("MTS.PriceQuoteDetailVELTEVELGreyMkt")]
 		public void quoteDetailShowsTheQuoteOfTheEnteredProduct(string a_function)
 		{
 			UIFunctionForm l_form = open(a_function);
@@ -219,7 +221,8 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.PriceQuoteSummary", typeof(ViewPriceQuoteList))]
 		[InlineData("MTS.PriceQuoteSummary2", typeof(ViewPriceQuoteListSolace))]
-		public void summaryHasTenPagesOfQuoteLists(string a_function, Type a_list)
+		[InlineData("MTS.PriceQuoteSummary3", typeof(ViewPriceQuoteList3))]
+		public void summaryPagesTakeTheEnteredProduct(string a_function, Type a_list)
 		{
 			UIFunctionForm l_form = open(a_function);
 			try
@@ -227,6 +230,19 @@ namespace obmeno.Tests
 				object[] l_lists = (object[])field(l_form.view, "allViews");
 				Assert.Equal(10, l_lists.Length);
 				Assert.All(l_lists, l_list => Assert.IsType(a_list, l_list));
+				if (l_lists[0] is ViewPriceQuoteList)
+				{
+					ViewPriceQuoteList l_list = (ViewPriceQuoteList)l_lists[0];
+					l_list.setExchange("HKEX");
+					typeAndReturn(l_list, "txtStock", "700", "txtStock_KeyDown");
+					DataRow[] l_rows = ((DataTable)field(l_list, "tablePQ")).Select("product_id = 'HKEX:00700'");
+					Assert.Single(l_rows);
+					Assert.True(waitFor(() => !Library.isEmpty(l_rows[0]["nominal"])), "no quote arrived");
+				}
+				else
+				{
+					enterIntoRealTimeList(l_lists[0]);
+				}
 			}
 			finally
 			{
@@ -263,6 +279,109 @@ namespace obmeno.Tests
 			finally
 			{
 				l_form.Dispose();
+			}
+		}
+		#endregion
+
+		#region news
+		[Fact]
+		public void newsJournalListsTodaysNewsAndAddsBroadcastNews()
+		{
+			UIFunctionForm l_form = open("MTS.MarketNewsJournal");
+			try
+			{
+				DataTable l_news = (DataTable)field(l_form.view, "tableData");
+				Assert.Equal(2, l_news.Rows.Count);
+				Assert.NotNull(l_news.Rows.Find("1"));
+				Assert.Null(l_news.Rows.Find("3"));
+
+				DataTable l_item = l_news.Clone();
+				l_item.Rows.Add(DateTime.Now, "Bank raises prime rate", "AASTOCKS", "90");
+				Thread.Sleep(300);
+				((IBroadcastCentre)ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST)).sendMsg(new obmeno.streaming.MarketNewsJournalMessage(l_item));
+				Assert.True(waitFor(() => l_news.Rows.Count == 3), "the broadcast news did not arrive");
+				Assert.Equal("Bank raises prime rate", l_news.Rows.Find("90")["news_header"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		[Fact]
+		public void companyAnnouncementsShowThePageOfTheSiteAndLanguage()
+		{
+			UIFunctionForm l_form = open("MTS.CompanyAnnounce");
+			try
+			{
+				WebBrowser l_browser = (WebBrowser)field(l_form.view, "browser");
+				string l_url = (string)field(l_form.view, "myUrl");
+				Assert.Equal("http://announce.broker.example/" + lib.info.AppInfo.CurrentSecuritySession.site_id + "/" + lib.info.ClientInfo.CurrentLanguage + "/announce.html", l_url);
+				Assert.Contains(l_browser, ((Control)l_form.view).Controls.Cast<Control>());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
+		#region price feed pages
+		/// <summary>Each quote site page frames its site in the web host's quote page, with the user's site remarks as its login.</summary>
+		[Theory]
+		[InlineData("MTS.PriceFeedAAStock", "http://quote.aastocks.example/rtquote.aspx?site=DEMO&language={0}&user=aauser&password=aapwd")]
+		[InlineData("MTS.PriceFeedETNet", "/mts.web/RTQuotes_ETNet.aspx?site=DEMO&language={0}&user=etuser&password=etpwd")]
+		[InlineData("MTS.PriceFeedFinet", "http://quote.finet.example/rtquote.aspx?site=DEMO&language={0}&user=fnuser&password=fnpwd")]
+		[InlineData("MTS.PriceFeedQuotePower", "http://quote.quotepower.example/rtquote.aspx?site=DEMO&language={0}&user=qpuser&password=qppwd")]
+		[InlineData("MTS.PriceFeedOther", "http://quote.other.example/rtquote.aspx?lang={0}")]
+		[InlineData("MTS.PriceFeedInfocast", "/mts.web/RTQuotes_Infocast.aspx?site=DEMO&language={0}&user=icuser&password=icpwd")]
+		[InlineData("MTS.PriceFeedPowerTicker", "/mts.web/RTQuotes_PowerTicker.aspx?site=DEMO&language={0}&user=ptuser&password=ptpwd")]
+		public void priceFeedPageOpensTheQuoteSiteInTheWebHostsPage(string a_function, string a_site)
+		{
+			// The browser under Mono keeps no address without a page engine: the address the page
+			// asked for is read from the framework's debug output of gotoURL.
+			System.IO.StringWriter l_log = new System.IO.StringWriter();
+			System.Diagnostics.TextWriterTraceListener l_listener = new System.Diagnostics.TextWriterTraceListener(l_log);
+			System.Diagnostics.Trace.Listeners.Add(l_listener);
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				l_listener.Flush();
+				string l_line = l_log.ToString().Split('\n').First(l => l.Contains(": gotoURL "));
+				Uri l_url = new Uri(l_line.Substring(l_line.IndexOf(": gotoURL ") + 10).Trim());
+				Assert.Equal("http://127.0.0.1:47105/mts.web/RTQuotes.aspx", l_url.GetLeftPart(UriPartial.Path));
+				Assert.Equal("?url=" + string.Format(a_site, lib.info.ClientInfo.CurrentLanguage), Uri.UnescapeDataString(l_url.Query));
+			}
+			finally
+			{
+				System.Diagnostics.Trace.Listeners.Remove(l_listener);
+				l_form.Dispose();
+			}
+		}
+		#endregion
+		#region price export connectors
+		/// <summary>The connector connects to the local price program and sends it the product picked (its change command).</summary>
+		[Theory]
+		[InlineData("MTS.ExPQConnector", 47106)]
+		[InlineData("MTS.AFEConnector", 7001)]
+		public void exportConnectorSendsThePickedProductToThePriceProgram(string a_function, int a_port)
+		{
+			System.Net.Sockets.TcpListener l_program = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, a_port);
+			l_program.Start();
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				System.Threading.Tasks.Task<System.Net.Sockets.TcpClient> l_accept = l_program.AcceptTcpClientAsync();
+				Assert.True(waitFor(() => l_accept.IsCompleted), "the connector did not connect");
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Connected")), "no connected status");
+				((IViewPriceQuoteDetail)l_form.view).setProduct("VELTEVEL", "00005");
+				System.IO.StreamReader l_reader = new System.IO.StreamReader(l_accept.Result.GetStream());
+				Assert.Equal("Cmd=Chg&EquityNo=5", l_reader.ReadLine());
+				l_accept.Result.Close();
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Disconnected")), "no disconnected status");
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_program.Stop();
 			}
 		}
 		#endregion

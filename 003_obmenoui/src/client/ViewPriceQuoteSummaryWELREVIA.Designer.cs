@@ -2,8 +2,6 @@ namespace obmeno.ui.client
 {
 	public partial class ViewPriceQuoteSummaryWELREVIA
 	{
-		private System.ComponentModel.IContainer components = null;
-
         #region Class Setting (1)
 
         public class Setting
@@ -12,6 +10,7 @@ namespace obmeno.ui.client
         #endregion //Class Setting 
 
         #region Component Designer generated code
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Clean up any resources being used.
