@@ -43,29 +43,30 @@ namespace obmeno.Tests
 		[Fact]
 		public void stockMovementApprovalOfWELREVIAListsPendingMovesAndLetsBeforeApproveVetoAnApproval()
 		{
+			DataTable l_moves = ServerData.getTable("product_moves");
+			DataRow l_move = l_moves.Rows.Add("PM900091", "C0001", "HKEX:00005", 200m, 60.10m, "N", "Transfer in (WELREVIA)", "", DateTime.Today, "Deposit", "demo");
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMoveApprovalWELREVIA");
 			try
 			{
 				l_form.Show();
 				obmeno.ui.client.ViewProductMoveApprovalWELREVIA l_view = Assert.IsType<obmeno.ui.client.ViewProductMoveApprovalWELREVIA>(l_form.view);
 				DataTable l_list = field<DataTable>(l_view, "tableData");
-				DataRow[] l_pending = ServerData.getTable("product_moves").Select("status = 'N'", "id");
-				Assert.NotEmpty(l_pending);
-				Assert.Equal(l_pending.Length, l_list.Rows.Count);
-				Assert.Equal(l_pending[0]["id"], l_list.Select("", "id")[0]["id"]);
+				Assert.Equal(l_moves.Select("status = 'N'").Length, l_list.Rows.Count);
+				Assert.Equal(1, l_list.Select("id = 'PM900091'").Length);
 
 				l_view.BeforeApprove += delegate (object sender, obmeno.ui.ViewProductMoveApproval.TransactionCancelEventArgs e)
 				{
 					e.Cancel = true;
 				};
-				field<UIGrid>(l_view, "gridData").Row = 0;
-				string l_id = (string)l_list.Rows[0]["id"];
+				field<UIGrid>(l_view, "gridData").Row = l_list.Rows.IndexOf(l_list.Select("id = 'PM900091'")[0]);
 				field<Button>(l_view, "btnApprove").PerformClick();
-				Assert.Equal("N", ServerData.getTable("product_moves").Select("id = '" + l_id + "'")[0]["status"]);
+				Assert.Equal("N", l_move["status"]);
+				Assert.Equal(l_list.Rows.Count, l_moves.Select("status = 'N'").Length);
 			}
 			finally
 			{
 				l_form.Dispose();
+				l_moves.Rows.Remove(l_move);
 			}
 		}
 	}
