@@ -164,7 +164,7 @@ namespace lib.streaming
 			}
 		}
 
-		private void reconnect()
+		public void reconnect()
 		{
 			for (int l_try = 0; l_try < autoReconnectCount && !m_closing; l_try++)
 			{

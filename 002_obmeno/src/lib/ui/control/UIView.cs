@@ -327,6 +327,11 @@ namespace lib.ui.control
 			DialogResult = a_result;
 			Close();
 		}
+
+		public void closeForm()
+		{
+			Close();
+		}
 		#endregion
 
 		#region keys
