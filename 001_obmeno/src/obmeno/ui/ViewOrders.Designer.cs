@@ -160,6 +160,7 @@ namespace obmeno.ui {
             this.gridOrderLayout.GroupByBoxInfoTextFormatString = null;
             this.gridOrderLayout.Key = null;
             this.gridOrderLayout.LayoutString = resources.GetString("gridOrderLayout.LayoutString");
+            this.gridOrder.DesignTimeLayout = this.gridOrderLayout;
             // 
             // gridOrderSource
             // 

@@ -146,6 +146,9 @@ namespace lib.ui.control
 		public Color BorderColor { get; set; }
 
 		[DefaultValue(0)]
+		public int DropDownButtonMinWidth { get; set; }
+
+		[DefaultValue(0)]
 		public int DecimalDigits { get; set; }
 
 		[DefaultValue(false)]
