@@ -193,6 +193,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.DealerOrderJournal", typeof(ViewDealerOrderJournal))]
 		[InlineData("MTS.DealerOrderJournalIOL", typeof(ViewDealerOrderJournalIOL))]
 		[InlineData("MTS.OrderJournalHistory8SEC", typeof(obmeno.ui.client.zenranex.ViewOrderJournalHistory8SEC))]
+		[InlineData("MTS.AEOrderJournal", typeof(ViewAEOrderJournal))]
 		public void journalOfItsKindShowsTheOrders(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
@@ -249,12 +250,31 @@ namespace obmeno.Tests
 		[InlineData("MTS.ClientAccTradeAllocJournal", typeof(ViewClientAccTradeAllocJournal))]
 		[InlineData("MTS.OrderTradeAllocJournal", typeof(ViewOrderTradeAllocJournal))]
 		[InlineData("MTS.OrderTradeAllocAEJournal", typeof(ViewOrderTradeAllocAEJournal))]
+		[InlineData("MTS.OrderCreditCheck", typeof(ViewOrderCreditCheck))]
+		[InlineData("MTS.OrderAmendAuthPerson", typeof(ViewOrderAmendAuthPerson))]
 		public void tradeScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			try
 			{
 				Assert.IsType(a_view, l_form.view);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		[Fact]
+		public void tradeAllocationShowsTheTradesOfTheAccount()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccTradeAlloc");
+			try
+			{
+				ViewClientAccTradeAlloc l_view = (ViewClientAccTradeAlloc)l_form.view;
+				field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0002");
+				typeof(ViewClientAccTradeAlloc).GetMethod("txtCacc_Validated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { l_view, EventArgs.Empty });
+				DataTable l_trades = field<DataTable>(l_view, "tableTrades");
+				Assert.Contains(l_trades.Select(), r => "T000001".Equals(r["trade_id"]));
 			}
 			finally
 			{

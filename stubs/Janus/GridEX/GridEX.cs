@@ -144,6 +144,11 @@ namespace Janus.Windows.GridEX
 			{
 				retrieveStructure();
 			}
+			else
+			{
+				// the layout's columns are bound to the fields of the new source
+				buildColumns();
+			}
 			applySort();
 			applyFilter();
 		}
