@@ -189,7 +189,7 @@ namespace obmeno.ui {
         /// <summary>
         /// 加载 动态/静态 客户信息/持仓
         /// </summary>
-        private void initTabPage() {
+        protected virtual void initTabPage() {
             //动态加载
             try {
                 string l_pageClassName = MTSClientInfo.CurrentFeature.ClientOtherInfoPage;
@@ -1125,7 +1125,12 @@ namespace obmeno.ui {
         }
 
         protected void doFind() {
+            this.beforeDoFind();
             this.doFind( true );
+        }
+
+        /// <summary>Hook run before each search.</summary>
+        protected virtual void beforeDoFind() {
         }
 
         private void doFind( bool a_fill_order_input ) {

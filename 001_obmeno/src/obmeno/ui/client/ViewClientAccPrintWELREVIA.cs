@@ -92,8 +92,66 @@ namespace obmeno.ui.client
 			base.Dispose(disposing);
 		}
 
+		private UIButton btnPreview;
+		private UIButton btnPrint;
+		private UIButton btnSelectAll;
+		private UIButton btnDeselectAll;
+		private UIButton btnExit;
+
 		private void InitializeComponent()
 		{
+			this.btnPreview = new UIButton();
+			this.btnPrint = new UIButton();
+			this.btnSelectAll = new UIButton();
+			this.btnDeselectAll = new UIButton();
+			this.btnExit = new UIButton();
+			this.SuspendLayout();
+			// 
+			// btnPreview
+			// 
+			this.btnPreview.Location = new System.Drawing.Point(8, 8);
+			this.btnPreview.Name = "btnPreview";
+			this.btnPreview.Size = new System.Drawing.Size(85, 23);
+			this.btnPreview.Text = "Preview";
+			// 
+			// btnPrint
+			// 
+			this.btnPrint.Location = new System.Drawing.Point(99, 8);
+			this.btnPrint.Name = "btnPrint";
+			this.btnPrint.Size = new System.Drawing.Size(85, 23);
+			this.btnPrint.Text = "Print";
+			// 
+			// btnSelectAll
+			// 
+			this.btnSelectAll.Location = new System.Drawing.Point(190, 8);
+			this.btnSelectAll.Name = "btnSelectAll";
+			this.btnSelectAll.Size = new System.Drawing.Size(85, 23);
+			this.btnSelectAll.Text = "Select All";
+			// 
+			// btnDeselectAll
+			// 
+			this.btnDeselectAll.Location = new System.Drawing.Point(281, 8);
+			this.btnDeselectAll.Name = "btnDeselectAll";
+			this.btnDeselectAll.Size = new System.Drawing.Size(85, 23);
+			this.btnDeselectAll.Text = "Deselect All";
+			// 
+			// btnExit
+			// 
+			this.btnExit.Location = new System.Drawing.Point(372, 8);
+			this.btnExit.Name = "btnExit";
+			this.btnExit.Size = new System.Drawing.Size(85, 23);
+			this.btnExit.Text = "Exit";
+			// 
+			// ViewClientAccPrintWELREVIA
+			// 
+			this.Controls.Add(this.btnPreview);
+			this.Controls.Add(this.btnPrint);
+			this.Controls.Add(this.btnSelectAll);
+			this.Controls.Add(this.btnDeselectAll);
+			this.Controls.Add(this.btnExit);
+			this.Name = "ViewClientAccPrintWELREVIA";
+			this.Size = new System.Drawing.Size(463, 39);
+			this.ResumeLayout(false);
 		}
 	}
 }

@@ -2,25 +2,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using obmeno.framework.Business;
-using obmeno.framework.Common;
-using obmeno.framework.Exception;
-using obmeno.framework.Tree;
-using obmeno.ordermatching.Common;
-using obmeno.ordermanagement.common;
-using obmeno.common;
-using obmeno.ordermanagement.gateway;
-using obmeno.ordermatching.Reject;
-using obmeno.lib.Common;
-using obmeno.lib.Reference;
-using obmeno.lib.Wrapper;
-using obmeno.lib.Wrapper.Context;
-using obmeno.lib.Wrapper.UI;
-using obmeno.lib.Wrapper.Filter;
-using obmeno.lib.Wrapper.Validation;
-using obmeno.lib.Wrapper.Common;
-using obmeno.lib.Wrapper.Print;
-using obmeno.lib.Wrapper.Config;
 using System.Runtime.CompilerServices;
 namespace obmeno.ui.client
 {

@@ -20,5 +20,15 @@ namespace lib.ui.control
 
 		[DefaultValue(typeof(Size), "0, 0")]
 		public Size imageSize { get; set; }
+
+		public void BeginInit()
+		{
+			((ISupportInitialize)this).BeginInit();
+		}
+
+		public void EndInit()
+		{
+			((ISupportInitialize)this).EndInit();
+		}
 	}
 }

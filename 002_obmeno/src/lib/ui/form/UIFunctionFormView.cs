@@ -62,6 +62,13 @@ namespace lib.ui.form
 			tbExit.ActionPerformed += new EventHandler(tbExit_ActionPerformed);
 		}
 
+		/// <summary>A view created by a designer container, which disposes it with itself.</summary>
+		public UIFunctionFormView(IContainer a_container)
+			: this()
+		{
+			a_container.Add(this);
+		}
+
 		#region properties
 		/// <summary>Whether the host form makes a toolbar from the task actions.</summary>
 		public virtual bool autoCreateToolBar
