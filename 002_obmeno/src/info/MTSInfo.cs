@@ -14,6 +14,11 @@ namespace obmeno.info
 	/// </summary>
 	public class MTSInfo
 	{
+		/// <summary>A market's trading state, as the price feed's market-status codes give it.</summary>
+		public enum MarketStatus
+		{
+		}
+
 		#region logins
 		/// <summary>
 		/// The IVRS login id of an account code in the site's format (setting IVRSLoginIdFormat, a format of one
