@@ -144,6 +144,11 @@ namespace Janus.Windows.GridEX
 			{
 				retrieveStructure();
 			}
+			else
+			{
+				// the layout's columns are bound to the fields of the new source
+				buildColumns();
+			}
 			applySort();
 			applyFilter();
 		}
@@ -482,6 +487,12 @@ namespace Janus.Windows.GridEX
 			GridEXRow l_row = rowAt(a_position);
 			ensureLoaded(l_row);
 			return l_row;
+		}
+
+		/// <summary>Sizes the columns to their cells once, by ColumnAutoSizeMode.</summary>
+		public void AutoSizeColumns()
+		{
+			AutoResizeColumns(AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None ? DataGridViewAutoSizeColumnsMode.AllCells : AutoSizeColumnsMode);
 		}
 
 		public GridEXRow[] GetRows()
@@ -1161,6 +1172,7 @@ namespace Janus.Windows.GridEX
 		public FilterRowButtonStyle FilterRowButtonStyle { get; set; }
 		public bool DynamicFiltering { get; set; }
 		public HideSelection HideSelection { get; set; }
+		public BackColorAlphaMode BackColorAlphaMode { get; set; }
 		public GridLineStyle GridLineStyle { get; set; }
 		public ActiveRowBorderStyle ActiveRowBorderStyle { get; set; }
 		public EnterKeyBehavior EnterKeyBehavior { get; set; }

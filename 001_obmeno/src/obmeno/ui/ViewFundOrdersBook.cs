@@ -6,10 +6,12 @@ using System.Windows.Forms;
 using lib.util;
 using lib.ui.control;
 using lib.ui.form;
+using lib.streaming;
 using mts.network;
 using mts.util;
 using r3.util;
 using obmeno.order;
+using lib.streaming;
 using Encoding = System.Text.Encoding;
 
 namespace obmeno.ui
