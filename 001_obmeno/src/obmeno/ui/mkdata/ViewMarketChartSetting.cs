@@ -6,7 +6,6 @@ using lib.ui.form;
 using obmeno.info;
 using obmeno.pricefeed.Pelvodex;
 using obmeno.pricefeed.Class;
-using obmeno.ui.info;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using lib.info;
-using obmeno.ui.info;
 using Dapfor.Net.Ui;
 using lib.ui.db;
 
