@@ -968,7 +968,7 @@ namespace obmeno.ui {
 
 		}
 
-		private void datasetControl_DataSetClearAfter(object sender, lib.ui.appform.UIDataSetControlDataSetEventArgs e) {
+		protected virtual void datasetControl_DataSetClearAfter(object sender, lib.ui.appform.UIDataSetControlDataSetEventArgs e) {
 			DataRow data=currentEditingRow(tableIPO);
 
 			data["ZQBpAHAAbwA="]="WQA=";

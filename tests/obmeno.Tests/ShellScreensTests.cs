@@ -279,5 +279,17 @@ namespace obmeno.Tests
 				Assert.Equal(ServerData.getTable("ae_group").Rows[0]["name"], l_groups.GetItemText(l_groups.Items[0]));
 			}
 		}
+
+		[Fact]
+		public void productIPOEmailResultAddressesTheApplicants()
+		{
+			TestSession.mainForm();
+			// As the IPO maintenance screen's "e-mail result" task opens it.
+			ViewProductIPOSendEmail l_view = new ViewProductIPOSendEmail();
+			l_view.ipoId = "IPO001";
+			click(l_view, "btnRefresh");
+			Assert.Equal("chan@example.com;wong@example.com", field<Control>(l_view, "txtTo").Text);
+			Assert.Contains("C0002\t500", field<Control>(l_view, "txtBody").Text);
+		}
 	}
 }

@@ -37,6 +37,9 @@ namespace obmeno.info
 
         public string MarketDepthQuoteServer { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.GetAppsetting("MarketDepthQuoteServer"); } }
 
+        /// <summary>The file type (extension) the IPO maintenance screen exports its applications as.</summary>
+        public string IPOExportFormat { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.GetAppsetting("IPOExportFormat"); } }
+
         public int AutoSocketConnectorReconnectCount { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.GetAppsetting<int>("AutoSocketConnectorReconnectCount", s => String.IsNullOrEmpty(s), s => Library.toInt(s)); } }
 
         public int AFEAutoFillListenerPort { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.GetAppsetting<int>("AFEAutoFillListenerPort", s => String.IsNullOrEmpty(s), s => Library.toInt(s)); } }

@@ -300,6 +300,14 @@ namespace lib.util
 		{
 			File.WriteAllBytes(a_file, a_data);
 		}
+
+		/// <summary>The first table of a data set read from XML (with or without its schema).</summary>
+		public static DataTable getDataTableFromFileStream(Stream a_stream)
+		{
+			DataSet l_dataSet = new DataSet();
+			l_dataSet.ReadXml(a_stream);
+			return l_dataSet.Tables.Count == 0 ? new DataTable() : l_dataSet.Tables[0];
+		}
 		#endregion
 
 		#region types
@@ -385,6 +393,20 @@ namespace lib.util
 			foreach (DataRow l_row in a_table.Select())
 			{
 				l_row.Delete();
+			}
+		}
+
+		/// <summary>Writes each row of the table, column by column, to the debug output.</summary>
+		public static void displayAllValues(DataTable a_table)
+		{
+			foreach (DataRow l_row in a_table.Rows)
+			{
+				StringBuilder l_text = new StringBuilder();
+				foreach (DataColumn l_column in a_table.Columns)
+				{
+					l_text.Append(l_column.ColumnName).Append('=').Append(l_row[l_column]).Append("; ");
+				}
+				debugOut(typeof(Library), l_text.ToString());
 			}
 		}
 

@@ -130,6 +130,25 @@ namespace obmeno.ui.view
 		{
 			get { return gridData; }
 		}
+		/// <summary>Selects every application row of the grid.</summary>
+		public void selectAllRows()
+		{
+			gridData.MultiSelect = true;
+			gridData.SelectAll();
+		}
+		/// <summary>Empties the application rows of the view's data source.</summary>
+		public void clear()
+		{
+			if (dataSource != null)
+			{
+				dataSource.Clear();
+			}
+		}
+		/// <summary>The application rows selected in the grid (the current row when none is).</summary>
+		public System.Data.DataRow[] getSelectedRows()
+		{
+			return gridData.getSelectedRows();
+		}
 		private void gridData_DeletingRecords(object sender, CancelEventArgs e)
 		{
 		}

@@ -152,8 +152,27 @@ namespace lib.ui.appform
 			}
 		}
 
+		/// <summary>
+		/// Uploads a file for a_owner: its lines are read (as an upload file) and, when a script is named, the
+		/// report service runs it with a_args and the file's name. Returns the lines read as XML with their schema.
+		/// </summary>
+		public static string runFoxUploadFile(IWin32Window a_owner, string a_path, string a_script, ParameterRow a_args)
+		{
+			DataTable l_data = readFile(a_path);
+			if (!Library.isEmpty(a_script))
+			{
+				a_args.addParameter("file_name", Path.GetFileName(a_path));
+				((lib.service.IReportService)lib.service.ObjectRepository.getServerService(ServiceNames.REPORT)).runFoxScript(a_script, a_args);
+			}
+			using (StringWriter l_writer = new StringWriter())
+			{
+				l_data.WriteXml(l_writer, XmlWriteMode.WriteSchema);
+				return l_writer.ToString();
+			}
+		}
+
 		/// <summary>An upload file's lines: the first line names the columns, each other line is a row (comma separated).</summary>
-		private DataTable readFile(string a_path)
+		private static DataTable readFile(string a_path)
 		{
 			if (!File.Exists(a_path))
 			{
