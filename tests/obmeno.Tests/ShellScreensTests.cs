@@ -288,7 +288,10 @@ namespace obmeno.Tests
 			ViewProductIPOSendEmail l_view = new ViewProductIPOSendEmail();
 			l_view.ipoId = "IPO001";
 			click(l_view, "btnRefresh");
-			Assert.Equal("chan@example.com;wong@example.com", field<Control>(l_view, "txtTo").Text);
+			// the applicants' addresses as the back end holds them now (another test may edit an account)
+			System.Data.DataTable l_accs = ServerData.getTable("client_acc");
+			string l_expected = l_accs.Select("client_acc_id = 'C0001'")[0]["email"] + ";" + l_accs.Select("client_acc_id = 'C0002'")[0]["email"];
+			Assert.Equal(l_expected, field<Control>(l_view, "txtTo").Text);
 			Assert.Contains("C0002\t500", field<Control>(l_view, "txtBody").Text);
 		}
 	}
