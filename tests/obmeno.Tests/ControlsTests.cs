@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using System.Reflection;
 using lib.dal;
+using lib.ui.control;
+using lib.ui.form;
 using obmeno.control;
 using Xunit;
 
@@ -43,6 +46,34 @@ namespace obmeno.Tests
 				Assert.NotNull(l_row);
 				Assert.Equal("HKEX:00700", l_row["product_id"]);
 				Assert.Equal("Tencent", l_row["product_name"]);
+			}
+		}
+
+		/// <summary>Presses a_key in a_control as the keyboard does (its KeyDown handlers run).</summary>
+		private static void pressKey(Control a_control, Keys a_key)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(a_control, new object[] { new KeyEventArgs(a_key) });
+		}
+
+		[Fact]
+		public void positionByNameTakesTheClientPickedFromTheNameList()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientPositionMIVEVIA");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				UICombo l_name = (UICombo)l_form.view.Controls.Find("txtName", true)[0];
+				l_name.Value = "C0002";
+				Assert.Equal("Wong Siu Ming", l_name.Text);
+				pressKey(l_name, Keys.Return);
+				Application.DoEvents();
+				Assert.Equal("C0002", l_form.view.Controls.Find("txtCacc", true)[0].Text);
+				Assert.Contains("Wong Siu Ming", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
+			}
+			finally
+			{
+				l_form.Dispose();
 			}
 		}
 	}

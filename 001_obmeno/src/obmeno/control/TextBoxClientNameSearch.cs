@@ -55,7 +55,7 @@ namespace obmeno.control
 
         private void debugOut(object a_msg, params object[] a_param)
         {
-            util.debugOut("TextBoxClientNameSearch", a_msg, a_param);
+            lib.util.Library.debugOut(this, a_msg, a_param);
         }
 
         /// <summary>

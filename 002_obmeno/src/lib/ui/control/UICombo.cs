@@ -32,6 +32,11 @@ namespace lib.ui.control
 		/// </summary>
 		public const string lookup_EXCHANGE = "EXCHANGE";
 
+		/// <summary>
+		/// Lookup key of the client name search (client_acc_code, client_acc_name).
+		/// </summary>
+		protected const string defaultKey_CLIENT_NAME_SEARCH = "CLIENT_NAME_SEARCH";
+
 		#endregion
 
 		#region Events
@@ -125,6 +130,31 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
+		/// Return is a key of the combo (its KeyDown sees it) rather than of the form.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool acceptReturn { get; set; }
+
+		/// <summary>
+		/// Whether the drop-down list is open.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool WinIsShow
+		{
+			get { return this.DroppedDown; }
+			set { this.DroppedDown = value; }
+		}
+
+		/// <summary>
+		/// The drop-down list window.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public UIComboWindow WinClient
+		{
+			get { return new UIComboWindow(this); }
+		}
+
+		/// <summary>
 		/// The control the user edits in: the combo itself.
 		/// </summary>
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -213,6 +243,15 @@ namespace lib.ui.control
 		{
 			DataRowView l_view = this.SelectedItem as DataRowView;
 			return (l_view == null) ? null : l_view.Row;
+		}
+
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if (this.acceptReturn && (keyData & Keys.KeyCode) == Keys.Return)
+			{
+				return true;
+			}
+			return base.IsInputKey(keyData);
 		}
 
 		protected override void OnValueChanged(EventArgs e)
