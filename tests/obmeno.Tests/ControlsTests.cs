@@ -76,5 +76,56 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+	
+		[Fact]
+		public void groupOrderInputLoadsTheAllocationOfTheGroupEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputGlobalPAMM");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_group = l_form.view.Controls.Find("txtClientOrderGroup", true)[0];
+				l_group.Focus();
+				l_group.Text = "vip";
+				Assert.True(l_form.ValidateChildren());
+				Application.DoEvents();
+				Assert.Equal("VIP", l_group.Text);
+				DataTable l_allocation = (DataTable)((UIGrid)l_form.view.Controls.Find("gridCaccAllocation", true)[0]).DataSource;
+				Assert.Equal(2, l_allocation.Rows.Count);
+				Assert.Equal(60m, Convert.ToDecimal(l_allocation.Select("client_acc_id = 'C0001'")[0]["percentage"]));
+				Assert.Equal(40m, Convert.ToDecimal(l_allocation.Select("client_acc_id = 'C0002'")[0]["percentage"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void groupPositionSearchIsRefusedAndAuditedWithoutAnAllocationAccount()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientOrderGroupPosition");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_group = l_form.view.Controls.Find("txtClientOrderGroup", true)[0];
+				l_group.Text = "VIP";
+				int l_shown = TestSession.messages.Count;
+				int l_audited = obmeno.server.ServerData.getTable("audit_trail").Rows.Count;
+				pressKey(l_group, Keys.Return);
+				Application.DoEvents();
+				Assert.True(TestSession.messages.Count > l_shown);
+				DataRow[] l_entries = obmeno.server.ServerData.getTable("audit_trail").Select("func_code = 'MTS.ClientOrderGroupPosition' and control_key_value = 'VIP'");
+				Assert.True(obmeno.server.ServerData.getTable("audit_trail").Rows.Count > l_audited);
+				Assert.NotEmpty(l_entries);
+				Assert.Contains("ClientOrderGroupOrderAllocationAccount", TestSession.messages[l_shown]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -42,6 +42,12 @@ namespace obmeno.info
 			return l_list;
 		}
 
+		/// <summary>A new order input screen of the function a_function_code (not yet in a window).</summary>
+		public static ViewOrderInput getOrderInputScreen(string a_function_code)
+		{
+			return (ViewOrderInput)UIMainForm.activeMainForm.getFunctionObject(a_function_code);
+		}
+
 		public static void fillDataToOrderInputScreen(Control a_control, string a_bs, string a_exchange, string a_product_code, decimal a_price)
 		{
 			fillDataToOrderInputScreen(a_control, getFormGroupCode(a_control), a_bs, a_exchange, a_product_code, a_price);

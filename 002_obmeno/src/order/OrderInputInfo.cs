@@ -23,6 +23,7 @@ namespace obmeno.order
 		public string cacc_order_id;
 		public string reference;
 		public string reference1;
+		public string batch_id;
 		public string hold_release_condition;
 		public string approve_reason;
 		public string exch_order_info;
