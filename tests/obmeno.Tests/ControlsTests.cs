@@ -127,5 +127,28 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+	
+		[Fact]
+		public void orderInputTakesTheClientPickedFromTheActiveClientList()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL7");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				TextBoxClient l_cacc = (TextBoxClient)l_form.view.Controls.Find("txtCacc", true)[0];
+				using (Timer l_timer = answerLookup("Wong"))
+				{
+					((Button)l_form.view.Controls.Find("btnCaccLookup", true)[0]).PerformClick();
+				}
+				Assert.Equal("C0002", l_cacc.Text);
+				Assert.Equal("C0002", l_cacc.lastValidCaccId);
+				Assert.Equal("Wong Siu Ming", l_cacc.clientInfo["name"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -6,3 +6,8 @@ namespace lib.util.lookup { }
 namespace lib.util.Threading { }
 namespace lib.data.manager { }
 namespace lib.ui.customcontrol { }
+// and that ViewOrderInputVELTEVEL7.2 names in its usings
+namespace lib.lang { }
+namespace lib.common.Model { }
+namespace mts.callserver { }
+namespace mts.lang { }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
+using lib.dal;
 using lib.data;
 using lib.ui.control;
 using lib.util;
@@ -143,6 +144,28 @@ namespace obmeno.control
 				return m_clientInfo;
 			}
 			return retrieveClientInfo(l_code);
+		}
+
+		/// <summary>
+		/// Lets the user pick one of the active accounts (status A) from a list (the named query
+		/// Lookup.CLIENT_ACC_CODE); the code picked goes in the box. The account row picked, or
+		/// null when the list is closed without a choice.
+		/// </summary>
+		public DataRow showActiveClientList()
+		{
+			UILookup l_lookup = new UILookup();
+			l_lookup.setLookupID("CLIENT_ACC_CODE");
+			l_lookup.activeOnly = true;
+			l_lookup.m_primaryKeys = new string[] { "client_acc_code" };
+			l_lookup.m_names = new string[] { "client_acc_code", "client_acc_name" };
+			l_lookup.m_captions = new string[] { ClientInfo.msg("Cacc"), ClientInfo.msg("Name") };
+			if (l_lookup.showLookup(new object[] { this.FindForm() }) == null)
+			{
+				return null;
+			}
+			DataRow l_row = l_lookup.getSelectedRow();
+			this.Text = Library.toString(l_row["client_acc_code"]);
+			return l_row;
 		}
 
 		/// <summary>
