@@ -33,9 +33,13 @@ namespace obmeno.server
 			{
 				case OrderActionCode.Queued:
 				case OrderActionCode.ReleaseHold:
-				case OrderActionCode.ReleaseProcessing:
 					check(l_outstanding, a_action.actionCode, l_status);
 					l_order["order_status"] = OrderStatus.Queued;
+					break;
+				case OrderActionCode.ReleaseProcessing:
+					check(l_outstanding, a_action.actionCode, l_status);
+					// Released by the dealer: the order waits in its exchange's queue again.
+					l_order["order_status"] = OrderStatus.Queuing;
 					break;
 				case OrderActionCode.Hold:
 					check(l_outstanding, a_action.actionCode, l_status);
@@ -91,6 +95,10 @@ namespace obmeno.server
 			l_order["updated_time"] = DateTime.Now;
 			DSOrders l_result = new TradingEngine().getOrderById((string)l_order["order_id"]);
 			((IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(new OrderJournalMessage(l_result));
+			if (a_action.actionCode == OrderActionCode.ReleaseProcessing)
+			{
+				OrderQueueManager.enqueue(l_order["exchange_code"] + "-ORDER", l_result);
+			}
 			return l_result;
 		}
 

@@ -3,7 +3,8 @@
 // (account, product, lot size, price range, cash or stock), stored with its own number and, when its
 // price meets the other side of the snapshot in product.tsv, executed at once: the trade, the
 // position and the cash follow. Each change is broadcast as an OrderJournalMessage (and a
-// TradeJournalMessage for an execution).
+// TradeJournalMessage for an execution). An order of an exchange of data/dealer_exchanges.tsv is not
+// executed but queues for a dealer (OrderQueueManager).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -225,6 +226,12 @@ namespace obmeno.server
 				throw new CreditCheckerException("POSITION", l_cacc_id);
 			}
 
+			if (l_status == OrderStatus.Queued && find("dealer_exchanges", "exchange_code", l_product["exchange_code"]) != null)
+			{
+				// A dealer processes the orders of this exchange: the order waits in its queue.
+				l_status = OrderStatus.Queuing;
+			}
+
 			DataTable l_orders = table("orders");
 			DataRow l_order;
 			lock (l_orders)
@@ -269,6 +276,10 @@ namespace obmeno.server
 				tryExecute(l_order, l_product);
 			}
 			broadcastOrder(l_order);
+			if (l_status == OrderStatus.Queuing)
+			{
+				OrderQueueManager.enqueue(l_order["exchange_code"] + "-ORDER", toDSOrders(l_order));
+			}
 
 			OrderReturnInfo l_return = new OrderReturnInfo();
 			l_return.order_id = (string)l_order["order_id"];

@@ -15,7 +15,7 @@ using obmeno.control;
 using obmeno.order;
 using obmeno.info;
 using lib.ui.form;
-using mts.queue; 
+using obmeno.queue; 
 
 #endregion
 

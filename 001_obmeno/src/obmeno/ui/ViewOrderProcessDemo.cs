@@ -1,7 +1,7 @@
 using System;
 using obmeno.info;
 using obmeno.order;
-using mts.queue;
+using obmeno.queue;
 using mts.applicationsetting;
 using lib.ui;
 using lib.util;
