@@ -282,5 +282,72 @@ namespace obmeno.Tests
 			}
 		}
 		#endregion
+		#region order process
+		/// <summary>A buy order on SSE, an exchange whose orders a dealer processes (data/dealer_exchanges.tsv).</summary>
+		private static OrderReturnInfo placeDealerOrder()
+		{
+			ITradingEngine l_engine = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
+			OrderInputInfo l_order = new OrderInputInfo();
+			l_order.client_acc_code = "C0001";
+			l_order.exchange_code = "SSE";
+			l_order.product_code = "600000";
+			l_order.bs_flag = BSFlag.Buy;
+			l_order.order_type = "L";
+			l_order.price = 7.85m;
+			l_order.qty = 100;
+			l_order.order_validity = "DAY";
+			return l_engine.placeOrder(l_order);
+		}
+
+		private static string serverStatus(string a_order_no)
+		{
+			return new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getOrderByNo(a_order_no).orders[0].order_status;
+		}
+
+		[Fact]
+		public void orderQueuedForTheDealerIsTakenAndQueuedInOrderProcess()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcess");
+			try
+			{
+				ViewOrderProcess l_view = Assert.IsType<ViewOrderProcess>(l_form.view);
+				field<lib.ui.control.UICombo>(l_view, "txtExchange").Value = "SSE";
+				l_view.performTask(field<UITaskAction>(l_view, "taskGetOrder"));
+
+				OrderReturnInfo l_placed = placeDealerOrder();
+				DSOrders l_shown = field<DSOrders>(l_view, "dsOrders");
+				Assert.True(waitFor(() => l_shown.orders.Count == 1 && l_shown.orders[0].order_id == l_placed.order_id));
+				Assert.Equal(OrderStatus.Processing, serverStatus(l_placed.order_no));
+
+				l_view.performTask(field<UITaskAction>(l_view, "taskQueue"));
+				Assert.Equal(OrderStatus.Queued, serverStatus(l_placed.order_no));
+				Assert.Equal(0, l_shown.orders.Count);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void orderProcessDemoQueuesAndExecutesTheDealerOrders()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcessDemo");
+			try
+			{
+				ViewOrderProcessDemo l_view = Assert.IsType<ViewOrderProcessDemo>(l_form.view);
+				field<lib.ui.control.UICombo>(l_view, "txtExchange").Value = "SSE";
+				field<CheckBox>(l_view, "checkExecOrder").Checked = true;
+				typeof(ViewOrderProcessDemo).GetMethod("btnGetOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { l_view, EventArgs.Empty });
+
+				OrderReturnInfo l_placed = placeDealerOrder();
+				Assert.True(waitFor(() => serverStatus(l_placed.order_no) == OrderStatus.FullyExec));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		#endregion
 	}
 }

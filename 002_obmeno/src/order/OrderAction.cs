@@ -12,8 +12,10 @@ namespace obmeno.order
 		public string actionCode;
 		public DSOrders actionOrder = new DSOrders();
 
+		/// <summary>The action order holds one empty order row, which the caller fills.</summary>
 		public OrderAction()
 		{
+			actionOrder.orders.AddordersRow(actionOrder.orders.NewordersRow());
 		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using lib.info;
+using lib.net;
 using lib.service;
 using lib.streaming;
 using lib.util;
@@ -10,7 +12,7 @@ namespace lib.queue
 	/// <summary>
 	/// Takes messages one at a time from a queue of a queue manager service (IQueueManager): connect names the
 	/// service, setDistributionFilter the queue and the filter of the messages wanted, and setReady(true) asks for
-	/// the next one. The manager hands it over on the streaming socket of the main form, and MessageDistributed is
+	/// the next one. The manager hands it over on the streaming socket, and MessageDistributed is
 	/// raised on the thread of parentControl. Each setReady(true) takes one message.
 	/// </summary>
 	public class QueueDistributor : Component
@@ -23,6 +25,7 @@ namespace lib.queue
 
 		private string m_id = Guid.NewGuid().ToString();
 		private IQueueManager m_manager;
+		private SocketConnector m_connector;
 		private BroadcastReceiver m_receiver;
 		private string m_queueName;
 		private StreamingFilter m_filter;
@@ -38,18 +41,23 @@ namespace lib.queue
 		}
 
 		#region queue
-		/// <summary>Finds the queue manager service and listens for the messages handed to this distributor.</summary>
+		/// <summary>Finds the queue manager service and listens, on a streaming connection of its own, for the
+		/// messages handed to this distributor.</summary>
 		public void connect(string a_service_name)
 		{
 			m_manager = (IQueueManager)ObjectRepository.getServerService(a_service_name);
+			m_connector = new SocketConnector();
+			m_connector.parentControl = parentControl;
+			HostInfo l_host = ClientInfo.getConnectHost("BROADCAST");
+			if (!Library.isEmpty(l_host.serverName))
+			{
+				m_connector.hostName = l_host.serverName;
+			}
+			m_connector.portNo = l_host.servicePort;
 			m_receiver = new BroadcastReceiver();
 			m_receiver.MessageReceived += new BroadcastReceiverEventHandler(receiver_MessageReceived);
-			m_receiver.setFilter(new QueueMessageFilter(m_id), false);
-			m_receiver.connect();
-			if (m_receiver.socketReceiver != null)
-			{
-				m_receiver.socketReceiver.refreshBroadcastReceiverFilter();
-			}
+			m_receiver.socketReceiver = m_connector;
+			m_receiver.setFilter(new QueueMessageFilter(m_id), true);
 		}
 
 		public void setDistributionFilter(string a_queue_name, StreamingFilter a_filter)
@@ -122,6 +130,7 @@ namespace lib.queue
 			{
 				m_receiver.Dispose();
 				m_receiver = null;
+				m_connector.disconnect();
 				try
 				{
 					m_manager.setReady(m_id, false);
