@@ -60,6 +60,31 @@ namespace lib.info
 		}
 		#endregion
 
+		#region plug-ins
+		/// <summary>The product's setup setting (setting "ClientSetupSetting"), null when none is named.</summary>
+		public static IClientSetupSetting clientSetupSetting;
+		/// <summary>What the setup setting's initSetupSetting gave.</summary>
+		public static object setupSetting;
+		/// <summary>The processer of the lookup tables (setting "LookupTableProcesser").</summary>
+		public static LookupTableProcesser lookupTableProcesser = new LookupTableProcesser();
+
+		/// <summary>Makes the product's plug-ins that the settings name (type names) at the start.</summary>
+		public static void initPlugins()
+		{
+			Type l_type = Library.getType(getSetting("ClientSetupSetting"));
+			if (l_type != null)
+			{
+				clientSetupSetting = (IClientSetupSetting)Activator.CreateInstance(l_type);
+				setupSetting = clientSetupSetting.initSetupSetting();
+			}
+			l_type = Library.getType(getSetting("LookupTableProcesser"));
+			if (l_type != null)
+			{
+				lookupTableProcesser = (LookupTableProcesser)Activator.CreateInstance(l_type);
+			}
+		}
+		#endregion
+
 		#region settings
 		public static string getSetting(string a_key)
 		{

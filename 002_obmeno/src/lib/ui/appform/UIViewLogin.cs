@@ -142,6 +142,7 @@ namespace lib.ui.appform
 				AppInfo.CurrentSecuritySession = l_info.session;
 				ClientInfo.CurrentLogonUser = l_user;
 				ClientInfo.setMessages(l_info.messages);
+				ClientInfo.initPlugins();
 				beforeMainFormLoad();
 				openMainForm();
 			}

@@ -199,7 +199,7 @@ namespace lib.ui.control
 
 		/// <summary>
 		/// The code table of a lookup: query "Lookup.&lt;a_lookupKey&gt;" with the given parameters
-		/// and a_condition as lookup_condition.
+		/// and a_condition as lookup_condition, passed through ClientInfo.lookupTableProcesser.
 		/// </summary>
 		public static DataTable retrieveLookupTable(string a_lookupKey, string a_condition, ParameterRow a_parameter)
 		{
@@ -215,7 +215,9 @@ namespace lib.ui.control
 			{
 				l_parameter.addParameter(LOOKUP_CONDITION, a_condition);
 			}
-			return ClientInfo.CurrentDBEngine.retrieveTable(LOOKUP_QUERY_PREFIX + a_lookupKey, l_parameter);
+			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable(LOOKUP_QUERY_PREFIX + a_lookupKey, l_parameter);
+			ClientInfo.lookupTableProcesser.processLookupTable(ClientInfo.CurrentLanguage, a_lookupKey, l_table);
+			return l_table;
 		}
 
 		/// <summary>

@@ -192,7 +192,7 @@ namespace lib.ui.form
 		#endregion
 
 		#region form events
-		/// <summary>The host form's KeyDown (the host previews keys): runs a task whose short-cut key it is, else raises FormKeyDown.</summary>
+		/// <summary>The host form's KeyDown (the host previews keys): runs a task whose short-cut key it is, else passes it to the product's setup setting and raises FormKeyDown.</summary>
 		protected virtual void onFormKeyDown(KeyEventArgs e)
 		{
 			lastKeyDown = e.KeyData;
@@ -204,6 +204,10 @@ namespace lib.ui.form
 					e.Handled = true;
 					return;
 				}
+			}
+			if (ClientInfo.clientSetupSetting != null)
+			{
+				ClientInfo.clientSetupSetting.handleUIFunctionFormViewKeyDown(this, e);
 			}
 			KeyEventHandler l_handler = FormKeyDown;
 			if (l_handler != null)
