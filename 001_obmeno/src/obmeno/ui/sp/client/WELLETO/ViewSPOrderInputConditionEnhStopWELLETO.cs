@@ -180,8 +180,27 @@ namespace obmeno.ui.sp.client.WELLETO
         /// </summary>
         private void InitializeComponent()
         {
+            this.gbTrailingStop = new UIGroupBox();
+            this.SuspendLayout();
+            // 
+            // gbTrailingStop
+            // 
+            this.gbTrailingStop.Location = new System.Drawing.Point(0, 0);
+            this.gbTrailingStop.Name = "gbTrailingStop";
+            this.gbTrailingStop.Size = new System.Drawing.Size(300, 60);
+            this.gbTrailingStop.TabStop = false;
+            // 
+            // ViewSPOrderInputConditionEnhStopWELLETO
+            // 
+            this.Controls.Add(this.gbTrailingStop);
+            this.Name = "ViewSPOrderInputConditionEnhStopWELLETO";
+            this.Size = new System.Drawing.Size(300, 60);
+            this.ResumeLayout(false);
         }
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private UIGroupBox gbTrailingStop;
 
         #endregion
     }
