@@ -39,6 +39,7 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("SP.PriceIndication", "ViewSPPriceIndication")]
 		[InlineData("SP.PriceDepthLong", "ViewSPPriceDepthLong")]
+		[InlineData("SP.OrderInputLadderTrade", "ViewSPOrderInputLadderTrade")]
 		public void screensWithoutDataOfTheirOwnOpenFromTheFunctionList(string a_functionCode, string a_className)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
