@@ -56,7 +56,7 @@ namespace obmeno.ui.mkdata
         protected static readonly PropertyChangedEventArgs ArgsColTurnover = new PropertyChangedEventArgs(FieldColTurnover);
         protected static readonly PropertyChangedEventArgs ArgsColDayHigh = new PropertyChangedEventArgs(FieldColDayHigh);
         protected static readonly PropertyChangedEventArgs ArgsColDayLow = new PropertyChangedEventArgs(FieldColDayLow);
-        private DapforBusinessData.FeederState _state;
+        private obmeno.common.DapforBusinessData.FeederState _state;
 
         public void Clear()
         {
@@ -273,6 +273,19 @@ namespace obmeno.ui.mkdata
             {
                 this._propertyChanged(this, args);
             }
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for a property by name (properties with no cached args).
+        /// </summary>
+        protected void NotifyPropertyChanged(string a_property_name)
+        {
+            Notify(new PropertyChangedEventArgs(a_property_name));
+        }
+
+        protected void NotifyPropertyChanged(PropertyChangedEventArgs a_args)
+        {
+            Notify(a_args);
         }
     }
 }

@@ -16,5 +16,13 @@ namespace obmeno.ui.mkdata
 		public const int NOMINAL_FADE_INTERVAL = 100;
 
 		#endregion
+
+		#region Derivative types
+
+		/// <summary>Type codes of a derivative row (MKDataDerivative2Feeder.Type) for bull/bear contracts and their issue.</summary>
+		public const string BBBullBear = "BullBear";
+		public const string BBIssue = "Issue";
+
+		#endregion
 	}
 }
