@@ -241,5 +241,23 @@ namespace obmeno.Tests
 		{
 			Assert.Equal("Chan Tai Man", openSiteAccount("MTS.ClientAcc8SEC", "C0001")["name"]);
 		}
+
+		[Fact]
+		public void welreviaClientAccountSavesItsSiteDetailsAfterTheAccount()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccWELREVIA");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.client.ViewClientAccWELREVIA>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0002");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			DataTable l_site = own<DataTable>(l_view, "tableWELREVIA");
+			Assert.Equal("ISI0002", l_site.Rows[0]["isi_no"]);
+
+			l_site.Rows[0]["isi_no"] = "ISI0042";
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("ISI0042", ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0]["isi_no"]);
+			l_form.Dispose();
+		}
 	}
 }

@@ -94,6 +94,60 @@ namespace obmeno.ui.client
 
 		private void InitializeComponent()
 		{
+			this.btnSelectAll = new lib.ui.control.UIButton();
+			this.btnDeselectAll = new lib.ui.control.UIButton();
+			this.btnPreview = new lib.ui.control.UIButton();
+			this.btnPrint = new lib.ui.control.UIButton();
+			this.btnExit = new lib.ui.control.UIButton();
+			this.SuspendLayout();
+			// 
+			// btnSelectAll
+			// 
+			this.btnSelectAll.Location = new System.Drawing.Point(12, 12);
+			this.btnSelectAll.Name = "btnSelectAll";
+			this.btnSelectAll.Size = new System.Drawing.Size(90, 23);
+			this.btnSelectAll.Text = "Select All";
+			// 
+			// btnDeselectAll
+			// 
+			this.btnDeselectAll.Location = new System.Drawing.Point(108, 12);
+			this.btnDeselectAll.Name = "btnDeselectAll";
+			this.btnDeselectAll.Size = new System.Drawing.Size(90, 23);
+			this.btnDeselectAll.Text = "Deselect All";
+			// 
+			// btnPreview
+			// 
+			this.btnPreview.Location = new System.Drawing.Point(12, 44);
+			this.btnPreview.Name = "btnPreview";
+			this.btnPreview.Size = new System.Drawing.Size(90, 23);
+			this.btnPreview.Text = "Preview";
+			// 
+			// btnPrint
+			// 
+			this.btnPrint.Location = new System.Drawing.Point(108, 44);
+			this.btnPrint.Name = "btnPrint";
+			this.btnPrint.Size = new System.Drawing.Size(90, 23);
+			this.btnPrint.Text = "=Btn.Print";
+			// 
+			// btnExit
+			// 
+			this.btnExit.Location = new System.Drawing.Point(204, 44);
+			this.btnExit.Name = "btnExit";
+			this.btnExit.Size = new System.Drawing.Size(90, 23);
+			this.btnExit.Text = "=Btn.Exit";
+			this.btnExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			// 
+			// ViewClientAccPrintWELREVIA
+			// 
+			this.Controls.Add(this.btnSelectAll);
+			this.Controls.Add(this.btnDeselectAll);
+			this.Controls.Add(this.btnPreview);
+			this.Controls.Add(this.btnPrint);
+			this.Controls.Add(this.btnExit);
+			this.CancelButton = this.btnExit;
+			this.Name = "ViewClientAccPrintWELREVIA";
+			this.Size = new System.Drawing.Size(306, 80);
+			this.ResumeLayout(false);
 		}
 	}
 }

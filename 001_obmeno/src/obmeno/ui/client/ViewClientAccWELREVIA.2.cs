@@ -16,7 +16,7 @@ using lib.data;
 using lib.exception;
 using lib.util.constant;
 using obmeno.info;
-using mts.cache;
+using obmeno.cache;
 
 namespace obmeno.ui.client
 {
@@ -521,7 +521,7 @@ namespace obmeno.ui.client
             {
                 // The screen is cleared first, so the imported values fill a new record rather
                 // than overwrite the record currently loaded.
-                DataSetControl.clearDataSet();
+                datasetControl.clearDataSet();
                 ParameterRow param = new ParameterRow();
                 // This left-pads the typed number with zeros to six characters, for example "123"
                 // becomes "000123". If the entry is longer than six characters, only the last six

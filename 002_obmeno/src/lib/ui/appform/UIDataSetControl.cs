@@ -14,7 +14,8 @@ namespace lib.ui.appform
 	/// <summary>
 	/// The data-set control of a maintenance screen: opens the data set of its control key from the database
 	/// engine (by key conditions), clears it for a new entry, saves and deletes its changes in one transaction,
-	/// and raises an event before (cancellable) and after each step.
+	/// and raises an event before (cancellable) and after each step; just before a save or delete commits, the
+	/// commit event lets the screen add statements to the transactions that run before and after the data set's.
 	/// </summary>
 	[ToolboxItem(false)]
 	public class UIDataSetControl : Component
@@ -57,10 +58,10 @@ namespace lib.ui.appform
 		public event UIDataSetControlDataSetEventHandler DataSetKeySearchBefore;
 		public event UIDataSetControlDataSetEventHandler DataSetClearAfter;
 		public event UIDataSetControlDataSetCancelEventHandler DataSetSaveBefore;
-		public event UIDataSetControlDataSetCancelEventHandler DataSetCommitSaveBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetCommitSaveBefore;
 		public event UIDataSetControlDataSetEventHandler DataSetSaveAfter;
 		public event UIDataSetControlDataSetCancelEventHandler DataSetDeleteBefore;
-		public event UIDataSetControlDataSetCancelEventHandler DataSetCommitDeleteBefore;
+		public event UIDataSetControlDataSetEventHandler DataSetCommitDeleteBefore;
 		public event UIDataSetControlDataSetEventHandler DataSetDeleteAfter;
 		#endregion
 
@@ -390,16 +391,12 @@ namespace lib.ui.appform
 			{
 				return false;
 			}
+			UIDataSetControlDataSetEventArgs l_commit = commitArgs(l_before, isNewClientView ? STATE_INSERTED : STATE_UPDATED);
 			if (DataSetCommitSaveBefore != null)
 			{
-				DataSetCommitSaveBefore(this, l_args);
+				DataSetCommitSaveBefore(this, l_commit);
 			}
-			if (l_args.Cancel)
-			{
-				return false;
-			}
-			int l_state = isNewClientView ? STATE_INSERTED : STATE_UPDATED;
-			if (!commit(l_before, l_state, DataSetSaveAfter))
+			if (!commit(l_commit, DataSetSaveAfter))
 			{
 				return false;
 			}
@@ -433,16 +430,12 @@ namespace lib.ui.appform
 				return false;
 			}
 			a_row.Delete();
+			UIDataSetControlDataSetEventArgs l_commit = commitArgs(l_before, STATE_DELETED);
 			if (DataSetCommitDeleteBefore != null)
 			{
-				DataSetCommitDeleteBefore(this, l_args);
+				DataSetCommitDeleteBefore(this, l_commit);
 			}
-			if (l_args.Cancel)
-			{
-				m_dataSet.RejectChanges();
-				return false;
-			}
-			if (!commit(l_before, STATE_DELETED, DataSetDeleteAfter))
+			if (!commit(l_commit, DataSetDeleteAfter))
 			{
 				return false;
 			}
@@ -459,24 +452,30 @@ namespace lib.ui.appform
 			return DeleteRow(EditMasterRow);
 		}
 
-		private bool commit(Transaction a_before, int a_state, UIDataSetControlDataSetEventHandler a_afterEvent)
+		/// <summary>The arguments of a commit: the transaction that runs before the data set's statements and the one that runs after them.</summary>
+		private UIDataSetControlDataSetEventArgs commitArgs(Transaction a_before, int a_state)
+		{
+			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, a_state);
+			l_args.before_transaction = a_before;
+			l_args.after_transaction = new Transaction();
+			l_args.parameterRow = m_lastConditions;
+			return l_args;
+		}
+
+		private bool commit(UIDataSetControlDataSetEventArgs a_args, UIDataSetControlDataSetEventHandler a_afterEvent)
 		{
 			fillDetailKeys();
 			DataSet l_changes = m_dataSet.GetChanges();
-			if (l_changes == null && a_before.statements.Count == 0)
+			if (l_changes == null && a_args.before_transaction.statements.Count == 0 && a_args.after_transaction.statements.Count == 0)
 			{
 				return false;
 			}
-			Transaction l_after = new Transaction();
-			UIDataSetControlDataSetEventArgs l_args = new UIDataSetControlDataSetEventArgs(m_dataSet, a_state);
-			l_args.after_transaction = l_after;
-			l_args.parameterRow = m_lastConditions;
-			ClientInfo.CurrentDBEngine.saveControlDataSet(controlKey, l_changes, a_before, l_after);
+			ClientInfo.CurrentDBEngine.saveControlDataSet(controlKey, l_changes, a_args.before_transaction, a_args.after_transaction);
 			m_dataSet.AcceptChanges();
 			isNewClientView = false;
 			if (a_afterEvent != null)
 			{
-				a_afterEvent(this, l_args);
+				a_afterEvent(this, a_args);
 			}
 			return true;
 		}

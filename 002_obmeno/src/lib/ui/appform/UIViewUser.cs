@@ -89,7 +89,7 @@ namespace lib.ui.appform
 
 			datasetControl.controlKey = CONTROL_KEY;
 			datasetControl.DataSetSaveBefore += new UIDataSetControl.UIDataSetControlDataSetCancelEventHandler(UIViewUser_DataSetSaveBefore);
-			datasetControl.DataSetCommitSaveBefore += new UIDataSetControl.UIDataSetControlDataSetCancelEventHandler(UIViewUser_DataSetCommitSaveBefore);
+			datasetControl.DataSetCommitSaveBefore += new UIDataSetControl.UIDataSetControlDataSetEventHandler(UIViewUser_DataSetCommitSaveBefore);
 			datasetControl.DataSetOpenAfter += new UIDataSetControl.UIDataSetControlDataSetEventHandler(UIViewUser_DataSetOpenAfter);
 			Size = new System.Drawing.Size(528, 452);
 		}
@@ -219,7 +219,7 @@ namespace lib.ui.appform
 		}
 
 		/// <summary>Every row of the user's tables carries the user code.</summary>
-		private void UIViewUser_DataSetCommitSaveBefore(object sender, UIDataSetControlDataSetCancelEventArgs e)
+		private void UIViewUser_DataSetCommitSaveBefore(object sender, UIDataSetControlDataSetEventArgs e)
 		{
 			DataRow l_user = currentEditingRow(tableUsers);
 			if (l_user == null)
