@@ -243,6 +243,12 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void evreroClientAccountShowsTheAccountAskedFor()
+		{
+			Assert.Equal("Wong Siu Ming", openSiteAccount("MTS.ClientAccEVRERO", "C0002")["name"]);
+		}
+
+		[Fact]
 		public void welreviaClientAccountSavesItsSiteDetailsAfterTheAccount()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccWELREVIA");

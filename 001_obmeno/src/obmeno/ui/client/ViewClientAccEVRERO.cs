@@ -7,6 +7,7 @@ using lib.client;
 
 using lib.ui.form;
 using lib.ui.appform;
+using static lib.ui.appform.UIDataSetControl;
 using lib.ui.control;
 using lib.ui.interfaces;
 using lib.mw;
@@ -95,6 +96,41 @@ namespace obmeno.ui.client
 
 		private void InitializeComponent()
 		{
+			this.dataSetClientAcc = this.datasetControl;
+			this.pageEVRERO = new System.Windows.Forms.TabPage();
+			this.uiCheckBoxEVRERO1 = new lib.ui.control.UICheckBox();
+			this.uiCheckBoxEVRERO2 = new lib.ui.control.UICheckBox();
+			this.pageEVRERO.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// pageEVRERO
+			// 
+			this.pageEVRERO.Controls.Add(this.uiCheckBoxEVRERO1);
+			this.pageEVRERO.Controls.Add(this.uiCheckBoxEVRERO2);
+			this.pageEVRERO.Name = "pageEVRERO";
+			this.pageEVRERO.Text = "EVRERO";
+			this.pageEVRERO.UseVisualStyleBackColor = true;
+			// 
+			// uiCheckBoxEVRERO1
+			// 
+			this.uiCheckBoxEVRERO1.Location = new System.Drawing.Point(12, 13);
+			this.uiCheckBoxEVRERO1.Name = "uiCheckBoxEVRERO1";
+			this.uiCheckBoxEVRERO1.Size = new System.Drawing.Size(200, 21);
+			this.uiCheckBoxEVRERO1.Text = "EVRERO 1";
+			// 
+			// uiCheckBoxEVRERO2
+			// 
+			this.uiCheckBoxEVRERO2.Location = new System.Drawing.Point(12, 40);
+			this.uiCheckBoxEVRERO2.Name = "uiCheckBoxEVRERO2";
+			this.uiCheckBoxEVRERO2.Size = new System.Drawing.Size(200, 21);
+			this.uiCheckBoxEVRERO2.Text = "EVRERO 2";
+			// 
+			// ViewClientAccEVRERO
+			// 
+			this.pagesData.Controls.Add(this.pageEVRERO);
+			this.Name = "ViewClientAccEVRERO";
+			this.pageEVRERO.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 }
