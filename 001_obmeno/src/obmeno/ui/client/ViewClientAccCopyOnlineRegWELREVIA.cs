@@ -43,71 +43,75 @@ namespace obmeno.ui.client
 			base.Dispose(disposing);
 		}
 
+		private UIButton btnOK;
+		private UIButton btnCancel;
+		private UIButton btnPreview;
+		public UILabel lblMsg;
+		public UITextBox txtRegNo;
+		private UILabel lblRegNo;
+
 		private void InitializeComponent()
 		{
-			this.lblMsg = new lib.ui.control.UILabel();
-			this.lblRegNo = new lib.ui.control.UILabel();
-			this.txtRegNo = new lib.ui.control.UITextBox();
-			this.btnPreview = new lib.ui.control.UIButton();
-			this.btnOK = new lib.ui.control.UIButton();
-			this.btnCancel = new lib.ui.control.UIButton();
+			this.lblRegNo = new UILabel();
+			this.txtRegNo = new UITextBox();
+			this.lblMsg = new UILabel();
+			this.btnOK = new UIButton();
+			this.btnCancel = new UIButton();
+			this.btnPreview = new UIButton();
 			this.SuspendLayout();
-			// 
-			// lblMsg
-			// 
-			this.lblMsg.Location = new System.Drawing.Point(12, 12);
-			this.lblMsg.Name = "lblMsg";
-			this.lblMsg.Size = new System.Drawing.Size(380, 21);
-			this.lblMsg.Text = "";
 			// 
 			// lblRegNo
 			// 
-			this.lblRegNo.Location = new System.Drawing.Point(12, 42);
+			this.lblRegNo.Location = new System.Drawing.Point(8, 8);
 			this.lblRegNo.Name = "lblRegNo";
-			this.lblRegNo.Size = new System.Drawing.Size(110, 21);
+			this.lblRegNo.Size = new System.Drawing.Size(100, 20);
 			this.lblRegNo.Text = "Registration No.";
 			// 
 			// txtRegNo
 			// 
-			this.txtRegNo.Location = new System.Drawing.Point(130, 40);
+			this.txtRegNo.Location = new System.Drawing.Point(112, 8);
 			this.txtRegNo.Name = "txtRegNo";
-			this.txtRegNo.Size = new System.Drawing.Size(120, 21);
+			this.txtRegNo.Size = new System.Drawing.Size(120, 20);
 			// 
-			// btnPreview
+			// lblMsg
 			// 
-			this.btnPreview.Location = new System.Drawing.Point(140, 76);
-			this.btnPreview.Name = "btnPreview";
-			this.btnPreview.Size = new System.Drawing.Size(80, 23);
-			this.btnPreview.Text = "Preview";
+			this.lblMsg.Location = new System.Drawing.Point(8, 34);
+			this.lblMsg.Name = "lblMsg";
+			this.lblMsg.Size = new System.Drawing.Size(340, 20);
 			// 
 			// btnOK
 			// 
-			this.btnOK.Location = new System.Drawing.Point(226, 76);
-			this.btnOK.Name = "btnOK";
-			this.btnOK.Size = new System.Drawing.Size(80, 23);
-			this.btnOK.Text = "=Btn.OK";
 			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btnOK.Location = new System.Drawing.Point(112, 62);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Size = new System.Drawing.Size(75, 23);
+			this.btnOK.Text = "OK";
 			// 
 			// btnCancel
 			// 
-			this.btnCancel.Location = new System.Drawing.Point(312, 76);
-			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = new System.Drawing.Size(80, 23);
-			this.btnCancel.Text = "=Btn.Cancel";
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(193, 62);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new System.Drawing.Size(75, 23);
+			this.btnCancel.Text = "Cancel";
+			// 
+			// btnPreview
+			// 
+			this.btnPreview.Location = new System.Drawing.Point(274, 62);
+			this.btnPreview.Name = "btnPreview";
+			this.btnPreview.Size = new System.Drawing.Size(75, 23);
+			this.btnPreview.Text = "Preview";
 			// 
 			// ViewClientAccCopyOnlineRegWELREVIA
 			// 
-			this.Controls.Add(this.lblMsg);
 			this.Controls.Add(this.lblRegNo);
 			this.Controls.Add(this.txtRegNo);
-			this.Controls.Add(this.btnPreview);
+			this.Controls.Add(this.lblMsg);
 			this.Controls.Add(this.btnOK);
 			this.Controls.Add(this.btnCancel);
-			this.AcceptButton = this.btnOK;
-			this.CancelButton = this.btnCancel;
+			this.Controls.Add(this.btnPreview);
 			this.Name = "ViewClientAccCopyOnlineRegWELREVIA";
-			this.Size = new System.Drawing.Size(404, 112);
+			this.Size = new System.Drawing.Size(356, 93);
 			this.ResumeLayout(false);
 		}
 	}
