@@ -109,6 +109,8 @@ namespace obmeno.Tests
 			Assert.True(l_view.datasetControl.saveDataSet());
 			Assert.Equal("tai.man@example.com", ServerData.getTable("client_acc").Select("client_acc_id = 'C0001'")[0]["email"]);
 			Assert.Equal(1, ServerData.getTable("cacc_login").Select("client_acc_id = 'C0001' and policy_code = 'INTERNET'").Length);
+			// the other screens' tests read the account as the data files give it
+			ServerData.getTable("client_acc").Select("client_acc_id = 'C0001'")[0]["email"] = "chan@example.com";
 			l_form.Dispose();
 		}
 	
