@@ -183,7 +183,7 @@ namespace obmeno.server
 				executeTransaction(a_before);
 			}
 			string[] l_keys = ((string)find("control_sets", "control_key", a_controlKey)["key_columns"]).Split(',');
-			foreach (DataTable l_changes in a_changes.Tables)
+			foreach (DataTable l_changes in (a_changes ?? new DataSet()).Tables)
 			{
 				DataTable l_table = ServerData.getTable(l_changes.TableName);
 				lock (l_table)
