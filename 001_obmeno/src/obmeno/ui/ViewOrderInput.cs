@@ -1641,7 +1641,7 @@ namespace obmeno.ui
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void txtBS_ValueChanged(object sender, System.EventArgs e)
+        protected virtual void txtBS_ValueChanged(object sender, System.EventArgs e)
         {
             try
             {

@@ -183,7 +183,7 @@ namespace obmeno.ui
         }
         #endregion
 
-        private void txtProduct_Validated(object sender, System.EventArgs e)
+        public virtual void txtProduct_Validated(object sender, System.EventArgs e)
         {
             if (txtProduct.isValidProduct())
             {

@@ -32,9 +32,40 @@ namespace obmeno.ui
 			base.Dispose(disposing);
 		}
 
+		private System.ComponentModel.IContainer components = null;
+		private RadioButton rbCond_LimitBUp;
+		private RadioButton rbCond_LimitBDown;
+		private RadioButton rbCond_Coupled;
+		private CheckBox cbCond_MArket;
+
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.rbCond_LimitBUp = new RadioButton();
+			this.rbCond_LimitBDown = new RadioButton();
+			this.rbCond_Coupled = new RadioButton();
+			this.cbCond_MArket = new CheckBox();
+			this.rbCond_LimitBUp.Name = "rbCond_LimitBUp";
+			this.rbCond_LimitBUp.Text = "CLIC";
+			this.rbCond_LimitBUp.Location = new System.Drawing.Point(3, 3);
+			this.rbCond_LimitBUp.CheckedChanged += new EventHandler(this.rbCond_CheckedChanged);
+			this.rbCond_LimitBDown.Name = "rbCond_LimitBDown";
+			this.rbCond_LimitBDown.Text = "CRIC";
+			this.rbCond_LimitBDown.Location = new System.Drawing.Point(3, 27);
+			this.rbCond_LimitBDown.CheckedChanged += new EventHandler(this.rbCond_CheckedChanged);
+			this.rbCond_Coupled.Name = "rbCond_Coupled";
+			this.rbCond_Coupled.Text = "CGIC";
+			this.rbCond_Coupled.Location = new System.Drawing.Point(3, 51);
+			this.rbCond_Coupled.CheckedChanged += new EventHandler(this.rbCond_CheckedChanged);
+			this.cbCond_MArket.Name = "cbCond_MArket";
+			this.cbCond_MArket.Text = "Market";
+			this.cbCond_MArket.Location = new System.Drawing.Point(3, 75);
+			this.Controls.Add(this.rbCond_LimitBUp);
+			this.Controls.Add(this.rbCond_LimitBDown);
+			this.Controls.Add(this.rbCond_Coupled);
+			this.Controls.Add(this.cbCond_MArket);
+			this.Name = "ViewOrderInputConditionEnhanced";
+			this.Load += new EventHandler(this.ViewOrderInputConditionEnhanced_Load);
 		}
 
 		public void setPSCode(String a_ps_code, decimal a_decimal_denom)

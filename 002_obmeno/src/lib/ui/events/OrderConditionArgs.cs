@@ -7,6 +7,10 @@ namespace lib.ui.events
 	{
 		public string Code;
 
+		public OrderConditionArgs()
+		{
+		}
+
 		public OrderConditionArgs(string a_code)
 		{
 			this.Code = a_code;
