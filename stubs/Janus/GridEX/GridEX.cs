@@ -495,6 +495,16 @@ namespace Janus.Windows.GridEX
 			AutoResizeColumns(AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None ? DataGridViewAutoSizeColumnsMode.AllCells : AutoSizeColumnsMode);
 		}
 
+		/// <summary>The on-screen bounds of a_column's cell in the row at a_position; empty when it is out of view.</summary>
+		public Rectangle GetCellBounds(int a_position, GridEXColumn a_column)
+		{
+			if (a_column == null || a_position < 0 || a_position >= Rows.Count || !Columns.Contains(a_column.Key))
+			{
+				return Rectangle.Empty;
+			}
+			return GetCellDisplayRectangle(Columns[a_column.Key].Index, a_position, false);
+		}
+
 		public GridEXRow[] GetRows()
 		{
 			GridEXRow[] l_rows = new GridEXRow[RowCount];

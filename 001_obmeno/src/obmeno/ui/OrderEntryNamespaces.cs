@@ -3,3 +3,6 @@ namespace lib.ui.db { }
 namespace lib.@event { }
 namespace mts.hk.ui { }
 namespace mts.uk.ui { }
+namespace mx.ui { }
+namespace mts.convert { }
+namespace lib.ui.control.button { }

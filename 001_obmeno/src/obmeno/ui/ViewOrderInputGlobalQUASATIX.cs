@@ -36,6 +36,8 @@ namespace obmeno.ui
         }
 
         #region Component Designer generated code
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -465,6 +465,19 @@ namespace lib.util
 			Trace.WriteLine(l_text.ToString());
 		}
 
+		/// <summary>Writes every column of the row with its value (debugOut).</summary>
+		public static void displayAllValues(DataRow a_row)
+		{
+			if (a_row == null)
+			{
+				return;
+			}
+			foreach (DataColumn l_col in a_row.Table.Columns)
+			{
+				debugOut(typeof(Library), l_col.ColumnName + " = " + a_row[l_col]);
+			}
+		}
+
 		public static void errHandle(object a_sender, Exception a_exception)
 		{
 			debugOut(a_sender, a_exception);
