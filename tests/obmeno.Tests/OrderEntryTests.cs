@@ -107,5 +107,25 @@ namespace obmeno.Tests
 			DataTable l_orders = ((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).getCaccOrders("C0002");
 			Assert.Single(l_orders.Select("product_code = '1101' and bs_flag = 'B' and qty = 500 and price = 36.45"));
 		}
+
+		/// <summary>The global order input 4 (exchange locked apart from the product) takes a client of the stand-in.</summary>
+		[Fact]
+		public void globalOrderInput4TakesAClientOfTheStandIn()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputGlobal4");
+			try
+			{
+				ViewOrderInputGlobal4 l_view = Assert.IsType<ViewOrderInputGlobal4>(l_form.view);
+				l_form.Show();
+				Assert.True(l_view.Controls.Find("cbLockExchange", true)[0].Visible);
+				l_view.setValue("B", "VELTEVEL", "1101", "C0003", "L", 36.4m, 700m, null, null, null, System.DateTime.MinValue);
+				obmeno.control.TextBoxClient l_cacc = (obmeno.control.TextBoxClient)l_view.Controls.Find("txtCacc", true)[0];
+				Assert.Equal("Li Mei", l_cacc.clientInfo["name"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
