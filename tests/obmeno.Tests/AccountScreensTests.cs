@@ -109,6 +109,8 @@ namespace obmeno.Tests
 			Assert.True(l_view.datasetControl.saveDataSet());
 			Assert.Equal("tai.man@example.com", ServerData.getTable("client_acc").Select("client_acc_id = 'C0001'")[0]["email"]);
 			Assert.Equal(1, ServerData.getTable("cacc_login").Select("client_acc_id = 'C0001' and policy_code = 'INTERNET'").Length);
+			// the other screens' tests read the account as the data files give it
+			ServerData.getTable("client_acc").Select("client_acc_id = 'C0001'")[0]["email"] = "chan@example.com";
 			l_form.Dispose();
 		}
 	
@@ -240,6 +242,30 @@ namespace obmeno.Tests
 		public void eightSecClientAccountShowsTheAccountAskedFor()
 		{
 			Assert.Equal("Chan Tai Man", openSiteAccount("MTS.ClientAcc8SEC", "C0001")["name"]);
+		}
+
+		[Fact]
+		public void evreroClientAccountShowsTheAccountAskedFor()
+		{
+			Assert.Equal("Wong Siu Ming", openSiteAccount("MTS.ClientAccEVRERO", "C0002")["name"]);
+		}
+
+		[Fact]
+		public void welreviaClientAccountSavesItsSiteDetailsAfterTheAccount()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccWELREVIA");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.client.ViewClientAccWELREVIA>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0002");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			DataTable l_site = own<DataTable>(l_view, "tableWELREVIA");
+			Assert.Equal("ISI0002", l_site.Rows[0]["isi_no"]);
+
+			l_site.Rows[0]["isi_no"] = "ISI0042";
+			Assert.True(l_view.datasetControl.saveDataSet());
+			Assert.Equal("ISI0042", ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0]["isi_no"]);
+			l_form.Dispose();
 		}
 	}
 }

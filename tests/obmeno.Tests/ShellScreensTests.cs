@@ -279,5 +279,20 @@ namespace obmeno.Tests
 				Assert.Equal(ServerData.getTable("ae_group").Rows[0]["name"], l_groups.GetItemText(l_groups.Items[0]));
 			}
 		}
+
+		[Fact]
+		public void productIPOEmailResultAddressesTheApplicants()
+		{
+			TestSession.mainForm();
+			// As the IPO maintenance screen's "e-mail result" task opens it.
+			ViewProductIPOSendEmail l_view = new ViewProductIPOSendEmail();
+			l_view.ipoId = "IPO001";
+			click(l_view, "btnRefresh");
+			// the applicants' addresses as the back end holds them now (another test may edit an account)
+			System.Data.DataTable l_accs = ServerData.getTable("client_acc");
+			string l_expected = l_accs.Select("client_acc_id = 'C0001'")[0]["email"] + ";" + l_accs.Select("client_acc_id = 'C0002'")[0]["email"];
+			Assert.Equal(l_expected, field<Control>(l_view, "txtTo").Text);
+			Assert.Contains("C0002\t500", field<Control>(l_view, "txtBody").Text);
+		}
 	}
 }
