@@ -161,6 +161,9 @@ namespace obmeno.server
 				case "9013":
 					findMostActive(a_og_code, a_msg.getTagValue("99132"), l_reply);
 					break;
+				case "2570":
+					findBrokerTrades(a_og_code, l_market, a_msg, l_reply);
+					break;
 				case "5592":
 					findTrade(a_og_code, a_msg)["status"] = "REJECT";
 					break;
@@ -301,6 +304,41 @@ namespace obmeno.server
 				l_entry.setTagValue(a_tag, l_item.Key + " " + l_item.Value.ToString("#,##0.###", CultureInfo.InvariantCulture));
 				a_reply.addTagValueList(a_group, l_entry);
 			}
+		}
+
+		/// <summary>
+		/// One page of the broker's trades in the market, after the trade ref in 0E20; 99147 is "Y" while more follow.
+		/// </summary>
+		private static void findBrokerTrades(string a_og_code, string a_market, BSSMessage a_msg, AMSMessage a_reply)
+		{
+			string l_after = a_msg.getTagValue("0E20");
+			string l_broker = a_msg.broker ?? a_msg.getTagValue("99032");
+			int l_count = 0;
+			foreach (DataRow l_row in ServerData.getTable("bss_trades").Rows)
+			{
+				if ((string)l_row["og_code"] != a_og_code || (string)l_row["market"] != a_market
+					|| !(sameBroker(l_row["buy_broker_num"], l_broker) || sameBroker(l_row["sell_broker_num"], l_broker))
+					|| (l_after != null && string.CompareOrdinal((string)l_row["trade_ref_group"], l_after) <= 0))
+				{
+					continue;
+				}
+				if (l_count == PAGE_SIZE)
+				{
+					a_reply.setTagValue("99147", "Y");
+					return;
+				}
+				AMSMessage l_entry = new AMSMessage();
+				l_entry.setTagValue("0B20", (string)l_row["trade_ref_group"]);
+				l_entry.setTagValue("2035B", (string)l_row["scty_code"]);
+				l_entry.setTagValue("99453", (string)l_row["trade_side"]);
+				l_entry.setTagValue("2032L", ((decimal)l_row["trade_price"]).ToString("0.000", CultureInfo.InvariantCulture));
+				l_entry.setTagValue("4035A", ((decimal)l_row["trade_qty"]).ToString("0", CultureInfo.InvariantCulture));
+				l_entry.setTagValue("99244", Convert.ToString(l_row["sell_broker_num"]));
+				l_entry.setTagValue("99034", Convert.ToString(l_row["buy_broker_num"]));
+				a_reply.addTagValueList("99176", l_entry);
+				l_count++;
+			}
+			a_reply.setTagValue("99147", "N");
 		}
 
 		private static DataRow findTrade(string a_og_code, BSSMessage a_msg)

@@ -78,8 +78,21 @@ namespace obmeno.ui.view
 		}
 
 		// ----------------------------------------------------------------
+		private UIGrid gridEX1;
+		private TextBox txtInvestorId;
+
 		private void InitializeComponent()
 		{
+			this.gridEX1 = new UIGrid();
+			this.gridEX1.Name = "gridEX1";
+			this.gridEX1.Location = new System.Drawing.Point(8, 36);
+			this.gridEX1.Size = new System.Drawing.Size(400, 60);
+			this.txtInvestorId = new TextBox();
+			this.txtInvestorId.Name = "txtInvestorId";
+			this.txtInvestorId.Location = new System.Drawing.Point(8, 8);
+			this.txtInvestorId.Size = new System.Drawing.Size(200, 20);
+			this.Controls.Add(this.txtInvestorId);
+			this.Controls.Add(this.gridEX1);
 			this.gridEX1.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__InputPanel;
             // 
             // ViewInvestorIdDetailInput
@@ -131,6 +144,8 @@ namespace obmeno.ui.view
 		}
 
 		// ----------------------------------------------------------------
+		private UIGrid icTable { get { return this.gridData; } }
+
 		private void InitializeComponent()
 		{
 			this.icTable.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__InputPanel;

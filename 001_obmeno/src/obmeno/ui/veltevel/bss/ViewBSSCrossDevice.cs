@@ -8,7 +8,7 @@ using System.Globalization;
 using obmeno.info;
 using obmeno.veltevel.bss;
 using obmeno.veltevel.ams;
-using mts.cache;
+using obmeno.cache;
 
 using lib.service;
 using lib.ui.form;
