@@ -369,13 +369,17 @@ namespace obmeno.Tests
 			UIFunctionForm l_form = open(a_function);
 			try
 			{
-				System.Threading.Tasks.Task<System.Net.Sockets.TcpClient> l_accept = l_program.AcceptTcpClientAsync();
-				Assert.True(waitFor(() => l_accept.IsCompleted), "the connector did not connect");
+				// accepted on a thread of its own, so a busy thread pool cannot delay it
+				System.Net.Sockets.TcpClient l_client = null;
+				Thread l_accept = new Thread(() => l_client = l_program.AcceptTcpClient());
+				l_accept.IsBackground = true;
+				l_accept.Start();
+				Assert.True(waitFor(() => !l_accept.IsAlive), "the connector did not connect");
 				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Connected")), "no connected status");
 				((IViewPriceQuoteDetail)l_form.view).setProduct("VELTEVEL", "00005");
-				System.IO.StreamReader l_reader = new System.IO.StreamReader(l_accept.Result.GetStream());
+				System.IO.StreamReader l_reader = new System.IO.StreamReader(l_client.GetStream());
 				Assert.Equal("Cmd=Chg&EquityNo=5", l_reader.ReadLine());
-				l_accept.Result.Close();
+				l_client.Close();
 				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Disconnected")), "no disconnected status");
 			}
 			finally
