@@ -44,14 +44,15 @@ namespace lib.streaming
 			return m_client != null && m_client.Connected;
 		}
 
-		/// <summary>Connects when not connected; a failure is reported and left for the next call.</summary>
-		public void ensureConnected()
+		/// <summary>Connects when not connected; a failure is reported and left for the next call.
+		/// Tells whether the connector is connected afterwards.</summary>
+		public virtual bool ensureConnected()
 		{
 			lock (this)
 			{
 				if (isConnected() || portNo <= 0)
 				{
-					return;
+					return isConnected();
 				}
 				try
 				{
@@ -61,6 +62,7 @@ namespace lib.streaming
 				{
 					Library.debugOut(this, "cannot connect to " + hostName + ":" + portNo, ex.Message);
 				}
+				return isConnected();
 			}
 		}
 
@@ -112,7 +114,7 @@ namespace lib.streaming
 			sendMessage(l_stream.ToArray());
 		}
 
-		public void disconnect()
+		public virtual void disconnect()
 		{
 			lock (this)
 			{
@@ -273,5 +275,39 @@ namespace lib.streaming
 			}
 			base.Dispose(disposing);
 		}
+
+		#region Feed connectors (the Pelvodex market data connectors)
+		/// <summary>The log of the feed connectors.</summary>
+		protected static SocketLogger logger = new SocketLogger();
+		/// <summary>How many threads take the received messages; 0 hands them over on the reading thread.</summary>
+		public int asyncRcvThrNum = 0;
+		public SocketThreadPool threadPool = new SocketThreadPool();
+		/// <summary>Set once the user has been told of a lost connection, so that it is told once.</summary>
+		public bool hasDisconMsgBoxShown = false;
+
+		public string targetHost
+		{
+			get { return hostName; }
+		}
+
+		public int targetPort
+		{
+			get { return portNo; }
+		}
+
+		/// <summary>Connects to a_host:a_port; a failure is reported and leaves the connector unconnected.</summary>
+		public void connect(string a_host, int a_port)
+		{
+			hostName = a_host;
+			portNo = a_port;
+			ensureConnected();
+		}
+
+		/// <summary>Sends a message of the header protocol (read by a HeaderMessageSocketReader).</summary>
+		public void sendMessage(HeaderMessage a_message)
+		{
+			sendMessage(a_message.toBytes());
+		}
+		#endregion
 	}
 }

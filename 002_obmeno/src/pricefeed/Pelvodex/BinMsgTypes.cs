@@ -208,7 +208,8 @@ namespace obmeno.pricefeed.Pelvodex
         VerifyDisconnect,
         Disconnected,
         Reconnect,
-        Quitting
+        Quitting,
+        NotLogin
     };
 
     /// <summary>

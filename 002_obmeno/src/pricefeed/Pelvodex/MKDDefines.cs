@@ -322,7 +322,11 @@ namespace obmeno.pricefeed.Pelvodex
         /// <summary>
         /// Sits one past the highest field code, 300, so it can size a table indexed by field code.
         /// </summary>
-        ttl_field = 301
+        ttl_field = 301,
+        /// <summary>
+        /// Not a wire field: the mid of bid and ask, which the agent's price queries default to.
+        /// </summary>
+        MidPrice
     }
 
     /// <summary>

@@ -29,6 +29,13 @@ namespace obmeno.pricefeed.Pelvodex
         {
         }
 
+        /// <summary>
+        /// The agent of the name that the receivers' settings give (mkd_receiver.MarketDataAgent_Name).
+        /// </summary>
+        public MarketDataAgent(string a_name) : this()
+        {
+        }
+
         System.ComponentModel.IContainer components;
         System.Windows.Forms.Control cu;
 

@@ -92,7 +92,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 				if ( this._marketDataAgent != null )
 				{
-					this.MarketDataAgent.receiverCleanup(this);
+					this.MarketDataAgent.removeMarketDataReceiver(this);
 				}
 			}
 
@@ -160,7 +160,7 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			if ( this.Reconnected != null )
 			{
-				this.Reconnected( this, new EventArgs() );
+				this.Reconnected( this, new MarketDataReceiverEventArgs(null) );
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			if ( this.Disconnected != null )
 			{
-				this.Disconnected( this, new EventArgs() );
+				this.Disconnected( this, new MarketDataReceiverEventArgs(null) );
 			}
 		}
 
@@ -196,9 +196,9 @@ namespace obmeno.pricefeed.Pelvodex
 
 				if ( this._marketDataAgent != null )
 				{
-					this._marketDataAgent.receiverRegister(this);
+					this._marketDataAgent.addMarketDataReceiver(this, null);
 
-					this.mtsSystemFeature = (obmeno.info.MTSSystemFeature)this._marketDataAgent.sysInfoHostReceiver.get("mts_system_feature");
+					this.mtsSystemFeature = lib.info.ClientInfo.CurrentFeature;
 				}
 			}
 		}
@@ -270,11 +270,7 @@ namespace obmeno.pricefeed.Pelvodex
 			// refreshed some other way.
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				PFProductInfo lc_pfi = new PFProductInfo();
-				lc_pfi.exchange_code = a_exchangeCode;
-				lc_pfi.smk.product_code = a_productCode;
-
-				((MarketDataAgent)(this._marketDataAgent)).applyUpdatedProductInfoFilter(new MKTProductInfo(lc_pfi));
+				((MarketDataAgent)(this._marketDataAgent)).registerProducts(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
 			}
 		}
 
@@ -296,7 +292,7 @@ namespace obmeno.pricefeed.Pelvodex
 			{
 				fieldList = new ArrayList();
 			}
-			else if (fieldList.Count == 1 && (byte)fieldList[0] == (byte)byte.MaxValue)
+			else if (fieldList.Count == 1 && fieldList[0] is byte && (byte)fieldList[0] == (byte)byte.MaxValue)
 			{
 				fieldList.RemoveAt(0);
 			}
@@ -309,7 +305,7 @@ namespace obmeno.pricefeed.Pelvodex
 			
 			for ( int i = 0; i < a_fields.Length; ++i )
 			{
-				fieldList.Add(a_fields[i].GenericCode);
+				fieldList.Add(a_fields[i]);
 			}
 
 			// Duplicates are not filtered out: registering the same field twice stores its code
@@ -352,21 +348,19 @@ namespace obmeno.pricefeed.Pelvodex
 
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				PFProductInfo lc_pfi = new PFProductInfo();
-				lc_pfi.exchange_code = a_exchangeCode;
-				lc_pfi.smk.product_code = a_productCode;
-
-				((MarketDataAgent)(this._marketDataAgent)).applyUpdatedProductInfoFilter(new MKTProductInfo(lc_pfi));
+				((MarketDataAgent)(this._marketDataAgent)).unregisterProduct(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
 			}
 		}
 
 		public void unregisterAllProducts()
 		{
+			string[] l_productIds = new string[this.registeredProducts.Count];
+			this.registeredProducts.Keys.CopyTo(l_productIds, 0);
 			this.registeredProducts.Clear();
 
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				((MarketDataAgent)(this._marketDataAgent)).applyUpdatedProductInfoFilter(null);
+				((MarketDataAgent)(this._marketDataAgent)).unregisterProduct(this, l_productIds);
 			}
 		}
 	}

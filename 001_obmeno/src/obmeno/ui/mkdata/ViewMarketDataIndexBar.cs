@@ -130,7 +130,7 @@ namespace obmeno.ui.mkdata
 			// The getter carries a link demand for unmanaged code, so any caller that links to it
 			// must hold that permission.
 			[System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.LinkDemand, Flags=System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
-			get { return null; }
+			get { return base.CreateParams; }
 		}
 
 		private void indexReceiver_MessageReceived

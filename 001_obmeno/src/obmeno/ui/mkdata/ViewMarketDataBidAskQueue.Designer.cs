@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace obmeno.ui.mkdata
+{
+	public partial class ViewMarketDataBidAskQueue
+	{
+		public partial class MKDataBidAskFeeder
+		{
+			/// <summary>Which part of the grid a row belongs to.</summary>
+			public enum FeederType
+			{
+				Header, Content, Footer
+			}
+
+			#region Field names (the grid's column keys)
+			public const string FieldRowType = "RowType";
+			public const string FieldBid = "Bid";
+			public const string FieldBidCount = "BidCount";
+			public const string FieldAsk = "Ask";
+			public const string FieldAskCount = "AskCount";
+			#endregion
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace lib.streaming
+{
+	public delegate void HeaderMessageSocketReaderEventHandler(object sender, HeaderMessageSocketReaderEventArgs e);
+}
