@@ -517,7 +517,7 @@ namespace obmeno.ui.mkdata
         /// Nominal, change, prev close and bid/ask are not copied: those decimals stay 0 and those
         /// strings stay null.
         /// </summary>
-        public MKDataIndexConstituentFeeder clone(MKDataGeneralInfoFeeder src)
+        public MKDataIndexConstituentFeeder clone(MKDataIndexConstituentFeeder src)
         {
             MKDataIndexConstituentFeeder tmp = new MKDataIndexConstituentFeeder();
 
@@ -537,8 +537,7 @@ namespace obmeno.ui.mkdata
             tmp._pm_buy = src._pm_buy;
             tmp._am_buy = src._am_buy;
             tmp._am_sell = src._am_sell;
-            // The source member name differs in case from this class's _rsi14.
-            tmp._rsi14 = src._RSI14;
+            tmp._rsi14 = src._rsi14;
             tmp._p_book = src._p_book;
             tmp._yield = src._yield;
             tmp._eps = src._eps;
