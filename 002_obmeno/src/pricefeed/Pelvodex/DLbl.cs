@@ -107,9 +107,9 @@ namespace obmeno.pricefeed.Pelvodex
 
 
             // This is a change if any one of the three values differs.
-            if (high.value != a_tbl.high.value ||
-                low.value != a_tbl.low.value ||
-                pCls.value != a_tbl.pCls.value) {
+            if (high.sIntData != a_tbl.high.sIntData ||
+                low.sIntData != a_tbl.low.sIntData ||
+                pCls.sIntData != a_tbl.pCls.sIntData) {
                 return true;
             }
 
