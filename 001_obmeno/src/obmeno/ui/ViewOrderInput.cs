@@ -3149,7 +3149,7 @@ namespace obmeno.ui
         /// this exchange.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void txtOrderType_ValueChanged(object sender, System.EventArgs e)
+        public virtual void txtOrderType_ValueChanged(object sender, System.EventArgs e)
         {
             try
             {
@@ -3215,7 +3215,7 @@ namespace obmeno.ui
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void txtCacc_ValidatedValueChanged(object sender, System.EventArgs e)
+        protected virtual void txtCacc_ValidatedValueChanged(object sender, System.EventArgs e)
         {
             this.showPicNotice();
         }
@@ -3813,6 +3813,19 @@ namespace obmeno.ui
             l_info.reference1 = Library.toNonZeroLengthString(l_row["reference1"].ToString());
             l_info.hold_release_condition = Library.toNonZeroLengthString(l_row["hold_release_condition"].ToString());
             ViewOrderAmend.updateOrder(this, amendOrderRow, l_info);
+        }
+        #endregion
+
+        #region setValue with session
+        /// <summary>
+        /// The form of setValue that also carries the T+1 session and the numerator, which the
+        /// variants with those fields override. This screen has neither, so the order is filled as
+        /// by the plain setValue.
+        /// </summary>
+        public virtual void setValue(string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price,
+            decimal a_qty, string a_condition, DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date, string a_t1_session, decimal a_numerator)
+        {
+            this.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
         #endregion
     }

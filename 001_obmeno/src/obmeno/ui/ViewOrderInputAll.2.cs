@@ -319,7 +319,7 @@ namespace obmeno.ui
 
         }
 
-        protected virtual void txtOrderType_ValueChanged(object sender, System.EventArgs e)
+        protected new virtual void txtOrderType_ValueChanged(object sender, System.EventArgs e)
         {
             try
             {

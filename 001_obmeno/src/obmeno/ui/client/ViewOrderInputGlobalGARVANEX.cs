@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using lib.core;
 using lib.util;
-using mts.mw;
-using mts.mw.interfaces;
 using obmeno.order;
 
 using lib.ui;

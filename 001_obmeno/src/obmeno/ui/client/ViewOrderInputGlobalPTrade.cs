@@ -15,7 +15,6 @@ namespace obmeno.ui.client
     using lib.trans;
     using lib.client;
     using obmeno.control;
-    using obmeno.service.facility;
 
     public class ViewOrderInputGlobalPTrade : obmeno.ui.ViewOrderInputAll
     {

@@ -18,7 +18,6 @@ namespace obmeno.ui.client
     using obmeno.info;
     using obmeno.order;
     using obmeno.pricefeed;
-    using obmeno.service.facility;
     using obmeno.ui;
     using obmeno.common;
     #endregion

@@ -10,11 +10,8 @@ using Janus.Windows.GridEX;
 
 using lib.ui.control;
 using lib.util;
-using lib.util.component;
 using lib.info;
 using lib.client;
-using mts.cacheData;
-using mts.cacheData.client;
 using dapfor;
 using lib.common;
 using obmeno.common;
@@ -25,8 +22,6 @@ using obmeno.order;
 using obmeno.info;
 using obmeno.control;
 using System.Data.SqlTypes;
-using mts.spreadTable;
-using obmeno.ui.spreadTable;
 
 namespace obmeno.ui.client
 {
