@@ -32,6 +32,24 @@ namespace lib.util
 				string l_value;
 				return m_pairs.TryGetValue(a_name, out l_value) ? l_value : null;
 			}
+			set { m_pairs[a_name] = value; }
+		}
+
+		/// <summary>No pairs yet; they are set by name and written out by ToString.</summary>
+		public NameValuePairs()
+			: this(null)
+		{
+		}
+
+		/// <summary>The pairs as "name=value;name=value", in the order they were set.</summary>
+		public override string ToString()
+		{
+			List<string> l_pairs = new List<string>();
+			foreach (KeyValuePair<string, string> l_pair in m_pairs)
+			{
+				l_pairs.Add(l_pair.Key + "=" + l_pair.Value);
+			}
+			return string.Join(";", l_pairs.ToArray());
 		}
 	}
 }
