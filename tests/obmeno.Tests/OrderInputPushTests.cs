@@ -136,5 +136,23 @@ namespace obmeno.Tests
 			DataRow l_sent = Assert.Single(caccOrders("C0001").Select("product_code = '1101' and qty = 3000 and price = 36.6"));
 			Assert.Equal(OrderClass.ExchangeTrade, l_sent["order_class"]);
 		}
+
+		/// <summary>The quantity select screen opens under the stand-in's caption with its quantity button.</summary>
+		[Fact]
+		public void quantitySelectOpensWithItsButton()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputQty36");
+			try
+			{
+				ViewOrderInputQty36 l_view = Assert.IsType<ViewOrderInputQty36>(l_form.view);
+				Assert.Equal("Order Quantity Select", l_form.Text);
+				Assert.Single(l_view.Controls.Find("mButtonQty", true));
+				Assert.Equal("0", l_view.getMiscSettings());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -55,7 +55,16 @@ namespace obmeno.control
         /// </summary>
         private void InitializeComponent()
         {
+            this.mCellTypeQtyMultiInput = new lib.ui.control.UITextBox();
             this.SuspendLayout();
+            // 
+            // mCellTypeQtyMultiInput
+            // 
+            this.mCellTypeQtyMultiInput.Location = new System.Drawing.Point(8, 8);
+            this.mCellTypeQtyMultiInput.Name = "mCellTypeQtyMultiInput";
+            this.mCellTypeQtyMultiInput.Size = new System.Drawing.Size(120, 21);
+            this.mCellTypeQtyMultiInput.TabIndex = 0;
+            this.Controls.Add(this.mCellTypeQtyMultiInput);
             // 
             // ViewQtySelectEdit36
             // 
@@ -66,6 +75,8 @@ namespace obmeno.control
             this.ResumeLayout(false);
 
         }
+
+        private lib.ui.control.UITextBox mCellTypeQtyMultiInput;
         #endregion
     }
 
@@ -91,7 +102,22 @@ namespace obmeno.control
         /// </summary>
         private void InitializeComponent()
         {
+            this.mButtonQty = new lib.ui.control.UIButton();
+            this.SuspendLayout();
+            // 
+            // mButtonQty
+            // 
+            this.mButtonQty.Location = new System.Drawing.Point(3, 3);
+            this.mButtonQty.Name = "mButtonQty";
+            this.mButtonQty.Size = new System.Drawing.Size(96, 32);
+            this.mButtonQty.TabIndex = 0;
+            this.mButtonQty.Text = "";
+            this.Controls.Add(this.mButtonQty);
+            this.Name = "ViewQtySelect36";
+            this.ResumeLayout(false);
         }
+
+        private lib.ui.control.UIButton mButtonQty;
         #endregion
 
         private void init()

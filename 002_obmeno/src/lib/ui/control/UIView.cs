@@ -512,5 +512,15 @@ namespace lib.ui.control
 			Library.debugOut(this, a_message, a_exception);
 		}
 		#endregion
+
+		#region captions
+		private CaptionMGR m_captionMGR = new CaptionMGR();
+
+		/// <summary>The view's captions (message texts by key).</summary>
+		public CaptionMGR CaptionMGR
+		{
+			get { return m_captionMGR; }
+		}
+		#endregion
 	}
 }
