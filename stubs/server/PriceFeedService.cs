@@ -13,10 +13,11 @@ namespace obmeno.server
 {
 	public class PriceFeedService : IPriceFeedService
 	{
-		/// <summary>The quote servers (PriceQuoteServer) start with the price feed service.</summary>
+		/// <summary>The quote servers (PriceQuoteServer) and the Pelvodex market data feed (PelvodexFeedServer) start with the price feed service.</summary>
 		public PriceFeedService()
 		{
 			PriceQuoteServer.start();
+			PelvodexFeedServer.start();
 		}
 
 		private static DataRow find(string a_exchange_code, string a_product_code)

@@ -48,6 +48,13 @@ namespace lib.streaming
 		/// Tells whether the connector is connected afterwards.</summary>
 		public virtual bool ensureConnected()
 		{
+			return connectIfNeeded();
+		}
+
+		/// <summary>The connecting of ensureConnected, which the sending and connect(host, port) use so that a
+		/// connector's own ensureConnected (its logon) does not run again for each message.</summary>
+		private bool connectIfNeeded()
+		{
 			lock (this)
 			{
 				if (isConnected() || portNo <= 0)
@@ -80,7 +87,7 @@ namespace lib.streaming
 
 		public void sendMessage(byte[] a_data)
 		{
-			ensureConnected();
+			connectIfNeeded();
 			NetworkStream l_stream = m_client.GetStream();
 			if (socketReader == null)
 			{
@@ -300,7 +307,7 @@ namespace lib.streaming
 		{
 			hostName = a_host;
 			portNo = a_port;
-			ensureConnected();
+			connectIfNeeded();
 		}
 
 		/// <summary>Sends a message of the header protocol (read by a HeaderMessageSocketReader).</summary>

@@ -1,0 +1,246 @@
+// Stand-in for the Pelvodex market data feed that the client's MarketDataConnector connects to: listens on
+// 127.0.0.1 at the port of the setting PortPelvodexFeed and speaks the header protocol (lib.streaming.HeaderMessage:
+// the type byte, the subject, the body length, the body), the bodies being the text commands of
+// obmeno.pricefeed.Pelvodex.PriceFeed ("<seq>|<command>|<argument>..."): "mtsno_delay" (no answer), "LOGON|token"
+// answered "LOGON|OK" or "LOGON|FAIL|invalid token", "KEEPALIVE" answered "KEEPALIVE", and the feed requests of
+// MessageUtil ("FEED|LIVE_FEED|REGISTER_PRODUCT|<request>|<host>|<N/Y>|<fields>|<id,...>"), answered per product id
+// ("<exchange>_<product>") from data/product.tsv: "QUOTE|<request>|<id>|<name>|<nominal>|<prev close>" on a
+// registration, "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a
+// product that is not listed.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using lib.info;
+using lib.streaming;
+using lib.util;
+
+namespace obmeno.server
+{
+	public class PelvodexFeedServer
+	{
+		private static PelvodexFeedServer s_server;
+
+		/// <summary>Starts the server once; later calls do nothing.</summary>
+		public static void start()
+		{
+			lock (typeof(PelvodexFeedServer))
+			{
+				if (s_server != null)
+				{
+					return;
+				}
+				int l_port = Library.toInt(ClientInfo.getSetting("PortPelvodexFeed"));
+				if (l_port <= 0)
+				{
+					return;
+				}
+				try
+				{
+					s_server = new PelvodexFeedServer(l_port);
+				}
+				catch (SocketException ex)
+				{
+					Library.debugOut(typeof(PelvodexFeedServer), "cannot listen on the feed port " + l_port, ex.Message);
+				}
+			}
+		}
+
+		/// <summary>A connected client: its stream, its logon and the products it registered.</summary>
+		private class Client
+		{
+			public Stream stream;
+			public bool loggedOn;
+			public bool noDelay;
+			public HashSet<string> products = new HashSet<string>();
+		}
+
+		private TcpListener m_listener;
+
+		private PelvodexFeedServer(int a_port)
+		{
+			m_listener = new TcpListener(IPAddress.Loopback, a_port);
+			m_listener.Start();
+			Thread l_thread = new Thread(acceptClients);
+			l_thread.IsBackground = true;
+			l_thread.Name = "PelvodexFeedServer " + a_port;
+			l_thread.Start();
+		}
+
+		private void acceptClients()
+		{
+			while (true)
+			{
+				TcpClient l_tcp = m_listener.AcceptTcpClient();
+				Thread l_thread = new Thread(delegate () { serve(l_tcp); });
+				l_thread.IsBackground = true;
+				l_thread.Start();
+			}
+		}
+
+		/// <summary>Reads the client's messages until it goes away.</summary>
+		private void serve(TcpClient a_tcp)
+		{
+			Client l_client = new Client();
+			l_client.stream = a_tcp.GetStream();
+			try
+			{
+				byte[] l_header = new byte[HeaderMessage.HEADER_LENGTH];
+				while (readFully(l_client.stream, l_header))
+				{
+					byte[] l_body = new byte[BitConverter.ToInt32(l_header, 5)];
+					if (!readFully(l_client.stream, l_body))
+					{
+						break;
+					}
+					handle(l_client, Encoding.UTF8.GetString(l_body).Split('|'));
+				}
+			}
+			catch (IOException)
+			{
+			}
+			finally
+			{
+				a_tcp.Close();
+			}
+		}
+
+		private static bool readFully(Stream a_stream, byte[] a_buffer)
+		{
+			int l_read = 0;
+			while (l_read < a_buffer.Length)
+			{
+				int l_count = a_stream.Read(a_buffer, l_read, a_buffer.Length - l_read);
+				if (l_count <= 0)
+				{
+					return false;
+				}
+				l_read += l_count;
+			}
+			return true;
+		}
+
+		/// <summary>One command: the parts after the sequence number.</summary>
+		private void handle(Client a_client, string[] a_parts)
+		{
+			if (a_parts.Length < 2)
+			{
+				return;
+			}
+			switch (a_parts[1])
+			{
+				case "mtsno_delay":
+					a_client.noDelay = true;
+					break;
+				case "LOGON":
+					a_client.loggedOn = a_parts.Length > 2 && isValidToken(a_parts[2]);
+					send(a_client, a_client.loggedOn ? "LOGON|OK" : "LOGON|FAIL|invalid token");
+					break;
+				case "KEEPALIVE":
+					if (a_client.loggedOn)
+					{
+						send(a_client, "KEEPALIVE");
+					}
+					break;
+				case "FEED":
+					handleFeed(a_client, a_parts);
+					break;
+			}
+		}
+
+		/// <summary>A feed request: FEED|command|request|request id|host|delayed|fields|ids.</summary>
+		private void handleFeed(Client a_client, string[] a_parts)
+		{
+			if (a_parts.Length < 9)
+			{
+				return;
+			}
+			string l_request = a_parts[3];
+			string l_requestId = a_parts[4];
+			if (!a_client.loggedOn)
+			{
+				send(a_client, "FEED|FAIL|" + l_requestId + "|not logged on");
+				return;
+			}
+			foreach (string l_id in a_parts[8].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				DataRow l_product = findProduct(l_id);
+				if (l_product == null)
+				{
+					send(a_client, "FEED|UNKNOWN|" + l_requestId + "|" + l_id);
+					continue;
+				}
+				if (l_request == "REGISTER_PRODUCT")
+				{
+					lock (a_client.products)
+					{
+						a_client.products.Add(l_id);
+					}
+					send(a_client, "QUOTE|" + l_requestId + "|" + l_id + "|" + l_product["name"] + "|" + toText(l_product["nominal"]) + "|" + toText(l_product["prev_close"]));
+				}
+				else if (l_request == "DEREGISTER_PRODUCT")
+				{
+					lock (a_client.products)
+					{
+						a_client.products.Remove(l_id);
+					}
+					send(a_client, "FEED|DEREGISTERED|" + l_requestId + "|" + l_id);
+				}
+			}
+		}
+
+		/// <summary>The product of an id "<exchange>_<product>" in data/product.tsv, or null.</summary>
+		private static DataRow findProduct(string a_id)
+		{
+			int l_split = a_id.IndexOf('_');
+			if (l_split <= 0)
+			{
+				return null;
+			}
+			string l_exchange = a_id.Substring(0, l_split);
+			string l_code = a_id.Substring(l_split + 1);
+			DataTable l_products = ServerData.getTable("product");
+			lock (l_products)
+			{
+				foreach (DataRow l_row in l_products.Rows)
+				{
+					if ((string)l_row["exchange_code"] == l_exchange && (string)l_row["product_code"] == l_code)
+					{
+						return l_row;
+					}
+				}
+			}
+			return null;
+		}
+
+		private static string toText(object a_value)
+		{
+			return Library.toDecimal(a_value).ToString(CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The token of the logon: the token key of the settings with this hour or the one before.</summary>
+		private static bool isValidToken(string a_token)
+		{
+			string l_key = Library.toString(ClientInfo.getSetting("PriceQuoteLoginTokenKey"));
+			DateTime l_now = DateTime.Now;
+			return a_token == Library.createValidToken(l_now, l_key) || a_token == Library.createValidToken(l_now.AddHours(-1), l_key);
+		}
+
+		private static void send(Client a_client, string a_text)
+		{
+			HeaderMessage l_msg = new HeaderMessage(HeaderMessageType.TYPE_STRING);
+			l_msg.subject = HeaderMessageSocketReader.SUBJECT__DATA;
+			l_msg.body = a_text;
+			byte[] l_bytes = l_msg.toBytes();
+			lock (a_client)
+			{
+				a_client.stream.Write(l_bytes, 0, l_bytes.Length);
+			}
+		}
+	}
+}
