@@ -48,6 +48,20 @@ namespace Dapfor.Net.Ui
 		/// <summary>The column's rectangle in the header, in grid client coordinates.</summary>
 		public Rectangle Location => Header?.Grid == null ? Rectangle.Empty : Header.Grid.getColumnBounds(this);
 
+		/// <summary>The column's sort in its header; setting Ascending or Descending adds it after the columns sorted already, None takes it out.</summary>
+		public SortDirection SortDirection
+		{
+			get
+			{
+				if (Header == null || !Header.SortedColumns.Contains(this))
+				{
+					return SortDirection.None;
+				}
+				return Header.m_descending.TryGetValue(this, out bool l_desc) && l_desc ? SortDirection.Descending : SortDirection.Ascending;
+			}
+			set { Header?.Grid?.setSort(Header, this, value); }
+		}
+
 		public Font GetFont()
 		{
 			return Header?.Appearance.RowFont ?? Header?.Grid?.Font ?? System.Windows.Forms.Control.DefaultFont;

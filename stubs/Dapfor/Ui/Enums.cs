@@ -64,4 +64,12 @@ namespace Dapfor.Net.Ui
 		Top,
 		Bottom
 	}
+
+	/// <summary>A column's place in the sort of its header.</summary>
+	public enum SortDirection
+	{
+		None,
+		Ascending,
+		Descending
+	}
 }

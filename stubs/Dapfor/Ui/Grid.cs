@@ -859,6 +859,19 @@ namespace Dapfor.Net.Ui
 			Invalidate();
 		}
 
+		internal void setSort(Header a_header, Column a_column, SortDirection a_direction)
+		{
+			a_header.SortedColumns.Remove(a_column);
+			a_header.m_descending.Remove(a_column);
+			if (a_direction != SortDirection.None)
+			{
+				a_header.SortedColumns.Add(a_column);
+				a_header.m_descending[a_column] = a_direction == SortDirection.Descending;
+			}
+			m_view = null;
+			Invalidate();
+		}
+
 		/// <summary>Orders cell values: nulls first, numbers by value, the rest by their text.</summary>
 		private sealed class ValueComparer : IComparer<object>
 		{

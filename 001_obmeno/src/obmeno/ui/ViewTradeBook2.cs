@@ -31,6 +31,7 @@ namespace obmeno.ui
         #region CONSTRUCTOR
         public ViewTradeBook2()
         {
+            InitializeComponent();
         }
 
         private void init()
@@ -73,6 +74,10 @@ namespace obmeno.ui
         #region PRIVATE METHODS
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.viewTrade = new ViewTrades2();
+            this.viewTrade.Dock = DockStyle.Fill;
+            this.Controls.Add(this.viewTrade);
         }
 
         private void debugOut(Object a_msg, params Object[] a_param)

@@ -176,7 +176,7 @@ namespace obmeno.ui {
 			// Rows are cleared before the new filter is sent, so the grid is empty until the
 			// server sends rows that match it. With a_refresh_filter false the grid stays empty.
 			this.clearAllRows();
-			if ( a_refresh_filter ) broadcastReceiver.requestFilterUpdate( a_filter );
+			if ( a_refresh_filter ) broadcastReceiver.setFilter( a_filter );
 		}
 
 		public void reconnectSocketConnector() {
@@ -212,6 +212,7 @@ namespace obmeno.ui {
 		private Dapfor.Net.Ui.ToolTip toolTip1;
 		private lib.ui.control.UIGridColumnStyle gsCcy;
 		private lib.ui.control.UIGridNavigator navigator;
+		private lib.ui.control.UIGrid2 gridData;
 
 		 public void setColumnsVisible( string a_columns ) {
 		 	for ( int i=0; i < gridData.Columns.Count; i++ ) {
@@ -473,7 +474,7 @@ namespace obmeno.ui {
 				// The receiver is stopped before the table and columns are disposed, so no message
 				// handler can reach disposed data during teardown.
 				if ( broadcastReceiver != null ) 
-					broadcastReceiver.stop();
+					broadcastReceiver.Dispose();
 
 				//
 				if(components != null) {
@@ -523,6 +524,7 @@ namespace obmeno.ui {
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewTrades2));
 			this.dataSet = new System.Data.DataSet();
+			this.gridData = new lib.ui.control.UIGrid2();
 			this.gsPrice = new lib.ui.control.UIGridColumnStyle();
 			this.gsQty = new lib.ui.control.UIGridColumnStyle();
 			this.gsCreateTime = new lib.ui.control.UIGridColumnStyle();
@@ -774,6 +776,8 @@ namespace obmeno.ui {
 			// 
 			// ViewTrades2
 			// 
+			this.gridData.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.Controls.Add(this.gridData);
 			this.Controls.Add(this.navigator);
 			((System.ComponentModel.ISupportInitialize)(this.dataSet)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.gridData)).EndInit();

@@ -16,5 +16,11 @@ namespace lib.streaming
 		{
 			data = a_data;
 		}
+
+		/// <summary>The message as a BroadcastMessage (action and data), or null for other messages.</summary>
+		public BroadcastMessage broadcastMessage
+		{
+			get { return data as BroadcastMessage; }
+		}
 	}
 }

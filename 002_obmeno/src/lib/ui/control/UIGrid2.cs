@@ -125,7 +125,11 @@ namespace lib.ui.control
 			Header l_header = new Header();
 			foreach (UIGridColumnStyle l_style in m_gridAttribute.columnStyles)
 			{
-				Column l_column = new Column(l_style.key);
+				if (string.IsNullOrEmpty(l_style.key ?? l_style.DataMember))
+				{
+					continue;
+				}
+				Column l_column = new Column(l_style.key ?? l_style.DataMember);
 				l_column.Name = l_style.headerText;
 				if (l_style.Width > 0)
 				{
@@ -136,9 +140,9 @@ namespace lib.ui.control
 			this.Headers.Add(l_header);
 			foreach (UIGridColumnStyle l_style in m_gridAttribute.columnStyles)
 			{
-				if (!l_style.Visible)
+				if (!l_style.Visible && l_header[l_style.key ?? l_style.DataMember] != null)
 				{
-					l_header[l_style.key].VisibleIndex = -1;
+					l_header[l_style.key ?? l_style.DataMember].VisibleIndex = -1;
 				}
 			}
 		}
@@ -481,5 +485,76 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region GridEX-style members
+
+		/// <summary>
+		/// The column styles (gridAttribute.columnStyles), for code written against the GridEX
+		/// column list; the columns are made from them when the grid is created.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public UIGridColumnStyleCollection Columns
+		{
+			get { return m_gridAttribute.columnStyles; }
+		}
+
+		[DefaultValue(CalendarLookAndFeel.Standard)]
+		public CalendarLookAndFeel CalendarLookAndFeel { get; set; }
+
+		/// <summary>
+		/// Whether the quick filter row shows; the grid has no filter row of its own, so this only
+		/// keeps the state the callers toggle.
+		/// </summary>
+		[DefaultValue(FilterRowButtonState.None)]
+		public FilterRowButtonState FilterRowButtonVisible { get; set; }
+
+		[DefaultValue(FilterMode.None)]
+		public FilterMode FilterMode { get; set; }
+
+		/// <summary>
+		/// Sorts the rows by the given columns, the first one first; columns not in the grid are
+		/// skipped.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public SortOrderCollection SortOrderCollection
+		{
+			set
+			{
+				Header l_header = mainHeader();
+				if (l_header == null || value == null)
+				{
+					return;
+				}
+				foreach (Column l_column in new List<Column>(l_header.SortedColumns))
+				{
+					l_column.SortDirection = SortDirection.None;
+				}
+				foreach (Janus.Windows.GridEX.SortOrder l_order in value)
+				{
+					Column l_column = l_header[l_order.Column];
+					if (l_column != null)
+					{
+						l_column.SortDirection = (l_order.Direction == SortOrderDirection.Descending) ? SortDirection.Descending : SortDirection.Ascending;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Fits each shown column to its caption and cell texts.
+		/// </summary>
+		public void AutoSizeColumns()
+		{
+			Header l_header = mainHeader();
+			if (l_header != null && this.IsHandleCreated)
+			{
+				l_header.AdjustColumns(true, true);
+			}
+		}
+
+		#endregion
+
 	}
 }

@@ -512,5 +512,19 @@ namespace lib.ui.control
 			Library.debugOut(this, a_message, a_exception);
 		}
 		#endregion
+
+		#region form key
+		/// <summary>A key pressed on the form that shows this view: the host UIFunctionFormView passes its form keys on to the views it holds.</summary>
+		public event KeyEventHandler FormKeyDown;
+
+		internal void raiseHeldFormKeyDown(KeyEventArgs e)
+		{
+			KeyEventHandler l_handler = FormKeyDown;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+		#endregion
 	}
 }

@@ -122,6 +122,7 @@ namespace lib.ui.form
 					Library.debugOut(this, "setMiscSettings failed", ex);
 				}
 			}
+			l_view.LoadSettingsAfter();
 			l_view.initializeUIForm();
 		}
 

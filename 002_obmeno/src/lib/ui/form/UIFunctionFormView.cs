@@ -214,6 +214,7 @@ namespace lib.ui.form
 			{
 				l_handler(this, e);
 			}
+			passFormKeyDown(this, e);
 		}
 
 		internal void raiseFormKeyDown(KeyEventArgs e)
@@ -306,6 +307,32 @@ namespace lib.ui.form
 		public void debugOut(object a_message, params object[] a_args)
 		{
 			Library.debugOut(this, a_message, a_args);
+		}
+		#endregion
+
+		#region settings
+		/// <summary>Runs after the saved settings are restored (setMiscSettings), whether or not there were any.</summary>
+		public virtual void LoadSettingsAfter()
+		{
+		}
+		#endregion
+
+		#region held views
+		/// <summary>Raises FormKeyDown on the views held in a_parent (not on other function views, which get their own).</summary>
+		private static void passFormKeyDown(Control a_parent, KeyEventArgs e)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				if (l_control is UIFunctionFormView)
+				{
+					continue;
+				}
+				if (l_control is UIView)
+				{
+					((UIView)l_control).raiseHeldFormKeyDown(e);
+				}
+				passFormKeyDown(l_control, e);
+			}
 		}
 		#endregion
 	}

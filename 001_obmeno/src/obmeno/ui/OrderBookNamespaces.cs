@@ -1,0 +1,3 @@
+// Namespaces that the trade book and trade journal screens name in their usings and that hold none of the types they use.
+namespace lib.util.headers { }
+namespace obmeno.ui.bl { }
