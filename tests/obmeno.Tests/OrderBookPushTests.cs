@@ -11,6 +11,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.ClientAccTradeAllocAE", "ViewClientAccTradeAllocAE", "AE Account Trade Allocation")]
 		[InlineData("MTS.TradeBook2", "ViewTradeBook2", "Trade Book")]
 		[InlineData("MTS.TradeJournal2", "ViewTradeJournal2", "Trade Journal")]
+		[InlineData("MTS.FractionSharesOrderConsole", "ViewFractionSharesOrderConsole", "Fraction Shares Order Console")]
 		public void screenOpensFromTheFunctionListWithItsCaption(string a_functionCode, string a_className, string a_caption)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

@@ -630,5 +630,26 @@ namespace obmeno.order
 			public void Settrade_timeNull() { this["trade_time"] = DBNull.Value; }
 		}
 		#endregion
+
+		#region trace
+		/// <summary>The row's values as "column=value" pairs joined by ", ", for traces.</summary>
+		public static string Serialize<T>(T a_row) where T : DataRow
+		{
+			if (a_row == null)
+			{
+				return "null";
+			}
+			System.Text.StringBuilder l_text = new System.Text.StringBuilder();
+			foreach (DataColumn l_column in a_row.Table.Columns)
+			{
+				if (l_text.Length > 0)
+				{
+					l_text.Append(", ");
+				}
+				l_text.Append(l_column.ColumnName).Append('=').Append(a_row.RowState == DataRowState.Deleted ? a_row[l_column, DataRowVersion.Original] : a_row[l_column]);
+			}
+			return l_text.ToString();
+		}
+		#endregion
 	}
 }
