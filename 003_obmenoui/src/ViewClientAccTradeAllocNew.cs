@@ -17,11 +17,10 @@ using lib.config;
 using obmeno.common.dbproc;
 using lib.dapfor.base1.orm;
 using Janus.Windows.GridEX;
-using mts.core.agent.model;
+using lib.ui.control;
 using obmeno.common.dataset.relation;
 using obmeno.common.archive;
 using obmeno.ui.view;
-using obmeno.ui.view.lib;
 
 namespace obmeno.ui
 {

@@ -12,6 +12,9 @@ namespace obmeno.Tests
 		[InlineData("MTS.TradeBook2", "ViewTradeBook2", "Trade Book")]
 		[InlineData("MTS.TradeJournal2", "ViewTradeJournal2", "Trade Journal")]
 		[InlineData("MTS.FractionSharesOrderConsole", "ViewFractionSharesOrderConsole", "Fraction Shares Order Console")]
+		[InlineData("MTS.ClientAccTradeAllocNew", "ViewClientAccTradeAllocNew", "Account Trade Allocation (Approval)")]
+		[InlineData("MTS.ClientAccTradeAllocAvgNew", "ViewClientAccTradeAllocAvgNew", "Account Trade Allocation (Average Price)")]
+		[InlineData("MTS.ClientAccMassIPOTradeAllocAvg", "ViewClientAccMassIPOTradeAllocAvg", "Mass IPO Trade Allocation (Average Price)")]
 		public void screenOpensFromTheFunctionListWithItsCaption(string a_functionCode, string a_className, string a_caption)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

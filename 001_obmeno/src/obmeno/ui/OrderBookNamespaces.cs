@@ -1,3 +1,4 @@
 // Namespaces that the trade book and trade journal screens name in their usings and that hold none of the types they use.
 namespace lib.util.headers { }
 namespace obmeno.ui.bl { }
+namespace obmeno.common.archive { }
