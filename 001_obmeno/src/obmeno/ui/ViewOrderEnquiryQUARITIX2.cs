@@ -14,7 +14,7 @@ using lib.ui.data;
 using lib.ui.timer;
 using obmeno.common;
 using mts.busLib;
-using obmeno.ui.ViewOrders;
+using static obmeno.ui.ViewOrders;
 using lanridex.util.type;
 using mts.data;
 using obmeno.control;

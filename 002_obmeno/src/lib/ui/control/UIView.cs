@@ -526,5 +526,18 @@ namespace lib.ui.control
 			}
 		}
 		#endregion
+
+		#region parent view
+		/// <summary>For a view made by another view (a_parent): it takes the parent's text-antialiasing settings.</summary>
+		public UIView(UIView a_parent)
+			: this()
+		{
+			if (a_parent != null)
+			{
+				UseTextAntialiasing = a_parent.UseTextAntialiasing;
+				AntialiasingBackColor = a_parent.AntialiasingBackColor;
+			}
+		}
+		#endregion
 	}
 }
