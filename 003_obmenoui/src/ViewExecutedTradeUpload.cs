@@ -20,6 +20,7 @@ namespace obmeno.ui
 
         public ViewExecutedTradeUpload() : base()
         {
+            InitializeComponent();
         }
 
         #endregion
@@ -44,7 +45,7 @@ namespace obmeno.ui
         protected virtual void afterLoad(DataTable a_table) { }
         protected virtual void parseFile(DataTable a_table, string filename) { }
 
-        private void debugOut(Object a_msg, params Object[] a_param) { new MessageBox().show(a_msg + "", a_param); }
+        private void debugOut(Object a_msg, params Object[] a_param) { MessageBox.Show(string.Format(a_msg + "", a_param)); }
         #endregion
 
         #region Events
@@ -64,7 +65,7 @@ namespace obmeno.ui
 
                 // The dialog starts in the folder set in the app settings under the executed-trade
                 // filter key.
-                this.ofdFile.InitialDirectory = lib.util.ConfigurationManager.This.AppSettings[filterName];
+                this.ofdFile.InitialDirectory = System.Configuration.ConfigurationManager.AppSettings[filterName];
                 DialogResult loResult = this.ofdFile.ShowDialog();
 
                 if (loResult == DialogResult.OK)
@@ -134,8 +135,34 @@ namespace obmeno.ui
         }
 
         #region Designer generated code
+        private System.Windows.Forms.Button btnLoadFile;
+        private System.Windows.Forms.Button btnUpload;
+        private System.Windows.Forms.OpenFileDialog ofdFile;
+        private lib.ui.control.UIGrid gridFile;
+
         private void InitializeComponent()
         {
+            this.btnLoadFile = new System.Windows.Forms.Button();
+            this.btnUpload = new System.Windows.Forms.Button();
+            this.ofdFile = new System.Windows.Forms.OpenFileDialog();
+            this.gridFile = new lib.ui.control.UIGrid();
+            this.SuspendLayout();
+            this.btnLoadFile.Location = new System.Drawing.Point(8, 8);
+            this.btnLoadFile.Name = "btnLoadFile";
+            this.btnLoadFile.Text = "Load File";
+            this.btnUpload.Location = new System.Drawing.Point(96, 8);
+            this.btnUpload.Name = "btnUpload";
+            this.btnUpload.Text = "Upload";
+            this.gridFile.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gridFile.Location = new System.Drawing.Point(8, 40);
+            this.gridFile.Name = "gridFile";
+            this.gridFile.Size = new System.Drawing.Size(584, 352);
+            this.Controls.Add(this.gridFile);
+            this.Controls.Add(this.btnUpload);
+            this.Controls.Add(this.btnLoadFile);
+            this.Name = "ViewExecutedTradeUpload";
+            this.Size = new System.Drawing.Size(600, 400);
+            this.ResumeLayout(false);
         }
         #endregion
 

@@ -15,6 +15,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.ClientAccTradeAllocNew", "ViewClientAccTradeAllocNew", "Account Trade Allocation (Approval)")]
 		[InlineData("MTS.ClientAccTradeAllocAvgNew", "ViewClientAccTradeAllocAvgNew", "Account Trade Allocation (Average Price)")]
 		[InlineData("MTS.ClientAccMassIPOTradeAllocAvg", "ViewClientAccMassIPOTradeAllocAvg", "Mass IPO Trade Allocation (Average Price)")]
+		[InlineData("MTS.ExecutedTradeUpload", "ViewExecutedTradeUpload", "Upload Executed Trade")]
 		public void screenOpensFromTheFunctionListWithItsCaption(string a_functionCode, string a_className, string a_caption)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

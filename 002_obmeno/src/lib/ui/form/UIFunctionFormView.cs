@@ -335,5 +335,13 @@ namespace lib.ui.form
 			}
 		}
 		#endregion
+
+		#region message box
+		/// <summary>Shows a_message in a box with an OK button (ClientLib.showMessage).</summary>
+		public DialogResult MessageBoxOK(string a_message)
+		{
+			return ClientLib.showMessage(this, a_message);
+		}
+		#endregion
 	}
 }
