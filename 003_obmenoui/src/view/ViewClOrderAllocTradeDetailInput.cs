@@ -57,9 +57,39 @@ namespace obmeno.ui.view
     /// Required method for Designer support - do not modify
     /// the contents of this method with the code editor.
     /// </summary>
+    private System.ComponentModel.IContainer components = null;
+    private TextBox txtCIF;
+    private Label lblCIF;
+    private Label lblCIFNameDesc;
+
     private void InitializeComponent()
     {
+            this.txtCIF = new TextBox();
+            this.lblCIF = new Label();
+            this.lblCIFNameDesc = new Label();
             this.SuspendLayout();
+            // 
+            // lblCIF
+            // 
+            this.lblCIF.Location = new System.Drawing.Point(8, 11);
+            this.lblCIF.Name = "lblCIF";
+            this.lblCIF.Size = new System.Drawing.Size(60, 20);
+            this.lblCIF.Text = "CIF";
+            // 
+            // txtCIF
+            // 
+            this.txtCIF.Location = new System.Drawing.Point(72, 8);
+            this.txtCIF.Name = "txtCIF";
+            this.txtCIF.Size = new System.Drawing.Size(120, 20);
+            // 
+            // lblCIFNameDesc
+            // 
+            this.lblCIFNameDesc.Location = new System.Drawing.Point(200, 11);
+            this.lblCIFNameDesc.Name = "lblCIFNameDesc";
+            this.lblCIFNameDesc.Size = new System.Drawing.Size(200, 20);
+            this.Controls.Add(this.lblCIF);
+            this.Controls.Add(this.txtCIF);
+            this.Controls.Add(this.lblCIFNameDesc);
             // 
             // ViewClOrderAllocTradeDetailInput
             // 

@@ -178,5 +178,22 @@ namespace lib.ui.appform
 				a_handler(this, EventArgs.Empty);
 			}
 		}
+
+		#region data row handler
+		private UIDataRowHandler m_dataRowHandler;
+
+		/// <summary>Binds the row's columns to the box's controls (made on first use).</summary>
+		public UIDataRowHandler dataRowHandler
+		{
+			get
+			{
+				if (m_dataRowHandler == null)
+				{
+					m_dataRowHandler = new UIDataRowHandler(this);
+				}
+				return m_dataRowHandler;
+			}
+		}
+		#endregion
 	}
 }
