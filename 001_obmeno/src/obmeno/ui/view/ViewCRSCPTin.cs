@@ -26,6 +26,7 @@ namespace obmeno.ui.view
     /// </summary>
     public class ViewCRSCPTin : UIDetailInputView
     {
+        private System.ComponentModel.IContainer components = null;
 
         public ViewCRSCPTin()
         {
@@ -33,7 +34,7 @@ namespace obmeno.ui.view
             // InitView runs after InitializeComponent, so the designer-set fields are in place
             // before the base view reads them.
             base.InitView();
-            this.gridData.AddButtonClick += new StateEventHandler(this.ViewCRSCPTin_AddButtonClick);
+            this.AddButtonClick += new StateEventHandler(this.ViewCRSCPTin_AddButtonClick);
         }
 
 

@@ -41,6 +41,7 @@ namespace obmeno.ui.view
         private void InitializeComponent()
         {
             base.SuspendLayout();
+            this.InitializeFields();
             //
             // ViewCRSCPTinInput
             // 

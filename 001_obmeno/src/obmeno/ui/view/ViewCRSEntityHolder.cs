@@ -24,6 +24,7 @@ namespace obmeno.ui.view
     /// </summary>
     public class ViewCRSEntityHolder : UIDetailInputView
     {
+        private System.ComponentModel.IContainer components = null;
         public ViewCRSEntityHolder()
         {
             InitializeComponent();

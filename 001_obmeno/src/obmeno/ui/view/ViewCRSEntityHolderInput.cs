@@ -42,6 +42,7 @@ namespace obmeno.ui.view
         private void InitializeComponent()
         {
             base.SuspendLayout();
+            this.InitializeFields();
             //
             // ViewCRSEntityHolderInput
             // 

@@ -25,6 +25,7 @@ namespace obmeno.ui.view
     /// </summary>
     public class ViewCRSHolderTin : UIDetailInputView
     {
+        private System.ComponentModel.IContainer components = null;
         public ViewCRSHolderTin()
         {
             InitializeComponent();

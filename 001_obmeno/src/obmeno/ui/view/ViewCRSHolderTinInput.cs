@@ -44,6 +44,7 @@ namespace obmeno.ui.view
         private void InitializeComponent()
         {
             base.SuspendLayout();
+            this.InitializeFields();
 
             // 
             // ViewCRSHolderTinInput

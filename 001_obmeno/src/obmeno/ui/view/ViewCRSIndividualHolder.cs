@@ -24,6 +24,7 @@ namespace obmeno.ui.view
     /// </summary>
     public class ViewCRSIndividualHolder : UIDetailInputView
     {
+        private System.ComponentModel.IContainer components = null;
         public ViewCRSIndividualHolder()
         {
             InitializeComponent();

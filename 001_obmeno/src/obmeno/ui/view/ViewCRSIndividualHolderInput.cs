@@ -46,6 +46,7 @@ namespace obmeno.ui.view
         private void InitializeComponent()
         {
             base.SuspendLayout();
+            this.InitializeFields();
             // 
             // ViewCRSIndividualHolderInput
             // 

@@ -7,6 +7,7 @@ using lib.util;
 using lib.message;
 using lib.ui.funcview;
 using System.ComponentModel;
+using System.Diagnostics;
 using Janus.Windows.GridEX;
 
 namespace obmeno.ui.view

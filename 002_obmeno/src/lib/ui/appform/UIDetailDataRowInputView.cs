@@ -178,5 +178,20 @@ namespace lib.ui.appform
 				a_handler(this, EventArgs.Empty);
 			}
 		}
+
+		#region designer settings of the CRS input boxes
+		public Panel CurrentPanel { get; set; }
+		public Panel HeaderPanel { get; set; }
+		public UIGrid GridControl { get; set; }
+		public string FormID { get; set; }
+		public string FormIndex { get; set; }
+		/// <summary>The help page of the input box.</summary>
+		public string HelpIndex { get; set; }
+		/// <summary>The input box whose events (BeforeOK, ProtectKeyFields) the CRS input boxes handle: the box itself.</summary>
+		protected UIDetailDataRowInputView esmInput
+		{
+			get { return this; }
+		}
+		#endregion
 	}
 }

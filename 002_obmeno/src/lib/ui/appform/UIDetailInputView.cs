@@ -113,7 +113,7 @@ namespace lib.ui.appform
 		#region buttons
 		public virtual void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (!allowInsert || tableData == null)
+			if (!allowInsert || tableData == null || gridData.isRecordsAddingCancelled())
 			{
 				return;
 			}
@@ -223,5 +223,13 @@ namespace lib.ui.appform
 		{
 			return lib.ui.form.UITaskAction.localize(a_text);
 		}
+
+		#region designer settings of the CRS tabs
+		/// <summary>Whether the tab is shown as a dialog of its own rather than inside its screen.</summary>
+		public bool Modal { get; set; }
+		public bool BlockLayout { get; set; }
+		public Control Content { get; set; }
+		public Control CtrlQueryCriteria { get; set; }
+		#endregion
 	}
 }

@@ -395,5 +395,19 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>Raised before a record is added to the grid's table; a handler may cancel the adding.</summary>
+		public event System.ComponentModel.CancelEventHandler RecordsAdding;
+
+		/// <summary>Raises RecordsAdding; true when a handler cancelled.</summary>
+		public bool isRecordsAddingCancelled()
+		{
+			System.ComponentModel.CancelEventArgs l_args = new System.ComponentModel.CancelEventArgs();
+			if (RecordsAdding != null)
+			{
+				RecordsAdding(this, l_args);
+			}
+			return l_args.Cancel;
+		}
 	}
 }

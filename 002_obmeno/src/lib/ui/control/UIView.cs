@@ -512,5 +512,11 @@ namespace lib.ui.control
 			Library.debugOut(this, a_message, a_exception);
 		}
 		#endregion
+
+		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
+		protected void InitView()
+		{
+			ensureInitialized();
+		}
 	}
 }

@@ -1,0 +1,47 @@
+using System.Reflection;
+using System.Windows.Forms;
+using lib.ui.control;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Client account maintenance screens brought into the build: CRS holders ...</summary>
+	public class ClientAccPushTests
+	{
+		private static T own<T>(object a_view, string a_name)
+		{
+			return (T)a_view.GetType().GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);
+		}
+
+		[Fact]
+		public void crsEntityHolderInputListsTheTaxpayerTypesAndOffersTheSubtypesOfThePickedOne()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewCRSEntityHolderInput l_input = new obmeno.ui.view.ViewCRSEntityHolderInput();
+			l_host.Controls.Add(l_input);
+			l_host.Show();
+			try
+			{
+				UICodeListBox l_types = own<UICodeListBox>(l_input, "lbEntityType");
+				Assert.Equal(3, l_types.Items.Count);
+				Assert.Equal(2, own<UICodeListBox>(l_input, "lbIDBRole").Items.Count);
+
+				l_types.SelectedValue = "FI";
+				Assert.Equal("Financial institution", l_types.SelectedItem.Text);
+				MethodInfo l_click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				System.Drawing.Rectangle l_item = l_types.GetItemRectangle(l_types.SelectedIndex);
+				l_click.Invoke(l_types, new object[] { new MouseEventArgs(MouseButtons.Left, 1, l_item.X + 2, l_item.Y + 2, 0) });
+
+				ComboBox l_subtypes = own<ComboBox>(l_input, "esbEntitySubtype");
+				Assert.Equal(new object[] { "FI_1t", "FI_2" }, new object[] { l_subtypes.Items[0], l_subtypes.Items[1] });
+				Assert.Equal(2, l_subtypes.Items.Count);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
+	}
+}
