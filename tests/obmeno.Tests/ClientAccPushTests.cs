@@ -43,5 +43,28 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+			[Fact]
+		public void clientAccountCashMovementPanelListsTheAccountsTransactionsOfTheDaysAsked()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.ViewClientAccCashMove l_view = new obmeno.ui.ViewClientAccCashMove();
+			l_host.Controls.Add(l_view);
+			l_host.Show();
+			try
+			{
+				l_view.retrieveCashMove("C0001", new System.DateTime(2026, 12, 1, 9, 0, 0), new System.DateTime(2026, 12, 3));
+				System.Data.DataTable l_rows = (System.Data.DataTable)l_view.grid.DataSource;
+				Assert.Equal(2, l_rows.Rows.Count);
+				Assert.Equal("Deposit", l_rows.Rows[0]["tran_type"]);
+				Assert.Equal("Withdraw", l_rows.Rows[1]["tran_type"]);
+				Assert.Equal(2, l_view.grid.RowCount);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }

@@ -166,6 +166,9 @@ namespace obmeno.ui
 			this.gridData.TabIndex = 0;
 			this.gridData.TableName = null;
 			this.gridData.TopParentTableName = null;
+			this.gridData.gridAttribute.columnStyles.AddRange(new lib.ui.control.UIGridColumnStyle[] {
+				this.gsClientAcc, this.gsTranType, this.gsInputTime, this.gsCcy, this.gsAmt, this.gsCreateUser, this.gsApproveTime});
+			this.gridData.DataSource = this.tableData;
 			// 
 			// gsClientAcc
 			// 

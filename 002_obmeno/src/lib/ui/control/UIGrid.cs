@@ -409,5 +409,21 @@ namespace lib.ui.control
 			}
 			return l_args.Cancel;
 		}
+
+		#region designer settings of the site's grids
+		/// <summary>Whether the user may open the column chooser.</summary>
+		public bool ColumnChooser { get; set; }
+
+		/// <summary>Whether several rows may be selected at once.</summary>
+		public bool EnableMultiSelect
+		{
+			get { return this.MultiSelect; }
+			set { this.MultiSelect = value; }
+		}
+
+		/// <summary>The name of the table the grid shows, and of the top table of its hierarchy.</summary>
+		public string TableName { get; set; }
+		public string TopParentTableName { get; set; }
+		#endregion
 	}
 }

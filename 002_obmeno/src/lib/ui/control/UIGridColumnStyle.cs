@@ -361,5 +361,26 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region designer settings of the site's grids
+		/// <summary>The format of the cells (FormatString).</summary>
+		[DefaultValue(null)]
+		public string Format
+		{
+			get { return m_formatString; }
+			set { m_formatString = value; }
+		}
+
+		/// <summary>The culture the cells are formatted in; null for the current one.</summary>
+		[DefaultValue(null)]
+		public IFormatProvider FormatInfo { get; set; }
+
+		/// <summary>The text alignment as the framework's TextAlignment.</summary>
+		public System.Windows.Forms.HorizontalAlignment Alignment
+		{
+			get { return this.TextAlignment == UITextAlignment.Far ? System.Windows.Forms.HorizontalAlignment.Right : this.TextAlignment == UITextAlignment.Center ? System.Windows.Forms.HorizontalAlignment.Center : System.Windows.Forms.HorizontalAlignment.Left; }
+			set { this.TextAlignment = value == System.Windows.Forms.HorizontalAlignment.Right ? UITextAlignment.Far : value == System.Windows.Forms.HorizontalAlignment.Center ? UITextAlignment.Center : UITextAlignment.Near; }
+		}
+		#endregion
 	}
 }
