@@ -66,5 +66,17 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+			[Fact]
+		public void cloneAccountPanelsCancelClosesTheAccountScreenItWasOpenedFrom()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAcc");
+			lib.ui.appform.UIControlFormView l_account = (lib.ui.appform.UIControlFormView)l_form.view;
+			l_form.Show();
+			obmeno.ui.ViewClientAccClone l_clone = new obmeno.ui.ViewClientAccClone();
+			l_clone.setCloneClientAcc("C0001", l_account.datasetControl.dataSet, l_account);
+			own<Button>(l_clone, "btnCancel").PerformClick();
+			Assert.True(l_form.IsDisposed || !l_form.Visible);
+			l_clone.Dispose();
+		}
 	}
 }

@@ -217,6 +217,7 @@ protected override void Dispose(bool disposing)
         [MethodImpl(MethodImplOptions.NoInlining)]
 public void setCloneClientAcc(string a_from_cacc, DataSet a_data_set, UIControlFormView a_parent_control_form_view)
         {
+            this.m_parent_control_form_view = a_parent_control_form_view;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
