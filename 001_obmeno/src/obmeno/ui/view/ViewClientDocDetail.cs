@@ -38,6 +38,7 @@ namespace obmeno.ui.view
         public ViewClientDocDetail()
             : base("acc_client_doc", SQLCommandType.Table)
         {
+            this.InitializeComponent();
             this.setTitle("呈递品");
         }
 
@@ -59,6 +60,7 @@ namespace obmeno.ui.view
 
         private void InitializeComponent()
         {
+            this.InitializeColumns();
         }
 
         /// <summary>

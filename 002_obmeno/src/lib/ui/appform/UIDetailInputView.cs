@@ -231,5 +231,16 @@ namespace lib.ui.appform
 		public Control Content { get; set; }
 		public Control CtrlQueryCriteria { get; set; }
 		#endregion
+
+		/// <summary>How the tab's table is read: a table, a view or a query of that name.</summary>
+		public lib.ui.defines.SQLCommandType sqlCommandType = lib.ui.defines.SQLCommandType.Table;
+
+		/// <summary>A tab on the table, view or query a_source of the screen's data set.</summary>
+		public UIDetailInputView(string a_source, lib.ui.defines.SQLCommandType a_commandType)
+			: this()
+		{
+			tableData.TableName = a_source;
+			sqlCommandType = a_commandType;
+		}
 	}
 }

@@ -425,5 +425,20 @@ namespace lib.ui.control
 		public string TableName { get; set; }
 		public string TopParentTableName { get; set; }
 		#endregion
+
+		/// <summary>A cell's new value raises the CellValueChanged of its column's style.</summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0)
+			{
+				return;
+			}
+			UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
+			if (l_style != null)
+			{
+				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
+			}
+		}
 	}
 }

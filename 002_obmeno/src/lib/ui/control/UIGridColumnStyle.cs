@@ -382,5 +382,18 @@ namespace lib.ui.control
 			set { this.TextAlignment = value == System.Windows.Forms.HorizontalAlignment.Right ? UITextAlignment.Far : value == System.Windows.Forms.HorizontalAlignment.Center ? UITextAlignment.Center : UITextAlignment.Near; }
 		}
 		#endregion
+
+		/// <summary>A cell of the column took a new value.</summary>
+		public event UIGridCellEventHandler CellValueChanged;
+
+		/// <summary>Raises CellValueChanged for a cell of a_row.</summary>
+		public void performCellValueChanged(GridEXRow a_row)
+		{
+			UIGridCellEventHandler l_handler = this.CellValueChanged;
+			if (l_handler != null)
+			{
+				l_handler(this, new UIGridCellEventArgs(a_row, m_key));
+			}
+		}
 	}
 }
