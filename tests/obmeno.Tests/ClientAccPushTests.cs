@@ -78,5 +78,16 @@ namespace obmeno.Tests
 			Assert.True(l_form.IsDisposed || !l_form.Visible);
 			l_clone.Dispose();
 		}
+			[Fact]
+		public void clientAccountTemplateScreenOpensTheAccountAskedFor()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccTemp");
+			lib.ui.appform.UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewClientAccTemp>(l_form.view);
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0002");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			Assert.Equal("Wong Siu Ming", l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0]["name"]);
+			l_form.Dispose();
+		}
 	}
 }

@@ -173,4 +173,5 @@ namespace obmeno.ui.math { }
 namespace obmeno.ui.report { }
 namespace obmeno.ui.utils { }
 namespace obmeno.ui.zxing { }
+namespace org.w3.dom { }
 namespace sf.management { }

@@ -2159,7 +2159,7 @@ namespace obmeno.ui
 			btnStatement.Enabled = false;
 		}
 
-		private void datasetControl_DataSetSaveBefore(object sender, UIDataSetControlDataSetCancelEventArgs e)
+		protected virtual void datasetControl_DataSetSaveBefore(object sender, UIDataSetControlDataSetCancelEventArgs e)
 		{
 			// Assumes exactly one account row is loaded. If none is loaded, indexing the empty
 			// array throws.
@@ -2389,7 +2389,7 @@ namespace obmeno.ui
 			gridRemark.deleteSelectedRows();
 		}
 
-		private void datasetControl_DataSetOpenAfter(object sender, lib.ui.appform.UIDataSetControlDataSetEventArgs e)
+		protected virtual void datasetControl_DataSetOpenAfter(object sender, lib.ui.appform.UIDataSetControlDataSetEventArgs e)
 		{
 			foreach (DataRow dr in tableLimit.Rows)
 			{
