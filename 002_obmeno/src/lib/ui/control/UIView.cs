@@ -518,5 +518,15 @@ namespace lib.ui.control
 		{
 			ensureInitialized();
 		}
+
+		#region captions
+		private CaptionMGR m_captionMGR = new CaptionMGR();
+
+		/// <summary>The view's captions (message texts by key).</summary>
+		public CaptionMGR CaptionMGR
+		{
+			get { return m_captionMGR; }
+		}
+		#endregion
 	}
 }
