@@ -113,7 +113,7 @@ namespace lib.ui.appform
 		#region buttons
 		public virtual void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (!allowInsert || tableData == null)
+			if (!allowInsert || tableData == null || gridData.isRecordsAddingCancelled())
 			{
 				return;
 			}
@@ -222,6 +222,25 @@ namespace lib.ui.appform
 		private static string UITaskActionText(string a_text)
 		{
 			return lib.ui.form.UITaskAction.localize(a_text);
+		}
+
+		#region designer settings of the CRS tabs
+		/// <summary>Whether the tab is shown as a dialog of its own rather than inside its screen.</summary>
+		public bool Modal { get; set; }
+		public bool BlockLayout { get; set; }
+		public Control Content { get; set; }
+		public Control CtrlQueryCriteria { get; set; }
+		#endregion
+
+		/// <summary>How the tab's table is read: a table, a view or a query of that name.</summary>
+		public lib.ui.defines.SQLCommandType sqlCommandType = lib.ui.defines.SQLCommandType.Table;
+
+		/// <summary>A tab on the table, view or query a_source of the screen's data set.</summary>
+		public UIDetailInputView(string a_source, lib.ui.defines.SQLCommandType a_commandType)
+			: this()
+		{
+			tableData.TableName = a_source;
+			sqlCommandType = a_commandType;
 		}
 	}
 }

@@ -539,5 +539,21 @@ namespace lib.ui.control
 			}
 		}
 		#endregion
+
+		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
+		protected void InitView()
+		{
+			ensureInitialized();
+		}
+
+		#region captions
+		private CaptionMGR m_captionMGR = new CaptionMGR();
+
+		/// <summary>The view's captions (message texts by key).</summary>
+		public CaptionMGR CaptionMGR
+		{
+			get { return m_captionMGR; }
+		}
+		#endregion
 	}
 }
