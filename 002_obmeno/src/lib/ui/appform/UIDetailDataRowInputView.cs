@@ -178,5 +178,37 @@ namespace lib.ui.appform
 				a_handler(this, EventArgs.Empty);
 			}
 		}
+
+		#region data row handler
+		private UIDataRowHandler m_dataRowHandler;
+
+		/// <summary>Binds the row's columns to the box's controls (made on first use).</summary>
+		public UIDataRowHandler dataRowHandler
+		{
+			get
+			{
+				if (m_dataRowHandler == null)
+				{
+					m_dataRowHandler = new UIDataRowHandler(this);
+				}
+				return m_dataRowHandler;
+			}
+		}
+		#endregion
+
+		#region designer settings of the CRS input boxes
+		public Panel CurrentPanel { get; set; }
+		public Panel HeaderPanel { get; set; }
+		public UIGrid GridControl { get; set; }
+		public string FormID { get; set; }
+		public string FormIndex { get; set; }
+		/// <summary>The help page of the input box.</summary>
+		public string HelpIndex { get; set; }
+		/// <summary>The input box whose events (BeforeOK, ProtectKeyFields) the CRS input boxes handle: the box itself.</summary>
+		protected UIDetailDataRowInputView esmInput
+		{
+			get { return this; }
+		}
+		#endregion
 	}
 }
