@@ -5,6 +5,8 @@ namespace obmeno.ui
         /// Raised before an approval goes ahead; a handler can set Cancel on the event arguments to
         /// stop it.
         /// </summary>
+        public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
+
         public event TransactionCancelEventHandler BeforeApprove;
 
         public ViewHoldProductReleaseApproval() {

@@ -2,6 +2,8 @@ namespace obmeno.ui.client
 {
 	public partial class ViewProductMoveExApprovalWELREVIA
 	{
+		private System.ComponentModel.IContainer components = null;
+
 		#region Component Designer generated code /// <summary>
 		/// Clean up any resources being used.
 		/// </summary>

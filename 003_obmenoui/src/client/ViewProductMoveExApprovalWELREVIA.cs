@@ -38,7 +38,7 @@ namespace obmeno.ui.client
             base.initRetreiveCondition(a_param, a_sql_param);
 			// Forces the product transaction type parameter to an empty string for this screen,
 			// replacing any value the base set.
-			a_param.setParam_Value(dk.CAS_PRO_TRAN_TYPE, "");
+			a_param.setValue(dk.CAS_PRO_TRAN_TYPE, "");
         }
 
         #endregion

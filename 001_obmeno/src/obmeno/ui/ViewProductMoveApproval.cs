@@ -312,6 +312,7 @@ namespace obmeno.ui
 			ParameterRow parmRow = new ParameterRow();
 			parmRow.addParameter("status", "N");
 			parmRow.addParameter("today", ClientLib.getServerSysDate());
+			initRetreiveCondition(parmRow, new SqlParameterRow());
 
 			// The result is renamed to match tableData so Merge fills the bound table instead of
 			// adding a new one.
@@ -376,6 +377,13 @@ namespace obmeno.ui
 			ClientInfo.CurrentDBEngine.executeTransaction(transaction);
 
 			this.btnRefresh.PerformClick();
+		}
+
+		/// <summary>
+		/// Conditions of the pending list; a subclass may add or replace its own.
+		/// </summary>
+		protected virtual void initRetreiveCondition(ParameterRow a_param, SqlParameterRow a_sql_param)
+		{
 		}
 	}
 }
