@@ -13,6 +13,7 @@ namespace obmeno.Tests
 		/// <summary>Screens whose code came with empty bodies: they open from their function and carry its code.</summary>
 		[Theory]
 		[InlineData("MTS.HoldProductReleaseApproval", typeof(obmeno.ui.ViewHoldProductReleaseApproval))]
+		[InlineData("MTS.CashMoveSCN", typeof(obmeno.ui.ViewCashMoveSCN))]
 		public void hollowCashScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
