@@ -14,6 +14,7 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.HoldProductReleaseApproval", typeof(obmeno.ui.ViewHoldProductReleaseApproval))]
 		[InlineData("MTS.CashMoveSCN", typeof(obmeno.ui.ViewCashMoveSCN))]
+		[InlineData("MTS.PPSDOTransactionUpdate", typeof(obmeno.ui.view.ViewPPSDOTransactionUpdate))]
 		public void hollowCashScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

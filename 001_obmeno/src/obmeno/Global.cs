@@ -38,5 +38,13 @@ namespace obmeno
 		{
 			get { return "Y".Equals(ClientInfo.getSetting("NewSubsNetAmountFormula")); }
 		}
+
+		/// <summary>
+		/// Asks Yes or No with the message of a_key in the user's language.
+		/// </summary>
+		public static System.Windows.Forms.DialogResult confirm(string a_key)
+		{
+			return lib.util.ClientLib.showConfirm(null, ClientInfo.msg(a_key), System.Windows.Forms.MessageBoxButtons.YesNo);
+		}
 	}
 }

@@ -13,5 +13,10 @@ namespace lib.ui
 		{
 			return MessageBox.Show(ClientInfo.msg(a_key, a_args), ClientInfo.msg("Msg.Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
+
+		public static DialogResult showInfoMsg(string a_key, params object[] a_args)
+		{
+			return MessageBox.Show(ClientInfo.msg(a_key, a_args), ClientInfo.msg("Msg.Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
 	}
 }

@@ -1,0 +1,10 @@
+namespace obmeno.ui.view
+{
+	public partial class ViewPPSDOTransactionUpdate
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+	}
+}
