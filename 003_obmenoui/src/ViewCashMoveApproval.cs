@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 
 using lib.streaming;
@@ -13,6 +14,10 @@ using Janus.Windows.GridEX;
 using lib.ui.form;
 using lib.data;
 using lib.util;
+using lib.info;
+using lib.service;
+using obmeno.info;
+using obmeno.order;
 
 namespace obmeno.ui
 {
@@ -163,7 +168,7 @@ namespace obmeno.ui
 
         protected IList getSelectedRows()
         {
-            return null;
+            return this.gridData.getSelectedRows();
         }
 
         public override string getMiscSettings()
@@ -173,6 +178,20 @@ namespace obmeno.ui
 
         protected void refreshScreen()
         {
+            ParameterRow l_param = new ParameterRow();
+            SqlParameterRow l_sqlParam = new SqlParameterRow();
+            initRetreiveCondition(l_param, l_sqlParam);
+            // Each SQL parameter names the column (under its alias, "SP.status") that the value of
+            // the same name in the parameter row filters.
+            ParameterRow l_condition = new ParameterRow();
+            foreach (string l_name in l_sqlParam.names)
+            {
+                string l_column = Convert.ToString(l_sqlParam[l_name]);
+                l_condition.addParameter(l_column.Substring(l_column.IndexOf('.') + 1), l_param[l_name]);
+            }
+            DataTable l_result = ClientInfo.CurrentDBEngine.retrieveTable("ViewCashMoveApproval.Get", l_condition);
+            this.tableData.Clear();
+            this.tableData.Merge(l_result, false, MissingSchemaAction.Add);
         }
         
         private void btnRefresh_Click(object sender, System.EventArgs e)
@@ -182,12 +201,50 @@ namespace obmeno.ui
 
         private void btnApprove_Click(object sender, System.EventArgs e)
         {
+            IList l_rows = getSelectedRows();
+            if (l_rows.Count == 0)
+            {
+                return;
+            }
+            if (BeforeApprove != null)
+            {
+                TransactionCancelEventArgs l_args = new TransactionCancelEventArgs();
+                BeforeApprove(this, l_args);
+                if (l_args.Cancel)
+                {
+                    return;
+                }
+            }
+            // The engine books each movement to the account's cash, from the status it is listed in.
+            ITradingEngine l_engine = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
+            foreach (DataRow l_row in l_rows)
+            {
+                l_engine.approveCaccCash(Convert.ToString(l_row["id"]), null, new string[] { Convert.ToString(l_row["status"]) });
+            }
+            refreshScreen();
         }
 
         protected UIGrid grid { get { return null; } }
 
         private void btnReject_Click(object sender, System.EventArgs e)
         {
+            IList l_rows = getSelectedRows();
+            if (l_rows.Count == 0)
+            {
+                return;
+            }
+            // All rejections run as one transaction; each row is expected in the status it is listed in.
+            Transaction l_transaction = new Transaction();
+            foreach (DataRow l_row in l_rows)
+            {
+                ParameterRow l_param = new ParameterRow();
+                l_param.addParameter("id", l_row["id"]);
+                l_param.addParameter("old_status", l_row["status"]);
+                l_param.addParameter("new_status", "REJECTED");
+                l_transaction.addSqlStatement("ViewCashMoveApproval.Reject", l_param);
+            }
+            ClientInfo.CurrentDBEngine.executeTransaction(l_transaction);
+            refreshScreen();
         }
 
         private void gridData_LoadingRow(object sender, RowLoadEventArgs e)

@@ -162,5 +162,12 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>Alignment of the text by number: 0 left, 1 centre, 2 right, in the middle of the label.</summary>
+		public int TextAlignStyle
+		{
+			get { return this.TextAlign == ContentAlignment.MiddleCenter ? 1 : this.TextAlign == ContentAlignment.MiddleRight ? 2 : 0; }
+			set { this.TextAlign = value == 1 ? ContentAlignment.MiddleCenter : value == 2 ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
+		}
 	}
 }

@@ -1,0 +1,10 @@
+namespace obmeno.ui
+{
+	/// <summary>
+	/// Told when the role a screen acts in changes.
+	/// </summary>
+	public interface IRoleChangeListener
+	{
+		void roleChanged(string a_role);
+	}
+}

@@ -1,0 +1,98 @@
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using lib.info;
+using lib.ui.control;
+using lib.ui.form;
+
+namespace obmeno.ui
+{
+	public partial class ViewCashMoveApproval
+	{
+		#region designer fields
+		protected System.ComponentModel.IContainer components = null;
+		protected UIButton btnRefresh;
+		protected UIButton btnApprove;
+		protected UIButton btnReject;
+		private UIPaginatedGrid gridComm;
+		private GridEXStyleSheet gsAction;
+		private GridEXStyleSheet gsAction2;
+		private UILabel lblPlayerTimer;
+		private Timer timer;
+		private UIGroupBox UIGroupbox2 = new UIGroupBox();
+		private FlowLayoutPanel UIFlowLayout = new FlowLayoutPanel();
+		private FunctionStripItem taskRetreive = new FunctionStripItem();
+		private FunctionStripItem taskApprove = new FunctionStripItem();
+		protected UIGrid gridData = new UIGrid();
+		protected DataTable tableData = new DataTable("CashMove");
+		private UIPanel pagingBox = new UIPanel();
+		#endregion
+
+		#region desk state
+		private PagingController m_paging;
+		private EntryLink m_entryLink;
+		/// <summary>The id of this screen's desk session, new for each screen.</summary>
+		private string m_sessionControl = System.Guid.NewGuid().ToString();
+		private string m_userControl = ClientInfo.CurrentLogonUser;
+		private RoleControl m_roleControl = new RoleControl();
+		/// <summary>The entries marked by this desk, by id.</summary>
+		private Hashtable m_mark = new Hashtable();
+		private CashMoveRoleGroupControl m_roleGroupControl = new CashMoveRoleGroupControl();
+		/// <summary>The role the order action controller acts for.</summary>
+		private string m_orderActionController_role = CashMoveRoleGroupControl.AROLE_OPERATIONS;
+		#endregion
+
+		#region desk helpers
+		/// <summary>
+		/// Lays the buttons and the paging box out above the list, which shows the cash movements
+		/// retrieved.
+		/// </summary>
+		private void init()
+		{
+			this.SuspendLayout();
+			this.UIFlowLayout.Dock = DockStyle.Top;
+			this.UIFlowLayout.AutoSize = true;
+			this.UIFlowLayout.Controls.AddRange(new Control[] { this.btnRefresh, this.btnApprove, this.btnReject, this.lblPlayerTimer, this.pagingBox, this.gridComm });
+			this.gridComm.Visible = false;
+			this.pagingBox.Size = new System.Drawing.Size(120, 24);
+			this.gridData.Name = "gridData";
+			this.gridData.Dock = DockStyle.Fill;
+			this.gridData.DataSource = this.tableData;
+			this.Controls.Add(this.gridData);
+			this.Controls.Add(this.UIFlowLayout);
+			this.ResumeLayout(false);
+		}
+
+		/// <summary>The role control, the role group and the action control follow the desk's role.</summary>
+		private void addRoleChangeListener(IRoleChangeListener a_listener)
+		{
+			m_roleControl.addListener(a_listener);
+		}
+
+		/// <summary>Shows a numeric column with its digits grouped, right aligned when asked.</summary>
+		private void addNumericGridCachedStyle(GridEXStyleSheet a_sheet, GridEXColumn a_column, DataType a_type, bool a_alignRight)
+		{
+			if (a_column == null)
+			{
+				return;
+			}
+			a_column.FormatString = a_type == DataType.INT ? "#,##0" : "#,##0.00##";
+			if (a_alignRight)
+			{
+				a_column.TextAlignment = TextAlignment.Far;
+			}
+		}
+
+		/// <summary>Sorts the list by this column too, ascending, when the grid has it.</summary>
+		private void addGridSortKey(UIGrid a_grid, string a_key)
+		{
+			GridEXColumn l_column = a_grid.RootTable.Columns[a_key];
+			if (l_column != null)
+			{
+				a_grid.RootTable.SortKeys.Add(new GridEXSortKey(l_column, Janus.Windows.GridEX.SortOrder.Ascending));
+			}
+		}
+		#endregion
+	}
+}
