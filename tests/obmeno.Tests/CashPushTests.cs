@@ -33,19 +33,21 @@ namespace obmeno.Tests
 		[Fact]
 		public void stockMovementApprovalOfAllTypesListsEveryPendingMove()
 		{
+			DataTable l_moves = ServerData.getTable("product_moves");
+			DataRow l_move = l_moves.Rows.Add("PM900081", "C0002", "HKEX:00941", 300m, 71.20m, "N", "Transfer in", "", DateTime.Today, "Deposit", "demo");
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductMoveExApprovalWELREVIA");
 			try
 			{
 				l_form.Show();
 				Assert.IsType<obmeno.ui.client.ViewProductMoveExApprovalWELREVIA>(l_form.view);
 				DataTable l_list = (DataTable)typeof(obmeno.ui.ViewProductMoveApproval).GetField("tableData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_form.view);
-				DataRow[] l_pending = ServerData.getTable("product_moves").Select("status = 'N'");
-				Assert.NotEmpty(l_pending);
-				Assert.Equal(l_pending.Length, l_list.Rows.Count);
+				Assert.Equal(l_moves.Select("status = 'N'").Length, l_list.Rows.Count);
+				Assert.Equal(1, l_list.Select("id = 'PM900081'").Length);
 			}
 			finally
 			{
 				l_form.Dispose();
+				l_moves.Rows.Remove(l_move);
 			}
 		}
 
@@ -138,6 +140,26 @@ namespace obmeno.Tests
 				Assert.NotEqual(-1, rowOf(l_list, "CM900003"));
 				Assert.Equal("Cheque returned", l_list.Rows[rowOf(l_list, "CM900003")]["reject_reason"]);
 				Assert.Equal(ServerData.getTable("cash_moves").Select("status = 'REJECTED'").Length, l_list.Rows.Count);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The H-client desks of WELREVIA set no condition of their own: they list every cash movement.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveDepositHClientApprovalWELREVIA", typeof(obmeno.ui.client.ViewCashMoveDepositHClientApprovalWELREVIA))]
+		[InlineData("MTS.CashMoveWithdrawHClientApprovalWELREVIA", typeof(obmeno.ui.client.ViewCashMoveWithdrawHClientApprovalWELREVIA))]
+		public void hClientCashDeskListsEveryCashMovement(string a_function, Type a_view)
+		{
+			UIFunctionForm l_form = openDesk(a_function);
+			try
+			{
+				Assert.IsType(a_view, l_form.view);
+				DataTable l_list = desk<DataTable>(l_form.view, "tableData");
+				Assert.Equal(ServerData.getTable("cash_moves").Rows.Count, l_list.Rows.Count);
+				Assert.NotEqual(-1, rowOf(l_list, "CM900003"));
 			}
 			finally
 			{
