@@ -56,6 +56,8 @@ namespace obmeno.ui
             
         }
 
+        public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
+
         public event TransactionCancelEventHandler BeforeApprove;
 
         private void btnReject_Click(object sender, System.EventArgs e)
@@ -78,7 +80,49 @@ namespace obmeno.ui
 
         private void InitializeComponent()
         {
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.tsTodayTransaction = new System.Windows.Forms.ToolStripButton();
+            this.gsApprove = new System.Windows.Forms.ToolStripButton();
+            this.chkBack = new UICheckBox();
+            this.btnMatching = new UIButton();
+            this.taRemark = new UITextBox();
+            this.SuspendLayout();
+            // 
+            // toolStrip
+            // 
+            this.tsTodayTransaction.Name = "tsTodayTransaction";
+            this.tsTodayTransaction.Text = "Today";
+            this.tsTodayTransaction.CheckOnClick = true;
+            this.gsApprove.Name = "gsApprove";
+            this.gsApprove.Text = "Approve";
+            this.gsApprove.Click += new System.EventHandler(this.btnApprove_Click);
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsTodayTransaction, this.gsApprove });
+            // 
+            // chkBack
+            // 
+            this.chkBack.Name = "chkBack";
+            this.chkBack.Text = "Back Date";
+            this.chkBack.Location = new System.Drawing.Point(200, 32);
+            // 
+            // btnMatching
+            // 
+            this.btnMatching.Name = "btnMatching";
+            this.btnMatching.Text = "Matching";
+            this.btnMatching.Location = new System.Drawing.Point(8, 30);
+            this.btnMatching.Click += new System.EventHandler(this.btnMatching_Click);
+            // 
+            // taRemark
+            // 
+            this.taRemark.Name = "taRemark";
+            this.taRemark.Multiline = true;
+            this.taRemark.Location = new System.Drawing.Point(8, 64);
+            this.taRemark.Size = new System.Drawing.Size(400, 60);
+            // 
+            // ViewBankSecAccountApproval
+            // 
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.taRemark, this.toolStrip });
             this.SetName("ViewBankSecAccountApproval");
+            this.ResumeLayout(false);
         }
 
         #endregion

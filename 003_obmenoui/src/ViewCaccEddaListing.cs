@@ -30,6 +30,7 @@ using obmeno.common;
 #endregion
 
 using obmeno.ui.CommonDialog;
+using static obmeno.ui.ViewCashMoveApproval;
 
 
 namespace obmeno.ui
@@ -65,7 +66,28 @@ namespace obmeno.ui
 
         private void InitializeComponent()
         {
+            this.btnMatching = new UIButton();
+            this.taRemark = new UITextBox();
+            this.SuspendLayout();
+            // 
+            // btnMatching
+            // 
+            this.btnMatching.Name = "btnMatching";
+            this.btnMatching.Text = "Matching";
+            this.btnMatching.Location = new System.Drawing.Point(8, 30);
+            // 
+            // taRemark
+            // 
+            this.taRemark.Name = "taRemark";
+            this.taRemark.Multiline = true;
+            this.taRemark.Location = new System.Drawing.Point(8, 64);
+            this.taRemark.Size = new System.Drawing.Size(400, 60);
+            // 
+            // ViewCaccEddaListing
+            // 
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnMatching, this.taRemark });
             this.SetName("ViewCaccEddaListing");
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -15,6 +15,9 @@ namespace obmeno.Tests
 		[InlineData("MTS.HoldProductReleaseApproval", typeof(obmeno.ui.ViewHoldProductReleaseApproval))]
 		[InlineData("MTS.CashMoveSCN", typeof(obmeno.ui.ViewCashMoveSCN))]
 		[InlineData("MTS.PPSDOTransactionUpdate", typeof(obmeno.ui.view.ViewPPSDOTransactionUpdate))]
+		[InlineData("MTS.BankSecAccountApproval", typeof(obmeno.ui.ViewBankSecAccountApproval))]
+		[InlineData("MTS.BankSecFundApproval", typeof(obmeno.ui.ViewBankSecFundApproval))]
+		[InlineData("MTS.CaccEddaListing", typeof(obmeno.ui.ViewCaccEddaListing))]
 		public void hollowCashScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

@@ -308,5 +308,22 @@ namespace lib.ui.form
 			Library.debugOut(this, a_message, a_args);
 		}
 		#endregion
+
+		#region role
+		/// <summary>A view opened for a role (or several, comma separated), kept in ScreenID.</summary>
+		public UIFunctionFormView(string a_role)
+			: this()
+		{
+			ScreenID = a_role;
+		}
+
+		/// <summary>The role(s) the view was opened for, comma separated.</summary>
+		public string ScreenID { get; set; }
+
+		public void SetName(string a_name)
+		{
+			this.Name = a_name;
+		}
+		#endregion
 	}
 }

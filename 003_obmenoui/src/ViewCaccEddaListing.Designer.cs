@@ -1,0 +1,10 @@
+using lib.ui.control;
+
+namespace obmeno.ui
+{
+	public partial class ViewCaccEddaListing
+	{
+		protected UIButton btnMatching;
+		private UITextBox taRemark;
+	}
+}
