@@ -83,7 +83,13 @@ namespace obmeno.ui
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.tsTodayTransaction = new System.Windows.Forms.ToolStripButton();
             this.gsApprove = new System.Windows.Forms.ToolStripButton();
+            this.gsStart = new System.Windows.Forms.ToolStripButton();
+            this.gsAmend = new System.Windows.Forms.ToolStripButton();
+            this.gtPreview = new System.Windows.Forms.ToolStripButton();
+            this.tbExportVoucher = new System.Windows.Forms.ToolStripButton();
             this.chkBack = new UICheckBox();
+            this.btnReject = new UIButton();
+            this.gridData = new UIGrid();
             this.btnMatching = new UIButton();
             this.taRemark = new UITextBox();
             this.SuspendLayout();
@@ -96,7 +102,15 @@ namespace obmeno.ui
             this.gsApprove.Name = "gsApprove";
             this.gsApprove.Text = "Approve";
             this.gsApprove.Click += new System.EventHandler(this.btnApprove_Click);
-            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsTodayTransaction, this.gsApprove });
+            this.gsStart.Name = "gsStart";
+            this.gsStart.Text = "Start";
+            this.gsAmend.Name = "gsAmend";
+            this.gsAmend.Text = "Amend";
+            this.gtPreview.Name = "gtPreview";
+            this.gtPreview.Text = "Preview";
+            this.tbExportVoucher.Name = "tbExportVoucher";
+            this.tbExportVoucher.Text = "Export Voucher";
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsTodayTransaction, this.gsStart, this.gsAmend, this.gsApprove, this.gtPreview, this.tbExportVoucher });
             // 
             // chkBack
             // 
@@ -111,6 +125,19 @@ namespace obmeno.ui
             this.btnMatching.Location = new System.Drawing.Point(8, 30);
             this.btnMatching.Click += new System.EventHandler(this.btnMatching_Click);
             // 
+            // btnReject
+            // 
+            this.btnReject.Name = "btnReject";
+            this.btnReject.Text = "Reject";
+            this.btnReject.Location = new System.Drawing.Point(100, 30);
+            this.btnReject.Click += new System.EventHandler(this.btnReject_Click);
+            // 
+            // gridData
+            // 
+            this.gridData.Name = "gridData";
+            this.gridData.Location = new System.Drawing.Point(8, 130);
+            this.gridData.Size = new System.Drawing.Size(600, 300);
+            // 
             // taRemark
             // 
             this.taRemark.Name = "taRemark";
@@ -120,7 +147,7 @@ namespace obmeno.ui
             // 
             // ViewBankSecAccountApproval
             // 
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.taRemark, this.toolStrip });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.btnReject, this.taRemark, this.gridData, this.toolStrip });
             this.SetName("ViewBankSecAccountApproval");
             this.ResumeLayout(false);
         }
@@ -263,7 +290,7 @@ namespace obmeno.ui
         {
             get
             {
-                return null;
+                return this.gridData;
             }
         }
 

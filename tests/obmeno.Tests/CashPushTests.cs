@@ -18,6 +18,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.BankSecAccountApproval", typeof(obmeno.ui.ViewBankSecAccountApproval))]
 		[InlineData("MTS.BankSecFundApproval", typeof(obmeno.ui.ViewBankSecFundApproval))]
 		[InlineData("MTS.CaccEddaListing", typeof(obmeno.ui.ViewCaccEddaListing))]
+		[InlineData("MTS.BankSecAccountEdda", typeof(obmeno.ui.ViewBankSecAccountEdda))]
 		public void hollowCashScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

@@ -1204,5 +1204,11 @@ namespace Janus.Windows.GridEX
 			((ISupportInitialize)this).EndInit();
 		}
 		#endregion
+
+		/// <summary>
+		/// Whether a column set goes when its last column does; the stand-in lays no column sets
+		/// out, so it only keeps the value.
+		/// </summary>
+		public bool ColumnSetAutoRemove { get; set; }
 	}
 }
