@@ -513,6 +513,12 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
+		protected void InitView()
+		{
+			ensureInitialized();
+		}
+
 		#region captions
 		private CaptionMGR m_captionMGR = new CaptionMGR();
 
