@@ -19,6 +19,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.BankSecFundApproval", typeof(obmeno.ui.ViewBankSecFundApproval))]
 		[InlineData("MTS.CaccEddaListing", typeof(obmeno.ui.ViewCaccEddaListing))]
 		[InlineData("MTS.BankSecAccountEdda", typeof(obmeno.ui.ViewBankSecAccountEdda))]
+		[InlineData("MTS.BankHoldEnquiry", typeof(obmeno.ui.ViewBankHoldEnquiry))]
 		public void hollowCashScreenOpensFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

@@ -16,7 +16,7 @@ namespace obmeno.ui
     /// <summary>
     /// Enquiry screen for bank holds on a client account, with paged tab results.
     /// </summary>
-    public class ViewBankHoldEnquiry : UIFunctionFormView
+    public partial class ViewBankHoldEnquiry : UIFunctionFormView
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ViewBankHoldEnquiry()
