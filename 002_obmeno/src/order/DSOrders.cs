@@ -148,7 +148,7 @@ namespace obmeno.order
 				Columns.Add("step_count", typeof(int));
 				Columns.Add("user_remark", typeof(string));
 				Columns.Add("SP_REF_PRICE", typeof(decimal));
-				Columns.Add("FOLLOW_SCHED_OR_ORDER_TYPE", typeof(string));
+				Columns.Add("FOLLOW_SCHED_OR_ORDER_TYPE", typeof(int));
 				Columns.Add("LOSS_PRICE", typeof(decimal));
 				Columns.Add("LOSS_AMOUNT", typeof(decimal));
 				Columns.Add("PROFIT_PRICE", typeof(decimal));
@@ -156,7 +156,7 @@ namespace obmeno.order
 				Columns.Add("SP_BULLISH", typeof(bool));
 				Columns.Add("BULLISH", typeof(bool));
 				Columns.Add("SP_TOLERANCE_STOP", typeof(decimal));
-				Columns.Add("SP_STOP_LOSS", typeof(decimal));
+				Columns.Add("SP_STOP_LOSS", typeof(bool));
 				Columns.Add("cr_amend_status", typeof(string));
 				Columns.Add("amend_status", typeof(string));
 				Columns.Add("ORDER_VALIDITY", typeof(string));
@@ -455,7 +455,7 @@ namespace obmeno.order
 			public decimal SP_REF_PRICE { get { return (decimal)getValue("SP_REF_PRICE"); } set { this["SP_REF_PRICE"] = value; } }
 			public bool IsSP_REF_PRICENull() { return IsNull("SP_REF_PRICE"); }
 			public void SetSP_REF_PRICENull() { this["SP_REF_PRICE"] = DBNull.Value; }
-			public string FOLLOW_SCHED_OR_ORDER_TYPE { get { return (string)getValue("FOLLOW_SCHED_OR_ORDER_TYPE"); } set { this["FOLLOW_SCHED_OR_ORDER_TYPE"] = value; } }
+			public int FOLLOW_SCHED_OR_ORDER_TYPE { get { return (int)getValue("FOLLOW_SCHED_OR_ORDER_TYPE"); } set { this["FOLLOW_SCHED_OR_ORDER_TYPE"] = value; } }
 			public bool IsFOLLOW_SCHED_OR_ORDER_TYPENull() { return IsNull("FOLLOW_SCHED_OR_ORDER_TYPE"); }
 			public void SetFOLLOW_SCHED_OR_ORDER_TYPENull() { this["FOLLOW_SCHED_OR_ORDER_TYPE"] = DBNull.Value; }
 			public decimal LOSS_PRICE { get { return (decimal)getValue("LOSS_PRICE"); } set { this["LOSS_PRICE"] = value; } }
@@ -479,7 +479,7 @@ namespace obmeno.order
 			public decimal SP_TOLERANCE_STOP { get { return (decimal)getValue("SP_TOLERANCE_STOP"); } set { this["SP_TOLERANCE_STOP"] = value; } }
 			public bool IsSP_TOLERANCE_STOPNull() { return IsNull("SP_TOLERANCE_STOP"); }
 			public void SetSP_TOLERANCE_STOPNull() { this["SP_TOLERANCE_STOP"] = DBNull.Value; }
-			public decimal SP_STOP_LOSS { get { return (decimal)getValue("SP_STOP_LOSS"); } set { this["SP_STOP_LOSS"] = value; } }
+			public bool SP_STOP_LOSS { get { return (bool)getValue("SP_STOP_LOSS"); } set { this["SP_STOP_LOSS"] = value; } }
 			public bool IsSP_STOP_LOSSNull() { return IsNull("SP_STOP_LOSS"); }
 			public void SetSP_STOP_LOSSNull() { this["SP_STOP_LOSS"] = DBNull.Value; }
 			public string cr_amend_status { get { return (string)getValue("cr_amend_status"); } set { this["cr_amend_status"] = value; } }
@@ -509,6 +509,8 @@ namespace obmeno.order
 			public string OrderSubType { get { return (string)getValue("OrderSubType"); } set { this["OrderSubType"] = value; } }
 			public bool IsOrderSubTypeNull() { return IsNull("OrderSubType"); }
 			public void SetOrderSubTypeNull() { this["OrderSubType"] = DBNull.Value; }
+			/// <summary>The order quantity under the name the SP condition panels use.</summary>
+			public decimal QTY { get { return qty; } set { qty = value; } }
 		}
 		#endregion
 

@@ -61,6 +61,35 @@ namespace obmeno.order
 		public string OrderExpiryDate;
 		#endregion
 
+		#region SP condition panel fields
+		/// <summary>The condition codes of the SP order input (the code that starts the condition text).</summary>
+		public const string Normal = "N";
+		public const string TimeToSend = "TTS";
+		public const string BullAndBear = "BB";
+		public const string EnhanoceStop = "ES";
+		public const string OneCancelOther = "OCO";
+
+		/// <summary>At auction, released at the stop price (ao=Y).</summary>
+		public bool AO;
+		public decimal Profit;
+		public decimal Loss;
+		/// <summary>Bull (Y) or bear side of a bull/bear condition (bull=).</summary>
+		public bool Bullish;
+		/// <summary>The trailing amount of a stop (trail=); Tolarance is set when one is given.</summary>
+		public decimal TrailingStop;
+		public bool Tolarance;
+		/// <summary>The time to send (release=hhmmss) and the minutes the order lives after it (life=).</summary>
+		public string HoldReleaseTime = "";
+		public int Lifetime;
+		/// <summary>Follows the global order period (follow=Y) instead of its own times.</summary>
+		public bool FollowSched;
+
+		public decimal StopPrice
+		{
+			get { return stopPrice; }
+		}
+		#endregion
+
 		#region constructor
 		public OrderCondition()
 		{
@@ -95,6 +124,34 @@ namespace obmeno.order
 						break;
 					case "stop":
 						stopPrice = decimal.Parse(l_value, CultureInfo.InvariantCulture);
+						break;
+					case "ao":
+						AO = l_value == "Y";
+						break;
+					case "profit":
+						Profit = decimal.Parse(l_value, CultureInfo.InvariantCulture);
+						break;
+					case "loss":
+						Loss = decimal.Parse(l_value, CultureInfo.InvariantCulture);
+						break;
+					case "bull":
+						Bullish = l_value == "Y";
+						break;
+					case "trail":
+						TrailingStop = decimal.Parse(l_value, CultureInfo.InvariantCulture);
+						Tolarance = true;
+						break;
+					case "oco":
+						ConditionPrice = decimal.Parse(l_value, CultureInfo.InvariantCulture);
+						break;
+					case "release":
+						HoldReleaseTime = l_value;
+						break;
+					case "life":
+						Lifetime = int.Parse(l_value, CultureInfo.InvariantCulture);
+						break;
+					case "follow":
+						FollowSched = l_value == "Y";
 						break;
 				}
 			}

@@ -260,7 +260,7 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnTest_Click(object sender, EventArgs e)
         {
-            UIView view = new ViewSPPriceQuoteSummary();
+            UIView view = new ViewSPPriceQuoteList();
             ((lib.ui.appform.UIMainForm)lib.ui.appform.UIMainForm.activeMainForm).
                 showForm(lib.ui.form.UIForm.createForm(view));
         }
@@ -397,6 +397,13 @@ namespace obmeno.ui.sp
             this.uiLabel2 = new lib.ui.control.UILabel();
             this.lblAO = new lib.ui.control.UILabel();
             this.viewCondition = new obmeno.ui.sp.ViewSPOrderInputCondtion();
+            this.cboCondition = new obmeno.ui.sp.SPConditionCombo();
+            this.menuLineSeparator1 = new System.Windows.Forms.MenuItem();
+            this.menuChooseFG = new System.Windows.Forms.MenuItem();
+            this.menuChooseBG = new System.Windows.Forms.MenuItem();
+            this.menuResetColor = new System.Windows.Forms.MenuItem();
+            this.menuLineSeparator3 = new System.Windows.Forms.MenuItem();
+            this.menuScaleForm = new System.Windows.Forms.MenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.dsOrder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picNotice)).BeginInit();
             this.SuspendLayout();
@@ -730,6 +737,11 @@ namespace obmeno.ui.sp
             this.viewCondition.TabIndex = 139;
             this.viewCondition.Tag = "";
             // 
+            // cboCondition
+            // 
+            this.cboCondition.Name = "cboCondition";
+            this.cboCondition.Visible = false;
+            // 
             // ViewSPOrderInput
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -819,6 +831,13 @@ namespace obmeno.ui.sp
         private lib.ui.control.UILabel uiLabel2;
         private lib.ui.control.UILabel lblAO;
         private ViewSPOrderInputCondtion viewCondition;
+        internal SPConditionCombo cboCondition;
+        private System.Windows.Forms.MenuItem menuLineSeparator1;
+        private System.Windows.Forms.MenuItem menuChooseFG;
+        private System.Windows.Forms.MenuItem menuChooseBG;
+        private System.Windows.Forms.MenuItem menuResetColor;
+        private System.Windows.Forms.MenuItem menuLineSeparator3;
+        private System.Windows.Forms.MenuItem menuScaleForm;
         internal lib.ui.control.UICheckBox cbInactive;
         #endregion
 

@@ -92,6 +92,18 @@ namespace obmeno.ui.sp
         {
         }
 
+        /// <summary>
+        /// Back to the bull side once initialized, as the stop panels go back to their default side.
+        /// </summary>
+        public void resetBS()
+        {
+            if (isInitialized)
+            {
+                rbBuy.Checked = true;
+                rbSell.Checked = false;
+            }
+        }
+
     }
 
 }

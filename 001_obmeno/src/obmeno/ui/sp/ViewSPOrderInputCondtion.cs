@@ -175,30 +175,32 @@ namespace obmeno.ui.sp
         private void setFields(string a_hold_release_cond, DataRow a_row)
         {
             debugOut("Condition", a_hold_release_cond);
-            if (a_hold_release_cond == OrderCondition.Normal || string.IsNullOrWhiteSpace(a_hold_release_cond))
+            // The condition text starts with its code; the panels take its values.
+            OrderCondition l_cond = new OrderCondition(a_hold_release_cond);
+            if (l_cond.conditionCode == OrderCondition.Normal || string.IsNullOrWhiteSpace(a_hold_release_cond))
             {
-                this.spOrderInputConditionNormal1.setFields(a_row, OrderCondition.Normal);
+                this.spOrderInputConditionNormal1.setFields(a_row, l_cond);
                 setScreen(OrderCondition.Normal);
             }
-            else if (a_hold_release_cond == OrderCondition.TimeToSend)
+            else if (l_cond.conditionCode == OrderCondition.TimeToSend)
             {
                 // The time-to-send panel reads only the condition value, not the row.
-                this.spOrderInputConditionTimeToSend1.setFields(OrderCondition.TimeToSend);
+                this.spOrderInputConditionTimeToSend1.setFields(l_cond);
                 setScreen(OrderCondition.TimeToSend);
             }
-            else if (a_hold_release_cond == OrderCondition.BullAndBear)
+            else if (l_cond.conditionCode == OrderCondition.BullAndBear)
             {
-                this.spOrderInputConditionBullBear1.setFields(a_row, OrderCondition.BullAndBear);
+                this.spOrderInputConditionBullBear1.setFields(a_row, l_cond);
                 setScreen(OrderCondition.BullAndBear);
             }
-            else if (a_hold_release_cond == OrderCondition.EnhanoceStop)
+            else if (l_cond.conditionCode == OrderCondition.EnhanoceStop)
             {
-                this.spOrderInputConditionEnhStop1.setFields(a_row, OrderCondition.EnhanoceStop);
+                this.spOrderInputConditionEnhStop1.setFields(a_row, l_cond);
                 setScreen(OrderCondition.EnhanoceStop);
             }
             else
             {
-                this.spOrderInputConditionOCO1.setFields(a_row, OrderCondition.OneCancelOther);
+                this.spOrderInputConditionOCO1.setFields(a_row, l_cond);
                 setScreen(OrderCondition.OneCancelOther);
             }
         }

@@ -511,6 +511,72 @@ namespace lib.ui.control
 		{
 			Library.debugOut(this, a_message, a_exception);
 		}
+
+		public void debugOut(object a_message, params object[] a_args)
+		{
+			Library.debugOut(this, a_message, a_args);
+		}
+		#endregion
+
+		#region screen data
+		/// <summary>The product row the screen works on (tick, decimals, lot ...), set by its owner.</summary>
+		public DataRow productInfoRow;
+
+		/// <summary>The screen's parameters by name; a name not given reads null.</summary>
+		public System.Collections.Specialized.NameValueCollection uiParams = new System.Collections.Specialized.NameValueCollection();
+
+		/// <summary>Handlers told when the user's settings change (notifySettingsChanged).</summary>
+		private static event Action<lib.core.DataEventArgs<object>> s_settingsChanged;
+
+		/// <summary>Calls a_handler each time the user's settings change, until the view is disposed.</summary>
+		public void doSubscribeSettingsChanged(Action<lib.core.DataEventArgs<object>> a_handler)
+		{
+			s_settingsChanged += a_handler;
+			this.Disposed += delegate { s_settingsChanged -= a_handler; };
+		}
+
+		/// <summary>Tells the views that subscribed that the user's settings changed to a_settings.</summary>
+		public static void notifySettingsChanged(object a_settings)
+		{
+			Action<lib.core.DataEventArgs<object>> l_handlers = s_settingsChanged;
+			if (l_handlers != null)
+			{
+				l_handlers(new lib.core.DataEventArgs<object>(a_settings));
+			}
+		}
+
+		/// <summary>Sets the text of the control named a_label inside this view.</summary>
+		public void setLabelText(string a_label, string a_text)
+		{
+			Control[] l_found = this.Controls.Find(a_label, true);
+			if (l_found.Length > 0)
+			{
+				l_found[0].Text = a_text;
+			}
+		}
+
+		/// <summary>The window that holds the view, as the owner of the dialogs it opens.</summary>
+		public IWin32Window ownerWindow
+		{
+			get { return FindForm(); }
+		}
+
+		/// <summary>Closes the view's window with a_result.</summary>
+		public void setResult(DialogResult a_result)
+		{
+			closeWindow(a_result);
+		}
+
+		public void doClose()
+		{
+			closeWindow();
+		}
+
+		/// <summary>Before a_control acts: runs the validation of the view's controls; false when one refuses its value.</summary>
+		public bool validateControls(Control a_control)
+		{
+			return ValidateChildren();
+		}
 		#endregion
 	}
 }

@@ -302,11 +302,5 @@ namespace lib.ui.form
 		}
 		#endregion
 
-		#region debug
-		public void debugOut(object a_message, params object[] a_args)
-		{
-			Library.debugOut(this, a_message, a_args);
-		}
-		#endregion
 	}
 }

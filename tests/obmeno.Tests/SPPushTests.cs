@@ -1,0 +1,37 @@
+using System.Data;
+using System.Windows.Forms;
+using lib.service;
+using lib.ui.form;
+using obmeno.info;
+using obmeno.order;
+using obmeno.ui.sp;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The futures and options (SP) terminal's order screens.</summary>
+	public class SPPushTests
+	{
+		[Fact]
+		public void orderInputBuySendsTheOrderWithItsCondition()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.OrderInput");
+			try
+			{
+				ViewSPOrderInput l_view = Assert.IsType<ViewSPOrderInput>(l_form.view);
+				l_form.Show();
+				l_view.setValue(null, "HKEX", "00005", "C0002", null, 62.45m, 800m, null, null, null, System.DateTime.MinValue);
+				Assert.Contains("00005", l_form.Text);
+				// the exchange takes no SP conditions: only the normal condition panel shows
+				Assert.True(l_view.Controls.Find("spOrderInputConditionNormal1", true)[0].Visible);
+				((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			DataTable l_orders = ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders("C0002");
+			Assert.Single(l_orders.Select("product_code = '00005' and bs_flag = 'B' and qty = 800 and price = 62.45"));
+		}
+	}
+}
