@@ -33,5 +33,30 @@ namespace obmeno.Tests
 			DataTable l_orders = ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders("C0002");
 			Assert.Single(l_orders.Select("product_code = '00005' and bs_flag = 'B' and qty = 800 and price = 62.45"));
 		}
+
+		[Theory]
+		[InlineData("MTS.SPOrderInputCYVEVEX")]
+		[InlineData("MTS.SPOrderInputDORMELIA")]
+		[InlineData("MTS.SPOrderInputIXRIVEX")]
+		[InlineData("MTS.SPOrderInputMY")]
+		[InlineData("MTS.SPOrderInputSELVINEX")]
+		[InlineData("MTS.SPOrderInputTORVITRA")]
+		[InlineData("MTS.SPOrderInputZENTEDEX")]
+		[InlineData("MTS.SPOrderInputAlgoSELVINEX")]
+		public void brokerOrderInputsNameTheProductTheyAreGiven(string a_functionCode)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			try
+			{
+				Assert.IsAssignableFrom<ViewSPOrderInput>(l_form.view);
+				l_form.Show();
+				((ViewSPOrderInput)l_form.view).setValue(null, "HKEX", "00700", null, null, 368m, 100m, null, null, null, System.DateTime.MinValue);
+				Assert.Contains("Tencent", l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -1137,7 +1137,7 @@ namespace obmeno.ui
         /// is left as it is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected void resetCondition(bool a_validate)
+        protected virtual void resetCondition(bool a_validate)
         {
             this.endCurrentEdit(this.dsOrder.orders);
 

@@ -819,7 +819,7 @@ namespace obmeno.ui.sp
         #endregion
 
         #region Controls
-        private System.ComponentModel.IContainer components;
+        protected System.ComponentModel.IContainer components;
     	protected lib.ui.control.UIButton btnSell;
         protected lib.ui.control.UIButton btnBuy;
         private lib.ui.control.UICheckBox cbKeepSetting;

@@ -572,6 +572,16 @@ namespace lib.ui.control
 			closeWindow();
 		}
 
+		/// <summary>Brings the view's window to the front with the focus.</summary>
+		public void activateView()
+		{
+			Form l_form = FindForm();
+			if (l_form != null)
+			{
+				l_form.Activate();
+			}
+		}
+
 		/// <summary>Before a_control acts: runs the validation of the view's controls; false when one refuses its value.</summary>
 		public bool validateControls(Control a_control)
 		{

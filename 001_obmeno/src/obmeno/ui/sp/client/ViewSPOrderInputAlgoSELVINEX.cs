@@ -75,7 +75,47 @@ namespace obmeno.ui.sp.client
         /// </summary>
         private void InitializeComponent()
         {
+            this.btnStart = new lib.ui.control.UIButton();
+            this.btnStop = new lib.ui.control.UIButton();
+            this.btnClose = new lib.ui.control.UIButton();
+            this.SuspendLayout();
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(5, 340);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(75, 23);
+            this.btnStart.Text = "=Btn.Start";
+            this.btnStart.Visible = false;
+            // 
+            // btnStop
+            // 
+            this.btnStop.Location = new System.Drawing.Point(85, 340);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(75, 23);
+            this.btnStop.Text = "=Btn.Stop";
+            this.btnStop.Visible = false;
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(165, 340);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.Text = "=Btn.Close";
+            this.btnClose.Visible = false;
+            // 
+            // ViewSPOrderInputAlgoSELVINEX
+            // 
+            this.Controls.Add(this.btnStart);
+            this.Controls.Add(this.btnStop);
+            this.Controls.Add(this.btnClose);
+            this.Name = "ViewSPOrderInputAlgoSELVINEX";
+            this.ResumeLayout(false);
         }
+
+        private lib.ui.control.UIButton btnStart;
+        private lib.ui.control.UIButton btnStop;
+        private lib.ui.control.UIButton btnClose;
         #endregion
         #endregion
     }

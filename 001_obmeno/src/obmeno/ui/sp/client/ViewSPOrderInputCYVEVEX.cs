@@ -66,7 +66,14 @@ namespace obmeno.ui.sp.client
         /// </summary>
         private void InitializeComponent()
         {
+            this.miCloseAll = new System.Windows.Forms.MenuItem();
+            // 
+            // miCloseAll
+            // 
+            this.miCloseAll.Text = "=SP.OrderInput.CloseAll";
         }
+
+        private System.Windows.Forms.MenuItem miCloseAll;
         #endregion
     }
 }

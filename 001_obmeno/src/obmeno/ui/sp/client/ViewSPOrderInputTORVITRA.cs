@@ -38,7 +38,7 @@ namespace obmeno.ui.sp.client
             base.initializeUI();
             
             // City発注する（MY用ではない）
-            txtCaccCode.Text = "811192";
+            txtCacc.Text = "811192";
             // course of sales送信はしない
             cbFeedId.Checked = false;
             // The checkbox is unchecked before it is hidden, so the user cannot turn the option
@@ -86,7 +86,34 @@ namespace obmeno.ui.sp.client
         /// </summary>
         private void InitializeComponent()
         {
+            this.cbFeedId = new lib.ui.control.UICheckBox();
+            this.rbExchange = new lib.ui.control.UIRadioButton();
+            this.SuspendLayout();
+            // 
+            // cbFeedId
+            // 
+            this.cbFeedId.Location = new System.Drawing.Point(5, 340);
+            this.cbFeedId.Name = "cbFeedId";
+            this.cbFeedId.Size = new System.Drawing.Size(150, 20);
+            this.cbFeedId.Text = "=SP.OrderInput.FeedId";
+            // 
+            // rbExchange
+            // 
+            this.rbExchange.Location = new System.Drawing.Point(160, 340);
+            this.rbExchange.Name = "rbExchange";
+            this.rbExchange.Size = new System.Drawing.Size(150, 20);
+            this.rbExchange.Text = "=SP.OrderInput.LogByExchange";
+            // 
+            // ViewSPOrderInputTORVITRA
+            // 
+            this.Controls.Add(this.cbFeedId);
+            this.Controls.Add(this.rbExchange);
+            this.Name = "ViewSPOrderInputTORVITRA";
+            this.ResumeLayout(false);
         }
+
+        private lib.ui.control.UICheckBox cbFeedId;
+        private lib.ui.control.UIRadioButton rbExchange;
         #endregion
         #endregion
     }

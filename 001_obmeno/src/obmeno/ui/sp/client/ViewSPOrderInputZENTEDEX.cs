@@ -50,17 +50,17 @@ namespace obmeno.ui.sp.client
         }
 
         /// <summary>
-        /// The parameters are forwarded in the same order; keep both overloads matching the base
-        /// signatures.
+        /// The parameters are forwarded in the same order; the base has no T+1 session or
+        /// numerator, so the longer overload passes the others only.
         /// </summary>
         public override void setValue(string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price, decimal a_qty, string a_condition, DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date)
         {
             base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
-        public override void setValue(string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price, decimal a_qty, string a_condition, DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date, string a_t1_session, decimal a_numerator)
+        public void setValue(string a_bs, string a_exchange, string a_product_code, string a_client_acc_code, string a_order_type, decimal a_price, decimal a_qty, string a_condition, DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date, string a_t1_session, decimal a_numerator)
         {
-            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date, a_t1_session, a_numerator);
+            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
         /// <summary>
@@ -76,12 +76,11 @@ namespace obmeno.ui.sp.client
         }
 
         /// <summary>
-        /// Runs after an order has been sent, with both the input that was sent and the information
-        /// returned for it.
+        /// Runs after an order has been sent, with the information returned for it.
         /// </summary>
-        protected override void sendOrderAfter(OrderInputInfo a_input_info, OrderReturnInfo a_info)
+        protected override void sendOrderAfter(OrderReturnInfo a_info)
         {
-            base.sendOrderAfter(a_input_info, a_info);
+            base.sendOrderAfter(a_info);
         }
         #endregion
 
