@@ -150,12 +150,12 @@ namespace obmeno.ui.sp.client.WELLETO
 
         }
 
-        public override void setFocusAfterAutoFill()
+        public void setFocusAfterAutoFill()
         {
 
    
         }
-        protected override void setT1Session(string a_client_acc_id)
+        protected void setT1Session(string a_client_acc_id)
         {
      
         }
@@ -170,7 +170,7 @@ namespace obmeno.ui.sp.client.WELLETO
     
         }
 
-        protected override void sendOrderAfter(obmeno.order.OrderInputInfo a_input_info, obmeno.order.OrderReturnInfo a_info)
+        protected override void sendOrderAfter(obmeno.order.OrderReturnInfo a_info)
         {
     
 
