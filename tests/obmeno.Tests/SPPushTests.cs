@@ -58,5 +58,21 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		[Fact]
+		public void wellEtoOrderInputOpensUnderItsFunctionCaption()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPOrderInputWELLETO");
+			try
+			{
+				Assert.IsType<obmeno.ui.sp.client.WELLETO.ViewSPOrderInputWELLETO>(l_form.view);
+				l_form.Show();
+				Assert.Contains("SP Order Input (WELLETO)", l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
