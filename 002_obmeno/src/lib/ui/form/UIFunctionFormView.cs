@@ -303,13 +303,6 @@ namespace lib.ui.form
 		}
 		#endregion
 
-		#region debug
-		public void debugOut(object a_message, params object[] a_args)
-		{
-			Library.debugOut(this, a_message, a_args);
-		}
-		#endregion
-
 		#region settings
 		/// <summary>Runs after the saved settings are restored (setMiscSettings), whether or not there were any.</summary>
 		public virtual void LoadSettingsAfter()
