@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using lib.ui;
 using lib.ui.dialog;
 using lib.ui.form;
+using lib.ui.control;
 using obmeno.common;
 using obmeno.common.db;
 using obmeno.common.dbproc;
@@ -11,7 +12,6 @@ using obmeno.common.dataType;
 
 using System.Web;
 using lib.config;
-using lib.ui.DataGridView;
 using lib.ui.appform;
 using lib.dapfor.base1.tabledef;
 using obmeno.common.utils;
@@ -50,6 +50,16 @@ namespace obmeno.ui
 
       private void InitializeComponent()
       {
+         this.btnGenBCANRptData = new UIButton();
+         this.SuspendLayout();
+         this.btnGenBCANRptData.Location = new System.Drawing.Point(12, 12);
+         this.btnGenBCANRptData.Name = "btnGenBCANRptData";
+         this.btnGenBCANRptData.Size = new System.Drawing.Size(200, 24);
+         this.btnGenBCANRptData.Text = "Generate BCAN Report Data";
+         this.btnGenBCANRptData.Click += new EventHandler(this.btnGenBCANRptData_Click);
+         this.Controls.Add(this.btnGenBCANRptData);
+         this.Name = "ViewGenBCANRptData";
+         this.ResumeLayout(false);
       }
    }
 }

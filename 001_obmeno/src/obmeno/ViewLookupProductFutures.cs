@@ -280,7 +280,7 @@ public class ViewLookupProductFutures : UIView
 	/// </summary>
 	public DataRow showLookup(object a_control)
 	{
-		DialogResult result = ShowDialog(ClientLib.findForm(a_control));
+		DialogResult result = ShowDialog(ClientLib.findForm(a_control as Control));
 		if (result == DialogResult.OK)
 		{
 			return gridData.getSelectedRow();

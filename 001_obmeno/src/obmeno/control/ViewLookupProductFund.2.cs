@@ -76,7 +76,7 @@ namespace obmeno.control
     {
       if (null != e.Row.DataRow)
       {
-        e.Row.Cells["EXCHANGE"].Text = e.Row.DataRow["EXCHANGE"].ToString().ToUpper();
+        e.Row.Cells["EXCHANGE"].Text = ((System.Data.DataRowView)e.Row.DataRow)["EXCHANGE"].ToString().ToUpper();
       }
     }
 #endregion
@@ -228,7 +228,7 @@ namespace obmeno.control
     #endregion
     private void debugOut(object a_msg, params object[] a_param)
     {
-      lib.Trace.debugOut("[ViewLookupProduct] " + a_msg, a_param);
+      lib.util.Library.debugOut(this, "[ViewLookupProduct] " + a_msg, a_param);
     }
 
     /// <summary>

@@ -86,7 +86,7 @@ namespace lib.ui.control
 		public string lookupCondition { get; set; }
 
 		[DefaultValue(null)]
-		public object lookupParameter { get; set; }
+		public ParameterRow lookupParameter { get; set; }
 
 		[DefaultValue(false)]
 		public bool setFirstRowDefault { get; set; }
@@ -287,6 +287,19 @@ namespace lib.ui.control
 			base.OnValidating(e);
 		}
 
+		#endregion
+
+		#region lookup
+		/// <summary>
+		/// Takes a_lookupKey as the lookup and shows a_data, or reads the lookup's list again (with the
+		/// current lookupParameter) when a_data is null.
+		/// </summary>
+		public void initLookup(string a_lookupKey, DataTable a_data)
+		{
+			this.lookupKey = a_lookupKey;
+			m_dbData = null;
+			setData(a_data != null ? a_data : this.dbData);
+		}
 		#endregion
 	}
 }

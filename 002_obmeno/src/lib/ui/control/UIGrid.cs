@@ -395,5 +395,20 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region escape
+		/// <summary>Whether the grid keeps Escape (true) or leaves it to its form, e.g. to close a lookup dialog.</summary>
+		[DefaultValue(true)]
+		public bool AcceptsEscape { get; set; } = true;
+
+		protected override bool IsInputKey(Keys a_keyData)
+		{
+			if (a_keyData == Keys.Escape)
+			{
+				return AcceptsEscape;
+			}
+			return base.IsInputKey(a_keyData);
+		}
+		#endregion
 	}
 }

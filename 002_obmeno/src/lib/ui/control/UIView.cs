@@ -512,5 +512,25 @@ namespace lib.ui.control
 			Library.debugOut(this, a_message, a_exception);
 		}
 		#endregion
+
+		#region form keys
+		/// <summary>The keys pressed anywhere in the view, before its controls take them (as a host form that previews keys).</summary>
+		public event KeyEventHandler FormKeyDown;
+
+		protected override bool ProcessCmdKey(ref Message a_msg, Keys a_keyData)
+		{
+			KeyEventHandler l_handler = FormKeyDown;
+			if (l_handler != null)
+			{
+				KeyEventArgs l_args = new KeyEventArgs(a_keyData);
+				l_handler(this, l_args);
+				if (l_args.Handled)
+				{
+					return true;
+				}
+			}
+			return base.ProcessCmdKey(ref a_msg, a_keyData);
+		}
+		#endregion
 	}
 }
