@@ -28,6 +28,7 @@ namespace obmeno.ui
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.createControls();
 			// init
 			this.Name = "ViewAssetClass";
 			this.frilCode.Code = "ASSETCLASS";

@@ -164,5 +164,15 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region data field
+		/// <summary>The column the box is bound to (bindingDataMember).</summary>
+		[DefaultValue(null)]
+		public string DataField
+		{
+			get { return bindingDataMember; }
+			set { bindingDataMember = value; }
+		}
+		#endregion
 	}
 }
