@@ -131,5 +131,21 @@ namespace obmeno.Tests
 				Assert.Null(l_grid.getSelectedRow());
 			}
 		}
+
+		[Fact]
+		public void allExchangeLookupTreesTheProductGroupsOfTheExchange()
+		{
+			TestSession.mainForm();
+			obmeno.control.ViewLookupProductAllExchange2 l_view = new obmeno.control.ViewLookupProductAllExchange2();
+			l_view.initializeUI();
+			l_view.setExchange("HKF");
+			TreeView l_tree = (TreeView)l_view.Controls.Find("treeProductGroup", true)[0];
+			Assert.Equal(new[] { "INDEX", "STOCK" }, new[] { l_tree.Nodes[0].Text, l_tree.Nodes[1].Text });
+			TreeNode l_futures = l_tree.Nodes[0].Nodes[0];
+			Assert.Equal("F", l_futures.Text);
+			Assert.Equal("O C", l_tree.Nodes[0].Nodes[1].Text);
+			Assert.Equal(new[] { "202612", "202701" }, new[] { l_futures.Nodes[0].Text, l_futures.Nodes[1].Text });
+			l_view.Dispose();
+		}
 	}
 }

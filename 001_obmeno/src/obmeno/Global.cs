@@ -38,5 +38,22 @@ namespace obmeno
 		{
 			get { return "Y".Equals(ClientInfo.getSetting("NewSubsNetAmountFormula")); }
 		}
+
+		/// <summary>The main window of the session.</summary>
+		public static lib.ui.appform.UIMainForm mainForm
+		{
+			get { return lib.ui.appform.UIMainForm.activeMainForm; }
+		}
+
+		/// <summary>The innermost control of a_container that has the focus, else null.</summary>
+		public static System.Windows.Forms.Control findFocusedControlInContainer(System.Windows.Forms.Control a_container)
+		{
+			System.Windows.Forms.Control l_control = a_container;
+			while (l_control is System.Windows.Forms.ContainerControl && ((System.Windows.Forms.ContainerControl)l_control).ActiveControl != null)
+			{
+				l_control = ((System.Windows.Forms.ContainerControl)l_control).ActiveControl;
+			}
+			return l_control != a_container ? l_control : null;
+		}
 	}
 }

@@ -30,6 +30,7 @@ namespace obmeno.control
 		{	this.components = new System.ComponentModel.Container();
 			this.txtExchange = new UIWinCombo();
 			this.treeProductGroup = new UITreeView();
+			this.lookupGrid = new UIGrid();
 			this.splitContainer1 = new UISplitContainer();
 			((System.ComponentModel.ISupportInitialize)(this.txtExchange)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -87,6 +88,9 @@ namespace obmeno.control
 			// splitContainer1.Panel2
 			// 
 			this.splitContainer1.Panel2.Controls.Add(this.treeProductGroup);
+			this.lookupGrid.Dock = DockStyle.Bottom;
+			this.lookupGrid.Name = "lookupGrid";
+			this.splitContainer1.Panel2.Controls.Add(this.lookupGrid);
 			this.splitContainer1.TabIndex = 9;
 			// 
 			// ViewLookupProductAllExchange2

@@ -329,5 +329,19 @@ namespace lib.ui.appform
 			logout();
 			base.OnFormClosed(e);
 		}
+
+		#region dialog tables
+		private DataPresenter m_dataPresenter;
+
+		/// <summary>The lists the session's lookup dialogs show (exchanges, product groups ...), read once each.</summary>
+		public DataPresenter getDataPresenter()
+		{
+			if (m_dataPresenter == null)
+			{
+				m_dataPresenter = new DataPresenter();
+			}
+			return m_dataPresenter;
+		}
+		#endregion
 	}
 }

@@ -410,5 +410,13 @@ namespace lib.ui.control
 			return base.IsInputKey(a_keyData);
 		}
 		#endregion
+
+		#region selection count
+		/// <summary>How many rows are selected.</summary>
+		public int rowSelectedCount()
+		{
+			return this.SelectedItems.Count;
+		}
+		#endregion
 	}
 }

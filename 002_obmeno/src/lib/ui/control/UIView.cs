@@ -356,12 +356,12 @@ namespace lib.ui.control
 		{
 			if (!(ActiveControlIsButtonOrMultiline()))
 			{
-				if (isFocusNextKey(a_keyData))
+				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
 				}
-				if (isFocusPreviousKey(a_keyData))
+				if (IsFocusPreviousKeyOverridable ? isFocusPreviousKey(a_keyData) : a_keyData == (Keys.Shift | Keys.Enter))
 				{
 					SelectNextControl(ActiveControl, false, true, true, true);
 					return true;
@@ -531,6 +531,16 @@ namespace lib.ui.control
 			}
 			return base.ProcessCmdKey(ref a_msg, a_keyData);
 		}
+		#endregion
+
+		#region focus keys
+		/// <summary>Whether the view's isFocusNextKey decides which keys move the focus on (else Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusNextKeyOverridable { get; set; } = true;
+
+		/// <summary>Whether the view's isFocusPreviousKey decides which keys move the focus back (else Shift+Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusPreviousKeyOverridable { get; set; } = true;
 		#endregion
 	}
 }

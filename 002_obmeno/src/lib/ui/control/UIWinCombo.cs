@@ -17,7 +17,7 @@ namespace lib.ui.control
 	/// showNullForDefaultInList adds an empty first entry (showing nullMsg). A fixed list can be
 	/// given as a key/value table (DropDownList, then setFormat) or as items (AddAllList).
 	/// </summary>
-	public class UIWinCombo : ComboBox, UIControl
+	public class UIWinCombo : ComboBox, UIControl, ISupportInitialize
 	{
 		#region Constants
 
@@ -363,6 +363,19 @@ namespace lib.ui.control
 			}
 		}
 
+		#endregion
+
+		#region designer initialization
+		/// <summary>The designer sets the combo up between BeginInit and EndInit: it is not redrawn meanwhile.</summary>
+		public void BeginInit()
+		{
+			BeginUpdate();
+		}
+
+		public void EndInit()
+		{
+			EndUpdate();
+		}
 		#endregion
 	}
 }
