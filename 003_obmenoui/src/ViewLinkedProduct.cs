@@ -31,6 +31,7 @@ namespace obmeno.ui
 			base.Dispose(disposing);
 		}
 		#region Designer Generated Code
+		private System.ComponentModel.Container components = null;
 
 		private void InitializeComponent()
 		{

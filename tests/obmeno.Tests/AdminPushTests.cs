@@ -147,5 +147,24 @@ namespace obmeno.Tests
 			Assert.Equal(new[] { "202612", "202701" }, new[] { l_futures.Nodes[0].Text, l_futures.Nodes[1].Text });
 			l_view.Dispose();
 		}
+
+		[Fact]
+		public void interfaceFileUploadPollsTheFilesOfTheSite()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.InterfaceFileUpload");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				lib.ui.appform.ViewInterfaceFileUpload l_view = (lib.ui.appform.ViewInterfaceFileUpload)l_form.view;
+				Assert.Equal(obmeno.server.ServerData.getTable("interface_files").Rows.Count, l_view.files.Rows.Count);
+				Assert.True(((Timer)typeof(lib.ui.appform.ViewInterfaceFileUpload).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(l_view)).Enabled);
+				Assert.True(l_view.Controls.Find("gridFiles", true)[0].Visible);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -167,5 +167,13 @@ namespace lib.ui.appform
 				e.Cancel = MessageBox.Show(this, ClientInfo.msg("Msg.ExitWithoutSave"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
 			}
 		}
+
+		#region reset
+		/// <summary>Puts the screen back as it opened, after a clear or a save: the focus on its first control.</summary>
+		public virtual void resetScreen()
+		{
+			SelectNextControl(null, true, true, true, true);
+		}
+		#endregion
 	}
 }

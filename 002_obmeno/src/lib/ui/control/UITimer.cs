@@ -17,5 +17,11 @@ namespace lib.ui.control
 			: base(a_container)
 		{
 		}
+
+		/// <summary>Starts or stops the timer.</summary>
+		public void setEnable(bool a_enable)
+		{
+			Enabled = a_enable;
+		}
 	}
 }
