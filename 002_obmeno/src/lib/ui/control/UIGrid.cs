@@ -397,9 +397,9 @@ namespace lib.ui.control
 		#endregion
 
 		#region escape
-		/// <summary>Whether the grid keeps Escape (true) or leaves it to its form, e.g. to close a lookup dialog.</summary>
-		[DefaultValue(true)]
-		public bool AcceptsEscape { get; set; } = true;
+		/// <summary>Whether the grid takes Escape as its own key (true) or leaves it to its form (false), e.g. to close a lookup dialog.</summary>
+		[DefaultValue(false)]
+		public bool AcceptsEscape { get; set; }
 
 		protected override bool IsInputKey(Keys a_keyData)
 		{
