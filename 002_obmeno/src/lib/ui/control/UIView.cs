@@ -513,23 +513,59 @@ namespace lib.ui.control
 		}
 		#endregion
 
-		#region form keys
-		/// <summary>The keys pressed anywhere in the view, before its controls take them (as a host form that previews keys).</summary>
+		#region form key
+		/// <summary>A key pressed on the form that shows this view: the host UIFunctionFormView passes its form keys on to the views it holds.</summary>
 		public event KeyEventHandler FormKeyDown;
 
-		protected override bool ProcessCmdKey(ref Message a_msg, Keys a_keyData)
+		internal void raiseHeldFormKeyDown(KeyEventArgs e)
 		{
 			KeyEventHandler l_handler = FormKeyDown;
 			if (l_handler != null)
 			{
+				l_handler(this, e);
+			}
+		}
+		#endregion
+
+		#region parent view
+		/// <summary>For a view made by another view (a_parent): it takes the parent's text-antialiasing settings.</summary>
+		public UIView(UIView a_parent)
+			: this()
+		{
+			if (a_parent != null)
+			{
+				UseTextAntialiasing = a_parent.UseTextAntialiasing;
+				AntialiasingBackColor = a_parent.AntialiasingBackColor;
+			}
+		}
+		#endregion
+
+		#region keys of a view in a dialog of its own
+		/// <summary>A view that no function screen holds (a lookup shown in a dialog of its own) raises FormKeyDown for the keys pressed in it.</summary>
+		protected override bool ProcessCmdKey(ref Message a_msg, Keys a_keyData)
+		{
+			if (!isHeldByFunctionFormView())
+			{
 				KeyEventArgs l_args = new KeyEventArgs(a_keyData);
-				l_handler(this, l_args);
+				raiseHeldFormKeyDown(l_args);
 				if (l_args.Handled)
 				{
 					return true;
 				}
 			}
 			return base.ProcessCmdKey(ref a_msg, a_keyData);
+		}
+
+		private bool isHeldByFunctionFormView()
+		{
+			for (Control l_parent = Parent; l_parent != null; l_parent = l_parent.Parent)
+			{
+				if (l_parent is lib.ui.form.UIFunctionFormView)
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 		#endregion
 
