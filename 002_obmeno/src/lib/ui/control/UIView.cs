@@ -356,12 +356,12 @@ namespace lib.ui.control
 		{
 			if (!(ActiveControlIsButtonOrMultiline()))
 			{
-				if (isFocusNextKey(a_keyData))
+				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
 				}
-				if (isFocusPreviousKey(a_keyData))
+				if (IsFocusPreviousKeyOverridable ? isFocusPreviousKey(a_keyData) : a_keyData == (Keys.Shift | Keys.Enter))
 				{
 					SelectNextControl(ActiveControl, false, true, true, true);
 					return true;
@@ -614,6 +614,45 @@ namespace lib.ui.control
 				AntialiasingBackColor = a_parent.AntialiasingBackColor;
 			}
 		}
+		#endregion
+
+		#region keys of a view in a dialog of its own
+		/// <summary>A view that no function screen holds (a lookup shown in a dialog of its own) raises FormKeyDown for the keys pressed in it.</summary>
+		protected override bool ProcessCmdKey(ref Message a_msg, Keys a_keyData)
+		{
+			if (!isHeldByFunctionFormView())
+			{
+				KeyEventArgs l_args = new KeyEventArgs(a_keyData);
+				raiseHeldFormKeyDown(l_args);
+				if (l_args.Handled)
+				{
+					return true;
+				}
+			}
+			return base.ProcessCmdKey(ref a_msg, a_keyData);
+		}
+
+		private bool isHeldByFunctionFormView()
+		{
+			for (Control l_parent = Parent; l_parent != null; l_parent = l_parent.Parent)
+			{
+				if (l_parent is lib.ui.form.UIFunctionFormView)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+		#endregion
+
+		#region focus keys
+		/// <summary>Whether the view's isFocusNextKey decides which keys move the focus on (else Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusNextKeyOverridable { get; set; } = true;
+
+		/// <summary>Whether the view's isFocusPreviousKey decides which keys move the focus back (else Shift+Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusPreviousKeyOverridable { get; set; } = true;
 		#endregion
 
 		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
