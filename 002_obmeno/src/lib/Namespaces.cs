@@ -24,3 +24,4 @@ namespace obmeno.core { }
 namespace obmeno.dataobj { }
 namespace obmeno.ui.helper { }
 namespace obmeno.utils { }
+namespace mts.connector.admin { }

@@ -477,6 +477,8 @@ namespace obmeno.ui
 			a_cell.FormatStyle = MTSClientInfo.findVelteVelBrokerQuoteColor(a_num);
 		}
 
+		/// <summary>Volumes below this bound show in full, not in short form (a client view sets it).</summary>
+		protected static decimal VolShortFormUpperBound;
 
 	}
 }

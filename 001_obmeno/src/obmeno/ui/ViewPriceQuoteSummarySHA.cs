@@ -39,8 +39,8 @@ namespace obmeno.ui
 	    private void debugOut(object a_msg, params object[] a_param)
 	    {
 		    // Debug output is dropped silently while no function context is attached.
-		    if (this.mFunc != null)
-			    this.mFunc.debugOut(a_msg, a_param);
+		    if (this.functionForm != null)
+			    base.debugOut(a_msg, a_param);
 	    }	
     }
 }

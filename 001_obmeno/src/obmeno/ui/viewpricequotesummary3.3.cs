@@ -56,7 +56,7 @@ namespace obmeno.ui {
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
-		private System.ComponentModel.IContainer components = null;
+		protected System.ComponentModel.IContainer components = null;
 
 		public ViewPriceQuoteSummary3() {
 			// This call is required by the Windows.Forms Designer.

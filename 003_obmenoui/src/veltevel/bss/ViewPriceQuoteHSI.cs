@@ -81,7 +81,7 @@ namespace obmeno.ui.veltevel.bss
 		{
 			// A null a_msg logs the word "null" instead of throwing. Otherwise a_msg is a format
 			// string over a_param.
-			app.log(LibErrorCode.AM_DEBUG_OUT, string.Format("{0}||{1}",this.GetType().FullName, a_msg == null ? "null" : string.Format(a_msg.ToString(), a_param)));
+			base.debugOut(a_msg == null ? "null" : string.Format(a_msg.ToString(), a_param));
 		}
 		#endregion
 

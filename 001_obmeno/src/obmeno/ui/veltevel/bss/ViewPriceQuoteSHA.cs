@@ -20,7 +20,7 @@ namespace obmeno.ui.veltevel.bss
             InitializeComponent();
             // The log text names ViewPriceQuoteHK although this is the SHA view, so log searches
             // by SHA will miss it.
-            appHelper.fLog.Write("Create ViewPriceQuoteHK");
+            debugOut("Create ViewPriceQuoteHK");
         }
 
         #region Component Designer generated code
@@ -40,7 +40,7 @@ namespace obmeno.ui.veltevel.bss
         /// </summary>
         private void debugOut(object a_msg, params object[] a_param)
         {
-            appHelper.fLog.Write(a_msg,a_param);
+            base.debugOut(a_msg, a_param);
         }
 
         /// <summary>

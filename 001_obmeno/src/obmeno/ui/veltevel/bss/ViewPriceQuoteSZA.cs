@@ -24,7 +24,7 @@ namespace obmeno.ui.veltevel.bss
             InitializeComponent();
             // The log text names ViewPriceQuoteHK even though this is the SZA view, so searching
             // the log for SZA will not find it.
-            appHelper.fLog.Write("Create ViewPriceQuoteHK");
+            debugOut("Create ViewPriceQuoteHK");
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace obmeno.ui.veltevel.bss
         /// </summary>
         private void debugOut(object a_msg, params object[] a_param)
         {
-            appHelper.fLog.Write(a_msg,a_param);
+            base.debugOut(a_msg, a_param);
         }
 
         /// <summary>

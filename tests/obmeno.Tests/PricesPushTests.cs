@@ -1,0 +1,105 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The price screens brought into the build, opened through the main window's function list.</summary>
+	public class PricesPushTests
+	{
+		private static object field(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
+		}
+
+		private static bool waitFor(Func<bool> a_done)
+		{
+			DateTime l_until = DateTime.Now.AddSeconds(8);
+			while (!a_done())
+			{
+				if (DateTime.Now > l_until)
+				{
+					return false;
+				}
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			return true;
+		}
+
+		private static UIFunctionForm open(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			l_form.Show();
+			return l_form;
+		}
+
+		/// <summary>The BSS quote pages (their own display is empty in the source) open under the stand-in's caption.</summary>
+		[Theory]
+		[InlineData("MTS.PriceQuoteSHA", "Price Quote (Shanghai A)")]
+		[InlineData("MTS.PriceQuoteSZA", "Price Quote (Shenzhen A)")]
+		[InlineData("MTS.PriceQuoteHSI", "Price Quote (HSI)")]
+		public void bssQuotePageOpensFromItsFunction(string a_function, string a_caption)
+		{
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				Assert.IsAssignableFrom<ViewPriceQuote>(l_form.view);
+				Assert.Equal(a_caption, l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The SHA summary holds the ten quote lists of its base.</summary>
+		[Fact]
+		public void shaSummaryHoldsTenQuoteLists()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteSummarySHA");
+			try
+			{
+				Assert.IsType<ViewPriceQuoteSummarySHA>(l_form.view);
+				object[] l_lists = (object[])field(l_form.view, "allViews");
+				Assert.Equal(10, l_lists.Length);
+				Assert.All(l_lists, l_list => Assert.IsType<ViewPriceQuoteList3>(l_list));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The IXNORIO detail (its own display is empty in the source) takes any exchange and subscribes the product entered.</summary>
+		[Fact]
+		public void ixnorioDetailTakesTheEnteredProduct()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteDetailVELTEVEL4IXNORIO");
+			try
+			{
+				obmeno.ui.client.ViewPriceQuoteDetailVELTEVEL4IXNORIO l_view = Assert.IsType<obmeno.ui.client.ViewPriceQuoteDetailVELTEVEL4IXNORIO>(l_form.view);
+				Assert.True(l_view.isExchangeSupported("ANY"));
+				l_view.setProduct("HKEX", "700");
+				Assert.Equal("00700", l_view.currentProductCode);
+				Assert.Equal("HKEX", l_view.currentExchange);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
