@@ -25,3 +25,4 @@ namespace obmeno.dataobj { }
 namespace obmeno.ui.helper { }
 namespace obmeno.utils { }
 namespace mts.connector.admin { }
+namespace obmeno.common.DapforBusinessData.Constant { }

@@ -522,5 +522,10 @@ namespace lib.ui.control
 			get { return m_captionMGR; }
 		}
 		#endregion
+
+		/// <summary>Runs once the view is in its host (a function form calls it after initializeUI).</summary>
+		public virtual void initializeUIForm()
+		{
+		}
 	}
 }

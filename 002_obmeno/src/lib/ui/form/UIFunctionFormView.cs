@@ -106,7 +106,7 @@ namespace lib.ui.form
 
 		#region lifecycle
 		/// <summary>Runs once the screen is in its host form, after initializeUI.</summary>
-		public virtual void initializeUIForm()
+		public override void initializeUIForm()
 		{
 		}
 
