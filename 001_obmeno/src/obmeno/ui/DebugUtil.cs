@@ -1,0 +1,16 @@
+using lib.util;
+
+namespace obmeno.ui
+{
+	/// <summary>
+	/// Debug output of the screens, written to the application's debug log.
+	/// </summary>
+	public static class DebugUtil
+	{
+		/// <summary>Writes a_msg of a_sender under the category a_type.</summary>
+		public static void debug(object a_sender, object a_type, object a_msg)
+		{
+			Library.debugOut(a_sender, "[" + a_type + "] " + a_msg);
+		}
+	}
+}
