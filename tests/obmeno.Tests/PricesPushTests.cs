@@ -46,33 +46,18 @@ namespace obmeno.Tests
 			return l_form;
 		}
 
-		/// <summary>The BSS quote pages and the index constituents list (their own display is empty in the source) open under the stand-in's caption.</summary>
+		/// <summary>The screens whose own setup is empty in the source (the BSS quote pages, the index constituents list, the high volume order inputs, the AAStock US page) open under the stand-in's caption.</summary>
 		[Theory]
-		[InlineData("MTS.PriceQuoteSHA", "Price Quote (Shanghai A)")]
-		[InlineData("MTS.PriceQuoteSZA", "Price Quote (Shenzhen A)")]
-		[InlineData("MTS.PriceQuoteHSI", "Price Quote (HSI)")]
-		[InlineData("MTS.PriceQuoteIndexConstituent", "Index Constituents")]
-		public void quotePageOpensFromItsFunction(string a_function, string a_caption)
-		{
-			UIFunctionForm l_form = open(a_function);
-			try
-			{
-				Assert.IsAssignableFrom<ViewPriceQuote>(l_form.view);
-				Assert.Equal(a_caption, l_form.Text);
-			}
-			finally
-			{
-				l_form.Dispose();
-			}
-		}
-
-		/// <summary>The high volume order inputs of the stress test file (their own setup is empty in the source) open under the stand-in's caption.</summary>
-		[Theory]
+		[InlineData("MTS.PriceQuoteSHA", typeof(obmeno.ui.veltevel.bss.ViewPriceQuoteSHA), "Price Quote (Shanghai A)")]
+		[InlineData("MTS.PriceQuoteSZA", typeof(obmeno.ui.veltevel.bss.ViewPriceQuoteSZA), "Price Quote (Shenzhen A)")]
+		[InlineData("MTS.PriceQuoteHSI", typeof(obmeno.ui.veltevel.bss.ViewPriceQuoteHSI), "Price Quote (HSI)")]
+		[InlineData("MTS.PriceQuoteIndexConstituent", typeof(ViewPriceQuoteIndexConstituent), "Index Constituents")]
 		[InlineData("MTS.OrderInputGlobalHighVolume", typeof(ViewOrderInputGlobalHighVolume), "Global Order Input (High Volume)")]
 		[InlineData("MTS.OrderInputVELTEVELHighVolume", typeof(ViewOrderInputVELTEVELHighVolume), "Order Input (VELTEVEL High Volume)")]
-		public void highVolumeOrderInputOpensFromItsFunction(string a_function, Type a_view, string a_caption)
+		[InlineData("MTS.PriceFeedAAStockUS", typeof(ViewPriceFeedAAStockUS), "Price Feed AAStock US")]
+		public void screenOpensFromItsFunction(string a_function, Type a_view, string a_caption)
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			UIFunctionForm l_form = open(a_function);
 			try
 			{
 				Assert.IsType(a_view, l_form.view);

@@ -22,14 +22,14 @@ namespace obmeno.ui
 		//--------------------------------------------------------------------
 		public ViewPriceFeedAAStockUS(string a_size):base(a_size)
 		{
-			// The size string goes to the base first. A null from the parameterless constructor is
-			// passed on unchanged.
+			// The size string goes to the base first; the parameterless constructor gives the
+			// base's default size.
 			InitializeComponent();
 		}
 
 		//--------------------------------------------------------------------
 		public ViewPriceFeedAAStockUS():
-			this(null)
+			this("610,390")
 		{
 		}
 
@@ -41,9 +41,9 @@ namespace obmeno.ui
 	//--------------------------------------------------------------------
 	private void debugOut(object a_msg, params object[] a_param)
 	{
-		// Debug output is dropped while mFunc is null.
-		if (this.mFunc != null)
-			this.mFunc.debugOut(a_msg, a_param);
+		// Debug output is dropped while the view is in no function form.
+		if (this.functionForm != null)
+			base.debugOut(a_msg, a_param);
 	}
 			
 	//--------------------------------------------------------------------
@@ -58,7 +58,7 @@ namespace obmeno.ui
 		}
 		// The browser reference is cleared on both dispose paths before the base releases its
 		// controls.
-		this.mBrowser = null;
+		this.browser = null;
 		base.Dispose( disposing );
 	}
 

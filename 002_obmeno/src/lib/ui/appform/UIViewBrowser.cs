@@ -93,7 +93,8 @@ namespace lib.ui.appform
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing)
+			// a page view may let go of its browser before (it is still among the controls, disposed with them)
+			if (disposing && this.browser != null)
 			{
 				this.browser.Dispose();
 			}
