@@ -105,5 +105,23 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>The chart launcher's ladder trading asks for a product first.</summary>
+		[Fact]
+		public void nextViewChartLadderAsksForAProduct()
+		{
+			UIFunctionForm l_form = open("MTS.NextViewChart");
+			try
+			{
+				ViewNextViewChart l_view = Assert.IsType<ViewNextViewChart>(l_form.view);
+				int l_before = TestSession.messages.Count;
+				((ToolStripMenuItem)field(l_view, "menuLadderTrader")).PerformClick();
+				Assert.Contains(TestSession.messages.GetRange(l_before, TestSession.messages.Count - l_before), l => l.Contains("No any Product Code selected"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -26,3 +26,5 @@ namespace obmeno.ui.helper { }
 namespace obmeno.utils { }
 namespace mts.connector.admin { }
 namespace obmeno.common.DapforBusinessData.Constant { }
+namespace mts.api.ringo { }
+namespace obmeno.order.enumeration { }

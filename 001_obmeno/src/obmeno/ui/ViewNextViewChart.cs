@@ -25,6 +25,7 @@ namespace obmeno.ui
     public ViewNextViewChart()
       : base()
     {
+      InitializeComponent();
     }
 
     /// <summary> 
@@ -42,7 +43,57 @@ namespace obmeno.ui
     /// </summary>
     private void InitializeComponent()
     {
+      this.txtExchange = new obmeno.control.TextBoxExchange();
+      this.txtProduct = new obmeno.control.TextBoxProduct();
+      this.btnOpen = new System.Windows.Forms.Button();
+      this.contextMenu = new System.Windows.Forms.ContextMenuStrip();
+      this.menuLadderTrader = new System.Windows.Forms.ToolStripMenuItem();
+      this.SuspendLayout();
+      // 
+      // txtExchange
+      // 
+      this.txtExchange.Location = new System.Drawing.Point(8, 8);
+      this.txtExchange.Name = "txtExchange";
+      this.txtExchange.Size = new System.Drawing.Size(90, 21);
+      this.txtExchange.LookupValueChanged += new LookupValueChangedEventHandler(this.txtExchange_LookupValueChanged);
+      // 
+      // txtProduct
+      // 
+      this.txtProduct.Location = new System.Drawing.Point(104, 8);
+      this.txtProduct.Name = "txtProduct";
+      this.txtProduct.Size = new System.Drawing.Size(90, 21);
+      // 
+      // btnOpen
+      // 
+      this.btnOpen.Location = new System.Drawing.Point(200, 7);
+      this.btnOpen.Name = "btnOpen";
+      this.btnOpen.Size = new System.Drawing.Size(75, 23);
+      this.btnOpen.Text = "Open";
+      this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
+      // 
+      // menuLadderTrader
+      // 
+      this.menuLadderTrader.Name = "menuLadderTrader";
+      this.menuLadderTrader.Text = "Ladder Trader";
+      this.menuLadderTrader.Click += new System.EventHandler(this.menuLadderTrader_Click);
+      this.contextMenu.Items.Add(this.menuLadderTrader);
+      // 
+      // ViewNextViewChart
+      // 
+      this.Controls.Add(this.btnOpen);
+      this.Controls.Add(this.txtProduct);
+      this.Controls.Add(this.txtExchange);
+      this.ContextMenuStrip = this.contextMenu;
+      this.Name = "ViewNextViewChart";
+      this.Size = new System.Drawing.Size(290, 40);
+      this.ResumeLayout(false);
     }
+
+    private obmeno.control.TextBoxExchange txtExchange;
+    private obmeno.control.TextBoxProduct txtProduct;
+    private System.Windows.Forms.Button btnOpen;
+    private System.Windows.Forms.ContextMenuStrip contextMenu;
+    private System.Windows.Forms.ToolStripMenuItem menuLadderTrader;
 
     #endregion
 
