@@ -513,6 +513,39 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region form key
+		/// <summary>A key pressed on the form that shows this view: the host UIFunctionFormView passes its form keys on to the views it holds.</summary>
+		public event KeyEventHandler FormKeyDown;
+
+		internal void raiseHeldFormKeyDown(KeyEventArgs e)
+		{
+			KeyEventHandler l_handler = FormKeyDown;
+			if (l_handler != null)
+			{
+				l_handler(this, e);
+			}
+		}
+		#endregion
+
+		#region parent view
+		/// <summary>For a view made by another view (a_parent): it takes the parent's text-antialiasing settings.</summary>
+		public UIView(UIView a_parent)
+			: this()
+		{
+			if (a_parent != null)
+			{
+				UseTextAntialiasing = a_parent.UseTextAntialiasing;
+				AntialiasingBackColor = a_parent.AntialiasingBackColor;
+			}
+		}
+		#endregion
+
+		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
+		protected void InitView()
+		{
+			ensureInitialized();
+		}
+
 		#region captions
 		private CaptionMGR m_captionMGR = new CaptionMGR();
 
