@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Net.Sockets;
+using System.Threading;
 
 namespace lib.streaming
 {
@@ -34,6 +36,43 @@ namespace lib.streaming
 			{
 				SocketDisconnected(this, new SocketReaderEventArgs(null));
 			}
+		}
+
+		private Socket m_socket;
+
+		/// <summary>A reader of an accepted socket (StartListening reads it).</summary>
+		public RawMessageSocketReader(Socket a_socket)
+		{
+			m_socket = a_socket;
+		}
+
+		/// <summary>Reads the socket on a thread of its own until it closes: each read is one message.</summary>
+		public void StartListening()
+		{
+			Socket l_socket = m_socket;
+			Thread l_thread = new Thread(delegate ()
+			{
+				byte[] l_buffer = new byte[8192];
+				try
+				{
+					int l_count;
+					while ((l_count = l_socket.Receive(l_buffer)) > 0)
+					{
+						byte[] l_message = new byte[l_count];
+						System.Array.Copy(l_buffer, l_message, l_count);
+						raiseMessageReceived(l_message);
+					}
+				}
+				catch (SocketException)
+				{
+				}
+				catch (System.ObjectDisposedException)
+				{
+				}
+				raiseSocketDisconnected();
+			});
+			l_thread.IsBackground = true;
+			l_thread.Start();
 		}
 	}
 }

@@ -1,0 +1,4 @@
+namespace lib.streaming
+{
+	public delegate void SocketListenerEventHandler(object sender, SocketListenerEventArgs e);
+}
