@@ -396,6 +396,29 @@ namespace lib.ui.control
 
 		#endregion
 
+		#region escape
+		/// <summary>Whether the grid takes Escape as its own key (true) or leaves it to its form (false), e.g. to close a lookup dialog.</summary>
+		[DefaultValue(false)]
+		public bool AcceptsEscape { get; set; }
+
+		protected override bool IsInputKey(Keys a_keyData)
+		{
+			if (a_keyData == Keys.Escape)
+			{
+				return AcceptsEscape;
+			}
+			return base.IsInputKey(a_keyData);
+		}
+		#endregion
+
+		#region selection count
+		/// <summary>How many rows are selected.</summary>
+		public int rowSelectedCount()
+		{
+			return this.SelectedItems.Count;
+		}
+		#endregion
+
 		/// <summary>Raised before a record is added to the grid's table; a handler may cancel the adding.</summary>
 		public event System.ComponentModel.CancelEventHandler RecordsAdding;
 

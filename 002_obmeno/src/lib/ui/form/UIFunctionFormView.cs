@@ -303,13 +303,6 @@ namespace lib.ui.form
 		}
 		#endregion
 
-		#region debug
-		public void debugOut(object a_message, params object[] a_args)
-		{
-			Library.debugOut(this, a_message, a_args);
-		}
-		#endregion
-
 		#region settings
 		/// <summary>Runs after the saved settings are restored (setMiscSettings), whether or not there were any.</summary>
 		public virtual void LoadSettingsAfter()
@@ -341,6 +334,23 @@ namespace lib.ui.form
 		public DialogResult MessageBoxOK(string a_message)
 		{
 			return ClientLib.showMessage(this, a_message);
+		}
+		#endregion
+
+		#region role
+		/// <summary>A view opened for a role (or several, comma separated), kept in ScreenID.</summary>
+		public UIFunctionFormView(string a_role)
+			: this()
+		{
+			ScreenID = a_role;
+		}
+
+		/// <summary>The role(s) the view was opened for, comma separated.</summary>
+		public string ScreenID { get; set; }
+
+		public void SetName(string a_name)
+		{
+			this.Name = a_name;
 		}
 		#endregion
 	}
