@@ -175,7 +175,7 @@ namespace obmeno.pricefeed.Pelvodex
                 blockExists = true;
             }
 
-            ArrayUtil.setBufOffset(a_body, nOffset);
+            ArrayUtil.setBufOffset(a_body, nOffset, (int)ChartByteVal.BYTE_TOTAL);
 
             int idx;
 

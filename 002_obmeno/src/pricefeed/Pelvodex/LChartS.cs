@@ -159,7 +159,7 @@ namespace obmeno.pricefeed.Pelvodex {
                 blockExists = true;
             }
 
-            ArrayUtil.setBufOffset(a_body, nOffset);
+            ArrayUtil.setBufOffset(a_body, nOffset, sizeof(sbyte));
 
             int idx;
 

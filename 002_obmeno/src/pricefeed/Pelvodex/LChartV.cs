@@ -149,7 +149,7 @@ namespace obmeno.pricefeed.Pelvodex {
                 blockExists = true;
             }
 
-            ArrayUtil.setBufOffset(a_body, nOffset);
+            ArrayUtil.setBufOffset(a_body, nOffset, sizeof(int));
 
             int idx;
 

@@ -166,7 +166,7 @@ namespace obmeno.pricefeed.Pelvodex
 
             // The indices and value pointers below are read through ArrayUtil, starting after the
             // three-byte header.
-            ArrayUtil.setBufOffset(a_body, nOffset);
+            ArrayUtil.setBufOffset(a_body, nOffset, sizeof(UInt64));
 
             int idx;
             if (blockExists) // Partial Snapshot일 경우 처리.
@@ -218,6 +218,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 
             ArrayUtil.copy(ref msgBody, BitConverter.GetBytes(_blockPos), ref offset);
+            ArrayUtil.copy(ref msgBody, BitConverter.GetBytes(msgCount), ref offset);
 
             foreach (KeyValuePair<int, UInt64> item in items) {
                 ArrayUtil.copy(ref msgBody, BitConverter.GetBytes(item.Key), ref offset);

@@ -36,6 +36,12 @@ namespace obmeno.pricefeed.Pelvodex
             _loaded = true;
         }
 
+        /// <summary>The value with as many decimals as it carries (at most 8).</summary>
+        public SInt(decimal a_val)
+            : this(a_val, (byte)Math.Min(8, (decimal.GetBits(a_val)[3] >> 16) & 0xFF))
+        {
+        }
+
         public SInt(int a_val, byte a_dec)
             : base()
         {
@@ -735,6 +741,53 @@ namespace obmeno.pricefeed.Pelvodex
 
             return true;
         }
+
+        #region Parts of the time (a trade's hour, minute, second and milliseconds)
+        public byte hours
+        {
+            get { return (byte)_theTime.Hours; }
+        }
+
+        public byte minutes
+        {
+            get { return (byte)_theTime.Minutes; }
+        }
+
+        public byte seconds
+        {
+            get { return (byte)_theTime.Seconds; }
+        }
+
+        /// <summary>The milliseconds within the second.</summary>
+        public ushort timestamp
+        {
+            get { return (ushort)_theTime.Milliseconds; }
+        }
+
+        public void setHours(byte a_hours)
+        {
+            _theTime = new TimeSpan(0, a_hours, minutes, seconds, timestamp);
+            _loaded = true;
+        }
+
+        public void setMinutes(byte a_minutes)
+        {
+            _theTime = new TimeSpan(0, hours, a_minutes, seconds, timestamp);
+            _loaded = true;
+        }
+
+        public void setSeconds(byte a_seconds)
+        {
+            _theTime = new TimeSpan(0, hours, minutes, a_seconds, timestamp);
+            _loaded = true;
+        }
+
+        public void setTimestamp(ushort a_millis)
+        {
+            _theTime = new TimeSpan(0, hours, minutes, seconds, a_millis);
+            _loaded = true;
+        }
+        #endregion
     }
 
     //Time  of day - Hour and minute
@@ -1611,5 +1664,32 @@ namespace obmeno.pricefeed.Pelvodex
             return strRet;
         }
 
+
+        #region Book position, quantity and comparison
+        /// <summary>Bytes of an encoded entry (toByte: the entry, then the price at 12).</summary>
+        public const int byteLength = 16;
+
+        public byte pos
+        {
+            get { return _entry.position; }
+        }
+
+        public UInt64 quantity
+        {
+            get { return _entry.quantity; }
+        }
+
+        public string toNiceFormat()
+        {
+            return _entry.quantity + " @ " + _price + " (" + _entry.orders + " orders)";
+        }
+
+        /// <summary>True when a_other differs in position, price, orders or quantity.</summary>
+        public bool isChanged(OrdBkEntP a_other)
+        {
+            return a_other == null || _price != a_other._price || _entry.position != a_other._entry.position
+                || _entry.orders != a_other._entry.orders || _entry.quantity != a_other._entry.quantity;
+        }
+        #endregion
     }
 }

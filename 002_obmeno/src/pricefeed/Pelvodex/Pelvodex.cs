@@ -554,6 +554,13 @@ namespace obmeno.pricefeed.Pelvodex
                     break;
             }
         }
+        /// <summary>The bytes of the part's value as they came (a table row's definition, a cell), else its contents encoded.</summary>
+        public byte[] sValue
+        {
+            get { return _sValue ?? (msgCont != null ? msgCont.toByte() : null); }
+            set { _sValue = value; }
+        }
+        private byte[] _sValue;
     } // end of class MsgBodyPart
     #endregion
 
@@ -586,6 +593,7 @@ namespace obmeno.pricefeed.Pelvodex
         public virtual void loadFromByteArray(byte[] a_body)
         {
             byteLength = a_body.Length;
+            readBodyParts(a_body);
         }
 
         public virtual byte[] toByte()
@@ -646,6 +654,99 @@ namespace obmeno.pricefeed.Pelvodex
 
             return true;
         }
+        #region Message code, key time and encoded contents
+        /// <summary>Bytes of the length header in front of an encoded order book (OrderBkP: "5 byte body length").</summary>
+        protected const int _bodyLength = 5;
+        /// <summary>Bytes of the key time in front of an encoded table (an int of HHMMSSmm).</summary>
+        protected const int sKeyTimeByteLength = sizeof(int);
+        /// <summary>Most entries the text streams list before " ... and N records". No file gives the value: the project's own.</summary>
+        public const int _CNT_COLUMN_DATA_LIMIT = 20;
+
+        private byte _msgCode;
+        private DateTime _keyTime = DateTime.Now;
+        private byte[] _msgContents;
+
+        public void setMsgCode(byte a_code)
+        {
+            _msgCode = a_code;
+        }
+
+        public byte getMsgCode()
+        {
+            return _msgCode;
+        }
+
+        /// <summary>The time the contents stand for.</summary>
+        public DateTime keyTime
+        {
+            get { return _keyTime; }
+            set { _keyTime = value; }
+        }
+
+        public DateTime getKeyTime()
+        {
+            return _keyTime;
+        }
+
+        /// <summary>Keeps the bytes the last toByte encoded, which the text stream shows.</summary>
+        public void setMsgContents(byte[] a_contents)
+        {
+            _msgContents = a_contents;
+        }
+
+        public byte[] getMsgContents()
+        {
+            return _msgContents ?? new byte[0];
+        }
+
+        /// <summary>Copies a_dst.Length bytes of a_src from a_ptr into a_dst.</summary>
+        protected void loadBody(sbyte[] a_src, int a_ptr, sbyte[] a_dst)
+        {
+            Buffer.BlockCopy(a_src, a_ptr, a_dst, 0, a_dst.Length);
+        }
+        #endregion
+        #region Body parts
+        /// <summary>The parts of a body read by the base loadFromByteArray.</summary>
+        protected List<MsgBodyPart> cont_body = new List<MsgBodyPart>();
+
+        /// <summary>The length of the body read.</summary>
+        protected int totalLen
+        {
+            get { return byteLength; }
+        }
+
+        protected int byteLen
+        {
+            get { return byteLength; }
+            set { byteLength = value; }
+        }
+
+        /// <summary>
+        /// Reads the parts of a body: each a two-byte tag, a two-byte length and that many bytes (the
+        /// project's own layout of a part of variable length). Stops at the first part that does not fit.
+        /// </summary>
+        protected void readBodyParts(byte[] a_body)
+        {
+            cont_body = new List<MsgBodyPart>();
+            int l_offset = 0;
+            while (a_body != null && l_offset + 2 * sizeof(ushort) <= a_body.Length)
+            {
+                ushort l_tag = BitConverter.ToUInt16(a_body, l_offset);
+                ushort l_len = BitConverter.ToUInt16(a_body, l_offset + sizeof(ushort));
+                l_offset += 2 * sizeof(ushort);
+                if (l_offset + l_len > a_body.Length)
+                {
+                    break;
+                }
+                MsgBodyPart l_part = new MsgBodyPart();
+                l_part.tagID = l_tag;
+                l_part.sValue = new byte[l_len];
+                Array.Copy(a_body, l_offset, l_part.sValue, 0, l_len);
+                cont_body.Add(l_part);
+                l_offset += l_len;
+            }
+        }
+        #endregion
     } // end of class MsgContents
     #endregion
 

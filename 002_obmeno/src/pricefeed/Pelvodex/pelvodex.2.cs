@@ -1052,12 +1052,12 @@ namespace obmeno.pricefeed.Pelvodex
             stringBuilder.Append(" timestamp ");
 
             // Places the hour and minute values directly as characters, not as decimal digits.
-            tmpChar[0] = timestamp.hours;
-            tmpChar[1] = timestamp.minutes;
+            tmpChar[0] = (char)timestamp.hours;
+            tmpChar[1] = (char)timestamp.minutes;
             stringBuilder.Append(new string(tmpChar));
             stringBuilder.Append(":");
-            tmpChar[0] = timestamp.seconds;
-            tmpChar[1] = timestamp.timestamp;
+            tmpChar[0] = (char)timestamp.seconds;
+            tmpChar[1] = (char)timestamp.timestamp;
             stringBuilder.Append(new string(tmpChar));
             stringBuilder.Append(" price: ");
             tmpCharBuff = price.ToString();
@@ -2310,6 +2310,31 @@ namespace obmeno.pricefeed.Pelvodex
 			        return mStream.ToArray(); ;
                 }
             }
+        }
+
+        #endregion
+
+        #region Spread table codec
+        /// <summary>Bytes of an encoded item (4 byte lower, 4 byte upper, 4 byte spread).</summary>
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        public static int getByteLength()
+        {
+            return 12;
+        }
+
+        /// <summary>Reads the item that starts at a_offset of a table body.</summary>
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        public SprdTblItem(Byte[] a_body, int a_offset)
+        {
+            _lower = BitConverter.ToInt32(a_body, a_offset + (int)NFOSprdTblItem.LOWER);
+            _upper = BitConverter.ToInt32(a_body, a_offset + (int)NFOSprdTblItem.UPPER);
+            _spread = BitConverter.ToUInt32(a_body, a_offset + (int)NFOSprdTblItem.SPRD);
+        }
+
+        public UInt32 sprd
+        {
+            get { return _spread; }
+            set { _spread = value; }
         }
         #endregion        
     }        
