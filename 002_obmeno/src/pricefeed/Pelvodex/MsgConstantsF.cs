@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace obmeno.pricefeed.Pelvodex
 {
-    public class MsgConstantsF
+    public partial class MsgConstantsF
     {
         #region CONTROL
         public const sbyte CMD_CLEAR = -128;

@@ -561,6 +561,19 @@ namespace obmeno.pricefeed.Pelvodex
             set { _sValue = value; }
         }
         private byte[] _sValue;
+        /// <summary>The tag of the part (tagID), as the field messages name it.</summary>
+        public ushort tag
+        {
+            get { return _tag; }
+            set { _tag = value; }
+        }
+
+        /// <summary>The contents of the part (msgCont), as the field messages name them.</summary>
+        public MsgContents value
+        {
+            get { return _msgCont; }
+            set { _msgCont = value; }
+        }
     } // end of class MsgBodyPart
     #endregion
 
