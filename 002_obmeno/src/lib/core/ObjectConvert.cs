@@ -51,5 +51,29 @@ namespace lib.core
 			return l_text.Length == 0 ? '\0' : l_text[0];
 		}
 		#endregion
+
+		/// <summary>The value as text; "" for null or DBNull.</summary>
+		public static string ToStr(this object a_value)
+		{
+			return a_value == null || a_value == DBNull.Value ? "" : Convert.ToString(a_value, CultureInfo.InvariantCulture);
+		}
+
+		public static uint ToUInt(this object a_value)
+		{
+			return (uint)ToDecimal(a_value);
+		}
+
+		/// <summary>True for "true", "1", "y" or "yes" (any case).</summary>
+		public static bool ToBool(this object a_value)
+		{
+			string l_text = ToStrTrim(a_value).ToLowerInvariant();
+			return l_text == "true" || l_text == "1" || l_text == "y" || l_text == "yes";
+		}
+
+		/// <summary>The text with its %XX escapes decoded (a connector's remark as configured).</summary>
+		public static string Unescape(this string a_text)
+		{
+			return a_text == null ? null : Uri.UnescapeDataString(a_text);
+		}
 	}
 }

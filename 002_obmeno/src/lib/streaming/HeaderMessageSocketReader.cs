@@ -77,5 +77,16 @@ namespace lib.streaming
 				SocketDisconnected(this, new HeaderMessageSocketReaderEventArgs(m_subject, HeaderMessageType.TYPE_STRING, null));
 			}
 		}
+
+		/// <summary>Stops reading: takes no more bytes from the connector and drops what is pending.</summary>
+		public void close()
+		{
+			m_rawReader.MessageReceived -= new SocketReaderEventHandler(rawReader_MessageReceived);
+			m_rawReader.SocketDisconnected -= new SocketReaderEventHandler(rawReader_SocketDisconnected);
+			lock (m_pending)
+			{
+				m_pending.Clear();
+			}
+		}
 	}
 }

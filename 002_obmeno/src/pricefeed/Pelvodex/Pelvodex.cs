@@ -397,6 +397,16 @@ namespace obmeno.pricefeed.Pelvodex
             var l_outStr = System.Text.Encoding.UTF8.GetString(toByte());
             return l_outStr;
         }
+        /// <summary>The message encoded, as a distributor sends it; idx is its length.</summary>
+        public byte[] data
+        {
+            get { return toByte(); }
+        }
+
+        public int idx
+        {
+            get { return toByte().Length; }
+        }
     } // end of Binmessage
 
 

@@ -8,7 +8,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
     /// Base for the feed connectors. Subscribers receive its messages, disconnects, reconnects,
     /// lost data and retransmissions through the events below.
     /// </summary>
-    public class DataConnector : SocketConnector
+    public partial class DataConnector : SocketConnector
     {
         /// <summary>
         /// An event with no handler attached is null. Raise each of these behind a null check or

@@ -188,9 +188,8 @@ namespace obmeno.pricefeed.Pelvodex.distributor
 
 		private void sendHandshakeMsg_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			// handShakeMsg is passed to SendData and routed by its compile-time type to the
-			// matching overload.
-			this.SendData(this.handShakeMsg);
+			// handShakeMsg is sent encoded.
+			this.SendData(this.handShakeMsg.toByte());
 		}
 
 		public override void SendData(byte[] a_bstrm)

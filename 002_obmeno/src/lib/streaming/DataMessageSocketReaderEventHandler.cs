@@ -1,0 +1,4 @@
+namespace lib.streaming
+{
+	public delegate void DataMessageSocketReaderEventHandler(object sender, DataMessageSocketReaderEventArgs e);
+}
