@@ -121,10 +121,10 @@ namespace obmeno.control
             // initial calculation
             double value1 = calculateBinomial(1.0, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);   //sigma = 100.0%
             // A price that already matches at sigma 100% returns 1.0 without searching.
-            if (Math.Abs(callPutValue - value1) < mtsMarketData.INCREMENT) return 1.0;
+            if (Math.Abs(callPutValue - value1) < MarketData.INCREMENT) return 1.0;
 
             double value2 = calculateBinomial(0.0001, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);//sigma =  0.01%
-            if (Math.Abs(callPutValue - value2) < mtsMarketData.INCREMENT) return 0.0001;
+            if (Math.Abs(callPutValue - value2) < MarketData.INCREMENT) return 0.0001;
 
             double a_min = 0.0001, a_sigma = 0, a_max = 1.0;
 
