@@ -631,6 +631,12 @@ namespace Janus.Windows.GridEX
 			return (l_row == null || l_row.Cells[a_key] == null) ? null : l_row.Cells[a_key].Value;
 		}
 
+		public object GetValue(int a_index)
+		{
+			GridEXRow l_row = GetRow();
+			return l_row == null ? null : l_row.Cells[a_index].Value;
+		}
+
 		public object GetValue(GridEXColumn a_column)
 		{
 			GridEXRow l_row = GetRow();
@@ -1041,6 +1047,7 @@ namespace Janus.Windows.GridEX
 		public GridEXFormatStyle SelectedLightInactiveFormatStyle { get; } = new GridEXFormatStyle();
 		public GridEXFormatStyle TotalRowFormatStyle { get; } = new GridEXFormatStyle();
 		public GridEXFormatStyle UpdatedCellFormatStyle { get; } = new GridEXFormatStyle();
+		public GridEXFormatStyle GroupRowFormatStyle { get; } = new GridEXFormatStyle();
 		public ControlStyle EditorsControlStyle { get; } = new ControlStyle();
 
 		public InheritableBoolean AllowEdit

@@ -7,3 +7,5 @@ namespace lanridex.util { }
 namespace lanridex.util.type { }
 namespace lib.win32.window { }
 namespace obmeno.order.enumeration { }
+namespace lib.ufunc { }
+namespace obmeno.ui.function { }

@@ -19,6 +19,7 @@ using lib;
 using lib.client;
 using lib.common;
 using lib.data;
+using lib.util;
 using lib.streaming;
 using lib.ui.control;
 
@@ -126,6 +127,30 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			this.gridData = new lib.ui.control.UIGrid();
+			this.contextMenu = new System.Windows.Forms.ContextMenu();
+			this.SuspendLayout();
+			// 
+			// contextMenu
+			// 
+			this.contextMenu.Popup += new System.EventHandler(this.contextMenu_Popup);
+			// 
+			// gridData
+			// 
+			this.gridData.ContextMenu = this.contextMenu;
+			this.gridData.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.gridData.Name = "gridData";
+			this.gridData.LoadingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.gridData_LoadingRow);
+			this.gridData.EditingCell += new Janus.Windows.GridEX.EditingCellEventHandler(this.gridData_EditingCell);
+			this.gridData.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridData_MouseDown);
+			this.gridData.RowClick += new System.Windows.Forms.MouseEventHandler(this.gridData_RowClick);
+			// 
+			// ViewTrades
+			// 
+			this.Controls.Add(this.gridData);
+			this.Name = "ViewTrades";
+			this.ResumeLayout(false);
+			this.connectBroadcastReceiver();
 		}
         #endregion
         #region private methods
@@ -297,7 +322,7 @@ namespace obmeno.ui
 			// filters caused that order to qualify for inclusion
 			///TradeViewer should always be ClearTable == true,
 			///Not DeskViewer
-            bool setClearTable = (this.GetType().ToString().Equals("mts.ui.TradeViewer") ? true : false);
+            bool setClearTable = (this.GetType().ToString().Equals("obmeno.ui.TradeViewer") ? true : false);
 			
 			// For the TradeBalanceGrid the server groups by account whatever the filter's
 			// GroupType; other grids map GroupType to the groupBy property, with filter_num as the
@@ -332,7 +357,7 @@ namespace obmeno.ui
 			}
 			if (isRunning)
 			{
-			    BroadcastReceiver br = BroadcastReceiver.instance();
+			    BroadcastReceiver br = BroadcastReceiver.Instance;
 			    // Only the TradeBalanceGrid sends this view's filter; every other grid connects
 			    // with a new filter grouped by filter_num, so the view's own filter is not sent to
 			    // the server.
@@ -350,7 +375,7 @@ namespace obmeno.ui
                 }
 			    else
 			    {
-			        StreamingFilter deskFilter = new StreamingFilter();
+			        StreamingFilter deskFilter = new obmeno.streaming.TradeJournalFilter();
 			        deskFilter.DefaultGroupBy = "filter_num";
 			        br.connectToBroadcastServerWithCheckboxFilters(deskFilter, this.needRefresh);
 			    }
@@ -574,7 +599,10 @@ namespace obmeno.ui
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public TradeEventArgs(DataTable a_trade)
 			{
+				trade = a_trade;
 			}
+
+			public DataTable trade { get; }
 		}
 
 		#region Events

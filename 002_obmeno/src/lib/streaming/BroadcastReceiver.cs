@@ -147,6 +147,22 @@ namespace lib.streaming
 		}
 		#endregion
 
+		#region filtered connection
+		/// <summary>Connects with a filter chosen by check boxes; a_refresh sends it to the server at once.</summary>
+		public void connectToBroadcastServerWithCheckboxFilters(StreamingFilter a_filter, bool a_refresh)
+		{
+			setFilter(a_filter, a_refresh);
+			connect();
+		}
+
+		/// <summary>Connects with a filter given by a command; a_refresh sends it to the server at once.</summary>
+		public void connectToBroadcastServerWithCommandFilters(StreamingFilter a_filter, bool a_refresh)
+		{
+			setFilter(a_filter, a_refresh);
+			connect();
+		}
+		#endregion
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -18,5 +18,11 @@ namespace lib.util
 		{
 			return (a_value == null ? null : a_value.ToUpper());
 		}
+
+		/// <summary>The text with its {0}, {1} ... filled from the arguments; without arguments the text as it is.</summary>
+		public static string argumentsFormat(string a_text, params object[] a_param)
+		{
+			return (a_param == null || a_param.Length == 0) ? a_text : string.Format(a_text, a_param);
+		}
 	}
 }
