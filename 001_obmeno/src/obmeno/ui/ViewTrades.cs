@@ -232,7 +232,7 @@ namespace obmeno.ui
 			ExportXLS.ExportGroup(grid.Tag.ToString(), grid.clipboard, grid.tradeCount, grid.rowCountVisible, a_excel_file);
 		}
 
-		public DataTable dataTable { get; set; }
+		public DataTable dataTable { get { return this.gridData.DataSource as DataTable; } set { this.gridData.DataSource = value; } }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void clearAllRows()
