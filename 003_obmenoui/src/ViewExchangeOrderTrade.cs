@@ -23,12 +23,13 @@ namespace obmeno.ui
 	/// of the exchange order trades.
 	/// </summary>
 
-	public class ViewExchangeOrderTrade : UIFunctionFormView
+	public partial class ViewExchangeOrderTrade : UIFunctionFormView
 	{
 		#region Constructor
 
 		public ViewExchangeOrderTrade() : base()
 		{
+			InitializeComponent();
 		}
 		#endregion
 
@@ -51,6 +52,53 @@ namespace obmeno.ui
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
+			this.cmbExch = new System.Windows.Forms.ComboBox();
+			this.cmbProduct = new System.Windows.Forms.ComboBox();
+			this.cmbCType = new System.Windows.Forms.ComboBox();
+			this.cmbOrdType = new System.Windows.Forms.ComboBox();
+			this.txtOrdNo = new lib.ui.control.UITextBox();
+			this.txtCacc = new lib.ui.control.UITextBox();
+			this.txtTradedate = new Janus.Windows.CalendarCombo.CalendarCombo();
+			this.btnFind = new System.Windows.Forms.Button();
+			this.pnlFilter = new System.Windows.Forms.FlowLayoutPanel();
+			this.mco_etdTradeTable = new lib.ui.control.UIGrid();
+			this.SuspendLayout();
+			// 
+			// filter controls
+			// 
+			this.cmbExch.Name = "cmbExch";
+			this.cmbExch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbProduct.Name = "cmbProduct";
+			this.cmbProduct.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbCType.Name = "cmbCType";
+			this.cmbCType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbOrdType.Name = "cmbOrdType";
+			this.cmbOrdType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.txtOrdNo.Name = "txtOrdNo";
+			this.txtCacc.Name = "txtCacc";
+			this.txtCacc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCacc_KeyDown);
+			this.txtTradedate.Name = "txtTradedate";
+			this.btnFind.Name = "btnFind";
+			this.btnFind.Text = "Find";
+			this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+			this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
+			this.pnlFilter.Height = 30;
+			this.pnlFilter.Controls.AddRange(new System.Windows.Forms.Control[] {
+				this.cmbExch, this.cmbProduct, this.cmbCType, this.cmbOrdType, this.txtOrdNo, this.txtCacc, this.txtTradedate, this.btnFind});
+			// 
+			// mco_etdTradeTable
+			// 
+			this.mco_etdTradeTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.mco_etdTradeTable.Name = "mco_etdTradeTable";
+			// 
+			// ViewExchangeOrderTrade
+			// 
+			this.Controls.Add(this.mco_etdTradeTable);
+			this.Controls.Add(this.pnlFilter);
+			this.Name = "ViewExchangeOrderTrade";
+			this.ResumeLayout(false);
+			this.initFilterLists();
 		}
 		#endregion
 

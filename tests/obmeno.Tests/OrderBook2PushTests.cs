@@ -34,5 +34,25 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		[Fact]
+		public void exchangeOrderTradeFindsTheTradesOfTheExchangeAndDay()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ExchangeOrderTrade");
+			try
+			{
+				ViewExchangeOrderTrade l_view = Assert.IsType<ViewExchangeOrderTrade>(l_form.view);
+				System.Type l_type = typeof(ViewExchangeOrderTrade);
+				field<System.Windows.Forms.ComboBox>(l_view, l_type, "cmbExch").SelectedValue = "HKF";
+				field<Janus.Windows.CalendarCombo.CalendarCombo>(l_view, l_type, "txtTradedate").Value = new System.DateTime(2026, 12, 11);
+				l_type.GetMethod("btnFind_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { l_view, System.EventArgs.Empty });
+				DataTable l_trades = (DataTable)field<UIGrid>(l_view, l_type, "mco_etdTradeTable").DataSource;
+				Assert.Equal(new[] { "100021", "100022" }, l_trades.Rows.Cast<DataRow>().Select(r => (string)r["ord_no"]).OrderBy(n => n).ToArray());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
