@@ -60,6 +60,11 @@ namespace obmeno.Tests
 			Assert.Contains("demo@DEMO", l_main.Text);
 			Assert.True(l_main.MainMenuStrip.Items.Count > 1);
 			Assert.True(l_main.Visible);
+			// every function group's menu can be reached inside the window
+			foreach (System.Windows.Forms.ToolStripItem l_menu in l_main.MainMenuStrip.Items)
+			{
+				Assert.True(l_menu.Placement == System.Windows.Forms.ToolStripItemPlacement.Main && l_menu.Bounds.Right <= l_main.MainMenuStrip.Width, l_menu.Text + " is not shown in the menu bar");
+			}
 		}
 
 		[Fact]

@@ -43,6 +43,8 @@ namespace lib.ui.appform
 			Controls.Add(statusBar);
 			Controls.Add(mainMenu);
 			MainMenuStrip = mainMenu;
+			// the menus of all the function groups wrap onto more rows rather than run past the window's edge
+			mainMenu.LayoutStyle = ToolStripLayoutStyle.Flow;
 			m_clockTimer.Interval = 1000;
 			m_clockTimer.Tick += delegate (object sender, EventArgs e) { lblServerTime.Text = serverClock.getServerTime().ToString("yyyy/MM/dd HH:mm:ss"); };
 		}
