@@ -143,7 +143,6 @@ namespace obmeno.ui
 			this.gridData.LoadingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.gridData_LoadingRow);
 			this.gridData.EditingCell += new Janus.Windows.GridEX.EditingCellEventHandler(this.gridData_EditingCell);
 			this.gridData.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridData_MouseDown);
-			this.gridData.RowClick += new System.Windows.Forms.MouseEventHandler(this.gridData_RowClick);
 			// 
 			// ViewTrades
 			// 
