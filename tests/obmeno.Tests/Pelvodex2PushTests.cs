@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using obmeno.pricefeed.Pelvodex;
+using obmeno.pricefeed.Pelvodex.connector;
+using obmeno.pricefeed.Pelvodex.packetDefinition;
 using Xunit;
 
 namespace obmeno.Tests
@@ -48,6 +53,29 @@ namespace obmeno.Tests
 			Assert.Equal(1000UL, l_book.getTotalQty());
 
 			Assert.Equal(typeof(IntContent), MsgConstantsF.typeLookup[MsgConstantsF.FieldTypeMap[MsgConstantsF.TagFieldMap[FIX.MsgTag.PROD_ID]]]);
+		}
+
+		[Fact]
+		public void retransmissionLinkConnectsToItsGatewayAndKeepsItAlive()
+		{
+			TcpListener l_gateway = new TcpListener(IPAddress.Loopback, 0);
+			l_gateway.Start();
+			try
+			{
+				RetransmissionDataConnector l_connector = new RetransmissionDataConnector();
+				l_connector.start("re-1", "127.0.0.1:" + ((IPEndPoint)l_gateway.LocalEndpoint).Port, "");
+				using (TcpClient l_link = l_gateway.AcceptTcpClient())
+				{
+					l_connector.sendKeepAlive();
+					BinaryReader l_reader = new BinaryReader(l_link.GetStream());
+					byte[] l_packet = l_reader.ReadBytes(l_reader.ReadInt32());
+					Assert.Equal(PacketDefinition.ST_PKT_HEARTBEAT, new BinPacket(l_packet).packetType);
+				}
+			}
+			finally
+			{
+				l_gateway.Stop();
+			}
 		}
 	}
 }
