@@ -77,5 +77,26 @@ namespace obmeno.Tests
 				l_gateway.Stop();
 			}
 		}
+
+		[Fact]
+		public void kickOutServerConnectsToItsBackupServerOnStart()
+		{
+			TcpListener l_backup = new TcpListener(IPAddress.Loopback, 0);
+			l_backup.Start();
+			try
+			{
+				KickOutDataConnector l_connector = new KickOutDataConnector();
+				l_connector.start("ko-1", "listeningPort=" + ((IPEndPoint)l_backup.LocalEndpoint).Port + ";serverName=127.0.0.1", "");
+				Assert.True(l_backup.Server.Poll(5000000, SelectMode.SelectRead));
+				using (TcpClient l_link = l_backup.AcceptTcpClient())
+				{
+					Assert.Empty(l_connector.userSessions);
+				}
+			}
+			finally
+			{
+				l_backup.Stop();
+			}
+		}
 	}
 }

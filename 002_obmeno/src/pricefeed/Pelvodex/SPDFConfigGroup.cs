@@ -16,5 +16,11 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			return ClientInfo.getSetting(m_group + "." + a_key);
 		}
+
+		/// <summary>True when the value is "true", "1", "y" or "yes" (any case).</summary>
+		public bool getBool(string a_key)
+		{
+			return lib.core.ObjectConvert.ToBool(getConfig(a_key));
+		}
 	}
 }

@@ -2,6 +2,8 @@ namespace obmeno.pricefeed.Pelvodex.connector
 {
 	using System;
 	using System.Collections.Concurrent;
+	using System.Collections.Generic;
+	using System.Threading;
 	using System.Net;
 
 	/// <summary>The link of a feed connector: its id and host, how it sends, and how it hands what it receives to its distributors.</summary>
@@ -12,6 +14,9 @@ namespace obmeno.pricefeed.Pelvodex.connector
 		public string ClientID;
 		/// <summary>The connector that started this one (a retransmission or kick-out link of another).</summary>
 		public DataConnector parentConnector;
+
+		/// <summary>The links the connector opened beside its own (their count numbers the ids of new ones).</summary>
+		protected List<DataConnector> connections = new List<DataConnector>();
 
 		protected string ipString;
 		protected string portStr;
@@ -72,6 +77,18 @@ namespace obmeno.pricefeed.Pelvodex.connector
 				l_address = Dns.GetHostAddresses(l_parts[0])[0];
 			}
 			return new IPEndPoint(l_address, int.Parse(l_parts[1]));
+		}
+
+		/// <summary>Runs a_action on a worker thread while holding a_lock (one such action at a time for each lock).</summary>
+		protected void await_synchronized(object a_lock, Action a_action)
+		{
+			ThreadPool.QueueUserWorkItem(delegate (object a_state)
+			{
+				lock (a_lock)
+				{
+					a_action();
+				}
+			});
 		}
 	}
 }

@@ -78,7 +78,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
 
 #if DEBUG
             // Connect to backup server in debug mode
-            createSlaveKickOutDataConnector(a_connector_id, serverName + ";" + listeningPort.ToString(), "");
+            createSlaveKickOutDataConnector(a_connector_id, serverName + ":" + listeningPort.ToString(), "");
             slaveKOConnector.connect();
 #else
             // Request set suspend from backup server, and rebuild list in SPDF PDF Servers
