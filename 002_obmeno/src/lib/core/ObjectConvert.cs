@@ -58,11 +58,6 @@ namespace lib.core
 			return a_value == null || a_value == DBNull.Value ? "" : Convert.ToString(a_value, CultureInfo.InvariantCulture);
 		}
 
-		public static uint ToUInt(this object a_value)
-		{
-			return (uint)ToDecimal(a_value);
-		}
-
 		/// <summary>True for "true", "1", "y" or "yes" (any case).</summary>
 		public static bool ToBool(this object a_value)
 		{

@@ -90,10 +90,5 @@ namespace lib.streaming
 				m_socket = null;
 			}
 		}
-
-		public void disconnect()
-		{
-			close();
-		}
 	}
 }

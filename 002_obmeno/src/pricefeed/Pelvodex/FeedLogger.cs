@@ -5,13 +5,7 @@ namespace obmeno.pricefeed.Pelvodex
 	/// <summary>The log of the feed's message objects: lines at or above its level go to the framework's debug output.</summary>
 	public class FeedLogger
 	{
-		private LogLevel _level = LogLevel.LOG_LEVEL_INFO;
-
-		public LogLevel level
-		{
-			get { return _level; }
-			set { _level = value; }
-		}
+		private readonly LogLevel _level = LogLevel.LOG_LEVEL_INFO;
 
 		public bool isLevelOn(LogLevel a_level)
 		{
