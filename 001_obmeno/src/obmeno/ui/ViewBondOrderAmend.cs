@@ -88,9 +88,8 @@ namespace obmeno.ui
 		/// </summary>
 		private void calculateAmount()
 		{
-			// The casts throw if the boxes hold other numeric types than int and double.
 			if (txtPrice.data_value != null && txtQty.data_value != null)
-				txtAmount.data_value = (int)txtQty.data_value * (double)txtPrice.data_value / 100;
+				txtAmount.data_value = Convert.ToInt32(txtQty.data_value) * Convert.ToDouble(txtPrice.data_value) / 100;
 			else
 				txtAmount.data_value = null;
 		}

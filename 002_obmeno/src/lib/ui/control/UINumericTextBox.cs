@@ -220,5 +220,19 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region data_value
+
+		/// <summary>
+		/// The number in the box (as Value), or null when it is empty; the name the bond order screens use.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public object data_value
+		{
+			get { return this.Value; }
+			set { this.Value = value; }
+		}
+
+		#endregion
 	}
 }

@@ -1,0 +1,37 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The portfolio, margin, IPO and bond/fund screens brought into the build, opened from the main window's functions.</summary>
+	public class PositionsPushTests
+	{
+		[Theory]
+		[InlineData("MTS.BondOrderAmend")]
+		[InlineData("MTS.BondOrderCancel")]
+		public void bondAmendScreenWorksTheAmountOutPer100OfFaceValue(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				Assert.IsAssignableFrom<ViewBondOrderAmend>(l_form.view);
+				lib.ui.control.UINumericTextBox l_qty = (lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtQty", true)[0];
+				lib.ui.control.UINumericTextBox l_price = (lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtPrice", true)[0];
+				lib.ui.control.UINumericTextBox l_amount = (lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtAmount", true)[0];
+				l_qty.data_value = 5000;
+				l_price.data_value = 98.5m;
+				Assert.Equal(4925m, Convert.ToDecimal(l_amount.data_value));
+				l_qty.data_value = null;
+				Assert.Null(l_amount.data_value);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
