@@ -33,5 +33,29 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		[Fact]
+		public void fundRedemptionClearsTheCompanyCodeWhenTheClientChanges()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.FundRedemption");
+			try
+			{
+				Assert.IsType<ViewFundRedemption>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				Control l_company = l_form.view.Controls.Find("cgCompCode", true)[0];
+				l_company.Text = "FH01";
+				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
+				l_client.Focus();
+				l_client.Text = "c0001";
+				Assert.True(l_form.ValidateChildren());
+				Application.DoEvents();
+				Assert.Equal("C0001", l_client.Text);
+				Assert.Equal("", l_company.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

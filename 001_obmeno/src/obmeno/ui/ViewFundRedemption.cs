@@ -18,7 +18,7 @@ namespace obmeno.ui
 
 		public ViewFundRedemption()
 		{
-
+			InitializeComponent();
 		}
 
 		#endregion
@@ -155,8 +155,122 @@ namespace obmeno.ui
 		/// </summary>
 		private void InitializeComponent()
 		{
-
+			this.lblCacc = new System.Windows.Forms.Label();
+			this.txtCacc = new obmeno.control.TextBoxClient();
+			this.lblCompCode = new System.Windows.Forms.Label();
+			this.cgCompCode = new lib.ui.control.UITextBox();
+			this.lblQty = new System.Windows.Forms.Label();
+			this.txtQty = new lib.ui.control.UINumericTextBox();
+			this.lblRedemptionFee = new System.Windows.Forms.Label();
+			this.txtRedemptionFee = new lib.ui.control.UINumericTextBox();
+			this.uiButtonFundRedempt = new obmeno.control.detail.UIDetailButtons();
+			this.btnSave = new lib.ui.control.UIButton();
+			this.uiButtonFundRedempt.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// lblCacc
+			// 
+			this.lblCacc.Location = new System.Drawing.Point(8, 12);
+			this.lblCacc.Name = "lblCacc";
+			this.lblCacc.Size = new System.Drawing.Size(96, 20);
+			this.lblCacc.Text = "Client A/C";
+			// 
+			// txtCacc
+			// 
+			this.txtCacc.Location = new System.Drawing.Point(112, 10);
+			this.txtCacc.Name = "txtCacc";
+			this.txtCacc.Size = new System.Drawing.Size(120, 20);
+			this.txtCacc.TabIndex = 0;
+			this.txtCacc.ValidatedValueChanged += new System.EventHandler(this.txtCacc_ValidatedValueChanged);
+			// 
+			// lblCompCode
+			// 
+			this.lblCompCode.Location = new System.Drawing.Point(8, 38);
+			this.lblCompCode.Name = "lblCompCode";
+			this.lblCompCode.Size = new System.Drawing.Size(96, 20);
+			this.lblCompCode.Text = "Company Code";
+			// 
+			// cgCompCode
+			// 
+			this.cgCompCode.Location = new System.Drawing.Point(112, 36);
+			this.cgCompCode.Name = "cgCompCode";
+			this.cgCompCode.Size = new System.Drawing.Size(120, 20);
+			this.cgCompCode.TabIndex = 1;
+			// 
+			// lblQty
+			// 
+			this.lblQty.Location = new System.Drawing.Point(8, 64);
+			this.lblQty.Name = "lblQty";
+			this.lblQty.Size = new System.Drawing.Size(96, 20);
+			this.lblQty.Text = "Units";
+			// 
+			// txtQty
+			// 
+			this.txtQty.Location = new System.Drawing.Point(112, 62);
+			this.txtQty.Name = "txtQty";
+			this.txtQty.Size = new System.Drawing.Size(120, 20);
+			this.txtQty.TabIndex = 2;
+			this.txtQty.TextChanged += new System.EventHandler(this.txtQty_TextChanged);
+			this.txtQty.Validated += new System.EventHandler(this.txtQty_Validated);
+			// 
+			// lblRedemptionFee
+			// 
+			this.lblRedemptionFee.Location = new System.Drawing.Point(8, 90);
+			this.lblRedemptionFee.Name = "lblRedemptionFee";
+			this.lblRedemptionFee.Size = new System.Drawing.Size(96, 20);
+			this.lblRedemptionFee.Text = "Redemption Fee";
+			// 
+			// txtRedemptionFee
+			// 
+			this.txtRedemptionFee.Location = new System.Drawing.Point(112, 88);
+			this.txtRedemptionFee.Name = "txtRedemptionFee";
+			this.txtRedemptionFee.Size = new System.Drawing.Size(120, 20);
+			this.txtRedemptionFee.TabIndex = 3;
+			this.txtRedemptionFee.Validated += new System.EventHandler(this.txtRedemptionFee_Validated);
+			// 
+			// btnSave
+			// 
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Size = new System.Drawing.Size(64, 24);
+			this.btnSave.TabIndex = 0;
+			this.btnSave.Text = "Save";
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+			// 
+			// uiButtonFundRedempt
+			// 
+			this.uiButtonFundRedempt.Controls.Add(this.btnSave);
+			this.uiButtonFundRedempt.Location = new System.Drawing.Point(8, 118);
+			this.uiButtonFundRedempt.Name = "uiButtonFundRedempt";
+			this.uiButtonFundRedempt.Size = new System.Drawing.Size(224, 32);
+			this.uiButtonFundRedempt.TabIndex = 4;
+			// 
+			// ViewFundRedemption
+			// 
+			this.Controls.Add(this.lblCacc);
+			this.Controls.Add(this.txtCacc);
+			this.Controls.Add(this.lblCompCode);
+			this.Controls.Add(this.cgCompCode);
+			this.Controls.Add(this.lblQty);
+			this.Controls.Add(this.txtQty);
+			this.Controls.Add(this.lblRedemptionFee);
+			this.Controls.Add(this.txtRedemptionFee);
+			this.Controls.Add(this.uiButtonFundRedempt);
+			this.Name = "ViewFundRedemption";
+			this.Size = new System.Drawing.Size(248, 160);
+			this.uiButtonFundRedempt.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
+
+		private System.Windows.Forms.Label lblCacc;
+		private obmeno.control.TextBoxClient txtCacc;
+		private System.Windows.Forms.Label lblCompCode;
+		private lib.ui.control.UITextBox cgCompCode;
+		private System.Windows.Forms.Label lblQty;
+		private lib.ui.control.UINumericTextBox txtQty;
+		private System.Windows.Forms.Label lblRedemptionFee;
+		private lib.ui.control.UINumericTextBox txtRedemptionFee;
+		private obmeno.control.detail.UIDetailButtons uiButtonFundRedempt;
+		private lib.ui.control.UIButton btnSave;
 
 
 		#endregion
