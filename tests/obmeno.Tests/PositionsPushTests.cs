@@ -57,5 +57,26 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		[Fact]
+		public void fundSubscriptionRefusesAFeeAboveItsCeiling()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.FundSubscription");
+			try
+			{
+				Assert.IsType<ViewFundSubscription>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				lib.ui.control.UINumericTextBox l_fee = (lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtSubFee", true)[0];
+				Button l_save = (Button)l_form.view.Controls.Find("btnSave", true)[0];
+				l_fee.data_value = 1000m;
+				Assert.Equal("Error.InvalidSubFee", Assert.Throws<lib.exception.AppException>(() => l_save.PerformClick()).Message);
+				l_fee.data_value = 50m;
+				l_save.PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -123,5 +123,15 @@ namespace obmeno.control {
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 		}
+		/// <summary>
+		/// The row of the fund whose code is in the box, or null when none of the auto-complete funds has it.
+		/// </summary>
+		public DataRow DataRow() {
+			if (productFund == null)
+				return null;
+
+			DataRow[] arr = productFund.Select("product_code = '" + this.Text.Replace("'", "''") + "'");
+			return (arr.Length == 0) ? null : arr[0];
+		}
 	}
 }

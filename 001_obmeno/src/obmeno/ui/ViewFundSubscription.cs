@@ -19,6 +19,7 @@ namespace obmeno.ui
 
 		public ViewFundSubscription()
 		{			
+			InitializeComponent();
 		}
 
 		#endregion
@@ -88,6 +89,32 @@ namespace obmeno.ui
 		private void RefreshTotalAmount()
 		{
 
+		}
+
+		/// <summary>
+		/// The fee typed must lie between the lowest and highest fee the account and fund allow.
+		/// </summary>
+		private void ValidateSubFee()
+		{
+			decimal l_fee = this.txtSubFee.getValue();
+			if (l_fee < this.LookupMinSubFee(this.textBoxCacc.Text, this.textBoxProductFund21.Text)
+				|| l_fee > this.LookupMaxSubFee(this.textBoxCacc.Text, this.textBoxProductFund21.Text))
+			{
+				throw new lib.exception.AppException("Error.InvalidSubFee", l_fee.ToString());
+			}
+		}
+
+		/// <summary>
+		/// The amount must reach the fund's minimum subscription (min_sub_amt of its row), where it has one.
+		/// </summary>
+		private void ValidatedMinSubAmnt()
+		{
+			DataRow l_fund = this.textBoxProductFund21.DataRow();
+			if (l_fund != null && l_fund.Table.Columns.Contains("min_sub_amt") && !l_fund.IsNull("min_sub_amt")
+				&& this.txtSubAmt.getValue() < Convert.ToDecimal(l_fund["min_sub_amt"]))
+			{
+				throw new lib.exception.AppException("Error.BelowMinSubAmt", l_fund["min_sub_amt"].ToString());
+			}
 		}
 
 		private void txtSubAmt_TextChanged(object sender, EventArgs e)
@@ -197,8 +224,176 @@ namespace obmeno.ui
 		/// </summary>
 		private void InitializeComponent()
 		{
-
+			this.lblCacc = new System.Windows.Forms.Label();
+			this.textBoxCacc = new obmeno.control.TextBoxClient();
+			this.lblCompCode = new System.Windows.Forms.Label();
+			this.cgCompCode = new lib.ui.control.UITextBox();
+			this.lblFundBroker = new System.Windows.Forms.Label();
+			this.textBoxFundBroker1 = new obmeno.control.TextBoxFundBroker();
+			this.lblFund = new System.Windows.Forms.Label();
+			this.textBoxProductFund21 = new obmeno.control.TextBoxProductFund();
+			this.lblSubAmt = new System.Windows.Forms.Label();
+			this.txtSubAmt = new lib.ui.control.UINumericTextBox();
+			this.lblSubFee = new System.Windows.Forms.Label();
+			this.txtSubFee = new lib.ui.control.UINumericTextBox();
+			this.uiButtonFundSubs = new obmeno.control.detail.UIDetailButtons();
+			this.btnCalc = new lib.ui.control.UIButton();
+			this.btnSave = new lib.ui.control.UIButton();
+			this.uiButtonFundSubs.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// lblCacc
+			// 
+			this.lblCacc.Location = new System.Drawing.Point(8, 12);
+			this.lblCacc.Name = "lblCacc";
+			this.lblCacc.Size = new System.Drawing.Size(96, 20);
+			this.lblCacc.Text = "Client A/C";
+			// 
+			// textBoxCacc
+			// 
+			this.textBoxCacc.Location = new System.Drawing.Point(112, 10);
+			this.textBoxCacc.Name = "textBoxCacc";
+			this.textBoxCacc.Size = new System.Drawing.Size(120, 20);
+			this.textBoxCacc.TabIndex = 0;
+			this.textBoxCacc.ValidatedValueChanged += new System.EventHandler(this.txtCacc_ValidatedValueChanged);
+			// 
+			// lblCompCode
+			// 
+			this.lblCompCode.Location = new System.Drawing.Point(8, 38);
+			this.lblCompCode.Name = "lblCompCode";
+			this.lblCompCode.Size = new System.Drawing.Size(96, 20);
+			this.lblCompCode.Text = "Company Code";
+			// 
+			// cgCompCode
+			// 
+			this.cgCompCode.Location = new System.Drawing.Point(112, 36);
+			this.cgCompCode.Name = "cgCompCode";
+			this.cgCompCode.Size = new System.Drawing.Size(120, 20);
+			this.cgCompCode.TabIndex = 1;
+			// 
+			// lblFundBroker
+			// 
+			this.lblFundBroker.Location = new System.Drawing.Point(8, 64);
+			this.lblFundBroker.Name = "lblFundBroker";
+			this.lblFundBroker.Size = new System.Drawing.Size(96, 20);
+			this.lblFundBroker.Text = "Fund House";
+			// 
+			// textBoxFundBroker1
+			// 
+			this.textBoxFundBroker1.Location = new System.Drawing.Point(112, 62);
+			this.textBoxFundBroker1.Name = "textBoxFundBroker1";
+			this.textBoxFundBroker1.Size = new System.Drawing.Size(120, 20);
+			this.textBoxFundBroker1.TabIndex = 2;
+			this.textBoxFundBroker1.LookupValueChanged += new lib.ui.events.LookupValueChangedEventHandler(this.textBoxFundBroker1_LookupValueChanged);
+			this.textBoxFundBroker1.Validated += new System.EventHandler(this.textBoxFundBroker1_Validated);
+			// 
+			// lblFund
+			// 
+			this.lblFund.Location = new System.Drawing.Point(8, 90);
+			this.lblFund.Name = "lblFund";
+			this.lblFund.Size = new System.Drawing.Size(96, 20);
+			this.lblFund.Text = "Fund";
+			// 
+			// textBoxProductFund21
+			// 
+			this.textBoxProductFund21.Location = new System.Drawing.Point(112, 88);
+			this.textBoxProductFund21.Name = "textBoxProductFund21";
+			this.textBoxProductFund21.Size = new System.Drawing.Size(120, 20);
+			this.textBoxProductFund21.TabIndex = 3;
+			this.textBoxProductFund21.Validated += new System.EventHandler(this.textBoxProductFund21_Validated);
+			// 
+			// lblSubAmt
+			// 
+			this.lblSubAmt.Location = new System.Drawing.Point(8, 116);
+			this.lblSubAmt.Name = "lblSubAmt";
+			this.lblSubAmt.Size = new System.Drawing.Size(96, 20);
+			this.lblSubAmt.Text = "Amount";
+			// 
+			// txtSubAmt
+			// 
+			this.txtSubAmt.Location = new System.Drawing.Point(112, 114);
+			this.txtSubAmt.Name = "txtSubAmt";
+			this.txtSubAmt.Size = new System.Drawing.Size(120, 20);
+			this.txtSubAmt.TabIndex = 4;
+			this.txtSubAmt.TextChanged += new System.EventHandler(this.txtSubAmt_TextChanged);
+			this.txtSubAmt.Validated += new System.EventHandler(this.txtSubAmt_Validated);
+			// 
+			// lblSubFee
+			// 
+			this.lblSubFee.Location = new System.Drawing.Point(8, 142);
+			this.lblSubFee.Name = "lblSubFee";
+			this.lblSubFee.Size = new System.Drawing.Size(96, 20);
+			this.lblSubFee.Text = "Subscription Fee";
+			// 
+			// txtSubFee
+			// 
+			this.txtSubFee.Location = new System.Drawing.Point(112, 140);
+			this.txtSubFee.Name = "txtSubFee";
+			this.txtSubFee.Size = new System.Drawing.Size(120, 20);
+			this.txtSubFee.TabIndex = 5;
+			this.txtSubFee.Validated += new System.EventHandler(this.txtSubFee_Validated);
+			// 
+			// btnCalc
+			// 
+			this.btnCalc.Name = "btnCalc";
+			this.btnCalc.Size = new System.Drawing.Size(64, 24);
+			this.btnCalc.TabIndex = 0;
+			this.btnCalc.Text = "Calc";
+			this.btnCalc.Click += new System.EventHandler(this.btnCalc_Click);
+			// 
+			// btnSave
+			// 
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Size = new System.Drawing.Size(64, 24);
+			this.btnSave.TabIndex = 1;
+			this.btnSave.Text = "Save";
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+			// 
+			// uiButtonFundSubs
+			// 
+			this.uiButtonFundSubs.Controls.Add(this.btnCalc);
+			this.uiButtonFundSubs.Controls.Add(this.btnSave);
+			this.uiButtonFundSubs.Location = new System.Drawing.Point(8, 170);
+			this.uiButtonFundSubs.Name = "uiButtonFundSubs";
+			this.uiButtonFundSubs.Size = new System.Drawing.Size(224, 32);
+			this.uiButtonFundSubs.TabIndex = 6;
+			// 
+			// ViewFundSubscription
+			// 
+			this.Controls.Add(this.lblCacc);
+			this.Controls.Add(this.textBoxCacc);
+			this.Controls.Add(this.lblCompCode);
+			this.Controls.Add(this.cgCompCode);
+			this.Controls.Add(this.lblFundBroker);
+			this.Controls.Add(this.textBoxFundBroker1);
+			this.Controls.Add(this.lblFund);
+			this.Controls.Add(this.textBoxProductFund21);
+			this.Controls.Add(this.lblSubAmt);
+			this.Controls.Add(this.txtSubAmt);
+			this.Controls.Add(this.lblSubFee);
+			this.Controls.Add(this.txtSubFee);
+			this.Controls.Add(this.uiButtonFundSubs);
+			this.Name = "ViewFundSubscription";
+			this.Size = new System.Drawing.Size(248, 212);
+			this.uiButtonFundSubs.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
+
+		private System.Windows.Forms.Label lblCacc;
+		private obmeno.control.TextBoxClient textBoxCacc;
+		private System.Windows.Forms.Label lblCompCode;
+		private lib.ui.control.UITextBox cgCompCode;
+		private System.Windows.Forms.Label lblFundBroker;
+		private obmeno.control.TextBoxFundBroker textBoxFundBroker1;
+		private System.Windows.Forms.Label lblFund;
+		private obmeno.control.TextBoxProductFund textBoxProductFund21;
+		private System.Windows.Forms.Label lblSubAmt;
+		private lib.ui.control.UINumericTextBox txtSubAmt;
+		private System.Windows.Forms.Label lblSubFee;
+		private lib.ui.control.UINumericTextBox txtSubFee;
+		private obmeno.control.detail.UIDetailButtons uiButtonFundSubs;
+		private lib.ui.control.UIButton btnCalc;
+		private lib.ui.control.UIButton btnSave;
 
 		#endregion
 
