@@ -78,5 +78,24 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		[Theory]
+		[InlineData("MTS.BondOrderUpdate", typeof(ViewBondOrderUpdate))]
+		[InlineData("MTS.BondOrderEnquiry", typeof(ViewBondOrderEnquiry))]
+		[InlineData("MTS.ProductPositionSummaryCONVOY", typeof(obmeno.ui.client.ViewProductPositionSummaryCONVOY))]
+		public void screenOpensAndShowsFromItsFunction(string a_function, Type a_view)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				Assert.IsType(a_view, l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				Assert.True(l_form.Visible);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
