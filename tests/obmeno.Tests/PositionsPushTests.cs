@@ -97,5 +97,23 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		[Fact]
+		public void bondOrderInputSaveFillsTheOrderReferences()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputBond");
+			try
+			{
+				Assert.IsType<ViewOrderInputBond>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				((Button)l_form.view.Controls.Find("btnSave", true)[0]).PerformClick();
+				Assert.Equal("InOrdNo1001", l_form.view.Controls.Find("txtOrderNo", true)[0].Text);
+				Assert.Equal("1000000.00", l_form.view.Controls.Find("txtDecimalQtyRef", true)[0].Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -25,6 +25,7 @@ namespace obmeno.ui
 
     public ViewOrderInputBond() : base()
     {
+      InitializeComponent();
     }
 
     #endregion
@@ -151,7 +152,286 @@ namespace obmeno.ui
 
     private void InitializeComponent()
     {
+      this.lblProductBond = new System.Windows.Forms.Label();
+      this.txtProductBond = new lib.ui.control.UITextBox();
+      this.lblOrderType = new System.Windows.Forms.Label();
+      this.txtOrderType = new lib.ui.control.UITextBox();
+      this.lblConditionMatchByClient = new System.Windows.Forms.Label();
+      this.txtConditionMatchByClient = new lib.ui.control.UITextBox();
+      this.lblTradePriceClient = new System.Windows.Forms.Label();
+      this.txtTradePriceClient = new lib.ui.control.UINumericTextBox();
+      this.lblPriceClient = new System.Windows.Forms.Label();
+      this.txtPriceClient = new lib.ui.control.UINumericTextBox();
+      this.lblCalcModeClient = new System.Windows.Forms.Label();
+      this.txtCalcModeClient = new lib.ui.control.UICombo();
+      this.lblQty = new System.Windows.Forms.Label();
+      this.txtQty = new lib.ui.control.UINumericTextBox();
+      this.lblAmountClient = new System.Windows.Forms.Label();
+      this.txtAmountClient = new lib.ui.control.UINumericTextBox();
+      this.lblCustQtyRef = new System.Windows.Forms.Label();
+      this.txtCustQtyRef = new lib.ui.control.UITextBox();
+      this.lblDecimalQtyRef = new System.Windows.Forms.Label();
+      this.txtDecimalQtyRef = new lib.ui.control.UITextBox();
+      this.lblClientRemark = new System.Windows.Forms.Label();
+      this.txtClientRemark = new lib.ui.control.UITextBox();
+      this.lblInternalRemark = new System.Windows.Forms.Label();
+      this.txtInternalRemark = new lib.ui.control.UITextBox();
+      this.lblOrderNo = new System.Windows.Forms.Label();
+      this.txtOrderNo = new lib.ui.control.UITextBox();
+      this.btnSave = new lib.ui.control.UIButton();
+      this.SuspendLayout();
+      // 
+      // lblProductBond
+      // 
+      this.lblProductBond.Location = new System.Drawing.Point(8, 12);
+      this.lblProductBond.Name = "lblProductBond";
+      this.lblProductBond.Size = new System.Drawing.Size(100, 20);
+      this.lblProductBond.Text = "Bond";
+      // 
+      // txtProductBond
+      // 
+      this.txtProductBond.Location = new System.Drawing.Point(112, 10);
+      this.txtProductBond.Name = "txtProductBond";
+      this.txtProductBond.Size = new System.Drawing.Size(140, 20);
+      this.txtProductBond.TabIndex = 0;
+      // 
+      // lblOrderType
+      // 
+      this.lblOrderType.Location = new System.Drawing.Point(8, 38);
+      this.lblOrderType.Name = "lblOrderType";
+      this.lblOrderType.Size = new System.Drawing.Size(100, 20);
+      this.lblOrderType.Text = "Order Type";
+      // 
+      // txtOrderType
+      // 
+      this.txtOrderType.Location = new System.Drawing.Point(112, 36);
+      this.txtOrderType.Name = "txtOrderType";
+      this.txtOrderType.Size = new System.Drawing.Size(140, 20);
+      this.txtOrderType.TabIndex = 1;
+      // 
+      // lblConditionMatchByClient
+      // 
+      this.lblConditionMatchByClient.Location = new System.Drawing.Point(8, 64);
+      this.lblConditionMatchByClient.Name = "lblConditionMatchByClient";
+      this.lblConditionMatchByClient.Size = new System.Drawing.Size(100, 20);
+      this.lblConditionMatchByClient.Text = "Condition";
+      // 
+      // txtConditionMatchByClient
+      // 
+      this.txtConditionMatchByClient.Location = new System.Drawing.Point(112, 62);
+      this.txtConditionMatchByClient.Name = "txtConditionMatchByClient";
+      this.txtConditionMatchByClient.Size = new System.Drawing.Size(140, 20);
+      this.txtConditionMatchByClient.TabIndex = 2;
+      // 
+      // lblTradePriceClient
+      // 
+      this.lblTradePriceClient.Location = new System.Drawing.Point(8, 90);
+      this.lblTradePriceClient.Name = "lblTradePriceClient";
+      this.lblTradePriceClient.Size = new System.Drawing.Size(100, 20);
+      this.lblTradePriceClient.Text = "Trade Price";
+      // 
+      // txtTradePriceClient
+      // 
+      this.txtTradePriceClient.Location = new System.Drawing.Point(112, 88);
+      this.txtTradePriceClient.Name = "txtTradePriceClient";
+      this.txtTradePriceClient.Size = new System.Drawing.Size(140, 20);
+      this.txtTradePriceClient.TabIndex = 3;
+      // 
+      // lblPriceClient
+      // 
+      this.lblPriceClient.Location = new System.Drawing.Point(8, 116);
+      this.lblPriceClient.Name = "lblPriceClient";
+      this.lblPriceClient.Size = new System.Drawing.Size(100, 20);
+      this.lblPriceClient.Text = "Price";
+      // 
+      // txtPriceClient
+      // 
+      this.txtPriceClient.Location = new System.Drawing.Point(112, 114);
+      this.txtPriceClient.Name = "txtPriceClient";
+      this.txtPriceClient.Size = new System.Drawing.Size(140, 20);
+      this.txtPriceClient.TabIndex = 4;
+      // 
+      // lblCalcModeClient
+      // 
+      this.lblCalcModeClient.Location = new System.Drawing.Point(8, 142);
+      this.lblCalcModeClient.Name = "lblCalcModeClient";
+      this.lblCalcModeClient.Size = new System.Drawing.Size(100, 20);
+      this.lblCalcModeClient.Text = "Calc Mode";
+      // 
+      // txtCalcModeClient
+      // 
+      this.txtCalcModeClient.Location = new System.Drawing.Point(112, 140);
+      this.txtCalcModeClient.Name = "txtCalcModeClient";
+      this.txtCalcModeClient.Size = new System.Drawing.Size(140, 20);
+      this.txtCalcModeClient.TabIndex = 5;
+      // 
+      // lblQty
+      // 
+      this.lblQty.Location = new System.Drawing.Point(8, 168);
+      this.lblQty.Name = "lblQty";
+      this.lblQty.Size = new System.Drawing.Size(100, 20);
+      this.lblQty.Text = "Nominal";
+      // 
+      // txtQty
+      // 
+      this.txtQty.Location = new System.Drawing.Point(112, 166);
+      this.txtQty.Name = "txtQty";
+      this.txtQty.Size = new System.Drawing.Size(140, 20);
+      this.txtQty.TabIndex = 6;
+      // 
+      // lblAmountClient
+      // 
+      this.lblAmountClient.Location = new System.Drawing.Point(8, 194);
+      this.lblAmountClient.Name = "lblAmountClient";
+      this.lblAmountClient.Size = new System.Drawing.Size(100, 20);
+      this.lblAmountClient.Text = "Amount";
+      // 
+      // txtAmountClient
+      // 
+      this.txtAmountClient.Location = new System.Drawing.Point(112, 192);
+      this.txtAmountClient.Name = "txtAmountClient";
+      this.txtAmountClient.Size = new System.Drawing.Size(140, 20);
+      this.txtAmountClient.TabIndex = 7;
+      // 
+      // lblCustQtyRef
+      // 
+      this.lblCustQtyRef.Location = new System.Drawing.Point(8, 220);
+      this.lblCustQtyRef.Name = "lblCustQtyRef";
+      this.lblCustQtyRef.Size = new System.Drawing.Size(100, 20);
+      this.lblCustQtyRef.Text = "Cust Qty Ref";
+      // 
+      // txtCustQtyRef
+      // 
+      this.txtCustQtyRef.Location = new System.Drawing.Point(112, 218);
+      this.txtCustQtyRef.Name = "txtCustQtyRef";
+      this.txtCustQtyRef.Size = new System.Drawing.Size(140, 20);
+      this.txtCustQtyRef.TabIndex = 8;
+      // 
+      // lblDecimalQtyRef
+      // 
+      this.lblDecimalQtyRef.Location = new System.Drawing.Point(8, 246);
+      this.lblDecimalQtyRef.Name = "lblDecimalQtyRef";
+      this.lblDecimalQtyRef.Size = new System.Drawing.Size(100, 20);
+      this.lblDecimalQtyRef.Text = "Decimal Qty Ref";
+      // 
+      // txtDecimalQtyRef
+      // 
+      this.txtDecimalQtyRef.Location = new System.Drawing.Point(112, 244);
+      this.txtDecimalQtyRef.Name = "txtDecimalQtyRef";
+      this.txtDecimalQtyRef.Size = new System.Drawing.Size(140, 20);
+      this.txtDecimalQtyRef.TabIndex = 9;
+      // 
+      // lblClientRemark
+      // 
+      this.lblClientRemark.Location = new System.Drawing.Point(8, 272);
+      this.lblClientRemark.Name = "lblClientRemark";
+      this.lblClientRemark.Size = new System.Drawing.Size(100, 20);
+      this.lblClientRemark.Text = "Client Remark";
+      // 
+      // txtClientRemark
+      // 
+      this.txtClientRemark.Location = new System.Drawing.Point(112, 270);
+      this.txtClientRemark.Name = "txtClientRemark";
+      this.txtClientRemark.Size = new System.Drawing.Size(140, 20);
+      this.txtClientRemark.TabIndex = 10;
+      // 
+      // lblInternalRemark
+      // 
+      this.lblInternalRemark.Location = new System.Drawing.Point(8, 298);
+      this.lblInternalRemark.Name = "lblInternalRemark";
+      this.lblInternalRemark.Size = new System.Drawing.Size(100, 20);
+      this.lblInternalRemark.Text = "Internal Remark";
+      // 
+      // txtInternalRemark
+      // 
+      this.txtInternalRemark.Location = new System.Drawing.Point(112, 296);
+      this.txtInternalRemark.Name = "txtInternalRemark";
+      this.txtInternalRemark.Size = new System.Drawing.Size(140, 20);
+      this.txtInternalRemark.TabIndex = 11;
+      // 
+      // lblOrderNo
+      // 
+      this.lblOrderNo.Location = new System.Drawing.Point(8, 324);
+      this.lblOrderNo.Name = "lblOrderNo";
+      this.lblOrderNo.Size = new System.Drawing.Size(100, 20);
+      this.lblOrderNo.Text = "Order No";
+      // 
+      // txtOrderNo
+      // 
+      this.txtOrderNo.Location = new System.Drawing.Point(112, 322);
+      this.txtOrderNo.Name = "txtOrderNo";
+      this.txtOrderNo.Size = new System.Drawing.Size(140, 20);
+      this.txtOrderNo.TabIndex = 12;
+      // 
+      // btnSave
+      // 
+      this.btnSave.Location = new System.Drawing.Point(112, 352);
+      this.btnSave.Name = "btnSave";
+      this.btnSave.Size = new System.Drawing.Size(72, 24);
+      this.btnSave.TabIndex = 13;
+      this.btnSave.Text = "Save";
+      // 
+      // ViewOrderInputBond
+      // 
+      this.Controls.Add(this.lblProductBond);
+      this.Controls.Add(this.txtProductBond);
+      this.Controls.Add(this.lblOrderType);
+      this.Controls.Add(this.txtOrderType);
+      this.Controls.Add(this.lblConditionMatchByClient);
+      this.Controls.Add(this.txtConditionMatchByClient);
+      this.Controls.Add(this.lblTradePriceClient);
+      this.Controls.Add(this.txtTradePriceClient);
+      this.Controls.Add(this.lblPriceClient);
+      this.Controls.Add(this.txtPriceClient);
+      this.Controls.Add(this.lblCalcModeClient);
+      this.Controls.Add(this.txtCalcModeClient);
+      this.Controls.Add(this.lblQty);
+      this.Controls.Add(this.txtQty);
+      this.Controls.Add(this.lblAmountClient);
+      this.Controls.Add(this.txtAmountClient);
+      this.Controls.Add(this.lblCustQtyRef);
+      this.Controls.Add(this.txtCustQtyRef);
+      this.Controls.Add(this.lblDecimalQtyRef);
+      this.Controls.Add(this.txtDecimalQtyRef);
+      this.Controls.Add(this.lblClientRemark);
+      this.Controls.Add(this.txtClientRemark);
+      this.Controls.Add(this.lblInternalRemark);
+      this.Controls.Add(this.txtInternalRemark);
+      this.Controls.Add(this.lblOrderNo);
+      this.Controls.Add(this.txtOrderNo);
+      this.Controls.Add(this.btnSave);
+      this.Name = "ViewOrderInputBond";
+      this.Size = new System.Drawing.Size(268, 388);
+      this.ResumeLayout(false);
     }
+
+    private System.Windows.Forms.Label lblProductBond;
+    private lib.ui.control.UITextBox txtProductBond;
+    private System.Windows.Forms.Label lblOrderType;
+    private lib.ui.control.UITextBox txtOrderType;
+    private System.Windows.Forms.Label lblConditionMatchByClient;
+    private lib.ui.control.UITextBox txtConditionMatchByClient;
+    private System.Windows.Forms.Label lblTradePriceClient;
+    private lib.ui.control.UINumericTextBox txtTradePriceClient;
+    private System.Windows.Forms.Label lblPriceClient;
+    private lib.ui.control.UINumericTextBox txtPriceClient;
+    private System.Windows.Forms.Label lblCalcModeClient;
+    private lib.ui.control.UICombo txtCalcModeClient;
+    private System.Windows.Forms.Label lblQty;
+    private lib.ui.control.UINumericTextBox txtQty;
+    private System.Windows.Forms.Label lblAmountClient;
+    private lib.ui.control.UINumericTextBox txtAmountClient;
+    private System.Windows.Forms.Label lblCustQtyRef;
+    private lib.ui.control.UITextBox txtCustQtyRef;
+    private System.Windows.Forms.Label lblDecimalQtyRef;
+    private lib.ui.control.UITextBox txtDecimalQtyRef;
+    private System.Windows.Forms.Label lblClientRemark;
+    private lib.ui.control.UITextBox txtClientRemark;
+    private System.Windows.Forms.Label lblInternalRemark;
+    private lib.ui.control.UITextBox txtInternalRemark;
+    private System.Windows.Forms.Label lblOrderNo;
+    private lib.ui.control.UITextBox txtOrderNo;
+    private lib.ui.control.UIButton btnSave;
 
     #endregion //UI
   }

@@ -288,5 +288,25 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region resetValue / focus
+
+		/// <summary>
+		/// Empties the box (no value chosen).
+		/// </summary>
+		public void resetValue()
+		{
+			this.Value = null;
+		}
+
+		/// <summary>
+		/// Puts the input focus on the box (Focus()).
+		/// </summary>
+		public void focus()
+		{
+			this.Focus();
+		}
+
+		#endregion
 	}
 }

@@ -253,5 +253,25 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region resetValue / focus
+
+		/// <summary>
+		/// Empties the box (no text).
+		/// </summary>
+		public void resetValue()
+		{
+			this.Text = "";
+		}
+
+		/// <summary>
+		/// Puts the input focus on the box (Focus()).
+		/// </summary>
+		public void focus()
+		{
+			this.Focus();
+		}
+
+		#endregion
 	}
 }
