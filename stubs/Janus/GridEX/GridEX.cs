@@ -1191,6 +1191,9 @@ namespace Janus.Windows.GridEX
 		public bool RecordNavigator { get; set; }
 		public bool CurrentCellDroppedDown { get; set; }
 		public ImageList ImageList { get; set; }
+		public bool CheckEveryChangeValue { get; set; }
+		public bool ColumnAutoResize { get; set; }
+		public bool Hierarchical { get; set; }
 		#endregion
 
 		#region ISupportInitialize

@@ -1,7 +1,6 @@
 #region
 
 using lib.ui.control;
-using mts.lib.exchange.order;
 using obmeno.pricefeed;
 using mts.service;
 using mts.service.client;
@@ -17,15 +16,12 @@ using System.Drawing;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using lib.util;
-using mts.lib.client;
-using mts.lib.grid;
 
 using lib.util.misc;
 using lib.radar.core.util;
 using lib.util.misc.async;
 
 using mts.service.user;
-using mts.lib.pricefeed;
 #endregion
 
 namespace obmeno.ui

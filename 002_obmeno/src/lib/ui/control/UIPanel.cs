@@ -25,5 +25,17 @@ namespace lib.ui.control
 
 		[DefaultValue(false)]
 		public bool ControlSelection { get; set; }
+
+		private UIRootElement m_rootElement = new UIRootElement();
+
+		/// <summary>
+		/// The themed root element of the panel (its theme class).
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public UIRootElement RootElement
+		{
+			get { return m_rootElement; }
+		}
 	}
 }

@@ -512,5 +512,22 @@ namespace lib.ui.control
 			Library.debugOut(this, a_message, a_exception);
 		}
 		#endregion
+
+		#region close button / padding
+		/// <summary>
+		/// Whether the host form keeps its own padding around the view; a view that lays out its own margins
+		/// turns it off.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AdaptPadding { get; set; } = true;
+
+		/// <summary>
+		/// The view's own Close button: closes the host form as a cancel.
+		/// </summary>
+		public virtual void onCloseButtonClick()
+		{
+			closeWindow(DialogResult.Cancel);
+		}
+		#endregion
 	}
 }
