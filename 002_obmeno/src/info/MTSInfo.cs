@@ -147,5 +147,33 @@ namespace obmeno.info
 			return l_gender == "M" ? "Mr. " + l_name : (l_gender == "F" ? "Ms. " + l_name : l_name);
 		}
 		#endregion
+
+		#region HK stock options
+		private static System.Collections.Hashtable s_stockOptionClasses = null;
+
+		/// <summary>
+		/// Whether a product is an HK stock option: an option (OPT) of the HK futures exchange (HKF) whose
+		/// product group is one of the stock option classes (system lookup HKF_STK_OPTION, read once).
+		/// </summary>
+		public static bool garteToStockOption(string a_exchange_code, string a_product_type, string a_product_group)
+		{
+			if (a_exchange_code != "HKF" || a_product_type != "OPT")
+			{
+				return false;
+			}
+			if (s_stockOptionClasses == null)
+			{
+				System.Collections.Hashtable l_classes = new System.Collections.Hashtable();
+				lib.data.ParameterRow l_condition = new lib.data.ParameterRow();
+				l_condition.addParameter("lookup_condition", "HKF_STK_OPTION");
+				foreach (DataRow l_row in lib.info.ClientInfo.CurrentDBEngine.retrieveTable("Lookup.SYS_LOOKUP", l_condition).Rows)
+				{
+					l_classes[Library.toString(l_row["code"])] = l_row["text"];
+				}
+				s_stockOptionClasses = l_classes;
+			}
+			return a_product_group != null && s_stockOptionClasses.ContainsKey(a_product_group);
+		}
+		#endregion
 	}
 }

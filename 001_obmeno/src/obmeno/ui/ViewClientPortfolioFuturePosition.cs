@@ -444,7 +444,7 @@ namespace obmeno.ui
 		public void enablePriceUpdate()
 		{
 			quoteReceiver.quoteConnector = ((MainForm)UIMainForm.activeMainForm).priceQuoteConnector;
-			((lib.streaming.SocketConnector)quoteReceiver.quoteConnector).ensureConnected();
+			quoteReceiver.quoteConnector.ensureConnected();
 		}
 
 		public void setOutstandingOrders(IDictionary a_os_buy, IDictionary a_os_sell)
