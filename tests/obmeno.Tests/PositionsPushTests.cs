@@ -82,6 +82,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.BondOrderUpdate", typeof(ViewBondOrderUpdate))]
 		[InlineData("MTS.BondOrderEnquiry", typeof(ViewBondOrderEnquiry))]
 		[InlineData("MTS.ProductPositionSummaryCONVOY", typeof(obmeno.ui.client.ViewProductPositionSummaryCONVOY))]
+		[InlineData("MTS.CaccPositionAuto", typeof(ViewClientPositionAuto))]
 		public void screenOpensAndShowsFromItsFunction(string a_function, Type a_view)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

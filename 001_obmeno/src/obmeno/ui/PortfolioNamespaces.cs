@@ -47,3 +47,10 @@ namespace obmeno.ui.Exp.Common { }
 namespace obmeno.ui.adv { }
 namespace obmeno.ui.form { }
 namespace obmeno.ui.status { }
+namespace lib.common.dto { }
+namespace obmeno.common.export { }
+namespace obmeno.common.skin { }
+namespace obmeno.common.dde { }
+namespace lib.mq { }
+namespace lib.mq.factory { }
+namespace lib.mq.endpoint { }

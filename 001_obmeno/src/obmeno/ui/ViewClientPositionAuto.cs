@@ -47,6 +47,8 @@ namespace obmeno.ui
 
     #endregion
     #region windows form designer
+    private System.ComponentModel.IContainer components = null;
+
     /// <summary>
     ///  Clean up any resources being used.
     /// </summary>

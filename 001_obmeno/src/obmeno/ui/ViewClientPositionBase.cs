@@ -2503,6 +2503,17 @@ namespace obmeno.ui {
             /// </summary>
             public string productTypeGroup = "EQTY";
         }
+
+        #region VisibleChanged
+        /// <summary>
+        /// Shown again: the page selected is loaded when it is not yet for the account shown.
+        /// </summary>
+        protected void ViewClientPositionP_VisibleChanged(object sender, EventArgs e) {
+            if (this.Visible && this.pagesInfo != null && this.pagesInfo.SelectedTab != null) {
+                this.refreshCurrentPage();
+            }
+        }
+        #endregion
 	}
 
 }
