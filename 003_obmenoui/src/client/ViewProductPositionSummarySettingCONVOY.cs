@@ -26,6 +26,7 @@ namespace obmeno.ui.client
 
         public ViewProductPositionSummarySettingCONVOY()
         {
+            this.InitializeComponent();
             if (Define.CSDEBUG)
             {
                 base.Name = "ViewProductPositionSummarySetting";
@@ -196,6 +197,10 @@ namespace obmeno.ui.client
             this.btnCancel.Size = new System.Drawing.Size(0x60, 0x18);
             this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = "取消";
+            this.dsSetting = new DSProductPositionSummarySetting();
+            base.Controls.Add(this.uiGroupBox2);
+            base.Controls.Add(this.btnOK);
+            base.Controls.Add(this.btnCancel);
             base.ClientSize = new System.Drawing.Size(0x198, 0xe0);
             base.Name = "ViewProductPositionSummarySetting";
             this.uiGroupBox2.ResumeLayout(false);
