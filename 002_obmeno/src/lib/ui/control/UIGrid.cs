@@ -395,5 +395,50 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>Raised before a record is added to the grid's table; a handler may cancel the adding.</summary>
+		public event System.ComponentModel.CancelEventHandler RecordsAdding;
+
+		/// <summary>Raises RecordsAdding; true when a handler cancelled.</summary>
+		public bool isRecordsAddingCancelled()
+		{
+			System.ComponentModel.CancelEventArgs l_args = new System.ComponentModel.CancelEventArgs();
+			if (RecordsAdding != null)
+			{
+				RecordsAdding(this, l_args);
+			}
+			return l_args.Cancel;
+		}
+
+		#region designer settings of the site's grids
+		/// <summary>Whether the user may open the column chooser.</summary>
+		public bool ColumnChooser { get; set; }
+
+		/// <summary>Whether several rows may be selected at once.</summary>
+		public bool EnableMultiSelect
+		{
+			get { return this.MultiSelect; }
+			set { this.MultiSelect = value; }
+		}
+
+		/// <summary>The name of the table the grid shows, and of the top table of its hierarchy.</summary>
+		public string TableName { get; set; }
+		public string TopParentTableName { get; set; }
+		#endregion
+
+		/// <summary>A cell's new value raises the CellValueChanged of its column's style.</summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0)
+			{
+				return;
+			}
+			UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
+			if (l_style != null)
+			{
+				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
+			}
+		}
 	}
 }
