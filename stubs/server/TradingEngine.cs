@@ -858,6 +858,48 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>The trades of the account, each with its bought or sold quantity, its product's name and its time.</summary>
+		private DataTable getCaccTradesDetail(string a_cacc_id)
+		{
+			DataTable l_result = getCaccTrades(a_cacc_id);
+			l_result.Columns.Add("product_name", typeof(string));
+			l_result.Columns.Add("buy_qty", typeof(decimal));
+			l_result.Columns.Add("sell_qty", typeof(decimal));
+			l_result.Columns.Add("create_time", typeof(DateTime));
+			l_result.Columns.Add("exch_trade_ref", typeof(string));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				DataRow l_product = find("product", "product_id", l_row["product_id"]);
+				bool l_buy = (string)l_row["bs_flag"] == BSFlag.Buy;
+				l_row["product_name"] = l_product == null ? null : l_product["name"];
+				l_row["buy_qty"] = l_buy ? l_row["qty"] : 0m;
+				l_row["sell_qty"] = l_buy ? 0m : l_row["qty"];
+				l_row["create_time"] = l_row["trade_time"];
+				l_row["exch_trade_ref"] = l_row["trade_id"];
+			}
+			return l_result;
+		}
+
+		/// <summary>The positions of the account with today's bought (long) and sold (short) quantities and the quantity before them.</summary>
+		private DataTable getCaccProductPosition(string a_cacc_id)
+		{
+			DataTable l_result = getPortfolioAll(a_cacc_id);
+			l_result.Columns.Add("prev_qty", typeof(decimal));
+			l_result.Columns.Add("today_buy", typeof(decimal));
+			l_result.Columns.Add("today_sell", typeof(decimal));
+			DataTable l_trades = getCaccTradesPosition(a_cacc_id);
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				DataRow[] l_traded = l_trades.Select("product_id = '" + Convert.ToString(l_row["product_id"]).Replace("'", "''") + "'");
+				decimal l_buy = l_traded.Length == 0 ? 0 : (decimal)l_traded[0]["buy_qty"];
+				decimal l_sell = l_traded.Length == 0 ? 0 : (decimal)l_traded[0]["sell_qty"];
+				l_row["today_buy"] = l_buy;
+				l_row["today_sell"] = l_sell;
+				l_row["prev_qty"] = (decimal)l_row["qty"] - l_buy + l_sell;
+			}
+			return l_result;
+		}
+
 		/// <summary>The parts named in a_datas (position, JournalDataByDate, Orders, OrdersOutstanding), each under its name.</summary>
 		public Hashtable getCaccTradingEngineData(string a_cacc_id, string[] a_datas)
 		{
@@ -874,6 +916,18 @@ namespace obmeno.server
 						break;
 					case "Orders":
 						l_result[l_data] = getCaccOrders(a_cacc_id);
+						break;
+					case "cacc_cash_pos":
+						l_result[l_data] = getCashPosition(a_cacc_id);
+						break;
+					case "cacc_limits":
+						l_result[l_data] = select("cacc_limits", "client_acc_id", a_cacc_id);
+						break;
+					case "cacc_trades_detail":
+						l_result[l_data] = getCaccTradesDetail(a_cacc_id);
+						break;
+					case "cacc_product_future_pos":
+						l_result[l_data] = getCaccProductPosition(a_cacc_id);
 						break;
 					default:
 						l_result[l_data] = getCaccOutstandOrders(a_cacc_id);

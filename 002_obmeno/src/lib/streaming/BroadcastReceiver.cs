@@ -155,5 +155,28 @@ namespace lib.streaming
 			}
 			base.Dispose(disposing);
 		}
+
+		#region own connection
+		public BroadcastReceiver(BroadcastReceiverCallback a_callback)
+		{
+		}
+
+		/// <summary>Raised when the receiver's connection closes (as Disconnected).</summary>
+		public event BroadcastReceiverEventHandler Closed
+		{
+			add { Disconnected += value; }
+			remove { Disconnected -= value; }
+		}
+
+		/// <summary>Connects the receiver to a broadcast server of its own; tells whether it is connected.</summary>
+		public bool open(string a_host, int a_port)
+		{
+			SocketConnector l_connector = new SocketConnector();
+			l_connector.hostName = a_host;
+			l_connector.portNo = a_port;
+			socketReceiver = l_connector;
+			return l_connector.ensureConnected();
+		}
+		#endregion
 	}
 }

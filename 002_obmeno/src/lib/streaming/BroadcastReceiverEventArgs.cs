@@ -22,5 +22,13 @@ namespace lib.streaming
 		{
 			get { return data as BroadcastMessage; }
 		}
+
+		/// <summary>The cash entry of the message's first row (its data a DataTable or a DataRow).</summary>
+		public CashEntry getCashEntry()
+		{
+			object l_data = broadcastMessage != null ? broadcastMessage.data : data;
+			System.Data.DataTable l_table = l_data as System.Data.DataTable;
+			return new CashEntry(l_table != null ? l_table.Rows[0] : (System.Data.DataRow)l_data);
+		}
 	}
 }

@@ -47,6 +47,11 @@ namespace obmeno.ui.sp
         private ViewSPSummary viewSummary;
         private lib.ui.control.UIBrowser browser;
         private lib.ui.control.UIButton btnClosePos;
+        private System.Windows.Forms.MenuItem menuChooseFG;
+        private System.Windows.Forms.MenuItem menuChooseBG;
+        private System.Windows.Forms.MenuItem menuResetColor;
+        private System.Windows.Forms.MenuItem menuLineSeparator3;
+        private System.Windows.Forms.MenuItem menuScaleForm;
 
         public ViewSPPortfolio()
         {
@@ -154,7 +159,7 @@ namespace obmeno.ui.sp
                 // The summary is computed last because it depends on the cash, order and portfolio
                 // tables loaded above. The portfolio table is passed by ref, so refreshSummary may
                 // replace the table that viewPosDetail holds.
-                viewSummary.refreshSummary(this.viewPosDetail.priceCache
+                viewSummary.refreshSummary(this.viewPosDetail.priceCache, this.viewPosDetail.bidCache, this.viewPosDetail.askCache
                     , MTSClientInfo.getClientAccById(a_cacc_id)
                     , viewCash.tableCash, viewOSOrder.dsOrders.orders
                     , ref viewPosDetail.tablePortfolio);
@@ -265,6 +270,11 @@ namespace obmeno.ui.sp
 
         private void InitializeComponent()
         {
+            this.menuChooseFG = new System.Windows.Forms.MenuItem();
+            this.menuChooseBG = new System.Windows.Forms.MenuItem();
+            this.menuResetColor = new System.Windows.Forms.MenuItem();
+            this.menuLineSeparator3 = new System.Windows.Forms.MenuItem();
+            this.menuScaleForm = new System.Windows.Forms.MenuItem();
             this.splitContainer1 = new lib.ui.control.UISplitContainer();
             this.splitContainer2 = new lib.ui.control.UISplitContainer();
             this.browser = new lib.ui.control.UIBrowser();

@@ -1,0 +1,40 @@
+using System.Data;
+using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.ui.sp;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The futures and options (SP) terminal's screens of the second pass.</summary>
+	public class SP2PushTests
+	{
+		private static T find<T>(Control a_view, string a_name) where T : Control
+		{
+			return (T)a_view.Controls.Find(a_name, true)[0];
+		}
+
+		[Fact]
+		public void portfolioShowsTheAccountsPositionsAndTrades()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPPortfolio");
+			try
+			{
+				ViewSPPortfolio l_view = Assert.IsType<ViewSPPortfolio>(l_form.view);
+				l_form.Show();
+				l_view.setClientAcc("C0002");
+				Assert.Contains("[C0002]", l_form.Text);
+				DataTable l_positions = find<ViewSPPosition>(l_view, "viewPosDetail").tablePortfolio;
+				DataRow l_position = l_positions.Select("product_code = '00941'")[0];
+				// 5000 now after selling 1000 today
+				Assert.Equal(6000m, (decimal)l_position["prev_qty"]);
+				Assert.Equal(1000m, (decimal)l_position["today_sell"]);
+				Assert.Single(find<ViewSPTrade>(l_view, "viewTrade").tableTrades.Select("product_code = '00941' and sell_qty = 1000"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
