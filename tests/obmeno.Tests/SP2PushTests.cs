@@ -36,5 +36,28 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		[Fact]
+		public void optionMasterLaysItsCallsLeftAndPutsRightOfTheStrike()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPOptionMaster");
+			try
+			{
+				ViewSPOptionMaster l_view = Assert.IsType<ViewSPOptionMaster>(l_form.view);
+				l_form.Show();
+				Application.DoEvents();
+				int l_puts = 0;
+				foreach (Dapfor.Net.Ui.Column l_column in l_view.grid.Headers[0].VisibleColumns)
+				{
+					l_puts += l_column.Id.EndsWith("_p") ? l_column.Width : 0;
+				}
+				Assert.True(l_puts > 0);
+				Assert.Equal(l_puts, l_view.gridHeader.Headers[0]["put"].Width);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

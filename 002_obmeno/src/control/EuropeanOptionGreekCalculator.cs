@@ -113,5 +113,19 @@ namespace obmeno.control
 		public EuropeanOptionGreekCalculator()
 		{
 		}
+
+		#region option of its own
+		/// <summary>This calculator prices from the parameters of each call and is made for no option: null.</summary>
+		public DateTime? expiryDate
+		{
+			get { return null; }
+		}
+
+		/// <summary>Made for no option, it has none to find the volatility of: the result is "failed".</summary>
+		public StockOptionPricingValue impliedVol( decimal a_price, bool a_put )
+		{
+			return new StockOptionPricingValue( double.NaN );
+		}
+		#endregion
 	}
 }

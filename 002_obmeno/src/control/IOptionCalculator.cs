@@ -30,5 +30,12 @@ namespace obmeno.control
 		string calcPutDelta( string a_exchange, double a_price, double a_strike_price, double a_volatility, DateTime a_expiry );
 		string calcPutTheta( string a_exchange, double a_price, double a_strike_price, double a_volatility, DateTime a_expiry );
 		string calcPutVega( string a_exchange, double a_price, double a_strike_price, double a_volatility, DateTime a_expiry );
+
+		/// <summary>The expiry of the option the calculator was made for; null for a calculator that prices from
+		/// the parameters of each call.</summary>
+		DateTime? expiryDate { get; }
+
+		/// <summary>The volatility at which the calculator's option (a_put: its put) is worth a_price.</summary>
+		StockOptionPricingValue impliedVol( decimal a_price, bool a_put );
 	}
 }

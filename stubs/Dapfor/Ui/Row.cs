@@ -106,7 +106,13 @@ namespace Dapfor.Net.Ui
 			Grid?.Rows.remove(this);
 		}
 
-		internal object getValue(string a_id)
+		/// <summary>The a_index'th table of rows under this row. The stand-in's rows are flat: a row has no child rows, so the table is empty.</summary>
+		public RowCollection getChildTable(int a_index)
+		{
+			return new RowCollection(Grid);
+		}
+
+		public object getValue(string a_id)
 		{
 			if (a_id == null || DataObject == null)
 			{
@@ -176,7 +182,7 @@ namespace Dapfor.Net.Ui
 			return null;
 		}
 
-		internal void setValue(string a_id, object a_value)
+		public void setValue(string a_id, object a_value)
 		{
 			DataRowView l_view = DataObject as DataRowView;
 			if (l_view != null)
@@ -298,6 +304,19 @@ namespace Dapfor.Net.Ui
 		public int IndexOf(Row a_row)
 		{
 			return m_list.IndexOf(a_row);
+		}
+
+		/// <summary>The first row whose a_id cell shows a_value (compared as text), or null.</summary>
+		public Row findRow(string a_id, object a_value)
+		{
+			foreach (Row l_row in m_list)
+			{
+				if (Convert.ToString(l_row.getValue(a_id)) == Convert.ToString(a_value))
+				{
+					return l_row;
+				}
+			}
+			return null;
 		}
 
 		public IEnumerator<Row> GetEnumerator()

@@ -57,9 +57,8 @@ namespace obmeno.ui.sp
         {
             get
             {
-                // Requires setCallProductId to have been called first. Only callExchangeCode
-                // tolerates a missing call row.
-                return ((DataRow)call_pro_row)["pro_id"].ToString().Trim();
+                // Null until setCallProductId; the option chain's underlying row has no put.
+                return call_pro_row == null ? null : ((DataRow)call_pro_row)["pro_id"].ToString().Trim();
             }
 
         }
@@ -86,7 +85,7 @@ namespace obmeno.ui.sp
         {
             get
             {
-                return ((DataRow)put_pro_row)["pro_id"].ToString().Trim();
+                return put_pro_row == null ? null : ((DataRow)put_pro_row)["pro_id"].ToString().Trim();
             }
         }
 
@@ -100,7 +99,7 @@ namespace obmeno.ui.sp
             int idx_data_add = 0;
             string field_value;
             string ex_assign;
-            if (this.callProductId == a_data.productId)
+            if (this.callProductId == a_data.product_id)
             {
                 ex_assign = call_pro_row["ex_assign"].ToString();
                 // A position counts only when pos_c holds a string that converts to a non-zero
@@ -172,13 +171,13 @@ namespace obmeno.ui.sp
                 // The IV column is written only when the quote carries bid_vol. The IV itself is
                 // computed from the bid price, and it always lands on this row regardless of
                 // ex_assign.
-                if(a_data.getData(PQField.bid_vol)!=null)
+                if(a_data.getValue(PQField.bid_vol)!=null)
                 {
-                    this.gridRow.setValue("bid_vol_c", this.calcIV_c(a_data.getData(PQField.bid).ToString()));
+                    this.gridRow.setValue("bid_vol_c", this.calcIV_c(a_data.getValue(PQField.bid).ToString()));
                 }
-                if (a_data.getData(PQField.ask_vol) != null)
+                if (a_data.getValue(PQField.ask_vol) != null)
                 {
-                    this.gridRow.setValue("ask_vol_c", this.calcIV_c(a_data.getData(PQField.ask).ToString()));
+                    this.gridRow.setValue("ask_vol_c", this.calcIV_c(a_data.getValue(PQField.ask).ToString()));
                 }
 
                 idx_data_add = 1;
@@ -186,7 +185,7 @@ namespace obmeno.ui.sp
 
             // This is not an else: if the call and put share a product id, both sides are updated
             // from one quote.
-            if (this.putProductId == a_data.productId)
+            if (this.putProductId == a_data.product_id)
             {
                 ex_assign = put_pro_row["ex_assign"].ToString();
                 if (((this.gridRow.getValue("pos_p") as string) == null) || Convert.ToInt32(this.gridRow.getValue("pos_p")) == 0)
@@ -246,13 +245,13 @@ namespace obmeno.ui.sp
                     this.gridRow.setValue("last_p", this.getField(a_data, PQField.last));
                     this.gridRow.setValue("prev_p", this.getField(a_data, PQField.prev));
                 }
-                if (a_data.getData(PQField.bid_vol) != null)
+                if (a_data.getValue(PQField.bid_vol) != null)
                 {
-                    this.gridRow.setValue("bid_vol_p", this.calcIV_p(a_data.getData(PQField.bid).ToString()));
+                    this.gridRow.setValue("bid_vol_p", this.calcIV_p(a_data.getValue(PQField.bid).ToString()));
                 }
-                if (a_data.getData(PQField.ask_vol) != null)
+                if (a_data.getValue(PQField.ask_vol) != null)
                 {
-                    this.gridRow.setValue("ask_vol_p", this.calcIV_p(a_data.getData(PQField.ask).ToString()));
+                    this.gridRow.setValue("ask_vol_p", this.calcIV_p(a_data.getValue(PQField.ask).ToString()));
                 }
 
                 idx_data_add = 1;
@@ -264,9 +263,9 @@ namespace obmeno.ui.sp
         {
             // Three outcomes: the trimmed text, null when the field is present but empty, or "n/a"
             // when the field is absent.
-            if (a_data.hasField(a_field.ToString()))
+            if (a_data.hasField(a_field))
             {
-                return (a_data.getData(a_field) == null) ? null : a_data.getData(a_field).ToString().Trim();
+                return (a_data.getValue(a_field) == null) ? null : a_data.getValue(a_field).ToString().Trim();
             }
             return "n/a";
         }

@@ -166,7 +166,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		Dictionary<string, OptionCalnoDorer> rowMap = new Dictionary<string, OptionCalnoDorer>();
 		DataRow futNode = null;
 		foreach (ProductTreeNode t in all_products) {
-			if (t.type != NodeType.product) {
+			if (t.type != NodeType.ProductMonth) {
 				continue;
 			}
 
@@ -189,11 +189,11 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 
 				string product_id = t.productRow["product_id"].ToString();
 				if (t_product_sub_type == "C") {
-					row.callProductId = product_id;
+					row.setCallProductId(t.productRow);
 					rowMap[product_id] = row;
 				}
 				else if (t_product_sub_type == "P") {
-					row.putProductId = product_id;
+					row.setPutProductId(t.productRow);
 					rowMap[product_id] = row;
 				}
 			}
@@ -221,7 +221,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		if (futNode != null) {
 			OptionCalnoDorer row = new OptionCalnoDorer(futNode["product_code"].ToString());
 			string product_id = futNode["product_id"].ToString();
-			row.callProductId = product_id;
+			row.setCallProductId(futNode);
 			// Docked to the top so the underlying stays pinned above the strike rows while
 			// scrolling. Its id is kept in callProductId, so focusing its call side still resolves
 			// a product.
@@ -272,7 +272,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 				// extract months
 				SortedList<string, string> monthMap = new SortedList<string, string>();
 				foreach (ProductTreeNode t in all_products) {
-					if (t.type != NodeType.product) {
+					if (t.type != NodeType.ProductMonth) {
 						continue;
 					}
 
@@ -646,6 +646,12 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		this.gsHeaderCenter = new lib.ui.control.UIGridColumnStyle(this.components);
 		this.gsHeaderPut = new lib.ui.control.UIGridColumnStyle(this.components);
 		this.contextMenu = new lib.ui.control.UIContextMenu();
+		this.menuLineSeparator2 = new System.Windows.Forms.MenuItem();
+		this.menuChooseFG = new System.Windows.Forms.MenuItem();
+		this.menuChooseBG = new System.Windows.Forms.MenuItem();
+		this.menuResetColor = new System.Windows.Forms.MenuItem();
+		this.menuLineSeparator3 = new System.Windows.Forms.MenuItem();
+		this.menuScaleForm = new System.Windows.Forms.MenuItem();
 		this.menuItem3 = new System.Windows.Forms.MenuItem();
 		this.menuShowPriceDepth = new System.Windows.Forms.MenuItem();
 		this.menuShowChart = new System.Windows.Forms.MenuItem();
@@ -1395,6 +1401,12 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 	private System.Windows.Forms.MenuItem menuBasicMode;
 	private System.Windows.Forms.MenuItem menuAdvancedMode;
 	private System.Windows.Forms.MenuItem menuMasterMode;
+	private System.Windows.Forms.MenuItem menuLineSeparator2;
+	private System.Windows.Forms.MenuItem menuChooseFG;
+	private System.Windows.Forms.MenuItem menuChooseBG;
+	private System.Windows.Forms.MenuItem menuResetColor;
+	private System.Windows.Forms.MenuItem menuLineSeparator3;
+	private System.Windows.Forms.MenuItem menuScaleForm;
 
 	#endregion
 }

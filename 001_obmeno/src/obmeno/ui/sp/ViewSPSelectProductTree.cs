@@ -44,5 +44,39 @@ namespace obmeno.ui.sp
 			}
 		}
 		#endregion
+
+		#region product groups
+		private static System.Collections.Generic.Dictionary<string, ProductTreeNode> s_groupNodes = new System.Collections.Generic.Dictionary<string, ProductTreeNode>();
+
+		/// <summary>The node of an exchange's product group (its contracts not yet loaded).</summary>
+		public static ProductTreeNode findProductGroupNode(string a_exchange, string a_product_group)
+		{
+			return new ProductTreeNode(a_exchange, a_product_group, NodeType.product, obmeno.info.MTSClientInfo.getProductGroupName(a_exchange, a_product_group), null, null);
+		}
+
+		/// <summary>The node of a_node's product group with a node for each of the group's contracts (NodeType.ProductMonth,
+		/// with the product row), loaded once per exchange and group.</summary>
+		public static ProductTreeNode getCachedProductGroupNode(ProductTreeNode a_node)
+		{
+			string l_key = a_node.exchange + ":" + a_node.product_group;
+			lock (s_groupNodes)
+			{
+				ProductTreeNode l_node;
+				if (!s_groupNodes.TryGetValue(l_key, out l_node))
+				{
+					l_node = findProductGroupNode(a_node.exchange, a_node.product_group);
+					ParameterRow l_conditions = new ParameterRow();
+					l_conditions.addParameter("exchange_code", a_node.exchange);
+					l_conditions.addParameter("product_group", a_node.product_group);
+					foreach (DataRow l_product in ClientInfo.CurrentDBEngine.retrieveTable("ViewSPSelectProductTree.GetProductGroupProduct", l_conditions).Rows)
+					{
+						l_node.Nodes.Add(new ProductTreeNode(a_node.exchange, a_node.product_group, NodeType.ProductMonth, l_product["product_code"].ToString(), null, l_product));
+					}
+					s_groupNodes[l_key] = l_node;
+				}
+				return l_node;
+			}
+		}
+		#endregion
 	}
 }

@@ -556,5 +556,45 @@ namespace lib.ui.control
 
 		#endregion
 
+		#region padding and scroll bars
+		private bool m_noScrollBar;
+
+		/// <summary>The spacing around the cells' texts, kept as the grid's Padding.</summary>
+		public void setColumnsPadding(Padding a_padding)
+		{
+			this.Padding = a_padding;
+		}
+
+		/// <summary>With true the grid shows no scroll bars (a grid that follows another's scrolling).</summary>
+		public bool noScrollBar
+		{
+			get { return m_noScrollBar; }
+			set
+			{
+				m_noScrollBar = value;
+				foreach (Control l_control in this.Controls)
+				{
+					if (l_control is ScrollBar)
+					{
+						l_control.VisibleChanged -= hideScrollBar;
+						if (value)
+						{
+							l_control.VisibleChanged += hideScrollBar;
+							l_control.Visible = false;
+						}
+					}
+				}
+			}
+		}
+
+		private void hideScrollBar(object sender, EventArgs e)
+		{
+			if (((Control)sender).Visible)
+			{
+				((Control)sender).Visible = false;
+			}
+		}
+		#endregion
+
 	}
 }
