@@ -225,5 +225,12 @@ namespace obmeno.order
 			a_text.Append(a_name).Append('=').Append(a_value);
 		}
 		#endregion
+
+		/// <summary>The condition text of the panels (OrderCondCd), also written to the debug output.</summary>
+		public string Serialize()
+		{
+			lib.util.Library.debugOut(this, "OrderCondCd=" + OrderCondCd);
+			return OrderCondCd;
+		}
 	}
 }

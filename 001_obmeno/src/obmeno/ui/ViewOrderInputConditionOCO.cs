@@ -35,7 +35,65 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.rbCond_Coupled = new lib.ui.control.UIRadioButton();
+			this.cb_CondStop_Order_Method = new lib.ui.control.UIWinCombo();
+			this.txtCondStop_Main = new lib.ui.control.UINumericTextBox();
+			this.txtCondStop_Sub = new lib.ui.control.UINumericTextBox();
+			this.txtCondStop_Trigger = new lib.ui.control.UINumericTextBox();
+			this.cbCond_Market = new lib.ui.control.UICheckBox();
+			this.txtCondTrigger_Market = new lib.ui.control.UINumericTextBox();
+			this.txtCondOrg_Market = new lib.ui.control.UINumericTextBox();
+			this.SuspendLayout();
+			this.rbCond_Coupled.Location = new System.Drawing.Point(4, 4);
+			this.rbCond_Coupled.Name = "rbCond_Coupled";
+			this.rbCond_Coupled.Size = new System.Drawing.Size(90, 20);
+			this.rbCond_Coupled.Text = "Coupled";
+			this.rbCond_Coupled.CheckedChanged += new System.EventHandler(this.rbCond_CheckedChanged);
+			this.cb_CondStop_Order_Method.Location = new System.Drawing.Point(96, 4);
+			this.cb_CondStop_Order_Method.Name = "cb_CondStop_Order_Method";
+			this.cb_CondStop_Order_Method.Size = new System.Drawing.Size(80, 20);
+			this.txtCondStop_Main.Location = new System.Drawing.Point(180, 4);
+			this.txtCondStop_Main.Name = "txtCondStop_Main";
+			this.txtCondStop_Main.Size = new System.Drawing.Size(70, 20);
+			this.txtCondStop_Sub.Location = new System.Drawing.Point(254, 4);
+			this.txtCondStop_Sub.Name = "txtCondStop_Sub";
+			this.txtCondStop_Sub.Size = new System.Drawing.Size(70, 20);
+			this.txtCondStop_Trigger.Location = new System.Drawing.Point(328, 4);
+			this.txtCondStop_Trigger.Name = "txtCondStop_Trigger";
+			this.txtCondStop_Trigger.Size = new System.Drawing.Size(70, 20);
+			this.cbCond_Market.Location = new System.Drawing.Point(4, 28);
+			this.cbCond_Market.Name = "cbCond_Market";
+			this.cbCond_Market.Size = new System.Drawing.Size(90, 20);
+			this.cbCond_Market.Text = "Market";
+			this.cbCond_Market.CheckedChanged += new System.EventHandler(this.cbMove_CheckedChanged);
+			this.txtCondTrigger_Market.Location = new System.Drawing.Point(96, 28);
+			this.txtCondTrigger_Market.Name = "txtCondTrigger_Market";
+			this.txtCondTrigger_Market.Size = new System.Drawing.Size(80, 20);
+			this.txtCondOrg_Market.Location = new System.Drawing.Point(180, 28);
+			this.txtCondOrg_Market.Name = "txtCondOrg_Market";
+			this.txtCondOrg_Market.Size = new System.Drawing.Size(80, 20);
+			this.Controls.Add(this.rbCond_Coupled);
+			this.Controls.Add(this.cb_CondStop_Order_Method);
+			this.Controls.Add(this.txtCondStop_Main);
+			this.Controls.Add(this.txtCondStop_Sub);
+			this.Controls.Add(this.txtCondStop_Trigger);
+			this.Controls.Add(this.cbCond_Market);
+			this.Controls.Add(this.txtCondTrigger_Market);
+			this.Controls.Add(this.txtCondOrg_Market);
+			this.Name = "ViewOrderInputConditionOCO";
+			this.Size = new System.Drawing.Size(404, 52);
+			this.ResumeLayout(false);
 		}
+
+		private System.ComponentModel.IContainer components;
+		private lib.ui.control.UIRadioButton rbCond_Coupled;
+		private lib.ui.control.UIWinCombo cb_CondStop_Order_Method;
+		private lib.ui.control.UINumericTextBox txtCondStop_Main;
+		private lib.ui.control.UINumericTextBox txtCondStop_Sub;
+		private lib.ui.control.UINumericTextBox txtCondStop_Trigger;
+		private lib.ui.control.UICheckBox cbCond_Market;
+		private lib.ui.control.UINumericTextBox txtCondTrigger_Market;
+		private lib.ui.control.UINumericTextBox txtCondOrg_Market;
 
 		public void setPSCode(String a_ps_code, decimal a_decimal_denom)
 		{
@@ -182,5 +240,7 @@ namespace obmeno.ui
 		{
 			this.components = new System.ComponentModel.Container();
 		}
+
+		private System.ComponentModel.IContainer components;
 	}
 }

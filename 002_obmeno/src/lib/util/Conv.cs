@@ -73,6 +73,12 @@ namespace lib.util
 			}
 			return a_internalCode >= 30 ? "DAY" : a_ipType;
 		}
+
+		/// <summary>The element a_index of a_values, or "" when there is none.</summary>
+		public static string stringGet(string[] a_values, int a_index)
+		{
+			return a_values != null && a_index >= 0 && a_index < a_values.Length ? a_values[a_index] : "";
+		}
 		#endregion
 	}
 }

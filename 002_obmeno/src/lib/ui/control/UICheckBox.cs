@@ -174,5 +174,13 @@ namespace lib.ui.control
 			set { bindingDataMember = value; }
 		}
 		#endregion
+
+		#region soft enabling
+		/// <summary>Lets the user change the box or not; its checked state stays as it is.</summary>
+		public void enableSoft(bool a_enabled)
+		{
+			this.Enabled = a_enabled;
+		}
+		#endregion
 	}
 }

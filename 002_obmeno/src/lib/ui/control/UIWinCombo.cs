@@ -377,5 +377,13 @@ namespace lib.ui.control
 			EndUpdate();
 		}
 		#endregion
+
+		#region value
+		/// <summary>Selects the item whose value is a_value.</summary>
+		public void setValue(object a_value)
+		{
+			this.SelectedValue = a_value;
+		}
+		#endregion
 	}
 }
