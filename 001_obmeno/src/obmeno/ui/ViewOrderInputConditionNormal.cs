@@ -25,7 +25,47 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.rbCond_Limit = new lib.ui.control.UIRadioButton();
+			this.rbCond_Base = new lib.ui.control.UIRadioButton();
+			this.rbCond_Market = new lib.ui.control.UIRadioButton();
+			this.txtCondition_Price = new lib.ui.control.UINumericTextBox();
+			this.btnCondition_Price_UP = new UltraButton();
+			this.SuspendLayout();
+			this.rbCond_Limit.Location = new System.Drawing.Point(4, 4);
+			this.rbCond_Limit.Name = "rbCond_Limit";
+			this.rbCond_Limit.Size = new System.Drawing.Size(70, 20);
+			this.rbCond_Limit.Text = "Limit";
+			this.rbCond_Base.Location = new System.Drawing.Point(78, 4);
+			this.rbCond_Base.Name = "rbCond_Base";
+			this.rbCond_Base.Size = new System.Drawing.Size(70, 20);
+			this.rbCond_Base.Text = "Base";
+			this.rbCond_Market.Location = new System.Drawing.Point(152, 4);
+			this.rbCond_Market.Name = "rbCond_Market";
+			this.rbCond_Market.Size = new System.Drawing.Size(70, 20);
+			this.rbCond_Market.Text = "Market";
+			this.txtCondition_Price.Location = new System.Drawing.Point(226, 4);
+			this.txtCondition_Price.Name = "txtCondition_Price";
+			this.txtCondition_Price.Size = new System.Drawing.Size(80, 20);
+			this.btnCondition_Price_UP.Location = new System.Drawing.Point(308, 4);
+			this.btnCondition_Price_UP.Name = "btnCondition_Price_UP";
+			this.btnCondition_Price_UP.Size = new System.Drawing.Size(20, 20);
+			this.btnCondition_Price_UP.Text = "+";
+			this.Controls.Add(this.rbCond_Limit);
+			this.Controls.Add(this.rbCond_Base);
+			this.Controls.Add(this.rbCond_Market);
+			this.Controls.Add(this.txtCondition_Price);
+			this.Controls.Add(this.btnCondition_Price_UP);
+			this.Name = "ViewOrderInputConditionNormal";
+			this.Size = new System.Drawing.Size(332, 28);
+			this.ResumeLayout(false);
 		}
+
+		private System.ComponentModel.IContainer components;
+		private lib.ui.control.UIRadioButton rbCond_Limit;
+		private lib.ui.control.UIRadioButton rbCond_Base;
+		private lib.ui.control.UIRadioButton rbCond_Market;
+		private lib.ui.control.UINumericTextBox txtCondition_Price;
+		private UltraButton btnCondition_Price_UP;
 
 		private void debugOut(Object a_msg, params Object [] a_param)
 		{
@@ -53,7 +93,7 @@ namespace obmeno.ui
 
 			if(lib.util.Conv.stringGet(cond, 0) == "LIMIT")
 			{
-				new UltraButtonHelper(txtCondition_Price.btnCondition_Price_UP as UltraButton).PerformClickVisual();
+				new UltraButtonHelper(btnCondition_Price_UP as UltraButton).PerformClickVisual();
 			}
 		}
 
