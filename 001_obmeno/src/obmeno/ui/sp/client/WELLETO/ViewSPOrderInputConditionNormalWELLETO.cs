@@ -123,8 +123,40 @@ namespace obmeno.ui.sp.client.WELLETO
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.gbTrigger = new lib.ui.control.UIGroupBox();
+            this.txtNormCond = new lib.ui.control.UIWinCombo();
+            this.gbTrigger.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gbTrigger
+            // 
+            this.gbTrigger.Controls.Add(this.txtNormCond);
+            this.gbTrigger.Location = new System.Drawing.Point(8, 0);
+            this.gbTrigger.Name = "gbTrigger";
+            this.gbTrigger.Size = new System.Drawing.Size(300, 48);
+            this.gbTrigger.Paint += new System.Windows.Forms.PaintEventHandler(this.gbPrice_Paint);
+            // 
+            // txtNormCond
+            // 
+            this.txtNormCond.Location = new System.Drawing.Point(16, 18);
+            this.txtNormCond.Name = "txtNormCond";
+            this.txtNormCond.Size = new System.Drawing.Size(110, 20);
+            this.txtNormCond.SelectedIndexChanged += new System.EventHandler(this.txtNormCond_SelectedIndexChanged);
+            // 
+            // ViewSPOrderInputConditionNormalWELLETO
+            // 
+            this.Controls.Add(this.gbTrigger);
+            this.Name = "ViewSPOrderInputConditionNormalWELLETO";
+            this.Size = new System.Drawing.Size(316, 48);
+            this.gbTrigger.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
         #endregion
+
+        private System.ComponentModel.IContainer components;
+        private lib.ui.control.UIGroupBox gbTrigger;
+        private lib.ui.control.UIWinCombo txtNormCond;
 
         #endregion
     }
