@@ -30,6 +30,9 @@ namespace obmeno.Tests
 				Assert.Equal(6000m, (decimal)l_position["prev_qty"]);
 				Assert.Equal(1000m, (decimal)l_position["today_sell"]);
 				Assert.Single(find<ViewSPTrade>(l_view, "viewTrade").tableTrades.Select("product_code = '00941' and sell_qty = 1000"));
+				// an account with an order still out lists it among its orders
+				l_view.setClientAcc("C0001");
+				Assert.Single(find<ViewSPOrders>(l_view, "viewOSOrder").dsOrders.orders.Select("order_id = 'O000001' and product_code = '00005'"));
 			}
 			finally
 			{
