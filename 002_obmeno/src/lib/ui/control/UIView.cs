@@ -589,6 +589,23 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region close button / padding
+		/// <summary>
+		/// Whether the host form keeps its own padding around the view; a view that lays out its own margins
+		/// turns it off.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AdaptPadding { get; set; } = true;
+
+		/// <summary>
+		/// The view's own Close button: closes the host form as a cancel.
+		/// </summary>
+		public virtual void onCloseButtonClick()
+		{
+			closeWindow(DialogResult.Cancel);
+		}
+		#endregion
+
 		#region form key
 		/// <summary>A key pressed on the form that shows this view: the host UIFunctionFormView passes its form keys on to the views it holds.</summary>
 		public event KeyEventHandler FormKeyDown;
