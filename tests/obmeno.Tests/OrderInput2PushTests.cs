@@ -58,5 +58,42 @@ namespace obmeno.Tests
 			DataRow l_sent = Assert.Single(caccOrders("C0002").Select("product_code = '1101' and qty = 2000 and price = 36.45"));
 			Assert.Equal(OrderClass.ExchangeTrade, l_sent["order_class"]);
 		}
+			/// <summary>A quote taken on the VELTEVEL 7 price quote panel fills the order input screen linked to it.</summary>
+		[Fact]
+		public void veltevel7PriceQuoteFillsItsOrderInput()
+		{
+			UIFunctionForm l_quote_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL7PriceQuote");
+			UIFunctionForm l_input_form = TestSession.mainForm().getFunctionForm("MTS.OrderInput");
+			try
+			{
+				ViewOrderInputVELTEVEL7PriceQuote l_quote = Assert.IsType<ViewOrderInputVELTEVEL7PriceQuote>(l_quote_form.view);
+				l_quote.viewInput = (ViewOrderInput)l_input_form.view;
+				l_input_form.Show();
+				typeof(ViewOrderInputVELTEVEL7PriceQuote).GetMethod("fillDataToOrderInputScreen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(l_quote, new object[] { "B", "VELTEVEL", "1101", null, 36.45m, 400m });
+				Assert.Equal(36.45m, ((lib.ui.control.UINumericTextBox)l_input_form.view.Controls.Find("txtPrice", true)[0]).getValue());
+				Assert.Equal(400m, ((lib.ui.control.UINumericTextBox)l_input_form.view.Controls.Find("txtQty", true)[0]).getValue());
+			}
+			finally
+			{
+				l_input_form.Dispose();
+				l_quote_form.Dispose();
+			}
+		}
+			/// <summary>The VELTEVEL pre-IPO order input (its own reset and send are empty in the source) opens on the VELTEVEL order input under the stand-in's caption.</summary>
+		[Fact]
+		public void veltevelPreIPOOrderInputOpensFromItsFunction()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVELPreIPO");
+			try
+			{
+				Assert.IsAssignableFrom<ViewOrderInputVELTEVEL>(Assert.IsType<ViewOrderInputVELTEVELPreIPO>(l_form.view));
+				Assert.Equal("Order Input (VELTEVEL Pre-IPO)", l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -158,13 +158,13 @@ namespace obmeno.ui
 		}
 		#endregion
 		
-		protected override void fillDataToOrderInputScreen(string a_bs, string a_exchange, string a_product_code, decimal a_price, decimal a_qty, decimal a_better_qty)
+		protected override void fillDataToOrderInputScreen(string a_bs, string a_exchange, string a_product_code, string a_order_type, decimal a_price, decimal a_qty)
 		{
 			// viewInput stays null until a caller assigns it; until then a clicked quote fills
 			// nothing.
 			if (viewInput != null)
 			{
-				viewInput.setValue(a_bs, a_exchange, a_product_code, null, null, a_price, a_qty);
+				viewInput.setValue(a_bs, a_exchange, a_product_code, null, null, a_price, a_qty, null, null, null, System.DateTime.MinValue);
 				// Focus returns to this panel's default control after the fill.
 				this.setDefaultFocus();
 			}

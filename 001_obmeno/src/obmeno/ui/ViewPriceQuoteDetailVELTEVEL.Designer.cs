@@ -860,7 +860,7 @@ namespace obmeno.ui
 
         private UIGrid gridODAsk;
         private UIGrid gridODBid;
-        private UIGrid gridTT;
+        protected UIGrid gridTT;
 
         protected System.Data.DataSet dataSet;
         private System.Data.DataTable tableODBid;

@@ -1,4 +1,4 @@
-// Namespaces that the multi-order entry screens name in their usings and that hold none of the types they use.
+// Namespaces that the multi-order entry screens and other order entry variants name in their usings and that hold none of the types they use.
 namespace obmeno.common.skin { }
 namespace obmeno.common.util.order { }
 namespace obmeno.mbel { }
@@ -14,3 +14,4 @@ namespace mts.constants { }
 namespace obmeno.order.enumeration { }
 namespace lanridex.util { }
 namespace Global.DevUtils.TimeConvertion { }
+namespace lib.class_sys { }

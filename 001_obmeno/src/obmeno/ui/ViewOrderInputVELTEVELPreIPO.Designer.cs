@@ -1,0 +1,9 @@
+namespace obmeno.ui
+{
+	public partial class ViewOrderInputVELTEVELPreIPO
+	{
+		#region Components
+		private System.ComponentModel.IContainer components = null;
+		#endregion
+	}
+}
