@@ -95,5 +95,44 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			/// <summary>Order entry variants whose own code only sets their layout or marks the order (the rest is empty in the source) open under the stand-in's caption.</summary>
+		[Theory]
+		[InlineData("MTS.OrderInputVELTEVEL1b", typeof(ViewOrderInputVELTEVEL1b), "Order Input (VELTEVEL 1b)")]
+		[InlineData("MTS.OrderInputVELTEVELShortSell", typeof(ViewOrderInputVELTEVELShortSell), "Order Input (VELTEVEL Short Sell)")]
+		[InlineData("MTS.OrderInputGlobalShortSell", typeof(ViewOrderInputGlobalShortSell), "Global Order Input (Short Sell)")]
+		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Credit Check")]
+		public void orderInputVariantOpensFromItsFunction(string a_function, Type a_type, string a_caption)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				Assert.IsType(a_type, l_form.view);
+				l_form.Show();
+				Assert.Equal(a_caption, l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The global order input 5 buys from its buy button.</summary>
+		[Fact]
+		public void global5OrderInputBuysFromItsButton()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputGlobal5");
+			try
+			{
+				ViewOrderInputGlobal5 l_view = Assert.IsType<ViewOrderInputGlobal5>(l_form.view);
+				l_form.Show();
+				l_view.setValue("S", "HKEX", "00700", "C0003", "L", 381.2m, 300m, null, null, null, DateTime.MinValue);
+				((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Single(caccOrders("C0003").Select("product_code = '00700' and bs_flag = 'B' and qty = 300 and price = 381.2"));
+		}
 	}
 }
