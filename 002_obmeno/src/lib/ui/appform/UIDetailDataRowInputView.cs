@@ -179,6 +179,23 @@ namespace lib.ui.appform
 			}
 		}
 
+		#region data row handler
+		private UIDataRowHandler m_dataRowHandler;
+
+		/// <summary>Binds the row's columns to the box's controls (made on first use).</summary>
+		public UIDataRowHandler dataRowHandler
+		{
+			get
+			{
+				if (m_dataRowHandler == null)
+				{
+					m_dataRowHandler = new UIDataRowHandler(this);
+				}
+				return m_dataRowHandler;
+			}
+		}
+		#endregion
+
 		#region designer settings of the CRS input boxes
 		public Panel CurrentPanel { get; set; }
 		public Panel HeaderPanel { get; set; }
