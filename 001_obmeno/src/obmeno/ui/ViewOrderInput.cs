@@ -1132,6 +1132,15 @@ namespace obmeno.ui
         }
 
         /// <summary>
+        /// The form of sendOrderAfter that the variants override with the order sent as well; it
+        /// goes on to the plain one.
+        /// </summary>
+        protected virtual void sendOrderAfter(OrderInputInfo a_input_info, OrderReturnInfo a_info)
+        {
+            this.sendOrderAfter(a_info);
+        }
+
+        /// <summary>
         /// Rebuilds the hold/release condition's compare operator for the row's current side. With
         /// a_validate set, the condition is also checked against the row price. An empty condition
         /// is left as it is.
@@ -1386,7 +1395,7 @@ namespace obmeno.ui
                 {
                     return;
                 }
-                this.sendOrderAfter(orInfo);
+                this.sendOrderAfter(info, orInfo);
             }
 
             // lockInfo keeps the values actually sent, so locked or retained fields refill the
