@@ -134,5 +134,24 @@ namespace obmeno.Tests
 			}
 			Assert.Single(caccOrders("C0003").Select("product_code = '00700' and bs_flag = 'B' and qty = 300 and price = 381.2"));
 		}
+			/// <summary>The QUARITIX 2 order input takes an order type keyed as its code when the box is left.</summary>
+		[Fact]
+		public void quaritix2OrderInputTakesAKeyedOrderType()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputQUARITIX2");
+			try
+			{
+				ViewOrderInputQUARITIX2 l_view = Assert.IsType<ViewOrderInputQUARITIX2>(l_form.view);
+				l_form.Show();
+				Control l_keyed = l_view.Controls.Find("txtOrdType", true)[0];
+				l_keyed.Text = "m";
+				typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_keyed, new object[] { EventArgs.Empty });
+				Assert.Equal("M", ((lib.ui.control.UICombo)l_view.Controls.Find("txtOrderType", true)[0]).Value);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

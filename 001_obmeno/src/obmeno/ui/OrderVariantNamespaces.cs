@@ -49,3 +49,5 @@ namespace mkt.session { }
 namespace mkt.stock { }
 namespace obmeno.dde.ctrl { }
 namespace lanridex.api.eit { }
+namespace ActiveReports.Mts.ActiveReport { }
+namespace ActiveReports.Mts.ActiveReport2 { }

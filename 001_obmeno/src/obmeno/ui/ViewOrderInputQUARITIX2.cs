@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace obmeno.ui
 {
 	// QUARITIX2
-	public class ViewOrderInputQUARITIX2 : ViewOrderInputVELTEVEL
+	public partial class ViewOrderInputQUARITIX2 : ViewOrderInputVELTEVEL
 	{
 		//--------------------------------------------------------------------
 		public ViewOrderInputQUARITIX2()
@@ -226,7 +226,24 @@ namespace obmeno.ui
 		/// </summary>
 		private void InitializeComponent()
 		{
-
+			this.txtOrdType = new lib.ui.control.UITextBox();
+			this.SuspendLayout();
+			// 
+			// txtOrdType
+			// 
+			this.txtOrdType.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+			this.txtOrdType.Location = new System.Drawing.Point(160, 52);
+			this.txtOrdType.Name = "txtOrdType";
+			this.txtOrdType.Size = new System.Drawing.Size(32, 22);
+			this.txtOrdType.Leave += new System.EventHandler(this.txtOrdType_Leave);
+			this.txtPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPrice_KeyDown);
+			this.txtQty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQty_KeyDown);
+			// 
+			// ViewOrderInputQUARITIX2
+			// 
+			this.Controls.Add(this.txtOrdType);
+			this.Name = "ViewOrderInputQUARITIX2";
+			this.ResumeLayout(false);
 		}
 	}
 }
