@@ -101,6 +101,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.OrderInputVELTEVELShortSell", typeof(ViewOrderInputVELTEVELShortSell), "Order Input (VELTEVEL Short Sell)")]
 		[InlineData("MTS.OrderInputGlobalShortSell", typeof(ViewOrderInputGlobalShortSell), "Global Order Input (Short Sell)")]
 		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Credit Check")]
+		[InlineData("MTS.OrderInputVELTEVEL8", typeof(ViewOrderInputVELTEVEL8), "Order Input (VELTEVEL 8)")]
 		public void orderInputVariantOpensFromItsFunction(string a_function, Type a_type, string a_caption)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);

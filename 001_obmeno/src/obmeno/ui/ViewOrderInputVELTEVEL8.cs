@@ -17,7 +17,7 @@ namespace obmeno.ui
     /// Variant of the ViewOrderInputVELTEVEL order entry screen with its own key handling, saved
     /// settings and maximum-quantity calculation.
     /// </summary>
-    public class ViewOrderInputVELTEVEL8 : ViewOrderInputVELTEVEL
+    public partial class ViewOrderInputVELTEVEL8 : ViewOrderInputVELTEVEL
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ViewOrderInputVELTEVEL8()

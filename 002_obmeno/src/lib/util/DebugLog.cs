@@ -10,5 +10,11 @@ namespace lib.util
 		{
 			Library.debugOut(a_sender, "[" + a_level + "] " + a_message);
 		}
+
+		/// <summary>Writes a_format with a_args filled in, as a debug message of this log.</summary>
+		public void Debug(string a_format, params object[] a_args)
+		{
+			Library.debugOut(this, (a_args == null || a_args.Length == 0) ? a_format : string.Format(a_format, a_args));
+		}
 	}
 }
