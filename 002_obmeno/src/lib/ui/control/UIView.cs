@@ -356,12 +356,12 @@ namespace lib.ui.control
 		{
 			if (!(ActiveControlIsButtonOrMultiline()))
 			{
-				if (isFocusNextKey(a_keyData))
+				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
 				}
-				if (isFocusPreviousKey(a_keyData))
+				if (IsFocusPreviousKeyOverridable ? isFocusPreviousKey(a_keyData) : a_keyData == (Keys.Shift | Keys.Enter))
 				{
 					SelectNextControl(ActiveControl, false, true, true, true);
 					return true;
@@ -511,6 +511,82 @@ namespace lib.ui.control
 		{
 			Library.debugOut(this, a_message, a_exception);
 		}
+
+		public void debugOut(object a_message, params object[] a_args)
+		{
+			Library.debugOut(this, a_message, a_args);
+		}
+		#endregion
+
+		#region screen data
+		/// <summary>The product row the screen works on (tick, decimals, lot ...), set by its owner.</summary>
+		public DataRow productInfoRow;
+
+		/// <summary>The screen's parameters by name; a name not given reads null.</summary>
+		public System.Collections.Specialized.NameValueCollection uiParams = new System.Collections.Specialized.NameValueCollection();
+
+		/// <summary>Handlers told when the user's settings change (notifySettingsChanged).</summary>
+		private static event Action<lib.core.DataEventArgs<object>> s_settingsChanged;
+
+		/// <summary>Calls a_handler each time the user's settings change, until the view is disposed.</summary>
+		public void doSubscribeSettingsChanged(Action<lib.core.DataEventArgs<object>> a_handler)
+		{
+			s_settingsChanged += a_handler;
+			this.Disposed += delegate { s_settingsChanged -= a_handler; };
+		}
+
+		/// <summary>Tells the views that subscribed that the user's settings changed to a_settings.</summary>
+		public static void notifySettingsChanged(object a_settings)
+		{
+			Action<lib.core.DataEventArgs<object>> l_handlers = s_settingsChanged;
+			if (l_handlers != null)
+			{
+				l_handlers(new lib.core.DataEventArgs<object>(a_settings));
+			}
+		}
+
+		/// <summary>Sets the text of the control named a_label inside this view.</summary>
+		public void setLabelText(string a_label, string a_text)
+		{
+			Control[] l_found = this.Controls.Find(a_label, true);
+			if (l_found.Length > 0)
+			{
+				l_found[0].Text = a_text;
+			}
+		}
+
+		/// <summary>The window that holds the view, as the owner of the dialogs it opens.</summary>
+		public IWin32Window ownerWindow
+		{
+			get { return FindForm(); }
+		}
+
+		/// <summary>Closes the view's window with a_result.</summary>
+		public void setResult(DialogResult a_result)
+		{
+			closeWindow(a_result);
+		}
+
+		public void doClose()
+		{
+			closeWindow();
+		}
+
+		/// <summary>Brings the view's window to the front with the focus.</summary>
+		public void activateView()
+		{
+			Form l_form = FindForm();
+			if (l_form != null)
+			{
+				l_form.Activate();
+			}
+		}
+
+		/// <summary>Before a_control acts: runs the validation of the view's controls; false when one refuses its value.</summary>
+		public bool validateControls(Control a_control)
+		{
+			return ValidateChildren();
+		}
 		#endregion
 
 		#region form key
@@ -540,6 +616,45 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region keys of a view in a dialog of its own
+		/// <summary>A view that no function screen holds (a lookup shown in a dialog of its own) raises FormKeyDown for the keys pressed in it.</summary>
+		protected override bool ProcessCmdKey(ref Message a_msg, Keys a_keyData)
+		{
+			if (!isHeldByFunctionFormView())
+			{
+				KeyEventArgs l_args = new KeyEventArgs(a_keyData);
+				raiseHeldFormKeyDown(l_args);
+				if (l_args.Handled)
+				{
+					return true;
+				}
+			}
+			return base.ProcessCmdKey(ref a_msg, a_keyData);
+		}
+
+		private bool isHeldByFunctionFormView()
+		{
+			for (Control l_parent = Parent; l_parent != null; l_parent = l_parent.Parent)
+			{
+				if (l_parent is lib.ui.form.UIFunctionFormView)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+		#endregion
+
+		#region focus keys
+		/// <summary>Whether the view's isFocusNextKey decides which keys move the focus on (else Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusNextKeyOverridable { get; set; } = true;
+
+		/// <summary>Whether the view's isFocusPreviousKey decides which keys move the focus back (else Shift+Enter does).</summary>
+		[DefaultValue(true)]
+		public bool IsFocusPreviousKeyOverridable { get; set; } = true;
+		#endregion
+
 		/// <summary>Sets the view up right after its designer code (the CRS screens call it in their constructors).</summary>
 		protected void InitView()
 		{
@@ -555,5 +670,10 @@ namespace lib.ui.control
 			get { return m_captionMGR; }
 		}
 		#endregion
+
+		/// <summary>Runs once the view is in its host (a function form calls it after initializeUI).</summary>
+		public virtual void initializeUIForm()
+		{
+		}
 	}
 }
