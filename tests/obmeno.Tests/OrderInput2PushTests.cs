@@ -126,14 +126,14 @@ namespace obmeno.Tests
 			{
 				ViewOrderInputGlobal5 l_view = Assert.IsType<ViewOrderInputGlobal5>(l_form.view);
 				l_form.Show();
-				l_view.setValue("S", "HKEX", "00700", "C0003", "L", 381.2m, 300m, null, null, null, DateTime.MinValue);
+				l_view.setValue("S", "HKEX", "00700", "C0002", "L", 381.2m, 300m, null, null, null, DateTime.MinValue);
 				((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
 			}
 			finally
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders("C0003").Select("product_code = '00700' and bs_flag = 'B' and qty = 300 and price = 381.2"));
+			Assert.Single(caccOrders("C0002").Select("product_code = '00700' and bs_flag = 'B' and qty = 300 and price = 381.2"));
 		}
 			/// <summary>The QUARITIX 2 order input takes an order type keyed as its code when the box is left.</summary>
 		[Fact]
