@@ -102,6 +102,11 @@ namespace obmeno.Tests
 		[InlineData("MTS.OrderInputGlobalShortSell", typeof(ViewOrderInputGlobalShortSell), "Global Order Input (Short Sell)")]
 		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Credit Check")]
 		[InlineData("MTS.OrderInputVELTEVEL8", typeof(ViewOrderInputVELTEVEL8), "Order Input (VELTEVEL 8)")]
+		[InlineData("MTS.MultiOrderInput", typeof(ViewMultiOrderInput), "Multi Order Input")]
+		[InlineData("MTS.MultiOrderInputGlobal", typeof(ViewMultiOrderInputGlobal), "Global Multi Order Input")]
+		[InlineData("MTS.MultiOrderInputDetail", typeof(ViewMultiOrderInputDetail), "Multi Order Input Detail")]
+		[InlineData("MTS.MultiOrderInputDetailGlobal", typeof(ViewMultiOrderInputDetailGlobal), "Global Multi Order Input Detail")]
+		[InlineData("MTS.OCGManualTrade", typeof(obmeno.ui.veltevel.ocg.ViewOCGManualTrade), "OCG Manual Trade")]
 		public void orderInputVariantOpensFromItsFunction(string a_function, Type a_type, string a_caption)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
