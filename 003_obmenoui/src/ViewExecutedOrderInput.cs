@@ -25,12 +25,13 @@ namespace obmeno.ui
 	/// of the executed order input.
 	/// </summary>
 
-	public class ViewExecutedOrderInput : ViewSpecialOrderInput
+	public partial class ViewExecutedOrderInput : ViewSpecialOrderInput
 	{
 		#region Constructor
 
 		public ViewExecutedOrderInput() : base()
 		{
+			InitializeComponent();
 		}
 		#endregion
 
@@ -53,6 +54,79 @@ namespace obmeno.ui
 
 		private void InitializeComponent()
 		{
+			this.radioSO = new RadioButton();
+			this.cmbExch = new ComboBox();
+			this.mtxt_caccode = new TextBox();
+			this.cbEnableTradeDate = new CheckBox();
+			this.cbgpTradeDate = new GroupBox();
+			this.txtTradeDate = new lib.ui.control.UITextBox();
+			this.dbcpTradeTime = new DateTimePicker();
+			this.txtTradeTime = new lib.ui.control.UITextBox();
+			this.cbgpTradeDate.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// radioSO
+			// 
+			this.radioSO.Location = new Point(8, 112);
+			this.radioSO.Name = "radioSO";
+			this.radioSO.Size = new Size(120, 20);
+			this.radioSO.Text = "Special Order";
+			// 
+			// cmbExch
+			// 
+			this.cmbExch.Location = new Point(296, 8);
+			this.cmbExch.Name = "cmbExch";
+			this.cmbExch.Size = new Size(96, 20);
+			this.cmbExch.Visible = false;
+			// 
+			// mtxt_caccode
+			// 
+			this.mtxt_caccode.Location = new Point(296, 32);
+			this.mtxt_caccode.Name = "mtxt_caccode";
+			this.mtxt_caccode.Size = new Size(96, 20);
+			this.mtxt_caccode.Visible = false;
+			// 
+			// cbEnableTradeDate
+			// 
+			this.cbEnableTradeDate.ForeColor = Color.Red;
+			this.cbEnableTradeDate.Location = new Point(136, 112);
+			this.cbEnableTradeDate.Name = "cbEnableTradeDate";
+			this.cbEnableTradeDate.Size = new Size(160, 20);
+			this.cbEnableTradeDate.Text = "Trade Date / Time";
+			this.cbEnableTradeDate.CheckedChanged += new EventHandler(this.cbEnableTradeDate_CheckedChanged);
+			// 
+			// cbgpTradeDate
+			// 
+			this.cbgpTradeDate.Controls.AddRange(new Control[] {this.txtTradeDate, this.dbcpTradeTime, this.txtTradeTime});
+			this.cbgpTradeDate.Enabled = false;
+			this.cbgpTradeDate.Location = new Point(8, 136);
+			this.cbgpTradeDate.Name = "cbgpTradeDate";
+			this.cbgpTradeDate.Size = new Size(424, 48);
+			this.cbgpTradeDate.Visible = false;
+			this.txtTradeDate.Location = new Point(8, 18);
+			this.txtTradeDate.Name = "txtTradeDate";
+			this.txtTradeDate.Size = new Size(96, 20);
+			this.dbcpTradeTime.Format = DateTimePickerFormat.Time;
+			this.dbcpTradeTime.Location = new Point(112, 18);
+			this.dbcpTradeTime.Name = "dbcpTradeTime";
+			this.dbcpTradeTime.ShowCheckBox = true;
+			this.dbcpTradeTime.Checked = false;
+			this.dbcpTradeTime.Size = new Size(120, 20);
+			this.txtTradeTime.Location = new Point(240, 18);
+			this.txtTradeTime.Name = "txtTradeTime";
+			this.txtTradeTime.Size = new Size(96, 20);
+			// 
+			// ViewExecutedOrderInput
+			// 
+			this.txtProduct.Validated += new EventHandler(this.txtProduct_Validated);
+			this.txtBS.ValueChanged += new EventHandler(this.txtBS_ValueChanged);
+			this.txtPrice.TextChanged += new EventHandler(this.txtPrice_ValueChanged);
+			this.txtQty.TextChanged += new EventHandler(this.txtQty_ValueChanged);
+			this.Controls.AddRange(new Control[] {this.radioSO, this.cmbExch, this.mtxt_caccode, this.cbEnableTradeDate, this.cbgpTradeDate});
+			this.Name = "ViewExecutedOrderInput";
+			this.Size = new Size(440, 192);
+			this.cbgpTradeDate.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 		#endregion
 		#region General Function

@@ -159,5 +159,28 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			/// <summary>The executed order input, opened as a special order, sends the order keyed in.</summary>
+		[Fact]
+		public void executedOrderInputSendsTheOrder()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ExecutedOrderInput");
+			try
+			{
+				ViewExecutedOrderInput l_view = Assert.IsType<ViewExecutedOrderInput>(l_form.view);
+				l_form.Show();
+				Assert.True(((RadioButton)l_view.Controls.Find("radioSO", true)[0]).Checked);
+				((obmeno.control.TextBoxClient)l_view.Controls.Find("txtCacc", true)[0]).setClientAccCode("C0002");
+				((obmeno.control.TextBoxProduct)l_view.Controls.Find("txtProduct", true)[0]).setProductCode("1101");
+				l_view.setBS("B");
+				l_view.setPrice(36.3m);
+				l_view.setQty(1000m);
+				((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Single(caccOrders("C0002").Select("product_code = '1101' and qty = 1000 and price = 36.3"));
+		}
 	}
 }

@@ -41,5 +41,9 @@ namespace obmeno.order
 		{
 			return (OrderInputInfo)MemberwiseClone();
 		}
+
+		/// <summary>The check of the screen before the save, while it runs (not sent).</summary>
+		[NonSerialized]
+		public OrderValidateEvent ev_validate;
 	}
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using lib.util;
 using lib.ui.control;
+using lib.ui.form;
 
 using obmeno.info;
 using obmeno.control;
@@ -36,10 +37,22 @@ namespace obmeno.ui
 		protected UIButton btnSave;
 		#endregion
 
+		#region Fields
+		/// <summary>Whether the screen takes a batch of orders (FLAG.NO: one at a time).</summary>
+		protected string _batchFlag = FLAG.NO;
+		/// <summary>The screen's status and the controls each status enables.</summary>
+		protected StatusManager _statusManager = new StatusManager();
+		#endregion
+
 		#region Constructors
 		public ViewSpecialOrderInput()
 		{
 			InitializeComponent();
+			// A new order is keyed in the add status.
+			foreach (Control l_control in new Control[] {this.txtBS, this.txtExchange, this.txtCacc, this.txtProduct, this.txtPrice, this.txtQty, this.btnSave})
+			{
+				_statusManager.add(FLAG.ADD, l_control);
+			}
 		}
 		#endregion
 
@@ -184,6 +197,32 @@ namespace obmeno.ui
 			this.txtQty.setValue(null);
 		}
 
+		/// <summary>Lists the side and exchange lookups again.</summary>
+		protected virtual void retrieveControlData()
+		{
+			this.txtBS.initializeUI();
+			this.txtExchange.initializeUI();
+		}
+
+		/// <summary>The exchange follows the product found.</summary>
+		protected virtual void txtProduct_Validated(object sender, EventArgs e)
+		{
+			DataRow l_product = this.txtProduct.findProductInfo();
+			if (l_product != null)
+			{
+				this.txtExchange.Value = l_product["exchange_code"].ToString();
+			}
+		}
+
+		/// <summary>The side is shown in its colour.</summary>
+		protected virtual void txtBS_ValueChanged(object sender, EventArgs e)
+		{
+			if (this.txtBS.Value != null)
+			{
+				this.txtBS.BackColor = MTSInfo.getBSFlagColor(this.txtBS.Value.ToString());
+			}
+		}
+
 		/// <summary>The product box looks its codes up on the exchange chosen.</summary>
 		protected virtual void txtExchange_ValueChanged(object sender, EventArgs e)
 		{
@@ -248,7 +287,13 @@ namespace obmeno.ui
 			{
 				this.btnSave.Enabled = false;
 				OrderInputInfo l_info = this.getScreenInfo();
+				l_info.ev_validate = new OrderValidateEvent();
 				this.saveBefore(l_info);
+				if (l_info.ev_validate.cancel)
+				{
+					return;
+				}
+				l_info.ev_validate = null;
 				if (ViewOrderInput.placeOrder(this, l_info) != null)
 				{
 					this.saveAfter();
