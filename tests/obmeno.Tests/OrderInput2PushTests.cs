@@ -102,6 +102,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.OrderInputGlobalShortSell", typeof(ViewOrderInputGlobalShortSell), "Global Order Input (Short Sell)")]
 		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Credit Check")]
 		[InlineData("MTS.OrderInputVELTEVEL8", typeof(ViewOrderInputVELTEVEL8), "Order Input (VELTEVEL 8)")]
+		[InlineData("MTS.OrderInputVELTEVEL6", typeof(ViewOrderInputVELTEVEL6), "Order Input (VELTEVEL 6)")]
 		[InlineData("MTS.MultiOrderInput", typeof(ViewMultiOrderInput), "Multi Order Input")]
 		[InlineData("MTS.MultiOrderInputGlobal", typeof(ViewMultiOrderInputGlobal), "Global Multi Order Input")]
 		[InlineData("MTS.MultiOrderInputDetail", typeof(ViewMultiOrderInputDetail), "Multi Order Input Detail")]

@@ -37,3 +37,4 @@ namespace mkt.session { }
 namespace mkt.stock { }
 namespace ActiveReports.Mts.ActiveReport { }
 namespace ActiveReports.Mts.ActiveReport2 { }
+namespace lib.xml { }

@@ -537,7 +537,7 @@ public class ViewOrderInputVELTEVEL6 : ViewOrderInputVELTEVEL {
                     if(!Library.isEmpty(l_bsFlag)) {
 					    // Commits pending edits before the row is overwritten, and again
 					    // afterwards so btnSave sees the new values.
-					    this.endCurrentEdit(dsOrder);
+					    this.endCurrentEdit(dsOrder.orders);
 					    obmeno.order.DSOrders.ordersRow l_new_order = dsOrder.orders[0];
 
                         l_new_order.bs_flag = l_bsFlag;
@@ -557,7 +557,7 @@ public class ViewOrderInputVELTEVEL6 : ViewOrderInputVELTEVEL {
                             )
                             l_new_order.qty = Math.Min(l_new_order.qty, getMaxSellPortfolioQty());
 
-                        this.endCurrentEdit(dsOrder);
+                        this.endCurrentEdit(dsOrder.orders);
                         this.forceComponentBGColor(viewPQ, l_bsFlag);
 
 					    // Submits at once; ViewOrderInputVELTEVEL6_SaveBefore may still cancel it.
