@@ -17,5 +17,15 @@ namespace obmeno
 		{
 			Library.debugOut(typeof(Logger), a_msg);
 		}
+		public static void debugOut(string a_msg)
+		{
+			logDebug(a_msg);
+		}
+
+		/// <summary>The exception with its inner exceptions and stack, as a debug line.</summary>
+		public static string makeDebugString(System.Exception a_ex)
+		{
+			return a_ex.ToString();
+		}
 	}
 }

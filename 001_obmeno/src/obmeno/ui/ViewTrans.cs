@@ -21,7 +21,7 @@ namespace obmeno.ui
 {
 	using DataRow = System.Data.DataRow;
 
-	public class ViewTrans : lib.ui.appform.UIControlFormView
+	public partial class ViewTrans : lib.ui.appform.UIControlFormView
 	{
 		#region Private Member
 

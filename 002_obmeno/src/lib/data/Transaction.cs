@@ -67,5 +67,78 @@ namespace lib.data
 		{
 			get { return m_statements; }
 		}
+
+		#region request
+		/// <summary>The answer to a transaction sent: MessageType "ERR" when it failed, with the reason as Message.</summary>
+		[Serializable]
+		public class Response
+		{
+			public string MessageType;
+			public string Message;
+		}
+
+		public delegate void ResponseCallback(Response a_response);
+
+		/// <summary>The service and function the transaction is addressed to.</summary>
+		public string accessNo;
+		public string functionNo;
+		private Dictionary<string, object> m_values = new Dictionary<string, object>();
+		[NonSerialized]
+		private ResponseCallback m_callback;
+
+		public void putValue(string a_name, object a_value)
+		{
+			m_values[a_name] = a_value;
+		}
+
+		public void put(string a_name, object a_value)
+		{
+			putValue(a_name, a_value);
+		}
+
+		public IDictionary<string, object> values
+		{
+			get { return m_values; }
+		}
+
+		/// <summary>The changed rows of a table: kept as the value a_tranId and saved as statements a_table.Insert/Update/Delete.</summary>
+		public void rowChanges(string a_tranId, string a_table, DataTable a_changes)
+		{
+			putValue(a_tranId, a_changes);
+			addTableChanges(a_table, a_changes);
+		}
+
+		/// <summary>As rowChanges, the value a_tranId being the rows as JSON.</summary>
+		public void rowChangesJson(string a_tranId, string a_table, DataTable a_changes)
+		{
+			putValue(a_tranId, Newtonsoft.Json.JsonConvert.SerializeObject(a_changes));
+			addTableChanges(a_table, a_changes);
+		}
+
+		private void addTableChanges(string a_table, DataTable a_changes)
+		{
+			if (a_changes == null)
+			{
+				return;
+			}
+			DataSet l_set = new DataSet();
+			l_set.Tables.Add(a_changes.DataSet == null ? a_changes : a_changes.Copy());
+			addDataSet(a_table, l_set);
+		}
+
+		/// <summary>What is called with the response once the transaction has been sent.</summary>
+		public void SetCallback(ResponseCallback a_callback)
+		{
+			m_callback = a_callback;
+		}
+
+		public void respond(Response a_response)
+		{
+			if (m_callback != null)
+			{
+				m_callback(a_response);
+			}
+		}
+		#endregion
 	}
 }

@@ -14,5 +14,11 @@ namespace lib.security
 		public string station_id;
 		public string ip;
 		public DateTime login_time;
+
+		/// <summary>The time the rows changed in this session are stamped with: now.</summary>
+		public DateTime UpdateTimeStamp
+		{
+			get { return DateTime.Now; }
+		}
 	}
 }

@@ -175,5 +175,35 @@ namespace lib.ui.appform
 			SelectNextControl(null, true, true, true, true);
 		}
 		#endregion
+		#region transactions
+		public UIAppControlAccessMode AccessMode = UIAppControlAccessMode.Edit;
+		protected lib.ui.cfg.ConfUtil confUtil = new lib.ui.cfg.ConfUtil();
+
+		/// <summary>The data-set control, which also sends the screen's transactions.</summary>
+		public UIDataSetControl DataCtrl
+		{
+			get { return datasetControl; }
+		}
+
+		/// <summary>The login session the screen works in.</summary>
+		public lib.security.SecuritySession SessionInfo
+		{
+			get { return AppInfo.CurrentSecuritySession; }
+		}
+
+		public virtual void datasetControl_DataSetClearAfter(object sender, UIDataSetControlDataSetEventArgs e)
+		{
+		}
+
+		public virtual void datasetControl_DataSetCommitSaveBefore(object sender, UIDataSetControlDataSetEventArgs e)
+		{
+		}
+
+		/// <summary>A transaction is on its way: the wait cursor shows until the data-set control has its answer.</summary>
+		protected void _onTransactionStart()
+		{
+			Cursor = Cursors.WaitCursor;
+		}
+		#endregion
 	}
 }

@@ -527,5 +527,35 @@ namespace lib.ui.appform
 			return m_dataSet != null && m_dataSet.HasChanges();
 		}
 		#endregion
+		#region request
+		public Transaction createTransaction()
+		{
+			return new Transaction();
+		}
+
+		/// <summary>Runs the transaction on the database engine and answers its callback: MessageType "ERR" with the reason when it failed, else "OK".</summary>
+		public void sendRequest(Transaction a_transaction)
+		{
+			Transaction.Response l_response = new Transaction.Response();
+			try
+			{
+				ClientInfo.CurrentDBEngine.executeTransaction(a_transaction);
+				l_response.MessageType = "OK";
+			}
+			catch (Exception ex)
+			{
+				l_response.MessageType = "ERR";
+				l_response.Message = ex.Message;
+			}
+			finally
+			{
+				if (containerControl != null)
+				{
+					containerControl.Cursor = Cursors.Default;
+				}
+			}
+			a_transaction.respond(l_response);
+		}
+		#endregion
 	}
 }

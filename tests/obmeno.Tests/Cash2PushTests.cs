@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using lib.ui.form;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Cash and stock movement screens of the second pass, opened from the main form's function list.</summary>
+	public class Cash2PushTests
+	{
+		/// <summary>The trade entries (bodies empty in the first commit) open from their functions on the trade data set.</summary>
+		[Theory]
+		[InlineData("MTS.TransCashDepositV2", typeof(obmeno.ui.ViewTransCashDepositV2))]
+		[InlineData("MTS.TransCashWithdrawV2", typeof(obmeno.ui.ViewTransCashWithdrawV2))]
+		[InlineData("MTS.TransProductDepositV2", typeof(obmeno.ui.ViewTransProductDepositV2))]
+		[InlineData("MTS.TransProductWithdrawV2", typeof(obmeno.ui.ViewTransProductWithdrawV2))]
+		public void tradeEntryOpensOnTheTradeDataSet(string a_function, Type a_view)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				l_form.Show();
+				Assert.IsType(a_view, l_form.view);
+				obmeno.ui.ViewTrans l_view = (obmeno.ui.ViewTrans)l_form.view;
+				Assert.Same(l_view.DS, l_view.DataCtrl.dataSet);
+				Assert.True(l_view.DS.t_trade.Columns.Contains("qtty"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
