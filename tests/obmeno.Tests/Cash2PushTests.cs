@@ -30,5 +30,25 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		/// <summary>The WELREVIA cash desks: the deposit reason typed becomes the remark of the movement being entered.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveWELREVIA")]
+		[InlineData("MTS.CashMoveSmallAmtWELREVIA")]
+		public void welreviaDepositReasonIsTheMovementRemark(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				l_form.Show();
+				obmeno.ui.client.ViewCashMoveWELREVIA l_view = Assert.IsAssignableFrom<obmeno.ui.client.ViewCashMoveWELREVIA>(l_form.view);
+				System.Windows.Forms.TextBox l_reason = (System.Windows.Forms.TextBox)typeof(obmeno.ui.client.ViewCashMoveWELREVIA).GetField("txtDepositRemark", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_view);
+				l_reason.Text = "salary";
+				Assert.Equal("salary", l_view.DatasetControl.EditMasterRow["remark"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

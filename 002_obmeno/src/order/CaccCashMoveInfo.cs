@@ -24,5 +24,17 @@ namespace obmeno.order
 		public string remark3;
 		public string remark4;
 		public string remark5;
+
+		public string Remark
+		{
+			get { return remark; }
+			set { remark = value; }
+		}
+
+		/// <summary>Insert for a movement the engine has not yet given an id, else update.</summary>
+		public string OpCode
+		{
+			get { return string.IsNullOrEmpty(id) ? obmeno.common.constant.MTSConstants.OP_INSERT : obmeno.common.constant.MTSConstants.OP_UPDATE; }
+		}
 	}
 }

@@ -11,7 +11,7 @@ using System;
 
 namespace obmeno.ui.client 
 {
-	public class ViewCashMoveWELREVIA : ViewCashMove
+	public partial class ViewCashMoveWELREVIA : ViewCashMove
 	{
 		public ViewCashMoveWELREVIA() : base()
 		{

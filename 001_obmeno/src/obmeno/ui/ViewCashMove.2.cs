@@ -27,7 +27,7 @@ namespace obmeno.ui
         private UILabel uiLabel3;
         private UINumericTextBox uiNumericTextBox1;
         private UICombo txtCcy;
-        private System.ComponentModel.IContainer components;
+        protected System.ComponentModel.IContainer components;
         private UILabel uiLabel5;
         private UILabel lblBankAcc;
         private UICombo txtBankAcc;
@@ -551,6 +551,27 @@ namespace obmeno.ui
         {
             filterBankAcc();
         }
+
+        #region trans types
+        /// <summary>Names the movement types in the type combo (a subclass sets its Convert).</summary>
+        protected TransType transType = new TransType();
+        private TransTypeHandler m_transTypeHandler;
+
+        protected TransTypeHandler transTypeHandler
+        {
+            get
+            {
+                if (m_transTypeHandler == null) m_transTypeHandler = new TransTypeHandler(transType);
+                return m_transTypeHandler;
+            }
+        }
+
+        /// <summary>The name of a movement type: its message.</summary>
+        protected virtual string transTypeConvert(string a_type)
+        {
+            return ClientInfo.msg(a_type);
+        }
+        #endregion
 
 
     }

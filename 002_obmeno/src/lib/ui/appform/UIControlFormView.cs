@@ -185,6 +185,17 @@ namespace lib.ui.appform
 			get { return datasetControl; }
 		}
 
+		public UIDataSetControl DatasetControl
+		{
+			get { return datasetControl; }
+		}
+
+		/// <summary>The fields of the row being edited.</summary>
+		public UIInputView InputView
+		{
+			get { return new UIInputView(datasetControl); }
+		}
+
 		/// <summary>The login session the screen works in.</summary>
 		public lib.security.SecuritySession SessionInfo
 		{
