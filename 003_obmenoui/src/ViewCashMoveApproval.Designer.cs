@@ -53,7 +53,8 @@ namespace obmeno.ui
 			this.SuspendLayout();
 			this.UIFlowLayout.Dock = DockStyle.Top;
 			this.UIFlowLayout.AutoSize = true;
-			this.UIFlowLayout.Controls.AddRange(new Control[] { this.btnRefresh, this.btnApprove, this.btnReject, this.lblPlayerTimer, this.pagingBox, this.gridComm });
+			this.UIFlowLayout.Controls.AddRange(new Control[] { this.btnRefresh, this.btnApprove, this.btnReject, this.lblPlayerTimer, this.pagingBox, this.gridComm, this.ctrlTranType, this.ctrlTotalNum, this.ctrlSumTotalNo });
+			clearApprove();
 			this.gridComm.Visible = false;
 			this.pagingBox.Size = new System.Drawing.Size(120, 24);
 			this.gridData.Name = "gridData";
@@ -63,6 +64,39 @@ namespace obmeno.ui
 			this.Controls.Add(this.UIFlowLayout);
 			this.ResumeLayout(false);
 		}
+
+		#region approval
+		public const int ViewCashMoveApprovalMode_Approve = 0;
+		/// <summary>The desk checks approvals already given.</summary>
+		public const int ViewCashMoveApprovalMode_Check = 1;
+		/// <summary>The movement type the desk lists.</summary>
+		protected UICombo ctrlTranType = new UICombo();
+		/// <summary>The number of rows selected.</summary>
+		protected UIValueLabel ctrlTotalNum = new UIValueLabel();
+		/// <summary>The sum of the selected movements' counts.</summary>
+		protected UIValueLabel ctrlSumTotalNo = new UIValueLabel();
+		protected ApproveDataWindow DWApprove = new ApproveDataWindow();
+		/// <summary>The parameters of the approval being given, by the names of DWApprove.</summary>
+		protected Hashtable approveParams = new Hashtable();
+		/// <summary>The confirmation the approver gives: the movement's rows and a remark.</summary>
+		protected ViewCashMoveApprovalConfirm ViewConfirm = new ViewCashMoveApprovalConfirm();
+		protected int ViewMode = ViewCashMoveApprovalMode_Approve;
+
+		/// <summary>Forgets the approval being given: no completion date, no remark.</summary>
+		protected void clearApprove()
+		{
+			approveParams[DWApprove.CompleteDate] = lib.impl.DateTimeUtils.EMPTY_DATE_TIME;
+			ViewConfirm.Remark = "";
+		}
+
+		/// <summary>Approve and reject act on the selected rows: enabled while there are any.</summary>
+		protected void handleBtnState()
+		{
+			bool l_selected = gridData.SelectedItems.Count > 0;
+			btnApprove.Enabled = l_selected;
+			btnReject.Enabled = l_selected;
+		}
+		#endregion
 
 		/// <summary>The role control, the role group and the action control follow the desk's role.</summary>
 		private void addRoleChangeListener(IRoleChangeListener a_listener)

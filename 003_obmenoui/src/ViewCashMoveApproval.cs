@@ -219,6 +219,12 @@ namespace obmeno.ui
         {
         }
 
-        public class TransactionCancelEventArgs : CancelEventArgs { }
+        public class TransactionCancelEventArgs : CancelEventArgs
+        {
+            /// <summary>The rows being approved, with the one this approval is on.</summary>
+            public ApprovalTable ApprovalTable;
+            /// <summary>The transaction the approval runs in; handlers add their steps to it.</summary>
+            public Transaction Tran;
+        }
     } //end class ViewCashMoveApproval
 } //end namespace

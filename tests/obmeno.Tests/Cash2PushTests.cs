@@ -50,5 +50,27 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		/// <summary>The WELREVIA approval desks lay their movement columns on the desk's grid, the amount read-only and right aligned.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveDepositApprovalWELREVIA")]
+		[InlineData("MTS.CashMoveDepositAppViewerWELREVIA")]
+		public void welreviaApprovalDeskShowsTheMovementColumns(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				l_form.Show();
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)typeof(obmeno.ui.ViewCashMoveApproval).GetField("gridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
+				lib.ui.control.UITextColumnProperty l_amount = Assert.IsType<lib.ui.control.UITextColumnProperty>(l_grid.Columns["ColAmount"]);
+				Assert.Equal("format_amount", l_amount.DataPropertyName);
+				Assert.True(l_amount.ReadOnly);
+				Assert.Equal(System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, l_amount.DefaultCellStyle.Alignment);
+				Assert.Equal("id", ((System.Windows.Forms.DataGridViewColumn)l_grid.Columns["ColId"]).DataPropertyName);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

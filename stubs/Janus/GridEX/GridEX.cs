@@ -1210,5 +1210,30 @@ namespace Janus.Windows.GridEX
 		/// out, so it only keeps the value.
 		/// </summary>
 		public bool ColumnSetAutoRemove { get; set; }
+		/// <summary>The number of rows whose check box is checked.</summary>
+		public int CheckedSetCount
+		{
+			get
+			{
+				int l_count = 0;
+				foreach (GridEXRow l_row in GetRows())
+				{
+					if (l_row.CheckState == RowCheckState.Checked)
+					{
+						l_count++;
+					}
+				}
+				return l_count;
+			}
+		}
+
+		/// <summary>The state the header's check box shows.</summary>
+		public RowCheckState DefaultHeaderCheckState { get; set; }
+
+		/// <summary>The grid's table (its root table).</summary>
+		public GridEXTable Table
+		{
+			get { return RootTable; }
+		}
 	}
 }

@@ -132,6 +132,39 @@ namespace lib.data
 			m_callback = a_callback;
 		}
 
+		[NonSerialized]
+		private SortedList<short, List<lib.bizlet.RemoteCall>> m_steps = new SortedList<short, List<lib.bizlet.RemoteCall>>();
+
+		/// <summary>A call the transaction makes when it runs (order 0).</summary>
+		public void addStep(lib.bizlet.RemoteCall a_step)
+		{
+			addStep((short) 0, a_step);
+		}
+
+		/// <summary>A call the transaction makes when it runs, the lower orders first.</summary>
+		public void addStep(short a_order, lib.bizlet.RemoteCall a_step)
+		{
+			if (!m_steps.ContainsKey(a_order))
+			{
+				m_steps.Add(a_order, new List<lib.bizlet.RemoteCall>());
+			}
+			m_steps[a_order].Add(a_step);
+		}
+
+		/// <summary>The calls, in their order.</summary>
+		public IList<lib.bizlet.RemoteCall> steps
+		{
+			get
+			{
+				List<lib.bizlet.RemoteCall> l_steps = new List<lib.bizlet.RemoteCall>();
+				foreach (List<lib.bizlet.RemoteCall> l_order in m_steps.Values)
+				{
+					l_steps.AddRange(l_order);
+				}
+				return l_steps;
+			}
+		}
+
 		public void respond(Response a_response)
 		{
 			if (m_callback != null)

@@ -1,4 +1,4 @@
-namespace obmeno.order
+namespace obmeno.common.constant
 {
 	/// <summary>The columns of the client cash movements (cacc_cash_move).</summary>
 	public class CaccCashMoveTable
