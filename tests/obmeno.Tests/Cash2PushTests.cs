@@ -54,6 +54,9 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.CashMoveDepositApprovalWELREVIA")]
 		[InlineData("MTS.CashMoveDepositAppViewerWELREVIA")]
+		[InlineData("MTS.CashMoveSmallAmtDepositApprovalWELREVIA")]
+		[InlineData("MTS.CashMoveWithdrawApprovalWELREVIA")]
+		[InlineData("MTS.CashMoveWithdrawAppViewerWELREVIA")]
 		public void welreviaApprovalDeskShowsTheMovementColumns(string a_function)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
@@ -66,6 +69,26 @@ namespace obmeno.Tests
 				Assert.True(l_amount.ReadOnly);
 				Assert.Equal(System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, l_amount.DefaultCellStyle.Alignment);
 				Assert.Equal("id", ((System.Windows.Forms.DataGridViewColumn)l_grid.Columns["ColId"]).DataPropertyName);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+		/// <summary>The WELREVIA desks of one business unit list the unapproved movements of the logged-in site.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveWithdrawExApprovalWELREVIA")]
+		[InlineData("MTS.CashMoveSmallAmtDepositApprovalWELREVIA")]
+		public void welreviaUnitDeskListsTheSitesUnapprovedMoves(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				l_form.Show();
+				lib.data.SqlParameterRow l_sql = new lib.data.SqlParameterRow();
+				l_form.view.GetType().GetMethod("initRetreiveCondition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_form.view, new object[] { new lib.data.ParameterRow(), l_sql });
+				Assert.Equal(lib.info.AppInfo.CurrentSecuritySession.site_id, l_sql["b_bsno"]);
+				Assert.Equal(0, Convert.ToInt32(l_sql["status"]));
 			}
 			finally
 			{

@@ -5,5 +5,10 @@ namespace obmeno.common.constant
 	{
 		public const string ID = "id";
 		public const string REMARK = "remark";
+		public const string STATUS = "status";
+		/// <summary>The business unit of the movement.</summary>
+		public const string _B_BSNO = "b_bsno";
+		/// <summary>The message batch the movement was sent in.</summary>
+		public const string PLT_HEADER = "plt_header";
 	}
 }

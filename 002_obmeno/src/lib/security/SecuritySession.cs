@@ -15,6 +15,12 @@ namespace lib.security
 		public string ip;
 		public DateTime login_time;
 
+		/// <summary>The business unit the session works for: its site.</summary>
+		public string getUnitID()
+		{
+			return site_id;
+		}
+
 		/// <summary>The time the rows changed in this session are stamped with: now.</summary>
 		public DateTime UpdateTimeStamp
 		{
