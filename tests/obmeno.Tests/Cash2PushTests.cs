@@ -95,5 +95,27 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		/// <summary>The PPS transactions of the last three days show when the screen opens, newest update first.</summary>
+		[Fact]
+		public void ppsTransactionsOfTheLastDaysShowOnOpen()
+		{
+			DataTable l_pps = obmeno.server.ServerData.getTable("pps_do");
+			DataRow l_today = l_pps.Rows.Add("PPS9001", "C0001", "M001", "DEP", 800m, "A9001", "S", "00", DateTime.Today, "012-345678-001", "9001", "P01", DateTime.Today, "Deposit", "en", "", "HKD", "today", DateTime.Now, DateTime.Now);
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.PPSDOTransaction");
+			try
+			{
+				l_form.Show();
+				System.Windows.Forms.Application.DoEvents();
+				lib.ui.control.UIGrid2 l_grid = (lib.ui.control.UIGrid2)typeof(obmeno.ui.view.ViewPPSDOTransaction).GetField("gridPPS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
+				DataTable l_shown = Assert.IsType<DataTable>(l_grid.DataSource);
+				Assert.Equal("PPS9001", l_shown.Rows[0]["reference_no"]);
+				Assert.Equal(0, l_shown.Select("tx_date < '" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd") + "'").Length);
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_pps.Rows.Remove(l_today);
+			}
+		}
 	}
 }

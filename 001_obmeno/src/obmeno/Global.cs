@@ -63,5 +63,17 @@ namespace obmeno
 			}
 			return l_control != a_container ? l_control : null;
 		}
+		/// <summary>Lists the lookup a_lookupKey in a_combo: a_valueColumn its values, a_textColumn its texts, a blank entry first for BLANK.</summary>
+		public static void initCombo(string a_lookupKey, string a_valueColumn, string a_textColumn, lib.ui.UiAppConst.CmbAddOption a_option, System.Windows.Forms.ComboBox a_combo)
+		{
+			System.Data.DataTable l_table = lib.ui.control.UIWinCombo.retrieveLookupTable(a_lookupKey, null, null).Copy();
+			if (a_option == lib.ui.UiAppConst.CmbAddOption.BLANK)
+			{
+				l_table.Rows.InsertAt(l_table.NewRow(), 0);
+			}
+			a_combo.ValueMember = a_valueColumn;
+			a_combo.DisplayMember = a_textColumn;
+			a_combo.DataSource = l_table;
+		}
 	}
 }

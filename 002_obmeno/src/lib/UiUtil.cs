@@ -27,5 +27,10 @@ namespace lib
 			return l_path;
 		}
 		#endregion
+		/// <summary>Keeps the page information of the rows a grid shows (offset, count, total: the row of a_info) as the grid's Tag.</summary>
+		public static void retrievePageInfo(System.Windows.Forms.Control a_grid, System.Data.DataTable a_info)
+		{
+			a_grid.Tag = a_info.Rows.Count > 0 ? a_info.Rows[0] : null;
+		}
 	}
 }

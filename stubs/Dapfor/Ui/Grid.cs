@@ -601,6 +601,11 @@ namespace Dapfor.Net.Ui
 			Cell l_cell = new Cell(a_row, a_column);
 			Color l_fore = m_theme != null ? m_theme.ForeColor : a_base.ForeColor;
 			Color l_back = !a_row.BackColor.IsEmpty ? a_row.BackColor : a_base.BackColor;
+			CellStyle l_style;
+			if (a_column.Id != null && a_row.m_cellStyles.TryGetValue(a_column.Id, out l_style) && !l_style.BackColor.IsEmpty)
+			{
+				l_back = l_style.BackColor;
+			}
 			if (a_selected)
 			{
 				l_fore = SystemColors.HighlightText;

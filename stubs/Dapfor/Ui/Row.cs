@@ -28,6 +28,15 @@ namespace Dapfor.Net.Ui
 		public object DataRow => DataObject is DataRowView || DataObject is DataRow ? DataObject : null;
 
 		public int Index => Grid == null ? -1 : Grid.Rows.IndexOf(this);
+		/// <summary>The index of the row's record in the grid's rows.</summary>
+		public int RecordIndex => Index;
+
+		internal readonly Dictionary<string, CellStyle> m_cellStyles = new Dictionary<string, CellStyle>();
+
+		public Cell GetCell(string a_id)
+		{
+			return this[a_id];
+		}
 		public int ViewModelIndex => Index;
 
 		/// <summary>Position among the rows of the grid; setting it moves the row.</summary>
@@ -211,6 +220,21 @@ namespace Dapfor.Net.Ui
 		public Row Row { get; }
 		public Column Column { get; }
 		public object DataItem => Row.DataObject;
+
+		/// <summary>The cell's own style (its back color paints over the row's).</summary>
+		public CellStyle CellStyle
+		{
+			get
+			{
+				CellStyle l_style;
+				if (!Row.m_cellStyles.TryGetValue(Column.Id, out l_style))
+				{
+					l_style = new CellStyle();
+					Row.m_cellStyles[Column.Id] = l_style;
+				}
+				return l_style;
+			}
+		}
 
 		public object Value
 		{

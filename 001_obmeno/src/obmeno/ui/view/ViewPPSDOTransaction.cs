@@ -154,7 +154,7 @@ namespace obmeno.ui.view
 			if (row != null)
 			{
 				DataRow a_row = getDataRowFromGridRow(row);
-				ViewPPSTransactionUpdate a_view = new ViewPPSTransactionUpdate(a_row);
+				ViewPPSDOTransactionUpdate a_view = new ViewPPSDOTransactionUpdate(a_row);
 				UiAppFunc.callView("lib.ui.appform.ViewDetailReturnDialog", a_view, "View PPS Transaction");
 			}
 		}

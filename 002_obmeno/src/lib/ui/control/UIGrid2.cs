@@ -556,5 +556,52 @@ namespace lib.ui.control
 
 		#endregion
 
+		#region current row and structure
+		/// <summary>The row in focus.</summary>
+		public Row CurrentRow
+		{
+			get { return FocusedRow; }
+		}
+
+		public Row GetRow()
+		{
+			return FocusedRow;
+		}
+
+		/// <summary>A column for each column of the data source's table that the grid does not show yet.</summary>
+		public void RetrieveStructure()
+		{
+			DataTable l_table = DataSource as DataTable;
+			if (l_table == null)
+			{
+				return;
+			}
+			Header l_header = Headers.Count > 0 ? Headers[0] : null;
+			bool l_new = l_header == null;
+			if (l_new)
+			{
+				l_header = new Header();
+			}
+			foreach (DataColumn l_column in l_table.Columns)
+			{
+				if (l_header[l_column.ColumnName] == null)
+				{
+					Column l_gridColumn = new Column(l_column.ColumnName);
+					l_gridColumn.Name = l_column.ColumnName;
+					l_header.Columns.Add(l_gridColumn);
+				}
+			}
+			if (l_new)
+			{
+				Headers.Add(l_header);
+			}
+		}
+
+		/// <summary>Shows no data.</summary>
+		public void SetData()
+		{
+			DataSource = null;
+		}
+		#endregion
 	}
 }

@@ -88,5 +88,10 @@ namespace lib.ui.control
 		}
 
 		#endregion
+		/// <summary>The column's value as text (as get).</summary>
+		public string getString(string a_column)
+		{
+			return get(a_column);
+		}
 	}
 }

@@ -353,5 +353,14 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
+		/// <summary>The button Enter presses on the screen's window.</summary>
+		public void setDefaultButton(IButtonControl a_button)
+		{
+			Form l_form = FindForm();
+			if (l_form != null)
+			{
+				l_form.AcceptButton = a_button;
+			}
+		}
 	}
 }
