@@ -117,5 +117,28 @@ namespace obmeno.Tests
 				l_pps.Rows.Remove(l_today);
 			}
 		}
+		/// <summary>The stock withdrawal screen lists the client's withdrawals in progress when the account is left.</summary>
+		[Fact]
+		public void productWithdrawListsTheClientsWithdrawalsInProgress()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductWithdraw");
+			try
+			{
+				l_form.Show();
+				Type l_type = typeof(obmeno.ui.view.ViewProductWithdraw);
+				System.Reflection.BindingFlags l_flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+				((System.Windows.Forms.TextBox)l_type.GetField("txtCaccID", l_flags).GetValue(l_form.view)).Text = "C0001";
+				l_type.GetMethod("txtCaccID_Leave", l_flags).Invoke(l_form.view, new object[] { null, EventArgs.Empty });
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)l_type.GetField("uiGridInProgress", l_flags).GetValue(l_form.view);
+				DataTable l_shown = Assert.IsType<DataTable>(l_grid.DataSource);
+				Assert.Equal(2, l_shown.Rows.Count);
+				Assert.Equal(0, l_shown.Select("client_acc_id <> 'C0001'").Length);
+				Assert.Same(l_type.GetField("XPTabPage3", l_flags).GetValue(l_form.view), ((System.Windows.Forms.TabControl)l_type.GetField("tabInit", l_flags).GetValue(l_form.view)).SelectedTab);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -242,5 +242,23 @@ namespace lib.ui.appform
 			tableData.TableName = a_source;
 			sqlCommandType = a_commandType;
 		}
+		#region data
+		/// <summary>The table of the rows (tableData), as the screen's bindings see it.</summary>
+		public object DataSource
+		{
+			get { return tableData; }
+		}
+
+		public object BindingSource
+		{
+			get { return tableData; }
+		}
+
+		/// <summary>Adds the rows of a_table (with the columns the detail lacks).</summary>
+		public void Import(DataTable a_table)
+		{
+			tableData.Merge(a_table, false, MissingSchemaAction.Add);
+		}
+		#endregion
 	}
 }

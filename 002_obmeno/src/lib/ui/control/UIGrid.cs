@@ -463,5 +463,10 @@ namespace lib.ui.control
 				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
 			}
 		}
+		/// <summary>Shows the rows of a_table.</summary>
+		public void SetData(System.Data.DataTable a_table)
+		{
+			DataSource = a_table;
+		}
 	}
 }

@@ -64,5 +64,10 @@ namespace lib.ui.control
 		}
 
 		#endregion
+		public TabPage SelectedTabPage
+		{
+			get { return SelectedTab; }
+			set { SelectedTab = value; }
+		}
 	}
 }

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+using lib.ui.control;
+
+namespace obmeno.ui.view
+{
+	public partial class ViewProductWithdraw
+	{
+		#region designer fields
+		private UILabel lblCaccID = new UILabel();
+		private UITextBox txtCaccID = new UITextBox();
+		private UIButton uiButton2 = new UIButton();
+		private UIButton btnOK = new UIButton();
+		private UITabControl tabInit = new UITabControl();
+		private TabPage XPTabPage1 = new TabPage("Withdraw");
+		private TabPage XPTabPage3 = new TabPage("In Progress");
+		/// <summary>The products of the client to withdraw.</summary>
+		private ViewProductWithdrawDetail viewProductWithdrawDetail1 = new ViewProductWithdrawDetail();
+		/// <summary>The client's withdrawals in progress.</summary>
+		private UIGrid uiGridInProgress = new UIGrid();
+		private lib.ui.UiSession m_session = new lib.ui.UiSession();
+		#endregion
+
+		/// <summary>The client account box and its buttons above the two tabs: the products to withdraw and the withdrawals in progress.</summary>
+		public override void initializeUIForm()
+		{
+			FlowLayoutPanel l_top = new FlowLayoutPanel();
+			l_top.Dock = DockStyle.Top;
+			l_top.AutoSize = true;
+			lblCaccID.Text = "Client Acc";
+			lblCaccID.AutoSize = true;
+			uiButton2.Text = "Fetch";
+			btnOK.Text = "Confirm";
+			l_top.Controls.AddRange(new Control[] { lblCaccID, txtCaccID, uiButton2, btnOK });
+			viewProductWithdrawDetail1.Dock = DockStyle.Fill;
+			XPTabPage1.Controls.Add(viewProductWithdrawDetail1);
+			uiGridInProgress.Dock = DockStyle.Fill;
+			XPTabPage3.Controls.Add(uiGridInProgress);
+			tabInit.TabPages.Add(XPTabPage1);
+			tabInit.TabPages.Add(XPTabPage3);
+			tabInit.Dock = DockStyle.Fill;
+			Controls.Add(tabInit);
+			Controls.Add(l_top);
+			txtCaccID.KeyPress += new KeyPressEventHandler(txtCaccID_KeyPress);
+			txtCaccID.KeyDown += new KeyEventHandler(txtCaccID_KeyDown);
+			txtCaccID.Leave += new EventHandler(txtCaccID_Leave);
+			uiButton2.Click += new EventHandler(uiButton2_Click);
+			btnOK.Click += new EventHandler(btnOK_Click);
+			viewProductWithdrawDetail1.GridRowClick += new MouseEventHandler(viewProductWithdrawDetail1_GridRowClick);
+			uiGridInProgress.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(uiGridInProgress_FormattingRow);
+			Load += new EventHandler(ViewProductWithdraw_Load);
+			base.initializeUIForm();
+		}
+	}
+}
