@@ -133,7 +133,7 @@ namespace lib.data
 		}
 
 		[NonSerialized]
-		private SortedList<short, List<lib.bizlet.RemoteCall>> m_steps = new SortedList<short, List<lib.bizlet.RemoteCall>>();
+		private SortedList<short, List<lib.bizlet.RemoteCall>> m_steps;
 
 		/// <summary>A call the transaction makes when it runs (order 0).</summary>
 		public void addStep(lib.bizlet.RemoteCall a_step)
@@ -144,6 +144,10 @@ namespace lib.data
 		/// <summary>A call the transaction makes when it runs, the lower orders first.</summary>
 		public void addStep(short a_order, lib.bizlet.RemoteCall a_step)
 		{
+			if (m_steps == null)
+			{
+				m_steps = new SortedList<short, List<lib.bizlet.RemoteCall>>();
+			}
 			if (!m_steps.ContainsKey(a_order))
 			{
 				m_steps.Add(a_order, new List<lib.bizlet.RemoteCall>());
@@ -157,9 +161,12 @@ namespace lib.data
 			get
 			{
 				List<lib.bizlet.RemoteCall> l_steps = new List<lib.bizlet.RemoteCall>();
-				foreach (List<lib.bizlet.RemoteCall> l_order in m_steps.Values)
+				if (m_steps != null)
 				{
-					l_steps.AddRange(l_order);
+					foreach (List<lib.bizlet.RemoteCall> l_order in m_steps.Values)
+					{
+						l_steps.AddRange(l_order);
+					}
 				}
 				return l_steps;
 			}
