@@ -26,5 +26,47 @@ namespace lib.common
 			DataRow l_setting = MTSClientInfo.systemSetting();
 			return l_setting != null && l_setting.Table.Columns.Contains(a_column) && Library.toString(l_setting[a_column]) == "Y";
 		}
+
+		#region shared data and texts
+		private static readonly DataSet s_appDataSet = new DataSet("appDataSet");
+		private static readonly DataSet s_codes = new DataSet("codes");
+		private static readonly GlobalSettings s_settings = new GlobalSettings();
+
+		/// <summary>The data set whose tables the screens of the session share.</summary>
+		public DataSet appDataSet
+		{
+			get { return s_appDataSet; }
+		}
+
+		/// <summary>The code tables read for the reference boxes, kept for the session by lookup name.</summary>
+		public DataSet dsCodesForLog
+		{
+			get { return s_codes; }
+		}
+
+		/// <summary>The prefix of the shared tables' names in appDataSet (setting RealmPrefix).</summary>
+		public string RealmPrefix
+		{
+			get { return lib.info.ClientInfo.getSetting("RealmPrefix") ?? ""; }
+		}
+
+		/// <summary>The settings of the client by name.</summary>
+		public GlobalSettings settings
+		{
+			get { return s_settings; }
+		}
+
+		/// <summary>The text of message a_key.</summary>
+		public string getStringResource(string a_key)
+		{
+			return lib.info.ClientInfo.msg(a_key);
+		}
+
+		/// <summary>An amount as the screens show one of kind a_kind: thousands separated, two decimals.</summary>
+		public string formatAmount(string a_kind, double a_amount)
+		{
+			return a_amount.ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture);
+		}
+		#endregion
 	}
 }

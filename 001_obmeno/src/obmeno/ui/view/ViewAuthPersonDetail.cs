@@ -15,7 +15,7 @@ namespace obmeno.ui.view
 	// ClassName	: ViewAuthPersonDetail
 	// Description	: View of the UIDetailInputView instance.
 	// ======================================================================================================
-	public class ViewAuthPersonDetail : UIDetailInputView
+	public partial class ViewAuthPersonDetail : UIDetailInputView
 	{
 		private System.ComponentModel.IContainer components = null;
 
@@ -50,6 +50,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 		    gridData.LoadingRow += new RowLoadEventHandler(gridData_LoadingRow);
 		    gridData.FormattingRow += new RowLoadEventHandler(gridData_FormattingRow);
 			this.components = new System.ComponentModel.Container();

@@ -75,6 +75,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 			this.gridEX1.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__InputPanel;
 			// 
             // ViewAuthPersonDetailInput

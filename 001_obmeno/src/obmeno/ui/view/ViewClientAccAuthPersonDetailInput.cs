@@ -55,6 +55,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 			this.gridEX1.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__InputPanel; 
             // 
             // ViewClientAccAuthPersonDetailInput
@@ -79,7 +80,7 @@ namespace obmeno.ui.view
 		    txtAuthID.ReadOnly = !isNewMode();
     		// The reference list is reattached only for existing rows, and only when replace
     		// returns true.
-    		if( txtAuthID.ReadOnly && replace(lib.lib.API.replace_obligate,"txtAuthID", null) )
+    		if( txtAuthID.ReadOnly && replace(API.replace_obligate,"txtAuthID", null) )
 			  txtAuthID.SetReferenceDataSet("AUTHORIZED_PERSON", "auth_id");
 		}
 

@@ -13,7 +13,7 @@ namespace obmeno.ui.view
 	// ClassName	: ViewClientAccExchangeProductInfoDetail
 	// Description	: View of the UIDetailInputView instance.
 	// ======================================================================================================
-	public class ViewClientAccExchangeProductInfoDetail : UIDetailInputView
+	public partial class ViewClientAccExchangeProductInfoDetail : UIDetailInputView
 	{
 		private System.ComponentModel.IContainer components = null;
 
@@ -96,6 +96,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 			this.cmbTradeCenter.ValueChanged +=new EventHandler(txtExchange_ValueChanged);
 			this.txtExchange.ValueChanged += new System.EventHandler(this.txtExchange_ValueChanged);
 			this.gridEX1.AccessibilityDescription = embedded.atp_ui.__Global.acc_desc__InputPanel;
@@ -160,7 +161,7 @@ namespace obmeno.ui.view
 			// Exceeding the company market-value limit only shows a warning. Saving is not
 			// stopped.
 			if ( ldbl_input_hkd_mkt_val > ldbl_hkd_mkt_val )
-				showWarningMessage(lib.lib.API.smartReplace(globalData.getStringResource("MSGERR201094"), globalData.formatAmount("DealAmt",
+				showWarningMessage(API.smartReplace(globalData.getStringResource("MSGERR201094"), globalData.formatAmount("DealAmt",
 					globalUtil.parseDouble(globalData.settings[globalVariables.CompanyCode + "_HK_MEXT_MARKET_VALUE_LIMIT_BACK_OFFICE"]))));
 		}
 	}

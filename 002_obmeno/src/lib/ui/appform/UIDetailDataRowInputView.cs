@@ -210,5 +210,43 @@ namespace lib.ui.appform
 			get { return this; }
 		}
 		#endregion
+
+		#region framework of the authorized person boxes
+		/// <summary>The box's run mode ("" normal, "test" on a development machine).</summary>
+		public string lib_mode = "";
+
+		/// <summary>The rows of the box's grid queued for deletion when the box saves.</summary>
+		public readonly UIDataRowList DataRowToDelete = new UIDataRowList();
+
+		public void showWarningMessage(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		/// <summary>Shows a_view as a modal dialog titled a_title over the box.</summary>
+		public DialogResult createModalForm(string a_title, UIView a_view)
+		{
+			a_view.Text = a_title;
+			return a_view.ShowDialog(FindForm());
+		}
+
+		/// <summary>
+		/// Puts a_value (when not null) into the box's control named a_control; with API.replace_obligate
+		/// it counts only when the control then holds a value. False when there is no such control.
+		/// </summary>
+		public bool replace(int a_mode, string a_control, object a_value)
+		{
+			Control[] l_found = Controls.Find(a_control, true);
+			if (l_found.Length == 0)
+			{
+				return false;
+			}
+			if (a_value != null)
+			{
+				l_found[0].Text = Convert.ToString(a_value);
+			}
+			return a_mode != lib.common.API.replace_obligate || l_found[0].Text.Trim().Length > 0;
+		}
+		#endregion
 	}
 }

@@ -154,13 +154,15 @@ namespace lib.ui.appform
 		protected virtual void btnDelete_Click(object sender, EventArgs e)
 		{
 			DataRow l_row = getSelectedRow();
+			returnCode = lib.common.API.CANCEL;
 			if (!allowDelete || l_row == null)
 			{
 				return;
 			}
 			if (MessageBox.Show(this, ClientInfo.msg("Msg.ConfirmDelete"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				l_row.Delete();
+				gridData.linker.applyChanges(tableData.Rows.IndexOf(l_row), UIGrid.NEWLINK_ACTION_DELETE);
+				returnCode = lib.common.API.OK;
 			}
 		}
 		#endregion
@@ -241,6 +243,14 @@ namespace lib.ui.appform
 		{
 			tableData.TableName = a_source;
 			sqlCommandType = a_commandType;
+		}
+
+		/// <summary>The result of the last action of the tab (lib.common.API.OK when the delete went through).</summary>
+		protected int returnCode = lib.common.API.OK;
+
+		public void showErrorMessage(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 	}
 }

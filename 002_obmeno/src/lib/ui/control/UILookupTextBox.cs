@@ -250,5 +250,13 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Takes a_table as the lookup's code table (its first column the code), in place of the one read.
+		/// </summary>
+		protected void setLookupTable(DataTable a_table)
+		{
+			m_lookupTable = a_table;
+		}
 	}
 }

@@ -1,0 +1,75 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using lib.data;
+using lib.info;
+using lib.ui.appform;
+using lib.ui.control;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Client account tabs and screens brought into the build in the second pass: authorized persons, exchange products ...</summary>
+	public class ClientAcc2PushTests
+	{
+		private static T own<T>(object a_view, string a_name)
+		{
+			for (System.Type l_type = a_view.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return (T)l_field.GetValue(a_view);
+				}
+			}
+			return (T)a_view.GetType().GetProperty(a_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_view);
+		}
+
+		private static DataTable read(string a_query, string a_account)
+		{
+			ParameterRow l_key = new ParameterRow();
+			if (a_account != null)
+			{
+				l_key.addParameter("client_acc_id", a_account);
+			}
+			return ClientInfo.CurrentDBEngine.retrieveTable(a_query, l_key);
+		}
+
+		[Fact]
+		public void authorizedPersonTabShowsTheHolderAsAccountWhatEachMayAuthorizeAndItsInputBoxLocksTheIdOfAPersonOnFile()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewAuthPersonDetail l_tab = new obmeno.ui.view.ViewAuthPersonDetail();
+			DataTable l_persons = read("AuthorizedPerson", null);
+			l_tab.dataSource = l_persons;
+			l_tab.Dock = DockStyle.Fill;
+			l_host.Controls.Add(l_tab);
+			l_host.Show();
+			try
+			{
+				l_tab.ensureInitialized();
+				UIGrid l_grid = own<UIGrid>(l_tab, "gridData");
+				l_grid.Refresh();
+				Application.DoEvents();
+				Assert.Equal("ACCOUNT", l_persons.Rows[0]["auth_id"]);
+				Assert.Equal("All", l_persons.Rows[0]["authorize_ind"]);
+				Assert.Equal("Some", l_persons.Rows[1]["authorize_ind"]);
+
+				obmeno.ui.view.ViewAuthPersonDetailInput l_input = new obmeno.ui.view.ViewAuthPersonDetailInput();
+				l_input.setDataRow(l_persons, l_persons.Rows[1]);
+				l_input.ensureInitialized();
+				Assert.Equal("AP01", own<UIReferenceTextBox>(l_input, "txtAuthID").Text);
+				Assert.False(own<UIReferenceTextBox>(l_input, "txtAuthID").Enabled);
+				Assert.False(own<CheckBox>(l_input, "cbxDecimal").Enabled);
+				Assert.Equal("MsMaryChan", l_persons.Rows[1]["txt_comb"]);
+				l_input.Dispose();
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
+	}
+}
