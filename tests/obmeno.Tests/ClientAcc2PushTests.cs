@@ -71,5 +71,77 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void accountsAuthorizedPersonsTabLocksReadOnlyRowsAndItsInputBoxKeepsTheIdOfAPersonOnFile()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewClientAccAuthPersonDetail l_tab = new obmeno.ui.view.ViewClientAccAuthPersonDetail();
+			DataTable l_persons = read("ClientAccAuthorizedPerson", "C0001");
+			l_tab.dataSource = l_persons;
+			l_tab.Dock = DockStyle.Fill;
+			l_host.Controls.Add(l_tab);
+			l_host.Show();
+			try
+			{
+				l_tab.ensureInitialized();
+				UIGrid l_grid = own<UIGrid>(l_tab, "gridData");
+				Assert.Equal(2, l_grid.RowCount);
+				Assert.Equal(Janus.Windows.GridEX.EditType.NoEdit, l_grid.GetRow(1).EditType);
+				Assert.NotEqual(Janus.Windows.GridEX.EditType.NoEdit, l_grid.GetRow(0).EditType);
+
+				obmeno.ui.view.ViewClientAccAuthPersonDetailInput l_input = new obmeno.ui.view.ViewClientAccAuthPersonDetailInput();
+				l_input.setDataRow(l_persons, l_persons.Rows[0]);
+				l_input.ensureInitialized();
+				UIReferenceTextBox l_id = own<UIReferenceTextBox>(l_input, "txtAuthID");
+				Assert.Equal("AP01", l_id.Text);
+				Assert.True(l_id.ReadOnly);
+				Assert.True(l_id.requestValidate());
+				Assert.Equal("AP01", l_id.lookupValue);
+				Assert.False(own<Button>(l_input, "btnBrowse").Visible);
+				l_input.Dispose();
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
+
+		[Fact]
+		public void exchangeProductTabsInputBoxOffersTheProductsOfTheExchangeAndTradeCentreChosen()
+		{
+			TestSession.mainForm();
+			TestSession.answerMessageBoxes();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewClientAccExchangeProductInfoDetail l_tab = new obmeno.ui.view.ViewClientAccExchangeProductInfoDetail();
+			DataTable l_products = read("ClientAccExchangeProductInfo", "C0001");
+			l_tab.dataSource = l_products;
+			l_host.Controls.Add(l_tab);
+			l_host.Show();
+			try
+			{
+				obmeno.ui.view.ViewClientAccExchangeProductInfoDetailInput l_input = new obmeno.ui.view.ViewClientAccExchangeProductInfoDetailInput();
+				l_input.setDataRow(l_products, l_products.Rows[0]);
+				l_input.ensureInitialized();
+				UIReferenceTextBox l_product = own<UIReferenceTextBox>(l_input, "txtExchangeProductCode");
+				Assert.False(l_product.Enabled);
+
+				own<UICombo>(l_input, "cmbTradeCenter").Text = "HK";
+				own<UIReferenceTextBox>(l_input, "txtExchange").Text = "HKEX";
+				Assert.Equal("", l_product.Text);
+				l_product.Text = "00700";
+				Assert.True(l_product.requestValidate());
+				l_product.Text = "IBM";
+				Assert.False(l_product.requestValidate());
+				l_input.Dispose();
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }
