@@ -56,6 +56,8 @@ namespace obmeno.ui
             
         }
 
+        public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
+
         public event TransactionCancelEventHandler BeforeApprove;
 
         private void btnReject_Click(object sender, System.EventArgs e)
@@ -78,7 +80,76 @@ namespace obmeno.ui
 
         private void InitializeComponent()
         {
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.tsTodayTransaction = new System.Windows.Forms.ToolStripButton();
+            this.gsApprove = new System.Windows.Forms.ToolStripButton();
+            this.gsStart = new System.Windows.Forms.ToolStripButton();
+            this.gsAmend = new System.Windows.Forms.ToolStripButton();
+            this.gtPreview = new System.Windows.Forms.ToolStripButton();
+            this.tbExportVoucher = new System.Windows.Forms.ToolStripButton();
+            this.chkBack = new UICheckBox();
+            this.btnReject = new UIButton();
+            this.gridData = new UIGrid();
+            this.btnMatching = new UIButton();
+            this.taRemark = new UITextBox();
+            this.SuspendLayout();
+            // 
+            // toolStrip
+            // 
+            this.tsTodayTransaction.Name = "tsTodayTransaction";
+            this.tsTodayTransaction.Text = "Today";
+            this.tsTodayTransaction.CheckOnClick = true;
+            this.gsApprove.Name = "gsApprove";
+            this.gsApprove.Text = "Approve";
+            this.gsApprove.Click += new System.EventHandler(this.btnApprove_Click);
+            this.gsStart.Name = "gsStart";
+            this.gsStart.Text = "Start";
+            this.gsAmend.Name = "gsAmend";
+            this.gsAmend.Text = "Amend";
+            this.gtPreview.Name = "gtPreview";
+            this.gtPreview.Text = "Preview";
+            this.tbExportVoucher.Name = "tbExportVoucher";
+            this.tbExportVoucher.Text = "Export Voucher";
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsTodayTransaction, this.gsStart, this.gsAmend, this.gsApprove, this.gtPreview, this.tbExportVoucher });
+            // 
+            // chkBack
+            // 
+            this.chkBack.Name = "chkBack";
+            this.chkBack.Text = "Back Date";
+            this.chkBack.Location = new System.Drawing.Point(200, 32);
+            // 
+            // btnMatching
+            // 
+            this.btnMatching.Name = "btnMatching";
+            this.btnMatching.Text = "Matching";
+            this.btnMatching.Location = new System.Drawing.Point(8, 30);
+            this.btnMatching.Click += new System.EventHandler(this.btnMatching_Click);
+            // 
+            // btnReject
+            // 
+            this.btnReject.Name = "btnReject";
+            this.btnReject.Text = "Reject";
+            this.btnReject.Location = new System.Drawing.Point(100, 30);
+            this.btnReject.Click += new System.EventHandler(this.btnReject_Click);
+            // 
+            // gridData
+            // 
+            this.gridData.Name = "gridData";
+            this.gridData.Location = new System.Drawing.Point(8, 130);
+            this.gridData.Size = new System.Drawing.Size(600, 300);
+            // 
+            // taRemark
+            // 
+            this.taRemark.Name = "taRemark";
+            this.taRemark.Multiline = true;
+            this.taRemark.Location = new System.Drawing.Point(8, 64);
+            this.taRemark.Size = new System.Drawing.Size(400, 60);
+            // 
+            // ViewBankSecAccountApproval
+            // 
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.btnReject, this.taRemark, this.gridData, this.toolStrip });
             this.SetName("ViewBankSecAccountApproval");
+            this.ResumeLayout(false);
         }
 
         #endregion
@@ -219,7 +290,7 @@ namespace obmeno.ui
         {
             get
             {
-                return null;
+                return this.gridData;
             }
         }
 

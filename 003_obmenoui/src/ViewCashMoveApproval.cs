@@ -13,6 +13,7 @@ using Janus.Windows.GridEX;
 using lib.ui.form;
 using lib.data;
 using lib.util;
+using lib.info;
 
 namespace obmeno.ui
 {
