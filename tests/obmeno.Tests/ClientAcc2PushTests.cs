@@ -143,5 +143,48 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void clientCRSTabShowsTheLatestUploadedCRSRecordsFirst()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewClientCRS l_tab = new obmeno.ui.view.ViewClientCRS();
+			l_tab.Dock = DockStyle.Fill;
+			l_host.Controls.Add(l_tab);
+			l_host.Show();
+			try
+			{
+				DataTable l_records = (DataTable)own<UIGrid>(l_tab, "gridData").DataSource;
+				Assert.Equal(3, l_records.Rows.Count);
+				Assert.Equal("C0003", l_records.Rows[0]["ClientNumber"]);
+				Assert.Equal("C0001", l_records.Rows[2]["ClientNumber"]);
+				Assert.Equal(9, own<lib.ui.Module>(l_tab, "ModuleUI").DataSetMaster.Tables.Count);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
+
+		[Fact]
+		public void crsControllingPersonsTabOffersTheClientNumbersOfTheCRSRecords()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewCRSCP l_tab = new obmeno.ui.view.ViewCRSCP();
+			try
+			{
+				ComboBox l_clients = own<ComboBox>(l_tab, "cbClientNumber");
+				Assert.Equal(3, l_clients.Items.Count);
+				Assert.Equal("C0001", l_clients.GetItemText(l_clients.Items[0]));
+				Assert.Equal(1, own<lib.ui.Module>(l_tab, "ModuleUI").DataSetMaster.Tables["CRSCP"].Rows.Count);
+				Assert.Equal(0, own<lib.ui.Module>(l_tab, "ModuleUI").DataSetForDetails.Tables[0].Rows.Count);
+			}
+			finally
+			{
+				l_tab.Dispose();
+			}
+		}
 	}
 }

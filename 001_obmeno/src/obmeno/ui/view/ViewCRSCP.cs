@@ -46,7 +46,7 @@ namespace obmeno.ui.view
 			
 
 			// Client numbers come from the ClientCRS table's ClientNumber column.
-			ModuleBinder.bindCombo(dsClientCRS, "ClientCRS", "ClientNumber", cbClientNumber.ValueMember, cbClientNumber.DisplayMember);
+			ModuleBinder.bindCombo(cbClientNumber, dsClientCRS, "ClientCRS", "ClientNumber", cbClientNumber.ValueMember, cbClientNumber.DisplayMember);
 			
 			// Preselects the client stored under "CLIENTNUM". The stored value must be a string or
 			// null for this cast.
@@ -69,6 +69,7 @@ namespace obmeno.ui.view
 		#region Component Designer generated code
 
 		private void InitializeComponent() {
+			this.initializeControls();
 			this.SuspendLayout();
 			// 
 			// pagePanel

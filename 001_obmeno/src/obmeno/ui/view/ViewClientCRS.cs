@@ -76,6 +76,7 @@ namespace obmeno.ui.view
 		#region Component Designer generated code
 
 		private void InitializeComponent() {
+			this.initializeControls();
 			this.SuspendLayout();
 			// 
 			// pagePanel
