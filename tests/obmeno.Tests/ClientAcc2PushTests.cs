@@ -186,5 +186,20 @@ namespace obmeno.Tests
 				l_tab.Dispose();
 			}
 		}
+
+		[Fact]
+		public void accountMappingScreenOpensFromTheMenuUnderItsCaption()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccMappingMIDENO");
+			try
+			{
+				Assert.IsType<obmeno.ui.client.mideno.ViewCaccMappingMIDENO>(l_form.view);
+				Assert.Contains("Client Account Mapping", l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -175,5 +175,23 @@ namespace lib.ui.appform
 			SelectNextControl(null, true, true, true, true);
 		}
 		#endregion
+
+		#region task rights
+		/// <summary>The task (function code) whose rights the screen's actions follow.</summary>
+		public string TaskCode { get; set; }
+
+		/// <summary>
+		/// New, Save and Delete are enabled only when the user's access to TaskCode is ALL; with no right
+		/// to it they are all disabled.
+		/// </summary>
+		protected void initAppAuth()
+		{
+			string l_access = UIMainForm.activeMainForm == null ? null : UIMainForm.activeMainForm.getFunctionAccessAction(TaskCode);
+			bool l_edit = "ALL".Equals(l_access);
+			tbNew.enabled = l_edit;
+			tbSave.enabled = l_edit;
+			tbDelete.enabled = l_edit;
+		}
+		#endregion
 	}
 }

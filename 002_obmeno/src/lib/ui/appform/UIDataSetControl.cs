@@ -527,5 +527,16 @@ namespace lib.ui.appform
 			return m_dataSet != null && m_dataSet.HasChanges();
 		}
 		#endregion
+
+		/// <summary>Empties the data set for a new entry and gives it a new master row (with the columns' default values).</summary>
+		public DataRow DataSet_Create_data()
+		{
+			clearDataSet();
+			if (DataTable == null)
+			{
+				return null;
+			}
+			return CurrentRowState == DataRowState.Added ? CurrentDataRow : addRowWithDefaultValue(DataTable);
+		}
 	}
 }

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace lib.ui.control
 {
 	/// <summary>
-	/// The grid's link to its table (linker): row actions queued and applied, and the checks of a grid
-	/// whose rows an input box edits.
+	/// The grid's link to its table (linker): row actions queued and applied, the checks of a grid whose
+	/// rows an input box edits, and the data and edit state the screens keep with it.
 	/// </summary>
 	public partial class UIGrid
 	{
@@ -50,6 +50,16 @@ namespace lib.ui.control
 		public bool _dirty
 		{
 			get { return linker.drTable != null && linker.drTable.GetChanges() != null; }
+		}
+
+		/// <summary>Data the screen keeps with the grid (e.g. its field relations).</summary>
+		public object UserData { get; set; }
+
+		/// <summary>Whether the current cell has an edit not yet committed; setting it marks or unmarks it so.</summary>
+		public bool CurrentCellDirty
+		{
+			get { return IsCurrentCellDirty; }
+			set { NotifyCurrentCellDirty(value); }
 		}
 
 		/// <summary>Whether the grid's rows keep their table's constraints: none is marked with an error.</summary>

@@ -90,7 +90,7 @@ namespace obmeno.ui.client.mideno
 
 		private void datasetControl_DataSetOpenAfter(object sender, UIDataSetControlDataSetEventArgs e)
 		{
-			Refresh_Detail();
+			refresh_GridDetail();
 		}
 
 
@@ -155,6 +155,7 @@ namespace obmeno.ui.client.mideno
 
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 		}
 		#endregion
 	}

@@ -1,0 +1,13 @@
+namespace mts.component
+{
+	/// <summary>
+	/// The task codes and field names the client account screens name their data by.
+	/// </summary>
+	public class Data
+	{
+		/// <summary>The task of the client account mapping screen.</summary>
+		public const string TASK_V_CACC_MAPPING = "V_CACC_MAPPING";
+		/// <summary>The account id field of the mapping rows.</summary>
+		public const string FIELD_ACC_ID = "acc_id";
+	}
+}
