@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using lib.data;
@@ -199,6 +200,26 @@ namespace obmeno.Tests
 			finally
 			{
 				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void derivativeProductWarningShowsTheRiskDisclosurePageWithTheBoxToSkipIt()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewDerivativeProductWarning l_view = new obmeno.ui.view.ViewDerivativeProductWarning();
+			l_host.Controls.Add(l_view);
+			l_host.Show();
+			try
+			{
+				Assert.Contains(own<WebBrowser>(l_view, "uiBrowser"), l_view.Controls.Cast<Control>());
+				Assert.True(own<CheckBox>(l_view, "cbIgnore").Visible);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
 			}
 		}
 	}

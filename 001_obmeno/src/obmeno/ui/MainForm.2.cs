@@ -258,5 +258,11 @@ namespace obmeno.ui
 				}
 			}
 		}
+
+		/// <summary>The address of the client's web host (setting ClientUrl).</summary>
+		public static string CLIENT_URL_STRING
+		{
+			get { return lib.info.ClientInfo.getSetting("ClientUrl") ?? ""; }
+		}
 	}
 }

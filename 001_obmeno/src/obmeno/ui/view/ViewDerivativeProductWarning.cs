@@ -31,6 +31,7 @@ namespace obmeno.ui.view
 
 		private void InitializeComponent()
 		{
+			this.initializeControls();
 			this.SuspendLayout();
 			// 
 			// ViewDerivativeProductWarning
