@@ -24,3 +24,7 @@ namespace obmeno.core { }
 namespace obmeno.dataobj { }
 namespace obmeno.ui.helper { }
 namespace obmeno.utils { }
+namespace mts.connector.admin { }
+namespace obmeno.common.DapforBusinessData.Constant { }
+namespace mts.api.ringo { }
+namespace obmeno.order.enumeration { }
