@@ -222,5 +222,29 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void signatureEnquiryShowsTheSignatoriesOnFileOfTheAccountAsked()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccSignatureEnqWELREVIA");
+			Form l_window = null;
+			try
+			{
+				l_form.Show();
+				own<UITextBox>(l_form.view, "txtCacc").Text = "C0002";
+				own<Button>(l_form.view, "btnFind").PerformClick();
+				l_window = Application.OpenForms.Cast<Form>().Single(f => f.Name == "SignatureEnq");
+				DataTable l_signatories = (DataTable)l_window.Controls.OfType<UIGrid>().Single().DataSource;
+				Assert.Equal(new object[] { "Wong Siu Ming", "Wong Mei Ling" }, l_signatories.Rows.Cast<DataRow>().Select(r => r["signatory"]).ToArray());
+			}
+			finally
+			{
+				if (l_window != null)
+				{
+					l_window.Close();
+				}
+				l_form.Dispose();
+			}
+		}
 	}
 }

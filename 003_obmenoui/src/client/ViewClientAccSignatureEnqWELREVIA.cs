@@ -36,7 +36,7 @@ namespace obmeno.ui.client
 	/// <summary>
 	/// ViewClientAccSignatureEnq 的摘要说明。
 	/// </summary>
-	public class ViewClientAccSignatureEnqWELREVIA : UIFunctionFormView
+	public partial class ViewClientAccSignatureEnqWELREVIA : UIFunctionFormView
 	{
 		//#####################################################################
 		//  构造函数
@@ -96,7 +96,7 @@ namespace obmeno.ui.client
 		/// </summary>
 		private void InitializeComponent()
 		{
-
+			this.initializeControls();
 		}
 		#endregion
 	}

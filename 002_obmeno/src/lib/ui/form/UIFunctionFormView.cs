@@ -353,5 +353,11 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
+
+		/// <summary>The value a_name configured for the screen (setting "&lt;functionId&gt;.&lt;a_name&gt;"), or null.</summary>
+		public object getConfig(string a_name)
+		{
+			return lib.info.ClientInfo.getSetting(functionId + "." + a_name);
+		}
 	}
 }
