@@ -246,5 +246,32 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		[Fact]
+		public void bcanTabShowsTheAccountsBCANsWithTheClientTypeInWords()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewClientAccBCANInfo l_tab = new obmeno.ui.view.ViewClientAccBCANInfo();
+			l_tab.Dock = DockStyle.Fill;
+			l_host.Controls.Add(l_tab);
+			l_host.Show();
+			try
+			{
+				l_tab.ensureInitialized();
+				l_tab.retrieveData("C0001");
+				UIGrid l_grid = own<UIGrid>(l_tab, "gridData");
+				l_grid.Refresh();
+				Application.DoEvents();
+				DataTable l_bcans = (DataTable)l_grid.DataSource;
+				Assert.Equal(new object[] { "BC00000101", "BC00000102" }, l_bcans.Rows.Cast<DataRow>().Select(r => r["bcan"]).ToArray());
+				Assert.Equal("\u4e2a\u4eba", l_bcans.Rows[0]["client_type"]);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }

@@ -252,5 +252,35 @@ namespace lib.ui.appform
 		{
 			MessageBox.Show(this, a_message, ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
+
+		/// <summary>The tab's data object reads the tab's source (its table's name).</summary>
+		protected override string dataObjectSource
+		{
+			get { return tableData.TableName; }
+		}
+
+		/// <summary>The tab shows the rows its data object read.</summary>
+		protected override void onDataObjectRead(DataTable a_rows)
+		{
+			dataSource = a_rows;
+		}
+
+		/// <summary>The name of the tab's first key field: the first of keyFields, else its table's first key column, else its first column.</summary>
+		protected string KEY_FIELD_NAME_1
+		{
+			get
+			{
+				string[] l_keys = keyFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+				if (l_keys.Length > 0)
+				{
+					return l_keys[0].Trim();
+				}
+				if (tableData.PrimaryKey.Length > 0)
+				{
+					return tableData.PrimaryKey[0].ColumnName;
+				}
+				return tableData.Columns.Count > 0 ? tableData.Columns[0].ColumnName : "";
+			}
+		}
 	}
 }

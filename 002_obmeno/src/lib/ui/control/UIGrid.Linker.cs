@@ -62,6 +62,15 @@ namespace lib.ui.control
 			set { NotifyCurrentCellDirty(value); }
 		}
 
+		/// <summary>Deletes the data rows of the selected rows (the current row when none is selected), without asking.</summary>
+		public void DeleteSelected()
+		{
+			foreach (DataRow l_row in getSelectedRows())
+			{
+				l_row.Delete();
+			}
+		}
+
 		/// <summary>Whether the grid's rows keep their table's constraints: none is marked with an error.</summary>
 		public bool checkConstraints()
 		{

@@ -13,7 +13,7 @@ namespace lib.ui.control
 	/// window of the main form or as a dialog. The window settings a screen's designer writes (AcceptButton,
 	/// MinimizeBox, StartPosition ...) are kept here and handed to the host form when it is made.
 	/// </summary>
-	public class UIView : UserControl, UIControl
+	public partial class UIView : UserControl, UIControl
 	{
 		#region fields
 		/// <summary>True once initializeUI has run.</summary>

@@ -1,0 +1,5 @@
+namespace lib.ui.entity
+{
+	/// <summary>Told that field a_field refused a value, and why.</summary>
+	public delegate void FieldErrorListener(string a_field, string a_message);
+}
