@@ -273,5 +273,28 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void promotionPanelListsThePromotionsOfTheAccountAsked()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewClientPromotion l_view = new obmeno.ui.view.ViewClientPromotion();
+			l_host.Controls.Add(l_view);
+			l_host.Show();
+			try
+			{
+				l_view.ensureInitialized();
+				l_view.retrieveData(new System.DateTime(2026, 12, 1), "C0001");
+				UIGridLib l_grid = own<UIGridLib>(l_view, "gridData");
+				Assert.Equal(2, l_grid.GetTotalRows());
+				Assert.Equal("MARGIN_RATE", ((DataTable)l_grid.Source).Rows[1]["promotion_type"]);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }

@@ -33,7 +33,7 @@ namespace obmeno.ui.view
         public ViewClientPromotion()
             : base("client_promotion", SQLCommandType.Query)
         {
-
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)

@@ -96,9 +96,22 @@ namespace lib.ui.control
 			dbo.read(ep.toParameterRow(), a_reset);
 		}
 
-		/// <summary>The rows the data object read; a view shows them where it keeps its rows.</summary>
+		/// <summary>Shows the rows the data object read in the view's data object grids (UIGridLib).</summary>
 		protected virtual void onDataObjectRead(DataTable a_rows)
 		{
+			showInGrids(this, a_rows);
+		}
+
+		private static void showInGrids(Control a_parent, DataTable a_rows)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				if (l_control is UIGridLib)
+				{
+					((UIGridLib)l_control).Source = a_rows;
+				}
+				showInGrids(l_control, a_rows);
+			}
 		}
 
 		/// <summary>
