@@ -296,5 +296,27 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void smpIdTabsInputBoxShowsTheAccountAndItsSmpIdAndKeepsTheAccountOfARowOnFile()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewCaccSmpIdDetail l_tab = new obmeno.ui.view.ViewCaccSmpIdDetail();
+			DataTable l_ids = read("CaccSmpId", null);
+			l_tab.dataSource = l_ids;
+			obmeno.ui.view.ViewCaccSmpIdDetailInput l_input = (obmeno.ui.view.ViewCaccSmpIdDetailInput)typeof(obmeno.ui.view.ViewCaccSmpIdDetail).GetMethod("createInputView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_tab, null);
+			try
+			{
+				l_input.setDataRow(l_ids, l_ids.Rows[1]);
+				Assert.Equal("C0002", own<UITextBox>(l_input, "txtCaccId").Text);
+				Assert.Equal("SMP-HK-000102", own<UITextBox>(l_input, "txtSmpId").Text);
+				Assert.True(own<UITextBox>(l_input, "txtCaccId").ReadOnly);
+			}
+			finally
+			{
+				l_input.Dispose();
+				l_tab.Dispose();
+			}
+		}
 	}
 }
