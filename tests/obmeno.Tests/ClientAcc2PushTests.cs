@@ -318,5 +318,34 @@ namespace obmeno.Tests
 				l_tab.Dispose();
 			}
 		}
+
+		[Fact]
+		public void crsRegisterInputOffersTheEntityTypesAndShowsTheControllingPersonsOfAPassiveNFE()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.view.ViewCRSRegisterInput l_input = new obmeno.ui.view.ViewCRSRegisterInput();
+			l_host.Controls.Add(l_input);
+			l_host.Show();
+			try
+			{
+				MethodInfo l_click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				ComboBox l_types = own<ComboBox>(l_input, "cbEntityType");
+				Assert.Equal(4, l_types.Items.Count);
+				l_types.SelectedValue = "PASSIVE_NFE";
+				l_click.Invoke(l_types, new object[] { System.EventArgs.Empty });
+				Assert.True(own<GroupBox>(l_input, "gbControllingPersonType").Visible);
+
+				ComboBox l_reasons = own<ComboBox>(l_input, "cbNoTINReason");
+				l_reasons.SelectedValue = "B";
+				l_click.Invoke(l_reasons, new object[] { System.EventArgs.Empty });
+				Assert.True(own<TextBox>(l_input, "txtReasonBExplanations").Visible);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }

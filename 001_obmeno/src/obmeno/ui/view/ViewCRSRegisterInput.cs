@@ -63,6 +63,7 @@ namespace obmeno.ui.view
 
         private void InitializeComponent()
         {
+            this.initializeControls();
         }
 
         /// <summary>

@@ -248,5 +248,11 @@ namespace lib.ui.appform
 			return a_mode != lib.common.API.replace_obligate || l_found[0].Text.Trim().Length > 0;
 		}
 		#endregion
+
+		/// <summary>The checks before OK, as an event handler runs them (validateBeforeOK).</summary>
+		public bool validateBeforeOK(object sender, EventArgs e)
+		{
+			return validateBeforeOK();
+		}
 	}
 }
