@@ -161,7 +161,7 @@ namespace lib.ui.appform
 			}
 			if (MessageBox.Show(this, ClientInfo.msg("Msg.ConfirmDelete"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				gridData.linker.applyChanges(tableData.Rows.IndexOf(l_row), UIGrid.NEWLINK_ACTION_DELETE);
+				gridData.linker.deleteRow(l_row);
 				returnCode = lib.common.API.OK;
 			}
 		}

@@ -104,6 +104,14 @@ namespace lib.ui.control
 			m_removed = new int[0];
 		}
 
+		/// <summary>Deletes a_row, a row of the grid; getSelectedViewRows then tells it once.</summary>
+		public void deleteRow(DataRow a_row)
+		{
+			int l_index = drTable == null ? -1 : drTable.Rows.IndexOf(a_row);
+			a_row.Delete();
+			m_removed = l_index < 0 ? new int[0] : new int[] { l_index };
+		}
+
 		/// <summary>Queues a_action for row a_row, applied by applyChanges(bool).</summary>
 		public void changeRowAction(int a_row, int a_action)
 		{
