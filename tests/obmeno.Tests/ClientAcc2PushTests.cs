@@ -347,5 +347,27 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		[Fact]
+		public void gatewayBalancePanelShowsTheAccountsCashByCurrency()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			obmeno.ui.ViewClientAccBalanceDALDALIN l_view = new obmeno.ui.ViewClientAccBalanceDALDALIN();
+			l_host.Controls.Add(l_view);
+			l_host.Show();
+			try
+			{
+				l_view.retrieveBalance("C0002");
+				DataTable l_balance = (DataTable)l_view.grid.DataSource;
+				Assert.Equal(1, l_view.grid.RowCount);
+				Assert.Equal(1200000m, l_balance.Rows[0]["cash_bal"]);
+			}
+			finally
+			{
+				l_host.Close();
+				l_host.Dispose();
+			}
+		}
 	}
 }

@@ -12,7 +12,7 @@ namespace obmeno.ui
     /// <summary>
     /// Gateway balance view showing a summary grid above an after-sales statement grid.
     /// </summary>
-    public class ViewClientAccBalanceDALDALIN : UIView
+    public partial class ViewClientAccBalanceDALDALIN : UIView
     {
         public ViewClientAccBalanceDALDALIN()
             : base()
