@@ -264,7 +264,7 @@ namespace obmeno.Tests
 				l_grid.Refresh();
 				Application.DoEvents();
 				DataTable l_bcans = (DataTable)l_grid.DataSource;
-				Assert.Equal(new object[] { "BC00000101", "BC00000102" }, l_bcans.Rows.Cast<DataRow>().Select(r => r["bcan"]).ToArray());
+				Assert.Equal(new object[] { "BC00000101", "BC00000102" }, l_bcans.Rows.Cast<DataRow>().Select(r => r["bcan_code"]).ToArray());
 				Assert.Equal("\u4e2a\u4eba", l_bcans.Rows[0]["client_type"]);
 			}
 			finally
@@ -367,6 +367,47 @@ namespace obmeno.Tests
 			{
 				l_host.Close();
 				l_host.Dispose();
+			}
+		}
+
+		[Fact]
+		public void bcanScreenOpensABCANWithItsNorthboundTradingAndHkidrTabs()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBCAN");
+			try
+			{
+				l_form.Show();
+				obmeno.ui.ViewClientAccBCAN l_view = Assert.IsType<obmeno.ui.ViewClientAccBCAN>(l_form.view);
+				ParameterRow l_key = new ParameterRow();
+				l_key.addParameter("bcan_code", "BC00000101");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				Assert.Equal("Chan Tai Man", own<UITextBox>(l_view, "txtName").Text);
+				TabControl l_tabs = l_view.detailTabFolder;
+				Assert.Equal(4, l_tabs.TabPages.Count);
+				obmeno.ui.ViewClientAccBCANDetailNBTrading l_northbound = l_tabs.TabPages[2].Controls.OfType<obmeno.ui.ViewClientAccBCANDetailNBTrading>().Single();
+				DataView l_markets = (DataView)own<UIGrid>(l_northbound, "gridData").DataSource;
+				Assert.Equal(new object[] { "SSE", "SZSE" }, l_markets.Cast<DataRowView>().Select(r => r["market"]).ToArray());
+				obmeno.ui.ViewClientAccBCANDetailHKIDR l_hkidr = l_tabs.TabPages[3].Controls.OfType<obmeno.ui.ViewClientAccBCANDetailHKIDR>().Single();
+				Assert.Equal(1, ((DataView)own<UIGrid>(l_hkidr, "gridData").DataSource).Count);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void whangBcanScreenProposesItsBrokerForANewBCAN()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBCANWHANG");
+			try
+			{
+				l_form.Show();
+				Assert.Equal("109", own<UITextBox>(l_form.view, "txtBroker").Text);
+			}
+			finally
+			{
+				l_form.Dispose();
 			}
 		}
 	}

@@ -21,7 +21,7 @@ namespace obmeno.ui
 	/// Client account (BCAN) maintenance form whose detail tabs all key on bcan_code of the master
 	/// table.
 	/// </summary>
-	public class ViewClientAccBCAN : UIControlFormView
+	public partial class ViewClientAccBCAN : UIControlFormView
 	{
         public ViewClientAccBCAN()
 			: base()
@@ -103,6 +103,7 @@ namespace obmeno.ui
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
+            this.initializeControls();
             this.viewClientAccBCANDetailHKIDR = new obmeno.ui.ViewClientAccBCANDetailHKIDR();
             this.viewClientAccBCANDetailNBTrading = new obmeno.ui.ViewClientAccBCANDetailNBTrading();
             this.viewClientAccBCANDetailCMA = new obmeno.ui.ViewClientAccBCANDetailCMA();

@@ -193,5 +193,47 @@ namespace lib.ui.appform
 			tbDelete.enabled = l_edit;
 		}
 		#endregion
+
+		#region role and detail tabs
+		/// <summary>A view opened for a role (or several, comma separated), kept in ScreenID.</summary>
+		public UIControlFormView(string a_role)
+			: this()
+		{
+			ScreenID = a_role;
+		}
+
+		private TabControl m_detailTabFolder;
+
+		/// <summary>The data set control of the screen (datasetControl).</summary>
+		protected UIDataSetControl m_datasetControl
+		{
+			get { return datasetControl; }
+		}
+
+		/// <summary>The tabs of the detail views (addDetailUserControl), docked at the bottom of the screen.</summary>
+		public TabControl detailTabFolder
+		{
+			get
+			{
+				if (m_detailTabFolder == null)
+				{
+					m_detailTabFolder = new TabControl();
+					m_detailTabFolder.Dock = DockStyle.Bottom;
+					m_detailTabFolder.Height = 220;
+					Controls.Add(m_detailTabFolder);
+				}
+				return m_detailTabFolder;
+			}
+		}
+
+		/// <summary>Adds a_view as a tab of detailTabFolder, titled by its Text.</summary>
+		public void addDetailUserControl(Control a_view)
+		{
+			TabPage l_page = new TabPage(a_view.Text);
+			a_view.Dock = DockStyle.Fill;
+			l_page.Controls.Add(a_view);
+			detailTabFolder.TabPages.Add(l_page);
+		}
+		#endregion
 	}
 }
