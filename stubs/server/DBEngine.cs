@@ -66,6 +66,20 @@ namespace obmeno.server
 		/// "condition" stands for a piece of a WHERE clause: its text filters the rows (as a DataTable
 		/// expression, which reads the plain comparisons the screens pass).
 		/// </summary>
+		/// <summary>
+		/// A WHERE piece as a DataTable expression: without a leading AND or WHERE, and without the table
+		/// aliases of its columns (k.original_ae is original_ae) outside its quoted texts.
+		/// </summary>
+		private static string plainCondition(string a_condition)
+		{
+			string[] l_parts = System.Text.RegularExpressions.Regex.Replace(a_condition, @"^\s*(and|where)\s+", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Split('\'');
+			for (int l_i = 0; l_i < l_parts.Length; l_i += 2)
+			{
+				l_parts[l_i] = System.Text.RegularExpressions.Regex.Replace(l_parts[l_i], @"\b[A-Za-z_]\w*\.(?=[A-Za-z_])", "");
+			}
+			return string.Join("'", l_parts);
+		}
+
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
 		{
 			ParameterRow l_conditions = new ParameterRow();
@@ -87,7 +101,7 @@ namespace obmeno.server
 				{
 					if (l_replace.Key.EndsWith("condition", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(l_replace.Value))
 					{
-						l_table = new DataView(l_table, l_replace.Value, null, DataViewRowState.CurrentRows).ToTable();
+						l_table = new DataView(l_table, plainCondition(l_replace.Value), null, DataViewRowState.CurrentRows).ToTable();
 					}
 				}
 			}

@@ -23,12 +23,13 @@ namespace obmeno.ui.view
     public partial class ViewBatchActivateSWToken : UIFunctionFormView
     {
         /// <summary>
-        /// Creates an empty batch-activation view; grids, panels and the bound data object are
-        /// built by the base view, so this constructor adds nothing of its own.
+        /// Creates the batch-activation view: its grid, panels and filter fields (InitializeComponent);
+        /// the data object is the base view's.
         /// </summary>
         public ViewBatchActivateSWToken()
             : base()
         {
+            InitializeComponent();
         }
 
         public override void initializeUI()
@@ -482,6 +483,7 @@ namespace obmeno.ui.view
 
         private void InitializeComponent()
         {
+            this.initializeControls();
         }
     }
 }

@@ -88,5 +88,11 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>Points the accessor at the row a_rows is on.</summary>
+		public void set(Dapfor.Net.Dbo.IDboCollection a_rows)
+		{
+			this.Source = a_rows.Current;
+		}
 	}
 }

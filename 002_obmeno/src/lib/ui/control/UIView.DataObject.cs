@@ -60,6 +60,7 @@ namespace lib.ui.control
 				if (m_dbo == null)
 				{
 					m_dbo = new UIDataObject(delegate { return dataObjectSource; });
+					m_dbo.SeekCondition = delegate { return dataObjectSeekCondition; };
 					m_dbo.Retrieved += delegate (object sender, EventArgs e) { onDataObjectRead(m_dbo.Table); };
 				}
 				return m_dbo;
@@ -94,6 +95,39 @@ namespace lib.ui.control
 		protected void Read(bool a_reset)
 		{
 			dbo.read(ep.toParameterRow(), a_reset);
+		}
+
+		/// <summary>Writes the data object's changed rows; a_endEdit first ends the edits of the view's grids (a_acceptChanges: the rows are then taken as read).</summary>
+		protected void Save(bool a_endEdit, bool a_acceptChanges)
+		{
+			if (a_endEdit)
+			{
+				Validate();
+			}
+			dbo.save(a_acceptChanges);
+		}
+
+		/// <summary>The extra WHERE piece of the data object's reads: the seek box of the view's data object grid (UIDboGrid).</summary>
+		protected virtual string dataObjectSeekCondition
+		{
+			get
+			{
+				UIDboGrid l_grid = findDboGrid(this);
+				return l_grid == null ? null : l_grid.SeekAssistTextBox.TextValue;
+			}
+		}
+
+		private static UIDboGrid findDboGrid(Control a_parent)
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				UIDboGrid l_grid = l_control as UIDboGrid ?? findDboGrid(l_control);
+				if (l_grid != null)
+				{
+					return l_grid;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>Shows the rows the data object read in the view's data object grids (UIGridLib).</summary>

@@ -1,8 +1,8 @@
 namespace lib.ui.entity
 {
 	/// <summary>
-	/// A field of a view's entity parameters: its value is checked by validateListener and a refusal is told
-	/// to its error listener.
+	/// A field of a view's entity parameters, shown in its control when it has one: its value is checked by
+	/// validateListener and a refusal is told to its error listener.
 	/// </summary>
 	public class EntityField
 	{
@@ -14,6 +14,9 @@ namespace lib.ui.entity
 		}
 
 		public string Name { get; private set; }
+
+		/// <summary>The control that holds the field's value on the screen (none: the value is kept by the parameters).</summary>
+		public System.Windows.Forms.Control control { get; set; }
 
 		/// <summary>Checks each value given to the field; none: every value is taken.</summary>
 		public FieldValidateListener validateListener { get; set; }

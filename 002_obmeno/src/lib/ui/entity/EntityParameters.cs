@@ -17,19 +17,30 @@ namespace lib.ui.entity
 			get { return m_binder; }
 		}
 
-		/// <summary>The value of a_name, or null.</summary>
+		/// <summary>The value of a_name: the text of its field's control (null when empty), else the value set, else null.</summary>
 		public object get(string a_name)
 		{
+			EntityField l_field = m_binder.HeaderPanel.get(a_name);
+			if (l_field.control != null)
+			{
+				string l_text = l_field.control.Text.Trim();
+				return l_text.Length == 0 ? null : l_text;
+			}
 			object l_value;
 			return m_values.TryGetValue(a_name, out l_value) ? l_value : null;
 		}
 
-		/// <summary>Gives a_name the value a_value, when its field takes it.</summary>
+		/// <summary>Gives a_name the value a_value (into its field's control when it has one), when its field takes it.</summary>
 		public void set(string a_name, object a_value)
 		{
-			if (m_binder.HeaderPanel.get(a_name).accept(a_value))
+			EntityField l_field = m_binder.HeaderPanel.get(a_name);
+			if (l_field.accept(a_value))
 			{
 				m_values[a_name] = a_value;
+				if (l_field.control != null)
+				{
+					l_field.control.Text = a_value == null ? "" : System.Convert.ToString(a_value);
+				}
 			}
 		}
 

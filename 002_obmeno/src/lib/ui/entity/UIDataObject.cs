@@ -84,11 +84,68 @@ namespace lib.ui.entity
 					l_conditions.addParameter(l_condition.Key, l_condition.Value);
 				}
 			}
-			m_table = ClientInfo.CurrentDBEngine.retrieveTable(m_source(), l_conditions);
+			SqlParameterRow l_seek = new SqlParameterRow();
+			string l_seekCondition = SeekCondition == null ? null : SeekCondition();
+			if (!string.IsNullOrEmpty(l_seekCondition))
+			{
+				l_seek.addSqlReplaceParameter("seek_condition", l_seekCondition);
+			}
+			m_table = ClientInfo.CurrentDBEngine.retrieveTable(m_source(), l_conditions, l_seek);
+			// the rows as read are unchanged: save writes only those edited after
+			m_table.AcceptChanges();
 			if (Retrieved != null)
 			{
 				Retrieved(this, EventArgs.Empty);
 			}
 		}
+
+		#region first execute and save
+		/// <summary>The extra piece of the read's WHERE clause that the screen's seek box holds (null: none).</summary>
+		public Func<string> SeekCondition { get; set; }
+
+		/// <summary>Reads the first rows with the conditions given (ending a batch); true when the read went through.</summary>
+		public bool FirstExecute()
+		{
+			m_inBatch = false;
+			execute();
+			return m_table != null;
+		}
+
+		/// <summary>The rows read, to walk from First.</summary>
+		public Dapfor.Net.Dbo.IDboCollection QC
+		{
+			get { return new UIDataObjectCollection(m_table); }
+		}
+
+		/// <summary>
+		/// Writes the rows changed since the read by the statement "&lt;source&gt;.Save" (their values as its
+		/// parameters); a_accept takes them as read after.
+		/// </summary>
+		public void save(bool a_accept)
+		{
+			DataTable l_changes = m_table == null ? null : m_table.GetChanges(DataRowState.Modified);
+			if (l_changes == null)
+			{
+				return;
+			}
+			SqlStatementTransactionObject l_statement = new SqlStatementTransactionObject(m_source() + ".Save");
+			foreach (DataRow l_row in l_changes.Rows)
+			{
+				ParameterRow l_values = new ParameterRow();
+				foreach (DataColumn l_column in l_changes.Columns)
+				{
+					l_values.addParameter(l_column.ColumnName, l_row[l_column]);
+				}
+				l_statement.parameterRows.Add(l_values);
+			}
+			Transaction l_transaction = new Transaction();
+			l_transaction.addSqlStatement(l_statement);
+			ClientInfo.CurrentDBEngine.executeTransaction(l_transaction);
+			if (a_accept)
+			{
+				m_table.AcceptChanges();
+			}
+		}
+		#endregion
 	}
 }

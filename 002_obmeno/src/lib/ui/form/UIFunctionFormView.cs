@@ -359,5 +359,34 @@ namespace lib.ui.form
 		{
 			return lib.info.ClientInfo.getSetting(functionId + "." + a_name);
 		}
+
+		#region data object, messages and business
+		private UIBusiness m_business;
+
+		/// <summary>A function screen's data object reads the named query of its function unless the screen names a source.</summary>
+		protected override string dataObjectSource
+		{
+			get { return base.dataObjectSource ?? functionId; }
+		}
+
+		/// <summary>Shows message a_text with its number a_code.</summary>
+		public DialogResult showMessage(int a_code, string a_text)
+		{
+			return MessageBox.Show(this, "[" + a_code + "] " + a_text, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>The business context of the screen: the user's (server) clock.</summary>
+		protected UIBusiness business
+		{
+			get
+			{
+				if (m_business == null)
+				{
+					m_business = new UIBusiness();
+				}
+				return m_business;
+			}
+		}
+		#endregion
 	}
 }
