@@ -557,5 +557,16 @@ namespace lib.ui.appform
 			a_transaction.respond(l_response);
 		}
 		#endregion
+
+		/// <summary>Empties the data set for a new entry and gives it a new master row (with the columns' default values).</summary>
+		public DataRow DataSet_Create_data()
+		{
+			clearDataSet();
+			if (DataTable == null)
+			{
+				return null;
+			}
+			return CurrentRowState == DataRowState.Added ? CurrentDataRow : addRowWithDefaultValue(DataTable);
+		}
 	}
 }

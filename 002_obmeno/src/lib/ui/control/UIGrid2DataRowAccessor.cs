@@ -93,5 +93,11 @@ namespace lib.ui.control
 		{
 			return get(a_column);
 		}
+
+		/// <summary>Points the accessor at the row a_rows is on.</summary>
+		public void set(Dapfor.Net.Dbo.IDboCollection a_rows)
+		{
+			this.Source = a_rows.Current;
+		}
 	}
 }

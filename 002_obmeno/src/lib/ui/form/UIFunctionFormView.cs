@@ -362,5 +362,40 @@ namespace lib.ui.form
 				l_form.AcceptButton = a_button;
 			}
 		}
+
+		/// <summary>The value a_name configured for the screen (setting "&lt;functionId&gt;.&lt;a_name&gt;"), or null.</summary>
+		public object getConfig(string a_name)
+		{
+			return lib.info.ClientInfo.getSetting(functionId + "." + a_name);
+		}
+
+		#region data object, messages and business
+		private UIBusiness m_business;
+
+		/// <summary>A function screen's data object reads the named query of its function unless the screen names a source.</summary>
+		protected override string dataObjectSource
+		{
+			get { return base.dataObjectSource ?? functionId; }
+		}
+
+		/// <summary>Shows message a_text with its number a_code.</summary>
+		public DialogResult showMessage(int a_code, string a_text)
+		{
+			return MessageBox.Show(this, "[" + a_code + "] " + a_text, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>The business context of the screen: the user's (server) clock.</summary>
+		protected UIBusiness business
+		{
+			get
+			{
+				if (m_business == null)
+				{
+					m_business = new UIBusiness();
+				}
+				return m_business;
+			}
+		}
+		#endregion
 	}
 }
