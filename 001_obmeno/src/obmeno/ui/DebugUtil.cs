@@ -12,5 +12,11 @@ namespace obmeno.ui
 		{
 			Library.debugOut(a_sender, "[" + a_type + "] " + a_msg);
 		}
+
+		/// <summary>Writes a_msg under the name a_source.</summary>
+		public static void debugOut(string a_source, object a_msg, params object[] a_param)
+		{
+			Library.debugOut(a_source, a_msg, a_param);
+		}
 	}
 }

@@ -15,6 +15,7 @@ using lib.ui.win32.winuser.More;
 
 using lib.common;
 using lib.streaming;
+using GlobalEventProcessorAdaptor = lib.streaming.BroadcastReceiver;
 
 
 namespace obmeno.ui
@@ -59,6 +60,8 @@ namespace obmeno.ui
     #endregion // Public Method
 
     #region UI
+
+    private System.ComponentModel.IContainer components;
 
     private void InitializeComponent()
     {
@@ -156,7 +159,7 @@ namespace obmeno.ui
   #if DEBUG
       debugOut("taskReconnect_ActionPerformed() reconnect");
   #endif
-      GlobalEventProcessorAdaptor.Instance.Reconnect();
+      GlobalEventProcessorAdaptor.Instance.connect();
     }
 
     #endregion //Protected Method

@@ -22,5 +22,11 @@ namespace lib.streaming
 		{
 			get { return data as BroadcastMessage; }
 		}
+
+		/// <summary>For connection events: the event (Disconnected, Reconnecting, Reconnected).</summary>
+		public string ErrorCode
+		{
+			get { return message; }
+		}
 	}
 }

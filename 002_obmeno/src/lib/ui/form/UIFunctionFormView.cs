@@ -353,5 +353,45 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
+
+		#region misc message
+		private LinkLabel m_miscMessage;
+		private EventHandler m_miscMessageClick;
+
+		/// <summary>Shows a_text as a line at the foot of the view; an empty text hides it.</summary>
+		public void setMiscMessageHyperlink(string a_text)
+		{
+			setMiscMessageHyperlink(a_text, null);
+		}
+
+		/// <summary>Shows a_text as a link at the foot of the view that runs a_click when clicked; an empty text hides it.</summary>
+		public void setMiscMessageHyperlink(string a_text, EventHandler a_click)
+		{
+			if (m_miscMessage == null)
+			{
+				m_miscMessage = new LinkLabel();
+				m_miscMessage.Name = "miscMessage";
+				m_miscMessage.Dock = DockStyle.Bottom;
+				m_miscMessage.LinkClicked += delegate (object sender, LinkLabelLinkClickedEventArgs e)
+				{
+					if (m_miscMessageClick != null)
+					{
+						m_miscMessageClick(this, EventArgs.Empty);
+					}
+				};
+				Controls.Add(m_miscMessage);
+			}
+			m_miscMessageClick = a_click;
+			m_miscMessage.Text = a_text == null ? "" : a_text;
+			m_miscMessage.LinkArea = new LinkArea(0, a_click == null ? 0 : m_miscMessage.Text.Length);
+			m_miscMessage.Visible = m_miscMessage.Text.Length > 0;
+		}
+
+		/// <summary>The text of the foot line (setMiscMessageHyperlink), empty when none is shown.</summary>
+		public string miscMessage
+		{
+			get { return m_miscMessage == null ? "" : m_miscMessage.Text; }
+		}
+		#endregion
 	}
 }

@@ -1,0 +1,11 @@
+namespace obmeno
+{
+	/// <summary>
+	/// Switches and names shared by the order book screens.
+	/// </summary>
+	public class Constants
+	{
+		/// <summary>The book screens follow the broadcast connection (disconnect / reconnect messages).</summary>
+		public const bool ALLOW_CONNECT_BROADCAST = true;
+	}
+}
