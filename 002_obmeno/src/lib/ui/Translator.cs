@@ -23,5 +23,11 @@ namespace lib.ui
 		{
 			return translate(a_key);
 		}
+
+		/// <summary>The text of a_key in the user's language (as getString).</summary>
+		public string getTranslated(string a_key)
+		{
+			return translate(a_key);
+		}
 	}
 }

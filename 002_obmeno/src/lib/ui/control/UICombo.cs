@@ -321,5 +321,32 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		#region value list
+		private bool m_isValueList;
+
+		/// <summary>
+		/// The items are value/text pairs (GridEXValueListItem): the box shows their Text and gives
+		/// their Value.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool IsValueList
+		{
+			get { return m_isValueList; }
+			set
+			{
+				m_isValueList = value;
+				if (value)
+				{
+					this.DisplayMember = "Text";
+					this.ValueMember = "Value";
+				}
+			}
+		}
+
+		/// <summary>The widths of the drop-down's columns (value, text).</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public int[] ColumnWidth = new int[2];
+		#endregion
 	}
 }
