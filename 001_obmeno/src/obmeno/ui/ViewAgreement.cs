@@ -43,10 +43,27 @@ namespace obmeno.ui
         #region Do not modify using designer
         private void InitializeComponent()
         {
+            this.btnAgree = new lib.ui.control.UIButton();
+            this.btnDisagree = new lib.ui.control.UIButton();
+            this.SuspendLayout();
+            this.btnAgree.Name = "btnAgree";
+            this.btnAgree.Text = "Agree";
+            this.btnAgree.Location = new System.Drawing.Point(12, 12);
+            this.btnAgree.Click += new System.EventHandler(this.btnAgree_Click);
+            this.btnDisagree.Name = "btnDisagree";
+            this.btnDisagree.Text = "Disagree";
+            this.btnDisagree.Location = new System.Drawing.Point(100, 12);
+            this.btnDisagree.Click += new System.EventHandler(this.btnDisagree_Click);
+            this.Controls.Add(this.btnAgree);
+            this.Controls.Add(this.btnDisagree);
+            this.Name = "ViewAgreement";
+            this.ResumeLayout(false);
         }
         #endregion
 
         #region Variables declaration 
+        private lib.ui.control.UIButton btnAgree;
+        private lib.ui.control.UIButton btnDisagree;
         #endregion
 
         #region Event handlers declaration
