@@ -41,5 +41,47 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void exchangeChannelInputShowsTheExchangeAndProtectsItsKey()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewExchangeChannelDetailInput l_input = new obmeno.ui.view.ViewExchangeChannelDetailInput();
+			l_input.ensureInitialized();
+			l_input.setExchange("NYSE");
+			ComboBox l_exchange = field<ComboBox>(l_input, "txtExchangeCode");
+			Assert.Equal("NYSE", l_exchange.SelectedValue);
+			Assert.Equal("New York Stock Exchange", l_exchange.Text);
+			Assert.False(l_exchange.Enabled);
+			l_input.Dispose();
+		}
+
+		[Fact]
+		public void channelInputRefusesAChannelBothSenderAndReceiverOnly()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewChannelDetailInput l_input = new obmeno.ui.view.ViewChannelDetailInput();
+			l_input.ensureInitialized();
+			DataTable l_table = new DataTable();
+			foreach (string l_column in new string[] { "ae_group_id", "channel_id", "exchange_code", "fix_rt_send_comp_id", "fix_rt_target_comp_id" })
+			{
+				l_table.Columns.Add(l_column);
+			}
+			l_table.Columns.Add("channel_only_sender", typeof(bool));
+			l_table.Columns.Add("channel_only_receiver", typeof(bool));
+			DataRow l_row = l_table.NewRow();
+			l_input.setDataRow(l_table, l_row);
+			Assert.True(field<TextBox>(l_input, "txtChannelId").Enabled);
+			field<TextBox>(l_input, "txtAEGroupId").Text = "INST";
+			field<CheckBox>(l_input, "chkOnlySender").Checked = true;
+			field<CheckBox>(l_input, "chkOnlyReceiver").Checked = true;
+			l_input.btnOK_Click(null, EventArgs.Empty);
+			Assert.NotEqual(DialogResult.OK, l_input.DialogResult);
+			Assert.Contains(TestSession.messages, m => m.Contains("Set flag to Accept to Sender Or Receiver Only"));
+			field<CheckBox>(l_input, "chkOnlyReceiver").Checked = false;
+			l_input.btnOK_Click(null, EventArgs.Empty);
+			Assert.Equal(DialogResult.OK, l_input.DialogResult);
+			Assert.Equal("INST", l_row["ae_group_id"]);
+			l_input.Dispose();
+		}
 	}
 }

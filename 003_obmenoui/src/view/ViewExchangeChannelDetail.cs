@@ -57,11 +57,16 @@ namespace obmeno.ui.view
             // 
             // ViewExchangeChannelDetail
             // 
+
             this.Name = "ViewExchangeChannelDetail";
             this.ResumeLayout(false);
 
     }
 
+    #endregion
+
+    #region Variables declaration
+    private System.ComponentModel.IContainer components = null;
     #endregion
   }
 }

@@ -25,7 +25,7 @@ namespace obmeno.ui.view
     private void debugOut(Object a_msg, params object[] a_param)
     {
 #if DEBUG
-      Console.WriteLine(a_msg,a_param);
+      Console.WriteLine(a_msg.ToString(), a_param);
 #endif
     }
 
@@ -90,11 +90,60 @@ namespace obmeno.ui.view
             // 
             // ViewExchangeChannelDetailInput
             // 
+            this.txtExchangeCode = new lib.ui.control.UIWinCombo();
+            this.txtChannelId = new lib.ui.control.UITextBox();
+            this.chkOnlySender = new lib.ui.control.UICheckBox();
+            this.chkOnlyReceiver = new lib.ui.control.UICheckBox();
+            //
+            // txtExchangeCode
+            //
+            this.txtExchangeCode.Name = "txtExchangeCode";
+            this.txtExchangeCode.Location = new System.Drawing.Point(140, 12);
+            this.txtExchangeCode.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Exchange", Location = new System.Drawing.Point(12, 15), AutoSize = true });
+            this.Controls.Add(this.txtExchangeCode);
+            this.dataRowHandler.bind(ApplicationConstants.C_EXCHANGE_CODE, this.txtExchangeCode);
+            //
+            // txtChannelId
+            //
+            this.txtChannelId.Name = "txtChannelId";
+            this.txtChannelId.Location = new System.Drawing.Point(140, 40);
+            this.txtChannelId.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Channel", Location = new System.Drawing.Point(12, 43), AutoSize = true });
+            this.Controls.Add(this.txtChannelId);
+            this.dataRowHandler.bind(ApplicationConstants.C_CHANNEL_ID, this.txtChannelId);
+            //
+            // chkOnlySender
+            //
+            this.chkOnlySender.Name = "chkOnlySender";
+            this.chkOnlySender.Text = "Accept to Sender Only";
+            this.chkOnlySender.Location = new System.Drawing.Point(12, 68);
+            this.chkOnlySender.Size = new System.Drawing.Size(220, 22);
+            this.Controls.Add(this.chkOnlySender);
+            this.dataRowHandler.bind(AppConstants.C_CHANNEL_ONLY_SENDER, this.chkOnlySender);
+            //
+            // chkOnlyReceiver
+            //
+            this.chkOnlyReceiver.Name = "chkOnlyReceiver";
+            this.chkOnlyReceiver.Text = "Accept to Receiver Only";
+            this.chkOnlyReceiver.Location = new System.Drawing.Point(12, 96);
+            this.chkOnlyReceiver.Size = new System.Drawing.Size(220, 22);
+            this.Controls.Add(this.chkOnlyReceiver);
+            this.dataRowHandler.bind(AppConstants.C_CHANNEL_ONLY_RECEIVER, this.chkOnlyReceiver);
+            this.txtExchangeCode.lookupKey = "TRADING_EXCHANGE";
             this.Name = "ViewExchangeChannelDetailInput";
             this.ResumeLayout(false);
 
     }
 
+    #endregion
+
+    #region Variables declaration
+    private System.ComponentModel.IContainer components = null;
+    private lib.ui.control.UIWinCombo txtExchangeCode;
+    private lib.ui.control.UITextBox txtChannelId;
+    private lib.ui.control.UICheckBox chkOnlySender;
+    private lib.ui.control.UICheckBox chkOnlyReceiver;
     #endregion
 
     protected override void Dispose(bool disposing)

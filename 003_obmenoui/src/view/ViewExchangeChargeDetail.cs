@@ -68,11 +68,16 @@ namespace obmeno.ui.view
             // 
             // ViewExchangeChargeDetail
             // 
+
             this.Name = "ViewExchangeChargeDetail";
             this.ResumeLayout(false);
 
     }
 
+    #endregion
+
+    #region Variables declaration
+    private System.ComponentModel.IContainer components = null;
     #endregion
   }
 }

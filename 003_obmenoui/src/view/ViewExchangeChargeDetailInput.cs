@@ -97,11 +97,61 @@ namespace obmeno.ui.view
             // 
             // ViewExchangeChargeDetailInput
             // 
+            this.txtExchangeCode = new lib.ui.control.UIWinCombo();
+            this.txtCommType = new lib.ui.control.UITextBox();
+            this.uiWinContractType = new lib.ui.control.UIWinCombo();
+            this.txtCommissionRate = new lib.ui.control.UITextBox();
+            //
+            // txtExchangeCode
+            //
+            this.txtExchangeCode.Name = "txtExchangeCode";
+            this.txtExchangeCode.Location = new System.Drawing.Point(140, 12);
+            this.txtExchangeCode.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Exchange", Location = new System.Drawing.Point(12, 15), AutoSize = true });
+            this.Controls.Add(this.txtExchangeCode);
+            this.dataRowHandler.bind(AppConstants.FIELD_EXCHANGE_CODE, this.txtExchangeCode);
+            //
+            // txtCommType
+            //
+            this.txtCommType.Name = "txtCommType";
+            this.txtCommType.Location = new System.Drawing.Point(140, 40);
+            this.txtCommType.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Charge Type", Location = new System.Drawing.Point(12, 43), AutoSize = true });
+            this.Controls.Add(this.txtCommType);
+            this.dataRowHandler.bind(AppConstants.FIELD_COMM_TYPE, this.txtCommType);
+            //
+            // uiWinContractType
+            //
+            this.uiWinContractType.Name = "uiWinContractType";
+            this.uiWinContractType.Location = new System.Drawing.Point(140, 68);
+            this.uiWinContractType.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Contract Type", Location = new System.Drawing.Point(12, 71), AutoSize = true });
+            this.Controls.Add(this.uiWinContractType);
+            //
+            // txtCommissionRate
+            //
+            this.txtCommissionRate.Name = "txtCommissionRate";
+            this.txtCommissionRate.Location = new System.Drawing.Point(140, 96);
+            this.txtCommissionRate.Size = new System.Drawing.Size(160, 22);
+            this.Controls.Add(new System.Windows.Forms.Label() { Text = "Rate", Location = new System.Drawing.Point(12, 99), AutoSize = true });
+            this.Controls.Add(this.txtCommissionRate);
+            this.dataRowHandler.bind("commission_rate", this.txtCommissionRate);
+            this.txtExchangeCode.lookupKey = "TRADING_EXCHANGE";
+            this.uiWinContractType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.uiWinContractType.DataSource = new AppConstants.CONTRACT_TYPE[] { new AppConstants.CONTRACT_TYPE("1", "Cash"), new AppConstants.CONTRACT_TYPE("2", "Futures"), new AppConstants.CONTRACT_TYPE("3", "Options") };
             this.Name = "ViewExchangeChargeDetailInput";
             this.ResumeLayout(false);
 
     }
 
+    #endregion
+
+    #region Variables declaration
+    private System.ComponentModel.IContainer components = null;
+    private lib.ui.control.UIWinCombo txtExchangeCode;
+    private lib.ui.control.UITextBox txtCommType;
+    private lib.ui.control.UIWinCombo uiWinContractType;
+    private lib.ui.control.UITextBox txtCommissionRate;
     #endregion
   }
 }

@@ -80,11 +80,37 @@ namespace obmeno.ui.view
       // 
       // ViewRoutingGroupDetailInput
       // 
+      this.txtRtgCd = new lib.ui.control.UITextBox();
+      this.btnAddExchange = new lib.ui.control.UIButton();
+      //
+      // txtRtgCd
+      //
+      this.txtRtgCd.Name = "txtRtgCd";
+      this.txtRtgCd.Location = new System.Drawing.Point(140, 12);
+      this.txtRtgCd.Size = new System.Drawing.Size(160, 22);
+      this.Controls.Add(new System.Windows.Forms.Label() { Text = "Routing Group", Location = new System.Drawing.Point(12, 15), AutoSize = true });
+      this.Controls.Add(this.txtRtgCd);
+      this.dataRowHandler.bind(AppConstants.FIELD_RTG_CD, this.txtRtgCd);
+      //
+      // btnAddExchange
+      //
+      this.btnAddExchange.Name = "btnAddExchange";
+      this.btnAddExchange.Text = "Add Exchange";
+      this.btnAddExchange.Location = new System.Drawing.Point(12, 40);
+      this.btnAddExchange.Size = new System.Drawing.Size(220, 22);
+      this.Controls.Add(this.btnAddExchange);
+      this.btnAddExchange.Click += new System.EventHandler(this.btnAddExchange_Click);
       this.Name = "ViewRoutingGroupDetailInput";
       this.ResumeLayout(false);
 
     }
 
+    #endregion
+
+    #region Variables declaration
+    private System.ComponentModel.IContainer components = null;
+    private lib.ui.control.UITextBox txtRtgCd;
+    private lib.ui.control.UIButton btnAddExchange;
     #endregion
   }
 }

@@ -35,6 +35,16 @@ namespace lib.ui.appform
 			DataRow l_row = m_view.dataRow;
 			if (l_row != null && l_row.Table.Columns.Contains(a_column))
 			{
+				if (a_control is CheckBox)
+				{
+					((CheckBox)a_control).Checked = l_row[a_column] is bool && (bool)l_row[a_column];
+					return;
+				}
+				if (a_control is ComboBox && !string.IsNullOrEmpty(((ComboBox)a_control).ValueMember))
+				{
+					((ComboBox)a_control).SelectedValue = l_row[a_column];
+					return;
+				}
 				a_control.Text = Library.toString(l_row[a_column]);
 			}
 		}
@@ -49,6 +59,12 @@ namespace lib.ui.appform
 
 		private void view_BeforeOK(object sender, EventArgs e)
 		{
+			writeRow();
+		}
+
+		/// <summary>Puts the values of the bound input controls into the row.</summary>
+		public void writeRow()
+		{
 			DataRow l_row = m_view.dataRow;
 			if (l_row == null)
 			{
@@ -58,6 +74,16 @@ namespace lib.ui.appform
 			{
 				if (!(l_binding.Value is Label) && l_row.Table.Columns.Contains(l_binding.Key))
 				{
+					if (l_binding.Value is CheckBox)
+					{
+						l_row[l_binding.Key] = ((CheckBox)l_binding.Value).Checked;
+						continue;
+					}
+					if (l_binding.Value is ComboBox && !string.IsNullOrEmpty(((ComboBox)l_binding.Value).ValueMember))
+					{
+						l_row[l_binding.Key] = ((ComboBox)l_binding.Value).SelectedValue ?? DBNull.Value;
+						continue;
+					}
 					string l_text = l_binding.Value.Text;
 					l_row[l_binding.Key] = l_text.Length == 0 ? (object)DBNull.Value : l_text;
 				}

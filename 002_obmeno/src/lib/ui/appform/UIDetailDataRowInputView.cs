@@ -121,8 +121,12 @@ namespace lib.ui.appform
 			m_cancelSave = false;
 			if (!suspendCheckBeforeOK)
 			{
-				raise(BeforeOK);
-				if (m_cancelSave || !validateBeforeOK())
+				System.ComponentModel.CancelEventArgs l_args = new System.ComponentModel.CancelEventArgs();
+				if (BeforeOK != null)
+				{
+					BeforeOK(this, l_args);
+				}
+				if (m_cancelSave || l_args.Cancel || !validateBeforeOK())
 				{
 					return;
 				}
@@ -208,6 +212,32 @@ namespace lib.ui.appform
 		protected UIDetailDataRowInputView esmInput
 		{
 			get { return this; }
+		}
+		#endregion
+
+		#region page
+		private UIViewPage m_page;
+
+		/// <summary>The page of the input box (its row, queries and menu).</summary>
+		public UIViewPage getPage()
+		{
+			if (m_page == null)
+			{
+				m_page = new UIViewPage(this);
+			}
+			return m_page;
+		}
+
+		/// <summary>The control of a key column: it can be changed on a new row only.</summary>
+		public void userProtectField(string a_column, Control a_control)
+		{
+			a_control.Enabled = isNewMode();
+		}
+
+		/// <summary>Protects the key fields now (the ProtectKeyFields handlers name them).</summary>
+		public void enableProtection()
+		{
+			raise(ProtectKeyFields);
 		}
 		#endregion
 	}

@@ -242,5 +242,24 @@ namespace lib.ui.appform
 			tableData.TableName = a_source;
 			sqlCommandType = a_commandType;
 		}
+
+		#region page
+		private UIViewPage m_page;
+
+		/// <summary>The page of the detail view (its row, queries and menu).</summary>
+		public UIViewPage getPage()
+		{
+			if (m_page == null)
+			{
+				m_page = new UIViewPage(this);
+			}
+			return m_page;
+		}
+
+		public UIGrid getGrid()
+		{
+			return gridData;
+		}
+		#endregion
 	}
 }
