@@ -83,5 +83,29 @@ namespace obmeno.Tests
 			Assert.Equal("INST", l_row["ae_group_id"]);
 			l_input.Dispose();
 		}
+			[Fact]
+		public void exchangeChargeInputRefusesAStampDutyRateOverAHundred()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewExchangeChargeDetailInput l_input = new obmeno.ui.view.ViewExchangeChargeDetailInput();
+			l_input.ensureInitialized();
+			DataTable l_table = new DataTable();
+			l_table.Columns.Add("exchange_code");
+			l_table.Columns.Add("comm_type");
+			l_table.Columns.Add("commission_rate", typeof(decimal));
+			DataRow l_row = l_table.NewRow();
+			l_input.setDataRow(l_table, l_row);
+			Assert.Equal("1", l_input.ProductSubType);
+			field<ComboBox>(l_input, "txtExchangeCode").SelectedValue = "HKEX";
+			field<TextBox>(l_input, "txtCommType").Text = "STAMP";
+			field<TextBox>(l_input, "txtCommissionRate").Text = "150";
+			l_input.btnOK_Click(null, EventArgs.Empty);
+			Assert.NotEqual(DialogResult.OK, l_input.DialogResult);
+			field<TextBox>(l_input, "txtCommissionRate").Text = "0.13";
+			l_input.btnOK_Click(null, EventArgs.Empty);
+			Assert.Equal(DialogResult.OK, l_input.DialogResult);
+			Assert.Equal("HKEX", l_row["exchange_code"]);
+			l_input.Dispose();
+		}
 	}
 }
