@@ -107,5 +107,22 @@ namespace obmeno.Tests
 			Assert.Equal("HKEX", l_row["exchange_code"]);
 			l_input.Dispose();
 		}
+			[Fact]
+		public void helpOpensTheHelpPageOfTheSiteInItsOwnSize()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.Help");
+			try
+			{
+				string l_page = lib.ui.appform.HelpController.getInstance().LastPageFilePath;
+				Assert.StartsWith("http://help.broker.example/obmeno/index.html?Host=Normal&Site=" + lib.info.AppInfo.CurrentSecuritySession.site_id + "&Timestamp=", l_page);
+				Assert.Equal(1140, l_form.view.Width);
+				Assert.False(l_form.MaximizeBox);
+				Assert.False(l_form.ControlBox);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -21,10 +21,12 @@ namespace obmeno.ui
   {
     public ViewHelp()
     {
+      InitializeComponent();
     }
 
     public ViewHelp(string a_size)
     {
+      InitializeComponent();
     }
 
     public override void initializeUIForm()
@@ -125,8 +127,12 @@ namespace obmeno.ui
       /// </summary>
       private void InitializeComponent()
       {
+        this.components = new System.ComponentModel.Container();
+        this.webBrowser1 = this.browser;
+        this.system1 = new HelpSystem(this.webBrowser1);
         this.SuspendLayout();
 
+        this.VisibleChanged += new System.EventHandler(this.ViewHelp_VisibleChanged);
         this.Paint += new System.Windows.Forms.PaintEventHandler(this.ViewHelp_Paint);
         this.ClientSize = new System.Drawing.Size(960, 720);
         this.AnchorCustom = enumAnchorCustom.None;
@@ -134,6 +140,10 @@ namespace obmeno.ui
         this.ResumeLayout(false);
 
       }
+
+      private System.ComponentModel.IContainer components = null;
+      private WebBrowser webBrowser1;
+      private HelpSystem system1;
       #endregion
     }
 }

@@ -99,5 +99,28 @@ namespace lib.ui.appform
 			}
 			base.Dispose(disposing);
 		}
+			#region window of the view
+		/// <summary>Gives the view the size of a_param (its form opens with it) and puts the browser in it.</summary>
+		public void initializeForm(ViewControlWinParam a_param)
+		{
+			this.Size = new System.Drawing.Size(a_param.width, a_param.height);
+			if (!this.Controls.Contains(this.browser))
+			{
+				this.Controls.Add(this.browser);
+			}
+		}
+
+		/// <summary>The state of the form the view is in; Normal while it is in none.</summary>
+		public FormWindowState WindowState
+		{
+			get
+			{
+				Form l_form = FindForm();
+				return l_form == null ? FormWindowState.Normal : l_form.WindowState;
+			}
+		}
+
+		public lib.ui.control.enumAnchorCustom AnchorCustom { get; set; }
+		#endregion
 	}
 }

@@ -24,5 +24,10 @@ namespace lib.ui.control
 				l_method.Invoke(a_view, null);
 			}
 		}
+			/// <summary>The site the user logged in to.</summary>
+		public static string getCurrentSite()
+		{
+			return lib.info.AppInfo.CurrentSecuritySession.site_id;
+		}
 	}
 }
