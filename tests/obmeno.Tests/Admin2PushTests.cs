@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using lib.ui.appform;
@@ -122,6 +123,39 @@ namespace obmeno.Tests
 			finally
 			{
 				l_form.Dispose();
+			}
+		}
+			private static void enter(TextBox a_box, string a_text)
+		{
+			a_box.Text = a_text;
+			typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(a_box, new object[] { new System.ComponentModel.CancelEventArgs() });
+		}
+
+		[Fact]
+		public void securityPasswordTakesThreeAskedDigitsOneABox()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewLoginSecondPassword l_view = new obmeno.ui.view.ViewLoginSecondPassword(6, "NUMBER", "demo", "DEMO", null);
+			try
+			{
+				ListBox l_positions = field<ListBox>(l_view, "lblPwdPos");
+				Assert.Equal(3, l_positions.Items.Count);
+				Assert.All(l_positions.Items.Cast<string>(), l_item => Assert.Matches("^The [1-6](st|nd|rd|th) character \\*$", l_item));
+				enter(field<TextBox>(l_view, "txtPwd1"), "7");
+				Assert.Equal("*", field<TextBox>(l_view, "txtPwd1").Text);
+				enter(field<TextBox>(l_view, "txtPwd2"), "a");
+				Assert.Equal("", field<TextBox>(l_view, "txtPwd2").Text);
+				Assert.False(field<Button>(l_view, "btnOK").Enabled);
+				enter(field<TextBox>(l_view, "txtPwd2"), "8");
+				enter(field<TextBox>(l_view, "txtPwd3"), "9");
+				Assert.True(field<Button>(l_view, "btnOK").Enabled);
+				field<Button>(l_view, "btnOK").PerformClick();
+				Assert.Equal("789", l_view.SecondPassword);
+				Assert.Equal(DialogResult.OK, l_view.DialogResult);
+			}
+			finally
+			{
+				l_view.Dispose();
 			}
 		}
 	}

@@ -220,6 +220,7 @@ namespace obmeno.ui.view
         //--
         private void InitializeComponent()
         {
+            this.createControls();
             // 
             // ViewChangeIPOApp
             //

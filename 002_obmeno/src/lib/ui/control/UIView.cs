@@ -259,6 +259,7 @@ namespace lib.ui.control
 			a_form.AcceptButton = m_acceptButton;
 			a_form.CancelButton = m_cancelButton;
 			a_form.SizeGripStyle = m_sizeGripStyle;
+			a_form.Shown += delegate (object sender, EventArgs e) { raiseShown(); };
 			if (m_icon != null)
 			{
 				a_form.Icon = m_icon;
@@ -675,5 +676,17 @@ namespace lib.ui.control
 		public virtual void initializeUIForm()
 		{
 		}
+			#region shown
+		/// <summary>Raised when the form the view is in is first shown.</summary>
+		public event EventHandler Shown;
+
+		private void raiseShown()
+		{
+			if (Shown != null)
+			{
+				Shown(this, EventArgs.Empty);
+			}
+		}
+		#endregion
 	}
 }

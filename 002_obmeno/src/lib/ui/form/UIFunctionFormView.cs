@@ -353,5 +353,10 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
+			#region designer settings
+		/// <summary>The panel of the screen's content and of its query criteria, as its designer names them; null for none.</summary>
+		public Control Content { get; set; }
+		public Control CtrlQueryCriteria { get; set; }
+		#endregion
 	}
 }
