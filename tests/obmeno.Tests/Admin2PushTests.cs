@@ -158,5 +158,30 @@ namespace obmeno.Tests
 				l_view.Dispose();
 			}
 		}
+			[Fact]
+		public void chargeDetailTakesTheCrossBankChargeOfTheAmountsBand()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewChargeDetail l_view = new obmeno.ui.view.ViewChargeDetail();
+			try
+			{
+				l_view.ensureInitialized();
+				DataTable l_charges = new DataTable();
+				foreach (string l_column in new string[] { "trantype", "formula_id", "formula_name", "formulatype", "calculat_days", "leg_diff", "factor1", "factor2", "tax_value", "tax_rate", "received_currency", "received_amount", "updated_date", "updated_time", "created_date" })
+				{
+					l_charges.Columns.Add(l_column);
+				}
+				l_view.dataSource = l_charges;
+				l_view.SetTranType("3");
+				Assert.True(field<Button>(l_view, "btnAdd").Enabled);
+				l_view.addCrossBankPaymentCharges("150000");
+				Assert.Equal(1, l_charges.Rows.Count);
+				Assert.Equal(new object[] { "3", "F04", "Transfer Fee HKD 100", "360" }, new object[] { l_charges.Rows[0]["trantype"], l_charges.Rows[0]["formula_id"], l_charges.Rows[0]["formula_name"], l_charges.Rows[0]["calculat_days"] });
+			}
+			finally
+			{
+				l_view.Dispose();
+			}
+		}
 	}
 }

@@ -52,6 +52,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+            this.createControls();
             // 
             // ViewChargeDetail
             // 

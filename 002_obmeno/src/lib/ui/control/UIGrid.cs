@@ -463,5 +463,21 @@ namespace lib.ui.control
 				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
 			}
 		}
+			#region table data linker
+		private UITableDataLinker m_linker;
+
+		/// <summary>The link of the grid's rows to its table.</summary>
+		public UITableDataLinker linker
+		{
+			get
+			{
+				if (m_linker == null)
+				{
+					m_linker = new UITableDataLinker(this);
+				}
+				return m_linker;
+			}
+		}
+		#endregion
 	}
 }

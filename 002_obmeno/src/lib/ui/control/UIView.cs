@@ -688,5 +688,16 @@ namespace lib.ui.control
 			}
 		}
 		#endregion
+			#region messages
+		public DialogResult showMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+		}
+
+		public DialogResult showConfirmMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+		#endregion
 	}
 }
