@@ -183,5 +183,30 @@ namespace obmeno.Tests
 				l_view.Dispose();
 			}
 		}
+			[Fact]
+		public void chargeInputOffersTheMethodsOfAPercentageCharge()
+		{
+			TestSession.mainForm();
+			obmeno.ui.view.ViewChargeDetailInput l_input = new obmeno.ui.view.ViewChargeDetailInput();
+			try
+			{
+				l_input.ensureInitialized();
+				DataTable l_charges = new DataTable();
+				foreach (string l_column in new string[] { "formula_id", "formulatype1", "calculate_days", "factor1", "factor2" })
+				{
+					l_charges.Columns.Add(l_column);
+				}
+				DataRow l_row = l_charges.Rows.Add("F01", "PERCENT", "AMT", "0.25", "0");
+				l_input.setDataRow(l_charges, l_row);
+				Assert.True(field<RadioButton>(l_input, "rdbCharge").Checked);
+				ComboBox l_methods = field<ComboBox>(l_input, "cmbCalcMethod");
+				Assert.Equal(new[] { "AMT", "MIN" }, ((DataTable)l_methods.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["code"]).ToArray());
+				Assert.Equal(6, field<lib.ui.control.UINumericTextBox>(l_input, "bnParam1").DecimalDigits);
+			}
+			finally
+			{
+				l_input.Dispose();
+			}
+		}
 	}
 }

@@ -17,5 +17,17 @@ namespace lib.common
 			int l_value;
 			return int.TryParse(a_text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l_value) ? l_value : 0;
 		}
+			/// <summary>Writes the columns and values of a row to the debug output.</summary>
+		public void dumpDataRowContent(System.Data.DataRow a_row)
+		{
+			if (a_row == null)
+			{
+				return;
+			}
+			foreach (System.Data.DataColumn l_column in a_row.Table.Columns)
+			{
+				lib.util.Library.debugOut(this, "{0}={1}", l_column.ColumnName, a_row.RowState == System.Data.DataRowState.Deleted ? null : a_row[l_column]);
+			}
+		}
 	}
 }

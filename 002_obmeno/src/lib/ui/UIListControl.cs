@@ -20,5 +20,10 @@ namespace lib.ui
 			l_set.Tables.Add(l_table);
 			return l_set;
 		}
+			/// <summary>The codes of the group a_constraint (as getConstraintDataSet).</summary>
+		public DataSet getDataSource(string a_constraint)
+		{
+			return getConstraintDataSet(a_constraint);
+		}
 	}
 }

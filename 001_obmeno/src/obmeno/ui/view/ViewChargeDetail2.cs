@@ -173,6 +173,7 @@ namespace obmeno.ui.view
 		// ----------------------------------------------------------------
 		private void InitializeComponent()
 		{
+            this.createControls();
             this.ExchangeCode.CheckedChanged += new System.EventHandler(this.txtExchange_ValueChanged);
 
 

@@ -220,5 +220,23 @@ namespace lib.ui.control
 		}
 
 		#endregion
+			#region constraints
+		private NumericConstraints m_constraints;
+
+		/// <summary>The digits the box takes: it shows FractionalWidth decimals and takes at most the digits of both widths (with sign and point).</summary>
+		public NumericConstraints Constraints
+		{
+			get { return m_constraints; }
+			set
+			{
+				m_constraints = value;
+				if (value != null)
+				{
+					DecimalDigits = value.FractionalWidth;
+					MaxLength = value.IntegralWidth + value.FractionalWidth + 2;
+				}
+			}
+		}
+		#endregion
 	}
 }

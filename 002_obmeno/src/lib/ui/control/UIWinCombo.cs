@@ -377,5 +377,17 @@ namespace lib.ui.control
 			EndUpdate();
 		}
 		#endregion
+			/// <summary>The list of the combo as the first table of a data set; null when it has none.</summary>
+		public DataSet getDataSource()
+		{
+			DataTable l_table = this.DataSource as DataTable;
+			if (l_table == null)
+			{
+				return null;
+			}
+			DataSet l_set = new DataSet();
+			l_set.Tables.Add(l_table.Copy());
+			return l_set;
+		}
 	}
 }
