@@ -208,5 +208,29 @@ namespace obmeno.Tests
 				l_input.Dispose();
 			}
 		}
+			[Fact]
+		public void aeGroupMonitorListsTheGroupsAndRefreshesThem()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.AEGroupMonitor");
+			DataTable l_groups = obmeno.server.ServerData.getTable("ae_group");
+			DataRow l_added = null;
+			try
+			{
+				UIGrid l_grid = field<UIGrid>(l_form.view, "grid");
+				Assert.Equal(l_groups.Rows.Count, l_grid.RowCount);
+				l_added = l_groups.Rows.Add("MON", "Monitor test group");
+				l_form.view.performTask(field<UITaskAction>(l_form.view, "tbRefresh"));
+				Assert.Equal(l_groups.Rows.Count, l_grid.RowCount);
+				Assert.Contains(((DataTable)l_grid.DataSource).Rows.Cast<DataRow>(), r => (string)r["ae_group_code"] == "MON");
+			}
+			finally
+			{
+				if (l_added != null)
+				{
+					l_groups.Rows.Remove(l_added);
+				}
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -62,6 +62,7 @@ namespace obmeno.ui.view
     /// </summary>
     private void InitializeComponent()
     {
+      this.createControls();
       this.SuspendLayout();
       // 
       // ViewAEGroupMonitor

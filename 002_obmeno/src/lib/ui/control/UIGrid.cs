@@ -72,6 +72,10 @@ namespace lib.ui.control
 		public virtual void initializeUI()
 		{
 			applyGridAttribute();
+			if (m_dataView != null)
+			{
+				m_dataView.RefreshCurrent();
+			}
 		}
 
 		/// <summary>
@@ -476,6 +480,22 @@ namespace lib.ui.control
 					m_linker = new UITableDataLinker(this);
 				}
 				return m_linker;
+			}
+		}
+		#endregion
+			#region data view
+		private UIGridDataView m_dataView;
+
+		/// <summary>The rows of the grid from a named query (see UIGridDataView).</summary>
+		public UIGridDataView DataView
+		{
+			get
+			{
+				if (m_dataView == null)
+				{
+					m_dataView = new UIGridDataView(this);
+				}
+				return m_dataView;
 			}
 		}
 		#endregion
