@@ -232,5 +232,23 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void cashHoldTakesTheClientRangeItIsOpenedWith()
+		{
+			UIFunctionFormView l_view = TestSession.mainForm().getFunctionObject("MTS.ClientCashHoldTALLEDEX");
+			l_view.uiParams["cacc_code_from"] = "C0001";
+			l_view.uiParams["cacc_code_to"] = "C0009";
+			UIFunctionForm l_form = UIFunctionForm.createForm(l_view);
+			try
+			{
+				l_form.Show();
+				Assert.Equal("C0001", field<TextBox>(l_view, "txtClientCode1").Text);
+				Assert.Equal("C0009", field<TextBox>(l_view, "txtClientCode2").Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

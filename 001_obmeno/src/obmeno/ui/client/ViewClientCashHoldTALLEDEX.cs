@@ -73,6 +73,7 @@ namespace obmeno.ui.client
 
 		private void InitializeComponent()
 		{
+			this.createControls();
 		}
 	}
 }

@@ -358,5 +358,32 @@ namespace lib.ui.form
 		public Control Content { get; set; }
 		public Control CtrlQueryCriteria { get; set; }
 		#endregion
+			#region key control mapping
+		/// <summary>
+		/// Start keys of the screen mapped to a property of one of its controls ("txtClientCode1.text"):
+		/// when the screen loads, each key given in uiParams sets that property.
+		/// </summary>
+		public Dictionary<string, string> KeyControlMapping = new Dictionary<string, string>();
+
+		protected override void OnLoad(EventArgs e)
+		{
+			foreach (KeyValuePair<string, string> l_mapping in KeyControlMapping)
+			{
+				string l_value = uiParams[l_mapping.Key];
+				int l_dot = l_mapping.Value.LastIndexOf('.');
+				Control[] l_controls = l_value == null || l_dot < 0 ? new Control[0] : Controls.Find(l_mapping.Value.Substring(0, l_dot), true);
+				if (l_controls.Length > 0)
+				{
+					System.Reflection.PropertyInfo l_property = l_controls[0].GetType().GetProperty(l_mapping.Value.Substring(l_dot + 1),
+						System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+					if (l_property != null)
+					{
+						l_property.SetValue(l_controls[0], Convert.ChangeType(l_value, l_property.PropertyType), null);
+					}
+				}
+			}
+			base.OnLoad(e);
+		}
+		#endregion
 	}
 }
