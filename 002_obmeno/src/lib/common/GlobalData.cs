@@ -26,7 +26,8 @@ namespace lib.common
 			DataRow l_setting = MTSClientInfo.systemSetting();
 			return l_setting != null && l_setting.Table.Columns.Contains(a_column) && Library.toString(l_setting[a_column]) == "Y";
 		}
-			#region charges
+
+		#region charges
 		private static System.Collections.Hashtable s_hashFormula;
 		private static System.Collections.Hashtable s_hashFeeMap;
 

@@ -17,7 +17,8 @@ namespace lib.common
 			int l_value;
 			return int.TryParse(a_text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l_value) ? l_value : 0;
 		}
-			/// <summary>Writes the columns and values of a row to the debug output.</summary>
+
+		/// <summary>Writes the columns and values of a row to the debug output.</summary>
 		public void dumpDataRowContent(System.Data.DataRow a_row)
 		{
 			if (a_row == null)

@@ -100,7 +100,8 @@ namespace lib.ui.appform
 			}
 			base.Dispose(disposing);
 		}
-			#region window of the view
+
+		#region window of the view
 		/// <summary>Gives the view the size of a_param (its form opens with it) and puts the browser in it.</summary>
 		public void initializeForm(ViewControlWinParam a_param)
 		{

@@ -467,7 +467,8 @@ namespace lib.ui.control
 				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
 			}
 		}
-			#region table data linker
+
+		#region table data linker
 		private UITableDataLinker m_linker;
 
 		/// <summary>The link of the grid's rows to its table.</summary>
@@ -483,7 +484,8 @@ namespace lib.ui.control
 			}
 		}
 		#endregion
-			#region data view
+
+		#region data view
 		private UIGridDataView m_dataView;
 
 		/// <summary>The rows of the grid from a named query (see UIGridDataView).</summary>

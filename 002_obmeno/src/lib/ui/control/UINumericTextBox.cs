@@ -220,7 +220,8 @@ namespace lib.ui.control
 		}
 
 		#endregion
-			#region constraints
+
+		#region constraints
 		private NumericConstraints m_constraints;
 
 		/// <summary>The digits the box takes: it shows FractionalWidth decimals and takes at most the digits of both widths (with sign and point).</summary>
@@ -237,6 +238,40 @@ namespace lib.ui.control
 				}
 			}
 		}
+		#endregion
+
+		#region data_value
+
+		/// <summary>
+		/// The number in the box (as Value), or null when it is empty; the name the bond order screens use.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public object data_value
+		{
+			get { return this.Value; }
+			set { this.Value = value; }
+		}
+
+		#endregion
+
+		#region resetValue / focus
+
+		/// <summary>
+		/// Empties the box (no value).
+		/// </summary>
+		public void resetValue()
+		{
+			this.Value = null;
+		}
+
+		/// <summary>
+		/// Puts the input focus on the box (Focus()).
+		/// </summary>
+		public void focus()
+		{
+			this.Focus();
+		}
+
 		#endregion
 	}
 }

@@ -590,6 +590,23 @@ namespace lib.ui.control
 		}
 		#endregion
 
+		#region close button / padding
+		/// <summary>
+		/// Whether the host form keeps its own padding around the view; a view that lays out its own margins
+		/// turns it off.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AdaptPadding { get; set; } = true;
+
+		/// <summary>
+		/// The view's own Close button: closes the host form as a cancel.
+		/// </summary>
+		public virtual void onCloseButtonClick()
+		{
+			closeWindow(DialogResult.Cancel);
+		}
+		#endregion
+
 		#region form key
 		/// <summary>A key pressed on the form that shows this view: the host UIFunctionFormView passes its form keys on to the views it holds.</summary>
 		public event KeyEventHandler FormKeyDown;
@@ -676,7 +693,8 @@ namespace lib.ui.control
 		public virtual void initializeUIForm()
 		{
 		}
-			#region shown
+
+		#region shown
 		/// <summary>Raised when the form the view is in is first shown.</summary>
 		public event EventHandler Shown;
 
@@ -688,7 +706,8 @@ namespace lib.ui.control
 			}
 		}
 		#endregion
-			#region messages
+
+		#region messages
 		public DialogResult showMessage(string a_message)
 		{
 			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Information);

@@ -377,7 +377,8 @@ namespace lib.ui.control
 			EndUpdate();
 		}
 		#endregion
-			/// <summary>The list of the combo as the first table of a data set; null when it has none.</summary>
+
+		/// <summary>The list of the combo as the first table of a data set; null when it has none.</summary>
 		public DataSet getDataSource()
 		{
 			DataTable l_table = this.DataSource as DataTable;
@@ -389,5 +390,13 @@ namespace lib.ui.control
 			l_set.Tables.Add(l_table.Copy());
 			return l_set;
 		}
+
+		#region value
+		/// <summary>Selects the item whose value is a_value.</summary>
+		public void setValue(object a_value)
+		{
+			this.SelectedValue = a_value;
+		}
+		#endregion
 	}
 }

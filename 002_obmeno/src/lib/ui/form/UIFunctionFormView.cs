@@ -353,12 +353,14 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
-			#region designer settings
+
+		#region designer settings
 		/// <summary>The panel of the screen's content and of its query criteria, as its designer names them; null for none.</summary>
 		public Control Content { get; set; }
 		public Control CtrlQueryCriteria { get; set; }
 		#endregion
-			#region key control mapping
+
+		#region key control mapping
 		/// <summary>
 		/// Start keys of the screen mapped to a property of one of its controls ("txtClientCode1.text"):
 		/// when the screen loads, each key given in uiParams sets that property.
