@@ -43,6 +43,8 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 		}
+
+		private System.ComponentModel.IContainer components = null;
 		#endregion
 
 		public override void initializeUI()

@@ -250,5 +250,28 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void afsInterfaceFileMovesItsAccountFileToTheCmsFolder()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.InterfaceFileAFS");
+			try
+			{
+				ViewInterfaceFileAFS l_view = (ViewInterfaceFileAFS)l_form.view;
+				string l_in = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "obmeno_interface", "in");
+				string l_cms = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cms", "from", "afs_client_acc.txt");
+				System.IO.Directory.CreateDirectory(l_in);
+				System.IO.File.WriteAllText(System.IO.Path.Combine(l_in, "afs_client_acc.csv"), "client_acc_id,afs_status\nC0003,A\n");
+				System.IO.File.WriteAllText(System.IO.Path.Combine(l_in, "afs_client_acc.txt"), "C0003 A");
+				System.IO.File.Delete(l_cms);
+				l_view.processFile(l_view.files.Select("file_code = 'AFS_ACC'")[0]);
+				Assert.Equal("C0003 A", System.IO.File.ReadAllText(l_cms));
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(l_in, "afs_client_acc.txt")));
+				Assert.Single(obmeno.server.ServerData.getTable("afs_client_acc_status").Select("client_acc_id = 'C0003'"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -24,5 +24,11 @@ namespace lib.util
 		{
 			return (a_param == null || a_param.Length == 0) ? a_text : string.Format(a_text, a_param);
 		}
+
+		/// <summary>The value of the parameter a_name as a string; empty when it is not given.</summary>
+		public static string getString(lib.data.ParameterRow a_row, string a_name)
+		{
+			return Library.toString(a_row[a_name]);
+		}
 	}
 }

@@ -252,5 +252,18 @@ namespace lib.ui.appform
 			refreshFiles();
 		}
 		#endregion
+
+		#region fields of the screen
+		/// <summary>Finds the screen's fields by name.</summary>
+		protected lib.UILib.UIManager _uiManager = lib.UILib.UIManager.GetUIManager();
+
+		/// <summary>The folder of an application path ("~/..." under the application's folder), made when missing.</summary>
+		protected string MapPath(string a_path)
+		{
+			string l_path = a_path.StartsWith("~") ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, a_path.TrimStart('~', '/', '\\')) : a_path;
+			Directory.CreateDirectory(l_path);
+			return l_path;
+		}
+		#endregion
 	}
 }
