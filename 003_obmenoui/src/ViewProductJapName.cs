@@ -34,6 +34,7 @@ namespace obmeno.ui
 		protected void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
+			this.createControls();
 		}
 		
 		#endregion

@@ -273,5 +273,27 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void productJapaneseNameIsFoundByCodeAndNeedsItsEnglishName()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductJapName");
+			try
+			{
+				ViewProductJapName l_view = (ViewProductJapName)l_form.view;
+				field<lib.ui.appform.UIFieldRowInput>(l_view, "txtCode").TextString = "00700";
+				l_view.datasetControl.searchByKeyFields();
+				Assert.Equal("テンセント・ホールディングス", l_view.datasetControl.EditMasterRow["jap_name"]);
+				Assert.Equal(1, l_view.datasetControl.DataTable.Rows.Count);
+				l_view.datasetControl.clearDataSet();
+				l_view.datasetControl.EditMasterRow["code"] = "09988";
+				l_view.tbSave_ActionPerformed(null, EventArgs.Empty);
+				Assert.Empty(obmeno.server.ServerData.getTable("product_jap_name").Select("code = '09988'"));
+				Assert.Contains(TestSession.messages, m => m.Contains("EngName is required"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -175,5 +175,22 @@ namespace lib.ui.appform
 			SelectNextControl(null, true, true, true, true);
 		}
 		#endregion
+
+		#region required fields
+		/// <summary>Refuses the action (an AppException, shown to the user) when one of the fields is empty.</summary>
+		protected void checkIfNull(params Control[] a_fields)
+		{
+			foreach (Control l_field in a_fields)
+			{
+				UIFieldRowInput l_row = l_field as UIFieldRowInput;
+				string l_text = l_row != null ? l_row.textBox.Text : l_field.Text;
+				if (l_text.Trim().Length == 0)
+				{
+					string l_caption = l_row != null ? l_row.label.Text : l_field.Name;
+					throw new lib.exception.AppException("Msg.FieldRequired", l_caption.TrimStart('=').Trim());
+				}
+			}
+		}
+		#endregion
 	}
 }

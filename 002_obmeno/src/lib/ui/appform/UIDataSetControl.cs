@@ -333,7 +333,15 @@ namespace lib.ui.appform
 				return false;
 			}
 			m_lastConditions = l_before.parameterRow;
-			DataSet l_result = ClientInfo.CurrentDBEngine.retrieveControlDataSet(controlKey, l_before.parameterRow);
+			string l_controlKey = controlKey;
+			if (m_source != null)
+			{
+				// a source set by setDataSource (a key search handler) reads this open only
+				l_controlKey += "." + m_source;
+				m_lastConditions = m_sourceConditions;
+				m_source = null;
+			}
+			DataSet l_result = ClientInfo.CurrentDBEngine.retrieveControlDataSet(l_controlKey, m_lastConditions);
 			m_dataSet.Clear();
 			if (l_result != null)
 			{
@@ -525,6 +533,24 @@ namespace lib.ui.appform
 		{
 			endCurrentEdit();
 			return m_dataSet != null && m_dataSet.HasChanges();
+		}
+		#endregion
+
+		#region sources
+		private string m_source;
+		private ParameterRow m_sourceConditions;
+
+		/// <summary>The source of the data set: its control key.</summary>
+		public string Sql
+		{
+			get { return controlKey; }
+		}
+
+		/// <summary>The next open reads the source a_source of the control key (control set "&lt;controlKey&gt;.&lt;a_source&gt;") with a_conditions.</summary>
+		public void setDataSource(string a_source, ParameterRow a_conditions)
+		{
+			m_source = a_source;
+			m_sourceConditions = a_conditions;
 		}
 		#endregion
 	}

@@ -33,5 +33,17 @@ namespace lib.ui.appform
 			get { return m_code; }
 			set { m_code = value == null ? "" : value; }
 		}
+
+		/// <summary>The text box of the row, and its text.</summary>
+		public UITextBox TextBox
+		{
+			get { return textBox; }
+		}
+
+		public string TextString
+		{
+			get { return textBox.Text; }
+			set { textBox.Text = value; }
+		}
 	}
 }

@@ -321,5 +321,12 @@ namespace lib.ui.control
 		}
 
 		#endregion
+
+		/// <summary>The text of the combo (its value's display text).</summary>
+		public string TextString
+		{
+			get { return Text; }
+			set { Text = value; }
+		}
 	}
 }
