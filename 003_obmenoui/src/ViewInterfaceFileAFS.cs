@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 
+using lib.app;
 using lib.data;
 using lib.ui.appform;
 
