@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 
+using lib.app;
 using lib.data;
 using lib.ui.appform;
 
@@ -43,6 +44,8 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 		}
+
+		private System.ComponentModel.IContainer components = null;
 		#endregion
 
 		public override void initializeUI()

@@ -60,5 +60,25 @@ namespace lib.common
 		{
 			return a_index < 0 ? -1 : a_index;
 		}
+
+		/// <summary>A text as a whole number; a text that is no number gives 0.</summary>
+		public static int parseInt(string a_text)
+		{
+			int l_value;
+			return int.TryParse(a_text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l_value) ? l_value : 0;
+		}
+
+		/// <summary>Writes the columns and values of a row to the debug output.</summary>
+		public static void dumpDataRowContent(DataRow a_row)
+		{
+			if (a_row == null)
+			{
+				return;
+			}
+			foreach (DataColumn l_column in a_row.Table.Columns)
+			{
+				lib.util.Library.debugOut(typeof(globalUtil), "{0}={1}", l_column.ColumnName, a_row.RowState == DataRowState.Deleted ? null : a_row[l_column]);
+			}
+		}
 	}
 }

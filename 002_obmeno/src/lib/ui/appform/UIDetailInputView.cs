@@ -300,5 +300,24 @@ namespace lib.ui.appform
 				return tableData.Columns.Count > 0 ? tableData.Columns[0].ColumnName : "";
 			}
 		}
+
+		#region page
+		private UIViewPage m_page;
+
+		/// <summary>The page of the detail view (its row, queries and menu).</summary>
+		public UIViewPage getPage()
+		{
+			if (m_page == null)
+			{
+				m_page = new UIViewPage(this);
+			}
+			return m_page;
+		}
+
+		public UIGrid getGrid()
+		{
+			return gridData;
+		}
+		#endregion
 	}
 }

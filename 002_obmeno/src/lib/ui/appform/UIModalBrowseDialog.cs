@@ -59,7 +59,7 @@ namespace lib.ui.appform
 		}
 
 		/// <summary>The link to the rows listed: the chosen row and its description column.</summary>
-		public UIGridLinker _linker
+		public UITableDataLinker _linker
 		{
 			get { return m_grid.linker; }
 		}

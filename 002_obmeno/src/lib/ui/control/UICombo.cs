@@ -348,5 +348,12 @@ namespace lib.ui.control
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public int[] ColumnWidth = new int[2];
 		#endregion
+
+		/// <summary>The text of the combo (its value's display text).</summary>
+		public string TextString
+		{
+			get { return Text; }
+			set { Text = value; }
+		}
 	}
 }

@@ -14,16 +14,16 @@ namespace lib.ui.control
 		/// <summary>Row action of the linker: the row is deleted.</summary>
 		public const int NEWLINK_ACTION_DELETE = 2;
 
-		private UIGridLinker m_linker;
+		private UITableDataLinker m_linker;
 
 		/// <summary>The link of the grid to its table.</summary>
-		public UIGridLinker linker
+		public UITableDataLinker linker
 		{
 			get
 			{
 				if (m_linker == null)
 				{
-					m_linker = new UIGridLinker(this);
+					m_linker = new UITableDataLinker(this);
 				}
 				return m_linker;
 			}

@@ -72,6 +72,10 @@ namespace lib.ui.control
 		public virtual void initializeUI()
 		{
 			applyGridAttribute();
+			if (m_dataView != null)
+			{
+				m_dataView.RefreshCurrent();
+			}
 		}
 
 		/// <summary>
@@ -468,5 +472,22 @@ namespace lib.ui.control
 		{
 			DataSource = a_table;
 		}
+
+		#region data view
+		private UIGridDataView m_dataView;
+
+		/// <summary>The rows of the grid from a named query (see UIGridDataView).</summary>
+		public UIGridDataView DataView
+		{
+			get
+			{
+				if (m_dataView == null)
+				{
+					m_dataView = new UIGridDataView(this);
+				}
+				return m_dataView;
+			}
+		}
+		#endregion
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 
@@ -8,7 +9,7 @@ namespace lib.ui.control
 	/// (applyChanges(row, action)) or queued (changeRowAction) and applied together (applyChanges(bool)),
 	/// and the rows selected in the view as indexes of the table's rows.
 	/// </summary>
-	public class UIGridLinker
+	public class UITableDataLinker
 	{
 		#region fields
 		private readonly UIGrid m_grid;
@@ -17,7 +18,7 @@ namespace lib.ui.control
 		private int[] m_removed = new int[0];
 		#endregion
 
-		public UIGridLinker(UIGrid a_grid)
+		public UITableDataLinker(UIGrid a_grid)
 		{
 			m_grid = a_grid;
 		}
@@ -155,6 +156,40 @@ namespace lib.ui.control
 			if ((a_return & lib.common.API.AC_RETURN) == 0)
 			{
 				m_grid.Refetch();
+			}
+		}
+
+		/// <summary>The value of a_column in row a_row of drTable (an index getSelectedViewRows gives).</summary>
+		public object getViewValue(int a_row, string a_column)
+		{
+			return drTable.Rows[a_row][a_column];
+		}
+
+		/// <summary>Deletes the rows of the view from their table.</summary>
+		public void deleteAllRows()
+		{
+			DataView l_view = m_grid.getDataSource();
+			for (int i = l_view.Count - 1; i >= 0; i--)
+			{
+				l_view[i].Row.Delete();
+			}
+		}
+
+		/// <summary>Adds the rows of a_rows to the table, with the values of the columns both have.</summary>
+		public void insertRows(DataTable a_rows)
+		{
+			DataTable l_table = drTable;
+			foreach (DataRow l_source in a_rows.Rows)
+			{
+				DataRow l_row = l_table.NewRow();
+				foreach (DataColumn l_column in a_rows.Columns)
+				{
+					if (l_table.Columns.Contains(l_column.ColumnName) && l_source[l_column] != DBNull.Value)
+					{
+						l_row[l_column.ColumnName] = l_source[l_column];
+					}
+				}
+				l_table.Rows.Add(l_row);
 			}
 		}
 	}
