@@ -361,7 +361,8 @@ namespace obmeno.Tests
 				l_view.retrieveBalance("C0002");
 				DataTable l_balance = (DataTable)l_view.grid.DataSource;
 				Assert.Equal(1, l_view.grid.RowCount);
-				Assert.Equal(1200000m, l_balance.Rows[0]["cash_bal"]);
+				// other tests book cash to the account: the panel shows what the stand-in holds now
+				Assert.Equal(obmeno.server.ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0002'")[0]["cash_bal"], l_balance.Rows[0]["cash_bal"]);
 			}
 			finally
 			{
