@@ -272,6 +272,14 @@ namespace lib.ui.control
 			this.Focus();
 		}
 
+		/// <summary>
+		/// Turns the box off for input (the value stays shown): Enabled = false.
+		/// </summary>
+		public void disable()
+		{
+			this.Enabled = false;
+		}
+
 		#endregion
 	}
 }

@@ -471,5 +471,12 @@ namespace lib.ui.form
 			base.OnLoad(e);
 		}
 		#endregion
+
+		#region permission
+		/// <summary>
+		/// What the screen is opened to do (lib.core.Constant.PERM_ADD ...); a screen sets it before its initializeUI.
+		/// </summary>
+		public string Permission = lib.core.Constant.PERM_VIEW;
+		#endregion
 	}
 }

@@ -41,8 +41,61 @@ namespace obmeno.ui.client.gartevo
         /// </summary>
         private void InitializeComponent()
         {
-
+            this.fromExchange = new obmeno.control.TextBoxExchange();
+            this.fromProductCode = new obmeno.control.TextBoxProduct();
+            this.toExchange = new obmeno.control.TextBoxExchange();
+            this.preview = new lib.ui.control.UIButton();
+            this.confirm = new lib.ui.control.UIButton();
+            this.SuspendLayout();
+            // 
+            // fromExchange
+            // 
+            this.fromExchange.Location = new System.Drawing.Point(12, 12);
+            this.fromExchange.Name = "fromExchange";
+            this.fromExchange.Size = new System.Drawing.Size(120, 20);
+            // 
+            // fromProductCode
+            // 
+            this.fromProductCode.Location = new System.Drawing.Point(140, 12);
+            this.fromProductCode.Name = "fromProductCode";
+            this.fromProductCode.Size = new System.Drawing.Size(120, 20);
+            // 
+            // toExchange
+            // 
+            this.toExchange.Location = new System.Drawing.Point(12, 40);
+            this.toExchange.Name = "toExchange";
+            this.toExchange.Size = new System.Drawing.Size(120, 20);
+            // 
+            // preview
+            // 
+            this.preview.Location = new System.Drawing.Point(12, 70);
+            this.preview.Name = "preview";
+            this.preview.Size = new System.Drawing.Size(75, 23);
+            this.preview.Text = "Preview";
+            // 
+            // confirm
+            // 
+            this.confirm.Location = new System.Drawing.Point(95, 70);
+            this.confirm.Name = "confirm";
+            this.confirm.Size = new System.Drawing.Size(75, 23);
+            this.confirm.Text = "Confirm";
+            // 
+            // ViewProductConversionGARTEVO
+            // 
+            this.Controls.Add(this.fromExchange);
+            this.Controls.Add(this.fromProductCode);
+            this.Controls.Add(this.toExchange);
+            this.Controls.Add(this.preview);
+            this.Controls.Add(this.confirm);
+            this.Name = "ViewProductConversionGARTEVO";
+            this.ResumeLayout(false);
         }
+
+        private obmeno.control.TextBoxExchange fromExchange;
+        private obmeno.control.TextBoxProduct fromProductCode;
+        private obmeno.control.TextBoxExchange toExchange;
+        private lib.ui.control.UIButton preview;
+        private lib.ui.control.UIButton confirm;
         #endregion
 
         #region addRecord事件
