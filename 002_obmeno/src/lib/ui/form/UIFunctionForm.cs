@@ -164,11 +164,8 @@ namespace lib.ui.form
 				view.raiseBeforeExit(l_args);
 				e.Cancel = l_args.Cancel;
 			}
-		}
-
-		protected override void OnFormClosed(FormClosedEventArgs e)
-		{
-			if (view != null)
+			// saved while the window is still whole: under Mono a closed window is already disposed
+			if (!e.Cancel && view != null)
 			{
 				try
 				{
@@ -178,6 +175,13 @@ namespace lib.ui.form
 				{
 					Library.debugOut(this, "getMiscSettings failed", ex);
 				}
+			}
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (view != null)
+			{
 				view.raiseAfterExit();
 			}
 			base.OnFormClosed(e);
