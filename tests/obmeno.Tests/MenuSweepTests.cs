@@ -35,6 +35,8 @@ namespace obmeno.Tests
 				l_items.AddRange(l_group.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Name.Length > 0));
 			}
 			Assert.True(l_items.Count > 100);
+			// the answers still queued for the boxes of earlier tests are given (and recorded) before the sweep counts any
+			Application.DoEvents();
 			foreach (ToolStripMenuItem l_item in l_items)
 			{
 				if (s_known.ContainsKey(l_item.Name))
@@ -71,6 +73,7 @@ namespace obmeno.Tests
 					l_form.Close();
 					l_form.Dispose();
 				}
+				Application.DoEvents();
 			}
 			return l_failures;
 		}
