@@ -23,6 +23,12 @@ namespace lib.streaming
 			get { return data as BroadcastMessage; }
 		}
 
+		/// <summary>For connection events: the event (Disconnected, Reconnecting, Reconnected).</summary>
+		public string ErrorCode
+		{
+			get { return message; }
+		}
+
 		/// <summary>The cash entry of the message's first row (its data a DataTable or a DataRow).</summary>
 		public CashEntry getCashEntry()
 		{

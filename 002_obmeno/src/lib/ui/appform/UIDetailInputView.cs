@@ -154,13 +154,15 @@ namespace lib.ui.appform
 		protected virtual void btnDelete_Click(object sender, EventArgs e)
 		{
 			DataRow l_row = getSelectedRow();
+			returnCode = lib.common.API.CANCEL;
 			if (!allowDelete || l_row == null)
 			{
 				return;
 			}
 			if (MessageBox.Show(this, ClientInfo.msg("Msg.ConfirmDelete"), ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				l_row.Delete();
+				gridData.linker.deleteRow(l_row);
+				returnCode = lib.common.API.OK;
 			}
 		}
 		#endregion
@@ -242,5 +244,80 @@ namespace lib.ui.appform
 			tableData.TableName = a_source;
 			sqlCommandType = a_commandType;
 		}
+		#region data
+		/// <summary>The table of the rows (tableData), as the screen's bindings see it.</summary>
+		public object DataSource
+		{
+			get { return tableData; }
+		}
+
+		public object BindingSource
+		{
+			get { return tableData; }
+		}
+
+		/// <summary>Adds the rows of a_table (with the columns the detail lacks).</summary>
+		public void Import(DataTable a_table)
+		{
+			tableData.Merge(a_table, false, MissingSchemaAction.Add);
+		}
+		#endregion
+
+		/// <summary>The result of the last action of the tab (lib.common.API.OK when the delete went through).</summary>
+		protected int returnCode = lib.common.API.OK;
+
+		public void showErrorMessage(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("Msg.Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>The tab's data object reads the tab's source (its table's name).</summary>
+		protected override string dataObjectSource
+		{
+			get { return tableData.TableName; }
+		}
+
+		/// <summary>The tab shows the rows its data object read.</summary>
+		protected override void onDataObjectRead(DataTable a_rows)
+		{
+			dataSource = a_rows;
+		}
+
+		/// <summary>The name of the tab's first key field: the first of keyFields, else its table's first key column, else its first column.</summary>
+		protected string KEY_FIELD_NAME_1
+		{
+			get
+			{
+				string[] l_keys = keyFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+				if (l_keys.Length > 0)
+				{
+					return l_keys[0].Trim();
+				}
+				if (tableData.PrimaryKey.Length > 0)
+				{
+					return tableData.PrimaryKey[0].ColumnName;
+				}
+				return tableData.Columns.Count > 0 ? tableData.Columns[0].ColumnName : "";
+			}
+		}
+
+		#region page
+		private UIViewPage m_page;
+
+		/// <summary>The page of the detail view (its row, queries and menu).</summary>
+		public UIViewPage getPage()
+		{
+			if (m_page == null)
+			{
+				m_page = new UIViewPage(this);
+			}
+			return m_page;
+		}
+
+		public UIGrid getGrid()
+		{
+			return gridData;
+		}
+		#endregion
 	}
 }

@@ -88,5 +88,16 @@ namespace lib.ui.control
 		}
 
 		#endregion
+		/// <summary>The column's value as text (as get).</summary>
+		public string getString(string a_column)
+		{
+			return get(a_column);
+		}
+
+		/// <summary>Points the accessor at the row a_rows is on.</summary>
+		public void set(Dapfor.Net.Dbo.IDboCollection a_rows)
+		{
+			this.Source = a_rows.Current;
+		}
 	}
 }

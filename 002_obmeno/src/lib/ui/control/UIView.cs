@@ -13,7 +13,7 @@ namespace lib.ui.control
 	/// window of the main form or as a dialog. The window settings a screen's designer writes (AcceptButton,
 	/// MinimizeBox, StartPosition ...) are kept here and handed to the host form when it is made.
 	/// </summary>
-	public class UIView : UserControl, UIControl
+	public partial class UIView : UserControl, UIControl
 	{
 		#region fields
 		/// <summary>True once initializeUI has run.</summary>
@@ -259,6 +259,7 @@ namespace lib.ui.control
 			a_form.AcceptButton = m_acceptButton;
 			a_form.CancelButton = m_cancelButton;
 			a_form.SizeGripStyle = m_sizeGripStyle;
+			a_form.Shown += delegate (object sender, EventArgs e) { raiseShown(); };
 			if (m_icon != null)
 			{
 				a_form.Icon = m_icon;
@@ -692,5 +693,30 @@ namespace lib.ui.control
 		public virtual void initializeUIForm()
 		{
 		}
+
+		#region shown
+		/// <summary>Raised when the form the view is in is first shown.</summary>
+		public event EventHandler Shown;
+
+		private void raiseShown()
+		{
+			if (Shown != null)
+			{
+				Shown(this, EventArgs.Empty);
+			}
+		}
+		#endregion
+
+		#region messages
+		public DialogResult showMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+		}
+
+		public DialogResult showConfirmMessage(string a_message)
+		{
+			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+		#endregion
 	}
 }

@@ -353,5 +353,123 @@ namespace lib.ui.form
 			this.Name = a_name;
 		}
 		#endregion
+		/// <summary>The button Enter presses on the screen's window.</summary>
+		public void setDefaultButton(IButtonControl a_button)
+		{
+			Form l_form = FindForm();
+			if (l_form != null)
+			{
+				l_form.AcceptButton = a_button;
+			}
+		}
+
+		/// <summary>The value a_name configured for the screen (setting "&lt;functionId&gt;.&lt;a_name&gt;"), or null.</summary>
+		public object getConfig(string a_name)
+		{
+			return lib.info.ClientInfo.getSetting(functionId + "." + a_name);
+		}
+
+		#region data object, messages and business
+		private UIBusiness m_business;
+
+		/// <summary>A function screen's data object reads the named query of its function unless the screen names a source.</summary>
+		protected override string dataObjectSource
+		{
+			get { return base.dataObjectSource ?? functionId; }
+		}
+
+		/// <summary>Shows message a_text with its number a_code.</summary>
+		public DialogResult showMessage(int a_code, string a_text)
+		{
+			return MessageBox.Show(this, "[" + a_code + "] " + a_text, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>The business context of the screen: the user's (server) clock.</summary>
+		protected UIBusiness business
+		{
+			get
+			{
+				if (m_business == null)
+				{
+					m_business = new UIBusiness();
+				}
+				return m_business;
+			}
+		}
+		#endregion
+
+		#region misc message
+		private LinkLabel m_miscMessage;
+		private EventHandler m_miscMessageClick;
+
+		/// <summary>Shows a_text as a line at the foot of the view; an empty text hides it.</summary>
+		public void setMiscMessageHyperlink(string a_text)
+		{
+			setMiscMessageHyperlink(a_text, null);
+		}
+
+		/// <summary>Shows a_text as a link at the foot of the view that runs a_click when clicked; an empty text hides it.</summary>
+		public void setMiscMessageHyperlink(string a_text, EventHandler a_click)
+		{
+			if (m_miscMessage == null)
+			{
+				m_miscMessage = new LinkLabel();
+				m_miscMessage.Name = "miscMessage";
+				m_miscMessage.Dock = DockStyle.Bottom;
+				m_miscMessage.LinkClicked += delegate (object sender, LinkLabelLinkClickedEventArgs e)
+				{
+					if (m_miscMessageClick != null)
+					{
+						m_miscMessageClick(this, EventArgs.Empty);
+					}
+				};
+				Controls.Add(m_miscMessage);
+			}
+			m_miscMessageClick = a_click;
+			m_miscMessage.Text = a_text == null ? "" : a_text;
+			m_miscMessage.LinkArea = new LinkArea(0, a_click == null ? 0 : m_miscMessage.Text.Length);
+			m_miscMessage.Visible = m_miscMessage.Text.Length > 0;
+		}
+
+		/// <summary>The text of the foot line (setMiscMessageHyperlink), empty when none is shown.</summary>
+		public string miscMessage
+		{
+			get { return m_miscMessage == null ? "" : m_miscMessage.Text; }
+		}
+		#endregion
+
+		#region designer settings
+		/// <summary>The panel of the screen's content and of its query criteria, as its designer names them; null for none.</summary>
+		public Control Content { get; set; }
+		public Control CtrlQueryCriteria { get; set; }
+		#endregion
+
+		#region key control mapping
+		/// <summary>
+		/// Start keys of the screen mapped to a property of one of its controls ("txtClientCode1.text"):
+		/// when the screen loads, each key given in uiParams sets that property.
+		/// </summary>
+		public Dictionary<string, string> KeyControlMapping = new Dictionary<string, string>();
+
+		protected override void OnLoad(EventArgs e)
+		{
+			foreach (KeyValuePair<string, string> l_mapping in KeyControlMapping)
+			{
+				string l_value = uiParams[l_mapping.Key];
+				int l_dot = l_mapping.Value.LastIndexOf('.');
+				Control[] l_controls = l_value == null || l_dot < 0 ? new Control[0] : Controls.Find(l_mapping.Value.Substring(0, l_dot), true);
+				if (l_controls.Length > 0)
+				{
+					System.Reflection.PropertyInfo l_property = l_controls[0].GetType().GetProperty(l_mapping.Value.Substring(l_dot + 1),
+						System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+					if (l_property != null)
+					{
+						l_property.SetValue(l_controls[0], Convert.ChangeType(l_value, l_property.PropertyType), null);
+					}
+				}
+			}
+			base.OnLoad(e);
+		}
+		#endregion
 	}
 }
