@@ -67,7 +67,15 @@ namespace obmeno.Tests
 				{
 					if (l_form.GetType().Name == "MessageBoxForm" && l_form.IsHandleCreated && !l_form.IsDisposed)
 					{
-						l_form.BeginInvoke(new MethodInvoker(delegate () { record(l_form); answer(l_form); }));
+						l_form.BeginInvoke(new MethodInvoker(delegate ()
+						{
+							// a box already answered by an earlier tick is not recorded again
+							if (!l_form.IsDisposed && l_form.Visible)
+							{
+								record(l_form);
+								answer(l_form);
+							}
+						}));
 					}
 				}
 			}, null, 200, 200);
