@@ -149,5 +149,17 @@ namespace obmeno.control
 			return (FieldInfo[])l_fields.ToArray(typeof(FieldInfo));
 		}
 		#endregion
+
+		#region quote keys
+		/// <summary>The keys a price quote screen passes on to the order input: fill the spread, the
+		/// best bid, the best ask, the close, the last or the midpoint price, and step the price or
+		/// quantity down and up.</summary>
+		public Keys lv_key_spread = Keys.None;
+		public Keys lv_key_bid = Keys.None;
+		public Keys lv_key_ask = Keys.None;
+		public Keys lv_key_close = Keys.None;
+		public Keys lv_key_last = Keys.None;
+		public Keys lv_key_midpoint = Keys.None;
+		#endregion
 	}
 }

@@ -26,6 +26,7 @@ namespace obmeno.ui {
     public partial class ViewPriceQuoteDetailVELTEVEL7 : ViewPriceQuoteDetail {
 
         public ViewPriceQuoteDetailVELTEVEL7():base() {
+            InitializeComponent();
         }
 
         public override void initializeUI() {
@@ -54,6 +55,45 @@ namespace obmeno.ui {
 
         #region Component Designer generated code
         void InitializeComponent() {
+            this.tablePDBid.Columns.AddRange(new DataColumn[] { new DataColumn("info_0"), new DataColumn("info_1"), new DataColumn("info_2") });
+            this.tablePDAsk.Columns.AddRange(new DataColumn[] { new DataColumn("info_0"), new DataColumn("info_1"), new DataColumn("info_2") });
+            this.tableODBid.Columns.AddRange(new DataColumn[] { new DataColumn("info_0"), new DataColumn("info_1"), new DataColumn("info_2"), new DataColumn("info_3") });
+            this.tableODAsk.Columns.AddRange(new DataColumn[] { new DataColumn("info_0"), new DataColumn("info_1"), new DataColumn("info_2"), new DataColumn("info_3") });
+            this.menuFitToSmall.Text = "Fit to Small";
+            this.menuFitToSmall.Click += new EventHandler(this.menuFitToSmall_Click);
+            this.menuFitToNormal.Text = "Fit to Normal";
+            this.menuFitToNormal.Click += new EventHandler(this.menuFitToNormal_Click);
+            this.menuGrid.MenuItems.AddRange(new MenuItem[] { this.menuFitToSmall, this.menuFitToNormal });
+            this.tableLayoutPanel3.SuspendLayout();
+            this.SuspendLayout();
+            this.tableLayoutPanel3.ColumnCount = 2;
+            this.tableLayoutPanel3.RowCount = 2;
+            this.tableLayoutPanel3.Size = new Size(260, 240);
+            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            UIGrid[] l_grids = new UIGrid[] { this.gridPDBid, this.gridPDAsk, this.gridODBid, this.gridODAsk };
+            DataTable[] l_tables = new DataTable[] { this.tablePDBid, this.tablePDAsk, this.tableODBid, this.tableODAsk };
+            String[] l_names = new String[] { "gridPDBid", "gridPDAsk", "gridODBid", "gridODAsk" };
+            for (int i = 0; i < l_grids.Length; i++)
+            {
+                l_grids[i].Name = l_names[i];
+                l_grids[i].DataSource = l_tables[i];
+                l_grids[i].Dock = DockStyle.Fill;
+                l_grids[i].ContextMenu = this.menuGrid;
+                this.tableLayoutPanel3.Controls.Add(l_grids[i], i % 2, i / 2);
+            }
+            this.gridPDBid.MouseDown += new MouseEventHandler(this.gridPDBid_MouseDown);
+            this.gridPDAsk.MouseDown += new MouseEventHandler(this.gridPDAsk_MouseDown);
+            this.gridPDBid.KeyDown += new KeyEventHandler(this.gridPDBid_KeyDown);
+            this.gridPDAsk.KeyDown += new KeyEventHandler(this.gridPDAsk_KeyDown);
+            this.gridODBid.FormattingRow += new RowLoadEventHandler(this.gridODBid_FormattingRow);
+            this.gridODAsk.FormattingRow += new RowLoadEventHandler(this.gridODAsk_FormattingRow);
+            this.Controls.Add(this.tableLayoutPanel3);
+            this.Name = "ViewPriceQuoteDetailVELTEVEL7";
+            this.Size = new Size(260, 240);
+            this.Load += new EventHandler(this.ViewPriceQuoteDetailVELTEVEL7_Load);
+            this.KeyDown += new KeyEventHandler(this.ViewPriceQuoteDetailVELTEVEL7_FormKeyDown);
+            this.tableLayoutPanel3.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
         #endregion
 
@@ -243,19 +283,19 @@ namespace obmeno.ui {
 			{
 				return true;
 			}
-			if(a_key == a_shortcut_keys.lv_key_price_decrease)
+			if(a_key == a_shortcut_keys.PriceDown)
 			{
 				return true;
 			}
-			if(a_key == a_shortcut_keys.lv_key_price_increase)
+			if(a_key == a_shortcut_keys.PriceUp)
 			{
 				return true;
 			}
-			if(a_key == a_shortcut_keys.lv_key_qty_decrease)
+			if(a_key == a_shortcut_keys.QtyDown)
 			{
 				return true;
 			}
-			if(a_key == a_shortcut_keys.lv_key_qty_increase)
+			if(a_key == a_shortcut_keys.QtyUp)
 			{
 				return true;
 			}
