@@ -54,5 +54,55 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>
+		/// The VCM monitor (a panel no function opens, hosted here in a window) connects to the VCM
+		/// broadcast server of the settings and passes on the triggers its filter takes; the rows given
+		/// to it show under their field names.
+		/// </summary>
+		[Fact]
+		public void vcmMonitorPassesOnTheTriggersOfItsServer()
+		{
+			TestSession.mainForm();
+			Form l_host = new Form();
+			ViewVcm l_view = new ViewVcm();
+			l_view.Dock = DockStyle.Fill;
+			l_host.Controls.Add(l_view);
+			l_host.Show();
+			try
+			{
+				int l_received = 0;
+				l_view.VcmReceived += delegate (object sender, ViewVcm.VcmEventArgs e) { Interlocked.Increment(ref l_received); };
+				l_view.initializeUI();
+				l_view.setFilter(null);
+				Thread.Sleep(300);
+				lib.service.IBroadcastCentre l_centre = (lib.service.IBroadcastCentre)lib.service.ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST);
+				l_centre.sendMsg(new lib.streaming.BroadcastMessage("NEWS", "PRODUCT_CODE=00005"));
+				l_centre.sendMsg(new lib.streaming.BroadcastMessage("VCM", "PRODUCT_CODE=00700,VCM_UPPER_PRICE=402.2,VCM_REFERENCE_PRICE=365.6,VCM_LOWER_PRICE=329.0,QUOTE_TIME=1700000000000"));
+				DateTime l_until = DateTime.Now.AddSeconds(8);
+				while (l_received == 0 && DateTime.Now < l_until)
+				{
+					Application.DoEvents();
+					Thread.Sleep(50);
+				}
+				Thread.Sleep(300);
+				Assert.Equal(1, l_received);
+
+				System.Data.DataTable l_rows = new System.Data.DataTable();
+				l_rows.Columns.Add("PRODUCT_CODE");
+				l_rows.Columns.Add("VCM_UPPER_PRICE", typeof(decimal));
+				l_rows.Rows.Add("00700", 402.2m);
+				l_view.dataTable = l_rows;
+				Application.DoEvents();
+				Assert.Equal(1, l_view.grid.RowCount);
+				Assert.Equal("PRODUCT_CODE", l_view.grid.RootTable.Columns[0].Key);
+				Assert.Equal(402.2m, l_view.dataTable.Rows[0]["VCM_UPPER_PRICE"]);
+				Assert.False(l_view.grid.RootTable.Columns["FROM_ROW"].Visible);
+			}
+			finally
+			{
+				l_host.Dispose();
+			}
+		}
 	}
 }

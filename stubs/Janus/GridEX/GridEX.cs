@@ -1220,5 +1220,42 @@ namespace Janus.Windows.GridEX
 		/// out, so it only keeps the value.
 		/// </summary>
 		public bool ColumnSetAutoRemove { get; set; }
+
+		#region sort and filter of the root table
+		/// <summary>The root table's sort keys.</summary>
+		public GridEXSortKeyCollection SortKeys
+		{
+			get { return m_rootTable.SortKeys; }
+		}
+
+		/// <summary>Shows the sort direction of the sort key columns in their headers.</summary>
+		public void SetSortIndicators()
+		{
+			foreach (DataGridViewColumn l_column in Columns)
+			{
+				l_column.HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
+			}
+			foreach (GridEXSortKey l_key in m_rootTable.SortKeys)
+			{
+				GridEXColumn l_col = l_key.getColumn(m_rootTable);
+				if (l_col != null && Columns.Contains(l_col.Key))
+				{
+					Columns[l_col.Key].HeaderCell.SortGlyphDirection = l_key.SortOrder == Janus.Windows.GridEX.SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
+				}
+			}
+		}
+
+		/// <summary>Filters the rows again by the root table's filter conditions.</summary>
+		public void RefreshFilter()
+		{
+			applyFilter();
+		}
+
+		public GridEXFormatStyle FormatStyle { get; } = new GridEXFormatStyle();
+		public FilterRowSeparator FilterRowSeparator { get; set; }
+		public bool LogicalGrouping { get; set; }
+		public ModeType SearchMode { get; set; }
+		public SortStyleKey SortStyleKey { get; set; }
+		#endregion
 	}
 }

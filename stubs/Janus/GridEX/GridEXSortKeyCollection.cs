@@ -51,5 +51,10 @@ namespace Janus.Windows.GridEX
 				m_table.sortChanged();
 			}
 		}
+
+		public void Add(GridEXColumn a_column, SortOrder a_sortOrder)
+		{
+			Add(new GridEXSortKey(a_column, a_sortOrder));
+		}
 	}
 }

@@ -12,6 +12,7 @@ using lib.ui;
 using lib.ui.control;
 using Janus.Windows.GridEX;
 using lib.common;
+using lib.util;
 
 namespace obmeno.ui {
 	public partial class ViewVcm : UIView {

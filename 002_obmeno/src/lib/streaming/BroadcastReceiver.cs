@@ -49,6 +49,7 @@ namespace lib.streaming
 		public StreamingFilter filter
 		{
 			get { return m_filter; }
+			set { m_filter = value; }
 		}
 
 		public void setFilter(StreamingFilter a_filter)
@@ -136,6 +137,11 @@ namespace lib.streaming
 		/// <summary>Attaches the receiver to the main form's connector and has it connected.</summary>
 		public void connect()
 		{
+			if (m_socketReceiver == null && !Library.isEmpty(broadcastServerName))
+			{
+				open(broadcastServerName, broadcastPort);
+				return;
+			}
 			if (m_socketReceiver == null && lib.ui.appform.UIMainForm.activeMainForm != null)
 			{
 				socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
@@ -167,7 +173,7 @@ namespace lib.streaming
 		{
 			if (disposing)
 			{
-				socketReceiver = null;
+				close();
 			}
 			base.Dispose(disposing);
 		}
@@ -191,7 +197,47 @@ namespace lib.streaming
 			l_connector.hostName = a_host;
 			l_connector.portNo = a_port;
 			socketReceiver = l_connector;
+			m_ownConnection = true;
 			return l_connector.ensureConnected();
+		}
+		#endregion
+
+		#region server of its own
+		/// <summary>Where connect opens the receiver's own connection; not set, it shares the main form's.</summary>
+		public string broadcastServerName;
+		public int broadcastPort;
+
+		/// <summary>The receiver's own id, sent with the filters it makes (StreamingFilter.createInstance).</summary>
+		public readonly string sessionId = Guid.NewGuid().ToString("N");
+
+		/// <summary>Which side a filter is made for.</summary>
+		public enum ClientSide
+		{
+			CLIENT,
+			SERVER
+		}
+
+		/// <summary>Sends the receivers' filters to the server again.</summary>
+		public void refreshFilter()
+		{
+			if (m_socketReceiver != null)
+			{
+				m_socketReceiver.refreshBroadcastReceiverFilter();
+			}
+		}
+
+		private bool m_ownConnection;
+
+		/// <summary>Leaves the connector; a connection of its own (open) is closed.</summary>
+		public void close()
+		{
+			SocketConnector l_connector = m_socketReceiver;
+			socketReceiver = null;
+			if (l_connector != null && m_ownConnection)
+			{
+				l_connector.disconnect();
+			}
+			m_ownConnection = false;
 		}
 		#endregion
 	}

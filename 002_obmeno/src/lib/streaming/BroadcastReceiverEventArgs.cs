@@ -30,5 +30,15 @@ namespace lib.streaming
 			System.Data.DataTable l_table = l_data as System.Data.DataTable;
 			return new CashEntry(l_table != null ? l_table.Rows[0] : (System.Data.DataRow)l_data);
 		}
+
+		/// <summary>The arguments the message carries: the data of a BroadcastMessage (or the data itself) as an array.</summary>
+		public object[] args
+		{
+			get
+			{
+				object l_data = broadcastMessage != null ? broadcastMessage.data : data;
+				return l_data as object[] ?? new object[] { l_data };
+			}
+		}
 	}
 }

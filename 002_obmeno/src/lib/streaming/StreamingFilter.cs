@@ -33,5 +33,50 @@ namespace lib.streaming
 			set { if (!m_props.ContainsKey("groupBy")) m_props["groupBy"] = value; }
 		}
 		#endregion
+
+		#region topic filter
+		/// <summary>
+		/// A filter of a topic's broadcasts (BroadcastMessage.action == a_topic): a_filter "*" lets all
+		/// of them through, else those whose data holds the text a_filter. a_session_id names the
+		/// receiver it was made for, a_params are sent with it as properties.
+		/// </summary>
+		public static StreamingFilter createInstance(BroadcastReceiver.ClientSide a_side, string a_topic, string a_filter, string a_session_id, System.Collections.IDictionary a_params)
+		{
+			TopicFilter l_filter = new TopicFilter(a_topic, a_filter);
+			l_filter.setPropValue("side", a_side.ToString());
+			l_filter.setPropValue("sessionId", a_session_id);
+			if (a_params != null)
+			{
+				foreach (System.Collections.DictionaryEntry l_entry in a_params)
+				{
+					l_filter.setPropValue(Convert.ToString(l_entry.Key), Convert.ToString(l_entry.Value));
+				}
+			}
+			return l_filter;
+		}
+
+		[Serializable]
+		private class TopicFilter : StreamingFilter
+		{
+			private string m_topic;
+			private string m_filter;
+
+			public TopicFilter(string a_topic, string a_filter)
+			{
+				m_topic = a_topic;
+				m_filter = a_filter;
+			}
+
+			public override bool filter(StreamingMessage a_message)
+			{
+				BroadcastMessage l_message = a_message as BroadcastMessage;
+				if (l_message == null || l_message.action != m_topic)
+				{
+					return false;
+				}
+				return m_filter == "*" || Convert.ToString(l_message.data).Contains(m_filter);
+			}
+		}
+		#endregion
 	}
 }

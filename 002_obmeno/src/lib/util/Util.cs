@@ -30,5 +30,31 @@ namespace lib.util
 		{
 			return lib.client.LanguageClient.translation.getLabel(a_key, null);
 		}
+
+		/// <summary>
+		/// The KEY=value pairs of a comma separated line by key; a key named in a_types takes its value
+		/// converted to that type, the others keep the text.
+		/// </summary>
+		public static System.Collections.Hashtable csvToHashtable(string a_line, System.Collections.IDictionary a_types)
+		{
+			System.Collections.Hashtable l_fields = new System.Collections.Hashtable();
+			if (a_line == null)
+			{
+				return l_fields;
+			}
+			foreach (string l_pair in a_line.Split(','))
+			{
+				int l_pos = l_pair.IndexOf('=');
+				if (l_pos <= 0)
+				{
+					continue;
+				}
+				string l_key = l_pair.Substring(0, l_pos).Trim();
+				string l_value = l_pair.Substring(l_pos + 1).Trim();
+				Type l_type = a_types == null ? null : a_types[l_key] as Type;
+				l_fields[l_key] = (l_type == null || l_value.Length == 0) ? (object)l_value : Convert.ChangeType(l_value, l_type, System.Globalization.CultureInfo.InvariantCulture);
+			}
+			return l_fields;
+		}
 	}
 }

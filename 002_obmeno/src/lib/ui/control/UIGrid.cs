@@ -463,5 +463,22 @@ namespace lib.ui.control
 				l_style.performCellValueChanged(this.GetRow(e.RowIndex));
 			}
 		}
+
+		#region band headers
+		/// <summary>The headers of the grid's band (TableHeaderTag): the data columns it shows and their styles.</summary>
+		public System.Collections.ArrayList BandTags { get; } = new System.Collections.ArrayList();
+
+		/// <summary>The object the grid's cells call back; none by default.</summary>
+		public object CallHandler { get; set; }
+
+		/// <summary>Whether a field without a value shows its null text.</summary>
+		public bool ShowEmptyField { get; set; }
+
+		/// <summary>The grid row read by field name.</summary>
+		public UIGridRow groupRow(GridEXRow a_row)
+		{
+			return (UIGridRow)a_row;
+		}
+		#endregion
 	}
 }

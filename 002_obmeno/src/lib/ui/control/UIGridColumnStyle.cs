@@ -395,5 +395,60 @@ namespace lib.ui.control
 				l_handler(this, new UIGridCellEventArgs(a_row, m_key));
 			}
 		}
+
+		#region band columns
+		public object Tag { get; set; }
+
+		/// <summary>
+		/// Lays a_grid out over a_table: a column for each band header (UIGrid.BandTags) whose data
+		/// column is in a_columns, in its header's style and keyed by the data column's name; the other
+		/// columns of a_columns come hidden. The column of the band header at a_key_index leads. The
+		/// grid's sort keys stay.
+		/// </summary>
+		public static void createGridColumnStyles(UIGrid a_grid, System.Data.DataColumnCollection a_columns, System.Data.DataTable a_table, int a_key_index)
+		{
+			GridEXTable l_table = new GridEXTable();
+			System.Collections.Generic.List<string> l_shown = new System.Collections.Generic.List<string>();
+			for (int i = 0; i < a_grid.BandTags.Count; i++)
+			{
+				TableHeaderTag l_tag = a_grid.BandTags[i] as TableHeaderTag;
+				if (l_tag == null || l_tag.Column == null || !a_columns.Contains(l_tag.Column.ColumnName))
+				{
+					continue;
+				}
+				UIGridColumnStyle l_style = l_tag.GridStyle ?? new UIGridColumnStyle();
+				l_style.DataMember = l_tag.Column.ColumnName;
+				GridEXColumn l_column = l_style.createColumn();
+				l_column.Key = l_tag.Column.ColumnName;
+				l_column.DataMember = l_tag.Column.ColumnName;
+				if (i == a_key_index)
+				{
+					l_table.Columns.Insert(0, l_column);
+				}
+				else
+				{
+					l_table.Columns.Add(l_column);
+				}
+				l_shown.Add(l_tag.Column.ColumnName);
+			}
+			foreach (System.Data.DataColumn l_data in a_columns)
+			{
+				if (!l_shown.Contains(l_data.ColumnName))
+				{
+					GridEXColumn l_column = new GridEXColumn(l_data.ColumnName, l_data.ColumnName, true);
+					l_column.Visible = false;
+					l_table.Columns.Add(l_column);
+				}
+			}
+			GridEXSortKey[] l_keys = new GridEXSortKey[a_grid.RootTable.SortKeys.Count];
+			a_grid.RootTable.SortKeys.CopyTo(l_keys, 0);
+			l_table.SortKeys.AddRange(l_keys);
+			if (a_grid.DataSource != a_table)
+			{
+				a_grid.DataSource = a_table;
+			}
+			a_grid.RootTable = l_table;
+		}
+		#endregion
 	}
 }

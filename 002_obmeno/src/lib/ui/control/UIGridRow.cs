@@ -34,5 +34,16 @@ namespace lib.ui.control
 			GridEXCell l_cell = m_row.Cells[a_column];
 			return (l_cell == null) ? "" : Library.toString(l_cell.Value);
 		}
+
+		/// <summary>The row has its values: a row without a style of its own takes the grid's row format
+		/// (FormatStyle), save the alternate rows of a grid with alternating colours.</summary>
+		public void afterLoad()
+		{
+			GridEX l_grid = m_row.GridEX;
+			if (l_grid != null && m_row.RowStyle == null && !(l_grid.AlternatingColors && m_row.RowIndex % 2 == 1))
+			{
+				m_row.RowStyle = l_grid.FormatStyle;
+			}
+		}
 	}
 }
