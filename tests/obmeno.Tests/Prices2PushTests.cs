@@ -104,5 +104,27 @@ namespace obmeno.Tests
 				l_host.Dispose();
 			}
 		}
+
+		/// <summary>Quote list 2 opens with the change, stock type and name columns its row format reads, in its table and its grid.</summary>
+		[Fact]
+		public void quoteList2HoldsTheColumnsItFormats()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteList2");
+			try
+			{
+				ViewPriceQuoteList2 l_view = Assert.IsType<ViewPriceQuoteList2>(l_form.view);
+				System.Data.DataTable l_table = (System.Data.DataTable)l_view.grid.DataSource;
+				foreach (string l_name in new string[] { "bid_chg", "ask_chg", "last_chg", "stock_type", "stock_cname" })
+				{
+					Assert.True(l_table.Columns.Contains(l_name), l_name);
+					Assert.NotNull(l_view.grid.RootTable.Columns[l_name]);
+				}
+				Assert.True(l_table.Columns.Contains("bid"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -18,10 +18,12 @@ using obmeno.ui.implieddepth;
 
 namespace obmeno.ui
 {
-    public class ViewPriceQuoteList2 : ViewPriceQuoteList
+    public partial class ViewPriceQuoteList2 : ViewPriceQuoteList
 	{
 		public ViewPriceQuoteList2()
 		{
+			InitializeComponent();
+			addFormattedColumns();
 		}
 
         /// <summary>
