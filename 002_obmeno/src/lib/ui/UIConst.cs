@@ -1,10 +1,17 @@
 namespace lib.ui
 {
 	/// <summary>
-	/// Formats and commands the grids of the views share.
+	/// Names, formats and commands the screens and their grids share.
 	/// </summary>
 	public class UIConst
 	{
+		/// <summary>The columns of their trade rows.</summary>
+		public class ColumnName
+		{
+			public const string QTTY = "qtty";
+			public const string UPDATE_TIME = "update_time";
+		}
+
 		/// <summary>A price with two decimals, and with three.</summary>
 		public const string NUMBER_FORMAT_PRICE = "#,##0.00";
 		public const string NUMBER_FORMAT_PRICE_3 = "#,##0.000";

@@ -121,8 +121,12 @@ namespace lib.ui.appform
 			m_cancelSave = false;
 			if (!suspendCheckBeforeOK)
 			{
-				raise(BeforeOK);
-				if (m_cancelSave || !validateBeforeOK())
+				System.ComponentModel.CancelEventArgs l_args = new System.ComponentModel.CancelEventArgs();
+				if (BeforeOK != null)
+				{
+					BeforeOK(this, l_args);
+				}
+				if (m_cancelSave || l_args.Cancel || !validateBeforeOK())
 				{
 					return;
 				}
@@ -208,6 +212,76 @@ namespace lib.ui.appform
 		protected UIDetailDataRowInputView esmInput
 		{
 			get { return this; }
+		}
+		#endregion
+
+		#region framework of the authorized person boxes
+		/// <summary>The box's run mode ("" normal, "test" on a development machine).</summary>
+		public string lib_mode = "";
+
+		/// <summary>The rows of the box's grid queued for deletion when the box saves.</summary>
+		public readonly UIDataRowList DataRowToDelete = new UIDataRowList();
+
+		public void showWarningMessage(string a_message)
+		{
+			MessageBox.Show(this, a_message, ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		/// <summary>Shows a_view as a modal dialog titled a_title over the box.</summary>
+		public DialogResult createModalForm(string a_title, UIView a_view)
+		{
+			a_view.Text = a_title;
+			return a_view.ShowDialog(FindForm());
+		}
+
+		/// <summary>
+		/// Puts a_value (when not null) into the box's control named a_control; with API.replace_obligate
+		/// it counts only when the control then holds a value. False when there is no such control.
+		/// </summary>
+		public bool replace(int a_mode, string a_control, object a_value)
+		{
+			Control[] l_found = Controls.Find(a_control, true);
+			if (l_found.Length == 0)
+			{
+				return false;
+			}
+			if (a_value != null)
+			{
+				l_found[0].Text = Convert.ToString(a_value);
+			}
+			return a_mode != lib.common.API.replace_obligate || l_found[0].Text.Trim().Length > 0;
+		}
+		#endregion
+
+		/// <summary>The checks before OK, as an event handler runs them (validateBeforeOK).</summary>
+		public bool validateBeforeOK(object sender, EventArgs e)
+		{
+			return validateBeforeOK();
+		}
+
+		#region page
+		private UIViewPage m_page;
+
+		/// <summary>The page of the input box (its row, queries and menu).</summary>
+		public UIViewPage getPage()
+		{
+			if (m_page == null)
+			{
+				m_page = new UIViewPage(this);
+			}
+			return m_page;
+		}
+
+		/// <summary>The control of a key column: it can be changed on a new row only.</summary>
+		public void userProtectField(string a_column, Control a_control)
+		{
+			a_control.Enabled = isNewMode();
+		}
+
+		/// <summary>Protects the key fields now (the ProtectKeyFields handlers name them).</summary>
+		public void enableProtection()
+		{
+			raise(ProtectKeyFields);
 		}
 		#endregion
 	}

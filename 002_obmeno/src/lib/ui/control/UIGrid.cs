@@ -72,6 +72,10 @@ namespace lib.ui.control
 		public virtual void initializeUI()
 		{
 			applyGridAttribute();
+			if (m_dataView != null)
+			{
+				m_dataView.RefreshCurrent();
+			}
 		}
 
 		/// <summary>
@@ -478,6 +482,29 @@ namespace lib.ui.control
 		public UIGridRow groupRow(GridEXRow a_row)
 		{
 			return (UIGridRow)a_row;
+		}
+		#endregion
+
+		/// <summary>Shows the rows of a_table.</summary>
+		public void SetData(System.Data.DataTable a_table)
+		{
+			DataSource = a_table;
+		}
+
+		#region data view
+		private UIGridDataView m_dataView;
+
+		/// <summary>The rows of the grid from a named query (see UIGridDataView).</summary>
+		public UIGridDataView DataView
+		{
+			get
+			{
+				if (m_dataView == null)
+				{
+					m_dataView = new UIGridDataView(this);
+				}
+				return m_dataView;
+			}
 		}
 		#endregion
 	}
