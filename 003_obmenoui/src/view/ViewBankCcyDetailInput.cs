@@ -34,6 +34,7 @@ namespace obmeno.ui.view
     /// </summary>
     private void InitializeComponent()
     {
+            this.InitializeFields();
             this.SuspendLayout();
             // 
             // ViewBankCcyDetailInput

@@ -88,6 +88,7 @@ namespace obmeno.ui.view
     /// </summary>
     private void InitializeComponent()
     {
+      this.InitializeFields();
       this.SuspendLayout();
       // 
       // ViewCashCreditRatioInput

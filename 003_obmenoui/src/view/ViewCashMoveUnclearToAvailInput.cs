@@ -84,6 +84,7 @@ namespace obmeno.ui.view
     /// </summary>
     private void InitializeComponent()
     {
+      this.InitializeFields();
       this.lblAcctId = new System.Windows.Forms.Label();
       this.txtAcctId = new System.Windows.Forms.TextBox();
       this.lblAcctIdToDesc = new System.Windows.Forms.Label();

@@ -10,6 +10,7 @@ namespace obmeno.ui.view
 	{
 		#region queries
 		public const string INQ_EXCHANGE = "AppConstants.InqExchange";
+		public const string INF_GET_CURRENCIES = "AppConstants.InfGetCurrencies";
 		#endregion
 
 		#region columns
@@ -24,6 +25,7 @@ namespace obmeno.ui.view
 		public const string FIELD_PRODUCT_TYPE = "product_type";
 		public const string FIELD_PRODUCT_SUB_TYPE = "product_sub_type";
 		public const string FIELD_RTG_CD = "rtg_cd";
+		public const string FIELD_CURR_CD = "curr_cd";
 		#endregion
 
 		#region charge types

@@ -8,5 +8,6 @@ namespace obmeno.ui.view
 		public const string C_EXCHANGE_CODE = "exchange_code";
 		public const string C_CHANNEL_ID = "channel_id";
 		public const string C_AE_GROUP_ID = "ae_group_id";
+		public const string C_CCY = "ccy";
 	}
 }

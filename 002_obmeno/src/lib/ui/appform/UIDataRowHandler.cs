@@ -89,5 +89,11 @@ namespace lib.ui.appform
 				}
 			}
 		}
+
+		/// <summary>Binds column a_column of the row to a_control (the arguments the other way round).</summary>
+		public void bind(Control a_control, string a_column)
+		{
+			bind(a_column, a_control);
+		}
 	}
 }

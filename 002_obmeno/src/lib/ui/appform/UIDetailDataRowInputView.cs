@@ -284,5 +284,11 @@ namespace lib.ui.appform
 			raise(ProtectKeyFields);
 		}
 		#endregion
+
+		/// <summary>Whether the lookups show only active codes: a new row takes active codes only, an existing row keeps its own.</summary>
+		public bool getFilterActive()
+		{
+			return isNewMode();
+		}
 	}
 }

@@ -102,5 +102,28 @@ namespace lib.ui.appform
 			}
 			l_table.DefaultView.RowFilter = "[" + a_column + "] IS NOT NULL AND CONVERT([" + a_column + "], 'System.String') <> ''";
 		}
+
+		/// <summary>The row of the page (Data); its Table holds the rows loaded on the page.</summary>
+		public DataRow getData()
+		{
+			return Data;
+		}
+
+		/// <summary>
+		/// Lists a_data in the combo, valued and shown by its column a_valueMember, and ties the combo
+		/// to column a_column of the input box's row.
+		/// </summary>
+		public void loadDataComboBox(ComboBox a_combo, DataTable a_data, string a_column, string a_valueMember)
+		{
+			a_combo.DataSource = null;
+			a_combo.ValueMember = a_valueMember;
+			a_combo.DisplayMember = a_valueMember;
+			a_combo.DataSource = a_data;
+			UIDetailDataRowInputView l_input = m_view as UIDetailDataRowInputView;
+			if (l_input != null)
+			{
+				l_input.dataRowHandler.bind(a_column, a_combo);
+			}
+		}
 	}
 }

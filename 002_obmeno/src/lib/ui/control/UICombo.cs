@@ -355,5 +355,20 @@ namespace lib.ui.control
 			get { return Text; }
 			set { Text = value; }
 		}
+
+		/// <summary>Passes a_value to the lookup's query as its parameter a_name and reads the list again.</summary>
+		public void setExtraFilter(string a_name, object a_value)
+		{
+			if (this.lookupParameter == null)
+			{
+				this.lookupParameter = new ParameterRow();
+			}
+			this.lookupParameter.setValue(a_name, a_value);
+			m_dbData = null;
+			if (this.DataSource != null && this.dbData != null)
+			{
+				setData(this.dbData);
+			}
+		}
 	}
 }
