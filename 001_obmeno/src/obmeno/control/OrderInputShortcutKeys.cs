@@ -149,5 +149,10 @@ namespace obmeno.control
 			return (FieldInfo[])l_fields.ToArray(typeof(FieldInfo));
 		}
 		#endregion
+
+		/// <summary>Switches the order type between "A" and the default type.</summary>
+		public Keys AO = Keys.None;
+		/// <summary>Appends seven zeros to the quantity.</summary>
+		public Keys Qty10M = Keys.None;
 	}
 }

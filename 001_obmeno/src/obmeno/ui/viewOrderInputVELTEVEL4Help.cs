@@ -11,7 +11,7 @@ namespace obmeno.ui
     /// Shortcut key help dialog. An ArgumentException while filling in the keys is reported to the
     /// dealer instead of being thrown.
     /// </summary>
-    public class ViewOrderInputVELTEVEL4Help : lib.ui.control.UIView
+    public partial class ViewOrderInputVELTEVEL4Help : lib.ui.control.UIView
     {
         /// <summary>
         /// Always reads true and ignores anything written to it.

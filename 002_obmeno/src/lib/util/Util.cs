@@ -30,5 +30,11 @@ namespace lib.util
 		{
 			return lib.client.LanguageClient.translation.getLabel(a_key, null);
 		}
+
+		/// <summary>Writes a debug line, as debugOut.</summary>
+		public static void dbg(object a_msg)
+		{
+			debugOut(a_msg);
+		}
 	}
 }
