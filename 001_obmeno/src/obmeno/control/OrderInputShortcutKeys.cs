@@ -150,6 +150,11 @@ namespace obmeno.control
 		}
 		#endregion
 
+		/// <summary>Switches the order type between "A" and the default type.</summary>
+		public Keys AO = Keys.None;
+		/// <summary>Appends seven zeros to the quantity.</summary>
+		public Keys Qty10M = Keys.None;
+
 		#region quote keys
 		/// <summary>The keys a price quote screen passes on to the order input: fill the spread, the
 		/// best bid, the best ask, the close, the last or the midpoint price, and step the price or

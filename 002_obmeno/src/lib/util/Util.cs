@@ -31,6 +31,12 @@ namespace lib.util
 			return lib.client.LanguageClient.translation.getLabel(a_key, null);
 		}
 
+		/// <summary>Writes a debug line, as debugOut.</summary>
+		public static void dbg(object a_msg)
+		{
+			debugOut(a_msg);
+		}
+
 		/// <summary>
 		/// The KEY=value pairs of a comma separated line by key; a key named in a_types takes its value
 		/// converted to that type, the others keep the text.
