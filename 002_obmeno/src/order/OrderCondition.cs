@@ -207,6 +207,14 @@ namespace obmeno.order
 			{
 				append(l_text, "stop", stopPrice.ToString(CultureInfo.InvariantCulture));
 			}
+			if (Profit != 0)
+			{
+				append(l_text, "profit", Profit.ToString(CultureInfo.InvariantCulture));
+			}
+			if (TrailingStop != 0)
+			{
+				append(l_text, "trail", TrailingStop.ToString(CultureInfo.InvariantCulture));
+			}
 			return l_text.ToString();
 		}
 		#endregion

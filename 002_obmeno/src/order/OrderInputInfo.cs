@@ -11,6 +11,8 @@ namespace obmeno.order
 		public string order_id;
 		public string client_acc_code;
 		public string exchange_code;
+		/// <summary>The market chosen on the order screen (ViewOrderInputGlobal1's market dropdown).</summary>
+		public string market;
 		public string product_code;
 		public string bs_flag;
 		public string order_type;

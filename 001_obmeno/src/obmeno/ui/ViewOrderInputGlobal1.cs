@@ -27,10 +27,35 @@ namespace obmeno.ui
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.labelPercentageReminder = new System.Windows.Forms.Label();
+            this.marketDropdownControl = new obmeno.control.MarketDropdownControl();
+            this.SuspendLayout();
+            // 
+            // labelPercentageReminder
+            // 
+            this.labelPercentageReminder.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.labelPercentageReminder.Name = "labelPercentageReminder";
+            this.labelPercentageReminder.Text = "Quantity as a percentage of the position";
+            // 
+            // marketDropdownControl
+            // 
+            this.marketDropdownControl.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.marketDropdownControl.Name = "marketDropdownControl";
+            // 
+            // ViewOrderInputGlobal1
+            // 
+            this.Controls.Add(this.marketDropdownControl);
+            this.Controls.Add(this.labelPercentageReminder);
+            this.Name = "ViewOrderInputGlobal1";
+            this.ResumeLayout(false);
         }
         #endregion
 
         #region Variables declaration 
+        private System.ComponentModel.Container components = null;
+        private System.Windows.Forms.Label labelPercentageReminder;
+        private obmeno.control.MarketDropdownControl marketDropdownControl;
         #endregion
 
         #region Event handlers declaration
@@ -40,6 +65,7 @@ namespace obmeno.ui
         public ViewOrderInputGlobal1()
             : base()
         {
+            InitializeComponent();
             // Reminder label visibility follows the Y/N setting Order.ShowPercentageReminderLabel.
             labelPercentageReminder.Visible = AppConfig.getBooleanYN("Order.ShowPercentageReminderLabel");
         }

@@ -741,7 +741,7 @@ namespace obmeno.ui
 
                 if (cbTarget.Checked)
                 {
-                    oc.targetPrice = lib.util.Library.toDecimal(txtTargetPrice.Value) * oneTickPrice;
+                    oc.Profit = lib.util.Library.toDecimal(txtTargetPrice.Value) * oneTickPrice;
                 }
 
                 if (cbStop.Checked)
@@ -752,7 +752,7 @@ namespace obmeno.ui
                     // stopPrice 1.50.
                     oc.stopPrice = (lib.util.Library.toDecimal(txtTriggerPrice.Value) +
                         lib.util.Library.toDecimal(txtSpread.Value)) * oneTickPrice;
-                    oc.trailingStopPrice = lib.util.Library.toDecimal(txtTrailingStop.Value) * oneTickPrice;
+                    oc.TrailingStop = lib.util.Library.toDecimal(txtTrailingStop.Value) * oneTickPrice;
                 }
 
                 // Compare operators depend on the side, so this must run after all distances are
