@@ -526,7 +526,7 @@ namespace lib.ui.control
 		/// <summary>The screen's parameters by name; a name not given reads null.</summary>
 		public System.Collections.Specialized.NameValueCollection uiParams = new System.Collections.Specialized.NameValueCollection();
 
-		/// <summary>Handlers told when the user's settings change (notifySettingsChanged).</summary>
+		/// <summary>Handlers told when the user's settings change.</summary>
 		private static event Action<lib.core.DataEventArgs<object>> s_settingsChanged;
 
 		/// <summary>Calls a_handler each time the user's settings change, until the view is disposed.</summary>
@@ -534,16 +534,6 @@ namespace lib.ui.control
 		{
 			s_settingsChanged += a_handler;
 			this.Disposed += delegate { s_settingsChanged -= a_handler; };
-		}
-
-		/// <summary>Tells the views that subscribed that the user's settings changed to a_settings.</summary>
-		public static void notifySettingsChanged(object a_settings)
-		{
-			Action<lib.core.DataEventArgs<object>> l_handlers = s_settingsChanged;
-			if (l_handlers != null)
-			{
-				l_handlers(new lib.core.DataEventArgs<object>(a_settings));
-			}
 		}
 
 		/// <summary>Sets the text of the control named a_label inside this view.</summary>

@@ -430,12 +430,6 @@ namespace lib.ui.form
 			m_miscMessage.LinkArea = new LinkArea(0, a_click == null ? 0 : m_miscMessage.Text.Length);
 			m_miscMessage.Visible = m_miscMessage.Text.Length > 0;
 		}
-
-		/// <summary>The text of the foot line (setMiscMessageHyperlink), empty when none is shown.</summary>
-		public string miscMessage
-		{
-			get { return m_miscMessage == null ? "" : m_miscMessage.Text; }
-		}
 		#endregion
 
 		#region designer settings
