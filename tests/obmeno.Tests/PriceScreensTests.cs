@@ -357,6 +357,37 @@ namespace obmeno.Tests
 			}
 		}
 		#endregion
-
+		#region price export connectors
+		/// <summary>The connector connects to the local price program and sends it the product picked (its change command).</summary>
+		[Theory]
+		[InlineData("MTS.ExPQConnector", 47106)]
+		[InlineData("MTS.AFEConnector", 7001)]
+		public void exportConnectorSendsThePickedProductToThePriceProgram(string a_function, int a_port)
+		{
+			System.Net.Sockets.TcpListener l_program = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, a_port);
+			l_program.Start();
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				// accepted on a thread of its own, so a busy thread pool cannot delay it
+				System.Net.Sockets.TcpClient l_client = null;
+				Thread l_accept = new Thread(() => l_client = l_program.AcceptTcpClient());
+				l_accept.IsBackground = true;
+				l_accept.Start();
+				Assert.True(waitFor(() => !l_accept.IsAlive), "the connector did not connect");
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Connected")), "no connected status");
+				((IViewPriceQuoteDetail)l_form.view).setProduct("VELTEVEL", "00005");
+				System.IO.StreamReader l_reader = new System.IO.StreamReader(l_client.GetStream());
+				Assert.Equal("Cmd=Chg&EquityNo=5", l_reader.ReadLine());
+				l_client.Close();
+				Assert.True(waitFor(() => ((Control)field(l_form.view, "lblStatus")).Text.StartsWith("Disconnected")), "no disconnected status");
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_program.Stop();
+			}
+		}
+		#endregion
 	}
 }
