@@ -216,6 +216,49 @@ namespace obmeno.order
 			{
 				return typeof(ordersRow);
 			}
+
+			#region order request fields
+			/// <summary>The names the fields of an order request are sent under (the columns they come from).</summary>
+			public const string COL_ORDER_PRICE = "order_price";
+			public const string COL_QTY = "order_qty";
+			public const string COL_CR_PRICE = "cr_price";
+			public const string COL_CR_QTY = "cr_qty";
+			public const string COL_CR_REASON_CODE = "cr_reason_code";
+			public const string COL_USER_REMARK = "user_remark";
+			public const string COL_IRST_CR_PRICE = "first_cr_price";
+			public const string COL_ACTIVE_DATE = "active_date";
+			public const string COL_SL_PRICE = "sl_price";
+			public const string COL_SL_SIDE = "sl_side";
+			public const string COL_SL_VALUE_TYPE = "sl_value_type";
+			public const string COL_STOP_LIMIT_FLAG = "stop_limit_flag";
+			public const string COL_TRIGGER_PRICE = "trigger_price";
+			public const string COL_TRAIL_AMOUNT = "trail_amount";
+			public const string COL_TRAIL_PERCENT = "trail_percent";
+			public const string COL_TRAIL_STEP_PRICE = "trail_step_price";
+			public const string COL_TRAIL_STEP_PERCENT = "trail_step_percent";
+			public const string COL_LAST_TRAIL_PRICE = "last_trail_price";
+			public const string COL_BS_FLAG = "bs_flag";
+			public const string COL_INST_ID = "inst_id";
+			public const string COL_ACC_NO = "acc_no";
+			public const string COL_INPUT_CHANNEL = "input_channel";
+			public const string COL_CONDITION_CODE = "condition_code";
+			public const string COL_ORDER_TYPE = "order_type";
+			public const string COL_PRICE_TYPE = "order_price_type";
+			public const string COL_ACCEPT_PRICE = "accept_price";
+			public const string COL_EXPIRE_DATE = "expire_date";
+
+			/// <summary>Adds to a_table the columns of the orders table it lacks.</summary>
+			public static void addColumnsToDataTable(DataTable a_table)
+			{
+				foreach (DataColumn l_column in new ordersDataTable().Columns)
+				{
+					if (!a_table.Columns.Contains(l_column.ColumnName))
+					{
+						a_table.Columns.Add(l_column.ColumnName, l_column.DataType);
+					}
+				}
+			}
+			#endregion
 		}
 
 		/// <summary>A row of the table "orders": a column that holds DBNull throws StrongTypingException when read.</summary>

@@ -10,6 +10,9 @@ namespace Dapfor.Net.Ui
 		DateTime,
 		Boolean,
 		ItemReference,
-		SortableItemReference
+		SortableItemReference,
+		Date,
+		UInt,
+		YesNo
 	}
 }

@@ -17,6 +17,7 @@ namespace Dapfor.Net.Ui
 
 		public string Id { get; set; }
 		public string Key => Id;
+		public string DataMember => Id;
 		public string Name { get; set; }
 		public bool Movable { get; set; } = true;
 		public bool Resizable { get; set; } = true;

@@ -211,6 +211,7 @@ namespace Dapfor.Net.Ui
 			{
 				l_row.Invalidate();
 			}
+			l_row.DataMember = a_property;
 			RowUpdated?.Invoke(this, new GridRowUpdateEventArgs(l_row, a_property == null ? null : new Field(a_property)));
 		}
 

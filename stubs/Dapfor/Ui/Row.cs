@@ -112,6 +112,12 @@ namespace Dapfor.Net.Ui
 			return new RowCollection(Grid);
 		}
 
+		/// <summary>The grid position of the row (its visible index), -1 when it is on no grid.</summary>
+		public int Position => VisibleIndex;
+
+		/// <summary>The field whose change the row's last update told of (null for a whole-row update).</summary>
+		public string DataMember { get; internal set; }
+
 		public object getValue(string a_id)
 		{
 			if (a_id == null || DataObject == null)
@@ -217,6 +223,10 @@ namespace Dapfor.Net.Ui
 		public Row Row { get; }
 		public Column Column { get; }
 		public object DataItem => Row.DataObject;
+		public Column DataColumn => Column;
+
+		/// <summary>The cell's text.</summary>
+		public override string ToString() => Text;
 
 		public object Value
 		{

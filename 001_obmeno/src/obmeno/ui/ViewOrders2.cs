@@ -54,9 +54,6 @@ using obmeno.law;
 using Newtonsoft.Json;
 using System.Data;
 using Janus.Data;
-using EX = lib.ui.control.UIExtension;
-using CONST = lib.constant.Constants;
-using MARKET = obmeno.constant.StockMarket;
 
 
 namespace obmeno.ui
@@ -79,7 +76,7 @@ namespace obmeno.ui
             a_grid.AllowSorting = true;
             a_grid.ColumnHeaderContextMenu = true;
 
-            a_grid.AllowEdit = true;
+            a_grid.AllowEdit = InheritableBoolean.True;
             a_grid.ApplyLastEditInChannel = false;
             a_grid.CancelEditWhenLostDataKeyFocus = false;
 
@@ -314,6 +311,10 @@ namespace obmeno.ui
 
             #region UIControl
 
+            public bool UseTextAntialiasing { get; set; }
+
+            public Color AntialiasingBackColor { get; set; }
+
             public void initializeUI()
             {
                 this.resetText();
@@ -351,8 +352,11 @@ namespace obmeno.ui
 
         public class OrderEventArgs : CancelEventArgs
         {
+            public DSOrders order;
+
             public OrderEventArgs(DSOrders a_order)
             {
+                this.order = a_order;
             }
         }
 
@@ -405,11 +409,12 @@ namespace obmeno.ui
         /// </summary>
         private void InitializeComponent()
         {
-            this.gridOrder.Columns["CRAmteng"].HeaderStyle.HAlignment = HAlignment.Near;
-            this.gridOrder.Columns["OrderAmteng"].HeaderStyle.HAlignment = HAlignment.Near;
-            this.gridOrder.Columns["order_value"].HeaderStyle.HAlignment = HAlignment.Near;
-            this.gridOrder.Columns["order_equivalent"].HeaderStyle.HAlignment = HAlignment.Near;
-            this.gridOrder.Columns["ExecAmteng"].HeaderStyle.HAlignment = HAlignment.Near;
+            this.createComponents();
+            this.gridOrder.Columns["CRAmteng"].HeaderAlignment = TextAlignment.Near;
+            this.gridOrder.Columns["OrderAmteng"].HeaderAlignment = TextAlignment.Near;
+            this.gridOrder.Columns["order_value"].HeaderAlignment = TextAlignment.Near;
+            this.gridOrder.Columns["order_equivalent"].HeaderAlignment = TextAlignment.Near;
+            this.gridOrder.Columns["ExecAmteng"].HeaderAlignment = TextAlignment.Near;
         }
 
         #endregion
@@ -430,7 +435,7 @@ namespace obmeno.ui
             this.gridOrder.MouseDown += new MouseEventHandler(this.gridOrder_MouseDown);
             this.gridOrder.PaintRow += new Dapfor.Net.Ui.PaintRowEventHandler(this.gridOrder_PaintRow);
             this.gridOrder.RowAdded += new Dapfor.Net.Ui.GridRowEventHandler(this.gridOrder_RowAdded);
-            this.gridOrder.RowUpdated += new Dapfor.Net.Ui.GridRowUpdateEventHandler(this.gridOrder_RowUpdated);
+            this.gridOrder.RowUpdated += new EventHandler<Dapfor.Net.Ui.GridRowUpdateEventArgs>(this.gridOrder_RowUpdated);
             this.instantToolStrip.TopLevel = this.instantToolStrip.Visible = this.editToolStrip.TopLevel = this.editToolStrip.Visible = false;
         }
 
@@ -454,7 +459,7 @@ namespace obmeno.ui
                 // here.
                 foreach (MenuItem menu in m_context_menu.MenuItems)
                 {
-                    if (menu.ShortcutText.Equals(UIShortcutKeyHelper.getShortcutKeyStringX(e.KeyData)) && menu.Visible)
+                    if (UIShortcutKeyHelper.getShortcutKeyStringX(menu.Shortcut).Equals(UIShortcutKeyHelper.getShortcutKeyStringX(e.KeyData)) && menu.Visible)
                     {
                         e.Handled = true;
                         break;
@@ -483,7 +488,7 @@ namespace obmeno.ui
                     {
                         // Toggles editing for the whole grid, not one row. It stays toggled until
                         // pressed again or until initOrderGrid sets AllowEdit back to true.
-                        this.grid.AllowEdit = !this.grid.AllowEdit;
+                        this.grid.AllowEdit = this.grid.AllowEdit == InheritableBoolean.True ? InheritableBoolean.False : InheritableBoolean.True;
 
                         e.Handled = true;
                     }
@@ -519,8 +524,8 @@ namespace obmeno.ui
             }
             this.setColumnsVisible(l_config);
 
-            if (this.context_menu != null)
-                this.context_menu.ResourceDictionary.changeLanguage();
+            if (context_menu != null)
+                context_menu.ResourceDictionary.changeLanguage();
 
             initOrderGrid(gridOrder);
             if (this.data != null) {
@@ -582,13 +587,13 @@ namespace obmeno.ui
         [EditorBrowsable(EditorBrowsableState.Never)]
         private void debugOut(object a_msg, params object[] a_param)
         {
-            debug(a_msg, a_param);
+            base.debugOut(a_msg, a_param);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         private void debugOutOrderJournal(object a_msg, params object[] a_param)
         {
-            debug(a_msg, a_param);
+            base.debugOut(a_msg, a_param);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -627,7 +632,7 @@ namespace obmeno.ui
         [EditorBrowsable(EditorBrowsableState.Never)]
         private void addColumnsToDataTable(DataTable a_dt)
         {
-            DSOrders.orders.addColumnsToDataTable(a_dt);
+            DSOrders.ordersDataTable.addColumnsToDataTable(a_dt);
         }
 
         public DataTable dataTable { get; set; }
@@ -649,9 +654,8 @@ namespace obmeno.ui
         [EditorBrowsable(EditorBrowsableState.Never)]
         private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e)
         {
-            // e.sender must be a ViewOrders2, otherwise the cast throws. The message is
-            // re-dispatched as an ON_DEMAND UI event.
-            this.dispatchUIevent(new UIbroadcastReceiverEvent((ViewOrders2)e.sender, ViewOrders2.ON_DEMAND, e.broadcastMessage));
+            // The message is re-dispatched from this view as an ON_DEMAND UI event.
+            this.dispatchUIevent(new UIbroadcastReceiverEvent(this, ViewOrders2.ON_DEMAND, e.broadcastMessage));
         }
 
         #endregion // OnDemand
@@ -663,7 +667,7 @@ namespace obmeno.ui
         /// records only ord_id asc. A two-element array is {column, direction}. Any other length
         /// clears the sort keys, adds none and leaves m_sort_columns unchanged.
         /// </summary>
-        public void setSortOrder(string[] a_sort_columns)
+        public void setSortOrder(params string[] a_sort_columns)
         {
             this.gridOrder.ActiveInmem.SortKeys.Clear();
 
@@ -733,7 +737,7 @@ namespace obmeno.ui
                 get_Streaming_Connector().sendMessage(ldict_request);
             }
             catch (SocketConnector.WaitReplyTimeoutException ex) {
-                debug("reconnectSocketConnector() WaitReplyTimeout:", ex.Message);
+                debug("reconnectSocketConnector() WaitReplyTimeout:", ex);
             } catch (Exception) {
                debugError(EnumErrorMessage.ERROR_CONNECTION_SERVER_FAIL, EnumErrorMessageDetail.EM119);
             }
@@ -784,14 +788,14 @@ namespace obmeno.ui
                     else if (isSLColumn(this.gridOrder.CurrentColumn.DataMember))
                     {
                         // Rows without a stop-loss price send nothing.
-                        if (this.gridOrder.CurrentRow.DataRow["sl_price"].ToStringEmptyOrNull() != string.Empty)
+                        if (this.getDataRowFromGridRow(this.gridOrder.CurrentRow)["sl_price"].ToStringEmptyOrNull() != string.Empty)
                         {
                             ManageOrdersMethod o = ManageOrdersMethod.startSL;
 
                             Dictionary<string, object> l_update_dict = new Dictionary<string, object>();
                             Dictionary<string, object> l_order_dict = new Dictionary<string, object>();
 
-                            l_order_dict[DSOrders.orders.COL_SL_PRICE] = this.gridOrder.CurrentRow.DataRow["sl_price"].ToStringEmptyOrNull();
+                            l_order_dict[DSOrders.ordersDataTable.COL_SL_PRICE] = this.getDataRowFromGridRow(this.gridOrder.CurrentRow)["sl_price"].ToStringEmptyOrNull();
 
                             l_update_dict[Constants.COMPONENT_RET_BODY] = l_order_dict;
                             // A new receiver is created per request so the reply can be routed to
@@ -801,11 +805,10 @@ namespace obmeno.ui
                                 this.moduleID,
                                 this,
                                 "onMessage");
-                            // The order is identified by the data row's ID here, while the update
-                            // paths use ord_id.
+                            // The order is identified by its ord_id, as on the update paths.
                             m_api.manageOrder(
                                   receiver.id,
-                                  this.gridOrder.CurrentRow.DataRow.ID.ToString(),
+                                  this.getDataRowFromGridRow(this.gridOrder.CurrentRow)["ord_id"].ToString(),
                                   l_update_dict,
                                   o,
                                   new PlaceOrderClientReceiver(this, receiver, new obmeno.dialog.DialogWaiting(this), null));
@@ -966,10 +969,9 @@ namespace obmeno.ui
         private void contextMenu_Popup(object sender, EventArgs e)
         {
             dispatchUIevent(new UIEvent(this, UIEvent.CONTEXT_MENU_POPUP));
-            // Assumes the close item sits at ClosePosition - 1. Inserting items before that index
-            // shifts it. With no container the item is shown; otherwise it is shown only when the
+            // With no container the close item is shown; otherwise it is shown only when the
             // container's control is a UIFloatingWindow.
-            m_context_menu.MenuItems[UIContextMenu.IndexPosition.ClosePosition - 1].Visible = this.container != null ? this.container.control is UIFloatingWindow : true;
+            this.mnuClose.Visible = this.container != null ? this.container.control is UIFloatingWindow : true;
         }
 
         public void toggleFilterOrderRow()
@@ -1084,7 +1086,7 @@ namespace obmeno.ui
         }
 
         /// <summary>
-        /// Row data that is not a DataRow is looked up in DataKeyIndex by its ID.
+        /// Row data that is not a DataRow is the view of a data row (its accessor's source).
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
         private DataRow getDataRowFromGridRow(Row a_row)
@@ -1092,7 +1094,7 @@ namespace obmeno.ui
             if (a_row.DataRow is DataRow)
                 return (DataRow)a_row.DataRow;
 
-            return (DataRow)this.gridOrder.DataKeyIndex[a_row.DataRow.ID];
+            return UIGrid2.getDataRow(a_row);
 
         }
 
@@ -1170,27 +1172,27 @@ namespace obmeno.ui
                     Dictionary<string, object> l_sendDict = new Dictionary<string, object>();
                     Dictionary<string, object> l_order = new Dictionary<string, object>();
 
-                    l_order[DSOrders.orders.COL_ORDER_PRICE] = l_editRow.order_price;
-                    l_order[DSOrders.orders.COL_QTY] = l_editRow.order_qty;
-                    l_order[DSOrders.orders.COL_CR_PRICE] = l_editRow.cr_price;
-                    l_order[DSOrders.orders.COL_CR_QTY] = l_editRow.cr_qty;
-                    l_order[DSOrders.orders.COL_CR_REASON_CODE] = l_editRow.cr_reason_code;
-                    l_order[DSOrders.orders.COL_USER_REMARK] = l_editRow.user_remark;
-                    l_order[DSOrders.orders.COL_IRST_CR_PRICE] = l_editRow.first_cr_price;
-                    l_order[DSOrders.orders.COL_ACTIVE_DATE] = FormatUtil.formatDateTime(l_editRow.active_date, ObmenoFormat.FORMAT_DATE_TIME_TIMESTAMP);
-                    l_order[DSOrders.orders.COL_SL_PRICE] = l_editRow.sl_price;
-                    l_order[DSOrders.orders.COL_SL_SIDE] = l_editRow.sl_side;
-                    l_order[DSOrders.orders.COL_SL_VALUE_TYPE] = l_editRow.sl_value_type;
+                    l_order[DSOrders.ordersDataTable.COL_ORDER_PRICE] = l_editRow.order_price;
+                    l_order[DSOrders.ordersDataTable.COL_QTY] = l_editRow.order_qty;
+                    l_order[DSOrders.ordersDataTable.COL_CR_PRICE] = l_editRow.cr_price;
+                    l_order[DSOrders.ordersDataTable.COL_CR_QTY] = l_editRow.cr_qty;
+                    l_order[DSOrders.ordersDataTable.COL_CR_REASON_CODE] = l_editRow.cr_reason_code;
+                    l_order[DSOrders.ordersDataTable.COL_USER_REMARK] = l_editRow.user_remark;
+                    l_order[DSOrders.ordersDataTable.COL_IRST_CR_PRICE] = l_editRow.first_cr_price;
+                    l_order[DSOrders.ordersDataTable.COL_ACTIVE_DATE] = FormatUtil.formatDateTime(l_editRow.active_date, ObmenoFormat.FORMAT_DATE_TIME_TIMESTAMP);
+                    l_order[DSOrders.ordersDataTable.COL_SL_PRICE] = l_editRow.sl_price;
+                    l_order[DSOrders.ordersDataTable.COL_SL_SIDE] = l_editRow.sl_side;
+                    l_order[DSOrders.ordersDataTable.COL_SL_VALUE_TYPE] = l_editRow.sl_value_type;
 
                     #region HS2 With
 
-                    l_order[DSOrders.orders.COL_STOP_LIMIT_FLAG] = l_editRow.stop_limit_flag;
-                    l_order[DSOrders.orders.COL_TRIGGER_PRICE] = l_editRow.trigger_price;
-                    l_order[DSOrders.orders.COL_TRAIL_AMOUNT] = l_editRow.trail_amount;
-                    l_order[DSOrders.orders.COL_TRAIL_PERCENT] = l_editRow.trail_percent;
-                    l_order[DSOrders.orders.COL_TRAIL_STEP_PRICE] = l_editRow.trail_step_price;
-                    l_order[DSOrders.orders.COL_TRAIL_STEP_PERCENT] = l_editRow.trail_step_percent;
-                    l_order[DSOrders.orders.COL_LAST_TRAIL_PRICE] = l_editRow.last_trail_price;
+                    l_order[DSOrders.ordersDataTable.COL_STOP_LIMIT_FLAG] = l_editRow.stop_limit_flag;
+                    l_order[DSOrders.ordersDataTable.COL_TRIGGER_PRICE] = l_editRow.trigger_price;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_AMOUNT] = l_editRow.trail_amount;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_PERCENT] = l_editRow.trail_percent;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_STEP_PRICE] = l_editRow.trail_step_price;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_STEP_PERCENT] = l_editRow.trail_step_percent;
+                    l_order[DSOrders.ordersDataTable.COL_LAST_TRAIL_PRICE] = l_editRow.last_trail_price;
 
                    #endregion
 
@@ -1234,38 +1236,38 @@ namespace obmeno.ui
                     // This map carries side, instrument, account, channel, condition, type, price
                     // type, accept price and expire date on top of the fields the instance
                     // updateOrder sends. A field added to one map does not reach the other.
-                    l_order[DSOrders.orders.COL_BS_FLAG] = l_editRow.bs_flag;
-                    l_order[DSOrders.orders.COL_INST_ID] = l_editRow.inst_id;
-                    l_order[DSOrders.orders.COL_ACC_NO] = l_editRow.acc_no;
-                    l_order[DSOrders.orders.COL_INPUT_CHANNEL] = l_editRow.input_channel;
-                    l_order[DSOrders.orders.COL_CONDITION_CODE] = l_editRow.condition_code;
-                    l_order[DSOrders.orders.COL_ORDER_TYPE] = l_editRow.order_type;
-                    l_order[DSOrders.orders.COL_PRICE_TYPE] = l_editRow.order_price_type;
-                    l_order[DSOrders.orders.COL_ORDER_PRICE] = l_editRow.order_price;
-                    l_order[DSOrders.orders.COL_QTY] = l_editRow.order_qty;
-                    l_order[DSOrders.orders.COL_ACCEPT_PRICE] = l_editRow.accept_price;
-                    l_order[DSOrders.orders.COL_CR_PRICE] = l_editRow.cr_price;
-                    l_order[DSOrders.orders.COL_CR_QTY] = l_editRow.cr_qty;
-                    l_order[DSOrders.orders.COL_CR_REASON_CODE] = l_editRow.cr_reason_code;
-                    l_order[DSOrders.orders.COL_USER_REMARK] = l_editRow.user_remark;
-                    l_order[DSOrders.orders.COL_IRST_CR_PRICE] = l_editRow.first_cr_price;
-                    l_order[DSOrders.orders.COL_ACTIVE_DATE] = FormatUtil.formatDateTime(l_editRow.active_date, ObmenoFormat.FORMAT_DATE_TIME_TIMESTAMP);
+                    l_order[DSOrders.ordersDataTable.COL_BS_FLAG] = l_editRow.bs_flag;
+                    l_order[DSOrders.ordersDataTable.COL_INST_ID] = l_editRow.inst_id;
+                    l_order[DSOrders.ordersDataTable.COL_ACC_NO] = l_editRow.acc_no;
+                    l_order[DSOrders.ordersDataTable.COL_INPUT_CHANNEL] = l_editRow.input_channel;
+                    l_order[DSOrders.ordersDataTable.COL_CONDITION_CODE] = l_editRow.condition_code;
+                    l_order[DSOrders.ordersDataTable.COL_ORDER_TYPE] = l_editRow.order_type;
+                    l_order[DSOrders.ordersDataTable.COL_PRICE_TYPE] = l_editRow.order_price_type;
+                    l_order[DSOrders.ordersDataTable.COL_ORDER_PRICE] = l_editRow.order_price;
+                    l_order[DSOrders.ordersDataTable.COL_QTY] = l_editRow.order_qty;
+                    l_order[DSOrders.ordersDataTable.COL_ACCEPT_PRICE] = l_editRow.accept_price;
+                    l_order[DSOrders.ordersDataTable.COL_CR_PRICE] = l_editRow.cr_price;
+                    l_order[DSOrders.ordersDataTable.COL_CR_QTY] = l_editRow.cr_qty;
+                    l_order[DSOrders.ordersDataTable.COL_CR_REASON_CODE] = l_editRow.cr_reason_code;
+                    l_order[DSOrders.ordersDataTable.COL_USER_REMARK] = l_editRow.user_remark;
+                    l_order[DSOrders.ordersDataTable.COL_IRST_CR_PRICE] = l_editRow.first_cr_price;
+                    l_order[DSOrders.ordersDataTable.COL_ACTIVE_DATE] = FormatUtil.formatDateTime(l_editRow.active_date, ObmenoFormat.FORMAT_DATE_TIME_TIMESTAMP);
                     // A null expire date is sent as null. Expire dates use the date format, while
                     // the active date uses the timestamp format.
-                    l_order[DSOrders.orders.COL_EXPIRE_DATE] = l_editRow.Isexpire_dateNull() ? null : l_editRow.expire_date.ToString(FormatUtil.FORMAT_DATE);
-                    l_order[DSOrders.orders.COL_SL_PRICE] = l_editRow.sl_price;
-                    l_order[DSOrders.orders.COL_SL_SIDE] = l_editRow.sl_side;
-                    l_order[DSOrders.orders.COL_SL_VALUE_TYPE] = l_editRow.sl_value_type;
+                    l_order[DSOrders.ordersDataTable.COL_EXPIRE_DATE] = l_editRow.Isexpire_dateNull() ? null : l_editRow.expire_date.ToString(FormatUtil.FORMAT_DATE);
+                    l_order[DSOrders.ordersDataTable.COL_SL_PRICE] = l_editRow.sl_price;
+                    l_order[DSOrders.ordersDataTable.COL_SL_SIDE] = l_editRow.sl_side;
+                    l_order[DSOrders.ordersDataTable.COL_SL_VALUE_TYPE] = l_editRow.sl_value_type;
 
                     #region HS2 With
 
-                    l_order[DSOrders.orders.COL_STOP_LIMIT_FLAG] = l_editRow.stop_limit_flag;
-                    l_order[DSOrders.orders.COL_TRIGGER_PRICE] = l_editRow.trigger_price;
-                    l_order[DSOrders.orders.COL_TRAIL_AMOUNT] = l_editRow.trail_amount;
-                    l_order[DSOrders.orders.COL_TRAIL_PERCENT] = l_editRow.trail_percent;
-                    l_order[DSOrders.orders.COL_TRAIL_STEP_PRICE] = l_editRow.trail_step_price;
-                    l_order[DSOrders.orders.COL_TRAIL_STEP_PERCENT] = l_editRow.trail_step_percent;
-                    l_order[DSOrders.orders.COL_LAST_TRAIL_PRICE] = l_editRow.last_trail_price;
+                    l_order[DSOrders.ordersDataTable.COL_STOP_LIMIT_FLAG] = l_editRow.stop_limit_flag;
+                    l_order[DSOrders.ordersDataTable.COL_TRIGGER_PRICE] = l_editRow.trigger_price;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_AMOUNT] = l_editRow.trail_amount;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_PERCENT] = l_editRow.trail_percent;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_STEP_PRICE] = l_editRow.trail_step_price;
+                    l_order[DSOrders.ordersDataTable.COL_TRAIL_STEP_PERCENT] = l_editRow.trail_step_percent;
+                    l_order[DSOrders.ordersDataTable.COL_LAST_TRAIL_PRICE] = l_editRow.last_trail_price;
 
                     #endregion
 
@@ -1376,11 +1378,11 @@ namespace obmeno.ui
         {
             grid_RowUpdated(sender, e);
 
-            // Any update not already about order_status raises an order_status change as well, so
-            // status-based handling runs on every update.
+            // Any update not already about order_status repaints the row as well, so its
+            // status-based painting runs on every update.
             if (e.OldRow != null && e.OldRow.DataMember != "order_status")
             {
-                e.Row.DataRow.ItemChange("order_status");
+                e.Row.Invalidate();
             }
         }
         #endregion // Grid Row Updated
@@ -1671,7 +1673,7 @@ namespace obmeno.ui
 
         private void updateSecondaryData(DSOrders.ordersRow a_row)
         {
-            DSOrders.orders.ordersTable data = m_dao.deleteOrder(a_row.ord_id, a_row);
+            DSOrders.ordersDataTable data = m_dao.deleteOrder(a_row.ord_id, a_row);
         }
 
         #endregion // Rebuilding message

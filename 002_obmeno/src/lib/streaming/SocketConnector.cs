@@ -315,6 +315,21 @@ namespace lib.streaming
 		{
 			sendMessage(a_message.toBytes());
 		}
+
+		/// <summary>Sends a request (a command and its values) as JSON text.</summary>
+		public void sendMessage(Dictionary<string, object> a_request)
+		{
+			sendMessage(System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(a_request)));
+		}
+
+		/// <summary>A request's reply did not come in time.</summary>
+		public class WaitReplyTimeoutException : Exception
+		{
+			public WaitReplyTimeoutException(string a_message)
+				: base(a_message)
+			{
+			}
+		}
 		#endregion
 	}
 }

@@ -33,5 +33,49 @@ namespace lib.streaming
 			set { if (!m_props.ContainsKey("groupBy")) m_props["groupBy"] = value; }
 		}
 		#endregion
+
+		#region field filters
+		/// <summary>A filter on one row field: the values (key) the field may have.</summary>
+		public interface IFilter
+		{
+			string field { get; }
+
+			object key { get; }
+		}
+
+		[Serializable]
+		private class FieldFilter : IFilter
+		{
+			public FieldFilter(string a_field, object[] a_values)
+			{
+				field = a_field;
+				key = a_values;
+			}
+
+			public string field { get; private set; }
+
+			public object key { get; private set; }
+		}
+
+		private System.Collections.Generic.Dictionary<string, IFilter> m_fields = new System.Collections.Generic.Dictionary<string, IFilter>();
+
+		/// <summary>Lets through only rows whose field a_field has one of the values a_values.</summary>
+		protected void addFieldFilter(string a_field, params object[] a_values)
+		{
+			m_fields[a_field] = new FieldFilter(a_field, a_values);
+		}
+
+		/// <summary>The number of field filters.</summary>
+		public int count
+		{
+			get { return m_fields.Count; }
+		}
+
+		/// <summary>The field filters by field.</summary>
+		public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, IFilter>> GetEnumerator()
+		{
+			return m_fields.GetEnumerator();
+		}
+		#endregion
 	}
 }

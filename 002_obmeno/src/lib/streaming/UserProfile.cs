@@ -33,5 +33,19 @@ namespace lib.streaming
 				return Double.TryParse(getValue("GRID_FONT", "0"), NumberStyles.Float, CultureInfo.InvariantCulture, out l_size) ? l_size : 0;
 			}
 		}
+
+		/// <summary>
+		/// The filter the user keeps for grid a_grid of view a_view in module a_module: the JSON of
+		/// setting GRID_FILTER.module.grid.view read into dictionaries and lists, or null when there is none.
+		/// </summary>
+		public System.Collections.Generic.Dictionary<string, object> getGridFilter(string a_module, string a_grid, string a_view)
+		{
+			string l_json = getValue("GRID_FILTER." + a_module + "." + a_grid + "." + a_view, null);
+			if (l_json == null)
+			{
+				return null;
+			}
+			return new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(l_json) as System.Collections.Generic.Dictionary<string, object>;
+		}
 	}
 }

@@ -20,7 +20,7 @@ namespace lib.ui.control
 	/// BeforeDeletingRecords. Column order, widths and visibility can be saved and restored as a
 	/// string (getColumnSettings / populateColumnSettings), and so can the font.
 	/// </summary>
-	public class UIGrid2 : Grid, UIControl
+	public partial class UIGrid2 : Grid, UIControl
 	{
 		#region Fields
 

@@ -36,6 +36,12 @@ namespace lib.ui.control
 
 		public DataRowView Source { get; private set; }
 
+		/// <summary>The key of the accessor's row in a grid (the row itself).</summary>
+		public object ID
+		{
+			get { return (this.Source == null) ? null : this.Source.Row; }
+		}
+
 		/// <summary>
 		/// The table the rows come from.
 		/// </summary>

@@ -692,5 +692,21 @@ namespace lib.ui.control
 		public virtual void initializeUIForm()
 		{
 		}
+
+		#region order views
+		/// <summary>Hands a key pressed in the view's grid to the view's own KeyDown handlers.</summary>
+		protected void viewOrder_KeyDown(object sender, KeyEventArgs e)
+		{
+			this.OnKeyDown(e);
+		}
+
+		/// <summary>The streaming filter the view's rows are chosen by.</summary>
+		public lib.streaming.StreamingFilter streamingFilter { get; private set; }
+
+		public void setFilter(lib.streaming.StreamingFilter a_filter)
+		{
+			this.streamingFilter = a_filter;
+		}
+		#endregion
 	}
 }
