@@ -75,6 +75,24 @@ namespace obmeno.ui
 		{
 			this.SuspendLayout();
 			this.gridOrder.Dock = DockStyle.Fill;
+			this.addColumn("order_no", "Order No.", 80);
+			this.addColumn("client_acc_code", "Account", 80);
+			this.addColumn("product_code", "Product", 70);
+			this.addColumn("product_name", "Name", 120);
+			this.addColumn("bs_flag", "B/S", 40);
+			this.addColumn("price", "Price", 70);
+			this.addColumn("qty", "Qty", 70);
+			this.addColumn("exec_qty", "Exec. Qty", 70);
+			this.addColumn("outstand_qty", "O/S Qty", 70);
+			this.addColumn("avg_price", "Avg. Price", 70);
+			this.addColumn("order_status", "Status", 60);
+			this.addColumn("create_time", "Time", 120);
+			this.addColumn("order_value", "Value", 90);
+			this.addColumn("order_equivalent", "Equivalent", 90);
+			this.addColumn("OrderAmteng", "Order Amount", 90);
+			this.addColumn("ExecAmteng", "Exec. Amount", 90);
+			this.addColumn("CRAmteng", "C/R Amount", 90);
+			this.addColumn("stop_limit_flag", "Stop Limit", 60);
 			this.gridOrder.ContextMenu = this.contextMenu;
 			this.gridOrder.RowClick += new MouseEventHandler(this.gridOrder_RowClick);
 			this.gridOrder.PaintCell += new EventHandler<Dapfor.Net.Ui.PaintCellEventArgs>(this.grid_PaintCell);
@@ -89,9 +107,36 @@ namespace obmeno.ui
 			this.ResumeLayout(false);
 		}
 
+		/// <summary>Adds the grid column a_key captioned a_caption.</summary>
+		private void addColumn(string a_key, string a_caption, int a_width)
+		{
+			UIGridColumnStyle l_style = new UIGridColumnStyle();
+			l_style.key = a_key;
+			l_style.headerText = a_caption;
+			l_style.Width = a_width;
+			l_style.Visible = true;
+			this.gridOrder.Columns.Add(l_style);
+		}
+
 		#endregion
 
 		#region View
+
+		private DataTable m_dataTable;
+
+		/// <summary>Shows the rows of the view's table (dataTable), in their order.</summary>
+		private void showDataTable()
+		{
+			this.gridOrder.clearRows();
+			if (m_dataTable == null)
+			{
+				return;
+			}
+			foreach (DataRow l_row in m_dataTable.Rows)
+			{
+				this.gridOrder.createGridRow(new ViewOrders2.DSOrdersFeeder(l_row));
+			}
+		}
 
 		/// <summary>The module the view's requests are sent for.</summary>
 		public string moduleID

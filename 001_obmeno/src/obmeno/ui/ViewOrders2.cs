@@ -635,7 +635,7 @@ namespace obmeno.ui
             DSOrders.ordersDataTable.addColumnsToDataTable(a_dt);
         }
 
-        public DataTable dataTable { get; set; }
+        public DataTable dataTable { get { return m_dataTable; } set { m_dataTable = value; this.showDataTable(); } }
         #endregion // Support Data
 
         #region Clear ViewOrders2
