@@ -131,7 +131,7 @@ namespace obmeno.constant
 		private static Dictionary<string, object> body(Dictionary<string, object> a_request)
 		{
 			object l_body;
-			if (a_request != null && a_request.TryGetValue(Constants.COMPONENT_RET_BODY, out l_body) && l_body is Dictionary<string, object>)
+			if (a_request != null && a_request.TryGetValue(obmeno.Constants.COMPONENT_RET_BODY, out l_body) && l_body is Dictionary<string, object>)
 			{
 				return (Dictionary<string, object>)l_body;
 			}

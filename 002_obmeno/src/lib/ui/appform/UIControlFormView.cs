@@ -175,5 +175,123 @@ namespace lib.ui.appform
 			SelectNextControl(null, true, true, true, true);
 		}
 		#endregion
+		#region transactions
+		public UIAppControlAccessMode AccessMode = UIAppControlAccessMode.Edit;
+		protected lib.ui.cfg.ConfUtil confUtil = new lib.ui.cfg.ConfUtil();
+
+		/// <summary>The data-set control, which also sends the screen's transactions.</summary>
+		public UIDataSetControl DataCtrl
+		{
+			get { return datasetControl; }
+		}
+
+		public UIDataSetControl DatasetControl
+		{
+			get { return datasetControl; }
+		}
+
+		/// <summary>The fields of the row being edited.</summary>
+		public UIInputView InputView
+		{
+			get { return new UIInputView(datasetControl); }
+		}
+
+		/// <summary>The login session the screen works in.</summary>
+		public lib.security.SecuritySession SessionInfo
+		{
+			get { return AppInfo.CurrentSecuritySession; }
+		}
+
+		public virtual void datasetControl_DataSetClearAfter(object sender, UIDataSetControlDataSetEventArgs e)
+		{
+		}
+
+		public virtual void datasetControl_DataSetCommitSaveBefore(object sender, UIDataSetControlDataSetEventArgs e)
+		{
+		}
+
+		/// <summary>A transaction is on its way: the wait cursor shows until the data-set control has its answer.</summary>
+		protected void _onTransactionStart()
+		{
+			Cursor = Cursors.WaitCursor;
+		}
+		#endregion
+
+		#region task rights
+		/// <summary>The task (function code) whose rights the screen's actions follow.</summary>
+		public string TaskCode { get; set; }
+
+		/// <summary>
+		/// New, Save and Delete are enabled only when the user's access to TaskCode is ALL; with no right
+		/// to it they are all disabled.
+		/// </summary>
+		protected void initAppAuth()
+		{
+			string l_access = UIMainForm.activeMainForm == null ? null : UIMainForm.activeMainForm.getFunctionAccessAction(TaskCode);
+			bool l_edit = "ALL".Equals(l_access);
+			tbNew.enabled = l_edit;
+			tbSave.enabled = l_edit;
+			tbDelete.enabled = l_edit;
+		}
+		#endregion
+
+		#region role and detail tabs
+		/// <summary>A view opened for a role (or several, comma separated), kept in ScreenID.</summary>
+		public UIControlFormView(string a_role)
+			: this()
+		{
+			ScreenID = a_role;
+		}
+
+		private TabControl m_detailTabFolder;
+
+		/// <summary>The data set control of the screen (datasetControl).</summary>
+		protected UIDataSetControl m_datasetControl
+		{
+			get { return datasetControl; }
+		}
+
+		/// <summary>The tabs of the detail views (addDetailUserControl), docked at the bottom of the screen.</summary>
+		public TabControl detailTabFolder
+		{
+			get
+			{
+				if (m_detailTabFolder == null)
+				{
+					m_detailTabFolder = new TabControl();
+					m_detailTabFolder.Dock = DockStyle.Bottom;
+					m_detailTabFolder.Height = 220;
+					Controls.Add(m_detailTabFolder);
+				}
+				return m_detailTabFolder;
+			}
+		}
+
+		/// <summary>Adds a_view as a tab of detailTabFolder, titled by its Text.</summary>
+		public void addDetailUserControl(Control a_view)
+		{
+			TabPage l_page = new TabPage(a_view.Text);
+			a_view.Dock = DockStyle.Fill;
+			l_page.Controls.Add(a_view);
+			detailTabFolder.TabPages.Add(l_page);
+		}
+		#endregion
+
+		#region required fields
+		/// <summary>Refuses the action (an AppException, shown to the user) when one of the fields is empty.</summary>
+		protected void checkIfNull(params Control[] a_fields)
+		{
+			foreach (Control l_field in a_fields)
+			{
+				UIFieldRowInput l_row = l_field as UIFieldRowInput;
+				string l_text = l_row != null ? l_row.textBox.Text : l_field.Text;
+				if (l_text.Trim().Length == 0)
+				{
+					string l_caption = l_row != null ? l_row.label.Text : l_field.Name;
+					throw new lib.exception.AppException("Msg.FieldRequired", l_caption.TrimStart('=').Trim());
+				}
+			}
+		}
+		#endregion
 	}
 }

@@ -184,12 +184,6 @@ namespace lib.ui.control
 			get { return this; }
 		}
 
-		/// <summary>The focused row.</summary>
-		public Row CurrentRow
-		{
-			get { return this.FocusedRow; }
-		}
-
 		/// <summary>The column of the focused cell: the one last clicked.</summary>
 		public Column CurrentColumn { get; private set; }
 
