@@ -46,6 +46,7 @@ namespace obmeno.ui
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.createComponents();
 			this.Name = "ViewClOrderBook";
 			this.gridPrice = new UITextBoxIntField();
 			this.editControlArea.SuspendLayout();
@@ -135,7 +136,7 @@ namespace obmeno.ui
 		/// </summary>
 		private void viewData_Reconnected(object sender, BroadcastReceiverEventArgs e)
 		{
-			log.write("Broadcast reconnected");
+			log.log("Broadcast reconnected");
 
 			if(viewData != null)
 			{

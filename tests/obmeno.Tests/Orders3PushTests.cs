@@ -9,7 +9,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The order journal 2 screens of the third pass (on the ViewOrders2 order grid), opened from the function list of the logged-on session.</summary>
+	/// <summary>The order journal 2 screens (on the ViewOrders2 order grid) and the client order journal of the third pass, opened from the function list of the logged-on session.</summary>
 	public class Orders3PushTests
 	{
 		private static T field<T>(object a_object, System.Type a_type, string a_name)
@@ -51,6 +51,23 @@ namespace obmeno.Tests
 		public void dealerOrderJournal2ShowsTheOrdersOfTheStandInOnRefresh()
 		{
 			Assert.Contains("O000001", shownOrders("MTS.DealerOrderJournal2", typeof(ViewDealerOrderJournal2)));
+		}
+
+		[Fact]
+		public void clientOrderJournalBloombergShowsTheClientOrdersOfTheStandIn()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClOrderJournalBloomberg");
+			try
+			{
+				ViewClOrderJournalBloomberg l_journal = Assert.IsType<ViewClOrderJournalBloomberg>(l_form.view);
+				ViewClOrders l_orders = field<ViewClOrders>(l_journal, typeof(ViewClOrderBook), "viewData");
+				Assert.Contains(l_orders.dataTable.Rows.Cast<DataRow>(), r => (string)r["cacc_order_id"] == "CL00001" && (string)r["client_acc_id"] == "C0001");
+				Assert.Same(l_orders.dataTable, l_orders.grid.DataSource);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
 		}
 	}
 }

@@ -1181,6 +1181,8 @@ namespace Janus.Windows.GridEX
 		}
 
 		public bool AlternatingColors { get; set; }
+		/// <summary>Completes a typed cell text from the values of the column.</summary>
+		public bool AutoComplete { get; set; }
 		public bool GroupByBoxVisible { get; set; }
 		public string GroupByBoxInfoText { get; set; }
 		public InheritableBoolean TotalRow { get; set; }

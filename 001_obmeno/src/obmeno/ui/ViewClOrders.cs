@@ -85,6 +85,12 @@ namespace obmeno.ui
             {
                 this.order = a_data;
             }
+
+            /// <summary>The order's (first) row, or null when the order has none.</summary>
+            public ClOrderRow Row
+            {
+                get { return (this.order == null || this.order.Rows.Count == 0) ? null : new ClOrderRow(this.order.Rows[0]); }
+            }
         }
 
         public delegate void ClOrderEventHandler(object sender, ClOrderEventArgs e);
@@ -887,6 +893,18 @@ namespace obmeno.ui
             {
                 return this.gridData;
             }
+        }
+
+        /// <summary>The data set of the client orders.</summary>
+        public System.Data.DataSet DataSet
+        {
+            get { return this.dataSet; }
+        }
+
+        /// <summary>Reloads today's orders (as the refresh task does).</summary>
+        public void Retrieve()
+        {
+            this.taskRefresh_ActionPerformed(this, System.EventArgs.Empty);
         }
     }
 }

@@ -471,5 +471,8 @@ namespace lib.ui.form
 			base.OnLoad(e);
 		}
 		#endregion
+
+		/// <summary>The price level (number of price steps) box a book screen may show; null where it has none.</summary>
+		protected lib.ui.control.UITextBoxIntField gridPriceLevel;
 	}
 }
