@@ -35,6 +35,40 @@ namespace obmeno.broadcast
 			this.description = a_description;
 			this.owner = a_owner;
 			this.method = a_method;
+			m_receiver.MessageReceived += new lib.streaming.BroadcastReceiverEventHandler(this.dispatch);
+		}
+
+		/// <summary>
+		/// Listens on the main form's connector for the messages a_filter lets through (none once
+		/// a_filter is null); each goes to the owner's method.
+		/// </summary>
+		public void listen(lib.streaming.StreamingFilter a_filter)
+		{
+			if (a_filter == null)
+			{
+				m_receiver.socketReceiver = null;
+				return;
+			}
+			if (m_receiver.socketReceiver == null && lib.ui.appform.UIMainForm.activeMainForm != null)
+			{
+				m_receiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+				m_receiver.socketReceiver.ensureConnected();
+			}
+			m_receiver.setFilter(a_filter);
+		}
+
+		/// <summary>Hands a message to the owner's method (sender, event args) by its name.</summary>
+		private void dispatch(object a_sender, lib.streaming.BroadcastReceiverEventArgs a_e)
+		{
+			if (this.owner == null || this.method == null)
+			{
+				return;
+			}
+			System.Reflection.MethodInfo l_method = this.owner.GetType().GetMethod(this.method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(object), typeof(lib.streaming.BroadcastReceiverEventArgs) }, null);
+			if (l_method != null)
+			{
+				l_method.Invoke(this.owner, new object[] { a_sender, a_e });
+			}
 		}
 
 		#region Properties

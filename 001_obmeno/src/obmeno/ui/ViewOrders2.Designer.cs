@@ -101,6 +101,8 @@ namespace obmeno.ui
 			this.mnuClose.Click += delegate (object sender, EventArgs e) { this.FindForm().Close(); };
 			this.contextMenu.MenuItems.Add(this.mnuClose);
 			this.contextMenu.Popup += new EventHandler(this.contextMenu_Popup);
+			this.StreamingFilterChanged += new EventHandler(this.listenForOrders);
+			this.Disposed += delegate (object sender, EventArgs e) { if (this.broadcastReceiver != null) this.broadcastReceiver.listen(null); };
 			this.Controls.Add(this.gridOrder);
 			this.Name = "ViewOrders2";
 			this.Size = new Size(600, 300);
@@ -251,6 +253,78 @@ namespace obmeno.ui
 			{
 				this.contextMenu.Show(this.gridOrder, this.gridOrder.PointToClient(Cursor.Position));
 			}
+		}
+
+		#endregion
+
+		#region Broadcast
+
+		/// <summary>Listens for the orders the view's (new) streaming filter lets through.</summary>
+		private void listenForOrders(object sender, EventArgs e)
+		{
+			if (this.broadcastReceiver == null)
+			{
+				this.initBroadcastReceiver();
+			}
+			this.broadcastReceiver.listen(this.streamingFilter);
+		}
+
+		/// <summary>
+		/// An order broadcast: OrderReceived may refuse it; else its rows go into the view's table (a
+		/// row replacing the one of its order_id) and the grid, and OrderUpdated is raised.
+		/// </summary>
+		private void onMessage(object sender, BroadcastReceiverEventArgs e)
+		{
+			obmeno.streaming.OrderJournalMessage l_msg = e.data as obmeno.streaming.OrderJournalMessage;
+			if (l_msg == null || l_msg.data == null || l_msg.data.orders.Rows.Count == 0 || m_dataTable == null)
+			{
+				return;
+			}
+			OrderEventArgs l_args = new OrderEventArgs(l_msg.data);
+			if (this.OrderReceived != null)
+			{
+				this.OrderReceived(this, l_args);
+			}
+			if (l_args.Cancel)
+			{
+				return;
+			}
+			foreach (DataRow l_row in l_msg.data.orders.Rows)
+			{
+				this.mergeOrder(l_row);
+			}
+			if (this.OrderUpdated != null)
+			{
+				this.OrderUpdated(this, l_args);
+			}
+		}
+
+		/// <summary>Puts order a_row into the view's table (over the row of its order_id) and shows it.</summary>
+		private void mergeOrder(DataRow a_row)
+		{
+			DataRow l_target = m_dataTable.Select("order_id = '" + Convert.ToString(a_row["order_id"]).Replace("'", "''") + "'").FirstOrDefault();
+			bool l_new = l_target == null;
+			if (l_new)
+			{
+				l_target = m_dataTable.NewRow();
+			}
+			foreach (DataColumn l_column in a_row.Table.Columns)
+			{
+				if (m_dataTable.Columns.Contains(l_column.ColumnName))
+				{
+					l_target[l_column.ColumnName] = a_row[l_column];
+				}
+			}
+			if (l_new)
+			{
+				m_dataTable.Rows.Add(l_target);
+			}
+			m_dataTable.AcceptChanges();
+			if (l_new)
+			{
+				this.gridOrder.createGridRow(new ViewOrders2.DSOrdersFeeder(l_target));
+			}
+			this.gridOrder.Invalidate();
 		}
 
 		#endregion

@@ -729,9 +729,16 @@ namespace lib.ui.control
 		/// <summary>The streaming filter the view's rows are chosen by.</summary>
 		public lib.streaming.StreamingFilter streamingFilter { get; private set; }
 
+		/// <summary>Raised when the view is given another streaming filter.</summary>
+		public event EventHandler StreamingFilterChanged;
+
 		public void setFilter(lib.streaming.StreamingFilter a_filter)
 		{
 			this.streamingFilter = a_filter;
+			if (this.StreamingFilterChanged != null)
+			{
+				this.StreamingFilterChanged(this, EventArgs.Empty);
+			}
 		}
 		#endregion
 	}
