@@ -1075,7 +1075,7 @@ namespace obmeno.ui
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        private Image getImageFromList(int a_index)
+        private System.Drawing.Image getImageFromList(int a_index)
         {
             // Indexes at or past the image count give null; a negative index still reaches the
             // indexer.
