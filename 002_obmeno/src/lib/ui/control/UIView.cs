@@ -708,5 +708,28 @@ namespace lib.ui.control
 			return MessageBox.Show(this, a_message, lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 		}
 		#endregion
+
+		#region order views
+		/// <summary>Hands a key pressed in the view's grid to the view's own KeyDown handlers.</summary>
+		protected void viewOrder_KeyDown(object sender, KeyEventArgs e)
+		{
+			this.OnKeyDown(e);
+		}
+
+		/// <summary>The streaming filter the view's rows are chosen by.</summary>
+		public lib.streaming.StreamingFilter streamingFilter { get; private set; }
+
+		/// <summary>Raised when the view is given another streaming filter.</summary>
+		public event EventHandler StreamingFilterChanged;
+
+		public void setFilter(lib.streaming.StreamingFilter a_filter)
+		{
+			this.streamingFilter = a_filter;
+			if (this.StreamingFilterChanged != null)
+			{
+				this.StreamingFilterChanged(this, EventArgs.Empty);
+			}
+		}
+		#endregion
 	}
 }

@@ -472,5 +472,8 @@ namespace lib.ui.form
 		/// </summary>
 		public string Permission = lib.core.Constant.PERM_VIEW;
 		#endregion
+
+		/// <summary>The price level (number of price steps) box a book screen may show; null where it has none.</summary>
+		protected lib.ui.control.UITextBoxIntField gridPriceLevel;
 	}
 }
