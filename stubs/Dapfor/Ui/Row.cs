@@ -63,7 +63,8 @@ namespace Dapfor.Net.Ui
 		public Color BackColor
 		{
 			get { return m_back_color; }
-			set { m_back_color = value; Invalidate(); }
+			// repaints only on a change: a row painter sets the colour it already has on each paint
+			set { if (m_back_color != value) { m_back_color = value; Invalidate(); } }
 		}
 		private Color m_back_color = Color.Empty;
 
