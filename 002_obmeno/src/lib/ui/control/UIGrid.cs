@@ -60,7 +60,11 @@ namespace lib.ui.control
 			get { return base.DataSource; }
 			set
 			{
-				applyGridAttribute();
+				// the designer binds before it names the column styles: those are laid out later (initializeUI, OnHandleCreated)
+				if (!System.Linq.Enumerable.Any(m_gridAttribute.columnStyles, s => string.IsNullOrEmpty(s.DataMember)))
+				{
+					applyGridAttribute();
+				}
 				base.DataSource = value;
 			}
 		}
