@@ -174,7 +174,10 @@ namespace obmeno.server
 			{
 				return new DSOrders();
 			}
-			return new TradingEngine().getOrderById((string)a_order["order_id"]);
+			// the order alone: its one caller (the order execution screen) asks for the executions itself
+			DSOrders l_orders = new TradingEngine().getOrderById((string)a_order["order_id"]);
+			l_orders.executed_trades.Clear();
+			return l_orders;
 		}
 
 		public void removeTradingLineCache()

@@ -104,8 +104,18 @@ namespace obmeno.server
 				bool l_match = true;
 				foreach (KeyValuePair<string, object> l_condition in a_conditions)
 				{
-					if (a_table.Columns.Contains(l_condition.Key) && l_condition.Value != null && l_condition.Value != DBNull.Value
-						&& !object.Equals(l_row[l_condition.Key], convert(l_condition.Value, a_table.Columns[l_condition.Key].DataType)))
+					if (!a_table.Columns.Contains(l_condition.Key) || l_condition.Value == null || l_condition.Value == DBNull.Value)
+					{
+						continue;
+					}
+					object l_value = convert(l_condition.Value, a_table.Columns[l_condition.Key].DataType);
+					object l_cell = l_row[l_condition.Key];
+					// a date (no time of day) given for a date-time column matches that day
+					if (l_value is DateTime && ((DateTime)l_value).TimeOfDay == TimeSpan.Zero && l_cell is DateTime)
+					{
+						l_cell = ((DateTime)l_cell).Date;
+					}
+					if (!object.Equals(l_cell, l_value))
 					{
 						l_match = false;
 						break;

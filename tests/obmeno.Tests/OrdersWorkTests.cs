@@ -3,8 +3,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
+using lib.proxy;
+using lib.service;
+using lib.ui.appform;
 using lib.ui.control;
 using lib.ui.form;
+using obmeno.info;
+using obmeno.order;
 using obmeno.ui;
 using Xunit;
 
@@ -34,6 +39,89 @@ namespace obmeno.Tests
 			{
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		private static ITradingEngine engine()
+		{
+			return new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
+		}
+
+		/// <summary>Places a_qty of 00005 for C0001 today, as another user would.</summary>
+		private static DSOrders placeOrder(decimal a_qty)
+		{
+			OrderInputInfo l_order = new OrderInputInfo();
+			l_order.client_acc_code = "C0001";
+			l_order.exchange_code = "HKEX";
+			l_order.product_code = "00005";
+			l_order.bs_flag = BSFlag.Buy;
+			l_order.order_type = "L";
+			l_order.price = 61.00m;
+			l_order.qty = a_qty;
+			l_order.order_validity = "DAY";
+			return engine().getOrderById(engine().placeOrder(l_order).order_id);
+		}
+
+		[Fact]
+		public void orderEnquirySearchListsTodaysOrdersAndShowsThePickedOne()
+		{
+			string l_placed = placeOrder(400).orders[0].order_id;
+			int l_shown = TestSession.messages.Count;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderEnquiry");
+			// the user picks the last of the listed orders (the one just placed) and presses OK
+			Timer l_picker = new Timer();
+			l_picker.Interval = 200;
+			l_picker.Tick += delegate
+			{
+				foreach (UIViewLookup l_lookup in Application.OpenForms.OfType<UIViewLookup>().ToArray())
+				{
+					l_picker.Stop();
+					l_lookup.gridLookup.Row = l_lookup.gridLookup.RowCount - 1;
+					l_lookup.DialogResult = DialogResult.OK;
+				}
+			};
+			try
+			{
+				l_form.Show();
+				l_picker.Start();
+				field<Button>(l_form.view, "btnSearch").PerformClick();
+				System.Data.DataTable l_orders = field<System.Data.DataTable>(l_form.view, "tableOrders");
+				Assert.Equal(l_placed, l_orders.Rows[0]["order_id"]);
+				Assert.Equal(400m, l_orders.Rows[0]["qty"]);
+				// the listed orders were formatted without an error box
+				Assert.Equal(l_shown, TestSession.messages.Count);
+			}
+			finally
+			{
+				l_picker.Dispose();
+				l_form.Close();
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void orderExecutionFillsTheKeyedOrder()
+		{
+			DSOrders l_placed = placeOrder(1200);
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderExecution");
+			try
+			{
+				l_form.Show();
+				ViewOrderExecutionBase l_view = (ViewOrderExecutionBase)l_form.view;
+				l_view.retrieveOrderByNo(l_placed.orders[0].order_no);
+				// the outstanding quantity is offered; the dealer fills 400 of it
+				Assert.Equal(1200m, field<obmeno.control.TextBoxQty>(l_view, "txtExecQty").Value);
+				field<obmeno.control.TextBoxQty>(l_view, "txtExecQty").Value = 400m;
+				field<Button>(l_view, "btnAdd").PerformClick();
+				DSOrders.ordersRow l_order = engine().getOrderById(l_placed.orders[0].order_id).orders[0];
+				Assert.Equal(400m, l_order.exec_qty);
+				Assert.Equal(800m, l_order.outstand_qty);
+				Assert.Equal(400m, Assert.Single(field<DSOrders>(l_view, "dsOrders").executed_trades.Rows.Cast<System.Data.DataRow>())["qty"]);
+			}
+			finally
+			{
+				l_form.Close();
+				l_form.Dispose();
 			}
 		}
 

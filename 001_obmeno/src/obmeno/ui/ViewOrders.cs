@@ -156,9 +156,9 @@ namespace obmeno.ui {
 				if(obmeno.springer.SpringerClient.prop.getBoolean("ENABLE_ORDER_ROW_COLOR_CODE", true))
 				{
 					DataRowView drView = e.Row.DataRow as DataRowView;
-					// Rows whose DataRow is not a DataRowView are skipped here but still get the
-					// general formatting below.
-					if(drView != null) {
+					// Rows whose DataRow is not a DataRowView of an order row (a lookup's plain
+					// table) are skipped here but still get the general formatting below.
+					if(drView != null && drView.Row is DSOrders.ordersRow) {
 						DSOrders.ordersRow orow = (DSOrders.ordersRow)drView.Row;
 						// Marks orders whose TransactionUID equals "SPRINGER/" plus this machine's
 						// name, i.e. orders placed from this workstation, by prefixing "M/" to the
