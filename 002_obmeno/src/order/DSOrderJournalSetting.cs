@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization;
@@ -65,7 +64,7 @@ namespace obmeno.order
 		#region setting
 		/// <summary>The table "setting".</summary>
 		[Serializable]
-		public class settingDataTable : DataTable, IEnumerable
+		public class settingDataTable : TypedDataTable<settingRow>
 		{
 			public settingDataTable() : base("setting")
 			{
@@ -103,16 +102,6 @@ namespace obmeno.order
 			{
 			}
 
-			public settingRow this[int a_index]
-			{
-				get { return (settingRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public settingRow NewsettingRow()
 			{
 				return (settingRow)NewRow();
@@ -122,43 +111,13 @@ namespace obmeno.order
 			{
 				Rows.Add(a_row);
 			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new settingDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new settingRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(settingRow);
-			}
 		}
 
 		/// <summary>The row of the table "setting": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class settingRow : DataRow
+		public class settingRow : TypedDataRow
 		{
 			internal settingRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'setting' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string columns { get { return (string)getValue("columns"); } set { this["columns"] = value; } }
@@ -171,7 +130,7 @@ namespace obmeno.order
 		#region tbl_config
 		/// <summary>The table "tbl_config": the filter entries of the setting screen.</summary>
 		[Serializable]
-		public class tbl_configDataTable : DataTable, IEnumerable
+		public class tbl_configDataTable : TypedDataTable<tbl_config_dataRow>
 		{
 			public tbl_configDataTable() : base("tbl_config")
 			{
@@ -180,36 +139,6 @@ namespace obmeno.order
 
 			protected tbl_configDataTable(SerializationInfo a_info, StreamingContext a_context) : base(a_info, a_context)
 			{
-			}
-
-			public tbl_config_dataRow this[int a_index]
-			{
-				get { return (tbl_config_dataRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new tbl_configDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new tbl_config_dataRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(tbl_config_dataRow);
 			}
 		}
 

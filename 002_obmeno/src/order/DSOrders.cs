@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization;
@@ -70,7 +69,7 @@ namespace obmeno.order
 		#region orders
 		/// <summary>The table "orders".</summary>
 		[Serializable]
-		public class ordersDataTable : DataTable, IEnumerable
+		public class ordersDataTable : TypedDataTable<ordersRow>
 		{
 			public ordersDataTable() : base("orders")
 			{
@@ -172,16 +171,6 @@ namespace obmeno.order
 			{
 			}
 
-			public ordersRow this[int a_index]
-			{
-				get { return (ordersRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public ordersRow NewordersRow()
 			{
 				return (ordersRow)NewRow();
@@ -195,26 +184,6 @@ namespace obmeno.order
 			public void RemoveordersRow(ordersRow a_row)
 			{
 				Rows.Remove(a_row);
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new ordersDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new ordersRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(ordersRow);
 			}
 
 			#region order request fields
@@ -262,20 +231,10 @@ namespace obmeno.order
 		}
 
 		/// <summary>A row of the table "orders": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class ordersRow : DataRow
+		public class ordersRow : TypedDataRow
 		{
 			internal ordersRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'orders' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string order_id { get { return (string)getValue("order_id"); } set { this["order_id"] = value; } }
@@ -560,7 +519,7 @@ namespace obmeno.order
 		#region executed_trades
 		/// <summary>The table "executed_trades".</summary>
 		[Serializable]
-		public class executed_tradesDataTable : DataTable, IEnumerable
+		public class executed_tradesDataTable : TypedDataTable<executed_tradesRow>
 		{
 			public executed_tradesDataTable() : base("executed_trades")
 			{
@@ -580,16 +539,6 @@ namespace obmeno.order
 			{
 			}
 
-			public executed_tradesRow this[int a_index]
-			{
-				get { return (executed_tradesRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public executed_tradesRow Newexecuted_tradesRow()
 			{
 				return (executed_tradesRow)NewRow();
@@ -604,43 +553,13 @@ namespace obmeno.order
 			{
 				Rows.Remove(a_row);
 			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new executed_tradesDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new executed_tradesRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(executed_tradesRow);
-			}
 		}
 
 		/// <summary>A row of the table "executed_trades": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class executed_tradesRow : DataRow
+		public class executed_tradesRow : TypedDataRow
 		{
 			internal executed_tradesRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'executed_trades' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string trade_id { get { return (string)getValue("trade_id"); } set { this["trade_id"] = value; } }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 
 namespace obmeno.order
@@ -45,7 +44,7 @@ namespace obmeno.order
 		#region product_position_summary_setting
 		/// <summary>The table "product_position_summary_setting".</summary>
 		[Serializable]
-		public class product_position_summary_settingDataTable : DataTable, IEnumerable
+		public class product_position_summary_settingDataTable : TypedDataTable<product_position_summary_settingRow>
 		{
 			public product_position_summary_settingDataTable() : base("product_position_summary_setting")
 			{
@@ -54,42 +53,12 @@ namespace obmeno.order
 				Columns.Add("ALERT_PERCENTAGE", typeof(double));
 			}
 
-			public product_position_summary_settingRow this[int a_index]
-			{
-				get { return (product_position_summary_settingRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public product_position_summary_settingRow Addproduct_position_summary_settingRow(long a_from_mv, long a_to_mv, double a_alert_percentage)
 			{
 				product_position_summary_settingRow l_row = (product_position_summary_settingRow)NewRow();
 				l_row.ItemArray = new object[] { a_from_mv, a_to_mv, a_alert_percentage };
 				Rows.Add(l_row);
 				return l_row;
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new product_position_summary_settingDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new product_position_summary_settingRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(product_position_summary_settingRow);
 			}
 		}
 
