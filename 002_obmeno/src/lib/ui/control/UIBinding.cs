@@ -5,42 +5,98 @@ namespace lib.ui.control
 {
 	/// <summary>
 	/// Binds one property of a control to a column of the control's bindingDataSource (a DataTable,
-	/// DataView, DataSet table or BindingSource), as named by bindingDataMember. The widgets call
-	/// it whenever either of the two is set, so the order in which the designer sets them does not
+	/// DataView, DataSet table or BindingSource), as named by bindingDataMember. The widgets keep one
+	/// and hand it both whenever either is set, so the order in which the designer sets them does not
 	/// matter.
 	/// </summary>
-	public static class UIBinding
+	public class UIBinding
 	{
-		#region Methods
+		#region Fields
 
-		public static void bind(Control a_control, string a_property, object a_source, string a_member)
+		private Control m_control;
+		private string m_property;
+		private object m_dataSource = null;
+		private string m_dataMember = null;
+		private string m_formatString = null;
+
+		#endregion
+
+		#region Constructors
+
+		public UIBinding(Control a_control, string a_property)
 		{
-			bind(a_control, a_property, a_source, a_member, null);
+			m_control = a_control;
+			m_property = a_property;
+		}
+
+		#endregion
+
+		#region Properties
+
+		public object dataSource
+		{
+			get { return m_dataSource; }
+			set
+			{
+				m_dataSource = value;
+				bind();
+			}
+		}
+
+		public string dataMember
+		{
+			get { return m_dataMember; }
+			set
+			{
+				m_dataMember = value;
+				bind();
+			}
 		}
 
 		/// <summary>
-		/// Drops the earlier binding of a_property and, when both source and member are given, adds
+		/// Format of a bound value (e.g. "n2", "G"), also given to the binding that stands.
+		/// </summary>
+		public string formatString
+		{
+			get { return m_formatString; }
+			set
+			{
+				m_formatString = value;
+				Binding l_binding = m_control.DataBindings[m_property];
+				if (l_binding != null)
+				{
+					l_binding.FormatString = value;
+				}
+			}
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Drops the earlier binding of the property and, when both source and member are given, adds
 		/// the new one. A DBNull value shows as an empty text.
 		/// </summary>
-		public static void bind(Control a_control, string a_property, object a_source, string a_member, string a_format)
+		private void bind()
 		{
-			Binding l_old = a_control.DataBindings[a_property];
+			Binding l_old = m_control.DataBindings[m_property];
 			if (l_old != null)
 			{
-				a_control.DataBindings.Remove(l_old);
+				m_control.DataBindings.Remove(l_old);
 			}
-			if (a_source == null || string.IsNullOrEmpty(a_member))
+			if (m_dataSource == null || string.IsNullOrEmpty(m_dataMember))
 			{
 				return;
 			}
-			Binding l_binding = new Binding(a_property, a_source, a_member, true, DataSourceUpdateMode.OnValidation);
-			l_binding.NullValue = (a_property == "Text") ? (object)"" : null;
+			Binding l_binding = new Binding(m_property, m_dataSource, m_dataMember, true, DataSourceUpdateMode.OnValidation);
+			l_binding.NullValue = (m_property == "Text") ? (object)"" : null;
 			l_binding.DataSourceNullValue = DBNull.Value;
-			if (!string.IsNullOrEmpty(a_format))
+			if (!string.IsNullOrEmpty(m_formatString))
 			{
-				l_binding.FormatString = a_format;
+				l_binding.FormatString = m_formatString;
 			}
-			a_control.DataBindings.Add(l_binding);
+			m_control.DataBindings.Add(l_binding);
 		}
 
 		#endregion

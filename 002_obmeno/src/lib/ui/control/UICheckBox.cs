@@ -16,8 +16,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 		private DataType m_dataType = DataType.BOOLEAN;
 		private UICheckBoxAlignment m_alignment = UICheckBoxAlignment.Left;
 
@@ -37,6 +36,7 @@ namespace lib.ui.control
 		public UICheckBox()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Value");
 		}
 
 		#endregion
@@ -46,23 +46,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		[DefaultValue(DataType.BOOLEAN)]

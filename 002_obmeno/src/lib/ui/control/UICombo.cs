@@ -20,8 +20,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 		private object m_previousValue = null;
 		private string m_dropDownRowFilter = null;
 		private DataTable m_dbData = null;
@@ -50,6 +49,7 @@ namespace lib.ui.control
 		public UICombo()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Value");
 			this.valueInList = true;
 		}
 
@@ -60,23 +60,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		[DefaultValue(null)]

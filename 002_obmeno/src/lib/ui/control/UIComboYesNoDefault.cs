@@ -12,8 +12,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 
 		#endregion
 
@@ -22,6 +21,7 @@ namespace lib.ui.control
 		public UIComboYesNoDefault()
 			: base()
 		{
+			m_binding = new UIBinding(this, "SelectedValue");
 			this.DropDownStyle = ComboBoxStyle.DropDownList;
 			DataTable l_table = new DataTable("YesNoDefault");
 			l_table.Columns.Add("value", typeof(string));
@@ -51,23 +51,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		#endregion

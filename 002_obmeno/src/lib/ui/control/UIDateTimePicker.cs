@@ -14,8 +14,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 		private bool m_droppedDown = false;
 
 		#endregion
@@ -25,6 +24,7 @@ namespace lib.ui.control
 		public UIDateTimePicker()
 			: base()
 		{
+			m_binding = new UIBinding(this, "BindableValue");
 			this.Nullable = true;
 		}
 
@@ -35,23 +35,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "BindableValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "BindableValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		/// <summary>

@@ -13,9 +13,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
-		private string m_formatString = null;
+		private UIBinding m_binding;
 		private StringAlignment m_textAlignment = StringAlignment.Near;
 
 		#endregion
@@ -25,6 +23,7 @@ namespace lib.ui.control
 		public UILabel()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Text");
 		}
 
 		#endregion
@@ -34,23 +33,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		/// <summary>
@@ -59,16 +50,8 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public string formatString
 		{
-			get { return m_formatString; }
-			set
-			{
-				m_formatString = value;
-				Binding l_binding = this.DataBindings["Text"];
-				if (l_binding != null)
-				{
-					l_binding.FormatString = value;
-				}
-			}
+			get { return m_binding.formatString; }
+			set { m_binding.formatString = value; }
 		}
 
 		[Browsable(false), DefaultValue(null)]

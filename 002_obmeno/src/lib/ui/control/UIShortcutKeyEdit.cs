@@ -14,8 +14,7 @@ namespace lib.ui.control
 		#region Fields
 
 		private Keys m_key = Keys.None;
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 
 		#endregion
 
@@ -30,6 +29,7 @@ namespace lib.ui.control
 		public UIShortcutKeyEdit()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Value");
 			this.ReadOnly = true;
 			this.BackColor = System.Drawing.SystemColors.Window;
 			this.ShortcutsEnabled = false;
@@ -42,23 +42,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Value", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		/// <summary>

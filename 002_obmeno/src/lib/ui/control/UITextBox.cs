@@ -13,9 +13,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
-		private string m_formatString = null;
+		private UIBinding m_binding;
 		private string m_nullText = null;
 		private Color m_focusBackColor = Color.Empty;
 		private Color m_normalBackColor = Color.Empty;
@@ -27,6 +25,7 @@ namespace lib.ui.control
 		public UITextBox()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Text");
 			this.selectOnEntry = true;
 		}
 
@@ -57,38 +56,22 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		[DefaultValue(null)]
 		public string formatString
 		{
-			get { return m_formatString; }
-			set
-			{
-				m_formatString = value;
-				Binding l_binding = this.DataBindings["Text"];
-				if (l_binding != null)
-				{
-					l_binding.FormatString = value;
-				}
-			}
+			get { return m_binding.formatString; }
+			set { m_binding.formatString = value; }
 		}
 
 		/// <summary>
@@ -178,9 +161,9 @@ namespace lib.ui.control
 			{
 				this.Text = "";
 			}
-			else if (!string.IsNullOrEmpty(m_formatString) && a_value is IFormattable)
+			else if (!string.IsNullOrEmpty(m_binding.formatString) && a_value is IFormattable)
 			{
-				this.Text = ((IFormattable)a_value).ToString(m_formatString, null);
+				this.Text = ((IFormattable)a_value).ToString(m_binding.formatString, null);
 			}
 			else
 			{

@@ -31,8 +31,7 @@ namespace lib.ui.control
 
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
+		private UIBinding m_binding;
 		private string m_lookupKey = null;
 		private string m_lookupCondition = null;
 		private BorderStyle m_borderStyle = BorderStyle.Fixed3D;
@@ -46,6 +45,7 @@ namespace lib.ui.control
 		public UIWinCombo()
 			: base()
 		{
+			m_binding = new UIBinding(this, "SelectedValue");
 			this.DropDownStyle = ComboBoxStyle.DropDownList;
 		}
 
@@ -56,23 +56,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "SelectedValue", m_bindingDataSource, m_bindingDataMember);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		[DefaultValue(null)]
