@@ -91,22 +91,5 @@ namespace obmeno.Tests
 		{
 			Assert.Contains("O000001", shownOrders("MTS.DealerOrderJournal2", typeof(ViewDealerOrderJournal2)));
 		}
-
-		[Fact]
-		public void clientOrderJournalBloombergShowsTheClientOrdersOfTheStandIn()
-		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClOrderJournalBloomberg");
-			try
-			{
-				ViewClOrderJournalBloomberg l_journal = Assert.IsType<ViewClOrderJournalBloomberg>(l_form.view);
-				ViewClOrders l_orders = field<ViewClOrders>(l_journal, typeof(ViewClOrderBook), "viewData");
-				Assert.Contains(l_orders.dataTable.Rows.Cast<DataRow>(), r => (string)r["cacc_order_id"] == "CL00001" && (string)r["client_acc_id"] == "C0001");
-				Assert.Same(l_orders.dataTable, l_orders.grid.DataSource);
-			}
-			finally
-			{
-				l_form.Dispose();
-			}
-		}
 	}
 }

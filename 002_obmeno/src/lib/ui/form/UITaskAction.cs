@@ -189,7 +189,8 @@ namespace lib.ui.form
 			}
 			if (Library.isEmpty(l_text))
 			{
-				l_text = m_imageName;
+				// a task known by its icon alone ("new.ico") is named by the icon's file name
+				l_text = System.IO.Path.GetFileNameWithoutExtension(m_imageName);
 			}
 			return localize(l_text);
 		}
