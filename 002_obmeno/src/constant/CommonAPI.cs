@@ -6,6 +6,7 @@ using lib.info;
 using lib.service;
 using obmeno.info;
 using obmeno.order;
+using obmeno.services;
 
 namespace obmeno.constant
 {
@@ -20,8 +21,6 @@ namespace obmeno.constant
 
 		private static readonly CommonAPI s_instance = new CommonAPI();
 
-		private DataTable m_statuses;
-
 		#endregion
 
 		public static CommonAPI getInstance()
@@ -34,20 +33,7 @@ namespace obmeno.constant
 		/// <summary>The description of order status a_status (code table ORDER_STATUS), or the code when it has none.</summary>
 		public string getOrderStatusName(string a_status)
 		{
-			if (m_statuses == null)
-			{
-				ParameterRow l_parameter = new ParameterRow();
-				l_parameter.addParameter("table_code", "ORDER_STATUS");
-				m_statuses = ClientInfo.CurrentDBEngine.retrieveTable("LabelOrderStatus.GetOrderStatus", l_parameter);
-			}
-			foreach (DataRow l_row in m_statuses.Rows)
-			{
-				if (l_row["code"].ToString() == a_status)
-				{
-					return l_row["description"].ToString();
-				}
-			}
-			return a_status;
+			return DataList.getInstance().getDescription("ORDER_STATUS", a_status);
 		}
 
 		#endregion

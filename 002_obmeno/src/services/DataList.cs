@@ -39,6 +39,19 @@ namespace obmeno.services
 			return m_lists.Tables[a_type];
 		}
 
+		/// <summary>The description of the code a_code of the table type a_type, or the code when it has none.</summary>
+		public string getDescription(string a_type, string a_code)
+		{
+			foreach (DataRow l_row in getData(a_type).Rows)
+			{
+				if (l_row["CODE"].ToString() == a_code)
+				{
+					return l_row["DESCRIPTION"].ToString();
+				}
+			}
+			return a_code;
+		}
+
 		/// <summary>Lists the codes of the table type a_type in a_list: the description shown, the code as the value.</summary>
 		public void setData(ListControl a_list, string a_type)
 		{

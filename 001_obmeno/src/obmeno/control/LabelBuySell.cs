@@ -16,28 +16,7 @@ namespace obmeno.control
 		{
 		}
 
-		public new object bindingDataSource
-		{
-			get { return base.bindingDataSource; }
-			set { base.bindingDataSource = value; formatBinding(); }
-		}
-
-		public new string bindingDataMember
-		{
-			get { return base.bindingDataMember; }
-			set { base.bindingDataMember = value; formatBinding(); }
-		}
-
-		private void formatBinding()
-		{
-			Binding l_binding = this.DataBindings["Text"];
-			if (l_binding != null)
-			{
-				l_binding.Format += new ConvertEventHandler(this.binding_Format);
-			}
-		}
-
-		private void binding_Format(object sender, ConvertEventArgs e)
+		protected override void formatValue(object sender, ConvertEventArgs e)
 		{
 			string l_bs = e.Value == null ? "" : e.Value.ToString();
 			this.ForeColor = MTSInfo.getBSFlagColor(l_bs);

@@ -21,6 +21,13 @@ namespace lib.ui.control
 
 		#endregion
 
+		#region Events
+
+		/// <summary>Given to each binding made, to turn the bound value into the value shown.</summary>
+		public event ConvertEventHandler Format;
+
+		#endregion
+
 		#region Constructors
 
 		public UIBinding(Control a_control, string a_property)
@@ -95,6 +102,10 @@ namespace lib.ui.control
 			if (!string.IsNullOrEmpty(m_formatString))
 			{
 				l_binding.FormatString = m_formatString;
+			}
+			if (Format != null)
+			{
+				l_binding.Format += Format;
 			}
 			m_control.DataBindings.Add(l_binding);
 		}

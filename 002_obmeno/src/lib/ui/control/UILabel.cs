@@ -24,6 +24,7 @@ namespace lib.ui.control
 			: base()
 		{
 			m_binding = new UIBinding(this, "Text");
+			m_binding.Format += new ConvertEventHandler(this.formatValue);
 		}
 
 		#endregion
@@ -152,5 +153,17 @@ namespace lib.ui.control
 			get { return this.TextAlign == ContentAlignment.MiddleCenter ? 1 : this.TextAlign == ContentAlignment.MiddleRight ? 2 : 0; }
 			set { this.TextAlign = value == 1 ? ContentAlignment.MiddleCenter : value == 2 ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
 		}
+
+		#region Format
+
+		/// <summary>
+		/// Turns a bound value (e.Value) into the value shown; a subclass that shows values in a form of its
+		/// own overrides it.
+		/// </summary>
+		protected virtual void formatValue(object sender, ConvertEventArgs e)
+		{
+		}
+
+		#endregion
 	}
 }
