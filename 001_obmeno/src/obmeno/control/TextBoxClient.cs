@@ -21,24 +21,12 @@ namespace obmeno.control
 	/// Callback is called after the user has entered an account.
 	/// </summary>
 	[ToolboxBitmap(typeof(TextBox))]
-	public class TextBoxClient : UITextBox
+	public class TextBoxClient : TextBoxCodeLookup
 	{
-		#region Delegates
-
-		public delegate void CallbackDelegate();
-
-		#endregion
-
 		#region Fields
 
 		private DataRow m_clientInfo = null;
 		private string m_lastValidCaccId = null;
-
-		#endregion
-
-		#region Events
-
-		public event EventHandler ValidatedValueChanged;
 
 		#endregion
 
@@ -47,21 +35,12 @@ namespace obmeno.control
 		public TextBoxClient()
 			: base()
 		{
-			this.CharacterCasing = CharacterCasing.Upper;
 			this.fieldValidation = true;
 		}
 
 		#endregion
 
 		#region Properties
-
-		/// <summary>
-		/// Called once the user has entered an account (the box validated).
-		/// </summary>
-		[DefaultValue(null)]
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public CallbackDelegate Callback { get; set; }
 
 		/// <summary>
 		/// The label that shows the account name.
@@ -128,8 +107,7 @@ namespace obmeno.control
 			{
 				l_conditions.addParameter("status", "A");
 			}
-			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("TextBoxClient.GetClientAcc", l_conditions);
-			return (l_table == null || l_table.Rows.Count == 0) ? null : l_table.Rows[0];
+			return retrieveRow("TextBoxClient.GetClientAcc", l_conditions);
 		}
 
 		/// <summary>
@@ -205,15 +183,6 @@ namespace obmeno.control
 			}
 		}
 
-		protected virtual void OnValidatedValueChanged(EventArgs e)
-		{
-			EventHandler l_handler = this.ValidatedValueChanged;
-			if (l_handler != null)
-			{
-				l_handler(this, e);
-			}
-		}
-
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			DataRow l_row = findClientInfo();
@@ -227,15 +196,6 @@ namespace obmeno.control
 				this.Text = getFormattedClientAccCode();
 			}
 			base.OnValidating(e);
-		}
-
-		protected override void OnValidated(EventArgs e)
-		{
-			base.OnValidated(e);
-			if (this.Callback != null)
-			{
-				this.Callback();
-			}
 		}
 
 		#endregion

@@ -20,14 +20,8 @@ namespace obmeno.control
 	/// entered a group.
 	/// </summary>
 	[ToolboxBitmap(typeof(TextBox))]
-	public class TextBoxClientGroup : UITextBox
+	public class TextBoxClientGroup : TextBoxCodeLookup
 	{
-		#region Delegates
-
-		public delegate void CallbackDelegate();
-
-		#endregion
-
 		#region Fields
 
 		private DataRow m_clientGroupInfo = null;
@@ -39,20 +33,11 @@ namespace obmeno.control
 		public TextBoxClientGroup()
 			: base()
 		{
-			this.CharacterCasing = CharacterCasing.Upper;
 		}
 
 		#endregion
 
 		#region Properties
-
-		/// <summary>
-		/// Called once the user has entered a group (the box validated).
-		/// </summary>
-		[DefaultValue(null)]
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public CallbackDelegate Callback { get; set; }
 
 		/// <summary>
 		/// The label that shows the group name.
@@ -96,8 +81,7 @@ namespace obmeno.control
 		{
 			ParameterRow l_conditions = new ParameterRow();
 			l_conditions.addParameter("client_group_code", a_code);
-			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("TextBoxClientGroup.GetClientGroup", l_conditions);
-			return (l_table == null || l_table.Rows.Count == 0) ? null : l_table.Rows[0];
+			return retrieveRow("TextBoxClientGroup.GetClientGroup", l_conditions);
 		}
 
 		/// <summary>
@@ -131,15 +115,6 @@ namespace obmeno.control
 				this.Text = Library.toString(l_row["client_group_code"]);
 			}
 			base.OnValidating(e);
-		}
-
-		protected override void OnValidated(EventArgs e)
-		{
-			base.OnValidated(e);
-			if (this.Callback != null)
-			{
-				this.Callback();
-			}
 		}
 
 		#endregion

@@ -21,24 +21,11 @@ namespace obmeno.control
 	/// the Callback is called after the user has entered a group.
 	/// </summary>
 	[ToolboxBitmap(typeof(TextBox))]
-	public class TextBoxClientOrderGroup : UITextBox
+	public class TextBoxClientOrderGroup : TextBoxCodeLookup
 	{
-		#region Delegates
-
-		public delegate void CallbackDelegate();
-
-		#endregion
-
 		#region Fields
 
 		private DataRow m_clientOrderGroupInfo = null;
-		private string m_oldText = "";
-
-		#endregion
-
-		#region Events
-
-		public event EventHandler ValidatedValueChanged;
 
 		#endregion
 
@@ -47,20 +34,12 @@ namespace obmeno.control
 		public TextBoxClientOrderGroup()
 			: base()
 		{
-			this.CharacterCasing = CharacterCasing.Upper;
+			updateOldValue();
 		}
 
 		#endregion
 
 		#region Properties
-
-		/// <summary>
-		/// Called once the user has entered a group (the box validated).
-		/// </summary>
-		[DefaultValue(null)]
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public CallbackDelegate Callback { get; set; }
 
 		/// <summary>
 		/// The group row taken last (client_group_code, name); null when none is.
@@ -87,8 +66,7 @@ namespace obmeno.control
 			}
 			ParameterRow l_conditions = new ParameterRow();
 			l_conditions.addParameter("client_group_code", a_code);
-			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("TextBoxClientOrderGroup.GetClientOrderGroup", l_conditions);
-			return (l_table == null || l_table.Rows.Count == 0) ? null : l_table.Rows[0];
+			return retrieveRow("TextBoxClientOrderGroup.GetClientOrderGroup", l_conditions);
 		}
 
 		/// <summary>
@@ -99,19 +77,6 @@ namespace obmeno.control
 			this.Text = (a_code == null) ? "" : a_code.Trim().ToUpper();
 			setClientOrderGroupInfo(retrieveClientOrderGroupInfo(this.Text));
 			updateOldValue();
-		}
-
-		public void updateOldValue()
-		{
-			m_oldText = this.Text;
-		}
-
-		/// <summary>
-		/// The code differs from the one at focus (or at the last updateOldValue).
-		/// </summary>
-		public bool isValueModified()
-		{
-			return m_oldText != this.Text;
 		}
 
 		/// <summary>
@@ -128,21 +93,6 @@ namespace obmeno.control
 			}
 		}
 
-		protected virtual void OnValidatedValueChanged(EventArgs e)
-		{
-			EventHandler l_handler = this.ValidatedValueChanged;
-			if (l_handler != null)
-			{
-				l_handler(this, e);
-			}
-		}
-
-		protected override void OnEnter(EventArgs e)
-		{
-			updateOldValue();
-			base.OnEnter(e);
-		}
-
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			this.Text = this.Text.Trim().ToUpper();
@@ -156,15 +106,6 @@ namespace obmeno.control
 				setClientOrderGroupInfo(l_row);
 			}
 			base.OnValidating(e);
-		}
-
-		protected override void OnValidated(EventArgs e)
-		{
-			base.OnValidated(e);
-			if (this.Callback != null)
-			{
-				this.Callback();
-			}
 		}
 
 		#endregion

@@ -20,12 +20,11 @@ namespace obmeno.control
 	/// its name goes to labelName, and ValidatedValueChanged tells when the product taken changes.
 	/// </summary>
 	[ToolboxBitmap(typeof(TextBox))]
-	public class TextBoxProduct : UITextBox
+	public class TextBoxProduct : TextBoxCodeLookup
 	{
 		#region Fields
 
 		private DataRow m_productInfo = null;
-		private string m_oldText = null;
 		private DataType m_dataType = DataType.None;
 
 		#endregion
@@ -34,8 +33,6 @@ namespace obmeno.control
 
 		public event LookupValueChangingEventHandler LookupValueChanging;
 
-		public event EventHandler ValidatedValueChanged;
-
 		#endregion
 
 		#region Constructors
@@ -43,7 +40,6 @@ namespace obmeno.control
 		public TextBoxProduct()
 			: base()
 		{
-			this.CharacterCasing = CharacterCasing.Upper;
 			this.fieldValidation = true;
 		}
 
@@ -124,8 +120,7 @@ namespace obmeno.control
 			{
 				l_conditions.addParameter("status", "A");
 			}
-			DataTable l_table = ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_conditions);
-			return (l_table == null || l_table.Rows.Count == 0) ? null : l_table.Rows[0];
+			return retrieveRow("TextBoxProduct.GetProduct", l_conditions);
 		}
 
 		/// <summary>
@@ -168,19 +163,6 @@ namespace obmeno.control
 		{
 			this.Text = "";
 			setProductInfo(null);
-		}
-
-		public void updateOldValue()
-		{
-			m_oldText = this.Text;
-		}
-
-		/// <summary>
-		/// The code differs from the one at focus (or at the last updateOldValue).
-		/// </summary>
-		public bool isValueModified()
-		{
-			return m_oldText != this.Text;
 		}
 
 		/// <summary>
@@ -233,21 +215,6 @@ namespace obmeno.control
 			{
 				l_handler(this, e);
 			}
-		}
-
-		protected virtual void OnValidatedValueChanged(EventArgs e)
-		{
-			EventHandler l_handler = this.ValidatedValueChanged;
-			if (l_handler != null)
-			{
-				l_handler(this, e);
-			}
-		}
-
-		protected override void OnEnter(EventArgs e)
-		{
-			updateOldValue();
-			base.OnEnter(e);
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
