@@ -46,19 +46,11 @@ namespace obmeno.pricefeed.Pelvodex
 	/// </summary>
 	public static class date_t
 	{
-		[ThreadStatic]
-		private static byte[] s_initial;
+		private static readonly UnionBuffer s_buffer = new UnionBuffer(4);
 
 		public static byte[] initial
 		{
-			get
-			{
-				if (s_initial == null)
-				{
-					s_initial = new byte[4];
-				}
-				return s_initial;
-			}
+			get { return s_buffer.initial; }
 		}
 
 		public static Date_t theValue

@@ -1,5 +1,3 @@
-using System;
-
 namespace obmeno.pricefeed.Pelvodex
 {
 	/// <summary>
@@ -33,19 +31,11 @@ namespace obmeno.pricefeed.Pelvodex
 	/// </summary>
 	public static class month_day_t
 	{
-		[ThreadStatic]
-		private static byte[] s_initial;
+		private static readonly UnionBuffer s_buffer = new UnionBuffer(2);
 
 		public static byte[] initial
 		{
-			get
-			{
-				if (s_initial == null)
-				{
-					s_initial = new byte[2];
-				}
-				return s_initial;
-			}
+			get { return s_buffer.initial; }
 		}
 
 		public static Month_day_t theValue

@@ -1,30 +1,12 @@
-using System;
-
 namespace obmeno.pricefeed.Pelvodex
 {
 	/// <summary>
-	/// The fields of a 4-byte wire value seen through its buffer (the bytes hold the value in machine
-	/// order, as the C union did): setting a field writes the buffer, reading one reads it.
+	/// A 4-byte wire time (TimeView) whose two low bytes are two reserved bytes (r_1, r_2).
 	/// </summary>
-	public class Time_thm
+	public class Time_thm : TimeView
 	{
-		private byte[] m_bytes;
-
-		public Time_thm(byte[] a_bytes)
+		public Time_thm(byte[] a_bytes) : base(a_bytes)
 		{
-			m_bytes = a_bytes;
-		}
-
-		public byte hour
-		{
-			get { return m_bytes[3]; }
-			set { m_bytes[3] = value; }
-		}
-
-		public byte min
-		{
-			get { return m_bytes[2]; }
-			set { m_bytes[2] = value; }
 		}
 
 		public byte r_1
@@ -45,19 +27,11 @@ namespace obmeno.pricefeed.Pelvodex
 	/// </summary>
 	public static class time_thm
 	{
-		[ThreadStatic]
-		private static byte[] s_initial;
+		private static readonly UnionBuffer s_buffer = new UnionBuffer(4);
 
 		public static byte[] initial
 		{
-			get
-			{
-				if (s_initial == null)
-				{
-					s_initial = new byte[4];
-				}
-				return s_initial;
-			}
+			get { return s_buffer.initial; }
 		}
 
 		public static Time_thm theValue

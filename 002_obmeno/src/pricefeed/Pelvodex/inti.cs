@@ -1,5 +1,3 @@
-using System;
-
 namespace obmeno.pricefeed.Pelvodex
 {
 	/// <summary>
@@ -8,25 +6,17 @@ namespace obmeno.pricefeed.Pelvodex
 	/// </summary>
 	public static class inti
 	{
-		[ThreadStatic]
-		private static byte[] s_initial;
+		private static readonly UnionBuffer s_buffer = new UnionBuffer(4);
 
 		public static byte[] initial
 		{
-			get
-			{
-				if (s_initial == null)
-				{
-					s_initial = new byte[4];
-				}
-				return s_initial;
-			}
+			get { return s_buffer.initial; }
 		}
 
 		public static int value
 		{
-			get { return BitConverter.ToInt32(initial, 0); }
-			set { Array.Copy(BitConverter.GetBytes(value), initial, 4); }
+			get { return s_buffer.intValue; }
+			set { s_buffer.intValue = value; }
 		}
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace obmeno.pricefeed.Pelvodex
 {
 	/// <summary>
@@ -8,25 +6,17 @@ namespace obmeno.pricefeed.Pelvodex
 	/// </summary>
 	public static class long_t
 	{
-		[ThreadStatic]
-		private static byte[] s_initial;
+		private static readonly UnionBuffer s_buffer = new UnionBuffer(8);
 
 		public static byte[] initial
 		{
-			get
-			{
-				if (s_initial == null)
-				{
-					s_initial = new byte[8];
-				}
-				return s_initial;
-			}
+			get { return s_buffer.initial; }
 		}
 
 		public static long value
 		{
-			get { return BitConverter.ToInt64(initial, 0); }
-			set { Array.Copy(BitConverter.GetBytes(value), initial, 8); }
+			get { return s_buffer.longValue; }
+			set { s_buffer.longValue = value; }
 		}
 	}
 }
