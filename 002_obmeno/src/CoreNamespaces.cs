@@ -4,9 +4,7 @@ namespace lib.span { }
 namespace lib.csp { }
 namespace lib.database { }
 namespace mtdb.exception { }
-namespace bsmart.common { }
 namespace mts.data { }
 namespace obmeno.veltevel.common { }
 namespace lib.core.logging { }
 namespace lib.domain.client { }
-namespace mts.client { }

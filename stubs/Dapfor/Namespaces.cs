@@ -12,8 +12,6 @@ namespace Dapfor.Net.Core { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Dbo { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Dbo.Column.Entry { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Defines { internal static class NamespaceMarker { } }
-namespace Dapfor.Net.Editors { internal static class NamespaceMarker { } }
-namespace Dapfor.Net.Formats { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Interfaces { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Logging { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Middleware { internal static class NamespaceMarker { } }
@@ -26,7 +24,6 @@ namespace Dapfor.Net.Services { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Streaming { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Stringer { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.UI { internal static class NamespaceMarker { } }
-namespace Dapfor.Net.Ui.Filter { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Ui.Style.Core { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Util { internal static class NamespaceMarker { } }
 namespace Dapfor.Net.Utils { internal static class NamespaceMarker { } }

@@ -4,7 +4,6 @@ namespace lib.plugin { }
 namespace lib.stream { }
 namespace lib.mod { }
 namespace lib.Dates { }
-namespace lib.message { }
 namespace lib.trans { }
 namespace lib.ui.dialog { }
 namespace lib.ui.event_args { }

@@ -5,7 +5,6 @@ namespace lib.xml { }
 namespace mts.shared { }
 namespace obmeno.pricefeed.Pelvodex.constant { }
 namespace obmeno.pricefeed.Pelvodex.queue { }
-namespace obmeno.pricefeed.Pelvodex.packetDefinition { }
 namespace obmeno.pricefeed.Pelvodex.config { }
 namespace obmeno.pricefeed.Pelvodex.util { }
 namespace obmeno.pricefeed.Pelvodex.records { }
