@@ -4,10 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Threading;
 using lib.info;
 using lib.service;
 using lib.streaming;
@@ -17,31 +15,20 @@ namespace obmeno.server
 {
 	public class BroadcastCentre : IBroadcastCentre
 	{
-		private TcpListener m_listener;
+		private LoopbackListener m_listener;
 		private List<TcpClient> m_clients = new List<TcpClient>();
 		private Dictionary<TcpClient, StreamingFilter[]> m_filters = new Dictionary<TcpClient, StreamingFilter[]>();
 
 		public BroadcastCentre()
 		{
-			m_listener = new TcpListener(IPAddress.Loopback, ClientInfo.getConnectHost("BROADCAST").servicePort);
-			m_listener.Start();
-			Thread l_thread = new Thread(acceptClients);
-			l_thread.IsBackground = true;
-			l_thread.Start();
+			m_listener = new LoopbackListener(ClientInfo.getConnectHost("BROADCAST").servicePort, "BroadcastCentre", addClient, readFilters);
 		}
 
-		private void acceptClients()
+		private void addClient(TcpClient a_client)
 		{
-			while (true)
+			lock (m_clients)
 			{
-				TcpClient l_client = m_listener.AcceptTcpClient();
-				lock (m_clients)
-				{
-					m_clients.Add(l_client);
-				}
-				Thread l_reader = new Thread(delegate () { readFilters(l_client); });
-				l_reader.IsBackground = true;
-				l_reader.Start();
+				m_clients.Add(a_client);
 			}
 		}
 

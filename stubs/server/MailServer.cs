@@ -3,10 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using lib.info;
 
 namespace obmeno.server
@@ -23,7 +21,7 @@ namespace obmeno.server
 
 		private static MailServer s_server;
 		private static List<ReceivedMail> s_mails = new List<ReceivedMail>();
-		private TcpListener m_listener;
+		private LoopbackListener m_listener;
 
 		/// <summary>Starts the server once, on the port of the setting SMTP.</summary>
 		public static void start()
@@ -45,22 +43,7 @@ namespace obmeno.server
 
 		private MailServer(int a_port)
 		{
-			m_listener = new TcpListener(IPAddress.Loopback, a_port);
-			m_listener.Start();
-			Thread l_thread = new Thread(acceptClients);
-			l_thread.IsBackground = true;
-			l_thread.Start();
-		}
-
-		private void acceptClients()
-		{
-			while (true)
-			{
-				TcpClient l_client = m_listener.AcceptTcpClient();
-				Thread l_thread = new Thread(delegate () { serve(l_client); });
-				l_thread.IsBackground = true;
-				l_thread.Start();
-			}
+			m_listener = new LoopbackListener(a_port, "MailServer", serve);
 		}
 
 		private void serve(TcpClient a_client)

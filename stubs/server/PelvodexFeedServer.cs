@@ -12,10 +12,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using lib.info;
 using lib.streaming;
 using lib.util;
@@ -60,27 +58,11 @@ namespace obmeno.server
 			public HashSet<string> products = new HashSet<string>();
 		}
 
-		private TcpListener m_listener;
+		private LoopbackListener m_listener;
 
 		private PelvodexFeedServer(int a_port)
 		{
-			m_listener = new TcpListener(IPAddress.Loopback, a_port);
-			m_listener.Start();
-			Thread l_thread = new Thread(acceptClients);
-			l_thread.IsBackground = true;
-			l_thread.Name = "PelvodexFeedServer " + a_port;
-			l_thread.Start();
-		}
-
-		private void acceptClients()
-		{
-			while (true)
-			{
-				TcpClient l_tcp = m_listener.AcceptTcpClient();
-				Thread l_thread = new Thread(delegate () { serve(l_tcp); });
-				l_thread.IsBackground = true;
-				l_thread.Start();
-			}
+			m_listener = new LoopbackListener(a_port, "PelvodexFeedServer", serve);
 		}
 
 		/// <summary>Reads the client's messages until it goes away.</summary>

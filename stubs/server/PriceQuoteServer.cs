@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -217,28 +216,12 @@ namespace obmeno.server
 			public HashSet<string> products = new HashSet<string>();
 		}
 
-		private TcpListener m_listener;
+		private LoopbackListener m_listener;
 		private List<Client> m_clients = new List<Client>();
 
 		private PriceQuoteServer(int a_port)
 		{
-			m_listener = new TcpListener(IPAddress.Loopback, a_port);
-			m_listener.Start();
-			Thread l_thread = new Thread(acceptClients);
-			l_thread.IsBackground = true;
-			l_thread.Name = "PriceQuoteServer " + a_port;
-			l_thread.Start();
-		}
-
-		private void acceptClients()
-		{
-			while (true)
-			{
-				TcpClient l_tcp = m_listener.AcceptTcpClient();
-				Thread l_thread = new Thread(delegate () { serve(l_tcp); });
-				l_thread.IsBackground = true;
-				l_thread.Start();
-			}
+			m_listener = new LoopbackListener(a_port, "PriceQuoteServer", serve);
 		}
 
 		/// <summary>Reads the client's requests until it goes away.</summary>
