@@ -545,12 +545,19 @@ namespace obmeno.server
 
 		public DSOrders getOrderById(string a_order_id)
 		{
-			return toDSOrders(find("orders", "order_id", a_order_id));
+			return withoutExecutions(toDSOrders(find("orders", "order_id", a_order_id)));
 		}
 
 		public DSOrders getOrderByNo(string a_order_no)
 		{
-			return toDSOrders(find("orders", "order_no", a_order_no));
+			return withoutExecutions(toDSOrders(find("orders", "order_no", a_order_no)));
+		}
+
+		/// <summary>The order alone: the screens that look an order up fetch its executions on their own (getOrderExecutions) and merge them in.</summary>
+		private static DSOrders withoutExecutions(DSOrders a_orders)
+		{
+			a_orders.executed_trades.Clear();
+			return a_orders;
 		}
 
 		public DSOrders getExternalOrderById(string a_order_id)

@@ -99,6 +99,25 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void orderEnquiryShowsTheOrderWithEachOfItsTradesOnce()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderEnquiry");
+			try
+			{
+				ViewOrderEnquiry l_enquiry = (ViewOrderEnquiry)l_form.view;
+				l_enquiry.retrieveOrderByNo("000002");
+				Assert.Equal("Wong Siu Ming", field<DataTable>(l_enquiry, "tableOrders").Rows[0]["client_acc_name"]);
+				DataTable l_trades = field<DataTable>(l_enquiry, "tableTrades");
+				Assert.Equal(1, l_trades.Rows.Count);
+				Assert.Equal(1000m, l_trades.Rows[0]["qty"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void orderJournalShowsTheOrdersAfterItsRefresh()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
