@@ -145,7 +145,7 @@ namespace obmeno.Tests
 			l_move["ccy"] = "HKD";
 			l_move["amount"] = 0m;
 			int l_before = ServerData.getTable("cash_moves").Rows.Count;
-			Assert.Equal("Error.NullValue", Assert.Throws<lib.exception.AppException>(delegate { l_view.datasetControl.saveDataSet(); }).Message);
+			Assert.Equal("Amount is required", Assert.Throws<lib.exception.AppException>(delegate { l_view.datasetControl.saveDataSet(); }).Message);
 			Assert.Equal(l_before, ServerData.getTable("cash_moves").Rows.Count);
 
 			l_move["amount"] = 25000m;

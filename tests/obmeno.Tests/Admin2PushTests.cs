@@ -288,7 +288,7 @@ namespace obmeno.Tests
 				l_view.datasetControl.EditMasterRow["code"] = "09988";
 				l_view.tbSave_ActionPerformed(null, EventArgs.Empty);
 				Assert.Empty(obmeno.server.ServerData.getTable("product_jap_name").Select("code = '09988'"));
-				Assert.Contains(TestSession.messages, m => m.Contains("EngName is required"));
+				Assert.Contains(TestSession.messages, m => m.Contains("English Name is required"));
 			}
 			finally
 			{

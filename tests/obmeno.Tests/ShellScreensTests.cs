@@ -259,7 +259,10 @@ namespace obmeno.Tests
 			l_og["trader_pw"] = "changed";
 			Assert.ThrowsAny<System.Exception>(() => click(l_view, "btnChangePwd"));
 			l_og["trader_pw"] = "trader1";
+			int l_shown = TestSession.messages.Count;
 			click(l_view, "btnStop");
+			Application.DoEvents();
+			Assert.Contains(TestSession.messages.Skip(l_shown), m => m.Contains("Stop request sent") && !m.Contains("=Btn.Stop"));
 			click(l_view, "btnRefresh");
 			Assert.Equal("STOPPED", field<Control>(l_view, "txtStatus").Text);
 			click(l_view, "btnStart");

@@ -435,7 +435,21 @@ namespace lib.util
 			{
 				l_text = a_key;
 			}
-			return a_args == null || a_args.Length == 0 ? l_text : string.Format(l_text, a_args);
+			if (a_args == null || a_args.Length == 0)
+			{
+				return l_text;
+			}
+			// an argument "=key" stands for the message of key, as in designer texts
+			object[] l_args = (object[])a_args.Clone();
+			for (int i = 0; i < l_args.Length; i++)
+			{
+				string l_arg = l_args[i] as string;
+				if (l_arg != null && l_arg.StartsWith("="))
+				{
+					l_args[i] = msg(a_language, l_arg.Substring(1));
+				}
+			}
+			return string.Format(l_text, l_args);
 		}
 
 		/// <summary>The message text of a key in a language, null when there is none.</summary>
