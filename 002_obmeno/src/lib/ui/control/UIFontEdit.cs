@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using lib.util;
 
 namespace lib.ui.control
 {
@@ -34,22 +35,8 @@ namespace lib.ui.control
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Font font
 		{
-			get
-			{
-				Font l_font = null;
-				if (!string.IsNullOrEmpty(this.Text))
-				{
-					try
-					{
-						l_font = new FontConverter().ConvertFromInvariantString(this.Text) as Font;
-					}
-					catch (ArgumentException)
-					{
-					}
-				}
-				return l_font ?? this.defaultFont;
-			}
-			set { this.Text = (value == null) ? "" : new FontConverter().ConvertToInvariantString(value); }
+			get { return Library.convertStringToFont(this.Text, this.defaultFont); }
+			set { this.Text = Library.convertFontToString(value); }
 		}
 
 		#endregion

@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
+using lib.util;
 
 namespace lib.ui.control
 {
@@ -371,7 +372,7 @@ namespace lib.ui.control
 		/// </summary>
 		public string getFontSetting()
 		{
-			return new FontConverter().ConvertToInvariantString(this.Font);
+			return Library.convertFontToString(this.Font);
 		}
 
 		/// <summary>
@@ -380,22 +381,7 @@ namespace lib.ui.control
 		/// </summary>
 		public void setFontSetting(string a_font)
 		{
-			if (string.IsNullOrEmpty(a_font))
-			{
-				return;
-			}
-			Font l_font = null;
-			try
-			{
-				l_font = new FontConverter().ConvertFromInvariantString(a_font) as Font;
-			}
-			catch (ArgumentException)
-			{
-			}
-			if (l_font != null)
-			{
-				this.Font = l_font;
-			}
+			this.Font = Library.convertStringToFont(a_font, this.Font);
 		}
 
 		#endregion
