@@ -150,20 +150,7 @@ namespace lib.ui.control
 		/// </summary>
 		public ContextMenu createDefaultContextMenu()
 		{
-			ContextMenu l_menu = new ContextMenu();
-			l_menu.MenuItems.Add("Font...", (s, e) =>
-			{
-				using (FontDialog l_dialog = new FontDialog())
-				{
-					l_dialog.Font = this.Font;
-					if (l_dialog.ShowDialog(this) == DialogResult.OK)
-					{
-						this.Font = l_dialog.Font;
-					}
-				}
-			});
-			this.ContextMenu = l_menu;
-			return l_menu;
+			return UIGridUtil.createDefaultContextMenu(this);
 		}
 
 		#endregion

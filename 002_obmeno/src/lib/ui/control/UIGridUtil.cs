@@ -1,11 +1,12 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 namespace lib.ui.control
 {
 	/// <summary>
-	/// Helpers that set up a grid's columns and group colours.
+	/// Helpers that set up a grid's columns, group colours and own menu.
 	/// </summary>
 	public class UIGridUtil
 	{
@@ -20,6 +21,27 @@ namespace lib.ui.control
 		public static void initGridGroupColor_Background(UIGrid a_grid, bool a_dark)
 		{
 			a_grid.BackColor = a_dark ? SystemColors.Control : Color.White;
+		}
+
+		/// <summary>
+		/// The grid's own menu (a font choice), set as its ContextMenu; views merge their items into it.
+		/// </summary>
+		public static ContextMenu createDefaultContextMenu(Control a_grid)
+		{
+			ContextMenu l_menu = new ContextMenu();
+			l_menu.MenuItems.Add("Font...", (s, e) =>
+			{
+				using (FontDialog l_dialog = new FontDialog())
+				{
+					l_dialog.Font = a_grid.Font;
+					if (l_dialog.ShowDialog(a_grid) == DialogResult.OK)
+					{
+						a_grid.Font = l_dialog.Font;
+					}
+				}
+			});
+			a_grid.ContextMenu = l_menu;
+			return l_menu;
 		}
 
 		/// <summary>Adds (or takes) the TC column a_column with its caption, visibility and width (0 keeps the default width).</summary>
