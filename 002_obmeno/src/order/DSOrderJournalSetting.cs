@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Xml;
 
 namespace obmeno.order
 {
@@ -14,7 +12,7 @@ namespace obmeno.order
 	/// setting screen, each enabled or not). It is kept as XML (GetXml / ReadXml) in the screen's settings.
 	/// </summary>
 	[Serializable]
-	public class DSOrderJournalSetting : DataSet
+	public class DSOrderJournalSetting : TypedDataSet
 	{
 		private settingDataTable m_setting;
 		private tbl_configDataTable m_tbl_config;
@@ -28,17 +26,12 @@ namespace obmeno.order
 			Tables.Add(m_tbl_config);
 		}
 
-		/// <summary>Reads back the tables that GetObjectData wrote as a diffgram.</summary>
 		protected DSOrderJournalSetting(SerializationInfo a_info, StreamingContext a_context) : this()
 		{
-			string l_diffGram = (string)a_info.GetValue("XmlDiffGram", typeof(string));
-			if (l_diffGram != null)
-			{
-				ReadXml(new XmlTextReader(new StringReader(l_diffGram)), XmlReadMode.DiffGram);
-			}
+			readDiffGram(a_info);
 		}
 
-		private void initVars()
+		protected override void initVars()
 		{
 			m_setting = (settingDataTable)Tables["setting"];
 			m_tbl_config = (tbl_configDataTable)Tables["tbl_config"];
@@ -52,13 +45,6 @@ namespace obmeno.order
 		public tbl_configDataTable tbl_config
 		{
 			get { return m_tbl_config; }
-		}
-
-		public override DataSet Clone()
-		{
-			DSOrderJournalSetting l_clone = (DSOrderJournalSetting)base.Clone();
-			l_clone.initVars();
-			return l_clone;
 		}
 
 		#region setting

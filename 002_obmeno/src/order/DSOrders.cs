@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Xml;
 
 namespace obmeno.order
 {
@@ -11,7 +9,7 @@ namespace obmeno.order
 	/// the trading engine read it) and the table "executed_trades" (the executions of the orders).
 	/// </summary>
 	[Serializable]
-	public class DSOrders : DataSet
+	public class DSOrders : TypedDataSet
 	{
 		public const string BUY = BSFlag.Buy;
 		public const string SELL = BSFlag.Sell;
@@ -33,17 +31,12 @@ namespace obmeno.order
 			Tables.Add(m_executed_trades);
 		}
 
-		/// <summary>Reads back the tables that GetObjectData wrote as a diffgram.</summary>
 		protected DSOrders(SerializationInfo a_info, StreamingContext a_context) : this()
 		{
-			string l_diffGram = (string)a_info.GetValue("XmlDiffGram", typeof(string));
-			if (l_diffGram != null)
-			{
-				ReadXml(new XmlTextReader(new StringReader(l_diffGram)), XmlReadMode.DiffGram);
-			}
+			readDiffGram(a_info);
 		}
 
-		private void initVars()
+		protected override void initVars()
 		{
 			m_orders = (ordersDataTable)Tables["orders"];
 			m_executed_trades = (executed_tradesDataTable)Tables["executed_trades"];
@@ -57,13 +50,6 @@ namespace obmeno.order
 		public executed_tradesDataTable executed_trades
 		{
 			get { return m_executed_trades; }
-		}
-
-		public override DataSet Clone()
-		{
-			DSOrders l_clone = (DSOrders)base.Clone();
-			l_clone.initVars();
-			return l_clone;
 		}
 
 		#region orders

@@ -9,7 +9,7 @@ namespace obmeno.order
 	/// TO_MV, and the percentage above which a position is alerted, ALERT_PERCENTAGE).
 	/// </summary>
 	[Serializable]
-	public class DSProductPositionSummarySetting : DataSet
+	public class DSProductPositionSummarySetting : TypedDataSet
 	{
 		private product_position_summary_settingDataTable m_setting;
 
@@ -18,6 +18,11 @@ namespace obmeno.order
 			DataSetName = "DSProductPositionSummarySetting";
 			m_setting = new product_position_summary_settingDataTable();
 			Tables.Add(m_setting);
+		}
+
+		protected override void initVars()
+		{
+			m_setting = (product_position_summary_settingDataTable)Tables["product_position_summary_setting"];
 		}
 
 		public product_position_summary_settingDataTable product_position_summary_setting
