@@ -1,4 +1,5 @@
 using System;
+using obmeno.finance.options;
 
 namespace obmeno.veltevel.oapi
 {
@@ -19,7 +20,7 @@ namespace obmeno.veltevel.oapi
 		public double calcCallDelta(string a_exchange, double a_s, double a_k, double a_vol, DateTime a_expiry)
 		{
 			double[] l_d = getD(a_s, a_k, a_vol, a_expiry);
-			return l_d == null ? 0 : cnd(l_d[0]);
+			return l_d == null ? 0 : NormalDistribution.CumulativeNormal(l_d[0]);
 		}
 
 		public double calcCallTheta(string a_exchange, double a_s, double a_k, double a_vol, DateTime a_expiry)
@@ -31,8 +32,8 @@ namespace obmeno.veltevel.oapi
 			}
 			double l_t = l_d[2];
 			double l_sigma = l_d[3];
-			double l_theta = -a_s * pdf(l_d[0]) * l_sigma / (2 * Math.Sqrt(l_t))
-				- riskFreeRate * a_k * Math.Exp(-riskFreeRate * l_t) * cnd(l_d[1]);
+			double l_theta = -a_s * NormalDistribution.NormalDensity(l_d[0]) * l_sigma / (2 * Math.Sqrt(l_t))
+				- riskFreeRate * a_k * Math.Exp(-riskFreeRate * l_t) * NormalDistribution.CumulativeNormal(l_d[1]);
 			return l_theta / 365;
 		}
 
@@ -48,7 +49,7 @@ namespace obmeno.veltevel.oapi
 			{
 				return 0;
 			}
-			return a_k * l_d[2] * Math.Exp(-riskFreeRate * l_d[2]) * cnd(l_d[1]) / 100;
+			return a_k * l_d[2] * Math.Exp(-riskFreeRate * l_d[2]) * NormalDistribution.CumulativeNormal(l_d[1]) / 100;
 		}
 		#endregion
 
@@ -56,7 +57,7 @@ namespace obmeno.veltevel.oapi
 		public double calcPutDelta(string a_exchange, double a_s, double a_k, double a_vol, DateTime a_expiry)
 		{
 			double[] l_d = getD(a_s, a_k, a_vol, a_expiry);
-			return l_d == null ? 0 : cnd(l_d[0]) - 1;
+			return l_d == null ? 0 : NormalDistribution.CumulativeNormal(l_d[0]) - 1;
 		}
 
 		public double calcPutTheta(string a_exchange, double a_s, double a_k, double a_vol, DateTime a_expiry)
@@ -68,8 +69,8 @@ namespace obmeno.veltevel.oapi
 			}
 			double l_t = l_d[2];
 			double l_sigma = l_d[3];
-			double l_theta = -a_s * pdf(l_d[0]) * l_sigma / (2 * Math.Sqrt(l_t))
-				+ riskFreeRate * a_k * Math.Exp(-riskFreeRate * l_t) * cnd(-l_d[1]);
+			double l_theta = -a_s * NormalDistribution.NormalDensity(l_d[0]) * l_sigma / (2 * Math.Sqrt(l_t))
+				+ riskFreeRate * a_k * Math.Exp(-riskFreeRate * l_t) * NormalDistribution.CumulativeNormal(-l_d[1]);
 			return l_theta / 365;
 		}
 
@@ -85,7 +86,7 @@ namespace obmeno.veltevel.oapi
 			{
 				return 0;
 			}
-			return -a_k * l_d[2] * Math.Exp(-riskFreeRate * l_d[2]) * cnd(-l_d[1]) / 100;
+			return -a_k * l_d[2] * Math.Exp(-riskFreeRate * l_d[2]) * NormalDistribution.CumulativeNormal(-l_d[1]) / 100;
 		}
 		#endregion
 
@@ -97,7 +98,7 @@ namespace obmeno.veltevel.oapi
 			{
 				return 0;
 			}
-			return pdf(l_d[0]) / (a_s * l_d[3] * Math.Sqrt(l_d[2]));
+			return NormalDistribution.NormalDensity(l_d[0]) / (a_s * l_d[3] * Math.Sqrt(l_d[2]));
 		}
 
 		private double calcVega(double a_s, double a_k, double a_vol, DateTime a_expiry)
@@ -107,7 +108,7 @@ namespace obmeno.veltevel.oapi
 			{
 				return 0;
 			}
-			return a_s * pdf(l_d[0]) * Math.Sqrt(l_d[2]) / 100;
+			return a_s * NormalDistribution.NormalDensity(l_d[0]) * Math.Sqrt(l_d[2]) / 100;
 		}
 
 		/// <summary>d1, d2, the years to expiry and the volatility as a fraction; null when there are none.</summary>
@@ -121,21 +122,6 @@ namespace obmeno.veltevel.oapi
 			}
 			double l_d1 = (Math.Log(a_s / a_k) + (riskFreeRate + l_sigma * l_sigma / 2) * l_t) / (l_sigma * Math.Sqrt(l_t));
 			return new double[] { l_d1, l_d1 - l_sigma * Math.Sqrt(l_t), l_t, l_sigma };
-		}
-
-		/// <summary>The standard normal density.</summary>
-		private static double pdf(double a_x)
-		{
-			return Math.Exp(-a_x * a_x / 2) / Math.Sqrt(2 * Math.PI);
-		}
-
-		/// <summary>The standard normal distribution (Abramowitz and Stegun 26.2.17, error below 7.5e-8).</summary>
-		private static double cnd(double a_x)
-		{
-			double l_k = 1 / (1 + 0.2316419 * Math.Abs(a_x));
-			double l_poly = l_k * (0.319381530 + l_k * (-0.356563782 + l_k * (1.781477937 + l_k * (-1.821255978 + l_k * 1.330274429))));
-			double l_n = 1 - pdf(a_x) * l_poly;
-			return a_x >= 0 ? l_n : 1 - l_n;
 		}
 		#endregion
 	}

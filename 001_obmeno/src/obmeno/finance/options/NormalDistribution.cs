@@ -3,7 +3,7 @@ using System;
 namespace obmeno.finance.options
 {
 	/// <summary>
-	/// The standard normal distribution that the European Greeks' implementations use.
+	/// The standard normal distribution that the European Greeks' implementations and OptionGreekCalculator use.
 	/// </summary>
 	internal static class NormalDistribution
 	{
