@@ -49,16 +49,6 @@ namespace lib.ui.appform
 			tbSave.shortCutKeyCode = Keys.Control | Keys.S;
 		}
 
-		private UITaskAction createTask(string a_name, EventHandler a_handler)
-		{
-			UITaskAction l_task = new UITaskAction();
-			l_task.text = "=Btn." + a_name;
-			l_task.toolTipText = "=Btn." + a_name;
-			l_task.imageName = a_name;
-			l_task.ActionPerformed += a_handler;
-			return l_task;
-		}
-
 		protected override void addStandardTaskActions(List<UITaskAction> a_actions)
 		{
 			a_actions.Add(tbSearch);

@@ -55,11 +55,7 @@ namespace lib.ui.form
 		public UIFunctionFormView()
 		{
 			customTaskActions = new UITaskActionGroup();
-			tbExit = new UITaskAction();
-			tbExit.text = "=Btn.Exit";
-			tbExit.toolTipText = "=Btn.Exit";
-			tbExit.imageName = "Exit";
-			tbExit.ActionPerformed += new EventHandler(tbExit_ActionPerformed);
+			tbExit = createTask("Exit", new EventHandler(tbExit_ActionPerformed));
 		}
 
 		/// <summary>A view created by a designer container, which disposes it with itself.</summary>
@@ -67,6 +63,17 @@ namespace lib.ui.form
 			: this()
 		{
 			a_container.Add(this);
+		}
+
+		/// <summary>A task a_name: its text and tool tip the message Btn.a_name, its image a_name, a_handler run when it is performed.</summary>
+		protected UITaskAction createTask(string a_name, EventHandler a_handler)
+		{
+			UITaskAction l_task = new UITaskAction();
+			l_task.text = "=Btn." + a_name;
+			l_task.toolTipText = "=Btn." + a_name;
+			l_task.imageName = a_name;
+			l_task.ActionPerformed += a_handler;
+			return l_task;
 		}
 
 		#region properties
