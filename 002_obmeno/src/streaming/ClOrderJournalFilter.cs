@@ -25,18 +25,7 @@ namespace obmeno.streaming
 		public override bool filter(StreamingMessage a_obj)
 		{
 			ClOrderJournalMessage l_message = a_obj as ClOrderJournalMessage;
-			if (l_message == null || l_message.data == null)
-			{
-				return false;
-			}
-			foreach (DataRow l_row in l_message.data.Rows)
-			{
-				if (isJournalRow(false, l_row))
-				{
-					return true;
-				}
-			}
-			return false;
+			return l_message != null && hasJournalRow(l_message.data);
 		}
 	}
 }

@@ -63,6 +63,23 @@ namespace obmeno.streaming
 			return !a_checkSetting || matchSetting(a_row);
 		}
 
+		/// <summary>Whether one of the rows of a_data passes (the setting unchecked); false for no data.</summary>
+		protected bool hasJournalRow(DataTable a_data)
+		{
+			if (a_data == null)
+			{
+				return false;
+			}
+			foreach (DataRow l_row in a_data.Rows)
+			{
+				if (isJournalRow(false, l_row))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
 		private bool isManaged(DataRow a_row)
 		{
 			if (ae.Count == 0 && cacc.Count == 0)

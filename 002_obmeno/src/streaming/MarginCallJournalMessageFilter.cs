@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 using lib.streaming;
 
@@ -19,18 +18,7 @@ namespace obmeno.streaming
 		public override bool filter(StreamingMessage a_obj)
 		{
 			MarginCallJournalMessage l_message = a_obj as MarginCallJournalMessage;
-			if (l_message == null || l_message.data == null)
-			{
-				return false;
-			}
-			foreach (DataRow l_row in l_message.data.Rows)
-			{
-				if (isJournalRow(false, l_row))
-				{
-					return true;
-				}
-			}
-			return false;
+			return l_message != null && hasJournalRow(l_message.data);
 		}
 	}
 }
