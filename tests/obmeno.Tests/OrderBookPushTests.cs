@@ -10,7 +10,7 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.ClientAccTradeAllocAE", "ViewClientAccTradeAllocAE", "AE Account Trade Allocation")]
 		[InlineData("MTS.TradeBook2", "ViewTradeBook2", "Trade Book")]
-		[InlineData("MTS.TradeJournal2", "ViewTradeJournal2", "Trade Journal")]
+		[InlineData("MTS.TradeJournal2", "ViewTradeJournal2", "Trade Journal 2")]
 		[InlineData("MTS.FractionSharesOrderConsole", "ViewFractionSharesOrderConsole", "Fraction Shares Order Console")]
 		[InlineData("MTS.ClientAccTradeAllocNew", "ViewClientAccTradeAllocNew", "Account Trade Allocation (Approval)")]
 		[InlineData("MTS.ClientAccTradeAllocAvgNew", "ViewClientAccTradeAllocAvgNew", "Account Trade Allocation (Average Price)")]

@@ -100,7 +100,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.OrderInputVELTEVEL1b", typeof(ViewOrderInputVELTEVEL1b), "Order Input (VELTEVEL 1b)")]
 		[InlineData("MTS.OrderInputVELTEVELShortSell", typeof(ViewOrderInputVELTEVELShortSell), "Order Input (VELTEVEL Short Sell)")]
 		[InlineData("MTS.OrderInputGlobalShortSell", typeof(ViewOrderInputGlobalShortSell), "Global Order Input (Short Sell)")]
-		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Credit Check")]
+		[InlineData("MTS.OrderInputCreditChecking", typeof(ViewOrderInputCreditChecking), "Order Input (Credit Checking)")]
 		[InlineData("MTS.OrderInputVELTEVEL8", typeof(ViewOrderInputVELTEVEL8), "Order Input (VELTEVEL 8)")]
 		[InlineData("MTS.OrderInputVELTEVEL6", typeof(ViewOrderInputVELTEVEL6), "Order Input (VELTEVEL 6)")]
 		[InlineData("MTS.MultiOrderInput", typeof(ViewMultiOrderInput), "Multi Order Input")]
