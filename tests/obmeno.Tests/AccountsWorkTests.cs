@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using lib.ui.appform;
 using lib.ui.control;
@@ -46,6 +49,69 @@ namespace obmeno.Tests
 				l_stored["approve_limit"] = 800000m;
 				l_form.Dispose();
 			}
+		}
+			/// <summary>
+		/// Internet password generation sends a new PIN to the e-mail ticked in its dialog; with neither e-mail nor SMS
+		/// ticked it refuses.
+		/// </summary>
+		[Fact]
+		public void clientAccountInternetPasswordIsSentToTheEmailTickedAndRefusedWithoutAWayToSendIt()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBase");
+			bool l_tickEmail = false;
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				foreach (Form l_dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToArray())
+				{
+					obmeno.ui.ViewClientAccInternetPwdGen l_gen = find(l_dialog);
+					if (l_gen != null)
+					{
+						l_gen.isSentEmail = l_tickEmail;
+						l_dialog.DialogResult = DialogResult.OK;
+					}
+				}
+			};
+			DataTable l_notices = ServerData.getTable("notification_log");
+			try
+			{
+				l_form.Show();
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+				l_key.addParameter("client_acc_id", "C0001");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				System.Reflection.MethodInfo l_click = typeof(obmeno.ui.ViewClientAccBase).GetMethod("btnPwdInternet_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+				l_user.Start();
+				TargetInvocationException l_refused = Assert.Throws<TargetInvocationException>(() => l_click.Invoke(l_view, new object[] { null, EventArgs.Empty }));
+				Assert.Equal("Choose how the password is sent: e-mail or SMS.", l_refused.InnerException.Message);
+
+				l_tickEmail = true;
+				int l_before = l_notices.Rows.Count;
+				l_click.Invoke(l_view, new object[] { null, EventArgs.Empty });
+				DataRow l_sent = l_notices.Rows[l_notices.Rows.Count - 1];
+				Assert.Equal(l_before + 1, l_notices.Rows.Count);
+				Assert.Equal("chan@example.com", l_sent["destination"]);
+				Assert.Matches("INTERNET PIN: [0-9]{6,}$", (string)l_sent["content"]);
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+			}
+		}
+
+		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
+		{
+			foreach (Control l_child in a_parent.Controls)
+			{
+				obmeno.ui.ViewClientAccInternetPwdGen l_found = l_child as obmeno.ui.ViewClientAccInternetPwdGen ?? find(l_child);
+				if (l_found != null)
+				{
+					return l_found;
+				}
+			}
+			return null;
 		}
 	}
 }
