@@ -101,6 +101,52 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>A remark picked from the remark codes joins the account's remarks and is saved with the account.</summary>
+		[Fact]
+		public void clientAccountRemarkPickedFromItsCodesIsSavedWithTheAccount()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBase");
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				foreach (lib.ui.appform.UIViewLookup l_lookup in Application.OpenForms.OfType<lib.ui.appform.UIViewLookup>().ToArray())
+				{
+					DataTable l_codes = (DataTable)l_lookup.gridLookup.DataSource;
+					l_lookup.gridLookup.Row = l_codes.Rows.IndexOf(l_codes.Select("remark_code = 'ADDRESS'")[0]);
+					l_lookup.DialogResult = DialogResult.OK;
+				}
+			};
+			DataTable l_remarks = ServerData.getTable("cacc_remark");
+			try
+			{
+				l_form.Show();
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				l_view.datasetControl.displayMessageAfterSave = false;
+				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+				l_key.addParameter("client_acc_id", "C0001");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				l_user.Start();
+				typeof(obmeno.ui.ViewClientAccBase).GetMethod("btnAddRemark_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { null, EventArgs.Empty });
+				DataTable l_shown = (DataTable)field<UIGrid>(l_view, typeof(obmeno.ui.ViewClientAccBase), "gridRemark").DataSource;
+				DataRow l_added = l_shown.Select("remark_code = 'ADDRESS'")[0];
+				Assert.Equal(3, l_shown.Rows.Count);
+				l_added["remark"] = "1 Queen's Road Central";
+				Assert.True(l_view.datasetControl.saveDataSet());
+				Assert.Equal("1 Queen's Road Central", l_remarks.Select("client_acc_id = 'C0001' and remark_code = 'ADDRESS'")[0]["remark"]);
+				Assert.Equal(3, l_remarks.Select("client_acc_id = 'C0001'").Length);
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+				foreach (DataRow l_row in l_remarks.Select("remark_code = 'ADDRESS'"))
+				{
+					l_remarks.Rows.Remove(l_row);
+				}
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)
