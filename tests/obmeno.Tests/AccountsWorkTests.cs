@@ -147,6 +147,40 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>The WELREVIA cash desk books a deposit with the reason typed as its remark.</summary>
+		[Fact]
+		public void welreviaCashDepositIsBookedWithTheReasonTyped()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CashMoveWELREVIA");
+			DataTable l_moves = ServerData.getTable("cash_moves");
+			int l_before = l_moves.Rows.Count;
+			try
+			{
+				l_form.Show();
+				obmeno.ui.client.ViewCashMoveWELREVIA l_view = Assert.IsType<obmeno.ui.client.ViewCashMoveWELREVIA>(l_form.view);
+				l_view.datasetControl.displayMessageAfterSave = false;
+				field<obmeno.control.TextBoxClient>(l_view, typeof(obmeno.ui.ViewCashMove), "txtCacc").setClientAccCode("C0001");
+				DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+				l_move["tran_type"] = "Deposit";
+				l_move["ccy"] = "HKD";
+				l_move["amount"] = 3000m;
+				field<System.Windows.Forms.TextBox>(l_view, typeof(obmeno.ui.client.ViewCashMoveWELREVIA), "txtDepositRemark").Text = "salary";
+				Assert.True(l_view.datasetControl.saveDataSet());
+				DataRow l_booked = l_moves.Rows[l_before];
+				Assert.Equal("C0001", l_booked["client_acc_id"]);
+				Assert.Equal(3000m, l_booked["amount"]);
+				Assert.Equal("salary", l_booked["remark"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+				while (l_moves.Rows.Count > l_before)
+				{
+					l_moves.Rows.RemoveAt(l_before);
+				}
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)
