@@ -181,6 +181,34 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>The BCAN screen saves an edited identity document number of the BCAN opened.</summary>
+		[Fact]
+		public void bcanScreenSavesTheEditedIdNumber()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBCAN");
+			DataRow l_stored = ServerData.getTable("bcan").Select("bcan_code = 'BC00000101'")[0];
+			try
+			{
+				l_form.Show();
+				UIControlFormView l_view = Assert.IsType<obmeno.ui.ViewClientAccBCAN>(l_form.view);
+				l_view.datasetControl.displayMessageAfterSave = false;
+				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+				l_key.addParameter("bcan_code", "BC00000101");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				DataRow l_bcan = l_view.datasetControl.dataSet.Tables["bcan"].Rows[0];
+				Assert.Equal("A1234567", l_bcan["id_no"]);
+				l_bcan["id_no"] = "A7654321";
+				Assert.True(l_view.datasetControl.saveDataSet());
+				Assert.Equal("A7654321", l_stored["id_no"]);
+				Assert.Equal("Chan Tai Man", l_stored["name"]);
+			}
+			finally
+			{
+				l_stored["id_no"] = "A1234567";
+				l_form.Dispose();
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)
