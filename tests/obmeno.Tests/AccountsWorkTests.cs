@@ -209,6 +209,52 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>A product group picked from the exchange's groups joins the account's covered groups and is saved with its quantity.</summary>
+		[Fact]
+		public void clientAccountCoveredProductGroupPickedIsSavedWithItsQuantity()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBase");
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				foreach (lib.ui.appform.UIViewLookup l_lookup in Application.OpenForms.OfType<lib.ui.appform.UIViewLookup>().ToArray())
+				{
+					DataTable l_groups = (DataTable)l_lookup.gridLookup.DataSource;
+					l_lookup.gridLookup.Row = l_groups.Rows.IndexOf(l_groups.Select("product_group = 'TECH'")[0]);
+					l_lookup.DialogResult = DialogResult.OK;
+				}
+			};
+			DataTable l_covered = ServerData.getTable("cacc_covered");
+			try
+			{
+				l_form.Show();
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				l_view.datasetControl.displayMessageAfterSave = false;
+				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+				l_key.addParameter("client_acc_id", "C0001");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				Assert.Equal(1, field<UIGrid>(l_view, typeof(obmeno.ui.ViewClientAccBase), "gridProductGrp").RecordCount);
+				l_user.Start();
+				typeof(obmeno.ui.ViewClientAccBase).GetMethod("btnAddProductGrp_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { null, EventArgs.Empty });
+				DataRow l_added = l_view.datasetControl.dataSet.Tables["cacc_covered"].Select("product_group = 'TECH'")[0];
+				Assert.Equal("HKEX", l_added["exchange_code"]);
+				l_added["qty"] = 5000m;
+				Assert.True(l_view.datasetControl.saveDataSet());
+				Assert.Equal(5000m, l_covered.Select("client_acc_id = 'C0001' and product_group = 'TECH'")[0]["qty"]);
+				Assert.Equal(2000m, l_covered.Select("client_acc_id = 'C0001' and product_group = 'BLUECHIP'")[0]["qty"]);
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+				foreach (DataRow l_row in l_covered.Select("product_group = 'TECH'"))
+				{
+					l_covered.Rows.Remove(l_row);
+				}
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)

@@ -800,6 +800,16 @@ namespace Janus.Windows.GridEX
 		#endregion
 
 		#region painting and formatting
+		/// <summary>A designer may name the data set's table only after it set DataMember: the grid binds to it once it is placed.</summary>
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			if (m_dataSource is DataSet && !(m_binding.DataSource is DataView))
+			{
+				rebind();
+			}
+			base.OnBindingContextChanged(e);
+		}
+
 		protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
 		{
 			GridEXRow l_row = rowAt(e.RowIndex);
