@@ -255,6 +255,46 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>
+		/// An account code typed in the key field opens that account; one the stand-in does not have is told and the
+		/// screen keeps the account it shows; the WELREVIA screen refuses a client id that already has an account.
+		/// </summary>
+		[Fact]
+		public void clientAccountKeySearchOpensTheCodeTypedAndTellsAnUnknownOne()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccBase");
+			UIFunctionForm l_welrevia = TestSession.mainForm().getFunctionForm("MTS.ClientAccWELREVIA");
+			try
+			{
+				l_form.Show();
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				UITextBox l_key = field<UITextBox>(l_view, typeof(obmeno.ui.ViewClientAccBase), "txtKey");
+				l_key.Text = "C0002";
+				l_key.DataBindings["Text"].WriteValue();
+				Assert.True(l_view.datasetControl.searchByKeyFields());
+				Assert.Equal("Wong Siu Ming", l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0]["name"]);
+
+				int l_shown = TestSession.messages.Count;
+				l_key.Text = "C9999";
+				l_key.DataBindings["Text"].WriteValue();
+				Assert.False(l_view.datasetControl.searchByKeyFields());
+				Assert.Contains(TestSession.messages.Skip(l_shown), m => m.Contains("No entry is found for the key given."));
+				Assert.Equal("C0002", l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0]["client_acc_id"]);
+
+				l_welrevia.Show();
+				UIControlFormView l_site = (UIControlFormView)l_welrevia.view;
+				UITextBox l_siteKey = (UITextBox)((lib.ui.collection.ControlComponent)l_site.datasetControl.keyFieldControls[0]).control;
+				l_siteKey.Text = "W0101";
+				l_siteKey.DataBindings["Text"].WriteValue();
+				Assert.Equal("The Client Already Has Account : C0001", Assert.Throws<Exception>(() => l_site.datasetControl.searchByKeyFields()).Message);
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_welrevia.Dispose();
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)

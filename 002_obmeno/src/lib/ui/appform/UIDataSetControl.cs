@@ -300,7 +300,7 @@ namespace lib.ui.appform
 			{
 				DataSetKeySearchBefore(this, l_args);
 			}
-			return openDataSet(l_conditions);
+			return openByKey(l_conditions);
 		}
 
 		/// <summary>Opens the data set for the key values given.</summary>
@@ -312,7 +312,23 @@ namespace lib.ui.appform
 			{
 				DataSetKeySearchBefore(this, l_args);
 			}
-			return openDataSet(a_conditions);
+			return openByKey(a_conditions);
+		}
+
+		/// <summary>Whether the open running is a search by the key fields.</summary>
+		private bool m_keySearch;
+
+		private bool openByKey(ParameterRow a_conditions)
+		{
+			m_keySearch = true;
+			try
+			{
+				return openDataSet(a_conditions);
+			}
+			finally
+			{
+				m_keySearch = false;
+			}
 		}
 
 		public bool directOpenDataSet(ParameterRow a_conditions)
@@ -342,6 +358,12 @@ namespace lib.ui.appform
 				m_source = null;
 			}
 			DataSet l_result = ClientInfo.CurrentDBEngine.retrieveControlDataSet(l_controlKey, m_lastConditions);
+			// a form opens one entry: none for the key searched is told, and the screen keeps what it shows
+			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && l_result.Tables.Count > 0 && l_result.Tables[0].Rows.Count == 0)
+			{
+				MessageBox.Show(ClientInfo.msg("Msg.RecordNotFound"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return false;
+			}
 			m_dataSet.Clear();
 			if (l_result != null)
 			{
