@@ -50,7 +50,8 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
-			/// <summary>
+
+		/// <summary>
 		/// Internet password generation sends a new PIN to the e-mail ticked in its dialog; with neither e-mail nor SMS
 		/// ticked it refuses.
 		/// </summary>
