@@ -70,14 +70,47 @@ namespace obmeno.server
 		/// A WHERE piece as a DataTable expression: without a leading AND or WHERE, and without the table
 		/// aliases of its columns (k.original_ae is original_ae) outside its quoted texts.
 		/// </summary>
-		private static string plainCondition(string a_condition)
+		private static string plainCondition(string a_condition, ParameterRow a_parameters)
 		{
 			string[] l_parts = System.Text.RegularExpressions.Regex.Replace(a_condition, @"^\s*(and|where)\s+", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Split('\'');
 			for (int l_i = 0; l_i < l_parts.Length; l_i += 2)
 			{
 				l_parts[l_i] = System.Text.RegularExpressions.Regex.Replace(l_parts[l_i], @"\b[A-Za-z_]\w*\.(?=[A-Za-z_])", "");
+				// a bound parameter (@name) stands for its value, quoted
+				l_parts[l_i] = System.Text.RegularExpressions.Regex.Replace(l_parts[l_i], @"@(\w+)", delegate (System.Text.RegularExpressions.Match a_match)
+				{
+					object l_value = a_parameters[a_match.Groups[1].Value];
+					return l_value == null || l_value == DBNull.Value ? "NULL" : "'" + Convert.ToString(l_value, System.Globalization.CultureInfo.InvariantCulture).Replace("'", "''") + "'";
+				});
 			}
 			return string.Join("'", l_parts);
+		}
+
+		/// <summary>
+		/// Adds to each row columns of the row of another table with the same key: a_join is
+		/// "table on key: column, column as name, ...".
+		/// </summary>
+		private static DataTable joinTable(DataTable a_rows, string a_join)
+		{
+			string[] l_parts = a_join.Split(':');
+			string[] l_on = l_parts[0].Split(new string[] { " on " }, StringSplitOptions.None);
+			string l_key = l_on[1].Trim();
+			DataTable l_other = ServerData.getTable(l_on[0].Trim());
+			foreach (string l_column in l_parts[1].Split(','))
+			{
+				string[] l_names = l_column.Trim().Split(new string[] { " as " }, StringSplitOptions.None);
+				string l_name = l_names[l_names.Length - 1].Trim();
+				if (!a_rows.Columns.Contains(l_name))
+				{
+					a_rows.Columns.Add(l_name, l_other.Columns[l_names[0].Trim()].DataType);
+				}
+				foreach (DataRow l_row in a_rows.Rows)
+				{
+					DataRow[] l_match = l_other.Select(l_key + " = '" + Convert.ToString(l_row[l_key]).Replace("'", "''") + "'");
+					l_row[l_name] = l_match.Length > 0 ? l_match[0][l_names[0].Trim()] : DBNull.Value;
+				}
+			}
+			return a_rows;
 		}
 
 		public DataTable retrieveTable(string a_queryName, ParameterRow a_conditions, SqlParameterRow a_sqlParameters)
@@ -95,13 +128,17 @@ namespace obmeno.server
 			}
 			DataRow l_query = find("queries", "query_name", a_queryName);
 			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(l_conditions));
+			if (l_query.Table.Columns.Contains("join") && !l_query.IsNull("join"))
+			{
+				l_table = joinTable(l_table, (string)l_query["join"]);
+			}
 			if (a_sqlParameters != null)
 			{
 				foreach (KeyValuePair<string, string> l_replace in a_sqlParameters.sqlReplaceParameters)
 				{
 					if (l_replace.Key.EndsWith("condition", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(l_replace.Value))
 					{
-						l_table = new DataView(l_table, plainCondition(l_replace.Value), null, DataViewRowState.CurrentRows).ToTable();
+						l_table = new DataView(l_table, plainCondition(l_replace.Value, l_conditions), null, DataViewRowState.CurrentRows).ToTable();
 					}
 				}
 			}

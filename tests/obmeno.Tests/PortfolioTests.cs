@@ -24,10 +24,17 @@ namespace obmeno.Tests
 			Assert.Equal("", l_name.Text);
 		}
 
-		[Fact]
-		public void positionScreenShowsThePortfolioOfTheClientEntered()
+		[Theory]
+		[InlineData("MTS.CaccPosition")]
+		[InlineData("MTS.CaccPositionAuto")]
+		[InlineData("MTS.ClientPositionBSMART_TOP20")]
+		[InlineData("MTS.ClientPositionBSMART_ORIG")]
+		[InlineData("MTS.ClientPositionEVRERO")]
+		[InlineData("MTS.ClientPositionWELREVIA")]
+		[InlineData("MTS.ClientPositionMIVEVIA")]
+		public void positionScreenShowsThePortfolioOfTheClientEntered(string a_functionCode)
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
 			try
 			{
 				l_form.Show();

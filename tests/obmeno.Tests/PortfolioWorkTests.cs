@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.server;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The portfolio, margin and fund screens driven as a user drives them: a key entered, the search pressed, the stand-in's rows shown.</summary>
+	public class PortfolioWorkTests
+	{
+		private static void invoke(object a_view, string a_method, params object[] a_arguments)
+		{
+			a_view.GetType().GetMethod(a_method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_view, a_arguments);
+		}
+
+		[Fact]
+		public void productPositionEnquiryListsTheHoldersOfTheProductEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductPositionEnquiry");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_product = l_form.view.Controls.Find("txtProductCode", true)[0];
+				l_product.Text = "5";
+				invoke(l_form.view, "txtProductCode_KeyDown", l_product, new KeyEventArgs(Keys.Enter));
+				Assert.Equal("00005", l_product.Text);
+				DataTable l_holders = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridData", true)[0]).DataSource;
+				DataRow[] l_held = ServerData.getTable("positions").Select("product_id = 'HKEX:00005'");
+				Assert.Equal(l_held.Length, l_holders.Rows.Count);
+				Assert.Equal("Chan Tai Man", l_holders.Select("client_acc_code = 'C0001'")[0]["client_acc_name"]);
+
+				l_form.view.Controls.Find("txtName", true)[0].Text = "Ho";
+				invoke(l_form.view, "btnFind_Click", null, EventArgs.Empty);
+				Assert.Equal(1, l_holders.Rows.Count);
+				Assert.Equal("C0004", l_holders.Rows[0]["client_acc_code"]);
+				Assert.Equal(Convert.ToDecimal(ServerData.getTable("positions").Select("client_acc_id = 'C0004' and product_id = 'HKEX:00005'")[0]["qty"]), l_holders.Rows[0]["qty"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
