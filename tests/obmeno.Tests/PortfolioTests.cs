@@ -64,6 +64,8 @@ namespace obmeno.Tests
 		[Theory]
 		[InlineData("MTS.MarginCallJournal")]
 		[InlineData("MTS.MarginCJournalRRatioSybetra")]
+		[InlineData("MTS.MarginCallJournalReverseRatio")]
+		[InlineData("MTS.MarginCallJournalReverseRatioCcy")]
 		public void marginCallJournalListsTheAccountsBelowZeroCash(string a_functionCode)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);

@@ -43,5 +43,30 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+	
+		[Fact]
+		public void ibMarginUpdateStoresTheNewValueAndShowsIt()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.IBMarginAdj");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				DataTable l_margins = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridData", true)[0]).DataSource;
+				DataRow l_stored = ServerData.getTable("ib_margins").Select("category_code = 'NQ'")[0];
+				decimal l_new = Convert.ToDecimal(l_stored["newvalue"]) + 500;
+				Assert.Equal(Convert.ToDecimal(l_stored["newvalue"]), Convert.ToDecimal(l_margins.Select("category_code = 'NQ'")[0]["old_value"]));
+				l_margins.Select("category_code = 'NQ'")[0]["new_value"] = l_new;
+				int l_shown = TestSession.messages.Count;
+				invoke(l_form.view, "btnUpdate_Click", null, EventArgs.Empty);
+				Assert.Equal(l_new, Convert.ToDecimal(l_stored["newvalue"]));
+				Assert.Equal(l_new, Convert.ToDecimal(l_margins.Select("category_code = 'NQ'")[0]["old_value"]));
+				Assert.Contains(TestSession.messages.GetRange(l_shown, TestSession.messages.Count - l_shown), m => m.Contains("Update Completed"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
