@@ -119,7 +119,7 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
-		public void spanMarginAdjustmentShowsTheFuturesExchangeCategories()
+		public void spanMarginAdjustmentShowsTheFuturesExchangeCategoriesAndUpdatesOne()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPANMarginAdj");
 			try
@@ -129,6 +129,14 @@ namespace obmeno.Tests
 				DataTable l_table = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridData", true)[0]).DataSource;
 				Assert.Equal(3, l_table.Rows.Count);
 				Assert.Equal(98000m, Convert.ToDecimal(l_table.Select("category_code = 'HSI'")[0]["old_value"]));
+
+				// a new value entered and updated is stored and shows as the existing value
+				DataRow l_stored = ServerData.getTable("product_span_info").Select("exchange_code = 'HKF' and category_code = 'HHI'")[0];
+				decimal l_new = Convert.ToDecimal(l_stored["newvalue"]) + 1000;
+				l_table.Select("category_code = 'HHI'")[0]["new_value"] = l_new;
+				l_form.view.GetType().GetMethod("btnUpdate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_form.view, new object[] { null, EventArgs.Empty });
+				Assert.Equal(l_new, Convert.ToDecimal(l_stored["newvalue"]));
+				Assert.Equal(l_new, Convert.ToDecimal(l_table.Select("category_code = 'HHI'")[0]["old_value"]));
 			}
 			finally
 			{
