@@ -37,6 +37,24 @@ namespace obmeno.Tests
 				Assert.Equal(1, l_holders.Rows.Count);
 				Assert.Equal("C0004", l_holders.Rows[0]["client_acc_code"]);
 				Assert.Equal(Convert.ToDecimal(ServerData.getTable("positions").Select("client_acc_id = 'C0004' and product_id = 'HKEX:00005'")[0]["qty"]), l_holders.Rows[0]["qty"]);
+
+				// a double click on the holder opens a sell order of the whole holding for that account
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)l_form.view.Controls.Find("gridData", true)[0];
+				l_grid.Row = 0;
+				invoke(l_form.view, "gridData_RowClick", l_grid, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+				Application.DoEvents();
+				UIFunctionForm l_order = System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<UIFunctionForm>(Application.OpenForms));
+				try
+				{
+					Assert.NotSame(l_form, l_order);
+					Assert.Equal("C0004", l_order.view.Controls.Find("txtCacc", true)[0].Text);
+					Assert.Equal("00005", l_order.view.Controls.Find("txtProduct", true)[0].Text);
+					Assert.Equal(Convert.ToDecimal(l_holders.Rows[0]["qty"]), Convert.ToDecimal(l_order.view.Controls.Find("txtQty", true)[0].Text));
+				}
+				finally
+				{
+					l_order.Dispose();
+				}
 			}
 			finally
 			{
