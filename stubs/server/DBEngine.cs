@@ -1,6 +1,7 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
-// in their order, "x as y" naming column x y); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
+// columns of the row of another table with the same key); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
