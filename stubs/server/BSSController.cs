@@ -164,6 +164,13 @@ namespace obmeno.server
 				case "2570":
 					findBrokerTrades(a_og_code, l_market, a_msg, l_reply);
 					break;
+				case "1570":
+					if (a_msg.getTagValue("99298") != (string)l_og["trader_id"] || a_msg.getTagValue("99206") != (string)l_og["trader_pw"])
+					{
+						throw new AppException("Error.WrongTraderPassword", a_msg.getTagValue("99298"));
+					}
+					findBrokerOrders(a_og_code, l_market, a_msg, l_reply);
+					break;
 				case "5592":
 					findTrade(a_og_code, a_msg)["status"] = "REJECT";
 					break;
@@ -336,6 +343,48 @@ namespace obmeno.server
 				l_entry.setTagValue("99244", Convert.ToString(l_row["sell_broker_num"]));
 				l_entry.setTagValue("99034", Convert.ToString(l_row["buy_broker_num"]));
 				a_reply.addTagValueList("99176", l_entry);
+				l_count++;
+			}
+			a_reply.setTagValue("99147", "N");
+		}
+
+		/// <summary>
+		/// One page (of the 1018A count asked, else PAGE_SIZE) of the broker's orders in the market, after the order
+		/// in 2020: queued ones and, when 99094 is "Y", filled ones too; 99147 is "Y" while more follow.
+		/// </summary>
+		private static void findBrokerOrders(string a_og_code, string a_market, BSSMessage a_msg, AMSMessage a_reply)
+		{
+			string l_after = a_msg.getTagValue("2020");
+			int l_page = int.Parse(a_msg.getTagValue("1018A") ?? "0");
+			int l_count = 0;
+			foreach (DataRow l_row in ServerData.getTable("bss_order_log").Rows)
+			{
+				string l_status = (string)l_row["status"];
+				if ((string)l_row["og_code"] != a_og_code || (string)l_row["order_operation"] != "ADD" || (string)l_row["market"] != a_market
+					|| !sameBroker(l_row["broker"], a_msg.getTagValue("99032")) || !matches(l_row, "scty_code", a_msg.getTagValue("2035B"))
+					|| !matches(l_row, "order_side", a_msg.getTagValue("99191"))
+					|| !(l_status == "Q" || (l_status == "F" && a_msg.getTagValue("99094") == "Y"))
+					|| (l_after != null && (int)l_row["log_id"] <= int.Parse(l_after)))
+				{
+					continue;
+				}
+				if (l_count == (l_page > 0 ? l_page : PAGE_SIZE))
+				{
+					a_reply.setTagValue("99147", "Y");
+					return;
+				}
+				string l_qty = l_row["log_qty"].ToString();
+				AMSMessage l_entry = new AMSMessage();
+				l_entry.setTagValue("0C20", l_row["log_id"].ToString());
+				l_entry.setTagValue("2035B", (string)l_row["scty_code"]);
+				l_entry.setTagValue("99191", (string)l_row["order_side"]);
+				l_entry.setTagValue("99192", (string)l_row["order_type"]);
+				l_entry.setTagValue("1033T", ((decimal)l_row["order_price"]).ToString("0.000", CultureInfo.InvariantCulture));
+				l_entry.setTagValue("99568", l_status == "F" ? l_qty : "0");
+				l_entry.setTagValue("99569", l_status == "Q" ? l_qty : "0");
+				l_entry.setTagValue("99573", l_qty);
+				l_entry.setTagValue("1072", Convert.ToString(l_row["broker_comment"]));
+				a_reply.addTagValueList("1018A", l_entry);
 				l_count++;
 			}
 			a_reply.setTagValue("99147", "N");
