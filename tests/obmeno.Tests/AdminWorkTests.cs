@@ -53,5 +53,65 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void dayEndCancelsTheExchangesOrdersPlacedBeforeTheTimeGiven()
+		{
+			DataTable l_orders = ServerData.getTable("orders");
+			DataRow l_old = l_orders.NewRow();
+			l_old.ItemArray = l_orders.Select("order_id = 'O000001'")[0].ItemArray;
+			l_old["order_id"] = "ODAYEND1";
+			l_old["order_no"] = "DAYEND1";
+			l_old["exchange_code"] = "SSE";
+			l_old["create_time"] = new System.DateTime(2020, 1, 1, 10, 0, 0);
+			l_orders.Rows.Add(l_old);
+			DataRow l_new = l_orders.NewRow();
+			l_new.ItemArray = l_old.ItemArray;
+			l_new["order_id"] = "ODAYEND2";
+			l_new["order_no"] = "DAYEND2";
+			l_new["create_time"] = new System.DateTime(2020, 1, 3, 10, 0, 0);
+			l_orders.Rows.Add(l_new);
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.DayEnd");
+			try
+			{
+				field<UICombo>(l_form.view, "txtExchange").Value = "SSE";
+				field<UIDateTimePicker>(l_form.view, "dtCancelBefore").Value = new System.DateTime(2020, 1, 2);
+				click(l_form.view, "btnCancel");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Equal(obmeno.order.OrderStatus.Cancelled, l_old["order_status"]);
+			Assert.Equal("Q", l_new["order_status"]);
+		}
+			[Fact]
+		public void webUserWithAccessToAllAccountsIsRefusedAndSavedWithout()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.User");
+			obmeno.ui.ViewUser l_view = (obmeno.ui.ViewUser)l_form.view;
+			try
+			{
+				l_view.datasetControl.displayMessageAfterSave = false;
+				l_view.datasetControl.clearAfterSave = false;
+				l_view.datasetControl.EditMasterRow["user_code"] = "trader";
+				Assert.True(l_view.datasetControl.searchByKeyFields());
+				Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
+				DataRow l_info = l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0];
+				l_view.datasetControl.EditMasterRow["license_type"] = "WEB";
+				l_info["access_all_cacc"] = "Y";
+				l_view.performTask(l_view.tbSave);
+				Assert.Contains("A web user may have no AE group", TestSession.messages[TestSession.messages.Count - 1]);
+				Assert.Equal("", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"].ToString());
+				l_info["access_all_cacc"] = "N";
+				l_view.performTask(l_view.tbSave);
+				Assert.Equal("WEB", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"]);
+				l_view.datasetControl.EditMasterRow["license_type"] = "";
+				l_view.performTask(l_view.tbSave);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
