@@ -176,7 +176,36 @@ namespace obmeno.server
 				l_table.TableName = l_name;
 				l_result.Tables.Add(l_table);
 			}
+			fillNames(a_controlKey, l_result);
 			return l_result;
+		}
+
+		/// <summary>
+		/// Fills the name columns that the set takes from another table ("names": table.column=source.column/key, ";" between),
+		/// as a join would: a member row of an AE group shows the group's name to the AE and the AE's name to the group.
+		/// </summary>
+		private static void fillNames(string a_controlKey, DataSet a_result)
+		{
+			string l_names = Convert.ToString(find("control_sets", "control_key", a_controlKey)["names"]);
+			foreach (string l_rule in l_names.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] l_parts = l_rule.Split('=', '/');
+				string[] l_target = l_parts[0].Split('.');
+				string[] l_source = l_parts[1].Split('.');
+				DataTable l_table = a_result.Tables[l_target[0]];
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					foreach (DataRow l_from in ServerData.getTable(l_source[0]).Rows)
+					{
+						if (object.Equals(l_from[l_parts[2]], l_row[l_parts[2]]))
+						{
+							l_row[l_target[1]] = l_from[l_source[1]];
+							break;
+						}
+					}
+				}
+				l_table.AcceptChanges();
+			}
 		}
 
 		public DataSet initControlDataSet(string a_controlKey)

@@ -165,6 +165,7 @@ namespace obmeno.Tests
 			ViewAEMultiGroup l_view = openByKey<ViewAEMultiGroup>("MTS.AEMultiGroup", "ae_code", "AE01");
 			DataTable l_groups = l_view.datasetControl.DataSet.Tables["ae_group_ae"];
 			Assert.Null(findRow(l_groups, "ae_group_code", "INST"));
+			Assert.Equal("Retail AEs", findRow(l_groups, "ae_group_code", "RETAIL")["name"]);
 			DataRow l_group = l_groups.NewRow();
 			l_group["ae_group_code"] = "INST";
 			l_group["name"] = "Institutional AEs";
@@ -192,6 +193,7 @@ namespace obmeno.Tests
 			Assert.Equal("Supervisor", l_view.datasetControl.EditMasterRow["name"]);
 			DataRow l_limit = findRow(l_view.datasetControl.DataSet.Tables["approval_level_limit"], "limit_code", "ORDER_VALUE");
 			Assert.Equal(5000000m, Convert.ToDecimal(l_limit["max_exposure"]));
+			Assert.Equal("Order value", l_limit["name"]);
 		}
 
 		[Fact]
