@@ -201,6 +201,7 @@ namespace obmeno.Tests
 		{
 			ViewProductInfo l_view = openByKey<ViewProductInfo>("MTS.ProductInfo", "product_code", "00005");
 			Assert.Equal("HSBC Holdings", l_view.datasetControl.EditMasterRow["name"]);
+			Assert.Equal("Active", l_view.Controls.Find("uiCombo1", true)[0].Text);
 			DataRow l_info = l_view.datasetControl.DataSet.Tables["product_info"].Rows[0];
 			Assert.Equal(70m, Convert.ToDecimal(l_info["loan_percent"]));
 			l_info["loan_percent"] = 60m;
@@ -215,6 +216,7 @@ namespace obmeno.Tests
 		{
 			ViewAccType l_view = openByKey<ViewAccType>("MTS.AccType", "acc_type", "MARGIN");
 			Assert.NotNull(findRow(l_view.datasetControl.DataSet.Tables["acc_type_limit"], "limit_code", "CACC_CREDIT"));
+			Assert.Equal("Margin account", l_view.datasetControl.EditMasterRow["name"]);
 			l_view.datasetControl.EditMasterRow["margin_ratio"] = 40m;
 			Assert.True(l_view.datasetControl.saveDataSet());
 
