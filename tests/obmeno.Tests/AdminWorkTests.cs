@@ -113,5 +113,25 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Theory]
+		[InlineData("MTS.InterfaceFileEmail")]
+		[InlineData("MTS.InterfaceFileScheduler")]
+		[InlineData("MTS.InterfaceFileSchedulerEmail")]
+		[InlineData("MTS.InterfaceFileMIDENO")]
+		[InlineData("MTS.InterfaceFileSchedulerMIDENO")]
+		public void interfaceFileVariantsListTheSitesInterfaceFiles(string a_functionCode)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_functionCode);
+			try
+			{
+				DataTable l_files = ((obmeno.ui.ViewInterfaceFile)l_form.view).files;
+				Assert.Equal(ServerData.getTable("interface_files").Rows.Count, l_files.Rows.Count);
+				Assert.Equal("Client accounts (export)", l_files.Select("file_code = 'CLIENT_ACC'")[0]["description"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
