@@ -176,9 +176,10 @@ namespace obmeno.server
 					break;
 				case "1592":
 					DataRow l_trade = findTrade(a_og_code, a_msg);
-					l_trade["origin"] = a_msg.getTagValue("99296");
-					l_trade["hedge"] = a_msg.getTagValue("99295");
-					l_trade["shortsell"] = a_msg.getTagValue("99297");
+					string l_class = l_trade.Table.Columns.Contains("origin") ? "" : "trade_class_";
+					l_trade[l_class + "origin"] = a_msg.getTagValue("99296");
+					l_trade[l_class + "hedge"] = a_msg.getTagValue("99295");
+					l_trade[l_class + "shortsell"] = a_msg.getTagValue("99297");
 					break;
 				default:
 					throw new AppException("Error.InvalidValue", "=msg_id", a_msg.msg_id);
@@ -390,13 +391,17 @@ namespace obmeno.server
 			a_reply.setTagValue("99147", "N");
 		}
 
+		/// <summary>The gateway's trade of the ref in 99659: a broker trade, or a manual, cross or auto-matched one of the trade screen.</summary>
 		private static DataRow findTrade(string a_og_code, BSSMessage a_msg)
 		{
-			foreach (DataRow l_row in ServerData.getTable("bss_trades").Rows)
+			foreach (string l_table in new string[] { "bss_trades", "veltevel_ams_trades", "veltevel_ams_automatched_trades" })
 			{
-				if ((string)l_row["og_code"] == a_og_code && (string)l_row["trade_ref_group"] == a_msg.getTagValue("99659"))
+				foreach (DataRow l_row in ServerData.getTable(l_table).Rows)
 				{
-					return l_row;
+					if ((string)l_row["og_code"] == a_og_code && (string)l_row["trade_ref_group"] == a_msg.getTagValue("99659"))
+					{
+						return l_row;
+					}
 				}
 			}
 			throw new AppException("Error.RecordNotFound", a_msg.getTagValue("99659"));

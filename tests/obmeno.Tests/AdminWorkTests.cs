@@ -133,5 +133,31 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			[Fact]
+		public void bssTradeSelectedIsRejectedAndReclassifiedAtTheGateway()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BSSTrades");
+			l_form.Show();
+			try
+			{
+				UIFunctionFormView l_view = l_form.view;
+				field<Button>(l_view, "btnRetrieveManual").PerformClick();
+				UIGrid l_grid = field<UIGrid>(l_view, "gridTrades");
+				Application.DoEvents();
+				l_grid.Row = 0;
+				Assert.Equal("MT0001", l_grid.getSelectedRows()[0]["trade_ref_group"]);
+				field<Button>(l_view, "btnReject").PerformClick();
+				Assert.Contains("Trade Reject Request Sent", TestSession.messages[TestSession.messages.Count - 1]);
+				field<Control>(l_view, "txtOrigin").Text = "C";
+				field<Button>(l_view, "btnChangeClass").PerformClick();
+				DataRow l_trade = ServerData.getTable("veltevel_ams_trades").Select("trade_ref_group = 'MT0001'")[0];
+				Assert.Equal("REJECT", l_trade["status"]);
+				Assert.Equal("C", l_trade["trade_class_origin"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
 	}
 }
