@@ -170,7 +170,7 @@ namespace obmeno.server
 			l_data.setValue(PQField.NOMINAL, toText(a_quote.nominal));
 			l_data.setValue(PQField.LAST, toText(a_quote.nominal));
 			l_data.setValue(PQField.LastQty, toText(a_quote.lastQty));
-			l_data.setValue(PQField.LAST_TIME, DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
+			l_data.setValue(PQField.LAST_TIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 			l_data.setValue(PQField.BID, toText(a_quote.nominal - a_quote.spread));
 			l_data.setValue(PQField.Ask, toText(a_quote.nominal));
 			l_data.setValue(PQField.BidVol, toText(a_quote.lot * 10));

@@ -52,9 +52,18 @@ namespace obmeno.Tests
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.DealTicker");
 			ViewSPDealTicker l_view = Assert.IsType<ViewSPDealTicker>(l_form.view);
+			l_form.Show();
 			l_view.setProductId("HKEX:00941");
 			Assert.Contains("00941", l_form.Text);
-			Assert.Equal(0, l_view.grid.Rows.Count);
+			// the trades of the stand-in's feed come in each second
+			for (int i = 0; i < 100 && l_view.grid.Rows.Count == 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.Equal("00941", l_view.grid.Rows[0]["product_code"].Value);
+			Assert.Equal("HKEX", l_view.grid.Rows[0]["src"].Value);
+			Assert.Matches(@"^\d\d:\d\d:\d\d$", (string)l_view.grid.Rows[0]["create_time"].Value);
 			l_form.Dispose();
 		}
 

@@ -64,7 +64,7 @@ namespace obmeno.pricefeed
 		LAST_DONE_VOLUME = 41,
 		LastPrice = 42,
 		LastQty = 43,
-		LAST_SIZE = 44,
+		LAST_SIZE = LastQty,
 		LAST_TIME = 45,
 		last_time = LAST_TIME,
 		last_trade_volume = 46,
