@@ -76,5 +76,104 @@ namespace obmeno.Tests
 			}
 			Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
+		/// <summary>The keyboard order inputs show their order fields once a side is taken for the product keyed in (the buy shortcut), then place from Save.</summary>
+		[Theory]
+		[InlineData("MTS.OrderInputVELTEVEL2", 36.55)]
+		[InlineData("MTS.OrderInputVELTEVEL9", 36.6)]
+		public void keyboardOrderInputPlacesAfterTheBuyShortcut(string a_function, double a_price)
+		{
+			decimal l_price = (decimal)a_price;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				ViewOrderInputVELTEVEL2 l_view = Assert.IsAssignableFrom<ViewOrderInputVELTEVEL2>(l_form.view);
+				l_form.Show();
+				Button l_save = (Button)l_view.Controls.Find("btnSave", true)[0];
+				Assert.False(l_save.Visible);
+				l_view.setValue(null, "VELTEVEL", "1101", "C0003", "L", -1m, 2000m, null, null, null, DateTime.MinValue);
+				typeof(ViewOrderInputVELTEVEL2).GetMethod("setScreen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { "B", l_price });
+				Assert.True(l_save.Visible);
+				l_save.PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Single(caccOrders("C0003").Select("product_code = '1101' and bs_flag = 'B' and qty = 2000 and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+		}
+
+		/// <summary>An order without a quantity is refused by the screen with its message and does not reach the engine.</summary>
+		[Theory]
+		[InlineData("MTS.OrderInputGlobal", "HKEX", "00700", 368.2)]
+		[InlineData("MTS.SPOrderInputMY", "HKFE", "HSIF7", 20111)]
+		public void orderWithoutQuantityIsRefused(string a_function, string a_exchange, string a_product, double a_price)
+		{
+			decimal l_price = (decimal)a_price;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				ViewOrderInput l_view = Assert.IsAssignableFrom<ViewOrderInput>(l_form.view);
+				l_form.Show();
+				l_view.setValue("B", a_exchange, a_product, "C0004", "L", l_price, 0m, null, null, null, DateTime.MinValue);
+				AppException l_error = Assert.Throws<AppException>(() => ((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick());
+				Assert.Equal("Error.InvalidValue", l_error.Message);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Empty(caccOrders("C0004").Select("product_code = '" + a_product + "' and bs_flag = 'B'"));
+		}
+
+		/// <summary>The client order group input splits the quantity over the group's accounts; placing asks for the allocation account that the system features leave unset.</summary>
+		[Fact]
+		public void clientOrderGroupInputAllocatesTheQuantityOverTheGroup()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputGlobalPAMM");
+			try
+			{
+				ViewOrderInputGlobalPAMM l_view = Assert.IsType<ViewOrderInputGlobalPAMM>(l_form.view);
+				l_form.Show();
+				((obmeno.control.TextBoxClientOrderGroup)l_view.Controls.Find("txtClientOrderGroup", true)[0]).setClientOrderGroupCode("VIP");
+				l_view.setValue("B", "HKEX", "00700", null, "L", 368.4m, 1000m, null, null, null, DateTime.MinValue);
+				Control l_qty = (Control)typeof(ViewOrderInput).GetField("txtQty", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_view);
+				typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_qty, new object[] { EventArgs.Empty });
+				Janus.Windows.GridEX.GridEX l_grid = (Janus.Windows.GridEX.GridEX)l_view.Controls.Find("gridCaccAllocation", true)[0];
+				Assert.Equal(2, l_grid.RowCount);
+				Assert.Equal("C0001", l_grid.GetRow(0).Cells["client_acc_id"].Value);
+				Assert.Equal(600, l_grid.GetRow(0).Cells["quantity"].Value);
+				Assert.Equal(400, l_grid.GetRow(1).Cells["quantity"].Value);
+				AppException l_error = Assert.Throws<AppException>(() => ((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick());
+				Assert.Contains("ClientOrderGroupOrderAllocationAccount", l_error.Message);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The option master lays out the series chosen: its future on top, then a row a strike with its call and put.</summary>
+		[Fact]
+		public void optionMasterListsTheStrikesOfTheSeries()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPOptionMaster");
+			try
+			{
+				ViewSPOptionMaster l_view = Assert.IsType<ViewSPOptionMaster>(l_form.view);
+				l_form.Show();
+				// as the product dialog's choice of the HSI options of month 2701 does
+				typeof(ViewSPOptionMaster).GetMethod("refreshOptionItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { "HKFE", "HSI", "2701" });
+				Assert.Equal(3, l_view.grid.Rows.Count);
+				Assert.Equal("HSIF7", l_view.grid.Rows[0]["strike"].Value);
+				Assert.Equal("20000", l_view.grid.Rows[1]["strike"].Value);
+				Assert.Equal("20200", l_view.grid.Rows[2]["strike"].Value);
+				Assert.Equal("HKFE:HSI20200M7", ((OptionCalnoDorer)l_view.grid.Rows[2].DataObject).putProductId);
+				Assert.Contains("Contract Size 50", l_form.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
