@@ -32,31 +32,31 @@ namespace obmeno.Tests
 
 		/// <summary>An order keyed into the screen and placed from its button reaches the engine and shows in the client's orders; the screen names the client and the product.</summary>
 		[Theory]
-		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "HKEX", "00700", "C0003", 368.6, 100)]
-		[InlineData("MTS.OrderInputGlobalBuy", "btnBuy", "B", "HKEX", "00700", "C0003", 368.8, 100)]
+		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "HKEX", "00700", "C0002", 368.6, 100)]
+		[InlineData("MTS.OrderInputGlobalBuy", "btnBuy", "B", "HKEX", "00700", "C0002", 368.8, 100)]
 		[InlineData("MTS.OrderInputGlobalSell", "btnSell", "S", "HKEX", "00700", "C0001", 369, 100)]
-		[InlineData("MTS.OrderInputGlobalDRABETEC", "btnBuy", "B", "HKEX", "00941", "C0003", 71.1, 500)]
-		[InlineData("MTS.OrderInputGlobal4", "btnBuy", "B", "HKEX", "00941", "C0003", 71.15, 500)]
-		[InlineData("MTS.OrderInputGlobal1", "btnSave", "B", "HKEX", "00941", "C0003", 71.2, 500)]
-		[InlineData("MTS.OrderInputGlobal2", "btnBuy", "B", "HKEX", "00941", "C0003", 71.25, 500)]
-		[InlineData("MTS.OrderInputGlobalGARVANEX", "btnBuy", "B", "HKEX", "00941", "C0003", 71.3, 500)]
-		[InlineData("MTS.OrderInputVELTEVEL1", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.1, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL1b", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.15, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL3", "btnBuy", "B", "VELTEVEL", "1101", "C0003", 36.2, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL4", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.25, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL6", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.3, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL7", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.35, 1000)]
-		[InlineData("MTS.OrderInputVELTEVEL7QUABEVIK", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.4, 1000)]
-		[InlineData("MTS.OrderInputVELTEVELShortSell", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.45, 1000)]
-		[InlineData("MTS.OrderInputVELTEVELStressTest", "btnSave", "B", "VELTEVEL", "1101", "C0003", 36.5, 1000)]
-		[InlineData("MTS.SPOrderInputCYVEVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20101, 1)]
-		[InlineData("MTS.SPOrderInputDORMELIA", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20102, 1)]
-		[InlineData("MTS.SPOrderInputIXRIVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20103, 1)]
-		[InlineData("MTS.SPOrderInputMY", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20104, 1)]
-		[InlineData("MTS.SPOrderInputSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20105, 1)]
-		[InlineData("MTS.SPOrderInputTORVITRA", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20106, 1)]
-		[InlineData("MTS.SPOrderInputZENTEDEX", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20107, 1)]
-		[InlineData("MTS.SPOrderInputAlgoSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0003", 20108, 1)]
+		[InlineData("MTS.OrderInputGlobalDRABETEC", "btnBuy", "B", "HKEX", "00941", "C0002", 71.1, 500)]
+		[InlineData("MTS.OrderInputGlobal4", "btnBuy", "B", "HKEX", "00941", "C0002", 71.15, 500)]
+		[InlineData("MTS.OrderInputGlobal1", "btnSave", "B", "HKEX", "00941", "C0002", 71.2, 500)]
+		[InlineData("MTS.OrderInputGlobal2", "btnBuy", "B", "HKEX", "00941", "C0002", 71.25, 500)]
+		[InlineData("MTS.OrderInputGlobalGARVANEX", "btnBuy", "B", "HKEX", "00941", "C0002", 71.3, 500)]
+		[InlineData("MTS.OrderInputVELTEVEL1", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.1, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL1b", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.15, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL3", "btnBuy", "B", "VELTEVEL", "1101", "C0001", 36.2, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL4", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.25, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL6", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.3, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL7", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.35, 100)]
+		[InlineData("MTS.OrderInputVELTEVEL7QUABEVIK", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.4, 100)]
+		[InlineData("MTS.OrderInputVELTEVELShortSell", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.45, 100)]
+		[InlineData("MTS.OrderInputVELTEVELStressTest", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.5, 100)]
+		[InlineData("MTS.SPOrderInputCYVEVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20101, 1)]
+		[InlineData("MTS.SPOrderInputDORMELIA", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20102, 1)]
+		[InlineData("MTS.SPOrderInputIXRIVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20103, 1)]
+		[InlineData("MTS.SPOrderInputMY", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20104, 1)]
+		[InlineData("MTS.SPOrderInputSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20105, 1)]
+		[InlineData("MTS.SPOrderInputTORVITRA", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20106, 1)]
+		[InlineData("MTS.SPOrderInputZENTEDEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20107, 1)]
+		[InlineData("MTS.SPOrderInputAlgoSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20108, 1)]
 		public void orderPlacedFromTheInputScreenReachesTheEngine(string a_function, string a_button, string a_bs, string a_exchange, string a_product, string a_cacc, double a_price, int a_qty)
 		{
 			decimal l_price = (decimal)a_price;
@@ -76,6 +76,35 @@ namespace obmeno.Tests
 			}
 			Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
+		/// <summary>The Hong Kong futures ticket takes a future of its exchange, picked as a user picks the exchange and then the product, and buys it.</summary>
+		[Fact]
+		public void hongKongFuturesInputBuysAFutureOfItsExchange()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputHKF1");
+			try
+			{
+				ViewOrderInputHKF1 l_view = Assert.IsType<ViewOrderInputHKF1>(l_form.view);
+				l_form.Show();
+				((lib.ui.control.UICombo)l_view.Controls.Find("txtExchange", true)[0]).Value = "HKF";
+				obmeno.control.TextBoxProduct l_product = (obmeno.control.TextBoxProduct)l_view.Controls.Find("txtProduct", true)[0];
+				// a product the exchange does not list keeps the user in the box
+				l_product.Text = "00700";
+				System.ComponentModel.CancelEventArgs l_leave = new System.ComponentModel.CancelEventArgs();
+				typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_product, new object[] { l_leave });
+				Assert.True(l_leave.Cancel);
+				Assert.Null(l_product.productInfo);
+				l_product.setProductCode("MHIF7");
+				l_view.setValue("B", null, null, "C0004", "L", 20140m, 3m, null, null, null, DateTime.MinValue);
+				Assert.Contains("Mini HSI Jan27", l_view.Controls.Find("lblProductName", true)[0].Text);
+				((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"));
+		}
+
 		/// <summary>The keyboard order inputs show their order fields once a side is taken for the product keyed in (the buy shortcut), then place from Save.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputVELTEVEL2", 36.55)]
@@ -90,7 +119,7 @@ namespace obmeno.Tests
 				l_form.Show();
 				Button l_save = (Button)l_view.Controls.Find("btnSave", true)[0];
 				Assert.False(l_save.Visible);
-				l_view.setValue(null, "VELTEVEL", "1101", "C0003", "L", -1m, 2000m, null, null, null, DateTime.MinValue);
+				l_view.setValue(null, "VELTEVEL", "1101", "C0001", "L", -1m, 200m, null, null, null, DateTime.MinValue);
 				typeof(ViewOrderInputVELTEVEL2).GetMethod("setScreen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { "B", l_price });
 				Assert.True(l_save.Visible);
 				l_save.PerformClick();
@@ -99,7 +128,7 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders("C0003").Select("product_code = '1101' and bs_flag = 'B' and qty = 2000 and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			Assert.Single(caccOrders("C0001").Select("product_code = '1101' and bs_flag = 'B' and qty = 200 and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>An order without a quantity is refused by the screen with its message and does not reach the engine.</summary>
