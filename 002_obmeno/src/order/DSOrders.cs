@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Xml;
 
 namespace obmeno.order
 {
@@ -12,7 +9,7 @@ namespace obmeno.order
 	/// the trading engine read it) and the table "executed_trades" (the executions of the orders).
 	/// </summary>
 	[Serializable]
-	public class DSOrders : DataSet
+	public class DSOrders : TypedDataSet
 	{
 		public const string BUY = BSFlag.Buy;
 		public const string SELL = BSFlag.Sell;
@@ -34,17 +31,12 @@ namespace obmeno.order
 			Tables.Add(m_executed_trades);
 		}
 
-		/// <summary>Reads back the tables that GetObjectData wrote as a diffgram.</summary>
 		protected DSOrders(SerializationInfo a_info, StreamingContext a_context) : this()
 		{
-			string l_diffGram = (string)a_info.GetValue("XmlDiffGram", typeof(string));
-			if (l_diffGram != null)
-			{
-				ReadXml(new XmlTextReader(new StringReader(l_diffGram)), XmlReadMode.DiffGram);
-			}
+			readDiffGram(a_info);
 		}
 
-		private void initVars()
+		protected override void initVars()
 		{
 			m_orders = (ordersDataTable)Tables["orders"];
 			m_executed_trades = (executed_tradesDataTable)Tables["executed_trades"];
@@ -60,17 +52,10 @@ namespace obmeno.order
 			get { return m_executed_trades; }
 		}
 
-		public override DataSet Clone()
-		{
-			DSOrders l_clone = (DSOrders)base.Clone();
-			l_clone.initVars();
-			return l_clone;
-		}
-
 		#region orders
 		/// <summary>The table "orders".</summary>
 		[Serializable]
-		public class ordersDataTable : DataTable, IEnumerable
+		public class ordersDataTable : TypedDataTable<ordersRow>
 		{
 			public ordersDataTable() : base("orders")
 			{
@@ -172,16 +157,6 @@ namespace obmeno.order
 			{
 			}
 
-			public ordersRow this[int a_index]
-			{
-				get { return (ordersRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public ordersRow NewordersRow()
 			{
 				return (ordersRow)NewRow();
@@ -195,26 +170,6 @@ namespace obmeno.order
 			public void RemoveordersRow(ordersRow a_row)
 			{
 				Rows.Remove(a_row);
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new ordersDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new ordersRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(ordersRow);
 			}
 
 			#region order request fields
@@ -262,20 +217,10 @@ namespace obmeno.order
 		}
 
 		/// <summary>A row of the table "orders": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class ordersRow : DataRow
+		public class ordersRow : TypedDataRow
 		{
 			internal ordersRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'orders' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string order_id { get { return (string)getValue("order_id"); } set { this["order_id"] = value; } }
@@ -560,7 +505,7 @@ namespace obmeno.order
 		#region executed_trades
 		/// <summary>The table "executed_trades".</summary>
 		[Serializable]
-		public class executed_tradesDataTable : DataTable, IEnumerable
+		public class executed_tradesDataTable : TypedDataTable<executed_tradesRow>
 		{
 			public executed_tradesDataTable() : base("executed_trades")
 			{
@@ -580,16 +525,6 @@ namespace obmeno.order
 			{
 			}
 
-			public executed_tradesRow this[int a_index]
-			{
-				get { return (executed_tradesRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public executed_tradesRow Newexecuted_tradesRow()
 			{
 				return (executed_tradesRow)NewRow();
@@ -604,43 +539,13 @@ namespace obmeno.order
 			{
 				Rows.Remove(a_row);
 			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new executed_tradesDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new executed_tradesRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(executed_tradesRow);
-			}
 		}
 
 		/// <summary>A row of the table "executed_trades": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class executed_tradesRow : DataRow
+		public class executed_tradesRow : TypedDataRow
 		{
 			internal executed_tradesRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'executed_trades' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string trade_id { get { return (string)getValue("trade_id"); } set { this["trade_id"] = value; } }
