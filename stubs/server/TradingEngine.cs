@@ -629,18 +629,27 @@ namespace obmeno.server
 			return select("order_amendments", "order_id", a_order_id);
 		}
 
+		/// <summary>The account's orders in the product (by its id, as the trade volume screen passes it), a row a side and price: order, executed and outstanding qty.</summary>
 		public DataTable getTradeVolmue(string a_cacc_id, string a_product_code, string a_create_user)
 		{
 			DataTable l_result = new DataTable("trade_volume");
+			l_result.Columns.Add("bs_flag", typeof(string));
+			l_result.Columns.Add("price", typeof(decimal));
 			l_result.Columns.Add("qty", typeof(decimal));
-			l_result.Columns.Add("amount", typeof(decimal));
-			decimal l_qty = 0, l_amount = 0;
-			foreach (DataRow l_trade in select("trades", "client_acc_id", a_cacc_id, "product_code", a_product_code).Rows)
+			l_result.Columns.Add("exec_qty", typeof(decimal));
+			l_result.Columns.Add("os_qty", typeof(decimal));
+			l_result.PrimaryKey = new DataColumn[] { l_result.Columns["bs_flag"], l_result.Columns["price"] };
+			foreach (DataRow l_order in select("orders", "client_acc_id", a_cacc_id, "product_id", a_product_code).Rows)
 			{
-				l_qty += (decimal)l_trade["qty"];
-				l_amount += (decimal)l_trade["amount"];
+				DataRow l_row = l_result.Rows.Find(new object[] { l_order["bs_flag"], l_order["price"] });
+				if (l_row == null)
+				{
+					l_row = l_result.Rows.Add(l_order["bs_flag"], l_order["price"], 0m, 0m, 0m);
+				}
+				l_row["qty"] = (decimal)l_row["qty"] + Library.toDecimal(l_order["qty"]);
+				l_row["exec_qty"] = (decimal)l_row["exec_qty"] + Library.toDecimal(l_order["exec_qty"]);
+				l_row["os_qty"] = (decimal)l_row["os_qty"] + Library.toDecimal(l_order["outstand_qty"]);
 			}
-			l_result.Rows.Add(l_qty, l_amount);
 			return l_result;
 		}
 		#endregion

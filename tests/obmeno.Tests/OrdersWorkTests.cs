@@ -126,6 +126,30 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void tradeVolumeSumsTheOrdersOfTheAccountInTheProduct()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.TradeVolume");
+			try
+			{
+				l_form.Show();
+				field<obmeno.control.TextBoxClient>(l_form.view, "txtClientACC").setClientAccCode("C0002");
+				obmeno.control.TextBoxProduct l_product = field<obmeno.control.TextBoxProduct>(l_form.view, "txtProduct");
+				l_product.exchangeCode = "HKEX";
+				l_product.setProductCode("00941");
+				field<Button>(l_form.view, "btnRefresh").PerformClick();
+				string[] l_lines = field<TextBox>(l_form.view, "txtTradeVol").Text.Split('\n').Select(l => l.Trim()).ToArray();
+				Assert.StartsWith("00941", l_lines[0]);
+				// C0002 sold 1000 China Mobile at 71.20, all executed
+				Assert.Contains(l_lines, l => l.StartsWith("71.2") && l.EndsWith("1000"));
+			}
+			finally
+			{
+				l_form.Close();
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void shownOrderJournal2PaintsItsRowsAfterRefreshAndGoesOn()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal2");
