@@ -35,6 +35,7 @@ namespace obmeno.server
 				case OrderActionCode.ReleaseHold:
 					check(l_outstanding, a_action.actionCode, l_status);
 					l_order["order_status"] = OrderStatus.Queued;
+					l_order["hold_flag"] = DBNull.Value;
 					break;
 				case OrderActionCode.ReleaseProcessing:
 					check(l_outstanding, a_action.actionCode, l_status);
@@ -44,6 +45,7 @@ namespace obmeno.server
 				case OrderActionCode.Hold:
 					check(l_outstanding, a_action.actionCode, l_status);
 					l_order["order_status"] = OrderStatus.Processing;
+					l_order["hold_flag"] = HoldFlag.OnHold;
 					break;
 				case OrderActionCode.Exec:
 					check(l_outstanding, a_action.actionCode, l_status);

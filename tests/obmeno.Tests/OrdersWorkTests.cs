@@ -47,11 +47,11 @@ namespace obmeno.Tests
 			return new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
 		}
 
-		/// <summary>Places a_qty of 00005 for C0001 today, as another user would.</summary>
+		/// <summary>Places a_qty of 00005 for C0002 today, as another user would (the margin account, whose cash leaves the other tests' orders room).</summary>
 		private static DSOrders placeOrder(decimal a_qty)
 		{
 			OrderInputInfo l_order = new OrderInputInfo();
-			l_order.client_acc_code = "C0001";
+			l_order.client_acc_code = "C0002";
 			l_order.exchange_code = "HKEX";
 			l_order.product_code = "00005";
 			l_order.bs_flag = BSFlag.Buy;
@@ -145,6 +145,37 @@ namespace obmeno.Tests
 			finally
 			{
 				l_form.Close();
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void holdReleaseJournalHoldsTheSelectedOrderAndReleasesItAgain()
+		{
+			string l_placed = placeOrder(800).orders[0].order_id;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderHoldRelease");
+			try
+			{
+				ViewOrderJournal l_journal = (ViewOrderJournal)l_form.view;
+				ViewOrders l_orders = field<ViewOrders>(l_journal, "viewOrder");
+				Func<System.Data.DataRow> l_row = delegate
+				{
+					l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+					System.Data.DataRow l_found = l_orders.dataTable.Select("order_id = '" + l_placed + "'")[0];
+					l_orders.grid.Row = l_orders.dataTable.Rows.IndexOf(l_found);
+					return l_found;
+				};
+				Assert.Equal(OrderStatus.Queued, l_row()["order_status"]);
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbReleaseHold"));
+				Assert.Equal(HoldFlag.OnHold, l_row()["hold_flag"]);
+				Assert.Equal(OrderStatus.Processing, engine().getOrderById(l_placed).orders[0].order_status);
+				// pressed again on the held order it asks, is answered Yes and releases it
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbReleaseHold"));
+				Assert.Equal(OrderStatus.Queued, l_row()["order_status"]);
+				Assert.True(engine().getOrderById(l_placed).orders[0].Ishold_flagNull());
+			}
+			finally
+			{
 				l_form.Dispose();
 			}
 		}
