@@ -64,6 +64,14 @@ namespace obmeno.server
 				case OrderActionCode.Update:
 				case OrderActionCode.ConfirmCR:
 					check(l_outstanding, a_action.actionCode, l_status);
+					// a confirmed change request takes its price and qty from the amendment it names
+					DataRow l_amendment = changeRequest(l_input);
+					if (l_amendment != null)
+					{
+						l_input.price = (decimal)l_amendment["price"];
+						l_input.qty = (decimal)l_amendment["qty"];
+						l_amendment["amend_status"] = "A";
+					}
 					if (!l_input.IspriceNull())
 					{
 						l_order["price"] = l_input.price;
@@ -77,6 +85,10 @@ namespace obmeno.server
 					break;
 				case OrderActionCode.RejectCR:
 					l_order["cr_amend_status"] = AmendStatus.Rejected;
+					if (changeRequest(l_input) != null)
+					{
+						changeRequest(l_input)["amend_status"] = AmendStatus.Rejected;
+					}
 					break;
 				case OrderActionCode.CancelExec:
 					check(Library.toDecimal(l_order["exec_qty"]) > 0, a_action.actionCode, l_status);
@@ -127,6 +139,23 @@ namespace obmeno.server
 			a_order["avg_price"] = l_exec_amt / l_exec_qty;
 			a_order["outstand_qty"] = Library.toDecimal(a_order["qty"]) - l_exec_qty;
 			a_order["order_status"] = Library.toDecimal(a_order["outstand_qty"]) == 0 ? OrderStatus.FullyExec : OrderStatus.PartialExec;
+		}
+
+		/// <summary>The amendment a change request action names (by cr_amend_id), null when it names none.</summary>
+		private static DataRow changeRequest(DSOrders.ordersRow a_input)
+		{
+			if (a_input.Iscr_amend_idNull())
+			{
+				return null;
+			}
+			foreach (DataRow l_row in ServerData.getTable("order_amendments").Rows)
+			{
+				if (Library.toString(l_row["amend_id"]) == a_input.cr_amend_id)
+				{
+					return l_row;
+				}
+			}
+			return null;
 		}
 
 		private static DataRow findOrder(string a_column, string a_value)

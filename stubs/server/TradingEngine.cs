@@ -397,7 +397,22 @@ namespace obmeno.server
 				l_exception.nominalPercentWarning = true;
 				throw l_exception;
 			}
-			table("order_amendments").Rows.Add("A" + SeqGenerator.next("AMEND").ToString("000000"), l_order["order_id"], l_order["price"], l_order["qty"], a_order.price, a_order.qty, "A", currentUser(), DateTime.Now);
+			string l_amend_id = "A" + SeqGenerator.next("AMEND").ToString("000000");
+			if ((string)l_order["order_status"] != OrderStatus.Queuing && find("dealer_exchanges", "exchange_code", l_order["exchange_code"]) != null)
+			{
+				// the dealer has sent the order on: the change waits in the exchange's change request queue for the dealer
+				table("order_amendments").Rows.Add(l_amend_id, l_order["order_id"], l_order["price"], l_order["qty"], a_order.price, a_order.qty, AmendStatus.WaitForApprove, currentUser(), DateTime.Now);
+				l_order["cr_amend_status"] = AmendStatus.WaitForApprove;
+				DSOrders l_request = toDSOrders(l_order);
+				l_request.orders[0].price = a_order.price;
+				l_request.orders[0].qty = a_order.qty;
+				l_request.orders[0].cr_amend_id = l_amend_id;
+				l_request.orders[0].cr_action_code = OrderActionCode.Update;
+				OrderQueueManager.enqueue(l_order["exchange_code"] + "-CR", l_request);
+				broadcastOrder(l_order);
+				return toReturnInfo(l_order);
+			}
+			table("order_amendments").Rows.Add(l_amend_id, l_order["order_id"], l_order["price"], l_order["qty"], a_order.price, a_order.qty, "A", currentUser(), DateTime.Now);
 			l_order["price"] = a_order.price;
 			l_order["qty"] = a_order.qty;
 			l_order["outstand_qty"] = a_order.qty - Library.toDecimal(l_order["exec_qty"]);

@@ -181,6 +181,57 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void changeOfAnOrderTheDealerSentOnIsConfirmedInOrderProcessCR()
+		{
+			OrderInputInfo l_input = new OrderInputInfo();
+			l_input.client_acc_code = "C0002";
+			l_input.exchange_code = "SSE";
+			l_input.product_code = "600000";
+			l_input.bs_flag = BSFlag.Buy;
+			l_input.order_type = "L";
+			l_input.price = 7.85m;
+			l_input.qty = 100;
+			l_input.order_validity = "DAY";
+			string l_placed = engine().placeOrder(l_input).order_id;
+			// the dealer sends it on to the exchange
+			OrderAction l_queue = new OrderAction();
+			l_queue.actionCode = OrderActionCode.Queued;
+			l_queue.actionOrder.orders[0].order_id = l_placed;
+			((IOrderFlowManager)ObjectRepository.getServerService(MTSServiceNames.OrderFlowManager)).performOrderAction(l_queue);
+			OrderUpdateInfo l_change = new OrderUpdateInfo("TS");
+			l_change.order_id = l_placed;
+			l_change.price = 7.90m;
+			l_change.qty = 200;
+			l_change.enablePriceWarningChecking = false;
+			engine().updateOrder(l_change);
+			Assert.Equal(100m, engine().getOrderById(l_placed).orders[0].qty);
+
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcessCR");
+			try
+			{
+				ViewOrderProcessCR l_view = Assert.IsType<ViewOrderProcessCR>(l_form.view);
+				field<UICombo>(l_view, "txtExchange").Value = "SSE";
+				l_view.performTask(field<UITaskAction>(l_view, "taskGetOrder"));
+				DSOrders l_shown = field<DSOrders>(l_view, "dsOrders");
+				DateTime l_until = DateTime.Now.AddSeconds(10);
+				while (l_shown.orders.Count == 0 && DateTime.Now < l_until)
+				{
+					pump(20);
+				}
+				Assert.Equal(l_placed, l_shown.orders[0].order_id);
+				Assert.Equal(200m, l_shown.orders[0].qty);
+				l_view.performTask(field<UITaskAction>(l_view, "taskQueue"));
+				DSOrders.ordersRow l_order = engine().getOrderById(l_placed).orders[0];
+				Assert.Equal(200m, l_order.qty);
+				Assert.Equal(7.90m, l_order.price);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void shownOrderJournal2PaintsItsRowsAfterRefreshAndGoesOn()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal2");
