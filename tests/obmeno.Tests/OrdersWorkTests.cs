@@ -232,6 +232,70 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void orderUpdateCancelAmendsTheSelectedOrderThroughItsUpdateDialog()
+		{
+			string l_placed = placeOrder(400).orders[0].order_id;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderUpdateCancel");
+			// the user keys the new qty in the update dialog and presses its update button
+			Timer l_amender = new Timer();
+			l_amender.Interval = 200;
+			bool l_keyed = false;
+			// and confirms the update confirmation that follows
+			Timer l_confirmer = new Timer();
+			l_confirmer.Interval = 200;
+			l_confirmer.Tick += delegate
+			{
+				foreach (UIForm l_open in Application.OpenForms.OfType<UIForm>().ToArray())
+				{
+					if (l_open.Visible && l_open.view is ViewOrderInputConfirmation)
+					{
+						l_open.DialogResult = DialogResult.OK;
+					}
+				}
+			};
+			l_amender.Tick += delegate
+			{
+				foreach (Form l_open in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					UIView l_shown = l_open is UIForm && l_open.Visible ? ((UIForm)l_open).view : null;
+					ViewOrderUpdate l_update = l_shown as ViewOrderUpdate;
+					if (l_update != null && !l_keyed)
+					{
+						l_keyed = true;
+						l_update.setNewQty(800m);
+						typeof(ViewOrderAmend).GetMethod("btnUpdate_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_update, new object[] { l_update, EventArgs.Empty });
+						if (l_open.Visible)
+						{
+							l_open.Close();
+						}
+					}
+				}
+			};
+			try
+			{
+				ViewOrderJournal l_journal = (ViewOrderJournal)l_form.view;
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+				ViewOrders l_orders = field<ViewOrders>(l_journal, "viewOrder");
+				l_orders.grid.Row = l_orders.dataTable.Rows.IndexOf(l_orders.dataTable.Select("order_id = '" + l_placed + "'")[0]);
+				l_amender.Start();
+				l_confirmer.Start();
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbUpdate"));
+				DateTime l_until = DateTime.Now.AddSeconds(10);
+				while (engine().getOrderById(l_placed).orders[0].qty != 800m && DateTime.Now < l_until)
+				{
+					pump(20);
+				}
+				Assert.Equal(800m, engine().getOrderById(l_placed).orders[0].qty);
+			}
+			finally
+			{
+				l_amender.Dispose();
+				l_confirmer.Dispose();
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void shownOrderJournal2PaintsItsRowsAfterRefreshAndGoesOn()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal2");
