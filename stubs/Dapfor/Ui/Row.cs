@@ -134,14 +134,12 @@ namespace Dapfor.Net.Ui
 				return null;
 			}
 			DataRowView l_view = DataObject as DataRowView;
-			if (l_view != null)
-			{
-				return l_view.DataView.Table.Columns.Contains(a_id) ? l_view[a_id] : null;
-			}
-			DataRow l_row = DataObject as DataRow;
+			DataRow l_row = l_view != null ? l_view.Row : DataObject as DataRow;
 			if (l_row != null)
 			{
-				return l_row.Table.Columns.Contains(a_id) ? l_row[a_id] : null;
+				// a row taken off its table (a table being cleared is painted between its removals) has no values
+				bool l_gone = l_row.RowState == DataRowState.Detached || l_row.RowState == DataRowState.Deleted;
+				return !l_gone && l_row.Table.Columns.Contains(a_id) ? l_row[a_id] : null;
 			}
 			return fieldValue(DataObject, a_id);
 		}

@@ -439,8 +439,18 @@ namespace lib.util
 			{
 				return l_text;
 			}
-			// an argument "=key" stands for the message of key, as in designer texts
-			object[] l_args = (object[])a_args.Clone();
+			// an argument "=key" stands for the message of key, as in designer texts; a place the
+			// caller gives no value for stays empty (callers of one key pass one value or two)
+			int l_places = 0;
+			foreach (System.Text.RegularExpressions.Match l_place in System.Text.RegularExpressions.Regex.Matches(l_text, @"\{(\d+)"))
+			{
+				l_places = Math.Max(l_places, int.Parse(l_place.Groups[1].Value) + 1);
+			}
+			object[] l_args = new object[Math.Max(l_places, a_args.Length)];
+			for (int i = 0; i < l_args.Length; i++)
+			{
+				l_args[i] = i < a_args.Length ? a_args[i] : "";
+			}
 			for (int i = 0; i < l_args.Length; i++)
 			{
 				string l_arg = l_args[i] as string;
