@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using lib.ui.form;
+using obmeno.order;
 using obmeno.server;
 using Xunit;
 
@@ -10,6 +11,17 @@ namespace obmeno.Tests
 	/// <summary>The portfolio, margin and fund screens driven as a user drives them: a key entered, the search pressed, the stand-in's rows shown.</summary>
 	public class PortfolioWorkTests
 	{
+		private static bool waitFor(Func<bool> a_condition)
+		{
+			DateTime l_until = DateTime.Now.AddSeconds(10);
+			while (!a_condition() && DateTime.Now < l_until)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return a_condition();
+		}
+
 		private static void invoke(object a_view, string a_method, params object[] a_arguments)
 		{
 			a_view.GetType().GetMethod(a_method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_view, a_arguments);
@@ -83,6 +95,59 @@ namespace obmeno.Tests
 			}
 			finally
 			{
+				l_form.Dispose();
+			}
+		}
+	
+		[Fact]
+		public void positionScreenCancelsAnOutstandingOrderWhichThenLeavesTheTab()
+		{
+			ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
+			OrderInputInfo l_input = new OrderInputInfo();
+			l_input.client_acc_code = "C0002";
+			l_input.exchange_code = "HKEX";
+			l_input.product_code = "00941";
+			l_input.bs_flag = BSFlag.Buy;
+			l_input.order_type = "L";
+			l_input.price = 71m;
+			l_input.qty = 500;
+			l_input.order_validity = "DAY";
+			string l_order_id = l_engine.placeOrder(l_input).order_id;
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			// the cancel dialog (confirm_cancel_order is on for demo) is confirmed as its user would
+			Timer l_confirm = new Timer();
+			l_confirm.Interval = 200;
+			l_confirm.Tick += delegate (object sender, EventArgs e)
+			{
+				foreach (Form l_open in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+				{
+					Control[] l_found = l_open.Modal ? l_open.Controls.Find("ViewOrderCancel", true) : new Control[0];
+					if (l_found.Length > 0)
+					{
+						((obmeno.ui.ViewOrderCancel)l_found[0]).cancelOrder();
+						l_open.Close();
+					}
+				}
+			};
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
+				l_client.Focus();
+				l_client.Text = "C0002";
+				Assert.True(l_form.ValidateChildren());
+				obmeno.ui.ViewOrders l_outstanding = (obmeno.ui.ViewOrders)typeof(obmeno.ui.ViewClientPositionBase).GetField("viewOutstandOrder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
+				DataRow l_row = l_outstanding.dataTable.Select("order_id = '" + l_order_id + "'")[0];
+				l_outstanding.grid.Row = l_outstanding.dataTable.Rows.IndexOf(l_row);
+				l_confirm.Start();
+				typeof(obmeno.ui.ViewClientPositionBase).GetMethod("btnCancel_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_form.view, new object[] { null, EventArgs.Empty });
+				Assert.Equal(OrderStatus.Cancelled, ServerData.getTable("orders").Select("order_id = '" + l_order_id + "'")[0]["order_status"]);
+				Assert.True(waitFor(() => l_outstanding.dataTable.Select("order_id = '" + l_order_id + "'").Length == 0));
+			}
+			finally
+			{
+				l_confirm.Dispose();
 				l_form.Dispose();
 			}
 		}

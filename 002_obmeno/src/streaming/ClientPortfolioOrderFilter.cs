@@ -52,7 +52,10 @@ namespace obmeno.streaming
 			return status.Count == 0 || !a_order.Table.Columns.Contains("order_status") || status.Contains(Library.toString(a_order["order_status"]));
 		}
 
-		/// <summary>An order message passes when one of its orders does.</summary>
+		/// <summary>
+		/// An order message passes when one of its orders is of the accounts set, whatever its status: a
+		/// view whose order leaves its statuses (an outstanding order cancelled) hears of it.
+		/// </summary>
 		public override bool filter(StreamingMessage a_obj)
 		{
 			OrderJournalMessage l_message = a_obj as OrderJournalMessage;
@@ -62,7 +65,7 @@ namespace obmeno.streaming
 			}
 			foreach (DataRow l_order in l_message.data.orders.Rows)
 			{
-				if (isJournalOrder(false, l_order))
+				if (isJournalRow(false, l_order))
 				{
 					return true;
 				}

@@ -313,7 +313,8 @@ namespace obmeno.ui {
 
 		/// <summary>
 		/// A broadcast order goes to the host first (OrderReceived); unless it cancels, the order
-		/// replaces its row in the grid, or is added, and OrderUpdated follows.
+		/// replaces its row in the grid, or is added, and OrderUpdated follows. An order the host
+		/// cancels no longer belongs to the view: its row, if shown, leaves the grid.
 		/// </summary>
 		private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e)
 		{
@@ -329,6 +330,13 @@ namespace obmeno.ui {
 			}
 			if (l_args.Cancel)
 			{
+				foreach (DSOrders.ordersRow l_row in l_msg.data.orders.Rows)
+				{
+					foreach (DataRow l_shown in this.dataTable.Select("order_id = '" + l_row["order_id"].ToString().Replace("'", "''") + "'"))
+					{
+						this.dataTable.Rows.Remove(l_shown);
+					}
+				}
 				return;
 			}
 			foreach (DSOrders.ordersRow l_row in l_msg.data.orders.Rows)
