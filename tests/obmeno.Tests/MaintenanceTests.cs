@@ -165,6 +165,7 @@ namespace obmeno.Tests
 			ViewAEMultiGroup l_view = openByKey<ViewAEMultiGroup>("MTS.AEMultiGroup", "ae_code", "AE01");
 			DataTable l_groups = l_view.datasetControl.DataSet.Tables["ae_group_ae"];
 			Assert.Null(findRow(l_groups, "ae_group_code", "INST"));
+			Assert.Equal("Retail AEs", findRow(l_groups, "ae_group_code", "RETAIL")["name"]);
 			DataRow l_group = l_groups.NewRow();
 			l_group["ae_group_code"] = "INST";
 			l_group["name"] = "Institutional AEs";
@@ -192,6 +193,7 @@ namespace obmeno.Tests
 			Assert.Equal("Supervisor", l_view.datasetControl.EditMasterRow["name"]);
 			DataRow l_limit = findRow(l_view.datasetControl.DataSet.Tables["approval_level_limit"], "limit_code", "ORDER_VALUE");
 			Assert.Equal(5000000m, Convert.ToDecimal(l_limit["max_exposure"]));
+			Assert.Equal("Order value", l_limit["name"]);
 		}
 
 		[Fact]
@@ -199,6 +201,7 @@ namespace obmeno.Tests
 		{
 			ViewProductInfo l_view = openByKey<ViewProductInfo>("MTS.ProductInfo", "product_code", "00005");
 			Assert.Equal("HSBC Holdings", l_view.datasetControl.EditMasterRow["name"]);
+			Assert.Equal("Active", l_view.Controls.Find("uiCombo1", true)[0].Text);
 			DataRow l_info = l_view.datasetControl.DataSet.Tables["product_info"].Rows[0];
 			Assert.Equal(70m, Convert.ToDecimal(l_info["loan_percent"]));
 			l_info["loan_percent"] = 60m;
@@ -213,6 +216,7 @@ namespace obmeno.Tests
 		{
 			ViewAccType l_view = openByKey<ViewAccType>("MTS.AccType", "acc_type", "MARGIN");
 			Assert.NotNull(findRow(l_view.datasetControl.DataSet.Tables["acc_type_limit"], "limit_code", "CACC_CREDIT"));
+			Assert.Equal("Margin account", l_view.datasetControl.EditMasterRow["name"]);
 			l_view.datasetControl.EditMasterRow["margin_ratio"] = 40m;
 			Assert.True(l_view.datasetControl.saveDataSet());
 

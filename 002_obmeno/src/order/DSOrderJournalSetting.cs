@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Xml;
 
 namespace obmeno.order
 {
@@ -15,7 +12,7 @@ namespace obmeno.order
 	/// setting screen, each enabled or not). It is kept as XML (GetXml / ReadXml) in the screen's settings.
 	/// </summary>
 	[Serializable]
-	public class DSOrderJournalSetting : DataSet
+	public class DSOrderJournalSetting : TypedDataSet
 	{
 		private settingDataTable m_setting;
 		private tbl_configDataTable m_tbl_config;
@@ -29,17 +26,12 @@ namespace obmeno.order
 			Tables.Add(m_tbl_config);
 		}
 
-		/// <summary>Reads back the tables that GetObjectData wrote as a diffgram.</summary>
 		protected DSOrderJournalSetting(SerializationInfo a_info, StreamingContext a_context) : this()
 		{
-			string l_diffGram = (string)a_info.GetValue("XmlDiffGram", typeof(string));
-			if (l_diffGram != null)
-			{
-				ReadXml(new XmlTextReader(new StringReader(l_diffGram)), XmlReadMode.DiffGram);
-			}
+			readDiffGram(a_info);
 		}
 
-		private void initVars()
+		protected override void initVars()
 		{
 			m_setting = (settingDataTable)Tables["setting"];
 			m_tbl_config = (tbl_configDataTable)Tables["tbl_config"];
@@ -55,17 +47,10 @@ namespace obmeno.order
 			get { return m_tbl_config; }
 		}
 
-		public override DataSet Clone()
-		{
-			DSOrderJournalSetting l_clone = (DSOrderJournalSetting)base.Clone();
-			l_clone.initVars();
-			return l_clone;
-		}
-
 		#region setting
 		/// <summary>The table "setting".</summary>
 		[Serializable]
-		public class settingDataTable : DataTable, IEnumerable
+		public class settingDataTable : TypedDataTable<settingRow>
 		{
 			public settingDataTable() : base("setting")
 			{
@@ -103,16 +88,6 @@ namespace obmeno.order
 			{
 			}
 
-			public settingRow this[int a_index]
-			{
-				get { return (settingRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
 			public settingRow NewsettingRow()
 			{
 				return (settingRow)NewRow();
@@ -122,43 +97,13 @@ namespace obmeno.order
 			{
 				Rows.Add(a_row);
 			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new settingDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new settingRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(settingRow);
-			}
 		}
 
 		/// <summary>The row of the table "setting": a column that holds DBNull throws StrongTypingException when read.</summary>
-		public class settingRow : DataRow
+		public class settingRow : TypedDataRow
 		{
 			internal settingRow(DataRowBuilder a_builder) : base(a_builder)
 			{
-			}
-
-			private object getValue(string a_column)
-			{
-				object l_value = this[a_column];
-				if (l_value == DBNull.Value)
-				{
-					throw new StrongTypingException("The value for column '" + a_column + "' in table 'setting' is DBNull.", null);
-				}
-				return l_value;
 			}
 
 			public string columns { get { return (string)getValue("columns"); } set { this["columns"] = value; } }
@@ -171,7 +116,7 @@ namespace obmeno.order
 		#region tbl_config
 		/// <summary>The table "tbl_config": the filter entries of the setting screen.</summary>
 		[Serializable]
-		public class tbl_configDataTable : DataTable, IEnumerable
+		public class tbl_configDataTable : TypedDataTable<tbl_config_dataRow>
 		{
 			public tbl_configDataTable() : base("tbl_config")
 			{
@@ -180,36 +125,6 @@ namespace obmeno.order
 
 			protected tbl_configDataTable(SerializationInfo a_info, StreamingContext a_context) : base(a_info, a_context)
 			{
-			}
-
-			public tbl_config_dataRow this[int a_index]
-			{
-				get { return (tbl_config_dataRow)Rows[a_index]; }
-			}
-
-			public int Count
-			{
-				get { return Rows.Count; }
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return Rows.GetEnumerator();
-			}
-
-			protected override DataTable CreateInstance()
-			{
-				return new tbl_configDataTable();
-			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder a_builder)
-			{
-				return new tbl_config_dataRow(a_builder);
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(tbl_config_dataRow);
 			}
 		}
 

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
 using Janus.Windows.GridEX;
+using lib.util;
 
 namespace lib.ui.control
 {
@@ -325,20 +326,7 @@ namespace lib.ui.control
 		/// </summary>
 		public ContextMenu createDefaultContextMenu()
 		{
-			ContextMenu l_menu = new ContextMenu();
-			l_menu.MenuItems.Add("Font...", (s, e) =>
-			{
-				using (FontDialog l_dialog = new FontDialog())
-				{
-					l_dialog.Font = this.Font;
-					if (l_dialog.ShowDialog(this) == DialogResult.OK)
-					{
-						this.Font = l_dialog.Font;
-					}
-				}
-			});
-			this.ContextMenu = l_menu;
-			return l_menu;
+			return UIGridUtil.createDefaultContextMenu(this);
 		}
 
 		private Header mainHeader()
@@ -457,7 +445,7 @@ namespace lib.ui.control
 		/// </summary>
 		public string getFontSetting()
 		{
-			return new FontConverter().ConvertToInvariantString(this.Font);
+			return Library.convertFontToString(this.Font);
 		}
 
 		/// <summary>
@@ -466,22 +454,7 @@ namespace lib.ui.control
 		/// </summary>
 		public void setFontSetting(string a_font)
 		{
-			if (string.IsNullOrEmpty(a_font))
-			{
-				return;
-			}
-			Font l_font = null;
-			try
-			{
-				l_font = new FontConverter().ConvertFromInvariantString(a_font) as Font;
-			}
-			catch (ArgumentException)
-			{
-			}
-			if (l_font != null)
-			{
-				this.Font = l_font;
-			}
+			this.Font = Library.convertStringToFont(a_font, this.Font);
 		}
 
 		#endregion
