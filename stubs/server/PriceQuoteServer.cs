@@ -4,7 +4,10 @@
 // "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|...", the full one sent on "SUB" and
 // "RFQ" marked "complete"). The products and their first prices come from data/product.tsv; every
 // second the price of each product moves a spread up or down (or stays), and the products that moved
-// are sent to the clients that subscribe them and kept as the day's ticks (table price_ticks).
+// are sent to the clients that subscribe them and kept as the day's ticks (table price_ticks). A quote
+// carries five levels of price depth, the broker queue of the best three levels (order depth, the
+// brokers of table velteVel_brokers) and the last ten trades (ticker), each trade under the field
+// names of the ticker dialects that the screens read.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,6 +43,7 @@ namespace obmeno.server
 			public decimal volume;
 			public decimal turnover;
 			public decimal lastQty;
+			public List<string[]> trades = new List<string[]>();
 		}
 
 		private static Dictionary<string, Quote> s_quotes;
@@ -125,6 +129,11 @@ namespace obmeno.server
 					l_quote.low = Math.Min(l_quote.low, l_quote.nominal);
 					l_quote.volume += l_quote.lastQty;
 					l_quote.turnover += l_quote.lastQty * l_quote.nominal;
+					l_quote.trades.Insert(0, new string[] { DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture), toText(l_quote.nominal), toText(l_quote.lastQty) });
+					if (l_quote.trades.Count > 10)
+					{
+						l_quote.trades.RemoveAt(10);
+					}
 					l_changed.Add(toData(l_quote));
 				}
 			}
@@ -190,7 +199,61 @@ namespace obmeno.server
 			}
 			l_data.setValueList(PQFieldList.BID, l_bids);
 			l_data.setValueList(PQFieldList.ASK, l_asks);
+			l_data.setValueList(PQFieldList.OrderDepthBid, toBrokerQueue(a_quote, l_bids, "-"));
+			l_data.setValueList(PQFieldList.OrderDepthAsk, toBrokerQueue(a_quote, l_asks, "+"));
+			ArrayList l_ticker = new ArrayList();
+			foreach (string[] l_trade in a_quote.trades)
+			{
+				PriceQuoteData l_item = new PriceQuoteData(a_quote.id);
+				l_item.setValue(PQField.PRICE, l_trade[1]);
+				l_item.setValue(PQField.VOLUME, l_trade[2]);
+				foreach (PQField[] l_names in new PQField[][] { new PQField[] { PQField.TradeTime, PQField.TradePrice, PQField.TradeVolume }, new PQField[] { PQField.TTTime, PQField.TTPrice, PQField.TTVol }, new PQField[] { PQField.last_time, PQField.last_done, PQField.last_trade_volume }, new PQField[] { PQField.pq_tick_trade_time, PQField.pq_tick_price, PQField.pq_tick_quantity } })
+				{
+					for (int i = 0; i < 3; i++)
+					{
+						l_item.setValue(l_names[i], l_trade[i]);
+					}
+				}
+				l_ticker.Add(l_item);
+			}
+			l_data.setValueList(PQFieldList.TradeTicker, l_ticker);
 			return l_data;
+		}
+
+		/// <summary>The broker queue of the best three levels of a side: each level's mark (a_sign and the level) and then a broker for each of its orders, with the order's volume.</summary>
+		private static ArrayList toBrokerQueue(Quote a_quote, ArrayList a_levels, string a_sign)
+		{
+			ArrayList l_brokers = new ArrayList();
+			DataTable l_table = ServerData.getTable("velteVel_brokers");
+			lock (l_table)
+			{
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					l_brokers.Add(Library.toString(l_row["broker_num"]));
+				}
+			}
+			ArrayList l_queue = new ArrayList();
+			for (int i = 0; i < 3 && l_brokers.Count > 0; i++)
+			{
+				PriceQuoteData l_level = (PriceQuoteData)a_levels[i];
+				int l_orders = Library.toInt(l_level.getValue(PQField.NUMBER_OF_ORDERS));
+				l_queue.Add(toQueueEntry(a_quote, a_sign + (i + 1), a_sign + (i + 1)));
+				for (int j = 0; j < l_orders; j++)
+				{
+					l_queue.Add(toQueueEntry(a_quote, (string)l_brokers[(i + j) % l_brokers.Count], toText(a_quote.lot * (1 + j))));
+				}
+			}
+			return l_queue;
+		}
+
+		private static PriceQuoteData toQueueEntry(Quote a_quote, string a_broker, string a_volume)
+		{
+			PriceQuoteData l_item = new PriceQuoteData(a_quote.id);
+			l_item.setValue(PQField.OrderNo, a_broker);
+			l_item.setValue(PQField.BrokerNum, a_broker);
+			l_item.setValue(PQField.Market_Data, a_broker);
+			l_item.setValue(PQField.order_volume, a_volume);
+			return l_item;
 		}
 
 		private static PriceQuoteData toDepth(Quote a_quote, decimal a_price, int a_lots, int a_orders)

@@ -12,7 +12,8 @@ namespace obmeno.pricefeed
 	/// PRICE, VOLUME, NUMBER_OF_ORDERS ... A quote from the stream carries only the fields that
 	/// changed; copyFrom lays it over the quote known before.
 	/// In the stream a quote is the line
-	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping);
+	/// "PQ|product_id|field=value|...|list=price,volume,orders;price,volume,orders" (field names of PQMapping),
+	/// an entry's other fields following its orders as ",field=value" (the broker of an order depth entry, the time of a trade);
 	/// a part "complete" marks the full quote sent when a product is subscribed or asked for (isCompleteData),
 	/// the other quotes are updates.
 	/// </summary>
@@ -201,6 +202,15 @@ namespace obmeno.pricefeed
 				{
 					l_item.setValue(PQField.NUMBER_OF_ORDERS, l_items[2]);
 				}
+				for (int i = 3; i < l_items.Length; i++)
+				{
+					int l_equal = l_items[i].IndexOf('=');
+					PQAttribute l_attribute = l_equal <= 0 ? null : PQMapping.getAttribute(l_items[i].Substring(0, l_equal));
+					if (l_attribute != null && !PQMapping.isList(l_attribute.fieldCode))
+					{
+						l_item.setValue((PQField)l_attribute.fieldCode, l_items[i].Substring(l_equal + 1));
+					}
+				}
 				l_list.Add(l_item);
 			}
 			return l_list;
@@ -227,6 +237,13 @@ namespace obmeno.pricefeed
 				{
 					PriceQuoteData l_item = (PriceQuoteData)l_list[i];
 					l_line.Append(i == 0 ? "" : ";").Append(l_item.getValue(PQField.PRICE)).Append(',').Append(l_item.getValue(PQField.VOLUME)).Append(',').Append(l_item.getValue(PQField.NUMBER_OF_ORDERS));
+					foreach (KeyValuePair<int, object> l_field in l_item.m_values)
+					{
+						if (l_field.Key != (int)PQField.PRICE && l_field.Key != (int)PQField.VOLUME && l_field.Key != (int)PQField.NUMBER_OF_ORDERS && l_field.Value is string)
+						{
+							l_line.Append(',').Append(PQMapping.getAttribute(l_field.Key).fieldName).Append('=').Append(l_field.Value);
+						}
+					}
 				}
 			}
 			return l_line.ToString();

@@ -85,13 +85,13 @@ namespace Janus.Windows.GridEX
 		public int Width
 		{
 			get { return m_width; }
-			set { m_width = value; changed(); }
+			set { if (m_width != value) { m_width = value; changed(); } }
 		}
 
 		public bool Visible
 		{
 			get { return m_visible; }
-			set { m_visible = value; changed(); }
+			set { if (m_visible != value) { m_visible = value; changed(); } }
 		}
 
 		/// <summary>Display order among the table's columns.</summary>
