@@ -146,6 +146,17 @@ namespace obmeno.Tests
 				Assert.True(waitFor(() => !Library.isEmpty(l_summary.Rows[0]["prev_close"])), "no quote arrived");
 				Assert.Equal(365.40m, Library.toDecimal(l_summary.Rows[0]["prev_close"]));
 				Assert.NotEqual(0m, Library.toDecimal(l_summary.Rows[0]["nominal"]));
+				// the order queue of the best bid starts with its level mark, then its orders (their brokers or volumes)
+				DataTable l_queue = (DataTable)field(l_view, "tableODBid");
+				Assert.True(waitFor(() => l_queue.Rows.Count > 0), "no order queue arrived");
+				Assert.Equal("-1", l_queue.Rows[0]["info_0"]);
+				Assert.False(Library.isEmpty(l_queue.Rows[1]["info_0"]));
+				// the next trade of the price server shows in the day volume and the ticker
+				decimal l_volume = Library.toDecimal(l_summary.Rows[0]["day_volume"]);
+				Assert.True(waitFor(() => Library.toDecimal(l_summary.Rows[0]["day_volume"]) > l_volume), "no trade followed");
+				DataTable l_ticker = (DataTable)field(l_view, "tableTT");
+				Assert.True(waitFor(() => l_ticker.Rows.Count > 0), "no ticker arrived");
+				Assert.NotEqual(0m, Library.toDecimal(l_ticker.Rows[0]["price"]));
 			}
 			finally
 			{
@@ -334,6 +345,10 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceFeedOther", "http://quote.other.example/rtquote.aspx?lang={0}")]
 		[InlineData("MTS.PriceFeedInfocast", "/mts.web/RTQuotes_Infocast.aspx?site=DEMO&language={0}&user=icuser&password=icpwd")]
 		[InlineData("MTS.PriceFeedPowerTicker", "/mts.web/RTQuotes_PowerTicker.aspx?site=DEMO&language={0}&user=ptuser&password=ptpwd")]
+		[InlineData("MTS.PriceFeedAFE", "/mts.web/RTQuotes_AFE_smx.aspx?site=DEMO&language={0}&user=afeuser&password=afepwd")]
+		[InlineData("MTS.PriceFeedFinet_800_600", "http://quote.finet.example/rtquote_800_600.aspx?site=DEMO&language={0}&user=fnuser&password=fnpwd")]
+		[InlineData("MTS.PriceFeedProStick", "/mts.web/RTQuotes_ProStick.aspx?site=DEMO&language={0}&user=psuser")]
+		[InlineData("MTS.PriceFeedDelayed", "http://quote.delayed.example/eng/quote.aspx")]
 		public void priceFeedPageOpensTheQuoteSiteInTheWebHostsPage(string a_function, string a_site)
 		{
 			// The browser under Mono keeps no address without a page engine: the address the page
