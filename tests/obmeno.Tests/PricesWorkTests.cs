@@ -153,5 +153,47 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+		/// <summary>Types a_text into the list's product box and presses Return there.</summary>
+		private static void enterProduct(object a_view, string a_exchange, string a_code)
+		{
+			a_view.GetType().GetMethod("setExchange").Invoke(a_view, new object[] { a_exchange });
+			Control l_box = (Control)field(a_view, "txtStock");
+			l_box.Text = a_code;
+			typeof(ViewPriceQuoteList).GetMethod("txtStock_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_view, new object[] { l_box, new KeyEventArgs(Keys.Return) });
+		}
+
+		/// <summary>A quote request of the list goes to the back end for an HKF product; for another exchange the list says it cannot be sent.</summary>
+		[Fact]
+		public void quoteRequestOfTheListGoesToTheBackEndForHKFProducts()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteList");
+			try
+			{
+				ViewPriceQuoteList l_view = Assert.IsType<ViewPriceQuoteList>(l_form.view);
+				enterProduct(l_view, "HKF", "MHIF7");
+				enterProduct(l_view, "HKEX", "700");
+				DataTable l_table = (DataTable)field(l_view, "tablePQ");
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_view, "grid");
+				MenuItem l_request = (MenuItem)field(l_view, "menuQuoteRequest");
+				DataTable l_requests = obmeno.server.ServerData.getTable("quote_requests");
+				int l_before = l_requests.Rows.Count;
+				int l_messages = TestSession.messages.Count;
+
+				l_grid.Row = l_table.Rows.IndexOf(l_table.Select("product_id = 'HKF:MHIF7'")[0]);
+				l_request.PerformClick();
+				Assert.Equal(l_before + 1, l_requests.Rows.Count);
+				Assert.Equal("HKF:MHIF7", l_requests.Rows[l_before][1]);
+
+				l_grid.Row = l_table.Rows.IndexOf(l_table.Select("product_id = 'HKEX:00700'")[0]);
+				l_request.PerformClick();
+				Assert.Equal(l_before + 1, l_requests.Rows.Count);
+				Assert.True(waitFor(() => TestSession.messages.Count > l_messages + 1), "no message");
+				Assert.Contains(TestSession.messages.GetRange(l_messages, TestSession.messages.Count - l_messages), l => l.Contains("Quote requests can be sent for HKF products only."));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
