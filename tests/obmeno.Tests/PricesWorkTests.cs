@@ -153,7 +153,8 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
-		/// <summary>Types a_text into the list's product box and presses Return there.</summary>
+
+		/// <summary>Types a_code of a_exchange into the list's product box and presses Return there.</summary>
 		private static void enterProduct(object a_view, string a_exchange, string a_code)
 		{
 			a_view.GetType().GetMethod("setExchange").Invoke(a_view, new object[] { a_exchange });
