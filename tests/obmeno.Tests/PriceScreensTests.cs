@@ -233,6 +233,7 @@ namespace obmeno.Tests
 		[InlineData("MTS.PriceQuoteSummary", typeof(ViewPriceQuoteList))]
 		[InlineData("MTS.PriceQuoteSummary2", typeof(ViewPriceQuoteListSolace))]
 		[InlineData("MTS.PriceQuoteSummary3", typeof(ViewPriceQuoteList3))]
+		[InlineData("MTS.PriceQuoteSummarySHA", typeof(ViewPriceQuoteList3))]
 		public void summaryPagesTakeTheEnteredProduct(string a_function, Type a_list)
 		{
 			UIFunctionForm l_form = open(a_function);

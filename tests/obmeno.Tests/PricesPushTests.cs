@@ -69,24 +69,6 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>The SHA summary holds the ten quote lists of its base.</summary>
-		[Fact]
-		public void shaSummaryHoldsTenQuoteLists()
-		{
-			UIFunctionForm l_form = open("MTS.PriceQuoteSummarySHA");
-			try
-			{
-				Assert.IsType<ViewPriceQuoteSummarySHA>(l_form.view);
-				object[] l_lists = (object[])field(l_form.view, "allViews");
-				Assert.Equal(10, l_lists.Length);
-				Assert.All(l_lists, l_list => Assert.IsType<ViewPriceQuoteList3>(l_list));
-			}
-			finally
-			{
-				l_form.Dispose();
-			}
-		}
-
 		/// <summary>The IXNORIO detail (its own display is empty in the source) takes any exchange and subscribes the product entered.</summary>
 		[Fact]
 		public void ixnorioDetailTakesTheEnteredProduct()
