@@ -196,5 +196,26 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>The detail's reverse order menu lists the ticker oldest trade first, as the price server sent it again.</summary>
+		[Fact]
+		public void reverseOrderMenuListsTheTickerOldestFirst()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteDetailVELTEVEL");
+			try
+			{
+				ViewPriceQuoteDetail l_view = Assert.IsAssignableFrom<ViewPriceQuoteDetail>(l_form.view);
+				l_view.setProduct("HKEX", "00700");
+				DataTable l_ticker = (DataTable)field(l_view, "tableTT");
+				Assert.True(waitFor(() => l_ticker.Rows.Count >= 2 && string.CompareOrdinal((string)l_ticker.Rows[0]["time"], (string)l_ticker.Rows[l_ticker.Rows.Count - 1]["time"]) > 0), "no ticker, newest first");
+
+				((MenuItem)field(l_view, "menuShowReverseOrder")).PerformClick();
+				Assert.True(waitFor(() => string.CompareOrdinal((string)l_ticker.Rows[0]["time"], (string)l_ticker.Rows[l_ticker.Rows.Count - 1]["time"]) < 0), "the ticker is not oldest first");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
