@@ -197,7 +197,7 @@ namespace obmeno.server
 			foreach (DataRow l_row in ServerData.getTable("bss_order_log").Rows)
 			{
 				if ((string)l_row["og_code"] != a_og_code || !sameBroker(l_row["broker"], a_msg.broker)
-					|| !matches(l_row, "scty_code", a_msg.getTagValue("2035B")) || !matches(l_row, "market", a_msg.getTagValue("99132"))
+					|| !sameStock(l_row, a_msg.getTagValue("2035B")) || !matches(l_row, "market", a_msg.getTagValue("99132"))
 					|| !matches(l_row, "order_type", a_msg.getTagValue("99192"))
 					|| (l_after != null && (int)l_row["log_id"] <= int.Parse(l_after)))
 				{
@@ -230,6 +230,12 @@ namespace obmeno.server
 			a_reply.setTagValue("99147", "N");
 		}
 
+		/// <summary>Stock codes compare as the numbers they are: "5" is "00005"; no code asked matches all.</summary>
+		private static bool sameStock(DataRow a_row, string a_code)
+		{
+			return a_code == null || Convert.ToString(a_row["scty_code"]).TrimStart('0') == a_code.TrimStart('0');
+		}
+
 		private static bool matches(DataRow a_row, string a_column, string a_value)
 		{
 			return a_value == null || Convert.ToString(a_row[a_column]) == a_value;
@@ -247,7 +253,7 @@ namespace obmeno.server
 			{
 				l_next = Math.Max(l_next, (int)l_row["log_id"]);
 				if ((string)l_row["og_code"] == a_og_code && (string)l_row["status"] == "Q" && sameBroker(l_row["broker"], a_msg.broker)
-					&& (string)l_row["market"] == a_market && matches(l_row, "scty_code", a_msg.getTagValue("2035B"))
+					&& (string)l_row["market"] == a_market && sameStock(l_row, a_msg.getTagValue("2035B"))
 					&& matches(l_row, "order_side", a_msg.getTagValue("99191")))
 				{
 					l_cancelled.Add(l_row);
@@ -362,7 +368,7 @@ namespace obmeno.server
 			{
 				string l_status = (string)l_row["status"];
 				if ((string)l_row["og_code"] != a_og_code || (string)l_row["order_operation"] != "ADD" || (string)l_row["market"] != a_market
-					|| !sameBroker(l_row["broker"], a_msg.getTagValue("99032")) || !matches(l_row, "scty_code", a_msg.getTagValue("2035B"))
+					|| !sameBroker(l_row["broker"], a_msg.getTagValue("99032")) || !sameStock(l_row, a_msg.getTagValue("2035B"))
 					|| !matches(l_row, "order_side", a_msg.getTagValue("99191"))
 					|| !(l_status == "Q" || (l_status == "F" && a_msg.getTagValue("99094") == "Y"))
 					|| (l_after != null && (int)l_row["log_id"] <= int.Parse(l_after)))
