@@ -163,5 +163,27 @@ namespace obmeno.Tests
 				l_form.Close();
 			}
 		}
+			[Fact]
+		public void brokerColourChangedIsSavedFromTheToolbar()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BrokerQuoteColor");
+			obmeno.ui.ViewBrokerQuoteColor l_view = (obmeno.ui.ViewBrokerQuoteColor)l_form.view;
+			l_view.datasetControl.displayMessageAfterSave = false;
+			l_form.Show();
+			try
+			{
+				l_view.performTask(l_view.tbOpen);
+				DataRow l_colour = l_view.datasetControl.DataSet.Tables["broker_quote_color"].Select("broker_eng = 'Demo Securities'")[0];
+				l_colour["color"] = System.Drawing.Color.Orange.ToArgb().ToString();
+				UITaskAction l_save = l_view.allTaskActions().Find(a => a == l_view.tbSave);
+				Assert.NotNull(l_save);
+				l_view.performTask(l_save);
+				Assert.Equal(System.Drawing.Color.Orange.ToArgb().ToString(), ServerData.getTable("broker_quote_color").Select("broker_eng = 'Demo Securities' AND user_code = 'demo'")[0]["color"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
 	}
 }

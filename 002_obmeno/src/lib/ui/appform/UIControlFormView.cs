@@ -47,10 +47,7 @@ namespace lib.ui.appform
 				a_actions.Add(tbNew);
 			}
 			a_actions.Add(tbOpen);
-			if (datasetControl.editStyle != UIDataSetControlEditStyle.ICEVIEW)
-			{
-				a_actions.Add(tbSave);
-			}
+			a_actions.Add(tbSave);
 			if (datasetControl.editStyle != UIDataSetControlEditStyle.NoNewAndDelete && datasetControl.editStyle != UIDataSetControlEditStyle.ICEVIEW)
 			{
 				a_actions.Add(tbDelete);
