@@ -185,5 +185,23 @@ namespace obmeno.Tests
 				l_form.Close();
 			}
 		}
+			[Fact]
+		public void aeCodeTypedInTheKeyBoxOpensThatAE()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.AE");
+			obmeno.ui.ViewAE l_view = (obmeno.ui.ViewAE)l_form.view;
+			l_form.Show();
+			try
+			{
+				l_view.Controls.Find("txtKey", true)[0].Text = "AE03";
+				l_view.performTask(l_view.tbOpen);
+				Assert.Equal(1, l_view.datasetControl.DataTable.Rows.Count);
+				Assert.Equal("Carol Wong", l_view.datasetControl.EditMasterRow["name"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
 	}
 }

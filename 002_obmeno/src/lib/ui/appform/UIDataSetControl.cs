@@ -245,6 +245,17 @@ namespace lib.ui.appform
 		/// <summary>Opens the data set for the key values of the master row being edited (its primary key, else its filled columns).</summary>
 		public bool searchByKeyFields()
 		{
+			// the key typed in a key field control reaches the row before the row gives the key
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.control != null)
+				{
+					foreach (Binding l_binding in l_key.control.DataBindings)
+					{
+						l_binding.WriteValue();
+					}
+				}
+			}
 			return searchByKeyFields(EditMasterRow);
 		}
 
