@@ -97,8 +97,9 @@ namespace obmeno.Tests
 			{
 				l_view.datasetControl.displayMessageAfterSave = false;
 				l_view.datasetControl.clearAfterSave = false;
-				l_view.datasetControl.EditMasterRow["user_code"] = "trader";
-				Assert.True(l_view.datasetControl.searchByKeyFields());
+				l_form.Show();
+				field<Control>(l_view, "txtUserCode").Text = "trader";
+				l_view.performTask(l_view.tbOpen);
 				Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
 				DataRow l_info = l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0];
 				l_view.datasetControl.EditMasterRow["license_type"] = "WEB";
@@ -107,8 +108,11 @@ namespace obmeno.Tests
 				Assert.Contains("A web user may have no AE group", TestSession.messages[TestSession.messages.Count - 1]);
 				Assert.Equal("", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"].ToString());
 				l_info["access_all_cacc"] = "N";
+				field<CheckBox>(l_view, "cbPwdNeverExpiry").Checked = true;
 				l_view.performTask(l_view.tbSave);
 				Assert.Equal("WEB", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"]);
+				Assert.Equal("Y", ServerData.getTable("users").Select("user_code = 'trader'")[0]["pwd_never_expiry"]);
+				field<CheckBox>(l_view, "cbPwdNeverExpiry").Checked = false;
 				l_view.datasetControl.EditMasterRow["license_type"] = "";
 				l_view.performTask(l_view.tbSave);
 			}

@@ -68,6 +68,10 @@ namespace lib.ui.appform
 			cbPwdNeverExpiry = new UICheckBox();
 			cbPwdNeverExpiry.Text = "=PwdNeverExpiry";
 			cbPwdNeverExpiry.SetBounds(4, 4 + 4 * 26, 200, 20);
+			cbPwdNeverExpiry.checkedValue = "Y";
+			cbPwdNeverExpiry.uncheckedValue = "N";
+			cbPwdNeverExpiry.bindingDataSource = tableUsers;
+			cbPwdNeverExpiry.bindingDataMember = "pwd_never_expiry";
 			panelUserSummary.Controls.Add(cbPwdNeverExpiry);
 
 			tabInfo = new UITabControl();
@@ -88,6 +92,9 @@ namespace lib.ui.appform
 			customTaskActions.actions.Add(taskResetPwd);
 
 			datasetControl.controlKey = CONTROL_KEY;
+			lib.ui.collection.ControlComponent l_key = new lib.ui.collection.ControlComponent();
+			l_key.control = txtUserCode;
+			datasetControl.keyFieldControls.Add(l_key);
 			datasetControl.DataSetSaveBefore += new UIDataSetControl.UIDataSetControlDataSetCancelEventHandler(UIViewUser_DataSetSaveBefore);
 			datasetControl.DataSetCommitSaveBefore += new UIDataSetControl.UIDataSetControlDataSetEventHandler(UIViewUser_DataSetCommitSaveBefore);
 			datasetControl.DataSetOpenAfter += new UIDataSetControl.UIDataSetControlDataSetEventHandler(UIViewUser_DataSetOpenAfter);
