@@ -85,8 +85,16 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Equal(obmeno.order.OrderStatus.Cancelled, l_old["order_status"]);
-			Assert.Equal("Q", l_new["order_status"]);
+			try
+			{
+				Assert.Equal(obmeno.order.OrderStatus.Cancelled, l_old["order_status"]);
+				Assert.Equal("Q", l_new["order_status"]);
+			}
+			finally
+			{
+				l_orders.Rows.Remove(l_old);
+				l_orders.Rows.Remove(l_new);
+			}
 		}
 			[Fact]
 		public void webUserWithAccessToAllAccountsIsRefusedAndSavedWithout()
