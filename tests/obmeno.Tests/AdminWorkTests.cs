@@ -47,6 +47,10 @@ namespace obmeno.Tests
 				Assert.Equal("00011", l_orders.Rows[0]["scty_code"]);
 				Assert.Equal("1000", l_orders.Rows[0]["order_filled_qty"].ToString());
 				Assert.Equal("0", l_orders.Rows[0]["order_out_qty"].ToString());
+				field<Control>(l_view, "txtStock").Text = "8001";
+				click(l_view, "btnRetrieveOrder");
+				Assert.Equal("08001", l_orders.Rows[0]["scty_code"]);
+				Assert.Equal("20000", l_orders.Rows[0]["order_out_qty"].ToString());
 			}
 			finally
 			{
@@ -81,8 +85,16 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Equal(obmeno.order.OrderStatus.Cancelled, l_old["order_status"]);
-			Assert.Equal("Q", l_new["order_status"]);
+			try
+			{
+				Assert.Equal(obmeno.order.OrderStatus.Cancelled, l_old["order_status"]);
+				Assert.Equal("Q", l_new["order_status"]);
+			}
+			finally
+			{
+				l_orders.Rows.Remove(l_old);
+				l_orders.Rows.Remove(l_new);
+			}
 		}
 			[Fact]
 		public void webUserWithAccessToAllAccountsIsRefusedAndSavedWithout()
@@ -93,8 +105,9 @@ namespace obmeno.Tests
 			{
 				l_view.datasetControl.displayMessageAfterSave = false;
 				l_view.datasetControl.clearAfterSave = false;
-				l_view.datasetControl.EditMasterRow["user_code"] = "trader";
-				Assert.True(l_view.datasetControl.searchByKeyFields());
+				l_form.Show();
+				field<Control>(l_view, "txtUserCode").Text = "trader";
+				l_view.performTask(l_view.tbOpen);
 				Assert.Equal("Demo Trader", l_view.datasetControl.EditMasterRow["user_name"]);
 				DataRow l_info = l_view.datasetControl.DataSet.Tables["user_mts_info"].Rows[0];
 				l_view.datasetControl.EditMasterRow["license_type"] = "WEB";
@@ -103,8 +116,11 @@ namespace obmeno.Tests
 				Assert.Contains("A web user may have no AE group", TestSession.messages[TestSession.messages.Count - 1]);
 				Assert.Equal("", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"].ToString());
 				l_info["access_all_cacc"] = "N";
+				field<CheckBox>(l_view, "cbPwdNeverExpiry").Checked = true;
 				l_view.performTask(l_view.tbSave);
 				Assert.Equal("WEB", ServerData.getTable("users").Select("user_code = 'trader'")[0]["license_type"]);
+				Assert.Equal("Y", ServerData.getTable("users").Select("user_code = 'trader'")[0]["pwd_never_expiry"]);
+				field<CheckBox>(l_view, "cbPwdNeverExpiry").Checked = false;
 				l_view.datasetControl.EditMasterRow["license_type"] = "";
 				l_view.performTask(l_view.tbSave);
 			}
@@ -153,6 +169,46 @@ namespace obmeno.Tests
 				DataRow l_trade = ServerData.getTable("veltevel_ams_trades").Select("trade_ref_group = 'MT0001'")[0];
 				Assert.Equal("REJECT", l_trade["status"]);
 				Assert.Equal("C", l_trade["trade_class_origin"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
+			[Fact]
+		public void brokerColourChangedIsSavedFromTheToolbar()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BrokerQuoteColor");
+			obmeno.ui.ViewBrokerQuoteColor l_view = (obmeno.ui.ViewBrokerQuoteColor)l_form.view;
+			l_view.datasetControl.displayMessageAfterSave = false;
+			l_form.Show();
+			try
+			{
+				l_view.performTask(l_view.tbOpen);
+				DataRow l_colour = l_view.datasetControl.DataSet.Tables["broker_quote_color"].Select("broker_eng = 'Demo Securities'")[0];
+				l_colour["color"] = System.Drawing.Color.Orange.ToArgb().ToString();
+				UITaskAction l_save = l_view.allTaskActions().Find(a => a == l_view.tbSave);
+				Assert.NotNull(l_save);
+				l_view.performTask(l_save);
+				Assert.Equal(System.Drawing.Color.Orange.ToArgb().ToString(), ServerData.getTable("broker_quote_color").Select("broker_eng = 'Demo Securities' AND user_code = 'demo'")[0]["color"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
+			[Fact]
+		public void aeCodeTypedInTheKeyBoxOpensThatAE()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.AE");
+			obmeno.ui.ViewAE l_view = (obmeno.ui.ViewAE)l_form.view;
+			l_form.Show();
+			try
+			{
+				l_view.Controls.Find("txtKey", true)[0].Text = "AE03";
+				l_view.performTask(l_view.tbOpen);
+				Assert.Equal(1, l_view.datasetControl.DataTable.Rows.Count);
+				Assert.Equal("Carol Wong", l_view.datasetControl.EditMasterRow["name"]);
 			}
 			finally
 			{
