@@ -105,6 +105,31 @@ namespace obmeno.Tests
 			Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"));
 		}
 
+		/// <summary>The VELTEVEL 6 order input carries a price quote list of its own: a product entered there shows the stand-in's quote.</summary>
+		[Fact]
+		public void veltevel6QuoteListShowsThePriceOfTheProductEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL6");
+			try
+			{
+				ViewOrderInputVELTEVEL6 l_view = Assert.IsType<ViewOrderInputVELTEVEL6>(l_form.view);
+				l_form.Show();
+				ViewPriceQuoteList l_quotes = (ViewPriceQuoteList)l_view.Controls.Find("viewPQ", true)[0];
+				l_quotes.setExchange("VELTEVEL");
+				Control l_stock = (Control)typeof(ViewPriceQuoteList).GetField("txtStock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_quotes);
+				l_stock.Text = "1101";
+				typeof(ViewPriceQuoteList).GetMethod("txtStock_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_quotes, new object[] { l_stock, new KeyEventArgs(Keys.Return) });
+				DataTable l_table = (DataTable)typeof(ViewPriceQuoteList).GetField("tablePQ", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_quotes);
+				DataRow l_row = Assert.Single(l_table.Select("product_id = 'VELTEVEL:1101'"));
+				pump(() => !lib.util.Library.isEmpty(l_row["nominal"]));
+				Assert.InRange(lib.util.Library.toDecimal(l_row["nominal"]), 30m, 43m);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>The keyboard order inputs show their order fields once a side is taken for the product keyed in (the buy shortcut), then place from Save.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputVELTEVEL2", 36.55)]

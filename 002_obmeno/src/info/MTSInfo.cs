@@ -95,11 +95,11 @@ namespace obmeno.info
 		#endregion
 
 		#region products
-		/// <summary>A numeric product code padded to five digits (exchange codes like 5 become 00005); others unchanged.</summary>
+		/// <summary>A numeric product code of the Hong Kong exchange padded to five digits (5 becomes 00005); others unchanged (VELTEVEL's 1101 stays).</summary>
 		public static string formatProductCode(string a_exchange_code, string a_product_code)
 		{
 			string l_code = Library.toString(a_product_code).Trim();
-			if (l_code.Length == 0 || l_code.Length >= 5)
+			if (l_code.Length == 0 || l_code.Length >= 5 || a_exchange_code != "HKEX")
 			{
 				return l_code;
 			}
