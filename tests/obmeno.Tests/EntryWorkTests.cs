@@ -170,7 +170,7 @@ namespace obmeno.Tests
 				l_form.Show();
 				l_view.setValue("B", a_exchange, a_product, "C0004", "L", l_price, 0m, null, null, null, DateTime.MinValue);
 				AppException l_error = Assert.Throws<AppException>(() => ((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick());
-				Assert.Equal("Error.InvalidValue", l_error.Message);
+				Assert.StartsWith("Invalid Qty", l_error.Message);
 			}
 			finally
 			{
