@@ -33,6 +33,7 @@ namespace obmeno.Tests
 		/// <summary>An order keyed into the screen and placed from its button reaches the engine and shows in the client's orders; the screen names the client and the product.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "HKEX", "00700", "C0002", 368.6, 100)]
+		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "NYSE", "IBM", "C0002", 182.1, 10)]
 		[InlineData("MTS.OrderInputGlobalBuy", "btnBuy", "B", "HKEX", "00700", "C0002", 368.8, 100)]
 		[InlineData("MTS.OrderInputGlobalSell", "btnSell", "S", "HKEX", "00700", "C0001", 369, 100)]
 		[InlineData("MTS.OrderInputGlobalDRABETEC", "btnBuy", "B", "HKEX", "00941", "C0002", 71.1, 500)]

@@ -18,6 +18,7 @@ namespace lib.ui.control
 		private object m_dataSource = null;
 		private string m_dataMember = null;
 		private string m_formatString = null;
+		private System.Data.DataTable m_table = null;
 
 		#endregion
 
@@ -92,6 +93,11 @@ namespace lib.ui.control
 			{
 				m_control.DataBindings.Remove(l_old);
 			}
+			if (m_table != null)
+			{
+				m_table.ColumnChanged -= table_ColumnChanged;
+				m_table = null;
+			}
 			if (m_dataSource == null || string.IsNullOrEmpty(m_dataMember))
 			{
 				return;
@@ -108,6 +114,26 @@ namespace lib.ui.control
 				l_binding.Format += Format;
 			}
 			m_control.DataBindings.Add(l_binding);
+			// a value the code sets in the current row shows at once (Mono's binding waits for a reset)
+			m_table = (m_dataSource is System.Data.DataView) ? ((System.Data.DataView)m_dataSource).Table : m_dataSource as System.Data.DataTable;
+			if (m_table != null)
+			{
+				m_table.ColumnChanged += table_ColumnChanged;
+			}
+		}
+
+		private void table_ColumnChanged(object sender, System.Data.DataColumnChangeEventArgs e)
+		{
+			Binding l_binding = m_control.DataBindings[m_property];
+			if (l_binding == null || l_binding.BindingManagerBase == null || e.Column.ColumnName != m_dataMember || l_binding.BindingManagerBase.Position < 0)
+			{
+				return;
+			}
+			System.Data.DataRowView l_current = l_binding.BindingManagerBase.Current as System.Data.DataRowView;
+			if (l_current != null && l_current.Row == e.Row)
+			{
+				l_binding.ReadValue();
+			}
 		}
 
 		#endregion
