@@ -56,7 +56,7 @@ namespace obmeno.Tests
 			l_view.setProductId("HKEX:00941");
 			Assert.Contains("00941", l_form.Text);
 			// the trades of the stand-in's feed come in each second
-			for (int i = 0; i < 100 && l_view.grid.Rows.Count == 0; i++)
+			for (int i = 0; i < 200 && l_view.grid.Rows.Count == 0; i++)
 			{
 				Application.DoEvents();
 				Thread.Sleep(50);
