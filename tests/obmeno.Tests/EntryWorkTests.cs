@@ -75,7 +75,37 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			DataRow l_placed = Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			assertInTheOrderJournal((string)l_placed["order_id"]);
+		}
+
+		private static void assertInTheOrderJournal(string a_order_id)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			try
+			{
+				ViewOrderJournal l_journal = Assert.IsType<ViewOrderJournal>(l_form.view);
+				l_journal.performTask((UITaskAction)field(l_journal, "tbRefresh"));
+				ViewOrders l_orders = (ViewOrders)field(l_journal, "viewOrder");
+				Assert.Single(l_orders.dataTable.Select("order_id = '" + a_order_id + "'"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		private static object field(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
 		}
 		/// <summary>The Hong Kong futures ticket takes a future of its exchange, picked as a user picks the exchange and then the product, and buys it.</summary>
 		[Fact]
@@ -103,7 +133,7 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"));
+			assertInTheOrderJournal((string)Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"))["order_id"]);
 		}
 
 		/// <summary>The VELTEVEL 6 order input carries a price quote list of its own: a product entered there shows the stand-in's quote.</summary>
