@@ -35,6 +35,14 @@ namespace lib.ui.control
 		{
 			m_control = a_control;
 			m_property = a_property;
+			m_control.Disposed += delegate (object sender, EventArgs e)
+			{
+				if (m_table != null)
+				{
+					m_table.ColumnChanged -= table_ColumnChanged;
+					m_table = null;
+				}
+			};
 		}
 
 		#endregion
@@ -125,7 +133,7 @@ namespace lib.ui.control
 		private void table_ColumnChanged(object sender, System.Data.DataColumnChangeEventArgs e)
 		{
 			Binding l_binding = m_control.DataBindings[m_property];
-			if (l_binding == null || l_binding.BindingManagerBase == null || e.Column.ColumnName != m_dataMember || l_binding.BindingManagerBase.Position < 0)
+			if (m_control.IsDisposed || l_binding == null || l_binding.BindingManagerBase == null || e.Column.ColumnName != m_dataMember || l_binding.BindingManagerBase.Position < 0)
 			{
 				return;
 			}
