@@ -134,14 +134,15 @@ namespace Dapfor.Net.Ui
 				return null;
 			}
 			DataRowView l_view = DataObject as DataRowView;
+			// a row the table dropped while the grid still holds it (its list is refilled) has no value to paint
 			if (l_view != null)
 			{
-				return l_view.DataView.Table.Columns.Contains(a_id) ? l_view[a_id] : null;
+				return l_view.DataView.Table.Columns.Contains(a_id) && (l_view.IsNew || l_view.Row.RowState != DataRowState.Detached) ? l_view[a_id] : null;
 			}
 			DataRow l_row = DataObject as DataRow;
 			if (l_row != null)
 			{
-				return l_row.Table.Columns.Contains(a_id) ? l_row[a_id] : null;
+				return l_row.Table.Columns.Contains(a_id) && l_row.RowState != DataRowState.Detached && l_row.RowState != DataRowState.Deleted ? l_row[a_id] : null;
 			}
 			return fieldValue(DataObject, a_id);
 		}
