@@ -459,15 +459,6 @@ namespace lib.util
 					l_args[i] = msg(a_language, l_arg.Substring(1));
 				}
 			}
-			// a message may name more values than its caller gives (Invalid {0}: {1} for "=Qty"): those are left empty
-			foreach (System.Text.RegularExpressions.Match l_place in System.Text.RegularExpressions.Regex.Matches(l_text, @"\{(\d+)"))
-			{
-				int l_count = int.Parse(l_place.Groups[1].Value) + 1;
-				if (l_count > l_args.Length)
-				{
-					Array.Resize(ref l_args, l_count);
-				}
-			}
 			return string.Format(l_text, l_args);
 		}
 
