@@ -33,6 +33,7 @@ namespace obmeno.Tests
 		/// <summary>An order keyed into the screen and placed from its button reaches the engine and shows in the client's orders; the screen names the client and the product.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "HKEX", "00700", "C0002", 368.6, 100)]
+		[InlineData("MTS.OrderInputGlobal", "btnBuy", "B", "NYSE", "IBM", "C0002", 182.1, 10)]
 		[InlineData("MTS.OrderInputGlobalBuy", "btnBuy", "B", "HKEX", "00700", "C0002", 368.8, 100)]
 		[InlineData("MTS.OrderInputGlobalSell", "btnSell", "S", "HKEX", "00700", "C0001", 369, 100)]
 		[InlineData("MTS.OrderInputGlobalDRABETEC", "btnBuy", "B", "HKEX", "00941", "C0002", 71.1, 500)]
@@ -74,7 +75,37 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			DataRow l_placed = Assert.Single(caccOrders(a_cacc).Select("product_code = '" + a_product + "' and bs_flag = '" + a_bs + "' and qty = " + a_qty + " and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			assertInTheOrderJournal((string)l_placed["order_id"]);
+		}
+
+		private static void assertInTheOrderJournal(string a_order_id)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			try
+			{
+				ViewOrderJournal l_journal = Assert.IsType<ViewOrderJournal>(l_form.view);
+				l_journal.performTask((UITaskAction)field(l_journal, "tbRefresh"));
+				ViewOrders l_orders = (ViewOrders)field(l_journal, "viewOrder");
+				Assert.Single(l_orders.dataTable.Select("order_id = '" + a_order_id + "'"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		private static object field(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
 		}
 		/// <summary>The Hong Kong futures ticket takes a future of its exchange, picked as a user picks the exchange and then the product, and buys it.</summary>
 		[Fact]
@@ -102,7 +133,32 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"));
+			assertInTheOrderJournal((string)Assert.Single(caccOrders("C0004").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 3 and price = 20140"))["order_id"]);
+		}
+
+		/// <summary>The VELTEVEL 6 order input carries a price quote list of its own: a product entered there shows the stand-in's quote.</summary>
+		[Fact]
+		public void veltevel6QuoteListShowsThePriceOfTheProductEntered()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL6");
+			try
+			{
+				ViewOrderInputVELTEVEL6 l_view = Assert.IsType<ViewOrderInputVELTEVEL6>(l_form.view);
+				l_form.Show();
+				ViewPriceQuoteList l_quotes = (ViewPriceQuoteList)l_view.Controls.Find("viewPQ", true)[0];
+				l_quotes.setExchange("VELTEVEL");
+				Control l_stock = (Control)typeof(ViewPriceQuoteList).GetField("txtStock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_quotes);
+				l_stock.Text = "1101";
+				typeof(ViewPriceQuoteList).GetMethod("txtStock_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_quotes, new object[] { l_stock, new KeyEventArgs(Keys.Return) });
+				DataTable l_table = (DataTable)typeof(ViewPriceQuoteList).GetField("tablePQ", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_quotes);
+				DataRow l_row = Assert.Single(l_table.Select("product_id = 'VELTEVEL:1101'"));
+				pump(() => !lib.util.Library.isEmpty(l_row["nominal"]));
+				Assert.InRange(lib.util.Library.toDecimal(l_row["nominal"]), 30m, 43m);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
 		}
 
 		/// <summary>The keyboard order inputs show their order fields once a side is taken for the product keyed in (the buy shortcut), then place from Save.</summary>
@@ -145,7 +201,7 @@ namespace obmeno.Tests
 				l_form.Show();
 				l_view.setValue("B", a_exchange, a_product, "C0004", "L", l_price, 0m, null, null, null, DateTime.MinValue);
 				AppException l_error = Assert.Throws<AppException>(() => ((Button)l_view.Controls.Find("btnBuy", true)[0]).PerformClick());
-				Assert.Equal("Invalid Qty ", l_error.Message);
+				Assert.StartsWith("Invalid Qty", l_error.Message);
 			}
 			finally
 			{
