@@ -13,9 +13,7 @@ namespace lib.ui.control
 	{
 		#region Fields
 
-		private object m_bindingDataSource = null;
-		private string m_bindingDataMember = null;
-		private string m_formatString = null;
+		private UIBinding m_binding;
 		private StringAlignment m_textAlignment = StringAlignment.Near;
 
 		#endregion
@@ -25,6 +23,8 @@ namespace lib.ui.control
 		public UILabel()
 			: base()
 		{
+			m_binding = new UIBinding(this, "Text");
+			m_binding.Format += new ConvertEventHandler(this.formatValue);
 		}
 
 		#endregion
@@ -34,23 +34,15 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public object bindingDataSource
 		{
-			get { return m_bindingDataSource; }
-			set
-			{
-				m_bindingDataSource = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataSource; }
+			set { m_binding.dataSource = value; }
 		}
 
 		[DefaultValue(null)]
 		public string bindingDataMember
 		{
-			get { return m_bindingDataMember; }
-			set
-			{
-				m_bindingDataMember = value;
-				UIBinding.bind(this, "Text", m_bindingDataSource, m_bindingDataMember, m_formatString);
-			}
+			get { return m_binding.dataMember; }
+			set { m_binding.dataMember = value; }
 		}
 
 		/// <summary>
@@ -59,16 +51,8 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public string formatString
 		{
-			get { return m_formatString; }
-			set
-			{
-				m_formatString = value;
-				Binding l_binding = this.DataBindings["Text"];
-				if (l_binding != null)
-				{
-					l_binding.FormatString = value;
-				}
-			}
+			get { return m_binding.formatString; }
+			set { m_binding.formatString = value; }
 		}
 
 		[Browsable(false), DefaultValue(null)]
@@ -169,5 +153,17 @@ namespace lib.ui.control
 			get { return this.TextAlign == ContentAlignment.MiddleCenter ? 1 : this.TextAlign == ContentAlignment.MiddleRight ? 2 : 0; }
 			set { this.TextAlign = value == 1 ? ContentAlignment.MiddleCenter : value == 2 ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
 		}
+
+		#region Format
+
+		/// <summary>
+		/// Turns a bound value (e.Value) into the value shown; a subclass that shows values in a form of its
+		/// own overrides it.
+		/// </summary>
+		protected virtual void formatValue(object sender, ConvertEventArgs e)
+		{
+		}
+
+		#endregion
 	}
 }
