@@ -117,7 +117,7 @@ namespace obmeno.Tests
 				l_pps.Rows.Remove(l_today);
 			}
 		}
-		/// <summary>The stock withdrawal screen lists the client's withdrawals in progress when the account is left.</summary>
+		/// <summary>The stock withdrawal screen lists the client's withdrawals in progress when the account is left (its account box takes digits only, as the stand-in's account 10001 of this screen).</summary>
 		[Fact]
 		public void productWithdrawListsTheClientsWithdrawalsInProgress()
 		{
@@ -127,12 +127,12 @@ namespace obmeno.Tests
 				l_form.Show();
 				Type l_type = typeof(obmeno.ui.view.ViewProductWithdraw);
 				System.Reflection.BindingFlags l_flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-				((System.Windows.Forms.TextBox)l_type.GetField("txtCaccID", l_flags).GetValue(l_form.view)).Text = "C0001";
+				((System.Windows.Forms.TextBox)l_type.GetField("txtCaccID", l_flags).GetValue(l_form.view)).Text = "10001";
 				l_type.GetMethod("txtCaccID_Leave", l_flags).Invoke(l_form.view, new object[] { null, EventArgs.Empty });
 				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)l_type.GetField("uiGridInProgress", l_flags).GetValue(l_form.view);
 				DataTable l_shown = Assert.IsType<DataTable>(l_grid.DataSource);
 				Assert.Equal(2, l_shown.Rows.Count);
-				Assert.Equal(0, l_shown.Select("client_acc_id <> 'C0001'").Length);
+				Assert.Equal(0, l_shown.Select("client_acc_id <> '10001'").Length);
 				Assert.Same(l_type.GetField("XPTabPage3", l_flags).GetValue(l_form.view), ((System.Windows.Forms.TabControl)l_type.GetField("tabInit", l_flags).GetValue(l_form.view)).SelectedTab);
 			}
 			finally
