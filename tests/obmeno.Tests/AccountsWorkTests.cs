@@ -296,6 +296,33 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>
+		/// The stock withdrawal screen fetches the client's products to withdraw and gives a row the branches to deliver
+		/// at when it is clicked.
+		/// </summary>
+		[Fact]
+		public void productWithdrawFetchesTheClientsProductsAndTheirBranches()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ProductWithdraw");
+			try
+			{
+				l_form.Show();
+				System.Type l_type = typeof(obmeno.ui.view.ViewProductWithdraw);
+				field<TextBox>(l_form.view, l_type, "txtCaccID").Text = "10001";
+				field<Button>(l_form.view, l_type, "uiButton2").PerformClick();
+				DataTable l_products = (DataTable)field<obmeno.ui.view.ViewProductWithdrawDetail>(l_form.view, l_type, "viewProductWithdrawDetail1").DataSource;
+				Assert.Equal(new object[] { 5, 700 }, l_products.Rows.Cast<DataRow>().Select(r => r["cpm_prod_id"]).ToArray());
+
+				l_type.GetMethod("viewProductWithdrawDetail1_GridRowClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_form.view, new object[] { null, null });
+				DataTable l_branches = Assert.IsType<DataTable>(l_products.Rows[0]["枱頭落貨"]);
+				Assert.Equal(new object[] { "HQ", "KLN" }, l_branches.Rows.Cast<DataRow>().Select(r => r["branch_code"]).ToArray());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		private static obmeno.ui.ViewClientAccInternetPwdGen find(Control a_parent)
 		{
 			foreach (Control l_child in a_parent.Controls)

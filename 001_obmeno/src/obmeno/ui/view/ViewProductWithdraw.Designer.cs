@@ -32,6 +32,9 @@ namespace obmeno.ui.view
 			uiButton2.Text = "Fetch";
 			btnOK.Text = "Confirm";
 			l_top.Controls.AddRange(new Control[] { lblCaccID, txtCaccID, uiButton2, btnOK });
+			// the detail rows carry the branches to deliver at (a row's list) and the branch picked
+			viewProductWithdrawDetail1.tableData.Columns.Add("枱頭落貨", typeof(object));
+			viewProductWithdrawDetail1.tableData.Columns.Add("selectedBracnh", typeof(string));
 			viewProductWithdrawDetail1.Dock = DockStyle.Fill;
 			XPTabPage1.Controls.Add(viewProductWithdrawDetail1);
 			uiGridInProgress.Dock = DockStyle.Fill;

@@ -41,7 +41,7 @@ namespace obmeno.ui.view
             {
                 // The current row gets a fresh branch list before the import, so the branch choice
                 // is filled for the row in focus.
-                DataRowView drv = (DataRowView)BindingContext[viewProductWithdrawDetail1.DataSource].Current;
+                DataRowView drv = BindingContext[viewProductWithdrawDetail1.DataSource].Count > 0 ? (DataRowView)BindingContext[viewProductWithdrawDetail1.DataSource].Current : null;
                 if (drv != null) drv.Row["枱頭落貨"] = bll.GetAvailBranch();
                 viewProductWithdrawDetail1.Import(dt);
                 FetchInProgressTable();

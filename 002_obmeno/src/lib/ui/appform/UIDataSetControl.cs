@@ -361,7 +361,7 @@ namespace lib.ui.appform
 			// a form opens one entry: none for the key searched is told, and the screen keeps what it shows
 			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && l_result.Tables.Count > 0 && l_result.Tables[0].Rows.Count == 0)
 			{
-				MessageBox.Show(ClientInfo.msg("Msg.RecordNotFound"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(containerControl, ClientInfo.msg("Msg.RecordNotFound"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return false;
 			}
 			m_dataSet.Clear();
