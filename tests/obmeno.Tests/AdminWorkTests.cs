@@ -47,7 +47,7 @@ namespace obmeno.Tests
 				Assert.Equal("00011", l_orders.Rows[0]["scty_code"]);
 				Assert.Equal("1000", l_orders.Rows[0]["order_filled_qty"].ToString());
 				Assert.Equal("0", l_orders.Rows[0]["order_out_qty"].ToString());
-				field<Control>(l_view, "txtStock").Text = "8001";
+				field<Control>(l_view, "txtStock").Text = "08001";
 				click(l_view, "btnRetrieveOrder");
 				Assert.Equal("08001", l_orders.Rows[0]["scty_code"]);
 				Assert.Equal("20000", l_orders.Rows[0]["order_out_qty"].ToString());
