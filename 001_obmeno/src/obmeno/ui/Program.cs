@@ -14,6 +14,9 @@ namespace obmeno.ui
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// an error a screen's handler does not catch is shown, as .NET does; Mono (no interactive
+			// session as it sees it) would close the whole program
+			Application.ThreadException += delegate (object sender, System.Threading.ThreadExceptionEventArgs e) { lib.util.Library.errHandle(sender, e.Exception); };
 			new GTSLiteClientStartup().startup();
 			if (UIMainForm.activeMainForm != null)
 			{
