@@ -7,8 +7,6 @@ namespace lib.ui.misc.sound { }
 namespace mts.client.alert { }
 namespace mts.client.font { }
 namespace mts.client.misc { }
-namespace lib.config { }
-namespace lib.http.util { }
 namespace lib.data.database { }
 namespace lib.ui.notify { }
 namespace lib.ui.utils { }
@@ -16,4 +14,3 @@ namespace obmeno.dataobj { }
 namespace obmeno.utils { }
 namespace mts.connector.admin { }
 namespace obmeno.common.DapforBusinessData.Constant { }
-namespace mts.api.ringo { }

@@ -1,8 +1,6 @@
 // Namespaces that the main window's screens (positions, orders, order entry) name in their usings and that hold none of the types they use.
 namespace lib.common.CommonMethod { }
-namespace mts.core.global { }
 namespace lib.core.catalog { }
-namespace lib.client.message { }
 namespace lib.client.message.matriks { }
 namespace lib.core.Message { }
 namespace lib.floor.Veltevel.Pnscas { }

@@ -3,9 +3,7 @@ namespace lib.util.headers { }
 namespace obmeno.ui.bl { }
 namespace obmeno.common.archive { }
 namespace lib.ui.timer { }
-namespace lanridex.util { }
 namespace lanridex.util.type { }
 namespace lib.win32.window { }
-namespace obmeno.order.enumeration { }
 namespace lib.ufunc { }
 namespace obmeno.ui.function { }

@@ -6,7 +6,6 @@ namespace lib.client.wrapper { }
 namespace obmeno.common.wrapper { }
 namespace obmeno.common.statistic { }
 namespace obmeno.common.dialog { }
-namespace obmeno.common.webservice { }
 namespace obmeno.common.webservice.wrapper { }
 namespace lib.config.dc.attribute { }
 namespace lib.ui.validator { }

@@ -1,5 +1,4 @@
 // Namespaces that the multi-order entry screens and other order entry variants name in their usings and that hold none of the types they use.
-namespace obmeno.common.skin { }
 namespace obmeno.common.util.order { }
 namespace obmeno.mbel { }
 namespace obmeno.component { }
@@ -11,7 +10,6 @@ namespace obmeno.enquiry { }
 namespace lib.def { }
 namespace lib.ui.split { }
 namespace mts.constants { }
-namespace lanridex.util { }
 namespace Global.DevUtils.TimeConvertion { }
 namespace lib.class_sys { }
 namespace lib.util.@event { }

@@ -1,2 +1,1 @@
 // Namespaces that the trading screens name in their usings and that hold none of the types they use.
-namespace obmeno.common.model { }

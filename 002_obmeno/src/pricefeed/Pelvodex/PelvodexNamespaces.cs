@@ -1,8 +1,6 @@
 // Namespaces that the Pelvodex gateway files name in their usings and that hold none of the types they use.
 namespace lib.conn { }
 namespace lib.util.csp { }
-namespace lib.xml { }
-namespace mts.shared { }
 namespace obmeno.pricefeed.Pelvodex.constant { }
 namespace obmeno.pricefeed.Pelvodex.queue { }
 namespace obmeno.pricefeed.Pelvodex.config { }

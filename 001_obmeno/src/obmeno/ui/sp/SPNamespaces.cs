@@ -1,9 +1,7 @@
 // Namespaces that the futures and options (SP) screens name in their usings and that hold none of the types they use.
-namespace obmeno.ui.util { }
 namespace lib.client.Business.Proxy { }
 namespace obmeno.ui.uistate { }
 namespace obmeno.ui.pv { }
-namespace obmeno.ui.core { }
 namespace obmeno.ui.@delegate { }
 namespace obmeno.order.config { }
 namespace lib.util.convert { }
@@ -11,15 +9,12 @@ namespace lib.util.Encryption { }
 namespace welrevia.datasources { }
 namespace welrevia.thread { }
 namespace welrevia.test { }
-namespace welrevia.data { }
 namespace welrevia.data.manager { }
 namespace obmeno.common.enumeration { }
 namespace lib.ui.validation { }
 namespace lib.ui.dataview { }
-namespace lib.fdap { }
 namespace obmeno.ui.sp.prefs { }
 namespace obmeno.ui.sp.hw { }
-namespace obmeno.ui.hkfe { }
 namespace obmeno.ui.hkfe.view { }
 namespace obmeno.ui.hkfe.task { }
 namespace obmeno.ui.hkfe.report { }
@@ -29,9 +24,7 @@ namespace obmeno.ui.context { }
 namespace obmeno.ui.combo { }
 namespace obmeno.streaming.BroadcastNotifier { }
 namespace obmeno.option { }
-namespace obmeno.main { }
 namespace obmeno.javascripting { }
-namespace obmeno.config { }
 namespace obmeno.common.order { }
 namespace obmeno.common.code { }
 namespace obmeno.calc { }
@@ -50,7 +43,6 @@ namespace lib.ioh { }
 namespace lib.hints { }
 namespace lib.fix { }
 namespace lib.crypto { }
-namespace lib.client.data { }
 namespace lib.client.BecComponent { }
 namespace lib.auth.station { }
 namespace lib.ai { }
