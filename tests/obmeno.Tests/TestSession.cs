@@ -19,13 +19,6 @@ namespace obmeno.Tests
 			if (UIMainForm.activeMainForm == null)
 			{
 				new LoginTests.TypingStartup("demo", "demo123").startup();
-				// the broadcasts that the screens' tests wait for come once the main window's connector is up
-				DateTime l_until = DateTime.Now.AddSeconds(10);
-				while (!UIMainForm.activeMainForm.socketConnector.isConnected() && DateTime.Now < l_until)
-				{
-					Application.DoEvents();
-					System.Threading.Thread.Sleep(20);
-				}
 			}
 			return UIMainForm.activeMainForm;
 		}
