@@ -63,11 +63,6 @@ namespace obmeno.server
 		}
 
 		/// <summary>
-		/// The named query with the conditions of both rows. A SQL place holder whose name ends in
-		/// "condition" stands for a piece of a WHERE clause: its text filters the rows (as a DataTable
-		/// expression, which reads the plain comparisons the screens pass).
-		/// </summary>
-		/// <summary>
 		/// A WHERE piece as a DataTable expression: without a leading AND or WHERE, and without the table
 		/// aliases of its columns (k.original_ae is original_ae) outside its quoted texts.
 		/// </summary>
