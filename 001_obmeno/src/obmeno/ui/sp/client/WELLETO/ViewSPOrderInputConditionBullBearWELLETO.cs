@@ -78,6 +78,7 @@ namespace obmeno.ui.sp.client.WELLETO
         /// </summary>
         private void InitializeComponent()
         {
+            this.Controls.Add(this.gbTimeToSend);
         }
         #endregion
 

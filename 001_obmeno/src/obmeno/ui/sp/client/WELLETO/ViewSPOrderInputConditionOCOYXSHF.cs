@@ -148,6 +148,7 @@ namespace obmeno.ui.sp.client.WELLETO
         /// </summary>
         private void InitializeComponent()
         {
+            this.Controls.Add(this.gbOCO);
         }
         #endregion
 

@@ -1,0 +1,9 @@
+namespace obmeno.ui.sp.client.WELLETO
+{
+	// The designer half of ViewSPOrderInputConditionBullBearWELLETO: its designer fields, declared nowhere in the source.
+	public partial class ViewSPOrderInputConditionBullBearWELLETO
+	{
+		private System.ComponentModel.IContainer components = null;
+		private lib.ui.control.UIGroupBox gbTimeToSend = new lib.ui.control.UIGroupBox();
+	}
+}
