@@ -7,7 +7,10 @@
 // are sent to the clients that subscribe them and kept as the day's ticks (table price_ticks). A quote
 // carries five levels of price depth, the broker queue of the best three levels (order depth, the
 // brokers of table velteVel_brokers) and the last ten trades (ticker), each trade under the field
-// names of the ticker dialects that the screens read.
+// names of the ticker dialects that the screens read. A price that leaves the VCM band around its
+// reference (the price at the start of its five-minute window) triggers the volatility control
+// mechanism: a VCM broadcast (obmeno.pricefeed.VCM) and a five-minute cooling-off; the band is narrower
+// than an exchange's so that a session sees triggers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,7 +46,13 @@ namespace obmeno.server
 			public decimal turnover;
 			public decimal lastQty;
 			public List<string[]> trades = new List<string[]>();
+			public decimal vcmReference;
+			public DateTime vcmWindowStart;
+			public DateTime coolingOffEnd;
 		}
+
+		private const decimal VCM_BAND = 0.005m;
+		private static readonly TimeSpan VCM_WINDOW = TimeSpan.FromMinutes(5);
 
 		private static Dictionary<string, Quote> s_quotes;
 		private static List<PriceQuoteServer> s_servers = new List<PriceQuoteServer>();
@@ -109,10 +118,17 @@ namespace obmeno.server
 		private static void moveQuotes()
 		{
 			List<PriceQuoteData> l_changed = new List<PriceQuoteData>();
+			List<string> l_vcm = new List<string>();
 			lock (s_quotes)
 			{
 				foreach (Quote l_quote in s_quotes.Values)
 				{
+					DateTime l_now = DateTime.Now;
+					if (l_now >= l_quote.coolingOffEnd && (l_quote.vcmReference == 0 || l_now - l_quote.vcmWindowStart >= VCM_WINDOW))
+					{
+						l_quote.vcmReference = l_quote.nominal;
+						l_quote.vcmWindowStart = l_now;
+					}
 					int l_step;
 					lock (s_random)
 					{
@@ -134,9 +150,18 @@ namespace obmeno.server
 						l_quote.trades.RemoveAt(10);
 					}
 					l_changed.Add(toData(l_quote));
+					if (l_now >= l_quote.coolingOffEnd && Math.Abs(l_quote.nominal - l_quote.vcmReference) > l_quote.vcmReference * VCM_BAND)
+					{
+						l_quote.coolingOffEnd = l_now + VCM_WINDOW;
+						l_vcm.Add(toVcm(l_quote, l_now));
+					}
 				}
 			}
 			recordTicks(l_changed);
+			foreach (string l_trigger in l_vcm)
+			{
+				((lib.service.IBroadcastCentre)lib.service.ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(new lib.streaming.BroadcastMessage(VCM.VCM_TOPIC, l_trigger));
+			}
 			foreach (PriceQuoteServer l_server in s_servers)
 			{
 				foreach (PriceQuoteData l_data in l_changed)
@@ -144,6 +169,17 @@ namespace obmeno.server
 					l_server.publish(l_data);
 				}
 			}
+		}
+
+		/// <summary>The VCM trigger of a quote as the VCM stream carries it: one line of KEY=value pairs.</summary>
+		private static string toVcm(Quote a_quote, DateTime a_start)
+		{
+			return "PRODUCT_ID=" + a_quote.id + ",PRODUCT_CODE=" + a_quote.id.Substring(a_quote.id.IndexOf(':') + 1) + ",EXCHANGE=" + a_quote.exchange
+				+ ",PRODUCT_NAME=" + a_quote.name.Replace(",", " ") + ",VCM_UPPER_PRICE=" + toText(Math.Round(a_quote.vcmReference * (1 + VCM_BAND), 3))
+				+ ",VCM_REFERENCE_PRICE=" + toText(a_quote.vcmReference) + ",VCM_LOWER_PRICE=" + toText(Math.Round(a_quote.vcmReference * (1 - VCM_BAND), 3))
+				+ ",COOLING_OFF_START_TIME=" + a_start.ToString("HH:mm:ss", CultureInfo.InvariantCulture)
+				+ ",COOLING_OFF_END_TIME=" + a_quote.coolingOffEnd.ToString("HH:mm:ss", CultureInfo.InvariantCulture)
+				+ ",QUOTE_TIME=" + (long)(a_start.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalMilliseconds;
 		}
 
 		/// <summary>Keeps each trade of the moves in table price_ticks (product_id, quote_time, price, volume): the day's history that the charts read.</summary>

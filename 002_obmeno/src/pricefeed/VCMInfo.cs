@@ -15,5 +15,11 @@ namespace obmeno.pricefeed
 		{
 			m_fields = a_fields;
 		}
+
+		/// <summary>The value of the field a_key, null when the trigger has none.</summary>
+		public object getValue(string a_key)
+		{
+			return m_fields == null ? null : m_fields[a_key];
+		}
 	}
 }

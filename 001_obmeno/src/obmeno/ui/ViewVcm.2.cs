@@ -787,7 +787,14 @@ namespace obmeno.ui {
 
 		public class VcmEventArgs : System.ComponentModel.CancelEventArgs {
 
+			private VCMInfo _vcm;
+
+			public VCMInfo vcm {
+				get {return _vcm;}
+			}
+
 			public VcmEventArgs(VCMInfo a_Vcm) {
+				_vcm = a_Vcm;
 			}
 		}
 
@@ -815,3 +822,111 @@ namespace obmeno.ui {
 		}
 	}
 }
+
+#pragma warning disable
+namespace obmeno.ui
+{
+    using lib.ui.form;
+
+    public class ViewVcmBook : UIFunctionFormView
+    {
+        public ViewVcmBook()
+        {
+            init();
+        }
+
+        private void init()
+        {
+            debugOut(@"init()");
+            InitializeComponent();
+        }
+        public override void initializeUI()
+        {
+            debugOut(base.name, @"initializeUI()");
+            base.initializeUI();
+            viewVcm.initializeUI();
+            viewVcm.setFilter(null);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            this.debugOut(@"Dispose(bool disposing)");
+            base.Dispose(disposing);
+        }
+        protected ViewVcm viewVcm;
+
+        private void InitializeComponent()
+        {
+            this.viewVcm = new ViewVcm();
+            this.viewVcm.Dock = DockStyle.Fill;
+            this.viewVcm.VcmReceived += new ViewVcm.VcmEventHandler(this.viewVcm_VcmReceived);
+            this.viewVcm.Disconnected += new BroadcastReceiverEventHandler(this.viewVcm_Disconnected);
+            this.viewVcm.Reconnected += new BroadcastReceiverEventHandler(this.viewVcm_Reconnected);
+            this.viewVcm.Reconnecting += new BroadcastReceiverEventHandler(this.viewVcm_Reconnecting);
+            this.Controls.Add(this.viewVcm);
+        }
+        private void debugOut(object a_msg, params object[] a_param)
+        {
+        }
+        private void handleDisconnected(BroadcastReceiverEventArgs e)
+        {
+        }
+        /// <summary>
+        /// Delegates to handleDisconnected so the disconnect logic is kept in one place.
+        /// </summary>
+        private void viewVcm_Disconnected(object sender, BroadcastReceiverEventArgs e)
+        {
+            handleDisconnected(e);
+        }
+        private void viewVcm_Reconnected(object sender, BroadcastReceiverEventArgs e)
+        {
+        }
+        private void viewVcm_Reconnecting(object sender, BroadcastReceiverEventArgs e)
+        {
+        }
+        protected virtual void refreshBook()
+        {
+        }
+        /// <summary>
+        /// Base rule: every row counts as a journal order. ViewVcmJournal overrides this with the
+        /// quote-range check.
+        /// </summary>
+        protected virtual bool isJournalOrder(DataRow a_row)
+        {
+            return true;
+        }
+        public override void setMiscSettings(string a_setting)
+        {
+        }
+        public override string getMiscSettings()
+        {
+            return null;
+        }
+        private void taskReconnect_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Lists each trigger that comes in as a row of the view, under its field names.
+        /// </summary>
+        private void viewVcm_VcmReceived(object sender, ViewVcm.VcmEventArgs e)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { viewVcm_VcmReceived(sender, e); }));
+                return;
+            }
+            DataTable l_table = viewVcm.dataTable.Clone();
+            DataRow l_row = l_table.NewRow();
+            foreach (DataColumn l_column in l_table.Columns)
+            {
+                object l_value = e.vcm.getValue(l_column.ColumnName);
+                if (l_value != null && !"".Equals(l_value))
+                {
+                    l_row[l_column] = l_value;
+                }
+            }
+            l_table.Rows.Add(l_row);
+            viewVcm.dataTable = l_table;
+        }
+    }
+}
+#pragma warning restore

@@ -20,6 +20,12 @@ namespace lib.ui.form
 		/// <summary>The function code the screen was opened under (e.g. MTS.OrderEnquiry).</summary>
 		public string functionId = "";
 
+		/// <summary>The view's name, as its debug output shows it.</summary>
+		public string name
+		{
+			get { return this.Name; }
+		}
+
 		/// <summary>The window group: screens of one group (an order input and its journals) work together.</summary>
 		public short formGroupCode;
 
