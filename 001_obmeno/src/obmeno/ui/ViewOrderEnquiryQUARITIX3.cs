@@ -3,7 +3,6 @@ namespace obmeno.ui {
     using System.Data;
     using System.Windows.Forms;
     using System.Runtime.CompilerServices;
-    using lib.constant;
     using lib.ui;
     using lib.ui.control;
     using lib.util;

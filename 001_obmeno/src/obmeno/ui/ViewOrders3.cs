@@ -185,6 +185,10 @@ namespace obmeno.ui {
 		#region OrderContextMenu
 		
 		public class OrderContextMenuItem : MenuItem, UIControl {
+			public bool UseTextAntialiasing { get; set; }
+
+			public System.Drawing.Color AntialiasingBackColor { get; set; }
+
 			public String orderContextMenuFunction {
 				get {
 					return null;

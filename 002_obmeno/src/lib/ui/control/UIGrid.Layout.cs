@@ -36,6 +36,34 @@ namespace lib.ui.control
 
 		public bool AutoEditOnKeyPress { get; set; }
 
+		/// <summary>The data set the grid's tables come from.</summary>
+		public DataSet DataSet { get; set; }
+
+		/// <summary>The file the layout is kept in (null: none).</summary>
+		public string LayoutFile { get; set; }
+
+		/// <summary>The sort keys of the layout as text (null: those of the layout).</summary>
+		public string SortKeysString { get; set; }
+
+		/// <summary>The look of the grid.</summary>
+		public UIStyle UIStyle { get; set; }
+
+		private string m_layoutString;
+
+		/// <summary>The grid's layout as a layout string: setting one loads it.</summary>
+		public string LayoutString
+		{
+			get { return m_layoutString; }
+			set
+			{
+				m_layoutString = value;
+				if (value != null)
+				{
+					restoreLayoutString(value);
+				}
+			}
+		}
+
 		/// <summary>A row click does not scroll the grid (the stand-in grid never scrolls on a click).</summary>
 		public bool noScrollWhenRowClick { get; set; }
 
