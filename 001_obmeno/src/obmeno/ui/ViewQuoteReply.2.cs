@@ -14,20 +14,17 @@ using lib.core;
 using lib.data;
 using lib.common;
 using lib.events;
-using lib.data.view;
 using lib.client;
 using lib.ui;
 using lib.ui.form;
 using lib.streaming;
 
-using mtdc.service;
 
 using obmeno.common;
 using obmeno.ui;
 using Dapfor.Net;
 using Dapfor.Net.Ui;
 using Janus.Windows.GridEX;
-using lib.ui.controlbar;
 
 namespace obmeno.ui
 {
@@ -104,7 +101,7 @@ namespace obmeno.ui
 
         }
        
-        public void showContextMenu(string a_bs, DapforBusinessData.Feeder a_feeder, int a_x, int a_y)
+        public void showContextMenu(string a_bs, common.DapforBusinessData.Feeder a_feeder, int a_x, int a_y)
         {
             LUtility.writeLogWithoutDate("lib/ui/controlbar/ViewProductFinder.cs", 0, " 05 lib/ui/controlbar/ViewProductFinder.cs showContextMenu");
         }
