@@ -41,13 +41,15 @@ namespace lib.proxy
 		}
 
 		/// <summary>
-		/// Neither export nor upload forwards to host, so these calls leave l_table unchanged.
+		/// Export and upload forward to host.
 		/// </summary>
 		public virtual void ExportEipoAPP(Object l_ipoDatas, DataTable l_table)
 		{
+			host.ExportEipoAPP(l_ipoDatas, l_table);
 		}
 		public virtual void UploadIPOSubscription(Object l_ipoDatas, DataTable l_table)
 		{
+			host.UploadIPOSubscription(l_ipoDatas, l_table);
 		}
 	}
 }

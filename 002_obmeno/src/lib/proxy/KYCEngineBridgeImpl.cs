@@ -35,26 +35,27 @@ namespace lib.proxy
 		}
 
 		/// <summary>
-		/// Lookups return null and updates do nothing without calling host, so a null table here
-		/// means no result rather than an empty match.
+		/// Lookups and updates forward to host.
 		/// </summary>
 		public virtual DataTable ValidateKYCUser(string client_id, string client_secret)
 		{
-			return null;
+			return host.ValidateKYCUser(client_id, client_secret);
 		}
 		public virtual void AddKYCAPIHistory(KYCAPIHistory apiHis)
 		{
+			host.AddKYCAPIHistory(apiHis);
 		}
 		public virtual DataTable GetTokenFromDB(string token_code)
 		{
-			return null;
+			return host.GetTokenFromDB(token_code);
 		}
 		public virtual void UpdateTokenFromDB(Token token)
 		{
+			host.UpdateTokenFromDB(token);
 		}
 		public virtual DataTable GetClientBySiteCode(string site_code)
 		{
-			return null;
+			return host.GetClientBySiteCode(site_code);
 		}
 	}
 }

@@ -12,8 +12,7 @@ namespace obmeno.finance.options
     public class EuropeanDelta
     {
         /// <summary>
-        /// Assigned once in the constructor, but no public member here calls it; every public
-        /// method returns its own constant.
+        /// Assigned once in the constructor; every public method computes through it.
         /// </summary>
         private EuropeanDeltaImplementation reference;
 
@@ -23,34 +22,34 @@ namespace obmeno.finance.options
         }
 
         /// <summary>
-        /// Returns 0.0 for any input, including zero or negative volatility and time to maturity.
+        /// Black-Scholes delta of a European call: N(d1).
         /// </summary>
         public double CallDelta(double price, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callDelta(price, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         /// <summary>
-        /// Takes dates and a BusinessCalendar instead of a year fraction; the dates and calendar
-        /// are never read, and the result is always 0.0.
+        /// Call delta, the time to maturity counted in business days of the calendar between the
+        /// two dates (over a 365 day year).
         /// </summary>
         public double CallDelta(double price, double strike,
             double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallDelta(price, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The foreign rate and exchange rate are never read; the result is always 0.0.
+        /// Garman-Kohlhagen delta of a call on a currency: e^(-rf T) N(d1).
         /// </summary>
         public double CallDeltaOnCurrency(
             double foreignRate, double exchangeRate, double strike,
             double riskFreeRate, double volatility,
             double timeToMaturity)
         {
-            return 0.0;
+            return reference.callDeltaOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallDeltaOnCurrency(
@@ -58,17 +57,17 @@ namespace obmeno.finance.options
             double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallDeltaOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The yield is never read, so the index value's yield does not affect the result of 0.0.
+        /// Merton delta of a call on an index paying a continuous yield: e^(-q T) N(d1).
         /// </summary>
         public double CallDeltaOnIndex(
             double yield, double indexValue, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callDeltaOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallDeltaOnIndex(double yield, double indexValue,
@@ -76,18 +75,17 @@ namespace obmeno.finance.options
             double volatility, DateTime evaluationDate, DateTime maturityDate,
             BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallDeltaOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Same signature shape as CallDeltaOnIndex, with the asset price in place of the index
-        /// value; it also returns 0.0.
+        /// Merton delta of a call on an asset paying a continuous yield, as CallDeltaOnIndex.
         /// </summary>
         public double CallDeltaWithYield(double yield, double assetPrice,
             double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callDeltaWithYield(yield, assetPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallDeltaWithYield(
@@ -95,16 +93,15 @@ namespace obmeno.finance.options
             double volatility, DateTime evaluationDate, DateTime maturityDate,
             BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallDeltaWithYield(yield, assetPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Both arrays are never read, so null, empty or unequal-length arrays all return 0.0
-        /// without error.
+        /// Delta of a portfolio: the sum of each option's number times its delta.
         /// </summary>
         public double DeltaOfPortfolio(double[] numberOfOptions, double[] deltaOfOptions)
         {
-            return 0.0;
+            return reference.deltaOfPortfolio(numberOfOptions, deltaOfOptions);
         }
 
         /// <summary>
@@ -116,33 +113,41 @@ namespace obmeno.finance.options
         }
 
         /// <summary>
-        /// Returns 0.0 for every input, as the call delta does.
+        /// Business days from the evaluation date to the maturity date over the calendar, in
+        /// years of 365 days, as the European Greeks count them.
+        /// </summary>
+        private static double timeToMaturity(DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
+        {
+            return OptionMath.PlusPlus(Convert.ToDouble(new obmeno.finance.Date(maturityDate, businessCalendar).MinusMinus(new obmeno.finance.Date(evaluationDate, businessCalendar))), 0.365);
+        }
+
+        /// <summary>
+        /// Black-Scholes delta of a European put: N(d1) - 1.
         /// </summary>
         public double PutDelta(double stockPrice, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putDelta(stockPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         /// <summary>
-        /// The calendar and dates are never read, so evaluationDate after maturityDate also returns
-        /// 0.0.
+        /// Put delta, the time to maturity counted in business days of the calendar.
         /// </summary>
         public double PutDelta(double stockPrice, double strike, double riskFreeRate,
             double volatility, DateTime evaluationDate, DateTime maturityDate,
             BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutDelta(stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The same parameter order as CallDeltaOnCurrency; it also always returns 0.0.
+        /// Garman-Kohlhagen delta of a put on a currency: e^(-rf T) (N(d1) - 1).
         /// </summary>
         public double PutDeltaOnCurrency(
             double foreignRate, double exchangeRate, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putDeltaOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double PutDeltaOnCurrency(
@@ -150,17 +155,17 @@ namespace obmeno.finance.options
             double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutDeltaOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 regardless of yield or index value.
+        /// Merton delta of a put on an index paying a continuous yield.
         /// </summary>
         public double PutDeltaOnIndex(
             double yield, double indexValue, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putDeltaOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double PutDeltaOnIndex(
@@ -168,17 +173,17 @@ namespace obmeno.finance.options
             double volatility, DateTime evaluationDate, DateTime maturityDate,
             BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutDeltaOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 for every input.
+        /// Merton delta of a put on an asset paying a continuous yield.
         /// </summary>
         public double PutDeltaWithYield(
             double yield, double assetPrice, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putDeltaWithYield(yield, assetPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double PutDeltaWithYield(
@@ -187,12 +192,14 @@ namespace obmeno.finance.options
             DateTime maturityDate,
             BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutDeltaWithYield(yield, assetPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Inner helper whose methods all return 0.0; callDeltaOnFutures and putDeltaOnFutures have
-        /// no public counterpart in this class.
+        /// The delta formulas behind the public methods, over NormalDistribution; a zero
+        /// volatility or time to maturity is taken as 1E-10 in the divisor of d1.
+        /// callDeltaOnFutures and putDeltaOnFutures (Black) have no public counterpart in this
+        /// class.
         /// </summary>
         private class EuropeanDeltaImplementation
         {
@@ -201,7 +208,7 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return callDeltaWithYield(0.0, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callDeltaOnCurrency(
@@ -210,19 +217,15 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return callDeltaWithYield(foreignInterestRate, exchangeRate, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
-            /// <summary>
-            /// The public class has no futures delta method, so nothing outside this type can reach
-            /// this one.
-            /// </summary>
             public virtual double callDeltaOnFutures(
                     double futuresPrice, double strike,
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return callDeltaWithYield(riskFreeInterestRate, futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callDeltaOnIndex(
@@ -230,7 +233,7 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return callDeltaWithYield(yield, indexValue, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callDeltaWithYield(
@@ -238,22 +241,27 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                double l_divisor = volatility * Math.Sqrt(timeToMaturity);
+                double d1 = (Math.Log(assetPrice / strike) + (riskFreeInterestRate - yield + 0.5 * volatility * volatility) * timeToMaturity)
+                    / ((l_divisor == 0.0) ? 1E-10 : l_divisor);
+                return Math.Exp(-yield * timeToMaturity) * NormalDistribution.CumulativeNormal(d1);
             }
 
-            /// <summary>
-            /// Returns 0.0 without reading either array.
-            /// </summary>
             public virtual double deltaOfPortfolio(double[] numberOfOptions, double[] deltaOfOptions)
             {
-                return 0.0;
+                double l_delta = 0.0;
+                for (int i = 0; i < numberOfOptions.Length; i++)
+                {
+                    l_delta += numberOfOptions[i] * deltaOfOptions[i];
+                }
+                return l_delta;
             }
 
             public virtual double putDelta(double stockPrice, double strike,
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return putDeltaWithYield(0.0, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putDeltaOnCurrency(
@@ -262,25 +270,22 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return putDeltaWithYield(foreignInterestRate, exchangeRate, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
-            /// <summary>
-            /// Also has no public wrapper; it returns 0.0.
-            /// </summary>
             public virtual double putDeltaOnFutures(
                     double futuresPrice, double strike,
                     double riskFreeInterestRate, double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return putDeltaWithYield(riskFreeInterestRate, futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putDeltaOnIndex(double yield, double indexValue,
                     double strike,
                     double riskFreeInterestRate, double volatility, double timeToMaturity)
             {
-                return 0.0;
+                return putDeltaWithYield(yield, indexValue, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putDeltaWithYield(
@@ -288,7 +293,8 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate, double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return callDeltaWithYield(yield, assetPrice, strike, riskFreeInterestRate, volatility, timeToMaturity)
+                    - Math.Exp(-yield * timeToMaturity);
             }
 
         };

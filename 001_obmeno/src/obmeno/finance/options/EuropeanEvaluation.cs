@@ -12,8 +12,7 @@ namespace obmeno.finance.options
     public class EuropeanEvaluation
     {
         /// <summary>
-        /// Assigned in the constructor and never called by the public methods below, which return
-        /// constants directly.
+        /// Assigned in the constructor; every public method computes through it.
         /// </summary>
         private EuropeanEvaluationImplementation reference;
 
@@ -23,148 +22,139 @@ namespace obmeno.finance.options
         }
 
         /// <summary>
-        /// Returns 0.0 for every input, including zero time to maturity.
+        /// Black-Scholes value of a European call on a stock without dividends.
         /// </summary>
         public double Call(double price, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.call(price, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         /// <summary>
-        /// The dates and BusinessCalendar are never read; the result is always 0.0.
+        /// Black-Scholes call value, the time to maturity counted in business days of the calendar
+        /// between the two dates (over a 365 day year).
         /// </summary>
         public double Call(
             double price, double strike, double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return Call(price, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The foreign rate and exchange rate do not affect the result of 0.0.
+        /// Garman-Kohlhagen value of a European call on a currency; the foreign rate plays the part
+        /// of a dividend yield.
         /// </summary>
         public double CallOnCurrency(
             double foreignRate, double exchangeRate, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallOnCurrency(
             double foreignRate, double exchangeRate, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 for any futures price.
+        /// Black value of a European call on a futures price.
         /// </summary>
         public double CallOnFutures(
             double futuresPrice, double strike, double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callOnFutures(futuresPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
-        /// <summary>
-        /// Calendar-based overload that also ignores its dates and calendar.
-        /// </summary>
         public double CallOnFutures(
             double futuresPrice, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallOnFutures(futuresPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The yield is never read; the result is always 0.0.
+        /// Merton value of a European call on an index paying a continuous dividend yield.
         /// </summary>
         public double CallOnIndex(
             double yield, double indexValue, double strike, double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.callOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallOnIndex(double yield, double indexValue, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns null rather than an array, so callers indexing the result get a
-        /// NullReferenceException.
+        /// The call and the put value, in that order (Black-Scholes).
         /// </summary>
         public double[] CallPut(double stockPrice, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return null;
+            return reference.callPut(stockPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
-        /// <summary>
-        /// Also returns null, whatever the dates or calendar.
-        /// </summary>
         public double[] CallPut(double stockPrice, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return null;
+            return CallPut(stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Neither dividend array is read, and their lengths are never checked against each other;
-        /// the result is always 0.0.
+        /// Call value on a stock paying known dividends: the present value of each dividend paid
+        /// before maturity (its date in years from now) is taken off the price (Black-Scholes).
         /// </summary>
         public double CallWithDividends(
             double stockPrice, double strike, double riskFreeRate, double volatility,
             double timeToMaturity, double[] dividend, double[] dividendPaymentDates)
         {
-            return 0.0;
+            return reference.callWithDividends(stockPrice, strike, riskFreeRate, volatility, timeToMaturity, dividend, dividendPaymentDates);
         }
 
-        /// <summary>
-        /// Mixes DateTime bounds with double dividend dates, but none of them is read; the result
-        /// is 0.0.
-        /// </summary>
         public double CallWithDividends(
             double stockPrice, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, double[] dividend,
             double[] dividendPaymentDates, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallWithDividends(stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar), dividend, dividendPaymentDates);
         }
 
         /// <summary>
-        /// Returns 0.0 whatever the yield.
+        /// Merton value of a European call on a stock paying a continuous dividend yield.
         /// </summary>
         public double CallWithYield(
             double yield, double stockPrice, double strike, double riskFreeRate, double volatility,
             double timeToMaturity)
         {
-            return 0.0;
+            return reference.callWithYield(yield, stockPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double CallWithYield(
             double yield, double stockPrice, double strike, double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return CallWithYield(yield, stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 even when maturityPrice exceeds strike, so callers get no intrinsic value.
+        /// Value of a call at maturity: the price above the strike, else 0.
         /// </summary>
         public double PayOffCall(double maturityPrice, double strike)
         {
-            return 0.0;
+            return reference.payOffCall(maturityPrice, strike);
         }
 
         /// <summary>
-        /// Returns 0.0 for every price and strike pair.
+        /// Value of a put at maturity: the strike above the price, else 0.
         /// </summary>
         public double PayOffPut(double maturityPrice, double strike)
         {
-            return 0.0;
+            return reference.payOffPut(maturityPrice, strike);
         }
 
         /// <summary>
@@ -176,121 +166,122 @@ namespace obmeno.finance.options
         }
 
         /// <summary>
-        /// Returns 0.0 for every input.
+        /// Business days from the evaluation date to the maturity date over the calendar, in
+        /// years of 365 days, as the European Greeks count them.
+        /// </summary>
+        private static double timeToMaturity(DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
+        {
+            return OptionMath.PlusPlus(Convert.ToDouble(new obmeno.finance.Date(maturityDate, businessCalendar).MinusMinus(new obmeno.finance.Date(evaluationDate, businessCalendar))), 0.365);
+        }
+
+        /// <summary>
+        /// Black-Scholes value of a European put on a stock without dividends.
         /// </summary>
         public double Put(double stockPrice, double strike,
             double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.put(stockPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         /// <summary>
-        /// Ignores its dates and calendar and returns 0.0.
+        /// Black-Scholes put value, the time to maturity counted in business days of the calendar.
         /// </summary>
         public double Put(double stockPrice, double strike, double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return Put(stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 regardless of rates.
+        /// Garman-Kohlhagen value of a European put on a currency.
         /// </summary>
         public double PutOnCurrency(
             double foreignRate, double exchangeRate, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double PutOnCurrency(
             double foreignRate, double exchangeRate, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutOnCurrency(foreignRate, exchangeRate, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 for any futures price.
+        /// Black value of a European put on a futures price.
         /// </summary>
         public double PutOnFutures(
             double futuresPrice, double strike, double riskFreeRate, double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putOnFutures(futuresPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
-        /// <summary>
-        /// The dates and calendar are never read; the result is 0.0.
-        /// </summary>
         public double PutOnFutures(
             double futuresPrice, double strike, double riskFreeRate, double volatility,
             DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutOnFutures(futuresPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// Returns 0.0 regardless of yield.
+        /// Merton value of a European put on an index paying a continuous dividend yield.
         /// </summary>
         public double PutOnIndex(
             double yield, double indexValue, double strike, double riskFreeRate,
             double volatility, double timeToMaturity)
         {
-            return 0.0;
+            return reference.putOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
         public double PutOnIndex(
             double yield, double indexValue, double strike, double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutOnIndex(yield, indexValue, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// The dividend arrays are never read, so null arrays do not throw here.
+        /// Put value on a stock paying known dividends, as CallWithDividends.
         /// </summary>
         public double PutWithDividends(
             double stockPrice, double strike, double riskFreeRate, double volatility,
             double timeToMaturity, double[] dividends,
             double[] dividendPaymentDates)
         {
-            return 0.0;
+            return reference.putWithDividends(stockPrice, strike, riskFreeRate, volatility, timeToMaturity, dividends, dividendPaymentDates);
         }
 
-        /// <summary>
-        /// Returns 0.0 without reading the dates, the dividend arrays or the calendar.
-        /// </summary>
         public double PutWithDividends(
             double stockPrice, double strike, double riskFreeRate, double volatility, DateTime evaluationDate,
             DateTime maturityDate, double[] dividends,
             double[] dividendPaymentDates, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutWithDividends(stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar), dividends, dividendPaymentDates);
         }
 
         /// <summary>
-        /// Returns 0.0 for every input.
+        /// Merton value of a European put on a stock paying a continuous dividend yield.
         /// </summary>
         public double PutWithYield(
             double yield, double stockPrice, double strike, double riskFreeRate, double volatility,
             double timeToMaturity)
         {
-            return 0.0;
+            return reference.putWithYield(yield, stockPrice, strike, riskFreeRate, volatility, timeToMaturity);
         }
 
-        /// <summary>
-        /// Ignores its calendar and dates and returns 0.0.
-        /// </summary>
         public double PutWithYield(
             double yield, double stockPrice, double strike, double riskFreeRate,
             double volatility, DateTime evaluationDate,
             DateTime maturityDate, BusinessCalendar businessCalendar)
         {
-            return 0.0;
+            return PutWithYield(yield, stockPrice, strike, riskFreeRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
         }
 
         /// <summary>
-        /// All six Greek and market inputs are never read; the result is always 0.0.
+        /// Value of an option from its Greeks, by the Black-Scholes equation:
+        /// (theta + r S delta + vol^2 S^2 gamma / 2) / r.
         /// </summary>
         public double TotalValue(
             double delta,
@@ -300,11 +291,14 @@ namespace obmeno.finance.options
             double riskFreeRate,
             double volatility)
         {
-            return 0.0;
+            return reference.totalValue(delta, theta, gamma, assetPrice, riskFreeRate, volatility);
         }
 
         /// <summary>
-        /// Inner helper whose methods return 0.0 or null; nothing in the public class calls them.
+        /// The formulas behind the public methods: Black-Scholes and its variants with a
+        /// continuous yield (Merton, Garman-Kohlhagen) and on futures (Black), over
+        /// NormalDistribution. A zero volatility or time to maturity is taken as 1E-10 in the
+        /// divisor of d1, as the European Greeks do, so a value at maturity is its pay-off.
         /// </summary>
         private class EuropeanEvaluationImplementation
         {
@@ -316,7 +310,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return callWithYield(0.0, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callOnCurrency(
@@ -327,7 +321,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return callWithYield(foreignInterestRate, exchangeRate, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callOnFutures(
@@ -337,7 +331,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return callWithYield(riskFreeInterestRate, futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callOnIndex(
@@ -348,12 +342,11 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return callWithYield(yield, indexValue, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             /// <summary>
-            /// Unlike its neighbours it is not virtual, so a subclass cannot override it; it
-            /// returns null.
+            /// The call and the put value of the same inputs.
             /// </summary>
             public double[] callPut(
                   double stockPrice,
@@ -362,11 +355,12 @@ namespace obmeno.finance.options
                   double volatility,
                   double timeToMaturity)
             {
-                return null;
+                return new double[] { call(stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity),
+                    put(stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity) };
             }
 
             /// <summary>
-            /// Returns 0.0 without reading the dividend payments or dates.
+            /// Call on the price less the present value of the dividends paid before maturity.
             /// </summary>
             public virtual double callWithDividends(
                     double stockPrice,
@@ -377,7 +371,8 @@ namespace obmeno.finance.options
                     double[] dividendPayments,
                     double[] dividendPaymentDates)
             {
-                return 0.0;
+                return call(priceLessDividends(stockPrice, riskFreeInterestRate, timeToMaturity, dividendPayments, dividendPaymentDates),
+                    strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double callWithYield(
@@ -388,23 +383,20 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                double d1 = standardized(yield, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                double d2 = d1 - volatility * Math.Sqrt(timeToMaturity);
+                return stockPrice * Math.Exp(-yield * timeToMaturity) * NormalDistribution.CumulativeNormal(d1)
+                    - strike * ModelOp.getDiscountedPICB(riskFreeInterestRate, timeToMaturity) * NormalDistribution.CumulativeNormal(d2);
             }
 
-            /// <summary>
-            /// Returns 0.0 for any priceAtExpiry and strikeOfCall.
-            /// </summary>
             public virtual double payOffCall(double priceAtExpiry, double strikeOfCall)
             {
-                return 0.0;
+                return Math.Max(priceAtExpiry - strikeOfCall, 0.0);
             }
 
-            /// <summary>
-            /// Returns 0.0 for any priceAtExpiry and strikeOfPut.
-            /// </summary>
             public virtual double payOffPut(double priceAtExpiry, double strikeOfPut)
             {
-                return 0.0;
+                return Math.Max(strikeOfPut - priceAtExpiry, 0.0);
             }
 
             public virtual double put(
@@ -414,7 +406,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return putWithYield(0.0, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putOnCurrency(
@@ -425,7 +417,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return putWithYield(foreignInterestRate, exchangeRate, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putOnFutures(
@@ -435,7 +427,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return putWithYield(riskFreeInterestRate, futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putOnIndex(
@@ -446,7 +438,7 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                return putWithYield(yield, indexValue, strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putWithDividends(
@@ -458,7 +450,8 @@ namespace obmeno.finance.options
                     double[] dividendPayments,
                     double[] dividendPaymentDates)
             {
-                return 0.0;
+                return put(priceLessDividends(stockPrice, riskFreeInterestRate, timeToMaturity, dividendPayments, dividendPaymentDates),
+                    strike, riskFreeInterestRate, volatility, timeToMaturity);
             }
 
             public virtual double putWithYield(
@@ -469,11 +462,15 @@ namespace obmeno.finance.options
                     double volatility,
                     double timeToMaturity)
             {
-                return 0.0;
+                double d1 = standardized(yield, stockPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                double d2 = d1 - volatility * Math.Sqrt(timeToMaturity);
+                return strike * ModelOp.getDiscountedPICB(riskFreeInterestRate, timeToMaturity) * NormalDistribution.CumulativeNormal(-d2)
+                    - stockPrice * Math.Exp(-yield * timeToMaturity) * NormalDistribution.CumulativeNormal(-d1);
             }
 
             /// <summary>
-            /// Takes the same inputs as TotalValue; it returns 0.0.
+            /// Takes the same inputs as TotalValue: the option's value that makes the Greeks satisfy
+            /// the Black-Scholes equation.
             /// </summary>
             public virtual double totalValue(
                     double delta,
@@ -483,7 +480,34 @@ namespace obmeno.finance.options
                     double riskFreeInterestRate,
                     double volatility)
             {
-                return 0.0;
+                return (theta + riskFreeInterestRate * assetPrice * delta
+                    + 0.5 * volatility * volatility * assetPrice * assetPrice * gamma) / riskFreeInterestRate;
+            }
+
+            /// <summary>
+            /// d1 of the Black-Scholes formula with a continuous yield.
+            /// </summary>
+            private double standardized(double yield, double price, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
+            {
+                double l_divisor = volatility * Math.Sqrt(timeToMaturity);
+                return (Math.Log(price / strike) + (riskFreeInterestRate - yield + 0.5 * volatility * volatility) * timeToMaturity)
+                    / ((l_divisor == 0.0) ? 1E-10 : l_divisor);
+            }
+
+            /// <summary>
+            /// The price less the present value of each dividend paid up to maturity (dates in years).
+            /// </summary>
+            private double priceLessDividends(double stockPrice, double riskFreeInterestRate, double timeToMaturity, double[] dividendPayments, double[] dividendPaymentDates)
+            {
+                double l_price = stockPrice;
+                for (int i = 0; i < dividendPayments.Length; i++)
+                {
+                    if (dividendPaymentDates[i] <= timeToMaturity)
+                    {
+                        l_price -= dividendPayments[i] * ModelOp.getDiscountedPICB(riskFreeInterestRate, dividendPaymentDates[i]);
+                    }
+                }
+                return l_price;
             }
 
         };

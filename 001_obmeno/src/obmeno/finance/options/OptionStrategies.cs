@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 namespace obmeno.finance.options
 {
@@ -16,7 +17,7 @@ namespace obmeno.finance.options
         /// Constructor.
         /// </summary>
         public OptionStrategies()
-        { payUp(); }
+        { payUp(); reference = new OptionStrategiesImplementation(); }
 
         /// <summary>
         /// Calculates the expiration valuse for a bearish spread trade.
@@ -27,7 +28,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of a bear spread option strategy.</returns>
         public double PayOffBearSpread(double expiryPrice, double buyCallStrike, double soldCallStrike)
         {
-            return 0;
+            return reference.payOffBearSpread(expiryPrice, buyCallStrike, soldCallStrike);
         }
 
         /// <summary>
@@ -39,7 +40,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of a bull spread option strategy.</returns>
         public double PayOffBullSpread(double expiryPrice, double buyCallStrike, double soldCallStrike)
         {
-            return 0;
+            return reference.payOffBullSpread(expiryPrice, buyCallStrike, soldCallStrike);
         }
 
         /// <summary>
@@ -52,7 +53,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of a butterfly option strategy.</returns>
         public double PayOffButterflySpread(double expiryPrice, double broughtCallHigh, double broughtCallLow, double soldCalls)
         {
-            return 0;
+            return reference.payOffButterflySpread(expiryPrice, broughtCallHigh, broughtCallLow, soldCalls);
         }
 
         /// <summary>
@@ -64,7 +65,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of selling a spread option strategy.</returns>
         public double PayOffSpread(double expiryPrice, double buyCallStrike, double soldCallStrike)
         {
-            return 0;
+            return reference.payOffSpread(expiryPrice, buyCallStrike, soldCallStrike);
         }
 
         /// <summary>
@@ -75,7 +76,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of a straddle option strategy.</returns>
         public double PayOffStraddleCombination(double strike, double expiryPrice)
         {
-            return 0;
+            return reference.payOffStraddleCombination(strike, expiryPrice);
         }
 
         /// <summary>
@@ -87,7 +88,7 @@ namespace obmeno.finance.options
         /// <returns>Expiry value of a strangle option strategy.</returns>
         public double PayOffStrangleCombination(double expiryPrice, double callStrike, double putStrike)
         {
-            return 0;
+            return reference.payOffStrangleCombination(expiryPrice, callStrike, putStrike);
         }
 
         /// <summary>
@@ -114,7 +115,9 @@ namespace obmeno.finance.options
             /// <param name="soldCallStrike">The strike for taking a short position on a call option.</param>
             /// <returns>Expiry value of a bear spread option strategy.</returns>
             public virtual double payOffBearSpread(double expiryPrice, double broughtCallStrike, double soldCallStrike)
-            { return 0; }
+            {
+                return Math.Max(expiryPrice - broughtCallStrike, 0.0) - Math.Max(expiryPrice - soldCallStrike, 0.0);
+            }
 
             /// <summary>
             /// Calculates the expiration value for a bullish spread trade.
@@ -124,7 +127,9 @@ namespace obmeno.finance.options
             /// <param name="soldCallStrike">The strike for taking a short position on a call option.</param>
             /// <returns>Expiry value of a bull spread option strategy.</returns>
             public virtual double payOffBullSpread(double expiryPrice, double broughtCallStrike, double soldCallStrike)
-            { return 0; }
+            {
+                return Math.Max(expiryPrice - broughtCallStrike, 0.0) - Math.Max(expiryPrice - soldCallStrike, 0.0);
+            }
 
             /// <summary>
             /// Calculates the expiration value for a butterfly option strategy.
@@ -135,7 +140,11 @@ namespace obmeno.finance.options
             /// <param name="soldCalls">The number of short calls sold.</param>
             /// <returns>Expiry value of a butterfly option strategy.</returns>
             public virtual double payOffButterflySpread(double expiryPrice, double broughtCallHigh, double broughtCallLow, double soldCalls)
-            { return 0; }
+            {
+                // the short calls are struck half way between the two bought ones
+                return Math.Max(expiryPrice - broughtCallLow, 0.0) + Math.Max(expiryPrice - broughtCallHigh, 0.0)
+                    - soldCalls * Math.Max(expiryPrice - 0.5 * (broughtCallLow + broughtCallHigh), 0.0);
+            }
 
             /// <summary>
             /// Calculates the expiration value for a spread option startegy.
@@ -145,7 +154,9 @@ namespace obmeno.finance.options
             /// <param name="soldCall">The strike for taking a short position on a call option.</param>
             /// <returns>Expiry value of selling a spread option strategy.</returns>
             public virtual double payOffSpread(double expiryPrice, double broughtCall, double soldCall)
-            { return 0; }
+            {
+                return Math.Max(expiryPrice - broughtCall, 0.0) - Math.Max(expiryPrice - soldCall, 0.0);
+            }
 
             /// <summary>
             /// Calculates the expiration value for a straddle option strategy.
@@ -154,7 +165,9 @@ namespace obmeno.finance.options
             /// <param name="expiryPrice">The underlying's spot price.</param>
             /// <returns>Expiry value of a straddle option strategy.</returns>
             public virtual double payOffStraddleCombination(double strike, double expiryPrice)
-            { return 0; }
+            {
+                return Math.Abs(expiryPrice - strike);
+            }
 
             /// <summary>
             /// Calculates the expiration value for a strangle option strategy.
@@ -164,7 +177,9 @@ namespace obmeno.finance.options
             /// <param name="putStrike">The strike for taking a long position on a put option.</param>
             /// <returns>Expiry value of a strangle option strategy.</returns>
             public virtual double payOffStrangleCombination(double expiryPrice, double callStrike, double putStrike)
-            { return 0; }
+            {
+                return Math.Max(expiryPrice - callStrike, 0.0) + Math.Max(putStrike - expiryPrice, 0.0);
+            }
         }
     }
 }

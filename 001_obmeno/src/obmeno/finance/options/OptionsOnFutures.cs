@@ -18,7 +18,7 @@ namespace obmeno.finance.options
         /// Constructor.
         /// </summary>
         public OptionsOnFutures()
-        { payUp(); }
+        { payUp(); reference = new OptionsOnFuturesImplementation(); }
 
         /// <summary>
         /// Calculates the call option value delta.
@@ -30,7 +30,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double CallDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callDelta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value delta.
@@ -44,7 +46,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double CallDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallDelta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the call option value gamma.
@@ -56,7 +60,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double CallGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callGamma(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value gamma.
@@ -70,7 +76,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double CallGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallGamma(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the call option value on futures.
@@ -82,7 +90,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns>Value of the call option.</returns>
         public double CallOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value on futures.
@@ -96,7 +106,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use in the date calculations.</param>
         /// <returns>Value of the call option.</returns>
         public double CallOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the call option value Rho.
@@ -108,7 +120,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double CallRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callRho(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value Rho.
@@ -122,7 +136,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double CallRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallRho(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the call option value theta.
@@ -134,7 +150,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double CallTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callTheta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value theta.
@@ -148,7 +166,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double CallTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallTheta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the call option value vega.
@@ -160,7 +180,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double CallVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.callVega(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the call option value vega.
@@ -174,12 +196,23 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double CallVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return CallVega(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
         /// <summary>
         /// Forces PayUp to be registered for this class.
         /// </summary>
         private void payUp()
         { }
+
+        /// <summary>
+        /// Business days from the evaluation date to the maturity date over the calendar, in
+        /// years of 365 days, as the European Greeks count them.
+        /// </summary>
+        private static double timeToMaturity(DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
+        {
+            return OptionMath.PlusPlus(Convert.ToDouble(new obmeno.finance.Date(maturityDate, businessCalendar).MinusMinus(new obmeno.finance.Date(evaluationDate, businessCalendar))), 0.365);
+        }
 
         /// <summary>
         /// Calculates the put option value delta.
@@ -191,7 +224,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double PutDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putDelta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value delta.
@@ -205,7 +240,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double PutDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return PutDelta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the put option value gamma.
@@ -217,7 +254,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double PutGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putGamma(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value gamma.
@@ -231,7 +270,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double PutGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return PutGamma(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the put option value on futures.
@@ -243,7 +284,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns>Value of the put.</returns>
         public double PutOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value on futures.
@@ -257,7 +300,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns>Value of the put.</returns>
         public double PutOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return PutOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the put option value Rho.
@@ -269,7 +314,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double PutRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putRho(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value Rho.
@@ -283,7 +330,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double PutRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return PutRho(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the put option value theta.
@@ -295,7 +344,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double PutTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putTheta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value theta.
@@ -309,7 +360,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double PutTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0; }
+        {
+            return PutTheta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
 
         /// <summary>
         /// Calculates the put option value vega.
@@ -321,7 +374,9 @@ namespace obmeno.finance.options
         /// <param name="timeToMaturity">The time to maturity (annualized).</param>
         /// <returns></returns>
         public double PutVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-        { return 0; }
+        {
+            return reference.putVega(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+        }
 
         /// <summary>
         /// Calculates the put option value vega.
@@ -335,7 +390,9 @@ namespace obmeno.finance.options
         /// <param name="businessCalendar">The business calendar to use for the date calculations.</param>
         /// <returns></returns>
         public double PutVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, DateTime evaluationDate, DateTime maturityDate, BusinessCalendar businessCalendar)
-        { return 0 ; }
+        {
+            return PutVega(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity(evaluationDate, maturityDate, businessCalendar));
+        }
     
         /// <summary>
         /// This private nested type is reached only through the OptionsOnFutures wrapper. Under the
@@ -359,7 +416,10 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                return discount(riskFreeInterestRate, timeToMaturity) * standardNormalDistribution(d1(futuresPrice, strike, volatility, timeToMaturity));
+            }
 
             /// <summary>
             /// Calculates the call option gamma.
@@ -372,7 +432,11 @@ namespace obmeno.finance.options
             /// <returns>Value of the call option.</returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                return discount(riskFreeInterestRate, timeToMaturity) * NormalDistribution.NormalDensity(d1(futuresPrice, strike, volatility, timeToMaturity))
+                    / (futuresPrice * volatility * Math.Sqrt(timeToMaturity));
+            }
 
             /// <summary>
             /// Calculates the call option value on options on futures.
@@ -385,7 +449,12 @@ namespace obmeno.finance.options
             /// <returns>Value of the call option.</returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                double l_d1 = d1(futuresPrice, strike, volatility, timeToMaturity);
+                return discount(riskFreeInterestRate, timeToMaturity) * (futuresPrice * standardNormalDistribution(l_d1)
+                    - strike * standardNormalDistribution(l_d1 - volatility * Math.Sqrt(timeToMaturity)));
+            }
 
             /// <summary>
             /// Calculates the call option rho value.
@@ -398,7 +467,9 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return -timeToMaturity * callOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the call option theta value.
@@ -411,7 +482,14 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                double l_d1 = d1(futuresPrice, strike, volatility, timeToMaturity);
+                double l_discount = discount(riskFreeInterestRate, timeToMaturity);
+                return -futuresPrice * l_discount * NormalDistribution.NormalDensity(l_d1) * volatility / (2.0 * Math.Sqrt(timeToMaturity))
+                    + riskFreeInterestRate * futuresPrice * l_discount * standardNormalDistribution(l_d1)
+                    - riskFreeInterestRate * strike * l_discount * standardNormalDistribution(l_d1 - volatility * Math.Sqrt(timeToMaturity));
+            }
 
             /// <summary>
             /// Calculates the call option vega value.
@@ -424,7 +502,11 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double callVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                return futuresPrice * discount(riskFreeInterestRate, timeToMaturity)
+                    * NormalDistribution.NormalDensity(d1(futuresPrice, strike, volatility, timeToMaturity)) * Math.Sqrt(timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the put option delta.
@@ -437,7 +519,9 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putDelta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return callDelta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity) - discount(riskFreeInterestRate, timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the put option gamma.
@@ -450,7 +534,9 @@ namespace obmeno.finance.options
             /// <returns>Value of the put option.</returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putGamma(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return callGamma(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the put option on futures.
@@ -463,7 +549,12 @@ namespace obmeno.finance.options
             /// <returns>Value of a put option on futures.</returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                validateParameters(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+                double l_d1 = d1(futuresPrice, strike, volatility, timeToMaturity);
+                return discount(riskFreeInterestRate, timeToMaturity) * (strike * standardNormalDistribution(volatility * Math.Sqrt(timeToMaturity) - l_d1)
+                    - futuresPrice * standardNormalDistribution(-l_d1));
+            }
 
             /// <summary>
             /// Calculates the put option rho.
@@ -476,7 +567,9 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putRho(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return -timeToMaturity * putOnFutures(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the put option theta.
@@ -489,7 +582,10 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putTheta(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return callTheta(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity)
+                    - riskFreeInterestRate * discount(riskFreeInterestRate, timeToMaturity) * (futuresPrice - strike);
+            }
 
             /// <summary>
             /// Calculates the put option vega value.
@@ -502,7 +598,9 @@ namespace obmeno.finance.options
             /// <returns></returns>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             public virtual double putVega(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { return 0; }
+            {
+                return callVega(futuresPrice, strike, riskFreeInterestRate, volatility, timeToMaturity);
+            }
 
             /// <summary>
             /// Calculates the standard normal distribution value.
@@ -510,7 +608,9 @@ namespace obmeno.finance.options
             /// <param name="x">The input parameter.</param>
             /// <returns></returns>
             private double standardNormalDistribution(double x)
-            { return 0; }
+            {
+                return NormalDistribution.CumulativeNormal(x);
+            }
 
             /// <summary>
             /// Validates the parameters for the calculation routines. 
@@ -522,7 +622,28 @@ namespace obmeno.finance.options
             /// <param name="timeToMaturity">The time to maturity (annualized).</param>
             /// <exception cref="obmeno.finance.options.OptionsException"></exception>
             private void validateParameters(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
-            { }
+            {
+                if (futuresPrice <= 0.0 || strike <= 0.0 || volatility <= 0.0 || timeToMaturity <= 0.0)
+                {
+                    throw new OptionsException("The futures price, strike, volatility and time to maturity must be above 0.");
+                }
+            }
+
+            /// <summary>
+            /// d1 of the Black formula: (ln(F / K) + vol^2 T / 2) / (vol sqrt(T)).
+            /// </summary>
+            private double d1(double futuresPrice, double strike, double volatility, double timeToMaturity)
+            {
+                return (Math.Log(futuresPrice / strike) + 0.5 * volatility * volatility * timeToMaturity) / (volatility * Math.Sqrt(timeToMaturity));
+            }
+
+            /// <summary>
+            /// Discount factor e^(-r T).
+            /// </summary>
+            private double discount(double riskFreeInterestRate, double timeToMaturity)
+            {
+                return ModelOp.getDiscountedPICB(riskFreeInterestRate, timeToMaturity);
+            }
         }
     }
 }

@@ -27,6 +27,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public PutCallParity()
 		{
+			reference = new PutCallParityImplementation();
 		}
 
 
@@ -35,9 +36,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double CallBinary(double binaryPut, double riskFreeRate, double timeToExpiry)
 		{
-			// Every public method in this class currently returns 0 whatever the inputs, so
-			// callers cannot tell a real zero price or rate from an unfilled result.
-			return 0;
+			return reference.callBinary(binaryPut, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -47,9 +46,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double CallBinary(double binaryPut, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// The date overload receives the evaluation and expiry dates and a calendar but reads
-			// none of them; no year fraction is derived from them yet.
-			return 0;
+			return CallBinary(binaryPut, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -58,9 +55,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double CallEuropean(double valueOfPut, double assetPrice, double strike, double riskFreeRate, double timeToExpiry)
 		{
-			// The field reference is never assigned in this class, so the public methods do not
-			// delegate to the nested implementation; they return 0 directly.
-			return 0;
+			return reference.callEuropean(valueOfPut, assetPrice, strike, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -70,9 +65,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double CallEuropean(double valueOfPut, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 regardless of the dates or calendar passed, so a null businessCalendar
-			// does not fail here.
-			return 0;
+			return CallEuropean(valueOfPut, assetPrice, strike, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -86,11 +79,7 @@ namespace obmeno.finance.options
 		/// via conversion)
 		public double CallEuropeanWithDividends(double putValue, double dividendYield, double assetPrice, double strike, double riskFreeRate, double timeToExpiry)
 		{
-			// The summary relation put + assetPrice - dividendAmount = call +
-			// strike*exp(-riskFreeInterest*expiryTime) gives, for put 5, asset 100, dividend 2,
-			// strike 100, rate 0.05 and one year, a call of 5 + 100 - 2 - 100*0.9512 = 7.88; this
-			// method still returns 0 instead.
-			return 0;
+			return reference.callEuropeanWithDividends(putValue, dividendYield, assetPrice, strike, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -100,8 +89,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double CallEuropeanWithDividends(double putValue, double dividendYield, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 without reading the dates, calendar, dividend yield or put value.
-			return 0;
+			return CallEuropeanWithDividends(putValue, dividendYield, assetPrice, strike, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -110,9 +98,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double InterestBinary(double binaryCall, double binaryPut, double timeToExpiry)
 		{
-			// An interest rate of 0 is returned for any inputs, including a zero or negative time
-			// to expiry.
-			return 0;
+			return reference.interestBinary(binaryCall, binaryPut, timeToExpiry);
 		}
 
 		/// <summary>
@@ -121,9 +107,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double InterestBinary(double binaryCall, double binaryPut, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0; the dates and calendar are unused, so evaluation after expiry is not
-			// rejected.
-			return 0;
+			return InterestBinary(binaryCall, binaryPut, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -132,9 +116,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double InterestEuropean(double valueOfCall, double valueOfPut, double assetValue, double strike, double timeToExpiry)
 		{
-			// Returns a rate of 0 whatever the call, put, asset value, strike and time to expiry
-			// are.
-			return 0;
+			return reference.interestEuropean(valueOfCall, valueOfPut, assetValue, strike, timeToExpiry);
 		}
 
 		/// <summary>
@@ -143,12 +125,20 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double InterestEuropean(double valueOfCall, double valueOfPut, double assetValue, double strike, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 without reading the dates or calendar.
-			return 0;
+			return InterestEuropean(valueOfCall, valueOfPut, assetValue, strike, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 		private void payUp()
 		{
+		}
+
+		/// <summary>
+		/// Business days from the evaluation date to the expiry date over the calendar, in years
+		/// of 365 days, as the European Greeks count them.
+		/// </summary>
+		private static double timeToMaturity(DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
+		{
+			return OptionMath.PlusPlus(Convert.ToDouble(new obmeno.finance.Date(expiryDate, businessCalendar).MinusMinus(new obmeno.finance.Date(evaluationDate, businessCalendar))), 0.365);
 		}
 
 
@@ -157,8 +147,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutBinary(double binaryCall, double riskFreeRate, double timeToExpiry)
 		{
-			// Returns 0 for any binary call value, rate and time.
-			return 0;
+			return reference.putBinary(binaryCall, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -168,8 +157,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutBinary(double binaryCall, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0; none of the date arguments are read.
-			return 0;
+			return PutBinary(binaryCall, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -178,8 +166,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutEuropean(double valueOfCall, double assetPrice, double strike, double riskFreeRate, double timeToExpiry)
 		{
-			// Returns 0 whatever call value, asset price, strike, rate and time are given.
-			return 0;
+			return reference.putEuropean(valueOfCall, assetPrice, strike, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -189,8 +176,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutEuropean(double valueOfCall, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 regardless of the dates or calendar passed.
-			return 0;
+			return PutEuropean(valueOfCall, assetPrice, strike, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -199,8 +185,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutEuropeanWithDividends(double callValue, double dividendYield, double assetPrice, double strike, double riskFreeRate, double timeToExpiry)
 		{
-			// Returns 0; the dividend yield and the other inputs are not used.
-			return 0;
+			return reference.putEuropeanWithDividends(callValue, dividendYield, assetPrice, strike, riskFreeRate, timeToExpiry);
 		}
 
 
@@ -210,8 +195,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double PutEuropeanWithDividends(double callValue, double dividendYield, double assetPrice, double strike, double riskFreeRate, DateTime evaluationDate, DateTime expiryDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 without reading the dates, calendar or dividend yield.
-			return 0;
+			return PutEuropeanWithDividends(callValue, dividendYield, assetPrice, strike, riskFreeRate, timeToMaturity(evaluationDate, expiryDate, businessCalendar));
 		}
 
 
@@ -226,9 +210,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double callBinary(double valueOfBinaryPut, double riskFreeInterest, double expiryTime)
 			{
-				// Each method of the nested implementation also returns 0, so wiring it up to the
-				// public methods would not by itself change any result.
-				double value = 0;
+				double value = Math.Exp(-riskFreeInterest * expiryTime) - valueOfBinaryPut;
 				return value;
 			}
 
@@ -238,7 +220,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double callEuropean(double valueOfPut, double assetPrice, double strike, double riskFreeInterest, double expiryTime)
 			{
-				double value = 0;
+				double value = valueOfPut + assetPrice - strike * Math.Exp(-riskFreeInterest * expiryTime);
 				return value;
 			}
 
@@ -248,7 +230,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double callEuropeanWithDividends(double put, double dividendYield, double assetPrice, double strike, double riskFreeInterest, double expiryTime)
 			{
-				double value = 0;
+				double value = put + assetPrice - dividendYield * assetPrice * expiryTime - strike * Math.Exp(-riskFreeInterest * expiryTime);
 				return value;
 			}
 
@@ -258,7 +240,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double interestBinary(double valueOfBinaryCall, double valueOfBinaryPut, double expiryTime)
 			{
-				double interestRate = 0;
+				double interestRate = -Math.Log(valueOfBinaryCall + valueOfBinaryPut) / expiryTime;
 				return interestRate;
 			}
 
@@ -268,7 +250,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double interestEuropean(double valueOfCall, double valueOfPut, double assetValue, double strike, double expiryTime)
 			{
-				double interestRate = 0;
+				double interestRate = -Math.Log((assetValue - valueOfCall + valueOfPut) / strike) / expiryTime;
 				return interestRate;
 			}
 
@@ -278,7 +260,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double putBinary(double valueOfBinaryCall, double riskFreeInterest, double expiryTime)
 			{
-				double value = 0;
+				double value = Math.Exp(-riskFreeInterest * expiryTime) - valueOfBinaryCall;
 				return value;
 			}
 
@@ -288,7 +270,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double putEuropean(double valueOfCall, double assetPrice, double strike, double riskFreeInterest, double expiryTime)
 			{
-				double value = 0;
+				double value = valueOfCall - assetPrice + strike * Math.Exp(-riskFreeInterest * expiryTime);
 				return value;
 			}
 
@@ -298,7 +280,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double putEuropeanWithDividends(double call, double dividendYield, double assetPrice, double strike, double riskFreeInterest, double expiryTime)
 			{
-				double value = 0;
+				double value = call - assetPrice + dividendYield * assetPrice * expiryTime + strike * Math.Exp(-riskFreeInterest * expiryTime);
 				return value;
 			}
 		}

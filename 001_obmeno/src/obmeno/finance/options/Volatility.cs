@@ -21,6 +21,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public Volatility()
 		{
+			reference = new VolatilityImplementation();
 		}
 
 
@@ -39,10 +40,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double ArchVolatilityEstimate(double longTermVolatility, double weightOfVolatility, double[] observations, double[] weights)
 		{
-			// Returns 0 whatever the arrays hold; a null or empty observations or weights array,
-			// or arrays of unequal length, are not checked, and the weights are not tested to sum
-			// to 1.
-			return 0;
+			return reference.archVolatilityEstimate(longTermVolatility, weightOfVolatility, observations, weights);
 		}
 
 		/// <summary>
@@ -53,9 +51,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double DaysYearRescaling(double volPerPeriod, double daysInPeriod, int convention)
 		{
-			// Returns 0 for any volatility, period length and convention; the convention value is
-			// not validated.
-			return 0;
+			return reference.daysYearRescaling(volPerPeriod, daysInPeriod, convention);
 		}
 
 		/// <summary>
@@ -67,9 +63,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double EwmaVolatilityEstimate(double weightRatio, double i_1thDayEstimateOfVolatility, double endi_1thDay, double starti_1thDay)
 		{
-			// Returns 0 for any weight ratio and day values; a weightRatio outside 0 to 1 is not
-			// rejected.
-			return 0;
+			return reference.ewmaVolatilityEstimate(weightRatio, i_1thDayEstimateOfVolatility, endi_1thDay, starti_1thDay);
 		}
 
 		/// <summary>
@@ -81,9 +75,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double EwmaVolatilityEstimateInduction(double weightRatio, double firstDaysVolatilityEstimate, double[] endOfDay, double[] startOfDay)
 		{
-			// Returns 0; the endOfDay and startOfDay arrays are not read, so null or mismatched
-			// lengths raise no error.
-			return 0;
+			return reference.ewmaVolatilityEstimateInduction(weightRatio, firstDaysVolatilityEstimate, endOfDay, startOfDay);
 		}
 
 
@@ -99,9 +91,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double GarchVolatilityEstimate(double longTermVariance, double longTermVarianceWeight, double ithDayVolatilityEstimate, double ithDayVolatilityEstimateWeight, double ithDayAssetPrice, double i_1thDayAssetPrice, double assetPriceWeight)
 		{
-			// Returns 0; the weights are not checked against the rule stated above that they sum
-			// to 1, and a zero previous-day price is not guarded.
-			return 0;
+			return reference.garchVolatilityEstimate(longTermVariance, longTermVarianceWeight, ithDayVolatilityEstimate, ithDayVolatilityEstimateWeight, ithDayAssetPrice, i_1thDayAssetPrice, assetPriceWeight);
 		}
 
 
@@ -111,9 +101,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double HistoricalEstimate(double[] assetPrices)
 		{
-			// Returns 0 for any array, including null, empty or single-element input, where no
-			// return can be formed.
-			return 0;
+			return reference.historicalEstimate(assetPrices);
 		}
 
 
@@ -122,8 +110,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double HistoricalEstimateStandardError(double numberOfDays, double volatilityEstimate)
 		{
-			// Returns 0 for any day count and estimate, including a zero numberOfDays.
-			return 0;
+			return reference.historicalEstimateStandardError(numberOfDays, volatilityEstimate);
 		}
 
 
@@ -134,8 +121,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double HistoricalEstimateWithDividends(double[] assetPrices, double[] dividendsPaid)
 		{
-			// Returns 0; the two arrays are not read or compared for length.
-			return 0;
+			return reference.historicalEstimateWithDividends(assetPrices, dividendsPaid);
 		}
 
 		private void payUp()
@@ -151,9 +137,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double ReturnDuringithDay(double ithDayAssetPrice, double i_1thDayAssetPrice)
 		{
-			// Returns 0 for any prices; a zero or negative previous-day price, for which the
-			// logarithm is undefined, is not rejected.
-			return 0;
+			return reference.returnDuringithDay(ithDayAssetPrice, i_1thDayAssetPrice);
 		}
 
 
@@ -164,8 +148,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double Variance(double[] historicalReturns)
 		{
-			// Returns 0 for any array, including null or empty input.
-			return 0;
+			return reference.variance(historicalReturns);
 		}
 
 
@@ -178,10 +161,7 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double Variance(double[] probability, double[] returns)
 		{
-
-			// Returns 0; the probability and returns arrays are not read or checked for equal
-			// length or for probabilities summing to 1.
-			return 0;
+			return reference.variance(probability, returns);
 		}
 
 
@@ -192,15 +172,14 @@ namespace obmeno.finance.options
 		/// </summary>
 		public double YearDaysRescaling(double volPerAnnum, double daysRescaledTo, int convention)
 		{
-			// Returns 0 for any volatility, target days and convention.
-			return 0;
+			return reference.yearDaysRescaling(volPerAnnum, daysRescaledTo, convention);
 		}
 
 
 
 		/// <summary>
-		/// No instance of this class is created in the code shown, since the field reference is
-		/// never assigned, so none of these methods is reached.
+		/// The estimators behind the public methods. Returns are continuously compounded
+		/// (log-normal); a volatility comes out per period of the observations given.
 		/// </summary>
 		private class VolatilityImplementation
 		{
@@ -209,8 +188,12 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double archVolatilityEstimate(double longTermVolatility, double weightOfVolatility, double[] observations, double[] weights)
 			{
-				double result = 0;
-				return result;
+				double result = weightOfVolatility * longTermVolatility * longTermVolatility;
+				for (int i = 0; i < observations.Length; i++)
+				{
+					result += weights[i] * observations[i] * observations[i];
+				}
+				return Math.Sqrt(result);
 			}
 
 
@@ -219,7 +202,14 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double covariance(double[] hist_returns1, double[] hist_returns2)
 			{
-				return 0;
+				double l_mean1 = expectedReturn(hist_returns1);
+				double l_mean2 = expectedReturn(hist_returns2);
+				double l_sum = 0;
+				for (int i = 0; i < hist_returns1.Length; i++)
+				{
+					l_sum += (hist_returns1[i] - l_mean1) * (hist_returns2[i] - l_mean2);
+				}
+				return l_sum / (hist_returns1.Length - 1);
 			}
 
 
@@ -228,7 +218,14 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double covariance(double[] P, double[] r1, double[] r2)
 			{
-				return 0;
+				double l_mean1 = expectedReturn(P, r1);
+				double l_mean2 = expectedReturn(P, r2);
+				double l_sum = 0;
+				for (int i = 0; i < P.Length; i++)
+				{
+					l_sum += P[i] * (r1[i] - l_mean1) * (r2[i] - l_mean2);
+				}
+				return l_sum;
 			}
 
 
@@ -240,7 +237,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double daysYearRescaling(double volPerPeriod, double daysInPeriod, int convention)
 			{
-				double result = 0;
+				double result = volPerPeriod * Math.Sqrt(daysInYear(convention) / daysInPeriod);
 				return result;
 			}
 
@@ -250,7 +247,8 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double ewmaVolatilityEstimate(double weightRatio, double i_1thDayEstimateOfVolatility, double ithDayAssetPrice, double i_1thDayAssetPrice)
 			{
-				double result = 0;
+				double l_return = returnDuringithDay(ithDayAssetPrice, i_1thDayAssetPrice);
+				double result = Math.Sqrt(weightRatio * i_1thDayEstimateOfVolatility * i_1thDayEstimateOfVolatility + (1.0 - weightRatio) * l_return * l_return);
 				return result;
 			}
 
@@ -264,7 +262,12 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double ewmaVolatilityEstimateInduction(double weightRatio, double firstDaysVolatilityEstimate, double[] endOfDay, double[] startOfDay)
 			{
-				return 0;
+				double l_volatility = firstDaysVolatilityEstimate;
+				for (int i = 0; i < endOfDay.Length; i++)
+				{
+					l_volatility = ewmaVolatilityEstimate(weightRatio, l_volatility, endOfDay[i], startOfDay[i]);
+				}
+				return l_volatility;
 			}
 
 
@@ -274,7 +277,12 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double expectedReturn(double[] hist_returns)
 			{
-				return 0;
+				double l_sum = 0;
+				foreach (double l_return in hist_returns)
+				{
+					l_sum += l_return;
+				}
+				return l_sum / hist_returns.Length;
 			}
 
 
@@ -284,7 +292,12 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double expectedReturn(double[] P, double[] r)
 			{
-				return 0;
+				double l_sum = 0;
+				for (int i = 0; i < P.Length; i++)
+				{
+					l_sum += P[i] * r[i];
+				}
+				return l_sum;
 			}
 
 
@@ -301,7 +314,8 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double garchVolatilityEstimate(double longTermVariance, double longTermVarianceWeight, double ithDayVolatilityEstimate, double ithDayVolatilityEstimateWeight, double ithDayAssetPrice, double i_1thDayAssetPrice, double assetPriceWeight)
 			{
-				double guess = 0;
+				double guess = garchVolatilityEstimate(longTermVariance, longTermVarianceWeight, ithDayVolatilityEstimate, ithDayVolatilityEstimateWeight,
+					returnDuringithDay(ithDayAssetPrice, i_1thDayAssetPrice), assetPriceWeight);
 				return guess;
 			}
 
@@ -311,7 +325,9 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double garchVolatilityEstimate(double longTermVariance, double longTermVarianceWeight, double ithDayVolatilityEstimate, double ithDayVolatilityEstimateWeight, double continuousCompoundedReturnDuringithDay, double assetPriceWeight)
 			{
-				double guess = 0;
+				double guess = Math.Sqrt(longTermVarianceWeight * longTermVariance
+					+ assetPriceWeight * continuousCompoundedReturnDuringithDay * continuousCompoundedReturnDuringithDay
+					+ ithDayVolatilityEstimateWeight * ithDayVolatilityEstimate * ithDayVolatilityEstimate);
 				return guess;
 			}
 
@@ -322,7 +338,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double historicalEstimate(double[] assetPrices)
 			{
-				return 0;
+				return historicalEstimateWithDividends(assetPrices, new double[assetPrices.Length]);
 			}
 
 			/// <summary>
@@ -331,7 +347,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double historicalEstimateStandardError(double numberOfDays, double volatilityEstimate)
 			{
-				double result = 0;
+				double result = volatilityEstimate / Math.Sqrt(2.0 * numberOfDays);
 				return result;
 			}
 
@@ -341,7 +357,12 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double historicalEstimateWithDividends(double[] assetPrices, double[] dividendsPaid)
 			{
-				return 0;
+				double[] l_returns = new double[assetPrices.Length - 1];
+				for (int i = 1; i < assetPrices.Length; i++)
+				{
+					l_returns[i - 1] = returnDuringithDay(assetPrices[i] + dividendsPaid[i], assetPrices[i - 1]);
+				}
+				return Math.Sqrt(variance(l_returns));
 			}
 
 			/// <summary>
@@ -349,7 +370,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double returnDuringithDay(double ithDayAssetPrice, double i_1thDayAssetPrice)
 			{
-				return 0;
+				return Math.Log(ithDayAssetPrice / i_1thDayAssetPrice);
 			}
 
 			/// <summary>
@@ -357,7 +378,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double variance(double[] hist_returns)
 			{
-				return 0;
+				return covariance(hist_returns, hist_returns);
 			}
 
 			/// <summary>
@@ -365,7 +386,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double variance(double[] P, double[] r)
 			{
-				return 0;
+				return covariance(P, r, r);
 			}
 
 
@@ -377,8 +398,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double volatilityTradingWeekAnnumRescaling(double volatilityPerDay)
 			{
-				// Returns 0 even though the summary names a 252-day trading year.
-				double result = 0;
+				double result = volatilityPerDay * Math.Sqrt(252.0);
 				return result;
 			}
 
@@ -390,8 +410,7 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double volatilityWeekAnnumRescaling(double volatilityPerDay)
 			{
-				// Returns 0 even though the summary names a 365-day year.
-				double result = 0;
+				double result = volatilityPerDay * Math.Sqrt(365.0);
 				return result;
 			}
 
@@ -405,8 +424,24 @@ namespace obmeno.finance.options
 			/// </summary>
 			public virtual double yearDaysRescaling(double volatilityPerAnnum, double daysRescaledTo, int convention)
 			{
-				double result = 0;
+				double result = volatilityPerAnnum * Math.Sqrt(daysRescaledTo / daysInYear(convention));
 				return result;
+			}
+
+			/// <summary>
+			/// Days of the year that an OptionsConstants.ANNUAL_DAY_COUNT_* selector names.
+			/// </summary>
+			private double daysInYear(int convention)
+			{
+				switch (convention)
+				{
+					case OptionsConstants.ANNUAL_DAY_COUNT_252:
+						return 252.0;
+					case OptionsConstants.ANNUAL_DAY_COUNT_360:
+						return 360.0;
+					default:
+						return 365.0;
+				}
 			}
 		}
 	}

@@ -7,8 +7,7 @@ namespace obmeno.finance.calendar.cities
 	public sealed class BeijingBusinessCalendar : AbstractBusinessCalendar
 	{
 		/// <summary>
-		/// The instance field is built during static initialisation but getInstance does not return
-		/// it.
+		/// Created once at type initialisation; getInstance hands it out.
 		/// </summary>
 		private static BeijingBusinessCalendar instance = new BeijingBusinessCalendar();
 
@@ -17,8 +16,7 @@ namespace obmeno.finance.calendar.cities
 		/// </summary>
 		public static BeijingBusinessCalendar getInstance()
 		{
-			// Returns null, so a caller that uses the result without a null check will throw.
-			return null;
+			return instance;
 		}
 
 		/// <summary>
@@ -27,7 +25,8 @@ namespace obmeno.finance.calendar.cities
 		/// <returns> day of year </returns>
 		private static int springFestival(int year)
 		{
-			return 0;
+			// the first day of the first month of the Chinese lunisolar year
+			return new System.Globalization.ChineseLunisolarCalendar().ToDateTime(year, 1, 1, 0, 0, 0, 0).DayOfYear;
 		}
 
 		/// <summary>
@@ -36,9 +35,7 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public override bool isHoliday(System.DateTime date)
 		{
-			// Reports every date as a holiday, so any business-day count over this calendar finds
-			// no business days.
-			return true;
+			return date.DayOfWeek == System.DayOfWeek.Saturday || date.DayOfWeek == System.DayOfWeek.Sunday || date.DayOfYear == springFestival(date.Year);
 		}
 	}
 

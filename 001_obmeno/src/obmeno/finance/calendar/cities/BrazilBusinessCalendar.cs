@@ -7,7 +7,7 @@ namespace obmeno.finance.calendar.cities
 	public sealed class BrazilBusinessCalendar : AbstractBusinessCalendar
 	{
 		/// <summary>
-		/// Created once at type initialisation; getInstance does not hand it out.
+		/// Created once at type initialisation; getInstance hands it out.
 		/// </summary>
 		private static BrazilBusinessCalendar instance = new BrazilBusinessCalendar();
 
@@ -16,8 +16,7 @@ namespace obmeno.finance.calendar.cities
 		/// </summary>
 		public static BrazilBusinessCalendar getInstance()
 		{
-			// Returns null rather than the stored instance.
-			return null;
+			return instance;
 		}
 
 		/// <summary>
@@ -26,8 +25,7 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public override bool isHoliday(System.DateTime date)
 		{
-			// Treats every date as a holiday, so no day counts as a business day.
-			return true;
+			return date.DayOfWeek == System.DayOfWeek.Saturday || date.DayOfWeek == System.DayOfWeek.Sunday;
 		}
 	}
 

@@ -7,7 +7,7 @@ namespace obmeno.finance.calendar.cities
 	public sealed class BudapestBusinessCalendar : AbstractBusinessCalendar
 	{
 		/// <summary>
-		/// Built at type initialisation but never returned by getInstance.
+		/// Created once at type initialisation; getInstance hands it out.
 		/// </summary>
 		private static BudapestBusinessCalendar instance = new BudapestBusinessCalendar();
 
@@ -16,8 +16,7 @@ namespace obmeno.finance.calendar.cities
 		/// </summary>
 		public static BudapestBusinessCalendar getInstance()
 		{
-			// Returns null rather than the stored instance.
-			return null;
+			return instance;
 		}
 
 		/// <summary>
@@ -26,8 +25,7 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public override bool isHoliday(System.DateTime date)
 		{
-			// Every date is reported as a holiday, so no day is a business day.
-			return true;
+			return date.DayOfWeek == System.DayOfWeek.Saturday || date.DayOfWeek == System.DayOfWeek.Sunday;
 		}
 	}
 

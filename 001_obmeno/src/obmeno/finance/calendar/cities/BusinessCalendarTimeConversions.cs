@@ -19,20 +19,36 @@ namespace obmeno.finance.calendar.cities
 		}
 
 		/// <summary>
-		/// Takes coupon dates and payments as object, presumably for loosely typed callers; the
-		/// value is not read and 0 is returned.
+		/// Takes coupon dates and payments as object, presumably for loosely typed callers: arrays
+		/// of values convertible to dates and numbers.
 		/// </summary>
 		public static double AccruedInterest(double marketPrice, DateTime previousCouponPaymentDate, DateTime evaluationDate, DateTime settlementDate, object couponPaymentDates, DateTime maturityDate, object couponPayments, string dayCountConvention)
 		{
-			return 0;
+			Array l_dates = (Array)couponPaymentDates;
+			Array l_payments = (Array)couponPayments;
+			DateTime[] l_couponDates = new DateTime[l_dates.Length];
+			double[] l_coupons = new double[l_payments.Length];
+			for (int i = 0; i < l_couponDates.Length; i++)
+			{
+				l_couponDates[i] = Convert.ToDateTime(l_dates.GetValue(i));
+				l_coupons[i] = Convert.ToDouble(l_payments.GetValue(i));
+			}
+			return AccruedInterest(marketPrice, previousCouponPaymentDate, evaluationDate, settlementDate, l_couponDates, maturityDate, l_coupons, dayCountConvention);
 		}
 
 		/// <summary>
-		/// Returns 0 whatever the market price, dates, coupon arrays or day count convention are.
+		/// Interest accrued at the settlement date: the next coupon (the first paid after
+		/// settlement, else the last at maturity) times the days from the previous coupon to
+		/// settlement over the days of the coupon period, both counted by the day count
+		/// convention (DayCountConventions). The market price and evaluation date do not enter it.
 		/// </summary>
 		public static double AccruedInterest(double marketPrice, DateTime previousCouponPaymentDate, DateTime evaluationDate, DateTime settlementDate, DateTime[] couponPaymentDates, DateTime maturityDate, double[] couponPayments, string dayCountConvention)
 		{
-			return 0;
+			int l_next = Array.FindIndex(couponPaymentDates, delegate(DateTime a_date) { return a_date > settlementDate; });
+			DateTime l_nextDate = (l_next < 0) ? maturityDate : couponPaymentDates[l_next];
+			double l_coupon = couponPayments[(l_next < 0) ? couponPayments.Length - 1 : l_next];
+			return l_coupon * DayCountConventions.DaysBetween(previousCouponPaymentDate, settlementDate, dayCountConvention)
+				/ DayCountConventions.DaysBetween(previousCouponPaymentDate, l_nextDate, dayCountConvention);
 		}
 
 		/// <summary>
@@ -48,9 +64,7 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public static double DaysBetweenAsDouble(DateTime startDate, DateTime endDate, string businessCalendar)
 		{
-			// Returns 0 for any dates, including endDate earlier than startDate, and the calendar
-			// name is not looked up.
-			return 0;
+			return DaysBetweenAsDouble(startDate, endDate, calendarOf(businessCalendar));
 		}
 
 		/// <summary>
@@ -62,8 +76,8 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public static double DaysBetweenAsDouble(DateTime startDate, DateTime endDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0; a null businessCalendar is not rejected.
-			return 0;
+			// the business days after startDate up to endDate, negative when endDate comes first
+			return new Date(endDate, businessCalendar).MinusMinus(new Date(startDate, businessCalendar));
 		}
 
 		/// <summary>
@@ -77,8 +91,7 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public static double YearsBetweenAsDouble(DateTime startDate, DateTime endDate, string businessCalendar)
 		{
-			// Returns 0, so no 365 or 366 day year is applied yet.
-			return 0;
+			return YearsBetweenAsDouble(startDate, endDate, calendarOf(businessCalendar));
 		}
 
 		/// <summary>
@@ -92,55 +105,98 @@ namespace obmeno.finance.calendar.cities
 		/// @return </param>
 		public static double YearsBetweenAsDouble(DateTime startDate, DateTime endDate, BusinessCalendar businessCalendar)
 		{
-			// Returns 0 whatever the dates and calendar are.
-			return 0;
+			// each business day counts as one day of its year of 365 or 366 days
+			DateTime l_from = (endDate < startDate) ? endDate.Date : startDate.Date;
+			DateTime l_to = (endDate < startDate) ? startDate.Date : endDate.Date;
+			double l_years = 0;
+			for (DateTime l_day = l_from.AddDays(1); l_day <= l_to; l_day = l_day.AddDays(1))
+			{
+				if (businessCalendar.isBusinessDay(l_day))
+				{
+					l_years += 1.0 / (DateTime.IsLeapYear(l_day.Year) ? 366 : 365);
+				}
+			}
+			return (endDate < startDate) ? -l_years : l_years;
 		}
 
 		public static double[] YearsBetweenAsDoubleArray(DateTime startDate, DateTime[] endDates, string businessCalendar)
 		{
-			// The array overloads return null rather than an empty array, so callers that iterate
-			// the result must check for null first.
-			return null;
+			return YearsBetweenAsDoubleArray(startDate, endDates, calendarOf(businessCalendar));
 		}
 
 		/// <summary>
-		/// The endDates argument is typed object and is not read; the result is null.
+		/// The endDates argument is typed object for loosely typed callers: an array of values
+		/// convertible to dates.
 		/// </summary>
 		public static double[] YearsBetweenAsDoubleArray(DateTime startDate, object endDates, string businessCalendar)
 		{
-			return null;
+			return YearsBetweenAsDoubleArray(startDate, endDates, calendarOf(businessCalendar));
 		}
 
 		public static double[] YearsBetweenAsDoubleArray(DateTime startDate, DateTime[] endDates, BusinessCalendar businessCalendar)
 		{
-			return null;
+			DateTime[] l_startDates = new DateTime[endDates.Length];
+			for (int i = 0; i < l_startDates.Length; i++)
+			{
+				l_startDates[i] = startDate;
+			}
+			return YearsBetweenAsDoubleArray(l_startDates, endDates, businessCalendar);
 		}
 
 		/// <summary>
-		/// Returns null without reading endDates or the calendar.
+		/// As the DateTime[] overload, with endDates an array of values convertible to dates.
 		/// </summary>
 		public static double[] YearsBetweenAsDoubleArray(DateTime startDate, object endDates, BusinessCalendar businessCalendar)
 		{
-			return null;
+			Array l_values = (Array)endDates;
+			DateTime[] l_endDates = new DateTime[l_values.Length];
+			for (int i = 0; i < l_endDates.Length; i++)
+			{
+				l_endDates[i] = Convert.ToDateTime(l_values.GetValue(i));
+			}
+			return YearsBetweenAsDoubleArray(startDate, l_endDates, businessCalendar);
 		}
 
 		/// <summary>
-		/// This private overload is not called by any of the public overloads shown.
+		/// The years between each start date and the end date of the same index.
 		/// </summary>
 		private static double[] YearsBetweenAsDoubleArray(DateTime[] startDates, DateTime[] endDates, BusinessCalendar businessCalendar)
 		{
-			return null;
+			double[] l_years = new double[endDates.Length];
+			for (int i = 0; i < l_years.Length; i++)
+			{
+				l_years[i] = YearsBetweenAsDouble(startDates[i], endDates[i], businessCalendar);
+			}
+			return l_years;
 		}
 
 		public static int YearsBetweenAsInteger(DateTime startDate, DateTime endDate, string businessCalendar)
 		{
-			// Returns 0 for any dates and calendar name.
-			return 0;
+			return YearsBetweenAsInteger(startDate, endDate, calendarOf(businessCalendar));
 		}
 
+		/// <summary>
+		/// The whole years of YearsBetweenAsDouble.
+		/// </summary>
 		public static int YearsBetweenAsInteger(DateTime startDate, DateTime endDate, BusinessCalendar businessCalendar)
 		{
-			return 0;
+			return (int)YearsBetweenAsDouble(startDate, endDate, businessCalendar);
+		}
+
+		/// <summary>
+		/// The calendar of the cities namespace that a name gives, with or without its
+		/// BusinessCalendar ending ("HongKong", "LondonBusinessCalendar"); the default calendar
+		/// for no name or another name.
+		/// </summary>
+		private static BusinessCalendar calendarOf(string a_name)
+		{
+			string l_name = typeof(DefaultBusinessCalendar).Namespace + "." + a_name;
+			Type l_type = Type.GetType(l_name) ?? Type.GetType(l_name + "BusinessCalendar");
+			if (String.IsNullOrEmpty(a_name) || l_type == null || !typeof(BusinessCalendar).IsAssignableFrom(l_type))
+			{
+				return DefaultBusinessCalendar.getInstance();
+			}
+			return (BusinessCalendar)l_type.GetMethod("getInstance").Invoke(null, null);
 		}
 
 	}

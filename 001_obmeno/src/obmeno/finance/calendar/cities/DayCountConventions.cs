@@ -49,9 +49,19 @@ namespace obmeno.finance.calendar.cities
 		/// w.r.t a convention.
 		/// </returns>
 		public static int DaysBetween(DateTime startDate,DateTime endDate,string dayCountConvention) {
-			// Callers pass one of the convention strings declared above; the result is an integer
-			// day count between the two dates.
-			return 0;
+			// Callers pass one of the convention strings declared above; the actual conventions
+			// count calendar days, the 30/360 ones count each month as 30 days.
+			if (dayCountConvention == EUROPE_30_360 || dayCountConvention == US_30_360)
+			{
+				int l_startDay = Math.Min(startDate.Day, 30);
+				int l_endDay = endDate.Day;
+				if (dayCountConvention == EUROPE_30_360 || l_startDay == 30)
+				{
+					l_endDay = Math.Min(l_endDay, 30);
+				}
+				return 360 * (endDate.Year - startDate.Year) + 30 * (endDate.Month - startDate.Month) + l_endDay - l_startDay;
+			}
+			return (endDate.Date - startDate.Date).Days;
 		}
 	}
 }

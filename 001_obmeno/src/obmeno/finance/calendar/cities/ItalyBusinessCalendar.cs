@@ -18,8 +18,11 @@ namespace obmeno.finance.calendar.cities
 		{
 			return instance;
 		}
+		/// <summary>
+		/// Saturdays and Sundays; the calendar names no other holiday.
+		/// </summary>
 		public override bool isHoliday(DateTime date) {
-			return true;
+			return date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday;
 		}
 	}
 }
