@@ -46,16 +46,23 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>
-		/// The etrade_grape formulas take their parameters by name from the sheet (text to double);
-		/// their Run bodies return no package in the first commit.
+		/// The etrade_grape formulas take their parameters by name from the sheet (text to double).
+		/// RSI(2) over the whole series: the means of the first two changes (1 and 0) give 100, then
+		/// Wilder smoothing gives 0.5/0.25, 0.75/0.125 and 0.625/0.0625; bars before the range and
+		/// without two changes are NaN.
 		/// </summary>
 		[Fact]
 		public void etradeRsiTakesItsParameterAndRunsThroughTheFacade()
 		{
 			FML.RSI l_rsi = new FML.RSI();
-			l_rsi.SetParamValue("N1", "14");
-			Assert.Equal(14.0, l_rsi.N1);
-			Assert.Null(run(l_rsi));
+			l_rsi.SetParamValue("N1", "2");
+			Assert.Equal(2.0, l_rsi.N1);
+			double[] l_values = (double[])run(l_rsi).RetValue;
+			Assert.True(double.IsNaN(l_values[0]) && double.IsNaN(l_values[1]));
+			Assert.Equal(100, l_values[2], 6);
+			Assert.Equal(200.0 / 3, l_values[3], 6);
+			Assert.Equal(600.0 / 7, l_values[4], 6);
+			Assert.Equal(1000.0 / 11, l_values[5], 6);
 			Assert.Equal("00700", l_rsi.Symbol);
 		}
 	}

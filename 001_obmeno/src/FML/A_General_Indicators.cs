@@ -1,5 +1,7 @@
+using System;
 using obmeno.ui.chart;
 using obmeno.ui.chart.DataProvider;
+using obmeno.ui.chart.DataProvider.StockDat;
 using System.Drawing.Design;
 using System.ComponentModel;
 
@@ -34,7 +36,8 @@ namespace FML
         public double N = 20;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] HH = Series.HHV(DP.HIGH, N), LL = Series.LLV(DP.LOW, N);
+            return Series.package(DP, new string[] { "WR" }, Series.calc(DP.Count, i => (HH[i] - DP.CLOSE[i]) / (HH[i] - LL[i]) * 100));
         }
 
         public override string LongName => null;
@@ -52,7 +55,9 @@ namespace FML
         public double N2 = 20;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // stochastic oscillator: %K over N1 bars and its N2 bar average %D
+            double[] K = Series.RSV(DP, N1);
+            return Series.package(DP, new string[] { "K", "D" }, K, Series.MA(K, N2));
         }
 
         public override string LongName => null;
@@ -84,7 +89,9 @@ namespace FML
         public double N = 20;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] RSI = Series.RSI(DP.CLOSE, N);
+            double[] HH = Series.HHV(RSI, N), LL = Series.LLV(RSI, N);
+            return Series.package(DP, new string[] { "StochRSI" }, Series.calc(DP.Count, i => (RSI[i] - LL[i]) / (HH[i] - LL[i]) * 100));
         }
 
         public override string LongName => null;
@@ -116,7 +123,9 @@ namespace FML
         public double N = 12;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] UP = Series.calc(DP.Count, i => i == 0 ? double.NaN : (DP.CLOSE[i] > DP.CLOSE[i - 1] ? 1 : 0));
+            double[] COUNT = Series.SUM(UP, N);
+            return Series.package(DP, new string[] { "PSY" }, Series.calc(DP.Count, i => COUNT[i] / N * 100));
         }
         public override string LongName => null;
 
@@ -150,7 +159,7 @@ namespace FML
         public double N = 20;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            return Series.package(DP, new string[] { "ATR" }, Series.MA(Series.TR(DP), N));
         }
 
         public override string LongName => null;
@@ -166,7 +175,10 @@ namespace FML
         public double N = 20;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // Chaikin volatility: the change of the N bar average of the high-low range over N bars, in percent
+            double[] EC = Series.EMA(Series.calc(DP.Count, i => DP.HIGH[i] - DP.LOW[i]), N);
+            double[] REF = Series.REF(EC, N);
+            return Series.package(DP, new string[] { "VOLATI" }, Series.calc(DP.Count, i => (EC[i] - REF[i]) / REF[i] * 100));
         }
 
         public override string LongName => null;
@@ -182,7 +194,11 @@ namespace FML
         public double N = 25;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // bars since the highest high and the lowest low of the last N + 1 bars
+            int n = (int)N;
+            double[] UP = Series.calc(DP.Count, i => i < n ? double.NaN : (N - (i - Array.LastIndexOf(DP.HIGH, DP.HIGH.Max(i - n, i), i, n + 1))) / N * 100);
+            double[] DOWN = Series.calc(DP.Count, i => i < n ? double.NaN : (N - (i - Array.LastIndexOf(DP.LOW, DP.LOW.Min(i - n, i), i, n + 1))) / N * 100);
+            return Series.package(DP, new string[] { "AroonUp", "AroonDown" }, UP, DOWN);
         }
 
         public override string LongName => null;
@@ -200,7 +216,10 @@ namespace FML
         public double T = 252;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // standard deviation of the daily log returns over N bars, over T bars a year, in percent
+            double[] RET = Series.calc(DP.Count, i => i > 0 ? Math.Log(DP.CLOSE[i] / DP.CLOSE[i - 1]) : double.NaN);
+            double[] STD = Series.STD(RET, N);
+            return Series.package(DP, new string[] { "HV" }, Series.calc(DP.Count, i => STD[i] * Math.Sqrt(T) * 100));
         }
 
         public override string LongName => null;
@@ -217,7 +236,7 @@ namespace FML
         /// </summary>
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            return Series.package(DP, new string[] { "ASI" }, Series.SUM(Series.SI(DP), 0));
         }
         public override string LongName => null;
 

@@ -1,3 +1,4 @@
+using System;
 using obmeno.ui.chart;
 using obmeno.ui.chart.DataProvider;
 using System.Drawing.Design;
@@ -18,7 +19,10 @@ namespace FML
         public double P = 2;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] MA3 = Series.MA(DP.CLOSE, 3), MA6 = Series.MA(DP.CLOSE, 6), MA12 = Series.MA(DP.CLOSE, 12), MA24 = Series.MA(DP.CLOSE, 24);
+            double[] BBI = Series.calc(DP.Count, i => (MA3[i] + MA6[i] + MA12[i] + MA24[i]) / 4);
+            double[] STD = Series.STD(BBI, N);
+            return Series.package(DP, new string[] { "BBIBOLL", "UPR", "DWN" }, BBI, Series.calc(DP.Count, i => BBI[i] + P * STD[i]), Series.calc(DP.Count, i => BBI[i] - P * STD[i]));
         }
 
         public override string LongName => null;
@@ -34,7 +38,8 @@ namespace FML
         public double P = 2;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] MID = Series.MA(DP.CLOSE, N), STD = Series.STD(DP.CLOSE, N);
+            return Series.package(DP, new string[] { "MID", "UPPER", "LOWER" }, MID, Series.calc(DP.Count, i => MID[i] + P * STD[i]), Series.calc(DP.Count, i => MID[i] - P * STD[i]));
         }
         public override string LongName => null;
 
@@ -47,7 +52,11 @@ namespace FML
         /// </summary>
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // the previous bar's typical price and the levels a range away from it
+            double[] H = Series.REF(DP.HIGH, 1), L = Series.REF(DP.LOW, 1), C = Series.REF(DP.CLOSE, 1);
+            double[] CDP = Series.calc(DP.Count, i => (H[i] + L[i] + C[i]) / 3);
+            return Series.package(DP, new string[] { "CDP", "AH", "NH", "NL", "AL" }, CDP, Series.calc(DP.Count, i => CDP[i] + H[i] - L[i]),
+            	Series.calc(DP.Count, i => 2 * CDP[i] - L[i]), Series.calc(DP.Count, i => 2 * CDP[i] - H[i]), Series.calc(DP.Count, i => CDP[i] - H[i] + L[i]));
         }
 
         public override string LongName => null;
@@ -63,7 +72,8 @@ namespace FML
         public double N = 14;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] MA = Series.MA(DP.CLOSE, N);
+            return Series.package(DP, new string[] { "UPPER", "LOWER" }, Series.calc(DP.Count, i => MA[i] * 1.06), Series.calc(DP.Count, i => MA[i] * 0.94));
         }
         public override string LongName => null;
 
@@ -78,7 +88,11 @@ namespace FML
         public double N = 14;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            double[] TYP = Series.calc(DP.Count, i => (DP.HIGH[i] + DP.LOW[i] + DP.CLOSE[i]) / 3);
+            double[] HH = Series.HHV(DP.HIGH, N), LL = Series.LLV(DP.LOW, N);
+            return Series.package(DP, new string[] { "WR", "MR", "SR", "WS", "MS", "SS" }, Series.calc(DP.Count, i => 2 * TYP[i] - LL[i]),
+            	Series.calc(DP.Count, i => TYP[i] + HH[i] - LL[i]), Series.calc(DP.Count, i => 2 * HH[i] - LL[i]), Series.calc(DP.Count, i => 2 * TYP[i] - HH[i]),
+            	Series.calc(DP.Count, i => TYP[i] - HH[i] + LL[i]), Series.calc(DP.Count, i => 2 * LL[i] - HH[i]));
         }
 
         public override string LongName => null;
@@ -93,7 +107,11 @@ namespace FML
         /// </summary>
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // pivot point of the previous bar with its first and second resistances and supports
+            double[] H = Series.REF(DP.HIGH, 1), L = Series.REF(DP.LOW, 1), C = Series.REF(DP.CLOSE, 1);
+            double[] PP = Series.calc(DP.Count, i => (H[i] + L[i] + C[i]) / 3);
+            return Series.package(DP, new string[] { "PP", "R1", "S1", "R2", "S2" }, PP, Series.calc(DP.Count, i => 2 * PP[i] - L[i]), Series.calc(DP.Count, i => 2 * PP[i] - H[i]),
+            	Series.calc(DP.Count, i => PP[i] + H[i] - L[i]), Series.calc(DP.Count, i => PP[i] - H[i] + L[i]));
         }
         public override string LongName => null;
 
@@ -112,7 +130,9 @@ namespace FML
         public double P = 2;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // the width of the Bollinger band (N, P) over its middle line
+            double[] MID = Series.MA(DP.CLOSE, N), STD = Series.STD(DP.CLOSE, N);
+            return Series.package(DP, new string[] { "BBWidth" }, Series.calc(DP.Count, i => 2 * P * STD[i] / MID[i]));
         }
         public override string LongName => null;
 
@@ -130,7 +150,10 @@ namespace FML
         public double FACTOR = 2;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // the LENGTH bar average of the typical price, FACTOR average true ranges above and below
+            double[] MID = Series.MA(Series.calc(DP.Count, i => (DP.HIGH[i] + DP.LOW[i] + DP.CLOSE[i]) / 3), LENGTH);
+            double[] ATR = Series.MA(Series.TR(DP), LENGTH);
+            return Series.package(DP, new string[] { "MID", "UPPER", "LOWER" }, MID, Series.calc(DP.Count, i => MID[i] + FACTOR * ATR[i]), Series.calc(DP.Count, i => MID[i] - FACTOR * ATR[i]));
         }
 
         public override string LongName => null;

@@ -6,6 +6,7 @@ using lib.ui;
 using lib.ui.control;
 using lib.util;
 using obmeno.ui.chart;
+using obmeno.ui.chart.DataProvider.StockDat;
 
 /// <summary>
 /// Logs the symbols of quote-board rows lying below the last visible row. It does nothing until
@@ -115,7 +116,9 @@ public class ADX : FormulaBase {
     public double N = 14;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[][] DI = Series.DI(DP, N);
+        double[] ADX = Series.MA(Series.calc(DP.Count, i => Math.Abs(DI[1][i] - DI[0][i]) / (DI[1][i] + DI[0][i]) * 100), N);
+        return Series.package(DP, new string[] { "ADX", "PDI", "MDI" }, ADX, DI[0], DI[1]);
     }
 
     public override string LongName {
@@ -138,7 +141,8 @@ namespace FML {
 /// </summary>
 public class B3612 : FormulaBase {
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] MA3 = Series.MA(DP.CLOSE, 3), MA6 = Series.MA(DP.CLOSE, 6), MA12 = Series.MA(DP.CLOSE, 12);
+        return Series.package(DP, new string[] { "B36", "B612" }, Series.calc(DP.Count, i => MA3[i] - MA6[i]), Series.calc(DP.Count, i => MA6[i] - MA12[i]));
     }
 
     public override string LongName {
@@ -178,7 +182,8 @@ public class BBI : FormulaBase {
     public double N4 = 24;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] MA1 = Series.MA(DP.CLOSE, N1), MA2 = Series.MA(DP.CLOSE, N2), MA3 = Series.MA(DP.CLOSE, N3), MA4 = Series.MA(DP.CLOSE, N4);
+        return Series.package(DP, new string[] { "BBI" }, Series.calc(DP.Count, i => (MA1[i] + MA2[i] + MA3[i] + MA4[i]) / 4));
     }
 
     public override string LongName {
@@ -213,7 +218,9 @@ public class BIAS : FormulaBase {
     /// </summary>
     public double L3 = 24;
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] MA1 = Series.MA(DP.CLOSE, L1), MA2 = Series.MA(DP.CLOSE, L2), MA3 = Series.MA(DP.CLOSE, L3);
+        return Series.package(DP, new string[] { "BIAS1", "BIAS2", "BIAS3" }, Series.calc(DP.Count, i => (DP.CLOSE[i] - MA1[i]) / MA1[i] * 100),
+        	Series.calc(DP.Count, i => (DP.CLOSE[i] - MA2[i]) / MA2[i] * 100), Series.calc(DP.Count, i => (DP.CLOSE[i] - MA3[i]) / MA3[i] * 100));
     }
 
     public override string LongName {
@@ -241,7 +248,9 @@ public class CCI : FormulaBase {
     public double N = 14;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] TYP = Series.calc(DP.Count, i => (DP.HIGH[i] + DP.LOW[i] + DP.CLOSE[i]) / 3);
+        double[] MA = Series.MA(TYP, N), DEV = Series.AVEDEV(TYP, N);
+        return Series.package(DP, new string[] { "CCI" }, Series.calc(DP.Count, i => (TYP[i] - MA[i]) / (0.015 * DEV[i])));
     }
 
     public override string LongName {
@@ -273,7 +282,10 @@ public class CYS : FormulaBase {
     public double P2 = 55;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        // the profit or loss of the market against its P1 and P2 day exponential cost lines, in percent
+        double[] EMA1 = Series.EMA(DP.CLOSE, P1), EMA2 = Series.EMA(DP.CLOSE, P2);
+        return Series.package(DP, new string[] { "CYS1", "CYS2" }, Series.calc(DP.Count, i => (DP.CLOSE[i] - EMA1[i]) / EMA1[i] * 100),
+        	Series.calc(DP.Count, i => (DP.CLOSE[i] - EMA2[i]) / EMA2[i] * 100));
     }
 
     public override string LongName {
@@ -307,7 +319,11 @@ public class DBCD: FormulaBase
 	public double T = 47;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] MA = Series.MA(DP.CLOSE, N);
+		double[] BIAS = Series.calc(DP.Count, i => (DP.CLOSE[i] - MA[i]) / MA[i]);
+		double[] REF = Series.REF(BIAS, M);
+		double[] DBCD = Series.SMA(Series.calc(DP.Count, i => BIAS[i] - REF[i]), T, 1);
+		return Series.package(DP, new string[] { "DBCD", "MM" }, DBCD, Series.MA(DBCD, 5));
 	}
 	
 	public override string LongName
@@ -338,7 +354,13 @@ public class DDI: FormulaBase
 	public double M1 = 5.0f;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] H = DP.HIGH, L = DP.LOW;
+		double[] MOVE = Series.calc(DP.Count, i => i > 0 ? Math.Max(Math.Abs(H[i] - H[i - 1]), Math.Abs(L[i] - L[i - 1])) : double.NaN);
+		double[] DMZ = Series.SUM(Series.calc(DP.Count, i => i > 0 && H[i] + L[i] <= H[i - 1] + L[i - 1] ? 0 : MOVE[i]), N);
+		double[] DMF = Series.SUM(Series.calc(DP.Count, i => i > 0 && H[i] + L[i] >= H[i - 1] + L[i - 1] ? 0 : MOVE[i]), N);
+		double[] DDI = Series.calc(DP.Count, i => (DMZ[i] - DMF[i]) / (DMZ[i] + DMF[i]));
+		double[] ADDI = Series.SMA(DDI, M, N1);
+		return Series.package(DP, new string[] { "DDI", "ADDI", "AD" }, DDI, ADDI, Series.MA(ADDI, M1));
 	}
 	
 	public override string LongName
@@ -373,7 +395,9 @@ public class DMA: FormulaBase
 	public double M = 10;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] MA1 = Series.MA(DP.CLOSE, SHORT), MA2 = Series.MA(DP.CLOSE, LONG);
+		double[] DDD = Series.calc(DP.Count, i => MA1[i] - MA2[i]);
+		return Series.package(DP, new string[] { "DDD", "AMA" }, DDD, Series.MA(DDD, M));
 	}
 	
 	public override string LongName
@@ -401,7 +425,10 @@ public class DMI: FormulaBase
 	public double M = 6f;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[][] DI = Series.DI(DP, N);
+		double[] ADX = Series.MA(Series.calc(DP.Count, i => Math.Abs(DI[1][i] - DI[0][i]) / (DI[1][i] + DI[0][i]) * 100), M);
+		double[] REF = Series.REF(ADX, M);
+		return Series.package(DP, new string[] { "PDI", "MDI", "ADX", "ADXR" }, DI[0], DI[1], ADX, Series.calc(DP.Count, i => (ADX[i] + REF[i]) / 2));
 	}
 	
 	public override string LongName
@@ -425,7 +452,10 @@ namespace FML {
 /// </summary>
 public class DPO : FormulaBase {
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        // the close against its 20 day average of 10 bars before, and that line's 6 day average
+        double[] REF = Series.REF(Series.MA(DP.CLOSE, 20), 10);
+        double[] DPO = Series.calc(DP.Count, i => DP.CLOSE[i] - REF[i]);
+        return Series.package(DP, new string[] { "DPO", "MADPO" }, DPO, Series.MA(DPO, 6));
     }
 
     public override string LongName {
@@ -454,7 +484,7 @@ public class EMA4: FormulaBase
 	public double P4 = 60;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		return Series.package(DP, new string[] { "EMA1", "EMA2", "EMA3", "EMA4" }, Series.EMA(DP.CLOSE, P1), Series.EMA(DP.CLOSE, P2), Series.EMA(DP.CLOSE, P3), Series.EMA(DP.CLOSE, P4));
 	}
 	
 	public override string LongName
@@ -487,7 +517,8 @@ public class FastSTO : FormulaBase {
     public double M = 3;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] K = Series.RSV(DP, N);
+        return Series.package(DP, new string[] { "K", "D" }, K, Series.MA(K, M));
     }
 
     public override string LongName {
@@ -515,7 +546,10 @@ public class LWR: FormulaBase
 	public double M2 = 5;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] STO = Series.RSV(DP, N);
+		double[] RSV = Series.calc(DP.Count, i => 100 - STO[i]);
+		double[] LWR1 = Series.SMA(RSV, M1, 1);
+		return Series.package(DP, new string[] { "LWR1", "LWR2" }, LWR1, Series.SMA(LWR1, M2, 1));
 	}
 	
 	public override string LongName
@@ -545,7 +579,7 @@ public class MA4: FormulaBase
 	public double P4 = 60;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		return Series.package(DP, new string[] { "MA1", "MA2", "MA3", "MA4" }, Series.MA(DP.CLOSE, P1), Series.MA(DP.CLOSE, P2), Series.MA(DP.CLOSE, P3), Series.MA(DP.CLOSE, P4));
 	}
 	
 	public override string LongName
@@ -581,7 +615,10 @@ public class MACD : FormulaBase {
     /// </summary>
     public double M = 9;
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] SHORTEMA = Series.EMA(DP.CLOSE, SHORT), LONGEMA = Series.EMA(DP.CLOSE, LONG);
+        double[] DIF = Series.calc(DP.Count, i => SHORTEMA[i] - LONGEMA[i]);
+        double[] DEA = Series.EMA(DIF, M);
+        return Series.package(DP, new string[] { "MACD", "DIF", "DEA" }, Series.calc(DP.Count, i => 2 * (DIF[i] - DEA[i])), DIF, DEA);
     }
 
     public override string LongName {
@@ -613,7 +650,9 @@ public class MTM : FormulaBase {
     public double N1 = 6;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] REF = Series.REF(DP.CLOSE, N);
+        double[] MTM = Series.calc(DP.Count, i => DP.CLOSE[i] - REF[i]);
+        return Series.package(DP, new string[] { "MTM", "MTMMA" }, MTM, Series.MA(MTM, N1));
     }
 
     public override string LongName {
@@ -636,7 +675,9 @@ namespace FML {
 /// </summary>
 public class PERF : FormulaBase {
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        // the change of the close since the first bar of the range, in percent
+        double FIRST = DP.CLOSE[Math.Min(DP.StartOffset, DP.Count - 1)];
+        return Series.package(DP, new string[] { "PERF" }, Series.calc(DP.Count, i => (DP.CLOSE[i] / FIRST - 1) * 100));
     }
 
     public override string LongName {
@@ -671,7 +712,9 @@ public class PPO: FormulaBase
 	public double N = 9;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] SHORTEMA = Series.EMA(DP.CLOSE, SHORT), LONGEMA = Series.EMA(DP.CLOSE, LONG);
+		double[] PPO = Series.calc(DP.Count, i => (SHORTEMA[i] - LONGEMA[i]) / LONGEMA[i] * 100);
+		return Series.package(DP, new string[] { "PPO", "SIGNAL" }, PPO, Series.EMA(PPO, N));
 	}
 	
 	public override string LongName
@@ -699,7 +742,9 @@ public class ROC: FormulaBase
 	public double M = 6;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] REF = Series.REF(DP.CLOSE, N);
+		double[] ROC = Series.calc(DP.Count, i => (DP.CLOSE[i] - REF[i]) / REF[i] * 100);
+		return Series.package(DP, new string[] { "ROC", "ROCMA" }, ROC, Series.MA(ROC, M));
 	}
 	
 	public override string LongName
@@ -727,7 +772,7 @@ public class RSI : FormulaBase {
     /// </summary>
     public double N1 = 6;
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        return Series.package(DP, new string[] { "RSI" }, Series.RSI(DP.CLOSE, N1));
     }
 
     public override string LongName {
@@ -761,7 +806,40 @@ public class SAR: FormulaBase
 	public double MAXP = 2;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		// STEP is the acceleration step in hundredths and MAXP its cap in tenths (0.02 and 0.2 by
+		// default); the trend of the first N bars gives the starting side
+		double AFSTEP = STEP / 100, AFMAX = MAXP / 10;
+		double[] H = DP.HIGH, L = DP.LOW;
+		double[] SAR = Series.calc(DP.Count, i => double.NaN);
+		int first = (int)N - 1;
+		if (first < 1 || first >= DP.Count)
+		{
+			return Series.package(DP, new string[] { "SAR" }, SAR);
+		}
+		bool up = DP.CLOSE[first] >= DP.CLOSE[0];
+		SAR[first] = up ? L.Min(0, first) : H.Max(0, first);
+		double EP = up ? H.Max(0, first) : L.Min(0, first), AF = AFSTEP;
+		for (int i = first + 1; i < DP.Count; i++)
+		{
+			double next = SAR[i - 1] + AF * (EP - SAR[i - 1]);
+			next = up ? Math.Min(next, Math.Min(L[i - 1], L[i - 2])) : Math.Max(next, Math.Max(H[i - 1], H[i - 2]));
+			if (up ? L[i] < next : H[i] > next)
+			{
+				// the price crossed the stop: the trend turns, the stop starts at the extreme point
+				up = !up;
+				SAR[i] = EP;
+				EP = up ? H[i] : L[i];
+				AF = AFSTEP;
+				continue;
+			}
+			SAR[i] = next;
+			if (up ? H[i] > EP : L[i] < EP)
+			{
+				EP = up ? H[i] : L[i];
+				AF = Math.Min(AF + AFSTEP, AFMAX);
+			}
+		}
+		return Series.package(DP, new string[] { "SAR" }, SAR);
 	}
 	
 	public override string LongName
@@ -785,7 +863,7 @@ namespace FML {
 /// </summary>
 public class SI : FormulaBase {
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        return Series.package(DP, new string[] { "SI" }, Series.SI(DP));
     }
 
     public override string LongName {
@@ -821,7 +899,8 @@ public class SlowSTO : FormulaBase {
     public double M2 = 3;
 
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] K = Series.MA(Series.RSV(DP, N), M1);
+        return Series.package(DP, new string[] { "K", "D" }, K, Series.MA(K, M2));
     }
 
     public override string LongName {
@@ -848,7 +927,12 @@ public class SRDM : FormulaBase {
     /// </summary>
     public double N = 10;
     public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP) {
-        return null;
+        double[] H = DP.HIGH, L = DP.LOW;
+        double[] MOVE = Series.calc(DP.Count, i => i > 0 ? Math.Max(Math.Abs(H[i] - H[i - 1]), Math.Abs(L[i] - L[i - 1])) : double.NaN);
+        double[] ADMZ = Series.MA(Series.calc(DP.Count, i => i > 0 && H[i] + L[i] <= H[i - 1] + L[i - 1] ? 0 : MOVE[i]), N);
+        double[] ADMF = Series.MA(Series.calc(DP.Count, i => i > 0 && H[i] + L[i] >= H[i - 1] + L[i - 1] ? 0 : MOVE[i]), N);
+        double[] SRDM = Series.calc(DP.Count, i => ADMZ[i] == ADMF[i] ? 0 : (ADMZ[i] - ADMF[i]) / Math.Max(ADMZ[i], ADMF[i]));
+        return Series.package(DP, new string[] { "SRDM", "ASRDM" }, SRDM, Series.SMA(SRDM, N, 1));
     }
 
     public override string LongName {
@@ -875,7 +959,10 @@ public class TRIX: FormulaBase
 	public double M = 9;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		double[] MTR = Series.EMA(Series.EMA(Series.EMA(DP.CLOSE, N), N), N);
+		double[] REF = Series.REF(MTR, 1);
+		double[] TRIX = Series.calc(DP.Count, i => (MTR[i] - REF[i]) / REF[i] * 100);
+		return Series.package(DP, new string[] { "TRIX", "MATRIX" }, TRIX, Series.MA(TRIX, M));
 	}
 	
 	public override string LongName
@@ -964,7 +1051,40 @@ public class ZIG: FormulaBase
 	public double PER = 5.0f;
 	public override FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
 	{
-		return null;
+		// turning points of the closes that reverse by PER percent or more, joined by straight lines;
+		// the last leg runs to the last close
+		double[] C = DP.CLOSE;
+		double[] ZIG = Series.calc(DP.Count, i => double.NaN);
+		int last = 0, extreme = 0, trend = 0;
+		for (int i = 1; i < DP.Count; i++)
+		{
+			if (trend == 0 ? Math.Abs(C[i] - C[0]) / C[0] * 100 >= PER : (trend > 0 ? C[i] >= C[extreme] : C[i] <= C[extreme]))
+			{
+				trend = (trend == 0) ? (C[i] > C[0] ? 1 : -1) : trend;
+				extreme = i;
+			}
+			else if (trend != 0 && Math.Abs(C[i] - C[extreme]) / C[extreme] * 100 >= PER)
+			{
+				zigLine(C, ZIG, last, extreme);
+				last = extreme;
+				extreme = i;
+				trend = -trend;
+			}
+		}
+		zigLine(C, ZIG, last, extreme);
+		zigLine(C, ZIG, extreme, DP.Count - 1);
+		return Series.package(DP, new string[] { "ZIG" }, ZIG);
+	}
+
+	/// <summary>
+	/// Joins the closes of bars a_from and a_to by a straight line.
+	/// </summary>
+	private static void zigLine(double[] a_close, double[] a_zig, int a_from, int a_to)
+	{
+		for (int j = a_from; j <= a_to; j++)
+		{
+			a_zig[j] = a_close[a_from] + (a_close[a_to] - a_close[a_from]) * (j - a_from) / Math.Max(1, a_to - a_from);
+		}
 	}
 	
 	public override string LongName
