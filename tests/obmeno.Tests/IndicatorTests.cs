@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The indicator formulas of FML (etrade_grape, A_General_Indicators, B_General_coverlay) run through FormulaFacade on twelve daily bars.</summary>
+	/// <summary>The indicator formulas and scans of FML run through FormulaFacade on a few daily bars.</summary>
 	public class IndicatorTests
 	{
 		private static readonly double[] OPEN = { 10.0, 10.2, 11.0, 11.4, 10.9, 12.1, 12.5, 11.8, 11.1, 11.0, 11.7, 12.4 };
@@ -88,6 +88,18 @@ namespace obmeno.Tests
 			FML.ZIG l_zig = new FML.ZIG();
 			FormulaPackage l_package = FormulaFacade.run(l_zig, new BarsDataManager(l_closes, l_closes, l_closes, l_closes), new string[] { "D" }, "00700", new DateTime(2024, 1, 1), new DateTime(2024, 1, 7), "");
 			Assert.Equal(new double[] { 10, 11, 12, 11, 10, 11, 12 }, (double[])l_package.RetValue);
+		}
+
+		/// <summary>
+		/// A white body that covers the black body before it is a bullish engulfing; no bar here is a
+		/// bearish one.
+		/// </summary>
+		[Fact]
+		public void scansFlagTheBarsOfTheirPattern()
+		{
+			BarsDataManager l_bars = new BarsDataManager(new double[] { 10, 10.4, 9.7 }, new double[] { 10.6, 10.5, 10.7 }, new double[] { 9.9, 9.7, 9.6 }, new double[] { 10.5, 9.8, 10.6 });
+			Assert.Equal(new double[] { 0, 0, 1 }, (double[])FormulaFacade.run(new FML.Scan.BullE(), l_bars, new string[] { "D" }, "00700", new DateTime(2024, 1, 1), new DateTime(2024, 1, 3), "").RetValue);
+			Assert.Equal(new double[] { 0, 0, 0 }, (double[])FormulaFacade.run(new FML.Scan.BearE(), l_bars, new string[] { "D" }, "00700", new DateTime(2024, 1, 1), new DateTime(2024, 1, 3), "").RetValue);
 		}
 
 		/// <summary>

@@ -223,6 +223,15 @@ namespace FML
 		}
 
 		/// <summary>
+		/// A scan's line named a_name: 1 on the bars of the range that meet a_test, else 0; a_test
+		/// is asked only from bar a_lookback on, so it may read that many bars back.
+		/// </summary>
+		public static FormulaPackage flags(IDataProvider a_dp, string a_name, int a_lookback, Func<int, bool> a_test)
+		{
+			return package(a_dp, new string[] { a_name }, calc(a_dp.Count, i => i >= a_lookback && a_test(i) ? 1 : 0));
+		}
+
+		/// <summary>
 		/// The formula's lines: the first is the main line, named as the package, the others its
 		/// branches. Bars outside the provider's range (StartOffset to EndOffset) are set to NaN.
 		/// </summary>

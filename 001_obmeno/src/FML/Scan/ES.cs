@@ -6,7 +6,7 @@ using obmeno.ui.chart.DataProvider;
 namespace FML.Scan
 {
     /// <summary>
-    /// Every formula class in this namespace has the same shape. Run returns null, and LongName and
+    /// The scans of this file flag the bars that show their pattern (1, else 0). LongName and
     /// Description return null, so a caller must handle null results.
     /// </summary>
     public class ES : FormulaBase
@@ -17,7 +17,10 @@ namespace FML.Scan
         }
         public override FormulaPackage Run(IDataProvider DP)
         {       
-        return null;
+            // evening star: a white bar, a small body above it, then a black bar closing below the middle of the first body
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "ES", 2, i => C[i - 2] > O[i - 2] && Math.Abs(C[i - 1] - O[i - 1]) <= (C[i - 2] - O[i - 2]) / 3
+                && Math.Min(O[i - 1], C[i - 1]) > C[i - 2] && C[i] < O[i] && C[i] < (O[i - 2] + C[i - 2]) / 2);
         }
         public override string LongName
         {
@@ -42,7 +45,10 @@ namespace FML.Scan
         }
         public override FormulaPackage Run(IDataProvider DP)
         {       
-        return null;
+            // shooting star after a white bar: an upper shadow at least twice the body, a lower shadow no longer than the body
+            double[] O = DP.OPEN, H = DP.HIGH, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "Shooting", 1, i => C[i - 1] > O[i - 1] && H[i] - Math.Max(O[i], C[i]) >= 2 * Math.Abs(C[i] - O[i])
+                && Math.Min(O[i], C[i]) - L[i] <= Math.Abs(C[i] - O[i]) && H[i] > L[i]);
         }
         public override string LongName
         {
@@ -113,8 +119,8 @@ namespace FML.Scan
     {
         #region PARAMETERS_DECLARATION
         /// <summary>
-        /// These public double fields are parameters declared by the formula. Run does not read
-        /// them, so setting them has no effect on the output.
+        /// These public double fields are parameters declared by the formula: the average's period
+        /// and whether the close is to be below it (not 0) or above it (0).
         /// </summary>
         public double N;
         public double ISLESS;
@@ -125,7 +131,9 @@ namespace FML.Scan
         }
         public override FormulaPackage Run(IDataProvider DP)
         {       
-        return null;
+            // the close above its N bar exponential average, or below it when ISLESS is not 0
+            double[] EMA = Series.EMA(DP.CLOSE, N);
+            return Series.flags(DP, "EMAC", (int)N - 1, i => ISLESS != 0 ? DP.CLOSE[i] < EMA[i] : DP.CLOSE[i] > EMA[i]);
         }
         public override string LongName
         {
@@ -154,7 +162,9 @@ namespace FML.Scan
         }
         public override FormulaPackage Run(IDataProvider DP)
         {       
-        return null;
+            // the close above its N bar average, or below it when ISLESS is not 0
+            double[] MA = Series.MA(DP.CLOSE, N);
+            return Series.flags(DP, "MAC", (int)N - 1, i => ISLESS != 0 ? DP.CLOSE[i] < MA[i] : DP.CLOSE[i] > MA[i]);
         }
         public override string LongName
         {
@@ -239,36 +249,46 @@ namespace FML.Scan
 namespace FML.NATIVE
 {
     /// <summary>
-    /// The constructor ignores its arguments, so Name, Date and Data stay null after construction.
-    /// Callers must not assume the fields hold what was passed in.
+    /// A named line of data with the dates of its values (as numbers, yyyyMMdd).
     /// </summary>
     public class CustomData
     {
         public double[] Data;
         public double[] Date;
         public string Name;
-        /// <summary>
-        /// Date is a double array here, while one Add overload takes DateTime values. Any
-        /// conversion between the two is not done in this constructor.
-        /// </summary>
-        public CustomData(string Name, double[] Date, double[] Data) { }
+        public CustomData(string Name, double[] Date, double[] Data)
+        {
+            this.Name = Name;
+            this.Date = Date;
+            this.Data = Data;
+        }
     }
+    /// <summary>
+    /// A formula of lines that the caller adds: Run hands them back, the first as the main line.
+    /// </summary>
     public class CustomFormula : FormulaBase
     {
-        /// <summary>
-        /// alFormulas is never assigned or filled by the shown members, so it stays null.
-        /// </summary>
-        private ArrayList alFormulas;
+        private ArrayList alFormulas = new ArrayList();
+        private string name;
         public CustomFormula() { }
-        public CustomFormula(string Name) { }
+        public CustomFormula(string Name) { name = Name; }
         /// <summary>
-        /// All four Add overloads have empty bodies, and Run returns null whatever was added.
+        /// A line without a name takes the formula's; DateTime dates are kept as yyyyMMdd numbers.
         /// </summary>
-        public void Add(double[] Data) { }
-        public void Add(string Name, double[] Data) { }
-        public void Add(string Name, DateTime[] Date, double[] Data) { }
-        public void Add(string Name, double[] Date, double[] Data) { }
-        public override FormulaPackage Run(IDataProvider dp) { return null; }
+        public void Add(double[] Data) { Add(name, Data); }
+        public void Add(string Name, double[] Data) { Add(Name, (double[])null, Data); }
+        public void Add(string Name, DateTime[] Date, double[] Data) { Add(Name, Array.ConvertAll(Date, d => (double)(d.Year * 10000 + d.Month * 100 + d.Day)), Data); }
+        public void Add(string Name, double[] Date, double[] Data) { alFormulas.Add(new CustomData(Name, Date, Data)); }
+        public override FormulaPackage Run(IDataProvider dp)
+        {
+            FormulaPackage l_package = new FormulaPackage();
+            l_package.Name = name;
+            foreach (CustomData l_data in alFormulas)
+            {
+                l_package.Add(new FormulaData(l_data.Name, l_data.Data));
+            }
+            return l_package;
+        }
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using obmeno.ui.chart;
 using obmeno.ui.chart.DataProvider;
 
@@ -15,8 +16,8 @@ namespace FML.Scan
         public double N;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            // Run never reads DP and always returns null, so a caller that uses the package
-            // without a null check fails here; this holds for every rule in this namespace.
+            // Chaikin money flow needs the volume, which the data provider does not carry: no
+            // package, as for the other rules here whose data or definition is not at hand.
             return null;
         }
         public override string LongName
@@ -37,7 +38,11 @@ namespace FML.Scan
         public double N;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // CCI(N) rising through -100
+            FML.CCI CCI = new FML.CCI();
+            CCI.N = N;
+            double[] V = (double[])CCI.Run(DP).RetValue;
+            return Series.flags(DP, "CCIB", 1, i => V[i - 1] <= -100 && V[i] > -100);
         }
         public override string LongName
         {
@@ -54,7 +59,11 @@ namespace FML.Scan
         public double N;
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // CCI(N) falling through 100
+            FML.CCI CCI = new FML.CCI();
+            CCI.N = N;
+            double[] V = (double[])CCI.Run(DP).RetValue;
+            return Series.flags(DP, "CCIS", 1, i => V[i - 1] >= 100 && V[i] < 100);
         }
         public override string LongName
         {
@@ -78,7 +87,13 @@ namespace FML.Scan
 
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // the close rising through the parabolic SAR (N, STEP, MAXP as FML.SAR takes them)
+            FML.SAR SAR = new FML.SAR();
+            SAR.N = N;
+            SAR.STEP = STEP;
+            SAR.MAXP = MAXP;
+            double[] V = (double[])SAR.Run(DP).RetValue;
+            return Series.flags(DP, "SARB", 1, i => V[i - 1] > DP.CLOSE[i - 1] && V[i] < DP.CLOSE[i]);
         }
 
         public override string LongName
@@ -100,7 +115,13 @@ namespace FML.Scan
 
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // the close falling through the parabolic SAR (N, STEP, MAXP as FML.SAR takes them)
+            FML.SAR SAR = new FML.SAR();
+            SAR.N = N;
+            SAR.STEP = STEP;
+            SAR.MAXP = MAXP;
+            double[] V = (double[])SAR.Run(DP).RetValue;
+            return Series.flags(DP, "SARS", 1, i => V[i - 1] < DP.CLOSE[i - 1] && V[i] > DP.CLOSE[i]);
         }
         public override string LongName
         {
@@ -361,7 +382,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // bullish engulfing: a white body covering the black body before it
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "BullE", 1, i => C[i - 1] < O[i - 1] && C[i] > O[i] && O[i] <= C[i - 1] && C[i] >= O[i - 1]);
         }
         public override string LongName
         {
@@ -377,7 +400,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // piercing line: after a black bar, a white bar opening below its low and closing above the middle of its body
+            double[] O = DP.OPEN, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "PL", 1, i => C[i - 1] < O[i - 1] && C[i] > O[i] && O[i] < L[i - 1] && C[i] > (O[i - 1] + C[i - 1]) / 2 && C[i] < O[i - 1]);
         }
 
         public override string LongName
@@ -394,7 +419,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // bullish harami: a white body inside the black body before it
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "BullH", 1, i => C[i - 1] < O[i - 1] && C[i] > O[i] && O[i] > C[i - 1] && C[i] < O[i - 1]);
         }
         public override string LongName
         {
@@ -411,7 +438,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // bearish engulfing: a black body covering the white body before it
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "BearE", 1, i => C[i - 1] > O[i - 1] && C[i] < O[i] && O[i] >= C[i - 1] && C[i] <= O[i - 1]);
         }
         public override string LongName
         {
@@ -428,7 +457,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // bearish harami: a black body inside the white body before it
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "BearH", 1, i => C[i - 1] > O[i - 1] && C[i] < O[i] && O[i] < C[i - 1] && C[i] > O[i - 1]);
         }
 
         public override string LongName
@@ -446,7 +477,10 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // three black crows: three black bars, each opening within the body before it and closing lower
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "TBC", 2, i => C[i - 2] < O[i - 2] && C[i - 1] < O[i - 1] && C[i] < O[i] && C[i - 1] < C[i - 2] && C[i] < C[i - 1]
+                && O[i - 1] <= O[i - 2] && O[i - 1] >= C[i - 2] && O[i] <= O[i - 1] && O[i] >= C[i - 1]);
         }
 
         public override string LongName
@@ -498,7 +532,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // dragonfly doji: open and close at the high (within a tenth of the range), a long lower shadow
+            double[] O = DP.OPEN, H = DP.HIGH, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "DDoji", 0, i => H[i] > L[i] && Math.Abs(C[i] - O[i]) <= (H[i] - L[i]) / 10 && H[i] - Math.Max(O[i], C[i]) <= (H[i] - L[i]) / 10);
         }
 
         public override string LongName
@@ -515,7 +551,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // gravestone doji: open and close at the low (within a tenth of the range), a long upper shadow
+            double[] O = DP.OPEN, H = DP.HIGH, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "GDoji", 0, i => H[i] > L[i] && Math.Abs(C[i] - O[i]) <= (H[i] - L[i]) / 10 && Math.Min(O[i], C[i]) - L[i] <= (H[i] - L[i]) / 10);
         }
         public override string LongName
         {
@@ -531,7 +569,10 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // hammer after a black bar: a lower shadow at least twice the body, an upper shadow no longer than the body
+            double[] O = DP.OPEN, H = DP.HIGH, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "Hammer", 1, i => C[i - 1] < O[i - 1] && Math.Min(O[i], C[i]) - L[i] >= 2 * Math.Abs(C[i] - O[i])
+                && H[i] - Math.Max(O[i], C[i]) <= Math.Abs(C[i] - O[i]) && H[i] > L[i]);
         }
         public override string LongName
         {
@@ -547,7 +588,10 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // morning doji star: a black bar, a doji below its body, then a white bar closing above the middle of the first body
+            double[] O = DP.OPEN, H = DP.HIGH, L = DP.LOW, C = DP.CLOSE;
+            return Series.flags(DP, "MDS", 2, i => C[i - 2] < O[i - 2] && Math.Abs(C[i - 1] - O[i - 1]) <= (H[i - 1] - L[i - 1]) / 10
+                && Math.Max(O[i - 1], C[i - 1]) < C[i - 2] && C[i] > O[i] && C[i] > (O[i - 2] + C[i - 2]) / 2);
         }
         public override string LongName
         {
@@ -564,7 +608,10 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // three white soldiers: three white bars, each opening within the body before it and closing higher
+            double[] O = DP.OPEN, C = DP.CLOSE;
+            return Series.flags(DP, "TWS", 2, i => C[i - 2] > O[i - 2] && C[i - 1] > O[i - 1] && C[i] > O[i] && C[i - 1] > C[i - 2] && C[i] > C[i - 1]
+                && O[i - 1] >= O[i - 2] && O[i - 1] <= C[i - 2] && O[i] >= O[i - 1] && O[i] <= C[i - 1]);
         }
         public override string LongName
         {
@@ -581,7 +628,9 @@ namespace FML.Scan
     {
         public override FormulaPackage Run(IDataProvider DP)
         {
-            return null;
+            // dark cloud cover: after a white bar, a black bar opening above its high and closing below the middle of its body
+            double[] O = DP.OPEN, H = DP.HIGH, C = DP.CLOSE;
+            return Series.flags(DP, "DCC", 1, i => C[i - 1] > O[i - 1] && C[i] < O[i] && O[i] > H[i - 1] && C[i] < (O[i - 1] + C[i - 1]) / 2 && C[i] > O[i - 1]);
         }
         public override string LongName
         {
