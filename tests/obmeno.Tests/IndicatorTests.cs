@@ -60,6 +60,9 @@ namespace obmeno.Tests
 			Assert.Equal(0.3678229, last(l_macd, "DIF"), 6);
 			Assert.Equal(0.1392007, (double)((double[])l_macd.RetValue)[11], 6);
 			Assert.Equal(108.9181287, last(run(new FML.CCI(), "N", "5"), "CCI"), 6);
+			// the charting MACD runs FML.EMA through the facade: the same lines
+			FormulaPackage l_trading = run(new FML.Trading.MACD(), "N1", "3", "N2", "6", "N3", "2");
+			Assert.Equal(0.1392007, (double)((double[])l_trading.RetValue)[11], 6);
 		}
 
 		[Fact]

@@ -5,11 +5,12 @@ namespace FML
         public double N;
 
         /// <summary>
-        /// Run returns zero result lines regardless of N or the data in DP.
+        /// The N bar exponential average of the closes (weight 2 / (N + 1)), one line.
         /// </summary>
         public override obmeno.ui.chart.FormulaPackage Run(obmeno.ui.chart.DataProvider.IDataProvider DP)
         {
             obmeno.ui.chart.ResultList Result = new obmeno.ui.chart.ResultList();
+            Result.Add(Series.package(DP, new string[] { "EMA" }, Series.EMA(DP.CLOSE, N))[0]);
             return new obmeno.ui.chart.FormulaPackage(this, Result);
         }
 
