@@ -1,0 +1,62 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using lib.service;
+using lib.ui.form;
+using obmeno.info;
+using obmeno.order;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Screens that nothing opened before, opened now from the main window's function list.</summary>
+	public class JoinedPagesTests
+	{
+		private static DataTable orders(string a_cacc)
+		{
+			return ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders(a_cacc);
+		}
+
+		/// <summary>The global order input (market) sells below the bid (by its spread box) from its Sell button.</summary>
+		[Fact]
+		public void globalOrderInputMarketSells()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputGlobalMkt");
+			try
+			{
+				ViewOrderInput l_view = Assert.IsType<ViewOrderInputGlobalMkt>(l_form.view);
+				l_form.Show();
+				l_view.setValue("S", "HKEX", "00005", "C0001", "L", 70m, 1200m, null, null, null, DateTime.MinValue);
+				((Button)l_view.Controls.Find("btnSell", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			decimal l_bid = obmeno.info.MTSClientInfo.getPriceFeedData("HKEX", "00005").getEffectiveBid();
+			Assert.Single(orders("C0001").Select("product_code = '00005' and bs_flag = 'S' and qty = 1200 and price < " + l_bid));
+		}
+
+		/// <summary>The HKF order inputs send a futures order from their Save button.</summary>
+		[Theory]
+		[InlineData("MTS.OrderInputHKF", 20152)]
+		[InlineData("MTS.OrderInputHKF3", 20153)]
+		public void hkfOrderInputsSendAFuturesOrder(string a_function, int a_price)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			try
+			{
+				ViewOrderInput l_view = Assert.IsAssignableFrom<ViewOrderInputHKF>(l_form.view);
+				l_form.Show();
+				l_view.setValue("B", "HKF", "MHIF7", "C0001", "L", a_price, 2m, null, null, null, DateTime.MinValue);
+				((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			Assert.Single(orders("C0001").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 2 and price = " + a_price));
+		}
+	}
+}
