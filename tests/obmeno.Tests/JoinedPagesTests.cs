@@ -58,5 +58,29 @@ namespace obmeno.Tests
 			}
 			Assert.Single(orders("C0001").Select("product_code = 'MHIF7' and bs_flag = 'B' and qty = 2 and price = " + a_price));
 		}
+	
+
+		/// <summary>The HK options price quote lists the option series that the user picks, a row a strike, with the Greeks against the future's price.</summary>
+		[Fact]
+		public void hkOptionsQuoteListsTheSeriesWithGreeks()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.PriceQuoteHKOptions");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				((ComboBox)l_form.view.Controls.Find("comboOptions", true)[0]).SelectedValue = "HSI2701";
+				DataTable l_rows = (DataTable)typeof(ViewPriceQuoteHKOptions).GetField("tablePQ", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
+				Assert.Equal(new decimal[] { 20000m, 20200m }, new decimal[] { Convert.ToDecimal(l_rows.Rows[0]["strike_price"]), Convert.ToDecimal(l_rows.Rows[1]["strike_price"]) });
+				double l_low = Convert.ToDouble(l_rows.Rows[0]["c_delta"]);
+				double l_high = Convert.ToDouble(l_rows.Rows[1]["c_delta"]);
+				Assert.True(l_low > l_high && l_high > 0 && l_low < 1, l_low + " " + l_high);
+				Assert.True(Convert.ToDouble(l_rows.Rows[0]["p_delta"]) < 0);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -74,6 +74,7 @@ namespace Janus.Windows.GridEX
 			m_binding.ListChanged += binding_ListChanged;
 			base.DataSource = m_binding;
 			RootTable = new GridEXTable();
+			m_layouts.m_grid = this;
 		}
 
 		#region data binding

@@ -1,7 +1,7 @@
 // Stand-in for the Janus GridEX control, written for this project: a grid layout. LayoutString
 // holds the designer's <GridEXLayoutData> XML; the layout reads its root table (columns with key,
 // caption, data member, position, width, visibility, alignment, format string, edit type,
-// aggregate, cell style), its format styles and the grid settings it carries.
+// aggregate, cell style) and column sets (key, caption), its format styles and the grid settings it carries.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -141,6 +141,20 @@ namespace Janus.Windows.GridEX
 					if (l_colNode != null)
 					{
 						l_table.Columns.Add(readColumn(l_colNode, a_styles));
+					}
+				}
+			}
+			XmlElement l_sets = a_node["ColumnSets"];
+			if (l_sets != null)
+			{
+				foreach (XmlNode l_node in l_sets.ChildNodes)
+				{
+					XmlElement l_setNode = l_node as XmlElement;
+					if (l_setNode != null)
+					{
+						GridEXColumnSet l_set = l_table.ColumnSets.Add();
+						l_set.Key = text(l_setNode, "Key") ?? l_setNode.GetAttribute("ID");
+						l_set.Caption = text(l_setNode, "Caption");
 					}
 				}
 			}

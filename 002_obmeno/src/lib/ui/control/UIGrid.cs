@@ -85,7 +85,7 @@ namespace lib.ui.control
 
 		/// <summary>
 		/// Applies gridAttribute to the grid and, when column styles are given, makes the grid's
-		/// columns from them. Runs once; later calls do nothing.
+		/// columns from them (the column sets of its layout stay). Runs once; later calls do nothing.
 		/// </summary>
 		public void applyGridAttribute()
 		{
@@ -112,6 +112,7 @@ namespace lib.ui.control
 				{
 					l_table.Columns.Add(l_style.createColumn());
 				}
+				l_table.ColumnSets.AddRange(this.RootTable.ColumnSets);
 				this.RootTable = l_table;
 			}
 		}
