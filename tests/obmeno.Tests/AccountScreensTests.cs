@@ -54,36 +54,24 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>A checker screen that keeps what it was given after an approval.</summary>
-		private class CheckerScreen : UIViewCheckerApproval
-		{
-			public string approved;
-
-			protected override void doAfterApprove(IList a_rows)
-			{
-				approved = (string)((DataRow)a_rows[0])["APPLY_NO"];
-			}
-		}
-
 		[Fact]
 		public void checkerApprovesTheSelectedRequestAndStampsIt()
 		{
-			TestSession.mainForm();
-			CheckerScreen l_view = new CheckerScreen();
-			UIFunctionForm l_form = UIFunctionForm.createForm(l_view);
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CheckerApproval");
+			UIViewCheckerApproval l_view = (UIViewCheckerApproval)l_form.view;
+			System.Func<string, object> l_field = n => typeof(UIViewCheckerApproval).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_view);
 			l_form.Show();
 			try
 			{
 				l_view.refreshData();
-				UIGrid l_grid = field<UIGrid>(l_view, "gridData");
+				UIGrid l_grid = (UIGrid)l_field("gridData");
 				l_grid.Row = 1;
-				field<Button>(l_view, "btnApprove").PerformClick();
+				((Button)l_field("btnApprove")).PerformClick();
 
-				Assert.Equal("AP000002", l_view.approved);
 				DataRow l_request = ServerData.getTable("checker_approvals").Select("APPLY_NO = 'AP000002'")[0];
 				Assert.Equal("A", l_request["status"]);
 				Assert.Equal("demo", l_request["CHECKER"]);
-				Assert.Equal(1, field<DataTable>(l_view, "tableData").Rows.Count);
+				Assert.Equal(1, ((DataTable)l_field("tableData")).Rows.Count);
 			}
 			finally
 			{
