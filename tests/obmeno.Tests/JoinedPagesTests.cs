@@ -60,18 +60,20 @@ namespace obmeno.Tests
 		}
 	
 
-		/// <summary>The HK options price quote lists the option series that the user picks, a row a strike, with the Greeks against the future's price.</summary>
-		[Fact]
-		public void hkOptionsQuoteListsTheSeriesWithGreeks()
+		/// <summary>The HK (stock) options price quotes list the option series that the user picks, a row a strike, with the Greeks against the underlying's price.</summary>
+		[Theory]
+		[InlineData("MTS.PriceQuoteHKOptions", "HSI2701", 20000, 20200)]
+		[InlineData("MTS.PriceQuoteHKStockOptions", "TCH2701", 370, 380)]
+		public void hkOptionsQuotesListTheSeriesWithGreeks(string a_function, string a_series, int a_low, int a_high)
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.PriceQuoteHKOptions");
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			try
 			{
 				l_form.Show();
 				Application.DoEvents();
-				((ComboBox)l_form.view.Controls.Find("comboOptions", true)[0]).SelectedValue = "HSI2701";
+				((ComboBox)l_form.view.Controls.Find("comboOptions", true)[0]).SelectedValue = a_series;
 				DataTable l_rows = (DataTable)typeof(ViewPriceQuoteHKOptions).GetField("tablePQ", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
-				Assert.Equal(new decimal[] { 20000m, 20200m }, new decimal[] { Convert.ToDecimal(l_rows.Rows[0]["strike_price"]), Convert.ToDecimal(l_rows.Rows[1]["strike_price"]) });
+				Assert.Equal(new decimal[] { a_low, a_high }, new decimal[] { Convert.ToDecimal(l_rows.Rows[0]["strike_price"]), Convert.ToDecimal(l_rows.Rows[1]["strike_price"]) });
 				double l_low = Convert.ToDouble(l_rows.Rows[0]["c_delta"]);
 				double l_high = Convert.ToDouble(l_rows.Rows[1]["c_delta"]);
 				Assert.True(l_low > l_high && l_high > 0 && l_low < 1, l_low + " " + l_high);
