@@ -78,6 +78,7 @@ namespace obmeno.Tests
 				double l_high = Convert.ToDouble(l_rows.Rows[1]["c_delta"]);
 				Assert.True(l_low > l_high && l_high > 0 && l_low < 1, l_low + " " + l_high);
 				Assert.True(Convert.ToDouble(l_rows.Rows[0]["p_delta"]) < 0);
+				Assert.Contains("Reset Basic", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<MenuItem>(l_form.view.Controls.Find("gridData", true)[0].ContextMenu.MenuItems), i => i.Text));
 			}
 			finally
 			{

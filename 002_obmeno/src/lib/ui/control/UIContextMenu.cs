@@ -83,8 +83,16 @@ namespace lib.ui.control
 
 		#region Methods
 
+		/// <summary>Shows the message of each "=key" text that the designer gave the menu's items.</summary>
 		public virtual void initializeUI()
 		{
+			foreach (MenuItem l_item in this.MenuItems)
+			{
+				if (l_item.Text != null && l_item.Text.Length > 1 && l_item.Text[0] == '=')
+				{
+					l_item.Text = lib.info.ClientInfo.msg(l_item.Text.Substring(1));
+				}
+			}
 		}
 
 		public Control getParentControl()
