@@ -1,7 +1,9 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
+using lib.data;
 using lib.info;
 using lib.ui.control;
 using lib.ui.form;
@@ -87,6 +89,53 @@ namespace obmeno.ui
 		{
 			approveParams[DWApprove.CompleteDate] = lib.impl.DateTimeUtils.EMPTY_DATE_TIME;
 			ViewConfirm.Remark = "";
+		}
+
+		private static obmeno.order.ITradingEngine tradingEngine
+		{
+			get { return (obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine); }
+		}
+
+		/// <summary>
+		/// The cash movements the desk's conditions select (the named query ViewCashMoveApproval.GetCashMove): a
+		/// parameter that the SQL parameters map to a column under the SP alias ("SP.sett_stat") keeps the rows whose
+		/// column holds one of the names of the parameter's comma list; any other SQL parameter is a condition on its
+		/// column as it stands.
+		/// </summary>
+		private DataTable retrieveCashMoves(ParameterRow a_param, SqlParameterRow a_sql_param)
+		{
+			SqlParameterRow l_conditions = new SqlParameterRow();
+			foreach (string l_name in a_sql_param.names)
+			{
+				string l_column = a_sql_param[l_name] as string;
+				if (l_column != null && l_column.StartsWith("SP.") && a_param.contains(l_name))
+				{
+					List<string> l_values = new List<string>();
+					foreach (string l_value in System.Convert.ToString(a_param[l_name]).Split(','))
+					{
+						l_values.Add("'" + l_value.Trim().Replace("'", "''") + "'");
+					}
+					l_conditions.addSqlReplaceParameter(l_name + "_condition", l_column + " in (" + string.Join(",", l_values) + ")");
+				}
+				else
+				{
+					l_conditions.addParameter(l_name, a_sql_param[l_name]);
+				}
+			}
+			return ClientInfo.CurrentDBEngine.retrieveTable("ViewCashMoveApproval.GetCashMove", new ParameterRow(), l_conditions);
+		}
+
+		/// <summary>
+		/// Approves the movement of a_row: the engine books it with the statements of a_tran, then the calls the
+		/// desk added to a_tran run (a remark, an export).
+		/// </summary>
+		private void approveCashMove(DataRow a_row, lib.data.Transaction a_tran)
+		{
+			tradingEngine.approveCaccCash(System.Convert.ToString(a_row["id"]), a_tran);
+			foreach (lib.bizlet.RemoteCall l_step in a_tran.steps)
+			{
+				l_step.call();
+			}
 		}
 
 		/// <summary>Approve and reject act on the selected rows: enabled while there are any.</summary>

@@ -152,6 +152,7 @@ namespace obmeno.ui
             // The timer ticks once a second from initialisation onward.
             this.timer.Enabled = true;
             this.timer.Interval = 1000;
+            refreshScreen();
         }
 
         protected virtual void initRetreiveCondition(ParameterRow a_param, SqlParameterRow a_sql_param)
@@ -164,7 +165,16 @@ namespace obmeno.ui
 
         protected IList getSelectedRows()
         {
-            return null;
+            ArrayList l_rows = new ArrayList();
+            foreach (GridEXSelectedItem l_item in gridData.SelectedItems)
+            {
+                GridEXRow l_row = l_item.GetRow();
+                if (l_row != null && l_row.DataRow is System.Data.DataRowView)
+                {
+                    l_rows.Add(((System.Data.DataRowView)l_row.DataRow).Row);
+                }
+            }
+            return l_rows;
         }
 
         public override string getMiscSettings()
@@ -174,6 +184,13 @@ namespace obmeno.ui
 
         protected void refreshScreen()
         {
+            ParameterRow l_param = new ParameterRow();
+            SqlParameterRow l_sql_param = new SqlParameterRow();
+            initRetreiveCondition(l_param, l_sql_param);
+            tableData.Clear();
+            tableData.Merge(retrieveCashMoves(l_param, l_sql_param));
+            clearApprove();
+            handleBtnState();
         }
         
         private void btnRefresh_Click(object sender, System.EventArgs e)
@@ -183,12 +200,32 @@ namespace obmeno.ui
 
         private void btnApprove_Click(object sender, System.EventArgs e)
         {
+            foreach (System.Data.DataRow l_row in getSelectedRows())
+            {
+                TransactionCancelEventArgs l_args = new TransactionCancelEventArgs();
+                l_args.ApprovalTable = new ApprovalTable(tableData, l_row);
+                l_args.Tran = new Transaction();
+                if (BeforeApprove != null)
+                {
+                    BeforeApprove(this, l_args);
+                }
+                if (!l_args.Cancel)
+                {
+                    approveCashMove(l_row, l_args.Tran);
+                }
+            }
+            refreshScreen();
         }
 
-        protected UIGrid grid { get { return null; } }
+        protected UIGrid grid { get { return gridData; } }
 
         private void btnReject_Click(object sender, System.EventArgs e)
         {
+            foreach (System.Data.DataRow l_row in getSelectedRows())
+            {
+                tradingEngine.rejectCaccCash(System.Convert.ToString(l_row["id"]), null, ViewConfirm.Remark);
+            }
+            refreshScreen();
         }
 
         private void gridData_LoadingRow(object sender, RowLoadEventArgs e)
