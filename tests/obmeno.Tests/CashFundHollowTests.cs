@@ -88,5 +88,93 @@ namespace obmeno.Tests
 				l_desk.Dispose();
 			}
 		}
+			/// <summary>Types a_text in the box a_name of the screen and leaves the box, as a user tabbing on does.</summary>
+		private static void type(UIFunctionForm a_form, string a_name, string a_text)
+		{
+			Control l_box = a_form.view.Controls.Find(a_name, true)[0];
+			Assert.True(l_box.Focus());
+			l_box.Text = a_text;
+			Assert.True(a_form.view.SelectNextControl(l_box, true, true, true, true));
+			Application.DoEvents();
+			Assert.False(l_box.Focused);
+		}
+
+		private static void click(UIFunctionForm a_form, string a_name)
+		{
+			((Button)a_form.view.Controls.Find(a_name, true)[0]).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>A subscription filed on Fund Subscription (its fee from the fund by Calc) is listed in the fund order journal with its fee and units.</summary>
+		[Fact]
+		public void fundSubscriptionIsListedInTheFundOrderJournal()
+		{
+			UIFunctionForm l_entry = open("MTS.FundSubscription");
+			try
+			{
+				type(l_entry, "textBoxCacc", "c0001");
+				type(l_entry, "textBoxProductFund21", "ASIA01");
+				type(l_entry, "txtSubAmt", "20000");
+				click(l_entry, "btnCalc");
+				Assert.Equal(1.5m, ((lib.ui.control.UINumericTextBox)l_entry.view.Controls.Find("txtSubFee", true)[0]).getValue());
+				click(l_entry, "btnSave");
+			}
+			finally
+			{
+				l_entry.Dispose();
+			}
+			UIFunctionForm l_journal = open("MTS.FundOrderJournal");
+			try
+			{
+				ViewFundOrdersOf l_orders = new ViewFundOrdersOf(l_journal);
+				DataRow l_order = l_orders.table.Select("foorder_acct_no = 'C0001' and foorder_fund_code = 'ASIA01' and foorder_total_amt = 20000")[0];
+				Assert.Equal("B", l_order["foorder_buy_sell_action"]);
+				Assert.Equal(300m, l_order["foorder_handling_fee"]);
+				Assert.Equal(1576m, l_order["foorder_unit"]);
+				Assert.True(l_orders.grid.RowCount > 0);
+			}
+			finally
+			{
+				l_journal.Dispose();
+			}
+		}
+
+		/// <summary>The orders the fund order journal shows.</summary>
+		private class ViewFundOrdersOf
+		{
+			public DataTable table;
+			public DataGridView grid;
+
+			public ViewFundOrdersOf(UIFunctionForm a_journal)
+			{
+				obmeno.ui.ViewFundOrders l_view = (obmeno.ui.ViewFundOrders)a_journal.view.Controls.Find("viewFundOrders", false)[0];
+				table = l_view.dataTable;
+				grid = l_view.grid;
+			}
+		}
+
+		/// <summary>A redemption filed on Fund Redemption is worth its units at the fund's NAV, less the fee typed.</summary>
+		[Fact]
+		public void fundRedemptionIsFiledAtTheFundsNav()
+		{
+			DataTable l_orders = ServerData.getTable("fund_orders");
+			UIFunctionForm l_entry = open("MTS.FundRedemption");
+			try
+			{
+				type(l_entry, "txtCacc", "c0002");
+				type(l_entry, "textBoxProductFund21", "BOND02");
+				type(l_entry, "txtQty", "100");
+				type(l_entry, "txtRedemptionFee", "1");
+				click(l_entry, "btnSave");
+				DataRow l_order = l_orders.Select("foorder_acct_no = 'C0002' and foorder_buy_sell_action = 'S'")[0];
+				Assert.Equal(980m, l_order["foorder_total_amt"]);
+				Assert.Equal(9.8m, l_order["foorder_handling_fee"]);
+				Assert.Equal(970.2m, l_order["foorder_net_amt"]);
+			}
+			finally
+			{
+				l_entry.Dispose();
+			}
+		}
 	}
 }

@@ -71,7 +71,7 @@ namespace obmeno.Tests
 				l_fee.data_value = 1000m;
 				Assert.Equal("Error.InvalidSubFee", Assert.Throws<lib.exception.AppException>(() => l_save.PerformClick()).Message);
 				l_fee.data_value = 50m;
-				l_save.PerformClick();
+				Assert.NotEqual("Error.InvalidSubFee", Assert.Throws<lib.exception.AppException>(() => l_save.PerformClick()).Message);
 			}
 			finally
 			{

@@ -867,9 +867,9 @@ namespace Janus.Windows.GridEX
 			{
 				l_row.RowStyle.applyTo(e.CellStyle, Font);
 			}
-			if (l_cell.FormatStyle != null)
+			if (l_cell.m_formatStyle != null)
 			{
-				l_cell.FormatStyle.applyTo(e.CellStyle, Font);
+				l_cell.m_formatStyle.applyTo(e.CellStyle, Font);
 			}
 			if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
 			{

@@ -60,9 +60,10 @@ namespace Janus.Windows.GridEX
 			set { m_text = value; m_row.invalidate(); }
 		}
 
+		/// <summary>The cell's own style, made on first use (the row formatting of a screen sets its alignment and colours).</summary>
 		public GridEXFormatStyle FormatStyle
 		{
-			get { return m_formatStyle; }
+			get { return m_formatStyle ?? (m_formatStyle = new GridEXFormatStyle()); }
 			set { m_formatStyle = value; m_row.invalidate(); }
 		}
 

@@ -32,6 +32,7 @@ namespace obmeno.ui
 		public override void initializeUI() {
 			this.Text = "Fund Orders";
 			base.initializeUI();
+			refreshBook();
 		}
 
 		private void setSettingEffective() {
@@ -86,11 +87,12 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Assigning the data table only triggers column auto-size and a row count log in
-		/// ViewFundOrders, whatever value is passed.
+		/// Shows the fund orders filed (the named query ViewFundOrderJournal.GetFundOrders), the newest first.
 		/// </summary>
 		protected override void refreshBook() {
-			viewFundOrders.dataTable = null;
+			DataTable l_orders = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewFundOrderJournal.GetFundOrders", new ParameterRow());
+			l_orders.DefaultView.Sort = "foorder_entry_date DESC";
+			viewFundOrders.dataTable = l_orders.DefaultView.ToTable();
 		}
 
 		protected override bool isJournalOrder(DataRow a_row) {

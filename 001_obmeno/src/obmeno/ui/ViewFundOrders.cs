@@ -344,7 +344,20 @@ namespace obmeno.ui
 			a_grid.ForeColor = System.Drawing.Color.Black;
 		}
 
+		/// <summary>
+		/// Lays the order columns on the grid, which shows the rows of dataSource, formatted as they load.
+		/// </summary>
 		public override void initializeUI() {
+			initGrid(gridData);
+			// the other columns the row formatting reads, not shown
+			foreach (string l_key in new string[] { "foorder_ucid", "foorder_order_pwd", "foorder_acct_type", "foorder_mgt_fee_amt", "foorder_mkt_cut_off_time_descr" }) {
+				GridEXColumn l_column = new GridEXColumn(l_key);
+				l_column.Visible = false;
+				gridData.RootTable.Columns.Add(l_column);
+			}
+			gridData.LoadingRow += new RowLoadEventHandler(this.gridData_LoadingRow);
+			gridData.RowClick += new MouseEventHandler(this.gridData_RowClick);
+			gridData.DataSource = dataSource;
 		}
 
 		public void initBroadcastReceiver() {
@@ -391,14 +404,15 @@ namespace obmeno.ui
         }
 
         /// <summary>
-        /// The getter always returns null. Setting any value, including null, only resizes the
-        /// columns to data and headers and logs the row count.
+        /// The orders shown; setting them shows them and resizes the columns to data and headers.
         /// </summary>
         public DataTable dataTable {
             get {
-                return null;
+                return dataSource;
             }
             set {
+				dataSource = value ?? new DataTable();
+				gridData.DataSource = dataSource;
 				gridData.ColumnAutoSizeMode = ColumnAutoSizeMode.DataAndHeader;
 				gridData.AutoSizeColumns();
 				debugOut("Rows Count {0}", gridData.RowCount);

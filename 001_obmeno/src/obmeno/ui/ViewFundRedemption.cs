@@ -27,6 +27,7 @@ namespace obmeno.ui
 
 		public override void initializeUI()
 		{
+			this.textBoxProductFund21.setAutoCompleteSource(lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewFundSubscription.GetFundProduct", new lib.data.ParameterRow()));
 		}
 
 		public void setInfo(string a_client_acc_id, string a_product_code, decimal a_qty)
@@ -37,8 +38,37 @@ namespace obmeno.ui
 
 		#region Class Event Process Methods
 
+		/// <summary>
+		/// Files the redemption of the units typed of the fund picked for the client, at the fund's NAV, with the fee
+		/// typed (a percentage), and clears the units for the next order.
+		/// </summary>
 		private void btnSave_Click(object sender, EventArgs e)
 		{
+			System.Data.DataRow l_client = this.txtCacc.findClientInfo();
+			if (l_client == null)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Client");
+			}
+			System.Data.DataRow l_fund = this.textBoxProductFund21.DataRow();
+			if (l_fund == null)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Fund");
+			}
+			if (this.txtQty.getValue() <= 0)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Units");
+			}
+			FundOrderAction l_order = new FundOrderAction();
+			l_order.client_acc_id = (string)l_client["client_acc_id"];
+			l_order.product_id = (string)l_fund["product_code"];
+			l_order.bs_flag = "S";
+			l_order.qty = this.txtQty.getValue();
+			l_order.fee_rate = this.txtRedemptionFee.getValue();
+			l_order.price = Convert.ToDecimal(l_fund["nav_price"]);
+			l_order.status = "N";
+			l_order.input_channel = "MTS";
+			l_order.save(l_client, l_fund);
+			this.txtQty.Value = 0;
 		}
 
 		private void txtCacc_ValidatedValueChanged(object sender, EventArgs e)
@@ -159,6 +189,8 @@ namespace obmeno.ui
 			this.txtCacc = new obmeno.control.TextBoxClient();
 			this.lblCompCode = new System.Windows.Forms.Label();
 			this.cgCompCode = new lib.ui.control.UITextBox();
+			this.lblFund = new System.Windows.Forms.Label();
+			this.textBoxProductFund21 = new obmeno.control.TextBoxProductFund();
 			this.lblQty = new System.Windows.Forms.Label();
 			this.txtQty = new lib.ui.control.UINumericTextBox();
 			this.lblRedemptionFee = new System.Windows.Forms.Label();
@@ -197,35 +229,50 @@ namespace obmeno.ui
 			this.cgCompCode.Size = new System.Drawing.Size(120, 20);
 			this.cgCompCode.TabIndex = 1;
 			// 
+			// lblFund
+			// 
+			this.lblFund.Location = new System.Drawing.Point(8, 64);
+			this.lblFund.Name = "lblFund";
+			this.lblFund.Size = new System.Drawing.Size(96, 20);
+			this.lblFund.Text = "Fund";
+			// 
+			// textBoxProductFund21
+			// 
+			this.textBoxProductFund21.Location = new System.Drawing.Point(112, 62);
+			this.textBoxProductFund21.Name = "textBoxProductFund21";
+			this.textBoxProductFund21.Size = new System.Drawing.Size(120, 20);
+			this.textBoxProductFund21.TabIndex = 2;
+			this.textBoxProductFund21.Validated += new System.EventHandler(this.textBoxProductFund21_Validated);
+			// 
 			// lblQty
 			// 
-			this.lblQty.Location = new System.Drawing.Point(8, 64);
+			this.lblQty.Location = new System.Drawing.Point(8, 90);
 			this.lblQty.Name = "lblQty";
 			this.lblQty.Size = new System.Drawing.Size(96, 20);
 			this.lblQty.Text = "Units";
 			// 
 			// txtQty
 			// 
-			this.txtQty.Location = new System.Drawing.Point(112, 62);
+			this.txtQty.Location = new System.Drawing.Point(112, 88);
 			this.txtQty.Name = "txtQty";
 			this.txtQty.Size = new System.Drawing.Size(120, 20);
-			this.txtQty.TabIndex = 2;
+			this.txtQty.TabIndex = 3;
 			this.txtQty.TextChanged += new System.EventHandler(this.txtQty_TextChanged);
 			this.txtQty.Validated += new System.EventHandler(this.txtQty_Validated);
 			// 
 			// lblRedemptionFee
 			// 
-			this.lblRedemptionFee.Location = new System.Drawing.Point(8, 90);
+			this.lblRedemptionFee.Location = new System.Drawing.Point(8, 116);
 			this.lblRedemptionFee.Name = "lblRedemptionFee";
 			this.lblRedemptionFee.Size = new System.Drawing.Size(96, 20);
 			this.lblRedemptionFee.Text = "Redemption Fee";
 			// 
 			// txtRedemptionFee
 			// 
-			this.txtRedemptionFee.Location = new System.Drawing.Point(112, 88);
+			this.txtRedemptionFee.Location = new System.Drawing.Point(112, 114);
 			this.txtRedemptionFee.Name = "txtRedemptionFee";
 			this.txtRedemptionFee.Size = new System.Drawing.Size(120, 20);
-			this.txtRedemptionFee.TabIndex = 3;
+			this.txtRedemptionFee.TabIndex = 4;
 			this.txtRedemptionFee.Validated += new System.EventHandler(this.txtRedemptionFee_Validated);
 			// 
 			// btnSave
@@ -239,10 +286,10 @@ namespace obmeno.ui
 			// uiButtonFundRedempt
 			// 
 			this.uiButtonFundRedempt.Controls.Add(this.btnSave);
-			this.uiButtonFundRedempt.Location = new System.Drawing.Point(8, 118);
+			this.uiButtonFundRedempt.Location = new System.Drawing.Point(8, 144);
 			this.uiButtonFundRedempt.Name = "uiButtonFundRedempt";
 			this.uiButtonFundRedempt.Size = new System.Drawing.Size(224, 32);
-			this.uiButtonFundRedempt.TabIndex = 4;
+			this.uiButtonFundRedempt.TabIndex = 5;
 			// 
 			// ViewFundRedemption
 			// 
@@ -250,13 +297,15 @@ namespace obmeno.ui
 			this.Controls.Add(this.txtCacc);
 			this.Controls.Add(this.lblCompCode);
 			this.Controls.Add(this.cgCompCode);
+			this.Controls.Add(this.lblFund);
+			this.Controls.Add(this.textBoxProductFund21);
 			this.Controls.Add(this.lblQty);
 			this.Controls.Add(this.txtQty);
 			this.Controls.Add(this.lblRedemptionFee);
 			this.Controls.Add(this.txtRedemptionFee);
 			this.Controls.Add(this.uiButtonFundRedempt);
 			this.Name = "ViewFundRedemption";
-			this.Size = new System.Drawing.Size(248, 160);
+			this.Size = new System.Drawing.Size(248, 186);
 			this.uiButtonFundRedempt.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
@@ -265,6 +314,8 @@ namespace obmeno.ui
 		private obmeno.control.TextBoxClient txtCacc;
 		private System.Windows.Forms.Label lblCompCode;
 		private lib.ui.control.UITextBox cgCompCode;
+		private System.Windows.Forms.Label lblFund;
+		private obmeno.control.TextBoxProductFund textBoxProductFund21;
 		private System.Windows.Forms.Label lblQty;
 		private lib.ui.control.UINumericTextBox txtQty;
 		private System.Windows.Forms.Label lblRedemptionFee;

@@ -28,6 +28,7 @@ namespace obmeno.ui
 
 		public override void initializeUI()
 		{
+			this.textBoxProductFund21.setAutoCompleteSource(lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewFundSubscription.GetFundProduct", new lib.data.ParameterRow()));
 		}
 
 		/// <summary>
@@ -40,6 +41,40 @@ namespace obmeno.ui
 			this.RefreshTotalAmount();			
 			this.ValidateSubFee();
 			this.ValidatedMinSubAmnt();
+			this.saveSubscription();
+		}
+
+		/// <summary>
+		/// Files the subscription of the amount typed in the fund picked for the client, at the fund's NAV, and clears
+		/// the amount for the next order.
+		/// </summary>
+		private void saveSubscription()
+		{
+			DataRow l_client = this.textBoxCacc.findClientInfo();
+			if (l_client == null)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Client");
+			}
+			DataRow l_fund = this.textBoxProductFund21.DataRow();
+			if (l_fund == null)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Fund");
+			}
+			if (this.txtSubAmt.getValue() <= 0)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Amount");
+			}
+			FundOrderAction l_order = new FundOrderAction();
+			l_order.client_acc_id = (string)l_client["client_acc_id"];
+			l_order.product_id = (string)l_fund["product_code"];
+			l_order.bs_flag = "B";
+			l_order.order_amt = this.txtSubAmt.getValue();
+			l_order.fee_rate = this.txtSubFee.getValue();
+			l_order.price = Convert.ToDecimal(l_fund["nav_price"]);
+			l_order.status = "N";
+			l_order.input_channel = "MTS";
+			l_order.save(l_client, l_fund);
+			this.txtSubAmt.Value = 0;
 		}
 
 		private void txtCacc_ValidatedValueChanged(object sender, EventArgs e)
@@ -61,12 +96,32 @@ namespace obmeno.ui
 			}
 		}
 
+		/// <summary>
+		/// Runs on a worker thread: looks the client up and, back on the screen's thread, fills the company code with
+		/// the company (site) that holds the account.
+		/// </summary>
 		private void invokeAutoFillClientEnquiry(object state)
 		{
+			DataRow l_client = this.textBoxCacc.retrieveClientInfo(this.textBoxCacc.getFormattedClientAccCode());
+			if (l_client == null || this.IsDisposed)
+			{
+				return;
+			}
+			this.BeginInvoke((MethodInvoker)delegate
+			{
+				this.cgCompCode.Text = Convert.ToString(l_client["site_id"]);
+			});
 		}
 
+		/// <summary>
+		/// An empty fee takes the fund's least fee for the account.
+		/// </summary>
 		private void AutoLookupSubscriptionFee() 
 		{
+			if (this.txtSubFee.Text.Trim().Length == 0)
+			{
+				this.txtSubFee.Value = this.LookupMinSubFee(this.textBoxCacc.Text, this.textBoxProductFund21.Text);
+			}
 		}
 
 		private void txtSubFee_Validated(object sender, EventArgs e)
@@ -74,9 +129,13 @@ namespace obmeno.ui
 			this.ValidatedMinSubAmnt();
 		}
 
+		/// <summary>
+		/// The least fee of the fund picked (its min_sub_fee), 0 when it has none.
+		/// </summary>
 		private decimal LookupMinSubFee(string a_client_acc_id, string a_product_id) 
 		{
-			return 0;
+			DataRow l_fund = this.textBoxProductFund21.DataRow();
+			return l_fund == null || l_fund.IsNull("min_sub_fee") ? 0 : Convert.ToDecimal(l_fund["min_sub_fee"]);
 		}
 
 		private decimal LookupMaxSubFee(string a_client_acc_id, string a_product_id) 
@@ -199,9 +258,14 @@ namespace obmeno.ui
 
 		}
 
+		/// <summary>
+		/// Fills the fund's fee when none is typed and checks the fee and the amount as Save does.
+		/// </summary>
 		private void btnCalc_Click(object sender, EventArgs e)
 		{
-
+			this.AutoLookupSubscriptionFee();
+			this.ValidateSubFee();
+			this.ValidatedMinSubAmnt();
 		}
 
 		private void txtManagementFee_TextChanged(object sender, EventArgs e)
