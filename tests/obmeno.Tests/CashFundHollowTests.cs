@@ -176,5 +176,85 @@ namespace obmeno.Tests
 				l_entry.Dispose();
 			}
 		}
+			/// <summary>The BSS screens' OG drop-down lists the gateways; the one picked is the one the screen sends to.</summary>
+		[Fact]
+		public void bssGatewayDropDownListsTheGateways()
+		{
+			UIFunctionForm l_form = open("MTS.BSSMarketInfo");
+			try
+			{
+				ComboBox l_og = (ComboBox)l_form.view.Controls.Find("txtOG", true)[0];
+				Assert.Equal(ServerData.getTable("sites_bss_info").Rows.Count, l_og.Items.Count);
+				l_og.SelectedIndex = 1;
+				Assert.Equal("BSS2", l_og.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Withdraw All on the WELREVIA cash desk makes the entry a withdrawal of the client's whole cash; the small-amount desk refuses a deposit above its cap.</summary>
+		[Fact]
+		public void welreviaWithdrawAllAndSmallAmountCap()
+		{
+			UIFunctionForm l_form = open("MTS.CashMoveWELREVIA");
+			try
+			{
+				obmeno.ui.client.ViewCashMoveWELREVIA l_view = (obmeno.ui.client.ViewCashMoveWELREVIA)l_form.view;
+				field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0003");
+				DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+				l_move["ccy"] = "USD";
+				l_view.performTask(field<lib.ui.form.UITaskAction>(l_view, "tbWithdrawAll"));
+				Assert.Equal("Withdraw", l_move["tran_type"]);
+				Assert.Equal(80000m, l_move["amount"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			l_form = open("MTS.CashMoveSmallAmtWELREVIA");
+			try
+			{
+				obmeno.ui.client.ViewCashMoveWELREVIA l_view = (obmeno.ui.client.ViewCashMoveWELREVIA)l_form.view;
+				l_view.datasetControl.displayMessageAfterSave = false;
+				field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0001");
+				DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
+				l_move["tran_type"] = "Deposit";
+				l_move["ccy"] = "HKD";
+				l_move["amount"] = 5000000m;
+				int l_before = ServerData.getTable("cash_moves").Rows.Count;
+				Assert.Throws<lib.exception.AppException>(delegate { l_view.datasetControl.saveDataSet(); });
+				Assert.Equal(l_before, ServerData.getTable("cash_moves").Rows.Count);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Client Cash Hold holds the whole cash of the accounts in the range typed, and Release frees it.</summary>
+		[Fact]
+		public void clientCashHoldHoldsAndReleasesTheRangesCash()
+		{
+			DataRow l_cash = ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0003'")[0];
+			DataRow l_other = ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0002'")[0];
+			UIFunctionForm l_form = open("MTS.ClientCashHoldTALLEDEX");
+			try
+			{
+				type(l_form, "txtClientCode1", "C0003");
+				type(l_form, "txtClientCode2", "C0003");
+				click(l_form, "btnHoldFund");
+				Assert.Equal(l_cash["cash_bal"], l_cash["hold_amt"]);
+				Assert.Equal(0m, l_other["hold_amt"]);
+				click(l_form, "btnReleaseFund");
+				Assert.Equal(0m, l_cash["hold_amt"]);
+			}
+			finally
+			{
+				l_cash["hold_amt"] = 0m;
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -14,6 +14,7 @@ namespace obmeno.ui.client
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			smallAmountOnly = true;
 		}
 
 		#region Component Designer generated code

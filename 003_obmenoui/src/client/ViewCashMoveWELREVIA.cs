@@ -69,8 +69,28 @@ namespace obmeno.ui.client
 		private void resetAdditionalRemarkControl()
 		{
 		}
+		/// <summary>
+		/// Makes the entry a withdrawal of the client's whole available cash (balance less held) in the currency chosen.
+		/// </summary>
 		private void tbWithdrawAll_ActionPerformed(object sender, EventArgs e)
 		{
+			System.Data.DataRow l_client = getClientInfo();
+			if (l_client == null)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Client");
+			}
+			System.Data.DataRow l_move = currentEditingRow(tableMove);
+			decimal l_available = 0;
+			ITradingEngine l_engine = (ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+			foreach (System.Data.DataRow l_cash in l_engine.getCashPosition(l_client["client_acc_id"].ToString()).Rows)
+			{
+				if (l_cash["ccy"].ToString() == l_move["ccy"].ToString())
+				{
+					l_available = Library.toDecimal(l_cash["cash_bal"]) - Library.toDecimal(l_cash["hold_amt"]);
+				}
+			}
+			l_move["tran_type"] = "Withdraw";
+			l_move["amount"] = l_available;
 		}
 		#region Component Designer generated code
 		/// <summary>

@@ -21,14 +21,14 @@ namespace obmeno.ui.veltevel.control {
 
 		[System.ComponentModel.DefaultValue(null)]
 		public System.ComponentModel.IListSource bindingDataSource {
-			get { return null; }
-			set {}
+			get { return _bindingDataSource; }
+			set { _bindingDataSource = value; }
 		}
 
 		[System.ComponentModel.DefaultValue(null)]
 		public string bindingDataMember {
-			get { return null; }
-			set {}
+			get { return _bindingDataMember; }
+			set { _bindingDataMember = value; }
 		}
 
 		private System.ComponentModel.IListSource _bindingDataSource = null;
@@ -41,10 +41,27 @@ namespace obmeno.ui.veltevel.control {
 			set {}
 		}
 
+		/// <summary>
+		/// Lists the gateways to pick from, the first one picked.
+		/// </summary>
 		public virtual void initializeUI() {
+			base.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			bindDataSource();
         }
 
+		/// <summary>
+		/// Lists the OG codes of the gateways (the named query Lookup.BSSOG); with a binding data source, the
+		/// picked code follows its bindingDataMember.
+		/// </summary>
         public void bindDataSource() {
+			System.Data.DataTable l_ogs = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("Lookup.BSSOG", new lib.data.ParameterRow());
+			this.DisplayMember = "og_code";
+			this.ValueMember = "og_code";
+			this.DataSource = l_ogs;
+			if (_bindingDataSource != null && !string.IsNullOrEmpty(_bindingDataMember)) {
+				this.DataBindings.Clear();
+				this.DataBindings.Add("SelectedValue", _bindingDataSource.GetList(), _bindingDataMember);
+			}
         }
 
         public virtual void applyAntialiasingText() {

@@ -40,6 +40,7 @@ namespace obmeno.ui.client
 
 		private void btnReleaseFundNoAPI_Click(object sender, EventArgs e)
 		{
+			releaseSelectedFund(true, false, false);
 		}
 
 		/// <summary>
@@ -48,6 +49,36 @@ namespace obmeno.ui.client
 		/// </summary>
 		private void releaseSelectedFund(bool a_release_all, bool a_release_APICall, bool a_release_NoHandler)
 		{
+			holdClientCash(false);
+		}
+
+		/// <summary>
+		/// Holds the whole cash balance of each account whose code lies in the range typed (either end may be left
+		/// empty), or releases what is held: the statement ClientCashHold.Update on each currency's cash.
+		/// </summary>
+		private void holdClientCash(bool a_hold)
+		{
+			string l_from = txtClientCode1.Text.Trim().ToUpper();
+			string l_to = txtClientCode2.Text.Trim().ToUpper();
+			if (l_from.Length == 0 && l_to.Length == 0)
+			{
+				throw new lib.exception.AppException("Error.NullValue", "=Client");
+			}
+			lib.data.Transaction l_tran = new lib.data.Transaction();
+			foreach (System.Data.DataRow l_cash in lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewClientCashHoldTALLEDEX.GetCash", new lib.data.ParameterRow()).Rows)
+			{
+				string l_code = Convert.ToString(l_cash["client_acc_code"]);
+				if ((l_from.Length > 0 && string.CompareOrdinal(l_code, l_from) < 0) || (l_to.Length > 0 && string.CompareOrdinal(l_code, l_to) > 0))
+				{
+					continue;
+				}
+				lib.data.ParameterRow l_row = new lib.data.ParameterRow();
+				l_row.addParameter("client_acc_id", l_cash["client_acc_id"]);
+				l_row.addParameter("ccy", l_cash["ccy"]);
+				l_row.addParameter("hold_amt", a_hold ? Math.Max(Convert.ToDecimal(l_cash["cash_bal"]), 0m) : 0m);
+				l_tran.addSqlStatement("ClientCashHold.Update", l_row);
+			}
+			lib.info.ClientInfo.CurrentDBEngine.executeTransaction(l_tran);
 		}
 
 		private void debugOut(object a_msg, params object[] a_param)
@@ -60,6 +91,7 @@ namespace obmeno.ui.client
 
 		private void btnHoldFund_Click(object sender, EventArgs e)
 		{
+			holdClientCash(true);
 		}
 
 		private void resetForm()
