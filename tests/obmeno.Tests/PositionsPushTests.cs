@@ -99,7 +99,7 @@ namespace obmeno.Tests
 			}
 		}
 		[Fact]
-		public void bondOrderInputSaveFillsTheOrderReferences()
+		public void bondOrderInputSavePlacesTheOrderTyped()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputBond");
 			try
@@ -107,9 +107,15 @@ namespace obmeno.Tests
 				Assert.IsType<ViewOrderInputBond>(l_form.view);
 				l_form.Show();
 				Application.DoEvents();
+				l_form.view.Controls.Find("txtProductBond", true)[0].Text = "UST10Y";
+				((lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtQty", true)[0]).data_value = 5000m;
+				((lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtTradePriceClient", true)[0]).data_value = 98.5m;
 				((Button)l_form.view.Controls.Find("btnSave", true)[0]).PerformClick();
-				Assert.Equal("InOrdNo1001", l_form.view.Controls.Find("txtOrderNo", true)[0].Text);
-				Assert.Equal("1000000.00", l_form.view.Controls.Find("txtDecimalQtyRef", true)[0].Text);
+				string l_order_no = l_form.view.Controls.Find("txtOrderNo", true)[0].Text;
+				System.Data.DataRow l_order = obmeno.server.ServerData.getTable("bond_orders").Select("tran_id = '" + l_order_no + "'")[0];
+				Assert.Equal("UST10Y", l_order["product_id"]);
+				Assert.Equal(4925m, l_order["gross_amount"]);
+				Assert.Equal("5000.00", l_form.view.Controls.Find("txtDecimalQtyRef", true)[0].Text);
 			}
 			finally
 			{

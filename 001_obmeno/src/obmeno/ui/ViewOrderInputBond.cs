@@ -53,21 +53,44 @@ namespace obmeno.ui
 
     #region Event Handler
 
+    /// <summary>
+    /// Places the order typed (statement BondOrder.Insert) and shows its order number and the nominal as the
+    /// customer and decimal quantity references.
+    /// </summary>
     private void btnSave_Click(object sender, EventArgs e)
     {
-      txtOrderNo.Text = "InOrdNo1001";
-      txtTradePriceClient.Text = "3.1";
-      txtCustQtyRef.Text = "1000000";
-      txtDecimalQtyRef.Text = "1000000.00";
-
       // If validation fails, the save stops here and leaves the fields as they are.
       if (!isValidOrder())
       {
         return;
       }
-
-      
-
+      recalculateAmount();
+      decimal l_qty = txtQty.getValue();
+      decimal l_price = txtTradePriceClient.getValue();
+      lib.data.ParameterRow l_order = new lib.data.ParameterRow();
+      string l_tran_id = lib.info.ClientInfo.CurrentDBEngine.newSeqGuid();
+      l_order.addParameter("tran_id", l_tran_id);
+      l_order.addParameter("bs", "B");
+      l_order.addParameter("product_id", txtProductBond.Text.Trim().ToUpper());
+      l_order.addParameter("qty", l_qty);
+      l_order.addParameter("price", l_price);
+      l_order.addParameter("gross_amount", txtAmountClient.getValue());
+      l_order.addParameter("net_amt", txtAmountClient.getValue());
+      l_order.addParameter("ord_status", "N");
+      l_order.addParameter("trade_type", txtOrderType.Text);
+      l_order.addParameter("calc_mode", txtCalcModeClient.Text);
+      l_order.addParameter("remark", txtClientRemark.Text);
+      l_order.addParameter("internal_remark", txtInternalRemark.Text);
+      l_order.addParameter("login_name", lib.info.ClientInfo.CurrentLogonUser);
+      l_order.addParameter("input_channel", "MTS");
+      l_order.addParameter("create_time", DateTime.Now);
+      l_order.addParameter("trd_date", DateTime.Today);
+      lib.data.Transaction l_tran = new lib.data.Transaction();
+      l_tran.addSqlStatement("BondOrder.Insert", l_order);
+      lib.info.ClientInfo.CurrentDBEngine.executeTransaction(l_tran);
+      txtOrderNo.Text = l_tran_id;
+      txtCustQtyRef.Text = l_qty.ToString("0");
+      txtDecimalQtyRef.Text = l_qty.ToString("0.00");
     }
 
     private void invokeAutoFillClientEnquiry(object state)
@@ -130,10 +153,27 @@ namespace obmeno.ui
     /// </summary>
     private void recalculateAmount()
     {
+      // the price is per 100 of nominal, as on the amend screen: 5000 at 98.5 is 4925
+      txtAmountClient.Value = Math.Round(txtQty.getValue() * txtTradePriceClient.getValue() / 100, 2);
     }
 
+    /// <summary>
+    /// An order needs a bond, a nominal and a trade price above zero.
+    /// </summary>
     private bool isValidOrder()
     {
+      if (txtProductBond.Text.Trim().Length == 0)
+      {
+        throw new lib.exception.AppException("Error.NullValue", "=Bond");
+      }
+      if (txtQty.getValue() <= 0)
+      {
+        throw new lib.exception.AppException("Error.NullValue", "=Nominal");
+      }
+      if (txtTradePriceClient.getValue() <= 0)
+      {
+        throw new lib.exception.AppException("Error.NullValue", "=Price");
+      }
       return true;
     }
     #endregion //Private Method (Info)
