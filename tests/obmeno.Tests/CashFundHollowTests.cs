@@ -256,5 +256,52 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			/// <summary>A bond order placed on Bond Order Input is retrieved by its number on Bond Order Amend and amended, then cancelled on Bond Order Cancel.</summary>
+		[Fact]
+		public void bondOrderIsAmendedThenCancelled()
+		{
+			UIFunctionForm l_form = open("MTS.OrderInputBond");
+			string l_order_no;
+			try
+			{
+				type(l_form, "txtProductBond", "HKGB5Y");
+				type(l_form, "txtQty", "20000");
+				type(l_form, "txtTradePriceClient", "101");
+				click(l_form, "btnSave");
+				l_order_no = l_form.view.Controls.Find("txtOrderNo", true)[0].Text;
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			DataRow l_order = ServerData.getTable("bond_orders").Select("tran_id = '" + l_order_no + "'")[0];
+			Assert.Equal(20200m, l_order["gross_amount"]);
+			l_form = open("MTS.BondOrderAmend");
+			try
+			{
+				type(l_form, "txtOrderNo", l_order_no);
+				Assert.Equal(20000m, Convert.ToDecimal(((lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtQty", true)[0]).data_value));
+				type(l_form, "txtPrice", "99.5");
+				click(l_form, "btnUpdate");
+				Assert.Equal(99.5m, l_order["price"]);
+				Assert.Equal(19900m, l_order["gross_amount"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			l_form = open("MTS.BondOrderCancel");
+			try
+			{
+				type(l_form, "txtOrderNo", l_order_no);
+				click(l_form, "btnCancel");
+				Assert.Equal("X", l_order["ord_status"]);
+				Assert.Throws<obmeno.exception.InvalidOrderActionException>(() => ((Button)l_form.view.Controls.Find("btnCancel", true)[0]).PerformClick());
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -6,6 +6,8 @@ namespace obmeno.ui
 
 		private System.ComponentModel.IContainer components = null;
 		private lib.streaming.BroadcastSender broadcast_sender;
+		private System.Windows.Forms.Label lblOrderNo;
+		private lib.ui.control.UITextBox txtOrderNo;
 		private System.Windows.Forms.Label lblQty;
 		private System.Windows.Forms.Label lblPrice;
 		private System.Windows.Forms.Label lblAmount;
@@ -24,6 +26,8 @@ namespace obmeno.ui
 		{
 			this.components = new System.ComponentModel.Container();
 			this.broadcast_sender = new lib.streaming.BroadcastSender(this.components);
+			this.lblOrderNo = new System.Windows.Forms.Label();
+			this.txtOrderNo = new lib.ui.control.UITextBox();
 			this.lblQty = new System.Windows.Forms.Label();
 			this.lblPrice = new System.Windows.Forms.Label();
 			this.lblAmount = new System.Windows.Forms.Label();
@@ -35,16 +39,30 @@ namespace obmeno.ui
 			this.btnExit = new lib.ui.control.UIButton();
 			this.SuspendLayout();
 			// 
+			// lblOrderNo
+			// 
+			this.lblOrderNo.Location = new System.Drawing.Point(8, 12);
+			this.lblOrderNo.Name = "lblOrderNo";
+			this.lblOrderNo.Size = new System.Drawing.Size(80, 20);
+			this.lblOrderNo.Text = "Order No";
+			// 
+			// txtOrderNo
+			// 
+			this.txtOrderNo.Location = new System.Drawing.Point(96, 10);
+			this.txtOrderNo.Name = "txtOrderNo";
+			this.txtOrderNo.Size = new System.Drawing.Size(120, 20);
+			this.txtOrderNo.Validated += new System.EventHandler(this.txtOrderNo_Validated);
+			// 
 			// lblQty
 			// 
-			this.lblQty.Location = new System.Drawing.Point(8, 12);
+			this.lblQty.Location = new System.Drawing.Point(8, 38);
 			this.lblQty.Name = "lblQty";
 			this.lblQty.Size = new System.Drawing.Size(80, 20);
 			this.lblQty.Text = "Nominal";
 			// 
 			// txtQty
 			// 
-			this.txtQty.Location = new System.Drawing.Point(96, 10);
+			this.txtQty.Location = new System.Drawing.Point(96, 36);
 			this.txtQty.Name = "txtQty";
 			this.txtQty.Size = new System.Drawing.Size(120, 20);
 			this.txtQty.TabIndex = 0;
@@ -52,14 +70,14 @@ namespace obmeno.ui
 			// 
 			// lblPrice
 			// 
-			this.lblPrice.Location = new System.Drawing.Point(8, 38);
+			this.lblPrice.Location = new System.Drawing.Point(8, 64);
 			this.lblPrice.Name = "lblPrice";
 			this.lblPrice.Size = new System.Drawing.Size(80, 20);
 			this.lblPrice.Text = "Price";
 			// 
 			// txtPrice
 			// 
-			this.txtPrice.Location = new System.Drawing.Point(96, 36);
+			this.txtPrice.Location = new System.Drawing.Point(96, 62);
 			this.txtPrice.Name = "txtPrice";
 			this.txtPrice.Size = new System.Drawing.Size(120, 20);
 			this.txtPrice.TabIndex = 1;
@@ -67,7 +85,7 @@ namespace obmeno.ui
 			// 
 			// lblAmount
 			// 
-			this.lblAmount.Location = new System.Drawing.Point(8, 64);
+			this.lblAmount.Location = new System.Drawing.Point(8, 90);
 			this.lblAmount.Name = "lblAmount";
 			this.lblAmount.Size = new System.Drawing.Size(80, 20);
 			this.lblAmount.Text = "Amount";
@@ -75,14 +93,14 @@ namespace obmeno.ui
 			// txtAmount
 			// 
 			this.txtAmount.Enabled = false;
-			this.txtAmount.Location = new System.Drawing.Point(96, 62);
+			this.txtAmount.Location = new System.Drawing.Point(96, 88);
 			this.txtAmount.Name = "txtAmount";
 			this.txtAmount.Size = new System.Drawing.Size(120, 20);
 			this.txtAmount.TabIndex = 2;
 			// 
 			// btnUpdate
 			// 
-			this.btnUpdate.Location = new System.Drawing.Point(8, 96);
+			this.btnUpdate.Location = new System.Drawing.Point(8, 122);
 			this.btnUpdate.Name = "btnUpdate";
 			this.btnUpdate.Size = new System.Drawing.Size(64, 24);
 			this.btnUpdate.TabIndex = 3;
@@ -91,7 +109,7 @@ namespace obmeno.ui
 			// 
 			// btnCancel
 			// 
-			this.btnCancel.Location = new System.Drawing.Point(80, 96);
+			this.btnCancel.Location = new System.Drawing.Point(80, 122);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(64, 24);
 			this.btnCancel.TabIndex = 4;
@@ -100,7 +118,7 @@ namespace obmeno.ui
 			// 
 			// btnExit
 			// 
-			this.btnExit.Location = new System.Drawing.Point(152, 96);
+			this.btnExit.Location = new System.Drawing.Point(152, 122);
 			this.btnExit.Name = "btnExit";
 			this.btnExit.Size = new System.Drawing.Size(64, 24);
 			this.btnExit.TabIndex = 5;
@@ -109,6 +127,8 @@ namespace obmeno.ui
 			// 
 			// ViewBondOrderAmend
 			// 
+			this.Controls.Add(this.lblOrderNo);
+			this.Controls.Add(this.txtOrderNo);
 			this.Controls.Add(this.lblQty);
 			this.Controls.Add(this.txtQty);
 			this.Controls.Add(this.lblPrice);
@@ -119,7 +139,7 @@ namespace obmeno.ui
 			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.btnExit);
 			this.Name = "ViewBondOrderAmend";
-			this.Size = new System.Drawing.Size(232, 132);
+			this.Size = new System.Drawing.Size(232, 158);
 			this.ResumeLayout(false);
 		}
 
