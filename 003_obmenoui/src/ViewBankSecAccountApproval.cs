@@ -51,9 +51,26 @@ namespace obmeno.ui
 
 
         #region UIEvent
+        /// <summary>
+        /// Approves the selected pending transactions that no BeforeApprove handler cancels, with the remark typed.
+        /// </summary>
         private void btnApprove_Click(object sender, System.EventArgs e)
         {
-            
+            ArrayList l_rows = new ArrayList();
+            foreach (System.Data.DataRow l_row in getSelectedRows())
+            {
+                TransactionCancelEventArgs l_args = new TransactionCancelEventArgs();
+                if (BeforeApprove != null)
+                {
+                    BeforeApprove(this, l_args);
+                }
+                if (!l_args.Cancel)
+                {
+                    l_rows.Add(l_row);
+                }
+            }
+            BankSecTrxDesk.setStage(l_rows, "P", "A", taRemark.Text);
+            refreshScreen();
         }
 
         public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
@@ -62,7 +79,8 @@ namespace obmeno.ui
 
         private void btnReject_Click(object sender, System.EventArgs e)
         {
-           
+            BankSecTrxDesk.setStage(getSelectedRows(), "P", "R", taRemark.Text);
+            refreshScreen();
         }
         #endregion
 
@@ -204,6 +222,7 @@ namespace obmeno.ui
 
             // set visibility for back date transaction
                 this.chkBack.Visible = false;
+            refreshScreen();
         }
 
         #region Validator routine
@@ -255,7 +274,7 @@ namespace obmeno.ui
 
         protected IList getSelectedRows()
         {
-            return null;
+            return BankSecTrxDesk.selectedRows(gridData);
         }
 
         public override string getMiscSettings()
@@ -273,7 +292,16 @@ namespace obmeno.ui
         protected void refreshScreen()
         {
             TheApp.Invoke();
+            ParameterRow l_param = new ParameterRow();
+            initRetreiveCondition(l_param, new SqlParameterRow());
+            gridData.DataSource = BankSecTrxDesk.retrieve(trxType, l_param);
             taRemark.ResetText();
+        }
+
+        /// <summary>The type of the transactions the desk lists.</summary>
+        protected virtual string trxType
+        {
+            get { return "ACCOUNT"; }
         }
 
 
@@ -339,9 +367,13 @@ namespace obmeno.ui
             }
         }
 
+        /// <summary>
+        /// Marks the selected approved transactions as matched with the bank's record.
+        /// </summary>
         private void btnMatching_Click(object sender, EventArgs e)
         {
-            
+            BankSecTrxDesk.setStage(getSelectedRows(), "A", "M", taRemark.Text);
+            refreshScreen();
         }
 
         private void btnEnquiry_Click(object sender, EventArgs e)

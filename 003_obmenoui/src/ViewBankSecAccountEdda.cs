@@ -43,6 +43,11 @@ namespace obmeno.ui
         }
 
 
+        protected override string trxType
+        {
+            get { return "EDDA"; }
+        }
+
         public override void initializeUI()
         {
             base.initializeUI();

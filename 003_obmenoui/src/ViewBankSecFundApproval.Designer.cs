@@ -11,5 +11,6 @@ namespace obmeno.ui
 		protected UIButton btnMatching;
 		protected UIButton btnReject;
 		private UITextBox taRemark;
+		private UIGrid gridData;
 	}
 }

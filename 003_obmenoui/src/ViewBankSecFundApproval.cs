@@ -53,9 +53,26 @@ namespace obmeno.ui
 
 
         #region UIEvent
+        /// <summary>
+        /// Approves the selected pending transactions that no BeforeApprove handler cancels, with the remark typed.
+        /// </summary>
         private void btnApprove_Click(object sender, System.EventArgs e)
         {
-            
+            ArrayList l_rows = new ArrayList();
+            foreach (System.Data.DataRow l_row in getSelectedRows())
+            {
+                TransactionCancelEventArgs l_args = new TransactionCancelEventArgs();
+                if (BeforeApprove != null)
+                {
+                    BeforeApprove(this, l_args);
+                }
+                if (!l_args.Cancel)
+                {
+                    l_rows.Add(l_row);
+                }
+            }
+            BankSecTrxDesk.setStage(l_rows, "P", "A", taRemark.Text);
+            refreshScreen();
         }
         public delegate void TransactionCancelEventHandler(object sender, TransactionCancelEventArgs e);
 
@@ -63,7 +80,8 @@ namespace obmeno.ui
 
         private void btnReject_Click(object sender, System.EventArgs e)
         {
-            
+            BankSecTrxDesk.setStage(getSelectedRows(), "P", "R", taRemark.Text);
+            refreshScreen();
         }
         #endregion
 
@@ -88,6 +106,7 @@ namespace obmeno.ui
             this.btnMatching = new UIButton();
             this.btnReject = new UIButton();
             this.taRemark = new UITextBox();
+            this.gridData = new UIGrid();
             this.SuspendLayout();
             // 
             // toolStrip
@@ -127,9 +146,15 @@ namespace obmeno.ui
             this.taRemark.Location = new System.Drawing.Point(8, 64);
             this.taRemark.Size = new System.Drawing.Size(400, 60);
             // 
+            // gridData
+            // 
+            this.gridData.Name = "gridData";
+            this.gridData.Location = new System.Drawing.Point(8, 130);
+            this.gridData.Size = new System.Drawing.Size(600, 300);
+            // 
             // ViewBankSecFundApproval
             // 
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.btnReject, this.taRemark, this.toolStrip });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkBack, this.btnMatching, this.btnReject, this.taRemark, this.gridData, this.toolStrip });
             this.SetName("ViewBankSecFundApproval");
             this.ResumeLayout(false);
         }
@@ -203,6 +228,7 @@ namespace obmeno.ui
 
             // set visibility for back date transaction
                 this.chkBack.Visible = false;
+            refreshScreen();
         }
 
         #region Validator routine
@@ -254,7 +280,7 @@ namespace obmeno.ui
 
         protected IList getSelectedRows()
         {
-            return null;
+            return BankSecTrxDesk.selectedRows(gridData);
         }
 
         public override string getMiscSettings()
@@ -272,6 +298,9 @@ namespace obmeno.ui
         protected void refreshScreen()
         {
             TheApp.Invoke();
+            ParameterRow l_param = new ParameterRow();
+            initRetreiveCondition(l_param, new SqlParameterRow());
+            gridData.DataSource = BankSecTrxDesk.retrieve("FUND", l_param);
             taRemark.ResetText();
         }
 
@@ -289,7 +318,7 @@ namespace obmeno.ui
         {
             get
             {
-                return null;
+                return this.gridData;
             }
         }
 
@@ -334,9 +363,13 @@ namespace obmeno.ui
             }
         }
 
+        /// <summary>
+        /// Marks the selected approved transactions as matched with the bank's record.
+        /// </summary>
         private void btnMatching_Click(object sender, EventArgs e)
         {
-            
+            BankSecTrxDesk.setStage(getSelectedRows(), "A", "M", taRemark.Text);
+            refreshScreen();
         }
 
         private void btnEnquiry_Click(object sender, EventArgs e)

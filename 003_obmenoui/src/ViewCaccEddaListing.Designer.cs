@@ -6,5 +6,6 @@ namespace obmeno.ui
 	{
 		protected UIButton btnMatching;
 		private UITextBox taRemark;
+		private UIGrid gridData;
 	}
 }

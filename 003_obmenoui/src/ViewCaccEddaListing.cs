@@ -68,6 +68,7 @@ namespace obmeno.ui
         {
             this.btnMatching = new UIButton();
             this.taRemark = new UITextBox();
+            this.gridData = new UIGrid();
             this.SuspendLayout();
             // 
             // btnMatching
@@ -75,6 +76,7 @@ namespace obmeno.ui
             this.btnMatching.Name = "btnMatching";
             this.btnMatching.Text = "Matching";
             this.btnMatching.Location = new System.Drawing.Point(8, 30);
+            this.btnMatching.Click += new System.EventHandler(this.btnMatching_Click);
             // 
             // taRemark
             // 
@@ -83,9 +85,15 @@ namespace obmeno.ui
             this.taRemark.Location = new System.Drawing.Point(8, 64);
             this.taRemark.Size = new System.Drawing.Size(400, 60);
             // 
+            // gridData
+            // 
+            this.gridData.Name = "gridData";
+            this.gridData.Location = new System.Drawing.Point(8, 130);
+            this.gridData.Size = new System.Drawing.Size(600, 300);
+            // 
             // ViewCaccEddaListing
             // 
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnMatching, this.taRemark });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnMatching, this.taRemark, this.gridData });
             this.SetName("ViewCaccEddaListing");
             this.ResumeLayout(false);
         }
@@ -123,6 +131,7 @@ namespace obmeno.ui
                     this.Text = this.title;
                     break;
             }
+            refreshScreen();
         }
 
         #region Validator routine
@@ -174,7 +183,7 @@ namespace obmeno.ui
 
         protected IList getSelectedRows()
         {
-            return null;
+            return BankSecTrxDesk.selectedRows(gridData);
         }
 
         public override string getMiscSettings()
@@ -192,6 +201,9 @@ namespace obmeno.ui
         protected void refreshScreen()
         {
             TheApp.Invoke();
+            ParameterRow l_param = new ParameterRow();
+            initRetreiveCondition(l_param, new SqlParameterRow());
+            gridData.DataSource = BankSecTrxDesk.retrieve("EDDA", l_param);
             taRemark.ResetText();
         }
 
@@ -209,8 +221,17 @@ namespace obmeno.ui
         {
             get
             {
-                return null;
+                return this.gridData;
             }
+        }
+
+        /// <summary>
+        /// Marks the selected approved eDDA instructions as matched with the bank's record.
+        /// </summary>
+        private void btnMatching_Click(object sender, EventArgs e)
+        {
+            BankSecTrxDesk.setStage(getSelectedRows(), "A", "M", taRemark.Text);
+            refreshScreen();
         }
 
        

@@ -303,5 +303,43 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+			/// <summary>The bank-securities desks list their transactions; the one selected moves on by the button pressed, with the remark typed.</summary>
+		[Theory]
+		[InlineData("MTS.BankSecAccountApproval", "BS0001", "gsApprove", "A")]
+		[InlineData("MTS.BankSecFundApproval", "BS0004", "btnReject", "R")]
+		[InlineData("MTS.BankSecAccountEdda", "BS0005", "gsApprove", "A")]
+		[InlineData("MTS.CaccEddaListing", "BS0006", "btnMatching", "M")]
+		public void bankSecuritiesDeskMovesTheSelectedTransaction(string a_function, string a_trx_id, string a_button, string a_stage)
+		{
+			DataRow l_trx = ServerData.getTable("bank_sec_trx").Select("trx_id = '" + a_trx_id + "'")[0];
+			object l_before = l_trx["STAGE"];
+			UIFunctionForm l_form = open(a_function);
+			try
+			{
+				DataGridView l_grid = field<DataGridView>(l_form.view, "gridData");
+				int l_index = rowOf(l_grid, "trx_id", a_trx_id);
+				Assert.True(l_index >= 0);
+				l_grid.ClearSelection();
+				l_grid.Rows[l_index].Selected = true;
+				l_form.view.Controls.Find("taRemark", true)[0].Text = "checked with bank";
+				object l_button = field<object>(l_form.view, a_button);
+				if (l_button is ToolStripButton)
+				{
+					((ToolStripButton)l_button).PerformClick();
+				}
+				else
+				{
+					((Button)l_button).PerformClick();
+				}
+				Assert.Equal(a_stage, l_trx["STAGE"]);
+				Assert.Equal("checked with bank", l_trx["remark"]);
+				Assert.Equal(a_stage, ((DataTable)((lib.ui.control.UIGrid)l_grid).DataSource).Select("trx_id = '" + a_trx_id + "'")[0]["STAGE"]);
+			}
+			finally
+			{
+				l_trx["STAGE"] = l_before;
+				l_form.Dispose();
+			}
+		}
 	}
 }
