@@ -32,6 +32,7 @@ namespace obmeno.ui
 		public override void initializeUI() {
 			this.Text = "Fund Orders";
 			base.initializeUI();
+			viewFundOrders.initBroadcastReceiver();
 			refreshBook();
 		}
 

@@ -345,7 +345,7 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Lays the order columns on the grid, which shows the rows of dataSource, formatted as they load.
+		/// Lays the order columns on the grid, which shows the rows of dataSource.
 		/// </summary>
 		public override void initializeUI() {
 			initGrid(gridData);
@@ -355,12 +355,17 @@ namespace obmeno.ui
 				l_column.Visible = false;
 				gridData.RootTable.Columns.Add(l_column);
 			}
-			gridData.LoadingRow += new RowLoadEventHandler(this.gridData_LoadingRow);
-			gridData.RowClick += new MouseEventHandler(this.gridData_RowClick);
 			gridData.DataSource = dataSource;
 		}
 
+		/// <summary>
+		/// Hooks the grid's events: its rows formatted as they load, clicks and edits passed on to the book, as the
+		/// trade view does.
+		/// </summary>
 		public void initBroadcastReceiver() {
+			gridData.LoadingRow += new RowLoadEventHandler(this.gridData_LoadingRow);
+			gridData.RowClick += new MouseEventHandler(this.gridData_RowClick);
+			gridData.EditingCell += new Janus.Windows.GridEX.EditingCellEventHandler(this.gridData_EditingCell);
 		}
 
 		protected override void Dispose(bool disposing) {
