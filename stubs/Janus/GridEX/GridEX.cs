@@ -22,6 +22,7 @@ namespace Janus.Windows.GridEX
 		private object m_dataSource;
 		private string m_dataMember = "";
 		private GridEXTable m_rootTable;
+		private Dictionary<string, GridEXColumn> m_addedColumns = new Dictionary<string, GridEXColumn>();
 		private bool m_autoColumns;
 		private bool m_building;
 		private GridEXLayout m_designTimeLayout;
@@ -282,6 +283,25 @@ namespace Janus.Windows.GridEX
 			{
 				a_layout.applyTo(this);
 			}
+		}
+
+		/// <summary>
+		/// The column (not of the root table) standing for a column that a screen added straight to the grid's
+		/// columns with this name; null when the grid has no such column.
+		/// </summary>
+		internal GridEXColumn addedColumn(string a_key)
+		{
+			if (a_key == null || !Columns.Contains(a_key))
+			{
+				return null;
+			}
+			GridEXColumn l_column;
+			if (!m_addedColumns.TryGetValue(a_key, out l_column))
+			{
+				l_column = new GridEXColumn(a_key);
+				m_addedColumns[a_key] = l_column;
+			}
+			return l_column;
 		}
 
 		/// <summary>Rebuilds the DataGridView columns from the root table's columns, by position.</summary>

@@ -14,13 +14,21 @@ namespace Janus.Windows.GridEX
 			m_row = a_row;
 		}
 
-		/// <summary>The cell of the column with this key, or null when the table has no such column.</summary>
+		/// <summary>
+		/// The cell of the column with this key: a column of the table, else a column that the screen added
+		/// straight to the grid's columns (a cell that holds the value and text set on it); null when there is neither.
+		/// </summary>
 		public GridEXCell this[string a_key]
 		{
 			get
 			{
 				GridEXTable l_table = m_row.Table;
-				return l_table == null ? null : this[l_table.Columns[a_key]];
+				if (l_table == null)
+				{
+					return null;
+				}
+				GridEXColumn l_column = l_table.Columns[a_key];
+				return this[l_column ?? m_row.GridEX.addedColumn(a_key)];
 			}
 		}
 
