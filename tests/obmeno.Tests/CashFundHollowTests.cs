@@ -46,10 +46,13 @@ namespace obmeno.Tests
 			return -1;
 		}
 
-		/// <summary>A deposit filed on Cash Movement waits on the deposit approval desk; approved there, it is booked and leaves the desk.</summary>
-		[Fact]
-		public void depositFiledOnCashMovementIsApprovedOnTheDesk()
+		/// <summary>A movement filed on Cash Movement waits on the approval desk; approved there, it is booked (the WELREVIA withdrawal desk also exports it) and leaves the desk.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveDepositApproval", "Deposit", 4321, 0)]
+		[InlineData("MTS.CashMoveWithdrawApprovalWELREVIA", "Withdraw", 1234, 1)]
+		public void movementFiledOnCashMovementIsApprovedOnTheDesk(string a_desk, string a_type, int a_amount, int a_exports)
 		{
+			int l_exports = ServerData.getTable("cash_move_exports").Rows.Count;
 			DataTable l_moves = ServerData.getTable("cash_moves");
 			UIFunctionForm l_entry = open("MTS.CashMove");
 			string l_id;
@@ -59,9 +62,9 @@ namespace obmeno.Tests
 				l_view.datasetControl.displayMessageAfterSave = false;
 				field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0002");
 				DataRow l_move = l_view.datasetControl.DataTable.Rows[0];
-				l_move["tran_type"] = "Deposit";
+				l_move["tran_type"] = a_type;
 				l_move["ccy"] = "HKD";
-				l_move["amount"] = 4321m;
+				l_move["amount"] = (decimal)a_amount;
 				int l_before = l_moves.Rows.Count;
 				Assert.True(l_view.datasetControl.saveDataSet());
 				l_id = (string)l_moves.Rows[l_before]["id"];
@@ -71,7 +74,7 @@ namespace obmeno.Tests
 				l_entry.Dispose();
 			}
 
-			UIFunctionForm l_desk = open("MTS.CashMoveDepositApproval");
+			UIFunctionForm l_desk = open(a_desk);
 			try
 			{
 				DataGridView l_grid = field<DataGridView>(l_desk.view, "gridData");
@@ -82,6 +85,7 @@ namespace obmeno.Tests
 				field<Button>(l_desk.view, "btnApprove").PerformClick();
 				Assert.Equal("A", l_moves.Select("id = '" + l_id + "'")[0]["status"]);
 				Assert.Equal(-1, rowOf(l_grid, "id", l_id));
+				Assert.Equal(l_exports + a_exports, ServerData.getTable("cash_move_exports").Rows.Count);
 			}
 			finally
 			{
