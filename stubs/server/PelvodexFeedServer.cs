@@ -4,8 +4,10 @@
 // obmeno.pricefeed.Pelvodex.PriceFeed ("<seq>|<command>|<argument>..."): "mtsno_delay" (no answer), "LOGON|token"
 // answered "LOGON|OK" or "LOGON|FAIL|invalid token", "KEEPALIVE" answered "KEEPALIVE", and the feed requests of
 // MessageUtil ("FEED|LIVE_FEED|REGISTER_PRODUCT|<request>|<host>|<N/Y>|<fields>|<id,...>"), answered per product id
-// ("<exchange>_<product>") from data/product.tsv: "QUOTE|<request>|<id>|<name>|<nominal>|<prev close>" on a
-// registration, "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a
+// ("<exchange>_<product>") from data/product.tsv: "QUOTE|<request>|<id>|<field>=<value>|..." on a registration,
+// the fields (MKDField wire codes) being the product's name, type and kind, currency, lot size, nominal, previous close,
+// change, bid, ask and spreads, its queues from the open orders (ordBk_bid/ordBk_ask, "price,quantity,orders@...") and its day from
+// the trades (day open/high/low, volume, turnover, the last trade and TT_sum, "time,price,quantity@..."), "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a
 // product that is not listed.
 using System;
 using System.Collections.Generic;
@@ -17,6 +19,7 @@ using System.Text;
 using lib.info;
 using lib.streaming;
 using lib.util;
+using obmeno.pricefeed.Pelvodex;
 
 namespace obmeno.server
 {
@@ -163,7 +166,7 @@ namespace obmeno.server
 					{
 						a_client.products.Add(l_id);
 					}
-					send(a_client, "QUOTE|" + l_requestId + "|" + l_id + "|" + l_product["name"] + "|" + toText(l_product["nominal"]) + "|" + toText(l_product["prev_close"]));
+					send(a_client, "QUOTE|" + l_requestId + "|" + l_id + quoteFields(l_product));
 				}
 				else if (l_request == "DEREGISTER_PRODUCT")
 				{
@@ -198,6 +201,113 @@ namespace obmeno.server
 				}
 			}
 			return null;
+		}
+
+		/// <summary>The quote's fields of a product: "|<code>=<value>" each.</summary>
+		private static string quoteFields(DataRow a_product)
+		{
+			decimal l_nominal = Library.toDecimal(a_product["nominal"]);
+			decimal l_prevClose = Library.toDecimal(a_product["prev_close"]);
+			StringBuilder l_text = new StringBuilder();
+			appendField(l_text, MKDField.eng_name, a_product["name"]);
+			appendField(l_text, MKDField.exch_prod_type, a_product["product_type"]);
+			appendField(l_text, MKDField.ins_type, (int)insType(Library.toString(a_product["product_type"])));
+			appendField(l_text, MKDField.currency, a_product["ccy"]);
+			appendField(l_text, MKDField.lot_size, toText(a_product["lot_size"]));
+			appendField(l_text, MKDField.nominal, toText(l_nominal));
+			appendField(l_text, MKDField.prev_cls, toText(l_prevClose));
+			appendField(l_text, MKDField.chg, toText(l_nominal - l_prevClose));
+			appendField(l_text, MKDField.chg_pct, l_prevClose == 0 ? "0" : toText(Math.Round((l_nominal - l_prevClose) * 100 / l_prevClose, 2)));
+			appendField(l_text, MKDField.bid, toText(a_product["bid"]));
+			appendField(l_text, MKDField.ask, toText(a_product["ask"]));
+			appendField(l_text, MKDField.sprd_up, toText(a_product["spread"]));
+			appendField(l_text, MKDField.sprd_down, toText(a_product["spread"]));
+			string l_productId = Library.toString(a_product["product_id"]);
+			appendField(l_text, MKDField.ordBk_bid, queue(l_productId, "B", a_product["bid"]));
+			appendField(l_text, MKDField.ordBk_ask, queue(l_productId, "S", a_product["ask"]));
+			DataTable l_trades = ServerData.getTable("trades");
+			List<string> l_ticks = new List<string>();
+			decimal l_vol = 0, l_turnover = 0, l_high = 0, l_low = 0, l_open = 0;
+			lock (l_trades)
+			{
+				foreach (DataRow l_trade in l_trades.Select("product_id = '" + l_productId.Replace("'", "''") + "'", "trade_time"))
+				{
+					decimal l_price = Library.toDecimal(l_trade["price"]);
+					l_open = l_ticks.Count == 0 ? l_price : l_open;
+					l_high = l_ticks.Count == 0 ? l_price : Math.Max(l_high, l_price);
+					l_low = l_ticks.Count == 0 ? l_price : Math.Min(l_low, l_price);
+					l_vol += Library.toDecimal(l_trade["qty"]);
+					l_turnover += Library.toDecimal(l_trade["amount"]);
+					l_ticks.Add(((DateTime)l_trade["trade_time"]).ToString("HH:mm:ss") + "," + toText(l_price) + "," + toText(l_trade["qty"]));
+				}
+			}
+			if (l_ticks.Count > 0)
+			{
+				appendField(l_text, MKDField.day_open, toText(l_open));
+				appendField(l_text, MKDField.day_high, toText(l_high));
+				appendField(l_text, MKDField.day_low, toText(l_low));
+				appendField(l_text, MKDField.day_vol, toText(l_vol));
+				appendField(l_text, MKDField.day_turn, toText(l_turnover));
+				appendField(l_text, MKDField.TT_sum, String.Join("@", l_ticks.ToArray()));
+			}
+			return l_text.ToString();
+		}
+
+		/// <summary>The queue of a side: the quoted price first, then the open orders' prices, "price,quantity,orders" each, '@' between.</summary>
+		private static string queue(string a_productId, string a_side, object a_quoted)
+		{
+			SortedDictionary<decimal, decimal[]> l_levels = new SortedDictionary<decimal, decimal[]>();
+			if (Library.toDecimal(a_quoted) > 0)
+			{
+				l_levels[Library.toDecimal(a_quoted)] = new decimal[2];
+			}
+			DataTable l_orders = ServerData.getTable("orders");
+			lock (l_orders)
+			{
+				foreach (DataRow l_order in l_orders.Rows)
+				{
+					if (Library.toString(l_order["product_id"]) != a_productId || Library.toString(l_order["bs_flag"]) != a_side || Library.toDecimal(l_order["outstand_qty"]) <= 0 || Library.toString(l_order["order_status"]) != obmeno.order.OrderStatus.Queued)
+					{
+						continue;
+					}
+					decimal l_price = Library.toDecimal(l_order["price"]);
+					if (!l_levels.ContainsKey(l_price))
+					{
+						l_levels[l_price] = new decimal[2];
+					}
+					l_levels[l_price][0] += Library.toDecimal(l_order["outstand_qty"]);
+					l_levels[l_price][1]++;
+				}
+			}
+			List<string> l_items = new List<string>();
+			foreach (KeyValuePair<decimal, decimal[]> l_level in l_levels)
+			{
+				l_items.Add(toText(l_level.Key) + "," + toText(l_level.Value[0]) + "," + toText(l_level.Value[1]));
+			}
+			if (a_side == "B")
+			{
+				l_items.Reverse();
+			}
+			return String.Join("@", l_items.ToArray());
+		}
+
+		/// <summary>The feed's kind of a product type of the product list.</summary>
+		private static MKDInstType insType(string a_productType)
+		{
+			switch (a_productType)
+			{
+				case "FUT":
+					return MKDInstType.Futures;
+				case "OPT":
+					return MKDInstType.Options;
+				default:
+					return MKDInstType.Equity;
+			}
+		}
+
+		private static void appendField(StringBuilder a_text, MKDField a_field, object a_value)
+		{
+			a_text.Append('|').Append((int)a_field).Append('=').Append(Library.toString(a_value));
 		}
 
 		private static string toText(object a_value)

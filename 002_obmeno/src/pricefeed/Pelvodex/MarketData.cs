@@ -146,19 +146,23 @@ namespace obmeno.pricefeed.Pelvodex
         {
         }
 
+        /// <summary>Sets the exchange and product of the data; false when either is empty.</summary>
         public bool setKey(string a_exch, string a_prod)
         {
-            return true;
+            this.ExchangeCode = a_exch;
+            this.ProductCode = a_prod;
+            return !String.IsNullOrEmpty(a_exch) && !String.IsNullOrEmpty(a_prod);
         }
 
+        /// <summary>The product id "<exchange>_<product>" that the receivers register.</summary>
         public string getKey()
         {
-            return null;
+            return this.ExchangeCode + "_" + this.ProductCode;
         }
 
         public bool isFieldPresent(MKDField a_field)
         {
-            return true;
+            return this.eh != null && this.eh.ContainsKey(a_field);
         }
 
         public bool isFieldPresent(int a_field)
@@ -186,14 +190,21 @@ namespace obmeno.pricefeed.Pelvodex
         /// </summary>
         public void setField(MKDField a_field, object a_value, bool a_updTTL = true)
         {
+            if (this.eh == null)
+            {
+                this.eh = new ConcurrentDictionary<MKDField, object>();
+            }
+            this.eh[a_field] = a_value;
         }
         public void setField(int a_field, object a_value)
         {
         }
 
+        /// <summary>The value of a field, or null when the data does not carry it.</summary>
         public object getField(MKDField a_field)
         {
-            return null;
+            object l_value;
+            return this.eh != null && this.eh.TryGetValue(a_field, out l_value) ? l_value : null;
         }
         
         public object getField(int a_field)
@@ -302,9 +313,33 @@ namespace obmeno.pricefeed.Pelvodex
         }
         #endregion
 
+        /// <summary>
+        /// The data of a feed quote "QUOTE|<request>|<exchange>_<product>|<field code>=<value>|...", the field codes
+        /// being MKDField's wire codes; null for any other text.
+        /// </summary>
         public static MarketData toMarketData(string a_raw_str)
         {
-            return null;
+            string[] l_parts = a_raw_str.Split('|');
+            if (l_parts.Length < 3 || l_parts[0] != "QUOTE")
+            {
+                return null;
+            }
+            int l_split = l_parts[2].IndexOf('_');
+            MarketData l_data = new MarketData();
+            if (l_split <= 0 || !l_data.setKey(l_parts[2].Substring(0, l_split), l_parts[2].Substring(l_split + 1)))
+            {
+                return null;
+            }
+            for (int i = 3; i < l_parts.Length; i++)
+            {
+                int l_eq = l_parts[i].IndexOf('=');
+                int l_code;
+                if (l_eq > 0 && Int32.TryParse(l_parts[i].Substring(0, l_eq), out l_code))
+                {
+                    l_data.setField((MKDField)l_code, l_parts[i].Substring(l_eq + 1));
+                }
+            }
+            return l_data;
         }
 
         public static MarketData toMarketData(BinMessage a_msg)

@@ -30,10 +30,20 @@ namespace obmeno.pricefeed.Pelvodex
         }
 
         /// <summary>
-        /// The agent of the name that the receivers' settings give (mkd_receiver.MarketDataAgent_Name).
+        /// The agent of the name that the receivers' settings give (mkd_receiver.MarketDataAgent_Name): its
+        /// connector goes to the feed at the price quote server's host and the port PortPelvodexFeed, logging on
+        /// with the user's token, when the first product is registered.
         /// </summary>
         public MarketDataAgent(string a_name) : this()
         {
+            this.funcHandleMarketData = new System.Threading.WaitCallback(handleMarketData);
+            this.funcDistributeMarketData = new System.Threading.WaitCallback(distributeMarketData);
+            this._localConnector = new MarketDataConnector();
+            this._localConnector.addHost(Library.toString(lib.info.ClientInfo.getSetting("PriceQuoteServer")), Library.toInt(lib.info.ClientInfo.getSetting("PortPelvodexFeed")));
+            this._localConnector.setMarketDataCredentials(lib.info.ClientInfo.CurrentLogonUser, Library.createValidToken(DateTime.Now, Library.toString(lib.info.ClientInfo.getSetting("PriceQuoteLoginTokenKey"))));
+            this._localConnector.allowEnsureConnected = true;
+            this._localConnector.MessageReceived += new MarketDataConnectorEventHandler(this.funcHandleMarketData);
+            this._connectors.Add(this._localConnector);
         }
 
         System.ComponentModel.IContainer components;
@@ -292,7 +302,7 @@ namespace obmeno.pricefeed.Pelvodex
 
         public bool isConnected()
         {
-            return false;
+            return this._localConnector != null && this._localConnector.isConnected();
         }
 
         public bool isKickOut()
@@ -479,10 +489,37 @@ namespace obmeno.pricefeed.Pelvodex
 
         public void addMarketDataReceiver(MarketDataReceiver a_receiver, string[] a_exchanges)
         {
+            lock (_receiverLock)
+            {
+                if (!this._receivers.Contains(a_receiver))
+                {
+                    this._receivers.Add(a_receiver);
+                }
+                this._receiverExchanges[a_receiver] = a_exchanges;
+            }
         }
 
+        /// <summary>Drops the receiver and its registrations; the feed connection closes with the last receiver.</summary>
         public void removeMarketDataReceiver(MarketDataReceiver a_receiver)
         {
+            List<string> l_productIds;
+            lock (_registrationLock)
+            {
+                l_productIds = new List<string>(this._productRegistrations.Keys);
+            }
+            unregisterProduct(a_receiver, l_productIds.ToArray());
+            lock (_receiverLock)
+            {
+                this._receivers.Remove(a_receiver);
+                this._receiverExchanges.Remove(a_receiver);
+                if (this._receivers.Count > 0 || this._localConnector == null)
+                {
+                    return;
+                }
+            }
+            this._localConnector.allowEnsureConnected = false;
+            this._localConnector.Dispose();
+            this._localConnector = null;
         }
 
         public void changeMarketDataReceiverExchanges(MarketDataReceiver a_receiver, string[] a_exchanges)
@@ -491,6 +528,7 @@ namespace obmeno.pricefeed.Pelvodex
 
         public void invokeReceiverDelegate(System.Threading.WaitCallback a_receiver_func, object e)
         {
+            a_receiver_func(e);
         }
         #endregion
 
@@ -500,8 +538,21 @@ namespace obmeno.pricefeed.Pelvodex
             return false;
         }
 
+        /// <summary>Adds the profile to the product's registrations, in place of the receiver's earlier one.</summary>
         private void handleNewRegistration(string a_productId, RegistrationProfile a_newProfile)
         {
+            lock (_registrationLock)
+            {
+                RegistrationProfile[] l_profiles;
+                List<RegistrationProfile> l_list = new List<RegistrationProfile>();
+                if (this._productRegistrations.TryGetValue(a_productId, out l_profiles))
+                {
+                    l_list.AddRange(l_profiles);
+                }
+                l_list.RemoveAll(p => p.Receiver == a_newProfile.Receiver);
+                l_list.Add(a_newProfile);
+                this._productRegistrations[a_productId] = l_list.ToArray();
+            }
         }
         #endregion
 
@@ -544,9 +595,19 @@ namespace obmeno.pricefeed.Pelvodex
         #endregion
 
         #region Public method
+        /// <summary>Registers the products for the receiver and asks the feed for them; the feed's quotes come back to it.</summary>
         public void registerProducts(MarketDataReceiver a_receiver, string[] a_productIds)
         {
-
+            foreach (string l_productId in a_productIds)
+            {
+                handleNewRegistration(l_productId, new RegistrationProfile(a_receiver, 0, null));
+            }
+            MarketDataConnector l_connector = this._localConnector;
+            if (l_connector == null || (!l_connector.isConnected() && !l_connector.ensureConnected()))
+            {
+                return;
+            }
+            l_connector.registerProduct(a_productIds);
         }
 
         public void registerProductsWithTemplateId(MarketDataReceiver a_receiver,
@@ -563,9 +624,38 @@ namespace obmeno.pricefeed.Pelvodex
 
         }
 
+        /// <summary>Drops the receiver's registrations; the feed stops the products that no receiver holds any longer.</summary>
         public void unregisterProduct(MarketDataReceiver a_receiver, string[] a_productIds)
         {
-
+            List<string> l_dropped = new List<string>();
+            lock (_registrationLock)
+            {
+                foreach (string l_productId in a_productIds)
+                {
+                    RegistrationProfile[] l_profiles;
+                    if (!this._productRegistrations.TryGetValue(l_productId, out l_profiles))
+                    {
+                        continue;
+                    }
+                    l_profiles = Array.FindAll(l_profiles, p => p.Receiver != a_receiver);
+                    if (l_profiles.Length > 0)
+                    {
+                        this._productRegistrations[l_productId] = l_profiles;
+                        continue;
+                    }
+                    this._productRegistrations.Remove(l_productId);
+                    lock (this.marketDataCache.SyncRoot)
+                    {
+                        this.marketDataCache.Remove(l_productId);
+                    }
+                    l_dropped.Add(l_productId);
+                }
+            }
+            MarketDataConnector l_connector = this._localConnector;
+            if (l_dropped.Count > 0 && l_connector != null && l_connector.isConnected())
+            {
+                l_connector.unregisterProduct(l_dropped.ToArray());
+            }
         }
         #endregion
 
@@ -606,13 +696,38 @@ namespace obmeno.pricefeed.Pelvodex
             return null;
         }
 
+        /// <summary>A message of the feed (the reader's event arguments): a quote is cached and handed to its receivers.</summary>
         public void handleMarketData(object state)
         {
-
+            lib.streaming.HeaderMessageSocketReaderEventArgs l_args = state as lib.streaming.HeaderMessageSocketReaderEventArgs;
+            MarketData l_data = l_args == null ? null : MarketData.toMarketData(l_args.getString());
+            if (l_data == null)
+            {
+                return;
+            }
+            lock (this.marketDataCache.SyncRoot)
+            {
+                this.marketDataCache[l_data.getKey()] = l_data;
+            }
+            this.funcDistributeMarketData(l_data);
         }
 
+        /// <summary>Hands the market data to each receiver that registered its product.</summary>
         private void distributeMarketData(object state)
         {
+            MarketData l_data = (MarketData)state;
+            RegistrationProfile[] l_profiles;
+            lock (_registrationLock)
+            {
+                if (!this._productRegistrations.TryGetValue(l_data.getKey(), out l_profiles))
+                {
+                    return;
+                }
+            }
+            foreach (RegistrationProfile l_profile in l_profiles)
+            {
+                invokeReceiverDelegate(l_profile.Receiver.funcOnMsgReceived, l_data);
+            }
         }
 
         private void distributeMarketDataSnap(object state)

@@ -238,8 +238,16 @@ public class MarketDataConnector : SocketConnector {
             PriceFeed.getInstance().sendKeepAlive();
         }
 
+        /// <summary>
+        /// Register product, live feed sends the product's quote and then its feed
+        /// </summary>
+        /// <param name="a_product_ids"></param>
         public virtual void registerProduct(params String[] a_product_ids)
         {
+            CommandType commandType = CommandType.LIVE_FEED;
+            FeedRequestType requestType = FeedRequestType.REGISTER_PRODUCT;
+
+            this.sendToHost(MessageUtil.formatFeedMessage(this.targetHost, false, commandType, requestType, null, PriceFeed.getInstance().lastRequestUUID, a_product_ids));
         }
 
         public void registerProductWithTemplateId(int a_template_id, params String[] a_product_ids)

@@ -351,9 +351,7 @@ namespace obmeno.ui.mkdata
         {
             get
             {
-                // The getter always formats the constant 50, whatever the setter stored in _rsi14.
-                Decimal d = 50;
-                return d.ToString("N" + MktData.UIDecimal);
+                return this._rsi14.ToString("N" + MktData.UIDecimal);
             }
             // Convert.ToDecimal throws a FormatException on non-numeric text instead of falling
             // back to 0, and returns 0 for null. This is unlike the TryParse setters.

@@ -74,12 +74,17 @@ namespace obmeno.ui.mkdata
 		}
 		#endregion Row Classes
 
+		private UIGrid2 gridBid;
+		private UIGrid2 gridAsk;
+
 		public ViewMarketDataBidAskQueue()
 		{
+			InitializeComponent();
 		}
 
 		public override void initializeUI()
 		{
+			base.initializeUI();
 		}
 
 		private void gridBid_PaintCell(object sender, PaintCellEventArgs e)
@@ -92,6 +97,7 @@ namespace obmeno.ui.mkdata
 
 		private void ViewMarketDataBidAskQueue_SizeChanged(object sender, EventArgs e)
 		{
+			resizeLayout();
 		}
 
 		private void gridBid_MouseDown(object sender, MouseEventArgs e)
@@ -163,14 +169,18 @@ namespace obmeno.ui.mkdata
 
 		public override void clearMarketData()
 		{
+			this.gridBid.Rows.Clear();
+			this.gridAsk.Rows.Clear();
 		}
 
 		public override void setLayoutTheme(XmlNode a_theme_node)
 		{
 		}
 
+		/// <summary>The bid queue takes the left half, the ask queue the rest.</summary>
 		public override void resizeLayout()
 		{
+			this.gridBid.Width = this.ClientSize.Width / 2;
 		}
 
 		public override void repaintLayout()
@@ -189,20 +199,50 @@ namespace obmeno.ui.mkdata
 		{
 		}
 
+		/// <summary>The queues of the data (ordBk_bid, ordBk_ask: "price,quantity,orders" a level, '@' between) fill the grids, best price first.</summary>
 		public override void distributeMarketData(obmeno.pricefeed.Pelvodex.MarketData a_data)
 		{
+			fillQueue(this.gridBid, a_data, MKDField.ordBk_bid, true);
+			fillQueue(this.gridAsk, a_data, MKDField.ordBk_ask, false);
+		}
+
+		private void fillQueue(UIGrid2 a_grid, obmeno.pricefeed.Pelvodex.MarketData a_data, MKDField a_field, bool a_isBid)
+		{
+			if (!a_data.isFieldPresent(a_field))
+			{
+				return;
+			}
+			a_grid.Rows.Clear();
+			foreach (string l_level in Library.toString(a_data.getField(a_field)).Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				MKDataBidAskFeeder l_row = new MKDataBidAskFeeder(MKDataBidAskFeeder.FeederType.Content);
+				string l_count = splitOnString(l_level, 1) + " (" + splitOnString(l_level, 2) + ")";
+				if (a_isBid)
+				{
+					l_row.Bid = splitOnString(l_level, 0);
+					l_row.BidCount = l_count;
+				}
+				else
+				{
+					l_row.Ask = splitOnString(l_level, 0);
+					l_row.AskCount = l_count;
+				}
+				a_grid.Rows.Add(l_row);
+			}
 		}
 
 		/// <summary>
-		/// Returns null for any input, so callers must handle a missing column value.
+		/// The column of a level ("price,quantity,orders"), empty when the level has no such column.
 		/// </summary>
 		private string splitOnString(string a_str, int a_col_index)
 		{
-			return null;
+			string[] l_cols = a_str.Split(',');
+			return a_col_index < l_cols.Length ? l_cols[a_col_index] : "";
 		}
 
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code
@@ -212,6 +252,20 @@ namespace obmeno.ui.mkdata
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.gridBid = createGrid("gridBid", new string[] { MKDataBidAskFeeder.FieldBid, MKDataBidAskFeeder.FieldBidCount }, new string[] { "Bid", "Qty (Orders)" });
+			this.gridAsk = createGrid("gridAsk", new string[] { MKDataBidAskFeeder.FieldAsk, MKDataBidAskFeeder.FieldAskCount }, new string[] { "Ask", "Qty (Orders)" });
+			this.SuspendLayout();
+			this.gridBid.Dock = System.Windows.Forms.DockStyle.Left;
+			this.gridBid.Width = 200;
+			this.gridAsk.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.Controls.Add(this.gridBid);
+			this.Controls.Add(this.gridAsk);
+			this.gridBid.BringToFront();
+			this.gridAsk.BringToFront();
+			this.ClientSize = new System.Drawing.Size(400, 260);
+			this.Name = "ViewMarketDataBidAskQueue";
+			this.SizeChanged += new System.EventHandler(this.ViewMarketDataBidAskQueue_SizeChanged);
+			this.ResumeLayout(false);
 		}
 
 		#endregion

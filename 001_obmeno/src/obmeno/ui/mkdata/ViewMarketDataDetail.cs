@@ -18,17 +18,57 @@ namespace obmeno.ui.mkdata
 {
     /// <summary>
     /// Base panel for market data detail views; subclasses override the virtual layout, theme,
-    /// sorting and data hooks they use.
+    /// sorting and data hooks they use. The product (exchange and product code, Enter) is registered
+    /// with the feed through the panel's receiver, whose market data go to distributeMarketData on the
+    /// panel's thread.
     /// </summary>
     public class ViewMarketDataDetail : UIFunctionFormView
     {
+        protected MarketDataReceiver marketDataReceiver;
+        protected System.Windows.Forms.Panel panelProduct;
+        protected UILabel lblProduct;
+        protected UITextBox txtExchangeCode;
+        protected UITextBox txtProductCode;
 
         public ViewMarketDataDetail()
         {
+            InitializeComponent();
         }
 
         public override void initializeUI()
         {
+            this.marketDataReceiver = new MarketDataReceiver();
+            this.marketDataReceiver.MessageReceived += new MarketDataReceiverEventHandler(this.marketDataReceiver_MessageReceived);
+        }
+
+        /// <summary>Shows the product's market data: the former product's are cleared and the feed is asked for the new one.</summary>
+        public virtual void setProduct(string a_exchange, string a_product_code)
+        {
+            if (this.marketDataReceiver == null)
+            {
+                return;
+            }
+            this.marketDataReceiver.unregisterAllProducts();
+            this.clearMarketData();
+            this.marketDataReceiver.registerProductCode(a_exchange, a_product_code);
+        }
+
+        private void txtProductCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                setProduct(this.txtExchangeCode.Text.Trim().ToUpper(), this.txtProductCode.Text.Trim().ToUpper());
+            }
+        }
+
+        /// <summary>The feed's data arrive on the connector's thread; the panel takes them on its own.</summary>
+        private void marketDataReceiver_MessageReceived(object a_sender, MarketDataReceiverEventArgs a_e)
+        {
+            if (a_e.data == null || this.IsDisposed || !this.IsHandleCreated)
+            {
+                return;
+            }
+            this.BeginInvoke(new Action<MarketData>(this.distributeMarketData), a_e.data);
         }
 
         public Color BorderColor
@@ -147,10 +187,32 @@ namespace obmeno.ui.mkdata
 
         protected void updateLabel(UILabel a_lbl, string a_value)
         {
+            a_lbl.Text = a_value;
         }
 
         protected void updateLabel(UILabel a_lbl, Color a_color)
         {
+            a_lbl.ForeColor = a_color;
+        }
+
+        /// <summary>A grid of one header whose columns show the fields (the feeder's Field ids) under their captions.</summary>
+        protected static lib.ui.control.UIGrid2 createGrid(string a_name, string[] a_fields, string[] a_captions)
+        {
+            lib.ui.control.UIGrid2 l_grid = new lib.ui.control.UIGrid2();
+            Dapfor.Net.Ui.Header l_header = new Dapfor.Net.Ui.Header();
+            for (int i = 0; i < a_fields.Length; i++)
+            {
+                Dapfor.Net.Ui.Column l_column = new Dapfor.Net.Ui.Column(a_fields[i]);
+                l_column.Name = a_captions[i];
+                l_header.Columns.Add(l_column);
+            }
+            l_grid.Headers.Add(l_header);
+            l_grid.Name = a_name;
+            l_grid.gridAttribute.allowAddNew = false;
+            l_grid.gridAttribute.allowDelete = false;
+            l_grid.gridAttribute.allowEdit = false;
+            l_grid.Sort.Enabled = false;
+            return l_grid;
         }
 
         protected override void WndProc(ref Message m)
@@ -162,6 +224,12 @@ namespace obmeno.ui.mkdata
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.marketDataReceiver != null)
+            {
+                this.marketDataReceiver.Dispose();
+                this.marketDataReceiver = null;
+            }
+            base.Dispose(disposing);
         }
 
         #region Component Designer generated code
@@ -171,6 +239,50 @@ namespace obmeno.ui.mkdata
         /// </summary>
         private void InitializeComponent()
         {
+            this.panelProduct = new System.Windows.Forms.Panel();
+            this.lblProduct = new UILabel();
+            this.txtExchangeCode = new UITextBox();
+            this.txtProductCode = new UITextBox();
+            this.panelProduct.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblProduct
+            // 
+            this.lblProduct.AutoSize = true;
+            this.lblProduct.Location = new System.Drawing.Point(3, 6);
+            this.lblProduct.Name = "lblProduct";
+            this.lblProduct.Text = "Product";
+            // 
+            // txtExchangeCode
+            // 
+            this.txtExchangeCode.Location = new System.Drawing.Point(60, 3);
+            this.txtExchangeCode.Name = "txtExchangeCode";
+            this.txtExchangeCode.Size = new System.Drawing.Size(60, 20);
+            this.txtExchangeCode.TabIndex = 0;
+            // 
+            // txtProductCode
+            // 
+            this.txtProductCode.Location = new System.Drawing.Point(124, 3);
+            this.txtProductCode.Name = "txtProductCode";
+            this.txtProductCode.Size = new System.Drawing.Size(80, 20);
+            this.txtProductCode.TabIndex = 1;
+            this.txtProductCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtProductCode_KeyDown);
+            // 
+            // panelProduct
+            // 
+            this.panelProduct.Controls.Add(this.lblProduct);
+            this.panelProduct.Controls.Add(this.txtExchangeCode);
+            this.panelProduct.Controls.Add(this.txtProductCode);
+            this.panelProduct.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelProduct.Name = "panelProduct";
+            this.panelProduct.Size = new System.Drawing.Size(300, 27);
+            // 
+            // ViewMarketDataDetail
+            // 
+            this.Controls.Add(this.panelProduct);
+            this.panelProduct.ResumeLayout(false);
+            this.panelProduct.PerformLayout();
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -117,22 +117,46 @@ namespace obmeno.ui.mkdata
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public ViewMarketDataTradeTicker()
     {
+      InitializeComponent();
     }
 
     public override void initializeUI()
     {
+      base.initializeUI();
     }
 
     public override void clearMarketData()
     {
+      gridTT.Rows.Clear();
     }
 
     public override void SubmitSnapshot()
     {
     }
 
+    /// <summary>
+    /// The trades of the data (TT_sum: "time,price,quantity" a trade, '@' between, oldest first) fill the
+    /// ticker, the latest on top.
+    /// </summary>
     public override void distributeMarketData(MarketData a_data)
     {
+      if (!a_data.isFieldPresent(MKDField.TT_sum))
+      {
+        return;
+      }
+      string[] l_trades = lib.util.Library.toString(a_data.getField(MKDField.TT_sum)).Split(new char[] { '@' }, System.StringSplitOptions.RemoveEmptyEntries);
+      gridTT.Rows.Clear();
+      for (int i = l_trades.Length - 1; i >= 0; i--)
+      {
+        string[] l_cols = l_trades[i].Split(',');
+        MKDataTTFeeder l_row = new MKDataTTFeeder(MKDataTTFeeder.FeederType.Content);
+        l_row.Seq = i;
+        l_row.Time = l_cols[0];
+        l_row.Price = l_cols.Length > 1 ? l_cols[1] : "";
+        l_row.Vol = l_cols.Length > 2 ? l_cols[2] : "";
+        l_row.Tag = "";
+        gridTT.Rows.Add(l_row);
+      }
     }
 
     private void copyMKDataTTFeeder(MKDataTTFeeder a_dest, MKDataTTFeeder a_src)
@@ -159,12 +183,23 @@ namespace obmeno.ui.mkdata
 
     protected override void Dispose(bool disposing)
     {
+      base.Dispose(disposing);
     }
 
     #region Windows Form Designer generated code
 
+    private lib.ui.control.UIGrid2 gridTT;
+
     private void InitializeComponent()
     { 
+      this.gridTT = createGrid("gridTT", new string[] { MKDataTTFeeder.FieldTime, MKDataTTFeeder.FieldPrice, MKDataTTFeeder.FieldVol, MKDataTTFeeder.FieldTag }, new string[] { "Time", "Price", "Volume", "" });
+      this.SuspendLayout();
+      this.gridTT.Dock = DockStyle.Fill;
+      this.Controls.Add(this.gridTT);
+      this.gridTT.BringToFront();
+      this.ClientSize = new System.Drawing.Size(330, 260);
+      this.Name = "ViewMarketDataTradeTicker";
+      this.ResumeLayout(false);
     }
 
     #endregion
