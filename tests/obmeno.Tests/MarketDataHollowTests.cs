@@ -10,7 +10,7 @@ namespace obmeno.Tests
 	/// <summary>The Pelvodex market data screens opened from the menu, a product typed in, showing what the stand-in's feed answers.</summary>
 	public class MarketDataHollowTests
 	{
-		/// <summary>Opens the screen, types the exchange and product, presses Enter and waits for a_grid to fill.</summary>
+		/// <summary>Opens the screen, types the exchange and product, presses Enter as the keyboard does (the form's keys first) and waits for a_grid to fill.</summary>
 		private static UIGrid2 showProduct(UIFunctionForm a_form, string a_exchange, string a_product, string a_grid)
 		{
 			a_form.Show();
@@ -18,7 +18,12 @@ namespace obmeno.Tests
 			a_form.view.Controls.Find("txtExchangeCode", true)[0].Text = a_exchange;
 			Control l_product = a_form.view.Controls.Find("txtProductCode", true)[0];
 			l_product.Text = a_product;
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_product, new object[] { new KeyEventArgs(Keys.Enter) });
+			l_product.Focus();
+			Message l_key = Message.Create(l_product.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+			if (!l_product.PreProcessMessage(ref l_key))
+			{
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l_product, new object[] { new KeyEventArgs(Keys.Enter) });
+			}
 			UIGrid2 l_grid = (UIGrid2)a_form.view.Controls.Find(a_grid, true)[0];
 			for (DateTime l_end = DateTime.Now.AddSeconds(10); DateTime.Now < l_end && l_grid.Rows.Count == 0; )
 			{

@@ -23,6 +23,8 @@ namespace obmeno.ui.mkdata
 		private MKDInstType m_insType = MKDInstType.Equity;
 		private MKDataGeneralInfo1Feeder m_info1 = new MKDataGeneralInfo1Feeder();
 		private MKDataGeneralInfo2Feeder m_info2 = new MKDataGeneralInfo2Feeder();
+		/// <summary>Whether the product's data have come (the pages show no row before).</summary>
+		private bool m_hasData = false;
 		private lib.ui.control.UILabel lblName;
 		private lib.ui.control.UIButton btnMktData1;
 		private lib.ui.control.UIButton btnMktData2;
@@ -110,10 +112,14 @@ namespace obmeno.ui.mkdata
 			setText(a_data, MKDField.cp_flag, v => m_info2.CpFlag = v);
 			setText(a_data, MKDField.ent_ratio, v => m_info2.EntRatio = v);
 			setText(a_data, MKDField.call_price, v => m_info2._call_price = Library.toDecimal(v));
-			if (a_data.isFieldPresent(MKDField.rsi14_gain) && a_data.isFieldPresent(MKDField.rsi14_loss))
+			bool l_rsi = a_data.isFieldPresent(MKDField.rsi14_gain) && a_data.isFieldPresent(MKDField.rsi14_loss);
+			if (l_rsi)
 			{
 				m_info2._rsi14 = CalRSI14(Library.toDecimal(a_data.getField(MKDField.nominal)) - m_info1._prev_close, Library.toDecimal(a_data.getField(MKDField.rsi14_gain)), Library.toDecimal(a_data.getField(MKDField.rsi14_loss)));
 			}
+			// the RSI14 shows only when the feed gives the running averages it is worked out from
+			this.gridInfo2.Headers[0][MKDataGeneralInfo2Feeder.FieldRSI14].VisibleIndex = l_rsi ? 4 : -1;
+			m_hasData = true;
 			setupPage();
 		}
 
@@ -134,6 +140,7 @@ namespace obmeno.ui.mkdata
 			m_info1 = new MKDataGeneralInfo1Feeder();
 			m_info2 = new MKDataGeneralInfo2Feeder();
 			m_insType = MKDInstType.Equity;
+			m_hasData = false;
 			updateLabel(this.lblName, "");
 			setupPage();
 		}
@@ -270,7 +277,10 @@ namespace obmeno.ui.mkdata
 				l_grid.Visible = l_grid == a_grid;
 			}
 			a_grid.Rows.Clear();
-			a_grid.Rows.Add(a_row);
+			if (m_hasData)
+			{
+				a_grid.Rows.Add(a_row);
+			}
 		}
 
 		private void setupStockPage1()

@@ -61,6 +61,12 @@ namespace obmeno.ui.mkdata
             }
         }
 
+        /// <summary>Enter in the product code shows the product rather than moving the focus on.</summary>
+        public override bool isFocusNextKey(Keys a_keyData)
+        {
+            return !(a_keyData == Keys.Enter && this.txtProductCode.Focused) && base.isFocusNextKey(a_keyData);
+        }
+
         /// <summary>The feed's data arrive on the connector's thread; the panel takes them on its own.</summary>
         private void marketDataReceiver_MessageReceived(object a_sender, MarketDataReceiverEventArgs a_e)
         {
