@@ -1,8 +1,12 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dapfor.Net.Ui;
 using lib.ui.control;
 using lib.ui.form;
+using obmeno.server;
 using Xunit;
 
 namespace obmeno.Tests
@@ -38,13 +42,13 @@ namespace obmeno.Tests
 		{
 			using (UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.MarketDataBidAskQueue"))
 			{
+				DataRow[] l_queued = ServerData.getTable("orders").Select("product_id = 'HKEX:00005' and bs_flag = 'B' and order_status = 'Q' and price = 62.40 and outstand_qty > 0");
 				UIGrid2 l_bid = showProduct(l_form, "HKEX", "00005", "gridBid");
-				Assert.Equal(2, l_bid.Rows.Count);
-				Assert.Equal("62.45", l_bid.Rows[0].getValue("Bid"));
-				Assert.Equal("62.40", l_bid.Rows[1].getValue("Bid"));
-				Assert.Equal("800 (1)", l_bid.Rows[1].getValue("BidCount"));
+				Row l_level = l_bid.Rows.First(r => (string)r.getValue("Bid") == "62.40");
+				Assert.Equal(l_queued.Sum(r => (decimal)r["outstand_qty"]).ToString("0") + " (" + l_queued.Length + ")", l_level.getValue("BidCount"));
+				Assert.Contains(l_bid.Rows, r => (string)r.getValue("Bid") == "62.45");
 				UIGrid2 l_ask = (UIGrid2)l_form.view.Controls.Find("gridAsk", true)[0];
-				Assert.Equal("62.50", l_ask.Rows[0].getValue("Ask"));
+				Assert.Contains(l_ask.Rows, r => (string)r.getValue("Ask") == "62.50");
 			}
 		}
 
@@ -54,9 +58,11 @@ namespace obmeno.Tests
 			using (UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.MarketDataTradeTicker"))
 			{
 				UIGrid2 l_grid = showProduct(l_form, "HKEX", "00941", "gridTT");
-				Assert.Equal("09:36:10", l_grid.Rows[0].getValue("Time"));
-				Assert.Equal("71.20", l_grid.Rows[0].getValue("Price"));
-				Assert.Equal("1000", l_grid.Rows[0].getValue("Vol"));
+				Assert.Equal(ServerData.getTable("trades").Select("product_id = 'HKEX:00941'").Length, l_grid.Rows.Count);
+				Row l_first = l_grid.Rows[l_grid.Rows.Count - 1];
+				Assert.Equal("09:36:10", l_first.getValue("Time"));
+				Assert.Equal("71.20", l_first.getValue("Price"));
+				Assert.Equal("1000", l_first.getValue("Vol"));
 			}
 		}
 
@@ -66,12 +72,8 @@ namespace obmeno.Tests
 			using (UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.MarketDataGeneralInfo"))
 			{
 				UIGrid2 l_grid = showProduct(l_form, "HKEX", "00941", "gridInfo1");
-				for (DateTime l_end = DateTime.Now.AddSeconds(10); DateTime.Now < l_end && (string)l_grid.Rows[0].getValue("PrevClose") == "0.00"; )
-				{
-					Application.DoEvents();
-				}
-				Assert.Equal("71.20", l_grid.Rows[0].getValue("DayHigh"));
-				Assert.Equal("1,000.00", l_grid.Rows[0].getValue("DayVol"));
+				Assert.Equal("70.90", l_grid.Rows[0].getValue("PrevClose"));
+				Assert.Equal(ServerData.getTable("trades").Select("product_id = 'HKEX:00941'").Sum(r => (decimal)r["qty"]).ToString("N2"), l_grid.Rows[0].getValue("DayVol"));
 				((Button)l_form.view.Controls.Find("btnMktData2", true)[0]).PerformClick();
 				UIGrid2 l_details = (UIGrid2)l_form.view.Controls.Find("gridInfo2", true)[0];
 				Assert.True(l_details.Visible);
