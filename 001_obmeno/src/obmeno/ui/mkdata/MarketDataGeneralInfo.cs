@@ -383,6 +383,7 @@ namespace obmeno.ui.mkdata
 				new string[] { MKDataGeneralInfo2Feeder.FieldLotSize, MKDataGeneralInfo2Feeder.FieldCcy, MKDataGeneralInfo2Feeder.FieldCpFlag, MKDataGeneralInfo2Feeder.FieldEntRatio, MKDataGeneralInfo2Feeder.FieldCallPrice },
 				new string[] { "Lot Size", "Ccy", "Bull/Bear", "Ent. Ratio", "Call Price" });
 			this.SuspendLayout();
+			this.panelProduct.Visible = true;
 			this.lblName.Dock = DockStyle.Top;
 			this.lblName.Name = "lblName";
 			this.lblName.Height = 20;

@@ -255,6 +255,7 @@ namespace obmeno.ui.mkdata
 			this.gridBid = createGrid("gridBid", new string[] { MKDataBidAskFeeder.FieldBid, MKDataBidAskFeeder.FieldBidCount }, new string[] { "Bid", "Qty (Orders)" });
 			this.gridAsk = createGrid("gridAsk", new string[] { MKDataBidAskFeeder.FieldAsk, MKDataBidAskFeeder.FieldAskCount }, new string[] { "Ask", "Qty (Orders)" });
 			this.SuspendLayout();
+			this.panelProduct.Visible = true;
 			this.gridBid.Dock = System.Windows.Forms.DockStyle.Left;
 			this.gridBid.Width = 200;
 			this.gridAsk.Dock = System.Windows.Forms.DockStyle.Fill;

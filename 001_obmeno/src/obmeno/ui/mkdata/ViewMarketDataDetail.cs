@@ -282,6 +282,8 @@ namespace obmeno.ui.mkdata
             this.panelProduct.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelProduct.Name = "panelProduct";
             this.panelProduct.Size = new System.Drawing.Size(300, 27);
+            // the panels of one product show it
+            this.panelProduct.Visible = false;
             // 
             // ViewMarketDataDetail
             // 

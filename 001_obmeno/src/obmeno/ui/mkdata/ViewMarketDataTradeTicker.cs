@@ -194,6 +194,7 @@ namespace obmeno.ui.mkdata
     { 
       this.gridTT = createGrid("gridTT", new string[] { MKDataTTFeeder.FieldTime, MKDataTTFeeder.FieldPrice, MKDataTTFeeder.FieldVol, MKDataTTFeeder.FieldTag }, new string[] { "Time", "Price", "Volume", "" });
       this.SuspendLayout();
+      this.panelProduct.Visible = true;
       this.gridTT.Dock = DockStyle.Fill;
       this.Controls.Add(this.gridTT);
       this.gridTT.BringToFront();
