@@ -5,10 +5,11 @@
 // answered "LOGON|OK" or "LOGON|FAIL|invalid token", "KEEPALIVE" answered "KEEPALIVE", and the feed requests of
 // MessageUtil ("FEED|LIVE_FEED|REGISTER_PRODUCT|<request>|<host>|<N/Y>|<fields>|<id,...>"), answered per product id
 // ("<exchange>_<product>") from data/product.tsv: "QUOTE|<request>|<id>|<field>=<value>|..." on a registration,
-// the fields (MKDField wire codes) being the product's name, type and kind, currency, lot size, nominal, previous close,
-// change, bid, ask and spreads, its queues from the open orders (ordBk_bid/ordBk_ask, "price,quantity,orders@...") and its day from
-// the trades (day open/high/low, volume, turnover, the last trade and TT_sum, "time,price,quantity@..."), "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a
-// product that is not listed.
+// the fields (MKDField wire codes) being the product's name, type and kind, currency, lot size, nominal, previous
+// close, change, bid, ask and spreads, its queues from the open orders (ordBk_bid/ordBk_ask, "price,quantity,orders"
+// a level, '@' between) and its day from the trades (open, high, low, volume, turnover and TT_sum, "time,price,quantity"
+// a trade); "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a product that
+// is not listed.
 using System;
 using System.Collections.Generic;
 using System.Data;
