@@ -154,7 +154,6 @@ namespace obmeno.ui.mkdata
         l_row.Time = l_cols[0];
         l_row.Price = l_cols.Length > 1 ? l_cols[1] : "";
         l_row.Vol = l_cols.Length > 2 ? l_cols[2] : "";
-        l_row.Tag = "";
         gridTT.Rows.Add(l_row);
       }
     }
@@ -192,7 +191,7 @@ namespace obmeno.ui.mkdata
 
     private void InitializeComponent()
     { 
-      this.gridTT = createGrid("gridTT", new string[] { MKDataTTFeeder.FieldTime, MKDataTTFeeder.FieldPrice, MKDataTTFeeder.FieldVol, MKDataTTFeeder.FieldTag }, new string[] { "Time", "Price", "Volume", "" });
+      this.gridTT = createGrid("gridTT", new string[] { MKDataTTFeeder.FieldTime, MKDataTTFeeder.FieldPrice, MKDataTTFeeder.FieldVol }, new string[] { "Time", "Price", "Volume" });
       this.SuspendLayout();
       this.panelProduct.Visible = true;
       this.gridTT.Dock = DockStyle.Fill;
