@@ -7,9 +7,9 @@
 // ("<exchange>_<product>") from data/product.tsv: "QUOTE|<request>|<id>|<field>=<value>|..." on a registration,
 // the fields (MKDField wire codes) being the product's name, type and kind, currency, lot size, nominal, previous
 // close, change, bid, ask and spreads, its queues from the open orders (ordBk_bid/ordBk_ask, "price,quantity,orders"
-// a level, '@' between) and its day from the trades (open, high, low, volume, turnover and TT_sum, "time,price,quantity"
-// a trade); "FEED|DEREGISTERED|<request>|<id>" on a deregistration, "FEED|UNKNOWN|<request>|<id>" for a product that
-// is not listed.
+// a level, the price alone where no order queues, '@' between) and its day from the trades (open, high, low, volume,
+// turnover and TT_sum, "time,price,quantity" a trade); "FEED|DEREGISTERED|<request>|<id>" on a deregistration,
+// "FEED|UNKNOWN|<request>|<id>" for a product that is not listed.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -254,7 +254,8 @@ namespace obmeno.server
 			return l_text.ToString();
 		}
 
-		/// <summary>The queue of a side: the quoted price first, then the open orders' prices, "price,quantity,orders" each, '@' between.</summary>
+		/// <summary>The queue of a side, best price first: the quoted price and the open orders' prices, "price,quantity,orders" each
+		/// (the price alone where no order queues), '@' between.</summary>
 		private static string queue(string a_productId, string a_side, object a_quoted)
 		{
 			SortedDictionary<decimal, decimal[]> l_levels = new SortedDictionary<decimal, decimal[]>();
@@ -283,7 +284,7 @@ namespace obmeno.server
 			List<string> l_items = new List<string>();
 			foreach (KeyValuePair<decimal, decimal[]> l_level in l_levels)
 			{
-				l_items.Add(toText(l_level.Key) + "," + toText(l_level.Value[0]) + "," + toText(l_level.Value[1]));
+				l_items.Add(toText(l_level.Key) + (l_level.Value[1] == 0 ? "" : "," + toText(l_level.Value[0]) + "," + toText(l_level.Value[1])));
 			}
 			if (a_side == "B")
 			{

@@ -199,7 +199,10 @@ namespace obmeno.ui.mkdata
 		{
 		}
 
-		/// <summary>The queues of the data (ordBk_bid, ordBk_ask: "price,quantity,orders" a level, '@' between) fill the grids, best price first.</summary>
+		/// <summary>
+		/// The queues of the data (ordBk_bid, ordBk_ask: "price,quantity,orders" a level, the price alone where no
+		/// order queues, '@' between) fill the grids, best price first.
+		/// </summary>
 		public override void distributeMarketData(obmeno.pricefeed.Pelvodex.MarketData a_data)
 		{
 			fillQueue(this.gridBid, a_data, MKDField.ordBk_bid, true);
@@ -216,7 +219,7 @@ namespace obmeno.ui.mkdata
 			foreach (string l_level in Library.toString(a_data.getField(a_field)).Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				MKDataBidAskFeeder l_row = new MKDataBidAskFeeder(MKDataBidAskFeeder.FeederType.Content);
-				string l_count = splitOnString(l_level, 1) + " (" + splitOnString(l_level, 2) + ")";
+				string l_count = splitOnString(l_level, 1) == "" ? "" : splitOnString(l_level, 1) + " (" + splitOnString(l_level, 2) + ")";
 				if (a_isBid)
 				{
 					l_row.Bid = splitOnString(l_level, 0);
