@@ -135,7 +135,7 @@ namespace obmeno.info
 		/// <summary>Shows the client account on the client position screens of the window group.</summary>
 		public static void fillDataToClientEnquiryScreen(Control a_control, short a_formGroupCode, string a_client_acc_code)
 		{
-			foreach (ViewClientPositionBase l_view in UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(a_formGroupCode, typeof(ViewClientPositionBase)))
+			foreach (IViewClientPosition l_view in UIMainForm.activeMainForm.findOpenedUIFunctionFormsView(a_formGroupCode, typeof(IViewClientPosition)))
 			{
 				l_view.setClientAcc(a_client_acc_code);
 			}

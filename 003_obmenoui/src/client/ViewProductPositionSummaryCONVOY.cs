@@ -51,6 +51,7 @@ namespace obmeno.ui.client
 
 		public override void initializeUI()
 		{
+			base.initializeUI();
 		}
 
 		public override void setMiscSettings(string a_setting)
@@ -71,6 +72,7 @@ namespace obmeno.ui.client
 
 		protected override void tbRefresh_ActionPerformed(object sender, EventArgs e)
 		{
+			base.tbRefresh_ActionPerformed(sender, e);
 		}
 
 		public void showAlertMessage()

@@ -313,6 +313,7 @@ namespace obmeno.ui
 			this.Controls.Add(this.btnOK);
 			this.Controls.Add(this.uiGroupBox3);
 			this.Name = "ViewClientAccInternetPwdGen";
+			this.Size = new System.Drawing.Size(440, 305);
 			
 			this.Controls.SetChildIndex(this.uiGroupBox3, 0);
 			this.Controls.SetChildIndex(this.btnOK, 0);

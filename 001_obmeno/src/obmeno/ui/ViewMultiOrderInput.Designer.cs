@@ -4,6 +4,9 @@ namespace obmeno.ui
 	{
 		#region Components
 		private System.ComponentModel.IContainer components = null;
+		private lib.ui.control.UIButton btnSave;
+		private lib.ui.control.UIButton btSendAll;
+		private lib.ui.control.UIButton btnClear;
 		#endregion
 	}
 }

@@ -30,6 +30,7 @@ namespace obmeno.ui
 
     public ViewMultiOrderInput()
     {
+      InitializeComponent();
     }
 
     /// <summary>
@@ -94,12 +95,47 @@ namespace obmeno.ui
 
     private void InitializeComponent()
     {
+      this.btnSave = new lib.ui.control.UIButton();
+      this.btSendAll = new lib.ui.control.UIButton();
+      this.btnClear = new lib.ui.control.UIButton();
       this.SuspendLayout();
+      // 
+      // btnSave
+      // 
+      this.btnSave.Location = new System.Drawing.Point(8, 8);
+      this.btnSave.Name = "btnSave";
+      this.btnSave.Size = new System.Drawing.Size(75, 23);
+      this.btnSave.TabIndex = 0;
+      this.btnSave.Text = "=Btn.Save";
+      this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+      // 
+      // btSendAll
+      // 
+      this.btSendAll.Location = new System.Drawing.Point(89, 8);
+      this.btSendAll.Name = "btSendAll";
+      this.btSendAll.Size = new System.Drawing.Size(75, 23);
+      this.btSendAll.TabIndex = 1;
+      this.btSendAll.Text = "Send All";
+      this.btSendAll.Click += new System.EventHandler(this.btSendAll_Click);
+      // 
+      // btnClear
+      // 
+      this.btnClear.Location = new System.Drawing.Point(170, 8);
+      this.btnClear.Name = "btnClear";
+      this.btnClear.Size = new System.Drawing.Size(75, 23);
+      this.btnClear.TabIndex = 2;
+      this.btnClear.Text = "=Btn.Clear";
+      this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
       // 
       // ViewMultiOrderInput
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.Controls.Add(this.btnSave);
+      this.Controls.Add(this.btSendAll);
+      this.Controls.Add(this.btnClear);
+      this.Name = "ViewMultiOrderInput";
+      this.Size = new System.Drawing.Size(253, 39);
       this.ResumeLayout(false);
 
     }

@@ -33,6 +33,7 @@ namespace obmeno.ui
     {
          public ViewOrderCreditCheck()
          {
+           InitializeComponent();
          }
 
         /// <summary>

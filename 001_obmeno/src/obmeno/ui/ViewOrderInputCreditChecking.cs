@@ -33,10 +33,12 @@ namespace obmeno.ui
   {
     public ViewOrderInputCreditChecking()
     {
+      InitializeComponent();
     }
 
     public ViewOrderInputCreditChecking(int a_X, int a_Y)
     {
+      InitializeComponent();
     }
 
     /// <summary>
@@ -68,7 +70,28 @@ namespace obmeno.ui
     /// </summary>
     private void InitializeComponent()
     {
+      this.btnOK = new lib.ui.control.UIButton();
+      this.SuspendLayout();
+      // 
+      // btnOK
+      // 
+      this.btnOK.Location = new System.Drawing.Point(120, 64);
+      this.btnOK.Name = "btnOK";
+      this.btnOK.Size = new System.Drawing.Size(75, 23);
+      this.btnOK.TabIndex = 0;
+      this.btnOK.Text = "=Btn.OK";
+      this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+      // 
+      // ViewOrderInputCreditChecking
+      // 
+      this.Controls.Add(this.btnOK);
+      this.Name = "ViewOrderInputCreditChecking";
+      this.Size = new System.Drawing.Size(315, 100);
+      this.Load += new System.EventHandler(this.ViewOrderInputWithCreditChecking_Load);
+      this.ResumeLayout(false);
     }
+
+    private lib.ui.control.UIButton btnOK;
 
     #endregion
 

@@ -94,6 +94,7 @@ namespace obmeno.ui
             string a_validity,
             DateTime a_expiry_date)
         {
+            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
         protected string getDefaultOrderType()
@@ -107,6 +108,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void resetValue()
         {
+            base.resetValue();
         }
 
         /// <summary>
@@ -128,6 +130,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void sendOrder()
         {
+            base.sendOrder();
         }
 
         private void debugOut(object a_msg, params object[] a_param)

@@ -34,6 +34,7 @@ namespace obmeno.ui
         /// </summary>
         public override void initializeUI()
         {
+            base.initializeUI();
         }
 
         /// <summary>
@@ -41,6 +42,7 @@ namespace obmeno.ui
         /// </summary>
         public override void resetScreen()
         {
+            base.resetScreen();
         } 
        
         /// <summary>
@@ -48,6 +50,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void sendOrder()
         {
+            base.sendOrder();
         }
 
         #region Component Designer generated code

@@ -72,6 +72,7 @@ namespace obmeno.ui
         /// </summary>
         public override void initializeUI()
         {
+            base.initializeUI();
         }
 
         private void btnBuy_Click(object sender, EventArgs e)
@@ -87,6 +88,7 @@ namespace obmeno.ui
         /// </summary>
         public override void resetScreen()
         {
+            base.resetScreen();
         }
 
         private void ViewOrderInputGlobalQUASATIX1_FormKeyDown(object sender, KeyEventArgs e)
@@ -120,6 +122,7 @@ namespace obmeno.ui
             string a_validity,
             DateTime a_expiry_date)
         {
+            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
         private void refreshPSCode()
@@ -135,6 +138,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void sendOrderBefore(OrderInputInfo a_info)
         {
+            base.sendOrderBefore(a_info);
         }
 
         /// <summary>
@@ -161,6 +165,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void sendOrder()
         {
+            base.sendOrder();
         }
 
         /// <summary>
@@ -177,6 +182,7 @@ namespace obmeno.ui
         /// <param name="a_bs"></param>
         protected override void setBSColor(string a_bs)
         {
+            base.setBSColor(a_bs);
         }
 
         private void txtProduct_LookupValueChanging(object sender, LookupValueChangingEventArgs e)
@@ -188,6 +194,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void txtOrderType_ValueChanged(object sender, EventArgs e)
         {
+            base.txtOrderType_ValueChanged(sender, e);
         }
 
         /// <summary>
@@ -195,6 +202,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void resetValue()
         {
+            base.resetValue();
         }
 
         private void cbSkipPwd_CheckedChanged(object sender, EventArgs e)

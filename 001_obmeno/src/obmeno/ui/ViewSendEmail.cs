@@ -27,19 +27,19 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Overridden so that the base class's send step does nothing in this view.
+		/// Sends through the base class's send step.
 		/// </summary>
 		protected override void sendEmail()
 		{
-			return;	
+			base.sendEmail();
 		}
 
 		/// <summary>
-		/// Preview is likewise a no-op here.
+		/// Previews through the base class's preview step.
 		/// </summary>
 		protected override void previewEmail()
 		{
-			return;
+			base.previewEmail();
 		}
 
 		/// <summary> 

@@ -25,6 +25,7 @@ namespace obmeno.ui {
         /// Constructor
         /// </summary>
         public ViewTotalNegativeCashBalance() {
+            InitializeComponent();
         }
 
         /// <summary>

@@ -76,6 +76,7 @@ namespace obmeno.ui.client
 
 		protected override void resetValue()
 		{
+			base.resetValue();
 		}
 
 		private void ViewOrderInputCHIEF_FormKeyDown(object sender, KeyEventArgs e)

@@ -46,6 +46,7 @@ namespace obmeno.ui.client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void initializeUI()
         {
+            base.initializeUI();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -56,11 +57,13 @@ namespace obmeno.ui.client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void resetValue()
         {
+            base.resetValue();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void resetScreen()
         {
+            base.resetScreen();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -71,6 +74,7 @@ namespace obmeno.ui.client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void txtCacc_ValidatedValueChanged(object sender, EventArgs e)
         {
+            base.txtCacc_ValidatedValueChanged(sender, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -89,6 +93,7 @@ namespace obmeno.ui.client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void sendOrder()
         {
+            base.sendOrder();
         }
 
         /// <summary>
@@ -98,6 +103,7 @@ namespace obmeno.ui.client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void sendOrderBefore(OrderInputInfo a_info)
         {
+            base.sendOrderBefore(a_info);
         }
         #endregion
     }

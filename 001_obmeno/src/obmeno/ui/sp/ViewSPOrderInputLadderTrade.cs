@@ -54,6 +54,7 @@ namespace obmeno.ui.sp
 		/// </summary>
 		public ViewSPOrderInputLadderTrade()
 		{
+			InitializeComponent();
 		}
 
 		/// <summary>
@@ -865,7 +866,415 @@ namespace obmeno.ui.sp
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
+			this.quoteReceiver = new obmeno.pricefeed.PriceQuoteReceiver(this.components);
+			this.orderReceiver = new lib.streaming.BroadcastReceiver(this.components);
+			this.txtExchange = new obmeno.control.TextBoxExchange();
+			this.txtProduct = new obmeno.control.TextBoxProduct();
+			this.cmbCacc = new lib.ui.control.UICombo();
+			this.btOrderQty = new lib.ui.control.UIButton();
+			this.txtImpliedPriceType = new lib.ui.control.UICombo();
+			this.btCenter = new lib.ui.control.UIButton();
+			this.btnGoUp = new lib.ui.control.UIButton();
+			this.btGoDown = new lib.ui.control.UIButton();
+			this.btGoPrice = new lib.ui.control.UIButton();
+			this.btZoomIn = new lib.ui.control.UIButton();
+			this.btZoomOut = new lib.ui.control.UIButton();
+			this.btResetVolume = new lib.ui.control.UIButton();
+			this.btUpQty = new lib.ui.control.UIButton();
+			this.btDownQty = new lib.ui.control.UIButton();
+			this.btnBid = new lib.ui.control.UIButton();
+			this.btnOffer = new lib.ui.control.UIButton();
+			this.btnDime1 = new lib.ui.control.UIButton();
+			this.btDime2 = new lib.ui.control.UIButton();
+			this.btnBuyMkt = new lib.ui.control.UIButton();
+			this.btnSellMkt = new lib.ui.control.UIButton();
+			this.btFlatten = new lib.ui.control.UIButton();
+			this.btReverse = new lib.ui.control.UIButton();
+			this.btPullAll = new lib.ui.control.UIButton();
+			this.pbBigUp = new System.Windows.Forms.PictureBox();
+			this.pbSmallUp = new System.Windows.Forms.PictureBox();
+			this.pbSmallDown = new System.Windows.Forms.PictureBox();
+			this.pbBigDown = new System.Windows.Forms.PictureBox();
+			this.gridMarketDepth = new lib.ui.control.UIGrid2();
+			this.contextMenu = new System.Windows.Forms.ContextMenu();
+			this.menuTopPanel = new System.Windows.Forms.MenuItem();
+			this.menuLeftPanel = new System.Windows.Forms.MenuItem();
+			this.menuBottomPanel = new System.Windows.Forms.MenuItem();
+			this.menuBottomPanel2 = new System.Windows.Forms.MenuItem();
+			this.menuAllPanel = new System.Windows.Forms.MenuItem();
+			this.SuspendLayout();
+			// 
+			// quoteReceiver
+			// 
+			this.quoteReceiver.MessageReceived += new obmeno.pricefeed.PriceQuoteReceiverEventHandler(this.quoteReceiver_MessageReceived);
+			// 
+			// orderReceiver
+			// 
+			this.orderReceiver.MessageReceived += new lib.streaming.BroadcastReceiverEventHandler(this.orderReceiver_MessageReceived);
+			// 
+			// txtExchange
+			// 
+			this.txtExchange.Location = new System.Drawing.Point(8, 8);
+			this.txtExchange.Name = "txtExchange";
+			this.txtExchange.Size = new System.Drawing.Size(70, 21);
+			this.txtExchange.TabIndex = 0;
+			this.txtExchange.LookupValueChanged += new lib.ui.events.LookupValueChangedEventHandler(this.txtExchange_LookupValueChanged);
+			// 
+			// txtProduct
+			// 
+			this.txtProduct.Location = new System.Drawing.Point(84, 8);
+			this.txtProduct.Name = "txtProduct";
+			this.txtProduct.Size = new System.Drawing.Size(100, 21);
+			this.txtProduct.TabIndex = 1;
+			this.txtProduct.Validated += new System.EventHandler(this.txtProduct_Validated);
+			// 
+			// cmbCacc
+			// 
+			this.cmbCacc.Location = new System.Drawing.Point(190, 8);
+			this.cmbCacc.Name = "cmbCacc";
+			this.cmbCacc.Size = new System.Drawing.Size(100, 21);
+			this.cmbCacc.TabIndex = 2;
+			this.cmbCacc.Leave += new System.EventHandler(this.cmbCacc_Leave);
+			// 
+			// btOrderQty
+			// 
+			this.btOrderQty.Location = new System.Drawing.Point(296, 8);
+			this.btOrderQty.Name = "btOrderQty";
+			this.btOrderQty.Size = new System.Drawing.Size(64, 23);
+			this.btOrderQty.TabIndex = 3;
+			this.btOrderQty.Text = "1";
+			this.btOrderQty.TextChanged += new System.EventHandler(this.btOrderQty_TextChanged);
+			// 
+			// txtImpliedPriceType
+			// 
+			this.txtImpliedPriceType.Location = new System.Drawing.Point(366, 8);
+			this.txtImpliedPriceType.Name = "txtImpliedPriceType";
+			this.txtImpliedPriceType.Size = new System.Drawing.Size(100, 21);
+			this.txtImpliedPriceType.TabIndex = 4;
+			this.txtImpliedPriceType.ValueChanged += new System.EventHandler(this.txtImpliedPriceType_ValueChanged);
+			// 
+			// btCenter
+			// 
+			this.btCenter.Location = new System.Drawing.Point(8, 36);
+			this.btCenter.Name = "btCenter";
+			this.btCenter.Size = new System.Drawing.Size(64, 23);
+			this.btCenter.TabIndex = 5;
+			this.btCenter.Text = "Center";
+			this.btCenter.Click += new System.EventHandler(this.btCenter_Click);
+			// 
+			// btnGoUp
+			// 
+			this.btnGoUp.Location = new System.Drawing.Point(76, 36);
+			this.btnGoUp.Name = "btnGoUp";
+			this.btnGoUp.Size = new System.Drawing.Size(64, 23);
+			this.btnGoUp.TabIndex = 6;
+			this.btnGoUp.Text = "Up";
+			this.btnGoUp.Click += new System.EventHandler(this.btnGoUp_Click);
+			// 
+			// btGoDown
+			// 
+			this.btGoDown.Location = new System.Drawing.Point(144, 36);
+			this.btGoDown.Name = "btGoDown";
+			this.btGoDown.Size = new System.Drawing.Size(64, 23);
+			this.btGoDown.TabIndex = 7;
+			this.btGoDown.Text = "Down";
+			this.btGoDown.Click += new System.EventHandler(this.btGoDown_Click);
+			// 
+			// btGoPrice
+			// 
+			this.btGoPrice.Location = new System.Drawing.Point(212, 36);
+			this.btGoPrice.Name = "btGoPrice";
+			this.btGoPrice.Size = new System.Drawing.Size(64, 23);
+			this.btGoPrice.TabIndex = 8;
+			this.btGoPrice.Text = "Go";
+			this.btGoPrice.Click += new System.EventHandler(this.btGoPrice_Click);
+			// 
+			// btZoomIn
+			// 
+			this.btZoomIn.Location = new System.Drawing.Point(280, 36);
+			this.btZoomIn.Name = "btZoomIn";
+			this.btZoomIn.Size = new System.Drawing.Size(64, 23);
+			this.btZoomIn.TabIndex = 9;
+			this.btZoomIn.Text = "+";
+			this.btZoomIn.Click += new System.EventHandler(this.btZoomIn_Click);
+			// 
+			// btZoomOut
+			// 
+			this.btZoomOut.Location = new System.Drawing.Point(348, 36);
+			this.btZoomOut.Name = "btZoomOut";
+			this.btZoomOut.Size = new System.Drawing.Size(64, 23);
+			this.btZoomOut.TabIndex = 10;
+			this.btZoomOut.Text = "-";
+			this.btZoomOut.Click += new System.EventHandler(this.btZoomOut_Click);
+			// 
+			// btResetVolume
+			// 
+			this.btResetVolume.Location = new System.Drawing.Point(416, 36);
+			this.btResetVolume.Name = "btResetVolume";
+			this.btResetVolume.Size = new System.Drawing.Size(64, 23);
+			this.btResetVolume.TabIndex = 11;
+			this.btResetVolume.Text = "Reset Vol";
+			this.btResetVolume.Click += new System.EventHandler(this.btResetVolume_Click);
+			// 
+			// btUpQty
+			// 
+			this.btUpQty.Location = new System.Drawing.Point(484, 36);
+			this.btUpQty.Name = "btUpQty";
+			this.btUpQty.Size = new System.Drawing.Size(64, 23);
+			this.btUpQty.TabIndex = 12;
+			this.btUpQty.Text = "Qty +";
+			this.btUpQty.Click += new System.EventHandler(this.btUpQty_Click);
+			// 
+			// btDownQty
+			// 
+			this.btDownQty.Location = new System.Drawing.Point(552, 36);
+			this.btDownQty.Name = "btDownQty";
+			this.btDownQty.Size = new System.Drawing.Size(64, 23);
+			this.btDownQty.TabIndex = 13;
+			this.btDownQty.Text = "Qty -";
+			this.btDownQty.Click += new System.EventHandler(this.btDownQty_Click);
+			// 
+			// btnBid
+			// 
+			this.btnBid.Location = new System.Drawing.Point(8, 64);
+			this.btnBid.Name = "btnBid";
+			this.btnBid.Size = new System.Drawing.Size(64, 23);
+			this.btnBid.TabIndex = 14;
+			this.btnBid.Text = "Bid";
+			this.btnBid.Click += new System.EventHandler(this.btnBid_Click);
+			// 
+			// btnOffer
+			// 
+			this.btnOffer.Location = new System.Drawing.Point(76, 64);
+			this.btnOffer.Name = "btnOffer";
+			this.btnOffer.Size = new System.Drawing.Size(64, 23);
+			this.btnOffer.TabIndex = 15;
+			this.btnOffer.Text = "Offer";
+			this.btnOffer.Click += new System.EventHandler(this.btnOffer_Click);
+			// 
+			// btnDime1
+			// 
+			this.btnDime1.Location = new System.Drawing.Point(144, 64);
+			this.btnDime1.Name = "btnDime1";
+			this.btnDime1.Size = new System.Drawing.Size(64, 23);
+			this.btnDime1.TabIndex = 16;
+			this.btnDime1.Text = "Dime 1";
+			this.btnDime1.Click += new System.EventHandler(this.btnDime1_Click);
+			// 
+			// btDime2
+			// 
+			this.btDime2.Location = new System.Drawing.Point(212, 64);
+			this.btDime2.Name = "btDime2";
+			this.btDime2.Size = new System.Drawing.Size(64, 23);
+			this.btDime2.TabIndex = 17;
+			this.btDime2.Text = "Dime 2";
+			this.btDime2.Click += new System.EventHandler(this.btDime2_Click);
+			// 
+			// btnBuyMkt
+			// 
+			this.btnBuyMkt.Location = new System.Drawing.Point(280, 64);
+			this.btnBuyMkt.Name = "btnBuyMkt";
+			this.btnBuyMkt.Size = new System.Drawing.Size(64, 23);
+			this.btnBuyMkt.TabIndex = 18;
+			this.btnBuyMkt.Text = "Buy Mkt";
+			this.btnBuyMkt.Click += new System.EventHandler(this.btnBuyMkt_Click);
+			// 
+			// btnSellMkt
+			// 
+			this.btnSellMkt.Location = new System.Drawing.Point(348, 64);
+			this.btnSellMkt.Name = "btnSellMkt";
+			this.btnSellMkt.Size = new System.Drawing.Size(64, 23);
+			this.btnSellMkt.TabIndex = 19;
+			this.btnSellMkt.Text = "Sell Mkt";
+			this.btnSellMkt.Click += new System.EventHandler(this.btnSellMkt_Click);
+			// 
+			// btFlatten
+			// 
+			this.btFlatten.Location = new System.Drawing.Point(416, 64);
+			this.btFlatten.Name = "btFlatten";
+			this.btFlatten.Size = new System.Drawing.Size(64, 23);
+			this.btFlatten.TabIndex = 20;
+			this.btFlatten.Text = "Flatten";
+			this.btFlatten.Click += new System.EventHandler(this.btFlatten_Click);
+			// 
+			// btReverse
+			// 
+			this.btReverse.Location = new System.Drawing.Point(484, 64);
+			this.btReverse.Name = "btReverse";
+			this.btReverse.Size = new System.Drawing.Size(64, 23);
+			this.btReverse.TabIndex = 21;
+			this.btReverse.Text = "Reverse";
+			this.btReverse.Click += new System.EventHandler(this.btReverse_Click);
+			// 
+			// btPullAll
+			// 
+			this.btPullAll.Location = new System.Drawing.Point(552, 64);
+			this.btPullAll.Name = "btPullAll";
+			this.btPullAll.Size = new System.Drawing.Size(64, 23);
+			this.btPullAll.TabIndex = 22;
+			this.btPullAll.Text = "Pull All";
+			this.btPullAll.Click += new System.EventHandler(this.btPullAll_Click);
+			// 
+			// pbBigUp
+			// 
+			this.pbBigUp.Location = new System.Drawing.Point(8, 96);
+			this.pbBigUp.Name = "pbBigUp";
+			this.pbBigUp.Size = new System.Drawing.Size(24, 16);
+			this.pbBigUp.TabIndex = 23;
+			this.pbBigUp.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pbBigUp.Click += new System.EventHandler(this.pbBigUp_Click);
+			// 
+			// pbSmallUp
+			// 
+			this.pbSmallUp.Location = new System.Drawing.Point(36, 96);
+			this.pbSmallUp.Name = "pbSmallUp";
+			this.pbSmallUp.Size = new System.Drawing.Size(24, 16);
+			this.pbSmallUp.TabIndex = 24;
+			this.pbSmallUp.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pbSmallUp.Click += new System.EventHandler(this.pbSmallUp_Click);
+			// 
+			// pbSmallDown
+			// 
+			this.pbSmallDown.Location = new System.Drawing.Point(64, 96);
+			this.pbSmallDown.Name = "pbSmallDown";
+			this.pbSmallDown.Size = new System.Drawing.Size(24, 16);
+			this.pbSmallDown.TabIndex = 25;
+			this.pbSmallDown.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pbSmallDown.Click += new System.EventHandler(this.pbSmallDown_Click);
+			// 
+			// pbBigDown
+			// 
+			this.pbBigDown.Location = new System.Drawing.Point(92, 96);
+			this.pbBigDown.Name = "pbBigDown";
+			this.pbBigDown.Size = new System.Drawing.Size(24, 16);
+			this.pbBigDown.TabIndex = 26;
+			this.pbBigDown.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pbBigDown.Click += new System.EventHandler(this.pbBigDown_Click);
+			// 
+			// gridMarketDepth
+			// 
+			this.gridMarketDepth.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			| System.Windows.Forms.AnchorStyles.Left) 
+			| System.Windows.Forms.AnchorStyles.Right)));
+			this.gridMarketDepth.ContextMenu = this.contextMenu;
+			this.gridMarketDepth.Location = new System.Drawing.Point(8, 120);
+			this.gridMarketDepth.Name = "gridMarketDepth";
+			this.gridMarketDepth.Size = new System.Drawing.Size(604, 400);
+			this.gridMarketDepth.TabIndex = 27;
+			this.gridMarketDepth.PaintCell += new System.EventHandler<Dapfor.Net.Ui.PaintCellEventArgs>(this.gridMarketDepth_PaintCell);
+			this.gridMarketDepth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridMarketDepth_KeyDown);
+			this.gridMarketDepth.RowClick += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_RowClick);
+			this.gridMarketDepth.MouseHover += new System.EventHandler(this.gridMarketDepth_MouseHover);
+			this.gridMarketDepth.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_MouseMove);
+			this.gridMarketDepth.MouseLeave += new System.EventHandler(this.gridMarketDepth_MouseLeave);
+			this.gridMarketDepth.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_MouseUp);
+			this.gridMarketDepth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_MouseDown);
+			this.gridMarketDepth.DragDropContent += new System.EventHandler<Dapfor.Net.Ui.DragDropContentEventArgs>(this.gridMarketDepth_DragDropContent);
+			this.gridMarketDepth.MouseClick += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_MouseClick);
+			this.gridMarketDepth.DragEnter += new System.Windows.Forms.DragEventHandler(this.gridMarketDepth_DragEnter);
+			this.gridMarketDepth.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.gridMarketDepth_MouseDoubleClick);
+			this.gridMarketDepth.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.priceDepth_MouseWheel);
+			// 
+			// contextMenu
+			// 
+			this.contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuTopPanel,
+			this.menuLeftPanel,
+			this.menuBottomPanel,
+			this.menuBottomPanel2,
+			this.menuAllPanel});
+			this.menuTopPanel.Index = 0;
+			this.menuTopPanel.Text = "Top Panel";
+			this.menuTopPanel.Click += new System.EventHandler(this.menuTopPanel_Click);
+			this.menuLeftPanel.Index = 1;
+			this.menuLeftPanel.Text = "Left Panel";
+			this.menuLeftPanel.Click += new System.EventHandler(this.menuLeftPanel_Click);
+			this.menuBottomPanel.Index = 2;
+			this.menuBottomPanel.Text = "Bottom Panel";
+			this.menuBottomPanel.Click += new System.EventHandler(this.menuBottomPanel_Click);
+			this.menuBottomPanel2.Index = 3;
+			this.menuBottomPanel2.Text = "Bottom Panel 2";
+			this.menuBottomPanel2.Click += new System.EventHandler(this.menuBottomPanel2_Click);
+			this.menuAllPanel.Index = 4;
+			this.menuAllPanel.Text = "All Panels";
+			this.menuAllPanel.Click += new System.EventHandler(this.menuAllPanel_Click);
+			// 
+			// ViewSPOrderInputLadderTrade
+			// 
+			this.Controls.Add(this.txtExchange);
+			this.Controls.Add(this.txtProduct);
+			this.Controls.Add(this.cmbCacc);
+			this.Controls.Add(this.btOrderQty);
+			this.Controls.Add(this.txtImpliedPriceType);
+			this.Controls.Add(this.btCenter);
+			this.Controls.Add(this.btnGoUp);
+			this.Controls.Add(this.btGoDown);
+			this.Controls.Add(this.btGoPrice);
+			this.Controls.Add(this.btZoomIn);
+			this.Controls.Add(this.btZoomOut);
+			this.Controls.Add(this.btResetVolume);
+			this.Controls.Add(this.btUpQty);
+			this.Controls.Add(this.btDownQty);
+			this.Controls.Add(this.btnBid);
+			this.Controls.Add(this.btnOffer);
+			this.Controls.Add(this.btnDime1);
+			this.Controls.Add(this.btDime2);
+			this.Controls.Add(this.btnBuyMkt);
+			this.Controls.Add(this.btnSellMkt);
+			this.Controls.Add(this.btFlatten);
+			this.Controls.Add(this.btReverse);
+			this.Controls.Add(this.btPullAll);
+			this.Controls.Add(this.pbBigUp);
+			this.Controls.Add(this.pbSmallUp);
+			this.Controls.Add(this.pbSmallDown);
+			this.Controls.Add(this.pbBigDown);
+			this.Controls.Add(this.gridMarketDepth);
+			this.Name = "ViewSPOrderInputLadderTrade";
+			this.Size = new System.Drawing.Size(620, 528);
+			this.Resize += new System.EventHandler(this.ViewSPOrderInputLadderTrade_Resize);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ViewSPOrderInputLadderTrade_KeyDown);
+			this.BeforeExit += new System.ComponentModel.CancelEventHandler(this.ViewSPOrderInputLadderTrade_BeforeExit);
+			this.ResumeLayout(false);
 		}
+
+		private System.ComponentModel.IContainer components;
+		private obmeno.pricefeed.PriceQuoteReceiver quoteReceiver;
+		private lib.streaming.BroadcastReceiver orderReceiver;
+		private obmeno.control.TextBoxExchange txtExchange;
+		private obmeno.control.TextBoxProduct txtProduct;
+		private lib.ui.control.UICombo cmbCacc;
+		private lib.ui.control.UIButton btOrderQty;
+		private lib.ui.control.UICombo txtImpliedPriceType;
+		private lib.ui.control.UIButton btCenter;
+		private lib.ui.control.UIButton btnGoUp;
+		private lib.ui.control.UIButton btGoDown;
+		private lib.ui.control.UIButton btGoPrice;
+		private lib.ui.control.UIButton btZoomIn;
+		private lib.ui.control.UIButton btZoomOut;
+		private lib.ui.control.UIButton btResetVolume;
+		private lib.ui.control.UIButton btUpQty;
+		private lib.ui.control.UIButton btDownQty;
+		private lib.ui.control.UIButton btnBid;
+		private lib.ui.control.UIButton btnOffer;
+		private lib.ui.control.UIButton btnDime1;
+		private lib.ui.control.UIButton btDime2;
+		private lib.ui.control.UIButton btnBuyMkt;
+		private lib.ui.control.UIButton btnSellMkt;
+		private lib.ui.control.UIButton btFlatten;
+		private lib.ui.control.UIButton btReverse;
+		private lib.ui.control.UIButton btPullAll;
+		private System.Windows.Forms.PictureBox pbBigUp;
+		private System.Windows.Forms.PictureBox pbSmallUp;
+		private System.Windows.Forms.PictureBox pbSmallDown;
+		private System.Windows.Forms.PictureBox pbBigDown;
+		private lib.ui.control.UIGrid2 gridMarketDepth;
+		private System.Windows.Forms.ContextMenu contextMenu;
+		private System.Windows.Forms.MenuItem menuTopPanel;
+		private System.Windows.Forms.MenuItem menuLeftPanel;
+		private System.Windows.Forms.MenuItem menuBottomPanel;
+		private System.Windows.Forms.MenuItem menuBottomPanel2;
+		private System.Windows.Forms.MenuItem menuAllPanel;
 	}
 }
 #endregion

@@ -60,6 +60,7 @@ namespace obmeno.ui.sp
 
 		public ViewSPPriceDepthLong()
 		{
+			InitializeComponent();
 		}
 
 
@@ -189,7 +190,98 @@ namespace obmeno.ui.sp
 		
 		private void InitializeComponent()
         {	
+			this.components = new System.ComponentModel.Container();
+			this.cb0 = new lib.ui.form.UITaskAction(this.components);
+			this.cb1 = new lib.ui.form.UITaskAction(this.components);
+			this.cb2 = new lib.ui.form.UITaskAction(this.components);
+			this.cb3 = new lib.ui.form.UITaskAction(this.components);
+			this.cbHelp = new lib.ui.form.UITaskAction(this.components);
+			this.quoteReceiver = new obmeno.pricefeed.PriceQuoteReceiver(this.components);
+			this.grid = new lib.ui.control.UIGrid2();
+			this.contextMenu = new System.Windows.Forms.ContextMenu();
+			this.menuProduct1 = new System.Windows.Forms.MenuItem();
+			this.menuProduct2 = new System.Windows.Forms.MenuItem();
+			this.menuProduct3 = new System.Windows.Forms.MenuItem();
+			this.menuProduct4 = new System.Windows.Forms.MenuItem();
+			this.SuspendLayout();
+			// 
+			// customTaskActions
+			// 
+			this.customTaskActions.actions.AddRange(new lib.ui.form.UITaskAction[] {
+																					   this.cb0,
+																					   this.cb1,
+																					   this.cb2,
+																					   this.cb3,
+																					   this.cbHelp});
+			// 
+			// cb0 ... cb3, cbHelp
+			// 
+			this.cb0.text = "1";
+			this.cb0.ActionPerformed += new System.EventHandler(this.cb0_ActionPerformed);
+			this.cb1.text = "2";
+			this.cb1.ActionPerformed += new System.EventHandler(this.cb1_ActionPerformed);
+			this.cb2.text = "3";
+			this.cb2.ActionPerformed += new System.EventHandler(this.cb2_ActionPerformed);
+			this.cb3.text = "4";
+			this.cb3.ActionPerformed += new System.EventHandler(this.cb3_ActionPerformed);
+			this.cbHelp.toolTipText = "=Btn.Help";
+			this.cbHelp.ActionPerformed += new System.EventHandler(this.cbHelp_ActionPerformed);
+			// 
+			// quoteReceiver
+			// 
+			this.quoteReceiver.MessageReceived += new obmeno.pricefeed.PriceQuoteReceiverEventHandler(this.quoteReceiver_MessageReceived);
+			// 
+			// grid
+			// 
+			this.grid.ContextMenu = this.contextMenu;
+			this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.grid.Name = "grid";
+			this.grid.TabIndex = 0;
+			this.grid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.grid_MouseClick);
+			this.grid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid_MouseDoubleClick);
+			this.grid.PaintCell += new System.EventHandler<Dapfor.Net.Ui.PaintCellEventArgs>(this.grid_PaintCell);
+			// 
+			// contextMenu
+			// 
+			this.contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																						this.menuProduct1,
+																						this.menuProduct2,
+																						this.menuProduct3,
+																						this.menuProduct4});
+			this.menuProduct1.Index = 0;
+			this.menuProduct1.Text = "1";
+			this.menuProduct1.Click += new System.EventHandler(this.menuProduct1_Click);
+			this.menuProduct2.Index = 1;
+			this.menuProduct2.Text = "2";
+			this.menuProduct2.Click += new System.EventHandler(this.menuProduct2_Click);
+			this.menuProduct3.Index = 2;
+			this.menuProduct3.Text = "3";
+			this.menuProduct3.Click += new System.EventHandler(this.menuProduct3_Click);
+			this.menuProduct4.Index = 3;
+			this.menuProduct4.Text = "4";
+			this.menuProduct4.Click += new System.EventHandler(this.menuProduct4_Click);
+			// 
+			// ViewSPPriceDepthLong
+			// 
+			this.Controls.Add(this.grid);
+			this.Name = "ViewSPPriceDepthLong";
+			this.Size = new System.Drawing.Size(320, 400);
+			this.ResumeLayout(false);
         }
+
+		private System.ComponentModel.IContainer components;
+		private lib.ui.form.UITaskAction cb0;
+		private lib.ui.form.UITaskAction cb1;
+		private lib.ui.form.UITaskAction cb2;
+		private lib.ui.form.UITaskAction cb3;
+		private lib.ui.form.UITaskAction cbHelp;
+		private obmeno.pricefeed.PriceQuoteReceiver quoteReceiver;
+		private lib.ui.control.UIGrid2 grid;
+		private System.Windows.Forms.ContextMenu contextMenu;
+		private System.Windows.Forms.MenuItem menuProduct1;
+		private System.Windows.Forms.MenuItem menuProduct2;
+		private System.Windows.Forms.MenuItem menuProduct3;
+		private System.Windows.Forms.MenuItem menuProduct4;
 
 		#endregion
 	}

@@ -237,7 +237,56 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-
+            this.components = new System.ComponentModel.Container();
+            this.txtProduct1 = new obmeno.control.TextBoxProduct();
+            this.txtProduct2 = new obmeno.control.TextBoxProduct();
+            this.btnExport = new lib.ui.control.UIButton();
+            this.quoteReceiver = new obmeno.pricefeed.PriceQuoteReceiver(this.components);
+            this.SuspendLayout();
+            // 
+            // txtProduct1
+            // 
+            this.txtProduct1.Location = new System.Drawing.Point(8, 8);
+            this.txtProduct1.Name = "txtProduct1";
+            this.txtProduct1.Size = new System.Drawing.Size(100, 20);
+            this.txtProduct1.TabIndex = 0;
+            this.txtProduct1.Validated += new System.EventHandler(this.txtProduct1_Validated);
+            // 
+            // txtProduct2
+            // 
+            this.txtProduct2.Location = new System.Drawing.Point(116, 8);
+            this.txtProduct2.Name = "txtProduct2";
+            this.txtProduct2.Size = new System.Drawing.Size(100, 20);
+            this.txtProduct2.TabIndex = 1;
+            this.txtProduct2.Validated += new System.EventHandler(this.txtProduct2_Validated);
+            // 
+            // btnExport
+            // 
+            this.btnExport.Location = new System.Drawing.Point(224, 6);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(75, 23);
+            this.btnExport.TabIndex = 2;
+            this.btnExport.Text = "Export";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
+            // 
+            // quoteReceiver
+            // 
+            this.quoteReceiver.MessageReceived += new obmeno.pricefeed.PriceQuoteReceiverEventHandler(this.quoteReceiver_MessageReceived);
+            // 
+            // ViewSPPriceIndication
+            // 
+            this.Controls.Add(this.txtProduct1);
+            this.Controls.Add(this.txtProduct2);
+            this.Controls.Add(this.btnExport);
+            this.Name = "ViewSPPriceIndication";
+            this.Size = new System.Drawing.Size(307, 37);
+            this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components;
+        private obmeno.control.TextBoxProduct txtProduct1;
+        private obmeno.control.TextBoxProduct txtProduct2;
+        private lib.ui.control.UIButton btnExport;
+        private obmeno.pricefeed.PriceQuoteReceiver quoteReceiver;
     }
 }

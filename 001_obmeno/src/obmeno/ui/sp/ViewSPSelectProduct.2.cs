@@ -27,7 +27,53 @@ namespace obmeno.ui.sp
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
-        }
+			this.viewTree = new obmeno.ui.sp.ViewSPSelectProductTree();
+			this.btnOK = new lib.ui.control.UIButton();
+			this.btnCancel = new lib.ui.control.UIButton();
+			this.SuspendLayout();
+			// 
+			// viewTree
+			// 
+			this.viewTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			| System.Windows.Forms.AnchorStyles.Left) 
+			| System.Windows.Forms.AnchorStyles.Right)));
+			this.viewTree.Location = new System.Drawing.Point(8, 8);
+			this.viewTree.Name = "viewTree";
+			this.viewTree.Size = new System.Drawing.Size(304, 320);
+			this.viewTree.TabIndex = 0;
+			// 
+			// btnOK
+			// 
+			this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnOK.Location = new System.Drawing.Point(152, 336);
+			this.btnOK.Name = "btnOK";
+			this.btnOK.Size = new System.Drawing.Size(75, 23);
+			this.btnOK.TabIndex = 1;
+			this.btnOK.Text = "=Btn.OK";
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnCancel.Location = new System.Drawing.Point(237, 336);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new System.Drawing.Size(75, 23);
+			this.btnCancel.TabIndex = 2;
+			this.btnCancel.Text = "=Btn.Cancel";
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			// 
+			// ViewSPSelectProduct
+			// 
+			this.AcceptButton = this.btnOK;
+			this.CancelButton = this.btnCancel;
+			this.Controls.Add(this.viewTree);
+			this.Controls.Add(this.btnOK);
+			this.Controls.Add(this.btnCancel);
+			this.Name = "ViewSPSelectProduct";
+			this.Size = new System.Drawing.Size(320, 367);
+			this.Text = "=Btn.Select";
+			this.ResumeLayout(false);
+		}
 		#endregion
 
 		public ViewSPSelectProduct()
@@ -58,10 +104,12 @@ namespace obmeno.ui.sp
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		/// <summary>
@@ -77,7 +125,7 @@ namespace obmeno.ui.sp
 		/// </summary>
 		public ProductTreeNode findSelectedTreeNode()
 		{
-			return null;
+			return viewTree.tree.SelectedNode as ProductTreeNode;
 		}
 
 		private void viewTree_AfterSelect(object sender, TreeViewEventArgs e)

@@ -23,6 +23,7 @@ namespace obmeno.ui.sp{
         #region MTS Format Code
 
         public ViewSPSelectProductInput() : base(){
+            InitializeComponent();
         }
 
         /// <summary>
@@ -38,9 +39,11 @@ namespace obmeno.ui.sp{
 /*<block id="eventhandler">*/
 
         private void btnOK_Click(object sender, EventArgs e){
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnCancel_Click(object sender, EventArgs e){
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void btnShowTree_Click(object sender, EventArgs e){
@@ -119,6 +122,7 @@ namespace obmeno.ui.sp{
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(83, 23);
             this.btnOK.TabIndex = 2;
+            this.btnOK.Text = "=Btn.OK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
@@ -130,6 +134,7 @@ namespace obmeno.ui.sp{
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(84, 23);
             this.btnCancel.TabIndex = 15;
+            this.btnCancel.Text = "=Btn.Cancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnShowTree
@@ -152,7 +157,8 @@ namespace obmeno.ui.sp{
             this.Controls.Add(this.btnShowTree);
             this.Controls.Add(this.btnOK);
             this.Name = "ViewSPSelectProductInput";
-            this.Size = new System.Drawing.Size(284, 49);
+            this.Size = new System.Drawing.Size(490, 76);
+            this.Text = "[ViewPriceQuoteSummary.AddProduct]";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

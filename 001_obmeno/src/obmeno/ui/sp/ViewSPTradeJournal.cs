@@ -87,7 +87,54 @@ namespace obmeno.ui.sp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
+			this.tbRefresh = new lib.ui.form.UITaskAction(this.components);
+			this.tbFilter = new lib.ui.form.UITaskAction(this.components);
+			this.contextMenu = new System.Windows.Forms.ContextMenu();
+			this.menuShowAckTrade = new System.Windows.Forms.MenuItem();
+			this.SuspendLayout();
+			// 
+			// customTaskActions
+			// 
+			this.customTaskActions.actions.AddRange(new lib.ui.form.UITaskAction[] {
+																					   this.tbRefresh,
+																					   this.tbFilter});
+			// 
+			// tbRefresh
+			// 
+			this.tbRefresh.imageName = "search.ico";
+			this.tbRefresh.toolTipText = "=Btn.Refresh";
+			this.tbRefresh.ActionPerformed += new System.EventHandler(this.tbRefresh_ActionPerformed);
+			// 
+			// tbFilter
+			// 
+			this.tbFilter.imageName = "find1.ico";
+			this.tbFilter.toolTipText = "=Btn.FilterOrder";
+			this.tbFilter.ActionPerformed += new System.EventHandler(this.tbFilter_ActionPerformed);
+			// 
+			// contextMenu
+			// 
+			this.contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																						this.menuShowAckTrade});
+			// 
+			// menuShowAckTrade
+			// 
+			this.menuShowAckTrade.Index = 0;
+			this.menuShowAckTrade.Text = "Show Acknowledged Trades";
+			this.menuShowAckTrade.Click += new System.EventHandler(this.menuShowAckTrade_Click);
+			// 
+			// ViewSPTradeJournal
+			// 
+			this.ContextMenu = this.contextMenu;
+			this.Name = "ViewSPTradeJournal";
+			this.ResumeLayout(false);
 		}
+
+		private System.ComponentModel.IContainer components;
+		private lib.ui.form.UITaskAction tbRefresh;
+		private lib.ui.form.UITaskAction tbFilter;
+		private System.Windows.Forms.ContextMenu contextMenu;
+		private System.Windows.Forms.MenuItem menuShowAckTrade;
 		#endregion
 	}
 }

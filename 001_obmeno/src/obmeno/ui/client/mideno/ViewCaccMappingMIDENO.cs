@@ -18,6 +18,7 @@ namespace obmeno.ui.client.mideno
 		public ViewCaccMappingMIDENO()
 			: base()
 		{
+			Init();
 		}
 		#endregion
 

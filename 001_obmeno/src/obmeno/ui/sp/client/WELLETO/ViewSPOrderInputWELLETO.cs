@@ -18,7 +18,7 @@ namespace obmeno.ui.sp.client.WELLETO
         /// </summary>
         public override void initializeUI()
         {
-   
+            base.initializeUI();
         }
 
         public void DisplayBidAskNorminal(string a_bid, string a_ask, string a_norminal)
@@ -123,8 +123,7 @@ namespace obmeno.ui.sp.client.WELLETO
 
         protected override void resetValue()
         {
-         
-
+            base.resetValue();
         }
 
         protected void setupExchangeInfo(string a_exchange)
@@ -146,8 +145,7 @@ namespace obmeno.ui.sp.client.WELLETO
             , DateTime a_expiry_date
             )
         {
-    
-
+            base.setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
         }
 
         public void setFocusAfterAutoFill()
@@ -167,7 +165,7 @@ namespace obmeno.ui.sp.client.WELLETO
 
         protected override void sendOrder()
         {
-    
+            base.sendOrder();
         }
 
         protected override void sendOrderAfter(obmeno.order.OrderReturnInfo a_info)
