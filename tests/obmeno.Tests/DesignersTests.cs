@@ -238,20 +238,20 @@ namespace obmeno.Tests
 
 		/// <summary>The order inputs whose send or reset override was left empty send the order keyed in through their base.</summary>
 		[Theory]
-		[InlineData("MTS.OrderInputGlobalExtendTrade", "HKEX", "00941", 9500)]
-		[InlineData("MTS.OrderInputGlobalQUASATIX", "HKEX", "00941", 10500)]
-		[InlineData("MTS.OrderInputGlobalPTrade", "HKEX", "00941", 11500)]
-		[InlineData("MTS.OrderInputFractionalShares", "HKEX", "00941", 12500)]
-		[InlineData("MTS.SPOrderInputWELLETO", "HKEX", "00941", 13500)]
-		[InlineData("MTS.OrderInputCHIEF", "VELTEVEL", "1101", 1700)]
-		[InlineData("MTS.OrderInputQUARITIX2", "VELTEVEL", "1101", 1900)]
-		public void orderInputSendsTheOrderKeyedIn(string a_function, string a_exchange, string a_product, int a_qty)
+		[InlineData("MTS.OrderInputGlobalExtendTrade", "HKEX", "00941", 500, 70.05)]
+		[InlineData("MTS.OrderInputGlobalQUASATIX", "HKEX", "00941", 500, 70.1)]
+		[InlineData("MTS.OrderInputGlobalPTrade", "HKEX", "00941", 500, 70.15)]
+		[InlineData("MTS.OrderInputFractionalShares", "HKEX", "00941", 500, 70.2)]
+		[InlineData("MTS.SPOrderInputWELLETO", "HKEX", "00941", 500, 70.25)]
+		[InlineData("MTS.OrderInputCHIEF", "VELTEVEL", "1101", 100, 35.05)]
+		[InlineData("MTS.OrderInputQUARITIX2", "VELTEVEL", "1101", 100, 35.1)]
+		public void orderInputSendsTheOrderKeyedIn(string a_function, string a_exchange, string a_product, int a_qty, double a_price)
 		{
 			UIFunctionForm l_form = open(a_function);
 			try
 			{
 				ViewOrderInput l_view = Assert.IsAssignableFrom<ViewOrderInput>(l_form.view);
-				l_view.setValue(BSFlag.Buy, a_exchange, a_product, "C0001", "L", MTSClientInfo.getPriceFeedData(a_exchange, a_product).getEffectiveAsk(), a_qty, null, null, null, DateTime.MinValue);
+				l_view.setValue(BSFlag.Buy, a_exchange, a_product, "C0002", "L", (decimal)a_price, a_qty, null, null, null, DateTime.MinValue);
 				Control[] l_buy = l_view.Controls.Find("btnBuy", true);
 				((Button)(l_buy.Length > 0 ? l_buy[0] : find<Control>(l_view, "btnSave"))).PerformClick();
 			}
@@ -259,7 +259,7 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 			}
-			Assert.Single(orders("C0001").Select("product_code = '" + a_product + "' and bs_flag = 'B' and qty = " + a_qty));
+			Assert.Single(orders("C0002").Select("product_code = '" + a_product + "' and bs_flag = 'B' and price = " + a_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>Product Position Summary (CONVOY): Refresh lists the positions.</summary>
