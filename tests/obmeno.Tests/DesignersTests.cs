@@ -223,7 +223,6 @@ namespace obmeno.Tests
 				l_key.addParameter("client_acc_id", "C0002");
 				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
 				Button l_generate = find<Button>(l_view, "btnPwdInternet");
-				l_generate.Enabled = true;
 				inDialog<ViewClientAccInternetPwdGen>(delegate { l_generate.PerformClick(); }, delegate (ViewClientAccInternetPwdGen a_view)
 				{
 					Assert.True(a_view.ClientRectangle.Contains(find<Button>(a_view, "btnCancel").Bounds));
