@@ -7,18 +7,14 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using lib.ui.control;
-using lib.ui.fx.grid;
 using lib.util;
 using lib.client;
 using lib.crypto;
 using lib.common;
 
 using obmeno.control;
-using obmeno.ui.fx.grid;
-using mts.fx.util;
 using obmeno.common;
 using obmeno.common.client;
-using lib.fx.task;
 
 namespace obmeno.control
 {
