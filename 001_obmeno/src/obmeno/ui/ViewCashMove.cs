@@ -134,19 +134,5 @@ namespace obmeno.ui
 		{
 			return true;
 		}
-
-		public class HKID_NotMatch : ApplicationException
-		{
-			public HKID_NotMatch() : base("The account is not joint account!")
-			{
-			}
-		}
-
-		public class Last_Name_NotMatch : ApplicationException
-		{
-			public Last_Name_NotMatch() : base("The account is not joint account!")
-			{
-			}
-		}
 	}
 }

@@ -590,20 +590,8 @@ namespace obmeno.ui
         private static DateTime LastCallAcceptChangesTime = default(DateTime);
         private static bool FirstAcceptChanges = true;
 
-        public struct LastReceiveAcceptChangesMessage 
-        {
-            public static bool Succeeded = true;
-            public static DateTime Time;
-        }
-
         private System.Timers.Timer AutoAcceptChangesTimer = null;
         
-        public struct AcceptChangesLog 
-        {            
-            public static bool Busy;
-            public static DateTime Time;
-            public static long Continues;
-        }
         #endregion
     }
 }

@@ -284,5 +284,18 @@ namespace obmeno.ui
 		}
 
 		#endregion
+
+        public struct AcceptChangesLog 
+        {            
+            public static bool Busy;
+            public static DateTime Time;
+            public static long Continues;
+        }
+
+        public struct LastReceiveAcceptChangesMessage 
+        {
+            public static bool Succeeded = true;
+            public static DateTime Time;
+        }
 	}
 }

@@ -710,5 +710,66 @@ namespace obmeno.ui
         } // SummaryFieldDefinition
 
         #endregion Private Method
+
+        public struct RefreshSummaryLog
+        {
+            // [CASH BALANCE]
+            public DateTime OnlineUpdateSysDateTime;
+            public DateTime OnlineUpdateRequestTime;
+            public DateTime OnlineUpdateFilledTime;
+            public DateTime ArrangeDoneTime;
+            public DateTime SystemUpdatePrivateCashBalanceTime;
+        };
+
+        /// <summary>
+        /// Records, per kind of incoming refresh message, the last message details and for some
+        /// kinds the time it arrived. It is static through LastReceiveRefreshSummaryWs, so all
+        /// screens share one copy.
+        /// </summary>
+        public struct LastReceiveRefreshSummaryMessage
+        {
+            #region clientId
+            public class message
+            {
+                public string client;
+                public string exchangeCode;
+                public string productCode;
+                public string foreignKey;
+                public string solaceMessageIdTime; // time that the Solace message is received
+            }
+            public message locate_product;
+            public message update_bal_or_pos;
+            public message client_group_update_bal_or_pos;
+            public message cash_alloc;
+            public message trade;
+            public message change_credit_limit;
+            public message client_posn_update;
+            public message fo_stepin;
+            public message acting_for_client;
+            public message client_xclass;
+            public message remote_backend_add_od;
+            public message remote_backend_make_trx;
+            public message client_acc_authorization_profile;
+            public message cacc_case;
+            public message credit_action_reject;
+            public message open_position;
+            public message portfolio_from_grp_cache;
+            public message group_cmd_result;
+            public message start_gw;
+            public message handle_od_from_backend;
+            public message client_cost_method;
+            public message min_contract_size;
+            public message instr_chg;
+            public message force_reload;
+
+            public DateTime locate_product_time;
+            public DateTime update_bal_or_pos_time;
+            public DateTime client_group_update_bal_or_pos_time;
+            public DateTime cash_alloc_time;
+            public DateTime trade_time;
+            public DateTime change_credit_limit_time;
+            public DateTime credit_action_reject_time;
+            #endregion
+        }
     } // ViewClientPortfolioSecurities
 } // mts.ui

@@ -13,6 +13,7 @@ using lib.streaming;
 using lib.util;
 using lib.common;
 using lib.client;
+using lib.definition;
 
 using obmeno.order;
 using obmeno.common;
@@ -796,5 +797,16 @@ namespace obmeno.ui {
 		}
 
 		#endregion
+
+        public class DSTradeFeeder : UIGrid2DataRowAccessor
+        {
+            public DSTradeFeeder() : base(ModelCenter.mo.ds.t_trade)
+            {
+            }
+
+            public string bs_flag { get; }
+            public string client_acc_name { get; }
+            public decimal? price { get; }
+        }
 	}
 }

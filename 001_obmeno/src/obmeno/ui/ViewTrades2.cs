@@ -75,17 +75,6 @@ namespace obmeno.ui
             }
         }
         
-        public class DSTradeFeeder : UIGrid2DataRowAccessor
-        {
-            public DSTradeFeeder() : base(ModelCenter.mo.ds.t_trade)
-            {
-            }
-
-            public string bs_flag { get; }
-            public string client_acc_name { get; }
-            public decimal? price { get; }
-        }
-
         //======================================================================
         public event BroadcastReceiverEventHandler Disconnected;
         public event BroadcastReceiverEventHandler Reconnected;

@@ -8,5 +8,6 @@ namespace lib.definition
 		public string bucketAccNo;
 		public bool restrict_trade;
 		public StatusManager status_manager = new StatusManager();
+		public ModelDataSet ds = new ModelDataSet();
 	}
 }
