@@ -26,15 +26,17 @@ namespace obmeno.Tests
 			return true;
 		}
 
-		/// <summary>The VCM book lists the VCM triggers that the broadcast centre sends, under their field names.</summary>
-		[Fact]
-		public void vcmBookListsTheTriggersOfTheBroadcast()
+		/// <summary>The VCM book and journal list the VCM triggers that the broadcast centre sends, under their field names.</summary>
+		[Theory]
+		[InlineData("MTS.VcmBook")]
+		[InlineData("MTS.VcmJournal")]
+		public void vcmScreensListTheTriggersOfTheBroadcast(string a_function)
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.VcmBook");
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			l_form.Show();
 			try
 			{
-				ViewVcm l_view = (ViewVcm)typeof(ViewVcmBook).GetField("viewVcm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Assert.IsType<ViewVcmBook>(l_form.view));
+				ViewVcm l_view = (ViewVcm)typeof(ViewVcmBook).GetField("viewVcm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Assert.IsAssignableFrom<ViewVcmBook>(l_form.view));
 				lib.service.IBroadcastCentre l_centre = (lib.service.IBroadcastCentre)lib.service.ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST);
 				Func<DataRow[]> l_rows = delegate { return l_view.dataTable.Select("VCM_UPPER_PRICE = 402.2"); };
 				Assert.True(waitFor(delegate

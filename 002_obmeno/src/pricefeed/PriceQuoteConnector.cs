@@ -352,6 +352,13 @@ namespace obmeno.pricefeed
 				return a_product_id != null && s_cache.TryGetValue(a_product_id, out l_cached) ? l_cached : null;
 			}
 		}
+
+		/// <summary>The last quote of a product (with the a_depth levels of depth that the quotes carry), null when none came.</summary>
+		public PriceQuote getPriceQuote(string a_exchange_code, string a_product_code, int a_depth)
+		{
+			PriceQuoteData l_data = getCachedData(PriceQuoteReceiver.toProductId(a_exchange_code, a_product_code));
+			return l_data == null ? null : new PriceQuote(l_data);
+		}
 		#endregion
 
 		protected override void Dispose(bool disposing)

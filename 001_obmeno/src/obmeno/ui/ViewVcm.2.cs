@@ -826,6 +826,8 @@ namespace obmeno.ui {
 #pragma warning disable
 namespace obmeno.ui
 {
+    using System.Threading;
+    using lib.camp;
     using lib.ui.form;
 
     public class ViewVcmBook : UIFunctionFormView
@@ -926,6 +928,237 @@ namespace obmeno.ui
             }
             l_table.Rows.Add(l_row);
             viewVcm.dataTable = l_table;
+        }
+    }
+
+    public partial class ViewVcmJournal : ViewVcmBook
+    {
+        public ViewVcmJournal()
+        {
+        }
+
+        private void init()
+        {
+            debugOut(@"init()");
+        }
+        public override void initializeUI()
+        {
+            debugOut(base.name, @"initializeUI()");
+            base.initializeUI();
+        }
+        public void setProductFilter(String a_exchange, String a_product_code)
+        {
+        }
+        private void setSettingEffective()
+        {
+        }
+        protected override void Dispose(bool disposing)
+        {
+            this.debugOut(@"Dispose(bool disposing)");
+            base.Dispose(disposing);
+        }
+        /// <summary>
+        /// The main window's quote connection, whose last quotes the code journal check reads.
+        /// </summary>
+        private PriceQuoteConnector priceQuoteServer
+        {
+            get { return ((MainForm)lib.ui.appform.UIMainForm.activeMainForm).priceQuoteConnector; }
+        }
+
+        private void InitializeComponent()
+        {
+        }
+        private void debugOut(object a_msg, params object[] a_param)
+        {
+        }
+        /// <summary>
+        /// Runs refreshBook on a background thread so the UI thread is not blocked. Because
+        /// IsBackground is set, the thread does not keep the process alive on exit. Anything
+        /// refreshBook touches on the form must be marshalled back to the UI thread.
+        /// </summary>
+        private void tbRefresh_ActionPerformed(object sender, EventArgs e)
+        {
+            Thread lt_thrd = new Thread(new ThreadStart(this.refreshBook));
+            lt_thrd.IsBackground = true;
+            lt_thrd.Start();
+        }
+        private void getDataRef(object sender, PriceQuoteReceiverEventArgs e)
+        {
+        }
+        protected override void refreshBook()
+        {
+        }
+        /// <summary>
+        /// Decides whether a row still counts as a live journal order, and rewrites CodeAvailable,
+        /// State and StateName on the row as a side effect. Returns false for a null row and when
+        /// isFunctionLogin() is false, and then leaves the row untouched.
+        /// </summary>
+        protected override bool isJournalOrder(DataRow a_row)
+        {
+            if (a_row == null || isFunctionLogin() == false)
+            {
+                return false;
+            }
+            bool lt_is_journal = ValueUtility.valueToBoolean(a_row["IsJournal"]);
+            if (lt_is_journal == true)
+            {
+                String lt_exchange_code = ValueUtility.valueToString(a_row["ExchangeCode"]);
+                String lt_product_code = ValueUtility.valueToString(a_row["ProductCode"]);
+                String lt_hoga_type = ValueUtility.valueToString(a_row["HogaType"]);
+
+                PriceQuote lt_quote = null;
+                // The third argument, 5, is passed to getPriceQuote as it stands. A null result is
+                // handled below as a missing quote.
+                lt_quote = priceQuoteServer.getPriceQuote(lt_exchange_code, lt_product_code, 5);
+                if (lt_quote != null)
+                {
+                    double lt_bid = lt_quote.getAccurateBidPrice();
+                    double lt_ask = lt_quote.getAccurateOfferPrice();
+                    double lt_code_price = 0;
+                    String lt_code_side = "";
+
+                    // A B hoga type compares the row's AskPrice with the live bid as a buy. Every
+                    // other type, including an empty one, compares BidPrice with the live ask as a
+                    // sell. The sell branch only matters when the type is S, because other types
+                    // skip the range check below.
+                    if (String.Compare(lt_hoga_type, OrderHogaType.B.name, true) == 0)
+                    {
+                        lt_code_price = ValueUtility.valueToDouble(a_row["AskPrice"]);
+                        lt_code_side = OrderSide.BUY.name;
+                    }
+                    else
+                    {
+                        lt_code_price = ValueUtility.valueToDouble(a_row["BidPrice"]);
+                        lt_code_side = OrderSide.SELL.name;
+                    }
+
+                    // Only B and S hoga types get checked against price. Any other type is treated
+                    // as available, and a row in CancelledSys state goes back to "J" / "JN.B".
+                    if (String.Compare(lt_hoga_type, OrderHogaType.B.name, true) == 0 ||
+                        String.Compare(lt_hoga_type, OrderHogaType.S.name, true) == 0)
+                    {
+                        /*
+                         * Code Journal Side - used for code journal
+                         * Bid Price     - curBid, 
+                         * Offer Price   - curAsk,
+                         * Code Side     - CS
+                         * 
+                         * CS == S
+                         * 1. curAsk > BidPice, out of price
+                         * 2. curAsk <= OfferPrice, activate
+                         * 
+                         * CS == B
+                         * 1. curBid < OfferPrice, out of price
+                         * 2. curBid >= BidPrice, activate
+                         */
+                        if ((String.Compare(lt_code_side, OrderSide.BUY.name, true) == 0 &&
+                              (lt_bid < lt_code_price))
+                            ||
+                            (String.Compare(lt_code_side, OrderSide.SELL.name, true) == 0 &&
+                              (lt_ask > lt_code_price))
+                            )
+                        {
+                            // Marks the row as system-cancelled and drops it from the journal
+                            // result. A later call with quotes back in range can restore it
+                            // through the else branch.
+                            a_row["CodeAvailable"] = "N";
+                            a_row["State"] = OrderStateCode.CancelledSys.code;
+                            a_row["StateName"] = OrderStateCode.CancelledSys.description;
+                            lt_is_journal = false;
+                        }
+                        else
+                        {
+                            a_row["CodeAvailable"] = "Y";
+                            // Restores only rows this check cancelled earlier, so a row cancelled
+                            // by any other state code keeps that state.
+                            if (ValueUtility.valueToString(a_row["State"]) == OrderStateCode.CancelledSys.code)
+                            {
+                                a_row["State"] = "J";
+                                a_row["StateName"] = "JN.B";
+                            }
+                        }
+                    }
+                    else
+                    {
+                        a_row["CodeAvailable"] = "Y";
+                        if (ValueUtility.valueToString(a_row["State"]) == OrderStateCode.CancelledSys.code)
+                        {
+                            a_row["State"] = "J";
+                            a_row["StateName"] = "JN.B";
+                        }
+                    }
+                }
+                else
+                {
+                    // With no quote for the product, the price can't be verified, so the row is
+                    // treated as out of range and cancelled.
+                    a_row["CodeAvailable"] = "N";
+                    a_row["State"] = OrderStateCode.CancelledSys.code;
+                    a_row["StateName"] = OrderStateCode.CancelledSys.description;
+                    lt_is_journal = false;
+                }
+            }
+            else
+            {
+                // Non-journal rows are always available. A CancelledSys row is restored to "J" /
+                // "JN.B" only when it has an OrderNumber, so rows without an order number keep
+                // their cancelled state.
+                a_row["CodeAvailable"] = "Y";
+                if (ValueUtility.valueToString(a_row["State"]) == OrderStateCode.CancelledSys.code &&
+                    ValueUtility.isEmpty(a_row["OrderNumber"]) == false)     // Server send journal as JN.B
+                {
+                    a_row["State"] = "J";
+                    a_row["StateName"] = "JN.B";
+                }
+            }
+            return lt_is_journal;
+        }
+        public override void setMiscSettings(string a_setting)
+        {
+        }
+        public override string getMiscSettings()
+        {
+            return null;
+        }
+        private void tbClientInfo_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+        private void viewVcm_VcmReceived(object sender, ViewVcm.VcmEventArgs e)
+        {
+        }
+        private void viewVcm_LoadingRow(object sender, RowLoadEventArgs e)
+        {
+        }
+        private void viewVcm_RowClick(object sender, MouseEventArgs e)
+        {
+        }
+        private void viewVcm_ContextMenuFunctionClicked(object sender, ViewVcm.ContextMenuFunctionEventArgs e)
+        {
+        }
+        private void viewVcm_ContextMenuPopup(object sender, EventArgs e)
+        {
+        }
+        private void viewVcm_VcmUpdated(object sender, ViewVcm.VcmEventArgs e)
+        {
+        }
+        private void viewVcm_FormKeyDown(object sender, KeyEventArgs e)
+        {
+        }
+        private void viewVcm_VcmAcceptChange(object sender, EventArgs e)
+        {
+        }
+        private void ensureRowVisisble()
+        {
+        }
+        private void tbFilter_ActionPerformed(object sender, EventArgs e)
+        {
+            viewVcm.toggleFilterOrderRow();
+        }
+        private void tbDown_ActionPerformed(object sender, EventArgs e)
+        {
+        }
+        private void tbUp_ActionPerformed(object sender, EventArgs e)
+        {
         }
     }
 }

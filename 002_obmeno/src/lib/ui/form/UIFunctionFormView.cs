@@ -26,6 +26,12 @@ namespace lib.ui.form
 			get { return this.Name; }
 		}
 
+		/// <summary>Whether a user is logged on for the screen's function.</summary>
+		protected bool isFunctionLogin()
+		{
+			return !String.IsNullOrEmpty(lib.info.ClientInfo.CurrentLogonUser);
+		}
+
 		/// <summary>The window group: screens of one group (an order input and its journals) work together.</summary>
 		public short formGroupCode;
 
