@@ -72,7 +72,14 @@ namespace obmeno.Tests
 			try
 			{
 				int l_received = 0;
-				l_view.VcmReceived += delegate (object sender, ViewVcm.VcmEventArgs e) { Interlocked.Increment(ref l_received); };
+				// the stand-in's own triggers (those of its moving prices, stamped now) are left aside
+				l_view.VcmReceived += delegate (object sender, ViewVcm.VcmEventArgs e)
+				{
+					if (e.vcm.getValue("QUOTE_TIME") == null || e.vcm.getValue("QUOTE_TIME").Equals(1700000000000L))
+					{
+						Interlocked.Increment(ref l_received);
+					}
+				};
 				l_view.initializeUI();
 				l_view.setFilter(null);
 				Thread.Sleep(300);
