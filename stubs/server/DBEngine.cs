@@ -1,7 +1,8 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
 // in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
-// columns of the row of another table with the same key); every parameter that names a column of the table is a condition. data/statements.tsv maps a statement name to its table, its action
+// columns of the row of another table with the same key); every parameter that names a column of the table is a condition,
+// of equality, or of difference for the parameters named in the query's "other" column. data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
@@ -123,7 +124,18 @@ namespace obmeno.server
 				}
 			}
 			DataRow l_query = find("queries", "query_name", a_queryName);
-			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), toDictionary(l_conditions));
+			Dictionary<string, object> l_equal = toDictionary(l_conditions);
+			// a parameter the query names under "other" picks the rows whose column differs from it (the other accounts)
+			string[] l_others = Convert.ToString(l_query.Table.Columns.Contains("other") ? l_query["other"] : null).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			Array.ForEach(l_others, delegate (string a_name) { l_equal.Remove(a_name); });
+			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), l_equal);
+			foreach (string l_other in l_others)
+			{
+				if (l_table.Columns.Contains(l_other) && l_conditions[l_other] != null)
+				{
+					l_table = new DataView(l_table, l_other + " <> '" + Convert.ToString(l_conditions[l_other]).Replace("'", "''") + "'", null, DataViewRowState.CurrentRows).ToTable();
+				}
+			}
 			if (l_query.Table.Columns.Contains("join") && !l_query.IsNull("join"))
 			{
 				l_table = joinTable(l_table, (string)l_query["join"]);
@@ -266,7 +278,8 @@ namespace obmeno.server
 				{
 					foreach (DataRow l_change in l_changes.Rows)
 					{
-						DataRowVersion l_version = l_change.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+						// a changed or deleted row is found by the key it had, so a changed key column (an AE's group) updates the row
+						DataRowVersion l_version = l_change.HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Current;
 						Dictionary<string, object> l_key = new Dictionary<string, object>();
 						foreach (string l_column in l_keys)
 						{

@@ -130,7 +130,7 @@ namespace obmeno.server
 			lock (l_trades)
 			{
 				l_trades.Rows.Add("T" + SeqGenerator.next("TRADE").ToString("000000"), a_order["order_id"], a_order["order_no"], a_order["client_acc_id"], a_order["ae_code"],
-					a_order["exchange_code"], a_order["product_id"], a_order["product_code"], a_order["bs_flag"], a_trade.price, a_trade.qty, a_trade.price * a_trade.qty, DateTime.Now);
+					a_order["exchange_code"], a_order["product_id"], a_order["product_code"], a_order["bs_flag"], a_trade.price, a_trade.qty, a_trade.price * a_trade.qty, DateTime.Now, a_trade.price * a_trade.qty);
 			}
 			decimal l_exec_qty = Library.toDecimal(a_order["exec_qty"]) + a_trade.qty;
 			decimal l_exec_amt = Library.toDecimal(a_order["exec_amt"]) + a_trade.qty * a_trade.price;

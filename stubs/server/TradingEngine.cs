@@ -317,6 +317,7 @@ namespace obmeno.server
 				l_trade["price"] = a_price;
 				l_trade["qty"] = a_qty;
 				l_trade["amount"] = a_qty * a_price;
+				l_trade["cost"] = a_qty * a_price;
 				l_trade["trade_time"] = DateTime.Now;
 				l_trades.Rows.Add(l_trade);
 			}
@@ -767,11 +768,47 @@ namespace obmeno.server
 			return filterRows(table("client_accs"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
 		}
 
-		/// <summary>The accounts of the user whose cash is below zero.</summary>
+		/// <summary>
+		/// The accounts of the user whose cash is below zero, with their cash, unrealized P/L, collateral (the loan value of
+		/// the positions), margin required (the debit), the margin call (the debit the collateral does not cover), the
+		/// margin ratio (debit over market value, %), the AE's name and the margin calls sent (count, last time).
+		/// </summary>
 		public DataTable getMarginCallCacc(string a_user)
 		{
 			DataTable l_caccs = getUserManagedCacc(a_user);
-			return filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			DataTable l_result = filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			foreach (string l_column in new string[] { "cash", "pl", "collateral_amt", "margin_req_amt", "margin_call_amt", "margin_ratio", "margin_call_cnt" })
+			{
+				l_result.Columns.Add(l_column, typeof(decimal));
+			}
+			l_result.Columns.Add("ae_name", typeof(string));
+			l_result.Columns.Add("create_time", typeof(DateTime));
+			l_result.Columns.Add("sys_updtime", typeof(DateTime));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				string l_cacc = (string)l_row["client_acc_id"];
+				decimal l_cash = getCashAvailable(l_cacc), l_pl = 0, l_mv = 0, l_collateral = 0;
+				foreach (DataRow l_position in getPortfolio(l_cacc).Rows)
+				{
+					DataRow l_rate = find("ccy_rates", "ccy", l_position["ccy"]);
+					l_pl += Library.toDecimal(l_position["unrealized_pl"]) * (l_rate == null ? 1 : Library.toDecimal(l_rate["rate"]));
+					l_mv += Library.toDecimal(l_position["avail_base_mv"]);
+					l_collateral += Library.toDecimal(l_position["avail_base_lv"]);
+				}
+				DataTable l_calls = select("margin_calls", "client_acc_id", l_cacc);
+				DataRow l_ae = find("ae", "ae_code", l_row["ae_code"]);
+				l_row["cash"] = l_cash;
+				l_row["pl"] = l_pl;
+				l_row["collateral_amt"] = l_collateral;
+				l_row["margin_req_amt"] = -l_cash;
+				l_row["margin_call_amt"] = Math.Max(0, -l_cash - l_collateral);
+				l_row["margin_ratio"] = l_mv == 0 ? 0 : Math.Round(-l_cash * 100 / l_mv, 2);
+				l_row["margin_call_cnt"] = l_calls.Rows.Count;
+				l_row["ae_name"] = l_ae == null ? null : l_ae["name"];
+				l_row["create_time"] = l_calls.Rows.Count == 0 ? (object)DBNull.Value : l_calls.Compute("MAX(call_time)", null);
+				l_row["sys_updtime"] = DateTime.Now;
+			}
+			return l_result;
 		}
 
 		public DataTable getMarginCallCacc_Ccy(string a_user)
@@ -1092,7 +1129,9 @@ namespace obmeno.server
 			foreach (CaccProductMoveInfo l_info in a_infos)
 			{
 				l_info.id = "PM" + SeqGenerator.next("PRODUCT").ToString("000000");
-				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "P", l_info.remark, null, DateTime.Now);
+				// filed as "N", the status the approval screens list, unless it comes approved
+				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "N", l_info.remark, null, DateTime.Now,
+					l_info.qty < 0 ? "Withdraw" : "Deposit", currentUser());
 				if (l_info.status == "A")
 				{
 					approveCaccProduct(l_info.id, null);
@@ -1117,7 +1156,7 @@ namespace obmeno.server
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string a_reject_reason)
 		{
-			rejectCaccProduct(a_id, a_other_tran, new string[] { "P" }, a_reject_reason);
+			rejectCaccProduct(a_id, a_other_tran, new string[] { "P", "N" }, a_reject_reason);
 		}
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status, string a_reject_reason)

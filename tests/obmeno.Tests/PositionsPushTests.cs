@@ -69,7 +69,7 @@ namespace obmeno.Tests
 				lib.ui.control.UINumericTextBox l_fee = (lib.ui.control.UINumericTextBox)l_form.view.Controls.Find("txtSubFee", true)[0];
 				Button l_save = (Button)l_form.view.Controls.Find("btnSave", true)[0];
 				l_fee.data_value = 1000m;
-				Assert.Equal("Error.InvalidSubFee", Assert.Throws<lib.exception.AppException>(() => l_save.PerformClick()).Message);
+				Assert.Equal("Error.InvalidSubFee", Assert.Throws<lib.exception.AppException>(() => l_save.PerformClick()).getReskey());
 				l_fee.data_value = 50m;
 				l_save.PerformClick();
 			}

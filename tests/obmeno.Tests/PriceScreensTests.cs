@@ -353,7 +353,8 @@ namespace obmeno.Tests
 		public void priceFeedPageOpensTheQuoteSiteInTheWebHostsPage(string a_function, string a_site)
 		{
 			// The browser under Mono keeps no address without a page engine: the address the page
-			// asked for is read from the framework's debug output of gotoURL.
+			// asked for is read from the framework's debug output of gotoURL, which leaves out its
+			// parameters (the quote site's user and password).
 			System.IO.StringWriter l_log = new System.IO.StringWriter();
 			System.Diagnostics.TextWriterTraceListener l_listener = new System.Diagnostics.TextWriterTraceListener(l_log);
 			System.Diagnostics.Trace.Listeners.Add(l_listener);
@@ -363,8 +364,11 @@ namespace obmeno.Tests
 				l_listener.Flush();
 				string l_line = l_log.ToString().Split('\n').First(l => l.Contains(": gotoURL "));
 				Uri l_url = new Uri(l_line.Substring(l_line.IndexOf(": gotoURL ") + 10).Trim());
-				Assert.Equal("http://127.0.0.1:47105/mts.web/RTQuotes.aspx", l_url.GetLeftPart(UriPartial.Path));
-				Assert.Equal("?url=" + string.Format(a_site, lib.info.ClientInfo.CurrentLanguage), Uri.UnescapeDataString(l_url.Query));
+				Assert.Equal("http://127.0.0.1:47105/mts.web/RTQuotes.aspx", l_url.ToString());
+				if (a_site.Contains("password="))
+				{
+					Assert.DoesNotContain(a_site.Substring(a_site.IndexOf("password=")), Uri.UnescapeDataString(l_log.ToString()));
+				}
 			}
 			finally
 			{

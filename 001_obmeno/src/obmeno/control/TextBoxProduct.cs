@@ -26,6 +26,7 @@ namespace obmeno.control
 
 		private DataRow m_productInfo = null;
 		private DataType m_dataType = DataType.None;
+		private string m_exchangeCode = null;
 
 		#endregion
 
@@ -48,10 +49,15 @@ namespace obmeno.control
 		#region Properties
 
 		/// <summary>
-		/// The exchange whose products are looked up.
+		/// The exchange whose products are looked up, on any exchange until one is set; read before
+		/// one is set, it is the user's default exchange.
 		/// </summary>
 		[DefaultValue(null)]
-		public string exchangeCode { get; set; }
+		public string exchangeCode
+		{
+			get { return m_exchangeCode ?? obmeno.info.MTSClientInfo.getUserDefaultExchangeCode(); }
+			set { m_exchangeCode = value; }
+		}
 
 		/// <summary>
 		/// Codes are unique over all exchanges: the lookup does not need exchangeCode.
@@ -112,9 +118,9 @@ namespace obmeno.control
 			}
 			ParameterRow l_conditions = new ParameterRow();
 			l_conditions.addParameter("product_code", a_code);
-			if (!this.isUniqueByCode && !Library.isEmpty(this.exchangeCode))
+			if (!this.isUniqueByCode && !Library.isEmpty(m_exchangeCode))
 			{
-				l_conditions.addParameter("exchange_code", this.exchangeCode);
+				l_conditions.addParameter("exchange_code", m_exchangeCode);
 			}
 			if (this.activeOnly)
 			{
@@ -144,7 +150,7 @@ namespace obmeno.control
 		{
 			return m_productInfo != null
 				&& Library.toString(m_productInfo["product_code"]) == this.Text.Trim()
-				&& (Library.isEmpty(this.exchangeCode) || Library.toString(m_productInfo["exchange_code"]) == this.exchangeCode);
+				&& (Library.isEmpty(m_exchangeCode) || Library.toString(m_productInfo["exchange_code"]) == m_exchangeCode);
 		}
 
 		/// <summary>

@@ -30,7 +30,8 @@ namespace lib.ui.appform
 		/// <summary>Shows the page of a_url.</summary>
 		public void gotoURL(string a_url)
 		{
-			debugOut("gotoURL", a_url);
+			// the address is logged without its parameters: a page's user and password go there
+			debugOut("gotoURL", a_url == null || a_url.IndexOf('?') < 0 ? a_url : a_url.Substring(0, a_url.IndexOf('?')));
 			this.browser.Navigate(a_url);
 		}
 

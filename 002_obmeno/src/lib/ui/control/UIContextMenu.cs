@@ -83,8 +83,30 @@ namespace lib.ui.control
 
 		#region Methods
 
+		/// <summary>
+		/// Shows the texts of the items: an "=key" text as the message of key, and each [key] of a
+		/// text as its message.
+		/// </summary>
 		public virtual void initializeUI()
 		{
+			translateItems(this.MenuItems);
+		}
+
+		private static void translateItems(Menu.MenuItemCollection a_items)
+		{
+			foreach (MenuItem l_item in a_items)
+			{
+				string l_text = l_item.Text;
+				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
+				{
+					l_item.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
+				}
+				else if (l_text != null && l_text.IndexOf('[') >= 0)
+				{
+					l_item.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
+				}
+				translateItems(l_item.MenuItems);
+			}
 		}
 
 		public Control getParentControl()

@@ -61,8 +61,8 @@ namespace lib.ui.control
 			get { return base.DataSource; }
 			set
 			{
-				// the designer binds before it names the column styles: those are laid out later (initializeUI, OnHandleCreated)
-				if (!System.Linq.Enumerable.Any(m_gridAttribute.columnStyles, s => string.IsNullOrEmpty(s.DataMember)))
+				// the designer binds before it adds or names the column styles: those are laid out later (initializeUI, OnHandleCreated)
+				if (m_gridAttribute.columnStyles.Count > 0 && !System.Linq.Enumerable.Any(m_gridAttribute.columnStyles, s => string.IsNullOrEmpty(s.DataMember)))
 				{
 					applyGridAttribute();
 				}
@@ -85,7 +85,8 @@ namespace lib.ui.control
 
 		/// <summary>
 		/// Applies gridAttribute to the grid and, when column styles are given, makes the grid's
-		/// columns from them. Runs once; later calls do nothing.
+		/// columns from them, followed by the columns it held that no style names. Runs once; later
+		/// calls do nothing.
 		/// </summary>
 		public void applyGridAttribute()
 		{
@@ -111,6 +112,16 @@ namespace lib.ui.control
 				foreach (UIGridColumnStyle l_style in l_attr.columnStyles)
 				{
 					l_table.Columns.Add(l_style.createColumn());
+				}
+				// the columns the grid holds already (its layout's, or added by the screen) that no style names stay, after them
+				foreach (GridEXColumn l_column in new List<GridEXColumn>(this.RootTable.Columns))
+				{
+					if (l_table.Columns[l_column.Key] == null)
+					{
+						this.RootTable.Columns.Remove(l_column);
+						l_column.Position = l_table.Columns.Count;
+						l_table.Columns.Add(l_column);
+					}
 				}
 				this.RootTable = l_table;
 			}

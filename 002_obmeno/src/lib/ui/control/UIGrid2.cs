@@ -108,7 +108,8 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// Makes the columns from gridAttribute.columnStyles when the grid has no header yet.
+		/// Makes the columns from gridAttribute.columnStyles when the grid has no header yet, else
+		/// names the header's columns that bear only their id with the styles' captions.
 		/// Runs once; later calls do nothing.
 		/// </summary>
 		public void applyGridAttribute()
@@ -119,7 +120,20 @@ namespace lib.ui.control
 			}
 			m_attributeApplied = true;
 			this.RowSelector.Visible = m_gridAttribute.showRowHeaders;
-			if (this.Headers.Count > 0 || m_gridAttribute.columnStyles.Count == 0)
+			if (this.Headers.Count > 0)
+			{
+				// a designer's header takes the styles' captions for the columns it names only by their id
+				foreach (UIGridColumnStyle l_style in m_gridAttribute.columnStyles)
+				{
+					Column l_named = string.IsNullOrEmpty(l_style.key ?? l_style.DataMember) ? null : this.Headers[0][l_style.key ?? l_style.DataMember];
+					if (l_named != null && (l_named.Name == null || l_named.Name == l_named.Id) && l_style.headerText != null)
+					{
+						l_named.Name = l_style.getCaption();
+					}
+				}
+				return;
+			}
+			if (m_gridAttribute.columnStyles.Count == 0)
 			{
 				return;
 			}
@@ -131,7 +145,7 @@ namespace lib.ui.control
 					continue;
 				}
 				Column l_column = new Column(l_style.key ?? l_style.DataMember);
-				l_column.Name = l_style.headerText;
+				l_column.Name = l_style.headerText == null ? null : l_style.getCaption();
 				if (l_style.Width > 0)
 				{
 					l_column.Width = l_style.Width;

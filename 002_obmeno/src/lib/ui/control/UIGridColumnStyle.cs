@@ -276,12 +276,14 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// The caption: a "=Name" resource reference shows as Name.
+		/// The caption: a "=Name" resource reference shows the message of Name, and each [Name] of
+		/// a text its message.
 		/// </summary>
 		public string getCaption()
 		{
 			string l_text = m_headerText ?? m_key ?? "";
-			return l_text.StartsWith("=") ? l_text.Substring(1) : l_text;
+			return l_text.StartsWith("=") ? lib.info.ClientInfo.msg(l_text.Substring(1))
+				: lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
 		}
 
 		/// <summary>

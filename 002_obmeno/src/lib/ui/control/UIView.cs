@@ -80,7 +80,10 @@ namespace lib.ui.control
 			initializeUI();
 		}
 
-		/// <summary>Shows the message of each "=key" text that the designer gave the view's controls.</summary>
+		/// <summary>
+		/// Shows the message of each "=key" text that the designer gave the view's controls, and of
+		/// a text that is itself a dotted message key ("Btn.Generate").
+		/// </summary>
 		private static void translateTexts(Control a_parent)
 		{
 			foreach (Control l_control in a_parent.Controls)
@@ -89,6 +92,11 @@ namespace lib.ui.control
 				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
 				{
 					l_control.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
+				}
+				else if (l_text != null && l_text.IndexOf('.') > 0 && l_text.IndexOf(' ') < 0
+					&& lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_text) != null)
+				{
+					l_control.Text = lib.info.ClientInfo.msg(l_text);
 				}
 				translateTexts(l_control);
 			}

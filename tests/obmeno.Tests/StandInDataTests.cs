@@ -1,0 +1,260 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lib.ui.appform;
+using lib.ui.control;
+using lib.ui.form;
+using obmeno.server;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>The stand-in's data and the texts of the message keys, as the screens opened from the menu use them.</summary>
+	public class StandInDataTests
+	{
+		private static T field<T>(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return (T)l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
+		}
+
+		private static UIFunctionForm open(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			l_form.Show();
+			Application.DoEvents();
+			return l_form;
+		}
+
+		/// <summary>The order types a ticket lists (its type box's list as filtered).</summary>
+		private static string[] listedTypes(UIFunctionForm a_form)
+		{
+			DataView l_types = ((DataTable)field<UICombo>(a_form.view, "txtOrderType").DataSource).DefaultView;
+			return l_types.Cast<DataRowView>().Select(r => r["exchange_code"] + ":" + r["order_type"]).ToArray();
+		}
+
+		[Fact]
+		public void orderTicketsListTheOrderTypesOfTheirExchange()
+		{
+			UIFunctionForm l_form = open("MTS.OrderInput");
+			try
+			{
+				Assert.Equal(new string[] { "HKEX:L", "HKEX:M", "HKEX:E", "HKEX:U" }, listedTypes(l_form));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			l_form = open("MTS.OrderInputHKF1");
+			try
+			{
+				Assert.Equal(new string[] { "HKF:L", "HKF:M" }, listedTypes(l_form));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void designerTextsGridCaptionsAndMenusShowTheTextsOfTheirKeys()
+		{
+			UIFunctionForm l_form = open("MTS.UserWebClient");
+			Assert.Equal("Generate", l_form.view.Controls.Find("btnGenerate", true)[0].Text);
+			l_form.Dispose();
+			l_form = open("MTS.MarketNewsJournal");
+			Assert.Equal("News", field<UIGrid>(l_form.view, "gridData").RootTable.Columns["news_header"].Caption);
+			l_form.Dispose();
+			l_form = open("MTS.PriceQuoteList");
+			Assert.Equal("Code", field<UIGrid>(l_form.view, "grid").RootTable.Columns["product_code"].Caption);
+			l_form.Dispose();
+			l_form = open("SP.PriceQuoteList");
+			try
+			{
+				UIGrid2 l_grid = field<UIGrid2>(l_form.view, "grid");
+				Assert.Equal("Code", l_grid.Headers[0]["product_code"].Name);
+				Assert.Equal("Total Volume", l_grid.Headers[0]["vol"].Name);
+				string[] l_items = l_grid.ContextMenu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+				Assert.Contains("Add Product (Ins)", l_items);
+				Assert.DoesNotContain(l_items, t => t.Contains("[") || t.StartsWith("=") || t.StartsWith("ViewPriceQuoteSummary."));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void tradeVolumeLabelsItsTotalsAndSides()
+		{
+			UIFunctionForm l_form = open("MTS.TradeVolume");
+			try
+			{
+				field<obmeno.control.TextBoxClient>(l_form.view, "txtClientACC").setClientAccCode("C0002");
+				obmeno.control.TextBoxProduct l_product = field<obmeno.control.TextBoxProduct>(l_form.view, "txtProduct");
+				l_product.exchangeCode = "HKEX";
+				l_product.setProductCode("00941");
+				field<Button>(l_form.view, "btnRefresh").PerformClick();
+				string l_text = field<UITextBox>(l_form.view, "txtTradeVol").Text;
+				Assert.Contains("Total Sell", l_text);
+				Assert.Contains("Sell Volume", l_text);
+				Assert.DoesNotContain("[", l_text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void orderTicketRefusalsAreToldInWords()
+		{
+			UIFunctionForm l_form = open("MTS.OrderInput");
+			try
+			{
+				ViewOrderInput l_view = (ViewOrderInput)l_form.view;
+				l_view.setValue(null, "HKEX", "00700", "C0001", "L", 368m, 100m, null, null, null, DateTime.MinValue);
+				lib.exception.AppException l_refusal = Assert.ThrowsAny<lib.exception.AppException>(() => ((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick());
+				Assert.Equal("Error.NotFound", l_refusal.getReskey());
+				Assert.Equal("BS is not found.", l_refusal.Message);
+				l_view.setValue("S", "HKEX", "00700", "C0003", "L", 368m, 100m, null, null, null, DateTime.MinValue);
+				l_refusal = Assert.ThrowsAny<lib.exception.AppException>(() => ((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick());
+				Assert.Equal("The order exceeds the limit: Position held", l_refusal.Message);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void tradeJournalAveragesThePriceOfTheTradesPicked()
+		{
+			UIFunctionForm l_form = open("MTS.TradeJournal");
+			try
+			{
+				ViewTradeJournal l_journal = (ViewTradeJournal)l_form.view;
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbRefresh"));
+				UIGrid l_grid = field<ViewTrades>(l_journal, "viewTrade").grid;
+				DataTable l_trades = (DataTable)l_grid.DataSource;
+				l_grid.Row = l_trades.Rows.IndexOf(l_trades.Select("trade_id = 'T000001'")[0]);
+				TestSession.messages.Clear();
+				l_journal.performTask(field<UITaskAction>(l_journal, "tbCalcAvgPrice"));
+				Assert.Contains(TestSession.messages, m => m.Contains("1,000") && m.Contains("71.2"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void anAEMovedToAnotherGroupStaysOneAE()
+		{
+			UIFunctionForm l_form = open("MTS.AE");
+			DataTable l_aes = ServerData.getTable("ae");
+			try
+			{
+				ViewAE l_view = (ViewAE)l_form.view;
+				l_view.datasetControl.EditMasterRow["ae_code"] = "AE02";
+				Assert.True(l_view.datasetControl.searchByKeyFields());
+				l_view.datasetControl.EditMasterRow["ae_group_code"] = "INST";
+				Assert.True(l_view.datasetControl.saveDataSet());
+				Assert.Equal("INST", Assert.Single(l_aes.Select("ae_code = 'AE02'"))["ae_group_code"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_aes.Select("ae_code = 'AE02'")[0]["ae_group_code"] = "RETAIL";
+			}
+		}
+
+		[Fact]
+		public void marginCallJournalShowsTheCashLoanAndCollateralOfEachCall()
+		{
+			UIFunctionForm l_form = open("MTS.MarginCallJournal");
+			try
+			{
+				field<UITaskAction>(l_form.view, "taskRefresh").performAction();
+				DataRow l_call = field<DataSet>(l_form.view, "dataSet").Tables[0].Select("client_acc_code = 'C0004'")[0];
+				Assert.Equal(-150000m, l_call["cash"]);
+				Assert.Equal(150000m, l_call["margin_req_amt"]);
+				Assert.True((decimal)l_call["collateral_amt"] > 0);
+				Assert.Equal(Math.Max(0, 150000m - (decimal)l_call["collateral_amt"]), l_call["margin_call_amt"]);
+				Assert.Equal("Alice Chan", l_call["ae_name"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void stockInSavedOnStockMovementIsApprovedOnTheApprovalDesk()
+		{
+			UIFunctionForm l_form = open("MTS.ProductMove");
+			DataTable l_moves = ServerData.getTable("product_moves");
+			int l_before = l_moves.Rows.Count;
+			UIControlFormView l_view = (UIControlFormView)l_form.view;
+			l_view.datasetControl.displayMessageAfterSave = false;
+			field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0003");
+			field<obmeno.control.TextBoxProduct>(l_view, "txtProduct").setProductCode("00700");
+			DataRow l_entry = l_view.datasetControl.DataTable.Rows[0];
+			l_entry["tran_type"] = "Deposit";
+			l_entry["qty"] = 300m;
+			l_entry["price"] = 360m;
+			Assert.True(l_view.datasetControl.saveDataSet());
+			l_form.Dispose();
+			DataRow l_move = l_moves.Rows[l_before];
+			Assert.Equal("Deposit", l_move["tran_type"]);
+			Assert.Equal("demo", l_move["create_user"]);
+
+			l_form = open("MTS.ProductMoveApproval");
+			try
+			{
+				DataTable l_list = field<DataTable>(l_form.view, "tableData");
+				field<UIGrid>(l_form.view, "gridData").Row = l_list.Rows.IndexOf(l_list.Select("id = '" + l_move["id"] + "'")[0]);
+				field<Button>(l_form.view, "btnApprove").PerformClick();
+				Assert.Equal("A", l_move["status"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void welreviaAccountNamesTheOtherAccountsOfTheHKIDTypedAndShowsItsTradingStatus()
+		{
+			UIFunctionForm l_form = open("MTS.ClientAccWELREVIA");
+			try
+			{
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+				l_key.addParameter("client_acc_id", "C0002");
+				Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+				Assert.Equal("Enabled", field<UICombo>(l_view, "cbInternetTrading").Text);
+				TextBox l_hkid = field<TextBox>(l_view, "txtHKID");
+				l_hkid.Text = "A1234563";
+				TestSession.messages.Clear();
+				// leaving the box
+				typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_hkid, new object[] { EventArgs.Empty });
+				Assert.Contains(TestSession.messages, m => m.Contains("C0001 Chan Tai Man") && !m.Contains("C0002"));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
