@@ -138,6 +138,24 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void aSearchThatFindsNothingSaysSoInWords()
+		{
+			UIFunctionForm l_form = open("MTS.PPSDOTransaction");
+			try
+			{
+				field<CheckBox>(l_form.view, "cbRefNo").Checked = true;
+				field<Control>(l_form.view, "txtPPSReference_no").Text = "NO-SUCH-REF";
+				TestSession.messages.Clear();
+				field<Button>(l_form.view, "btnRefresh").PerformClick();
+				Assert.Contains(TestSession.messages, m => m.Contains("No record found."));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void tradeJournalAveragesThePriceOfTheTradesPicked()
 		{
 			UIFunctionForm l_form = open("MTS.TradeJournal");

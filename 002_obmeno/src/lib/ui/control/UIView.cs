@@ -81,8 +81,8 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// Shows the message of each "=key" text that the designer gave the view's controls, and of
-		/// a text that is itself a dotted message key ("Btn.Generate").
+		/// Shows the message of each "=key" text that the designer gave the view's controls, of a
+		/// text that is itself a dotted message key ("Btn.Generate"), and of each [key] of a text.
 		/// </summary>
 		private static void translateTexts(Control a_parent)
 		{
@@ -97,6 +97,10 @@ namespace lib.ui.control
 					&& lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_text) != null)
 				{
 					l_control.Text = lib.info.ClientInfo.msg(l_text);
+				}
+				else if (l_text != null && l_text.IndexOf('[') >= 0 && l_text.IndexOf(']') > l_text.IndexOf('['))
+				{
+					l_control.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
 				}
 				translateTexts(l_control);
 			}
