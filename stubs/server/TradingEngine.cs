@@ -150,6 +150,26 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>Tells the risk control alert screens of a risk event: the message a_message_id with its parameters.</summary>
+		private static void alertRisk(string a_message_id, params string[] a_params)
+		{
+			obmeno.riskcontrol.RCResults l_alert = new obmeno.riskcontrol.RCResults();
+			l_alert.MessageID = a_message_id;
+			l_alert.AlertType = "RISK_EVENT";
+			l_alert.AlertTime = DateTime.Now;
+			l_alert.LastUpdateTime = l_alert.AlertTime;
+			l_alert.AlertLevel = 1;
+			string[] l_params = new string[6];
+			Array.Copy(a_params, l_params, Math.Min(a_params.Length, 6));
+			l_alert.MessageParam1 = l_params[0];
+			l_alert.MessageParam2 = l_params[1];
+			l_alert.MessageParam3 = l_params[2];
+			l_alert.MessageParam4 = l_params[3];
+			l_alert.MessageParam5 = l_params[4];
+			l_alert.MessageParam6 = l_params[5];
+			broadcast(new obmeno.streaming.RCAlertMessage(l_alert));
+		}
+
 		private static void broadcast(StreamingMessage a_message)
 		{
 			((IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(a_message);
@@ -219,6 +239,8 @@ namespace obmeno.server
 						throw new CreditCheckerWarningException(new string[] { "CASH" }, new decimal[] { l_amount - l_available }, new string[] { "" }, new string[0], new string[0], l_cacc_id);
 					}
 					l_status = OrderStatus.WaitForApprove;
+					alertRisk("RC.CashShortfall", (string)l_cacc["client_acc_code"], (string)l_product["product_code"], a_order.qty.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture),
+						(l_amount - l_available).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			else if (a_order.qty > getPositionQty(l_cacc_id, (string)l_product["product_id"]) - getOutstandSellQty(l_cacc_id, (string)l_product["product_id"]))

@@ -205,10 +205,12 @@ namespace obmeno.Tests
 			{
 				field<UITaskAction>(l_form.view, "taskRefresh").performAction();
 				DataRow l_call = field<DataSet>(l_form.view, "dataSet").Tables[0].Select("client_acc_code = 'C0004'")[0];
-				Assert.Equal(-150000m, l_call["cash"]);
-				Assert.Equal(150000m, l_call["margin_req_amt"]);
+				// its cash (-150,000 less the buys it has outstanding) is the loan to cover
+				decimal l_cash = (decimal)l_call["cash"];
+				Assert.True(l_cash <= -150000m);
+				Assert.Equal(-l_cash, l_call["margin_req_amt"]);
 				Assert.True((decimal)l_call["collateral_amt"] > 0);
-				Assert.Equal(Math.Max(0, 150000m - (decimal)l_call["collateral_amt"]), l_call["margin_call_amt"]);
+				Assert.Equal(Math.Max(0, -l_cash - (decimal)l_call["collateral_amt"]), l_call["margin_call_amt"]);
 				Assert.Equal("Alice Chan", l_call["ae_name"]);
 			}
 			finally
@@ -272,6 +274,39 @@ namespace obmeno.Tests
 			finally
 			{
 				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void riskControlAlertMessageListsTheRiskEventOfAnOrderBeyondTheCash()
+		{
+			UIFunctionForm l_alerts = open("V2510");
+			// the screen's filter reaches the server
+			for (int i = 0; i < 20; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+			UIFunctionForm l_form = open("MTS.OrderInput");
+			try
+			{
+				ViewOrderInput l_view = (ViewOrderInput)l_form.view;
+				l_view.setValue("B", "HKEX", "00941", "C0004", "L", 71.2m, 500m, null, null, null, DateTime.MinValue);
+				((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick();
+				UIGrid l_grid = field<UIGrid>(l_alerts.view, "gridAlert");
+				DateTime l_until = DateTime.Now.AddSeconds(8);
+				while (!(l_grid.DataSource is DataTable && ((DataTable)l_grid.DataSource).Rows.Count > 0) && DateTime.Now < l_until)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(50);
+				}
+				DataRow l_alert = ((DataTable)l_grid.DataSource).Rows[0];
+				Assert.Contains("Risk Event: Account C0004: the buy of 500 00941 exceeds the cash available", (string)l_alert[0]);
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_alerts.Dispose();
 			}
 		}
 	}

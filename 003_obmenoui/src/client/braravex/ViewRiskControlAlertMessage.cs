@@ -88,6 +88,8 @@ namespace obmeno.ui.client.braravex
             // to them only after initializeUI has run.
             broadcastReceiver.MessageReceived += new BroadcastReceiverEventHandler(broadcastReceiver_MessageReceived);
             broadcastReceiver.Disconnected += new BroadcastReceiverEventHandler(broadcastReceiver_Disconnected);
+            broadcastReceiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+            broadcastReceiver.setFilter(new obmeno.streaming.RCAlertFilter());
 		}
 
 
@@ -104,14 +106,40 @@ namespace obmeno.ui.client.braravex
         }
 
 
+        /// <summary>
+        /// A risk control alert is listed first: its time, the name of its type and its message
+        /// (the text of its MessageID with its parameters).
+        /// </summary>
         private void broadcastReceiver_MessageReceived(object sender, BroadcastReceiverEventArgs e)
         {
+            obmeno.streaming.RCAlertMessage l_message = e.data as obmeno.streaming.RCAlertMessage;
+            if (l_message == null || l_message.data == null)
+            {
+                return;
+            }
+            System.Data.DataTable l_alerts = gridAlert.DataSource as System.Data.DataTable;
+            if (l_alerts == null || !l_alerts.Columns.Contains(dk.ALERT_TYPE))
+            {
+                // the message column shows the field of its key
+                columnAlertMessage.DataMember = columnAlertMessage.Key;
+                l_alerts = new System.Data.DataTable("alert");
+                l_alerts.Columns.Add(columnAlertMessage.DataMember, typeof(string));
+                l_alerts.Columns.Add(dk.ALERT_TYPE, typeof(string));
+                gridAlert.DataSource = l_alerts;
+            }
+            obmeno.riskcontrol.RCResults l_alert = l_message.data;
+            string l_text = lib.info.ClientInfo.msg(l_alert.MessageID, l_alert.MessageParam1, l_alert.MessageParam2, l_alert.MessageParam3,
+                l_alert.MessageParam4, l_alert.MessageParam5, l_alert.MessageParam6);
+            System.Data.DataRow l_row = l_alerts.NewRow();
+            l_row[columnAlertMessage.DataMember] = l_alert.AlertTime.ToString("HH:mm:ss") + " " + ToFullNameMsgType(l_alert.AlertType) + ": " + l_text;
+            l_row[dk.ALERT_TYPE] = l_alert.AlertType;
+            l_alerts.Rows.InsertAt(l_row, 0);
         }
 
+        /// <summary>The name of an alert type in the user's language (its code text, e.g. RISK_EVENT_code).</summary>
         private string ToFullNameMsgType(string l_alert_type)
         {
-            // Returns null for every alert type code, including unknown or empty ones.
-            return null;
+            return translator.getTranslated(l_alert_type + dk.CODE);
         }
 
         private void gridAlert_RowClick(object sender, MouseEventArgs e)
