@@ -356,12 +356,109 @@ namespace obmeno.ui
 
         }
         #endregion
-        private void txtCacc_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        /// <summary>The account taken (its client account record), null until Enter takes one.</summary>
+        private System.Data.DataRow m_cacc;
+
+        /// <summary>The value of a column of a row, empty when the row has no such column.</summary>
+        private static string valueOf(System.Data.DataRow a_row, string a_column)
         {
+            return a_row.Table.Columns.Contains(a_column) ? a_row[a_column].ToString() : "";
         }
 
+        /// <summary>
+        /// Enter takes the account typed and shows its name, e-mail, internet login id and whether
+        /// it trades on the internet; the user code offered is its internet login id, else its code.
+        /// </summary>
+        private void txtCacc_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
+            m_cacc = null;
+            System.Data.DataRow l_cacc = txtCacc.findClientInfo();
+            if (l_cacc == null)
+            {
+                throw new lib.exception.AppException("Error.NotFound", "=ClientAcc");
+            }
+            lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+            l_key.addParameter("client_acc_id", l_cacc["client_acc_id"].ToString());
+            System.Data.DataTable l_records = ClientInfo.CurrentDBEngine.retrieveControlDataSet("CLIENT_ACC", l_key).Tables["client_acc"];
+            m_cacc = l_records.Rows.Count > 0 ? l_records.Rows[0] : l_cacc;
+            uiTextBox2.Text = valueOf(m_cacc, "name");
+            uiTextBox5.Text = valueOf(m_cacc, "email");
+            uiTextBox10.Text = valueOf(m_cacc, "internet_login_id");
+            uiCheckBox4.Checked = valueOf(m_cacc, "enable_internet_trading") == "Y";
+            txtUser.Text = uiTextBox10.Text.Length > 0 ? uiTextBox10.Text : valueOf(l_cacc, "client_acc_code");
+        }
+
+        /// <summary>
+        /// Makes the web user of the account taken: a user of the code typed (web licence) named
+        /// after the account and managing it alone, with the desktop (settings and shortcuts) of
+        /// the user picked, if one is. A code that is in use already is refused.
+        /// </summary>
         private void btnGenerate_Click(object sender, System.EventArgs e)
         {
+            if (m_cacc == null)
+            {
+                throw new lib.exception.AppException("Error.NotFound", "=ClientAcc");
+            }
+            string l_user = txtUser.Text.Trim();
+            if (l_user.Length == 0)
+            {
+                throw new lib.exception.AppException("Error.NullValue", "=UserCode");
+            }
+            lib.service.IDBEngine l_db = ClientInfo.CurrentDBEngine;
+            lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+            l_key.addParameter("user_code", l_user);
+            if (l_db.retrieveControlDataSet("USER", l_key).Tables["users"].Rows.Count > 0)
+            {
+                throw new lib.exception.AppException("Error.InvalidValue", "=UserCode", l_user);
+            }
+            System.Data.DataSet l_new = l_db.initControlDataSet("USER");
+            l_new.Tables["users"].Rows.Add(newRow(l_new.Tables["users"], l_user, "site_id", AppInfo.CurrentSecuritySession.site_id,
+                "user_name", valueOf(m_cacc, "name"), "license_type", "WEB", "pwd_never_expiry", "N"));
+            l_new.Tables["user_cacc"].Rows.Add(newRow(l_new.Tables["user_cacc"], l_user, "client_acc_id", valueOf(m_cacc, "client_acc_id"),
+                "client_acc_code", valueOf(m_cacc, "client_acc_code"), "name", valueOf(m_cacc, "name")));
+            if (txtDesktop.Text.Trim().Length > 0)
+            {
+                lib.data.ParameterRow l_desktop = new lib.data.ParameterRow();
+                l_desktop.addParameter("user_code", txtDesktop.Text.Trim());
+                System.Data.DataSet l_settings = l_db.retrieveControlDataSet("USER_SETTING", l_desktop);
+                foreach (System.Data.DataTable l_table in l_settings.Tables)
+                {
+                    foreach (System.Data.DataRow l_row in l_table.Rows)
+                    {
+                        System.Data.DataRow l_copy = l_new.Tables[l_table.TableName].NewRow();
+                        foreach (System.Data.DataColumn l_column in l_table.Columns)
+                        {
+                            l_copy[l_column.ColumnName] = l_row[l_column];
+                        }
+                        l_copy["user_code"] = l_user;
+                        l_new.Tables[l_table.TableName].Rows.Add(l_copy);
+                    }
+                }
+            }
+            if (l_new.Tables["user_mts_info"].Rows.Count == 0)
+            {
+                l_new.Tables["user_mts_info"].Rows.Add(newRow(l_new.Tables["user_mts_info"], l_user));
+            }
+            // a web user manages its own account only
+            l_new.Tables["user_mts_info"].Rows[0]["access_all_cacc"] = "N";
+            l_db.saveControlDataSet("USER", l_new, null, null);
+            lib.util.ClientLib.showMessage(this, ClientInfo.msg("ViewUserWebClient.Generated", l_user, valueOf(m_cacc, "client_acc_code")));
+        }
+
+        /// <summary>A new row of a_table for user a_user with the given column, value pairs.</summary>
+        private static System.Data.DataRow newRow(System.Data.DataTable a_table, string a_user, params string[] a_values)
+        {
+            System.Data.DataRow l_row = a_table.NewRow();
+            l_row["user_code"] = a_user;
+            for (int i = 0; i + 1 < a_values.Length; i += 2)
+            {
+                l_row[a_values[i]] = a_values[i + 1];
+            }
+            return l_row;
         }
    }
 }

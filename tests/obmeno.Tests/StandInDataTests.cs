@@ -309,5 +309,41 @@ namespace obmeno.Tests
 				l_alerts.Dispose();
 			}
 		}
+
+		[Fact]
+		public void webClientUsersMakesTheWebUserOfTheAccountWithTheDesktopPicked()
+		{
+			UIFunctionForm l_form = open("MTS.UserWebClient");
+			try
+			{
+				obmeno.control.TextBoxClient l_cacc = field<obmeno.control.TextBoxClient>(l_form.view, "txtCacc");
+				l_cacc.Text = "C0001";
+				// Enter in the account box
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_cacc, new object[] { new KeyEventArgs(Keys.Enter) });
+				Assert.Equal("Chan Tai Man", field<UITextBox>(l_form.view, "uiTextBox2").Text);
+				string l_user = field<UITextBox>(l_form.view, "txtUser").Text;
+				Assert.Equal("C0001", l_user);
+				field<Control>(l_form.view, "txtDesktop").Text = "trader";
+				field<Button>(l_form.view, "btnGenerate").PerformClick();
+				Assert.Equal("WEB", ServerData.getTable("users").Select("user_code = 'C0001'")[0]["license_type"]);
+				Assert.Equal("C0001", ServerData.getTable("user_cacc").Select("user_code = 'C0001'")[0]["client_acc_id"]);
+				DataRow l_desktop = ServerData.getTable("user_mts_info").Select("user_code = 'C0001'")[0];
+				Assert.Equal(ServerData.getTable("user_mts_info").Select("user_code = 'trader'")[0]["confirm_new_order"], l_desktop["confirm_new_order"]);
+				Assert.Equal("N", l_desktop["access_all_cacc"]);
+				// the code is in use now
+				Assert.Throws<lib.exception.AppException>(() => field<Button>(l_form.view, "btnGenerate").PerformClick());
+			}
+			finally
+			{
+				l_form.Dispose();
+				foreach (string l_table in new string[] { "users", "user_cacc", "user_mts_info", "user_func_shortcut" })
+				{
+					foreach (DataRow l_row in ServerData.getTable(l_table).Select("user_code = 'C0001'"))
+					{
+						ServerData.getTable(l_table).Rows.Remove(l_row);
+					}
+				}
+			}
+		}
 	}
 }

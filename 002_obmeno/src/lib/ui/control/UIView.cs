@@ -390,7 +390,9 @@ namespace lib.ui.control
 			{
 				l_control = ((ContainerControl)l_control).ActiveControl;
 			}
-			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline);
+			// a box that accepts Return (a code box that acts on Enter) keeps the key as a multiline one does
+			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline)
+				|| (l_control is TextBox && ((TextBox)l_control).AcceptsReturn);
 		}
 		#endregion
 
