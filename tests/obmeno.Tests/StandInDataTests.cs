@@ -345,5 +345,43 @@ namespace obmeno.Tests
 				}
 			}
 		}
+
+		/// <summary>Converts the positions in a_code from one exchange to the other, as picked on the screen.</summary>
+		private static void convert(UIFunctionForm a_form, string a_from, string a_code, string a_to, decimal a_qty)
+		{
+			UICombo l_from = field<UICombo>(a_form.view, "fromExchange");
+			l_from.Text = a_from;
+			// leaving the exchange box opens the product box for it
+			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_from, new object[] { EventArgs.Empty });
+			obmeno.control.TextBoxProduct l_product = field<obmeno.control.TextBoxProduct>(a_form.view, "fromProductCode");
+			Assert.True(l_product.Enabled);
+			l_product.Text = a_code;
+			field<UICombo>(a_form.view, "toExchange").Text = a_to;
+			TestSession.messages.Clear();
+			field<Button>(a_form.view, "preview").PerformClick();
+			Assert.Contains(TestSession.messages, m => m.Contains("Positions of " + a_from + ":" + a_code + " to convert to " + a_to + ":" + a_code + ":")
+				&& m.Contains("\nC0001 Chan Tai Man " + a_qty.ToString("#,##0.####")));
+			field<Button>(a_form.view, "confirm").PerformClick();
+		}
+
+		[Fact]
+		public void productConversionMovesThePositionsToTheProductOfTheOtherExchange()
+		{
+			UIFunctionForm l_form = open("MTS.ProductConversionGARTEVO");
+			DataTable l_positions = ServerData.getTable("positions");
+			try
+			{
+				decimal l_qty = (decimal)l_positions.Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700'")[0]["qty"];
+				convert(l_form, "HKEX", "00700", "VELTEVEL", l_qty);
+				Assert.Equal(0m, l_positions.Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700'")[0]["qty"]);
+				Assert.Equal(l_qty, l_positions.Select("client_acc_id = 'C0001' and product_id = 'VELTEVEL:00700'")[0]["qty"]);
+				convert(l_form, "VELTEVEL", "00700", "HKEX", l_qty);
+				Assert.Equal(l_qty, l_positions.Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700'")[0]["qty"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
