@@ -52,7 +52,8 @@ namespace obmeno.Tests
 				foreach (DataRow l_held in l_holdings)
 				{
 					string l_code = ((string)l_held["product_id"]).Substring(((string)l_held["product_id"]).IndexOf(':') + 1);
-					Assert.Equal(Convert.ToDecimal(l_held["qty"]), Convert.ToDecimal(l_positions.Select("product_code = '" + l_code + "'")[0]["qty"]));
+					// a code may stand on two exchanges (a product converted to another exchange): the quantities of the code are compared
+					Assert.Equal(Convert.ToDecimal(l_held.Table.Compute("sum(qty)", "client_acc_id = 'C0001' and product_code = '" + l_code + "'")), Convert.ToDecimal(l_positions.Compute("sum(qty)", "product_code = '" + l_code + "'")));
 				}
 			}
 			finally
