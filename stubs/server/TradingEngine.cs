@@ -1092,7 +1092,8 @@ namespace obmeno.server
 			foreach (CaccProductMoveInfo l_info in a_infos)
 			{
 				l_info.id = "PM" + SeqGenerator.next("PRODUCT").ToString("000000");
-				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "P", l_info.remark, null, DateTime.Now);
+				// pending as "N", the status the approval screen lists and rejects (ViewProductMoveApproval)
+				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "N", l_info.remark, null, DateTime.Now, l_info.qty < 0 ? "Withdraw" : "Deposit", currentUser());
 				if (l_info.status == "A")
 				{
 					approveCaccProduct(l_info.id, null);
@@ -1117,7 +1118,7 @@ namespace obmeno.server
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string a_reject_reason)
 		{
-			rejectCaccProduct(a_id, a_other_tran, new string[] { "P" }, a_reject_reason);
+			rejectCaccProduct(a_id, a_other_tran, new string[] { "P", "N" }, a_reject_reason);
 		}
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status, string a_reject_reason)
