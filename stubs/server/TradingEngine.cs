@@ -767,11 +767,35 @@ namespace obmeno.server
 			return filterRows(table("client_accs"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
 		}
 
-		/// <summary>The accounts of the user whose cash is below zero.</summary>
+		/// <summary>The accounts of the user whose cash is below zero, with their AE's name, cash, P/L, collateral (the loan value of the positions), the debit to cover, the part of it the collateral leaves uncovered and the calls sent.</summary>
 		public DataTable getMarginCallCacc(string a_user)
 		{
 			DataTable l_caccs = getUserManagedCacc(a_user);
-			return filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			DataTable l_result = filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			l_result.Columns.Add("ae_name", typeof(string));
+			foreach (string l_column in new string[] { "cash", "pl", "collateral_amt", "margin_req_amt", "margin_call_amt", "margin_call_cnt" })
+			{
+				l_result.Columns.Add(l_column, typeof(decimal));
+			}
+			l_result.Columns.Add("create_time", typeof(DateTime));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				string l_cacc = (string)l_row["client_acc_id"];
+				DataRow l_ae = find("ae", "ae_code", l_row["ae_code"]);
+				DataTable l_portfolio = getPortfolio(l_cacc);
+				DataRow[] l_calls = table("margin_calls").Select("client_acc_id = '" + l_cacc.Replace("'", "''") + "'", "call_time");
+				decimal l_cash = getCashAvailable(l_cacc);
+				decimal l_collateral = Library.toDecimal(l_portfolio.Compute("SUM(avail_base_lv)", null));
+				l_row["ae_name"] = l_ae == null ? null : l_ae["name"];
+				l_row["cash"] = l_cash;
+				l_row["pl"] = Library.toDecimal(l_portfolio.Compute("SUM(unrealized_pl)", null));
+				l_row["collateral_amt"] = l_collateral;
+				l_row["margin_req_amt"] = -l_cash;
+				l_row["margin_call_amt"] = Math.Max(0, -l_cash - l_collateral);
+				l_row["margin_call_cnt"] = l_calls.Length;
+				l_row["create_time"] = l_calls.Length == 0 ? (object)DBNull.Value : l_calls[0]["call_time"];
+			}
+			return l_result;
 		}
 
 		public DataTable getMarginCallCacc_Ccy(string a_user)

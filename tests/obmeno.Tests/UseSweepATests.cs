@@ -65,5 +65,28 @@ namespace obmeno.Tests
 				}
 			}
 		}
+			/// <summary>Margin Call Journal lists the account under call with its AE, its cash and the loan value of its positions as collateral.</summary>
+		[Fact]
+		public void marginCallJournalShowsTheCashAndCollateralOfTheAccountUnderCall()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.MarginCallJournal");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				DataTable l_calls = (DataTable)((UIGrid)l_form.view.Controls.Find("gridCacc", true)[0]).DataSource;
+				DataRow l_call = l_calls.Select("client_acc_id = 'C0004'")[0];
+				DataRow l_cacc = ServerData.getTable("client_accs").Select("client_acc_id = 'C0004'")[0];
+				Assert.Equal(ServerData.getTable("ae").Select("ae_code = '" + l_cacc["ae_code"] + "'")[0]["name"], l_call["ae_name"]);
+				Assert.Equal(-150000m, (decimal)l_call["cash"]);
+				decimal l_nominal = (decimal)ServerData.getTable("product").Select("product_id = 'HKEX:00005'")[0]["nominal"];
+				Assert.Equal(Math.Round(10000m * l_nominal * 70m / 100, 2), (decimal)l_call["collateral_amt"]);
+				Assert.Equal(0m, (decimal)l_call["margin_call_amt"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
