@@ -65,7 +65,8 @@ namespace obmeno.Tests
 				}
 			}
 		}
-			/// <summary>Margin Call Journal lists the account under call with its AE, its cash and the loan value of its positions as collateral.</summary>
+
+		/// <summary>Margin Call Journal lists the account under call with its AE, its cash and the loan value of its positions as collateral.</summary>
 		[Fact]
 		public void marginCallJournalShowsTheCashAndCollateralOfTheAccountUnderCall()
 		{
