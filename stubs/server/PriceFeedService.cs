@@ -57,10 +57,16 @@ namespace obmeno.server
 			{
 				throw new AppException("Error.InvalidValue", "=product_code", a_data.product_code);
 			}
-			l_row["bid"] = a_data.bid;
-			l_row["ask"] = a_data.ask;
-			l_row["nominal"] = a_data.nominal;
-			l_row["prev_close"] = a_data.prev_close;
+			// a zero is a price not given (Products sends only prev_close after a save), so the field keeps its price
+			string[] l_fields = { "bid", "ask", "nominal", "prev_close" };
+			decimal[] l_prices = { a_data.bid, a_data.ask, a_data.nominal, a_data.prev_close };
+			for (int i = 0; i < l_fields.Length; i++)
+			{
+				if (l_prices[i] != 0)
+				{
+					l_row[l_fields[i]] = l_prices[i];
+				}
+			}
 		}
 
 		/// <summary>Keeps the snapshots as they stand: product.tsv (beside the stand-in) is written back.</summary>
