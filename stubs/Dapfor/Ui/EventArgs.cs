@@ -121,7 +121,9 @@ namespace Dapfor.Net.Ui
 
 		internal GridRowUpdateEventArgs(Row a_row, IDataField a_field)
 		{
+			// the row itself stands for its state before the update, its DataMember naming the field that changed
 			Row = a_row;
+			OldRow = a_row;
 			DataField = a_field;
 		}
 

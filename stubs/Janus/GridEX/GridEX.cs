@@ -126,6 +126,13 @@ namespace Janus.Windows.GridEX
 			{
 				l_table = l_set.Tables[m_dataMember];
 			}
+			else if (l_set != null && m_dataMember.Length > 0)
+			{
+				// the table comes later (a designer's DataSet adds its tables at its EndInit, an Open
+				// merges them in): the grid binds to it then
+				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Tables.CollectionChanged += dataSetTables_CollectionChanged;
+			}
 			if (l_table != null)
 			{
 				m_binding.DataSource = new DataView(l_table);
@@ -151,6 +158,20 @@ namespace Janus.Windows.GridEX
 			}
 			applySort();
 			applyFilter();
+		}
+
+		private void dataSetTables_CollectionChanged(object a_sender, CollectionChangeEventArgs a_e)
+		{
+			DataSet l_set = m_dataSource as DataSet;
+			if (l_set == null || l_set.Tables != a_sender)
+			{
+				((DataTableCollection)a_sender).CollectionChanged -= dataSetTables_CollectionChanged;
+			}
+			else if (l_set.Tables.Contains(m_dataMember))
+			{
+				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
+				rebind();
+			}
 		}
 
 		/// <summary>Makes one column per field of the bound list when the table has no columns of its own.</summary>

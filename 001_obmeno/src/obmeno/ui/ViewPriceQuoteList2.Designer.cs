@@ -30,6 +30,8 @@ namespace obmeno.ui
 		/// </summary>
 		private void addFormattedColumns()
 		{
+			// the grid's columns from its styles first, so that those added here stay beside them
+			this.grid.applyGridAttribute();
 			DataTable l_table = this.grid.DataSource as DataTable;
 			string[] l_names = new string[] { InternalColName.CL_BID_CHG, InternalColName.CL_ASK_CHG, InternalColName.CL_LAST_CHG, InternalColName.CL_STOCK_TYPE, InternalColName.CL_STOCK_CNAME };
 			foreach (string l_name in l_names)

@@ -565,7 +565,34 @@ namespace lib.ui.appform
 		public bool hasChanges()
 		{
 			endCurrentEdit();
-			return m_dataSet != null && m_dataSet.HasChanges();
+			if (m_dataSet == null)
+			{
+				return false;
+			}
+			// ending the edit writes the bound controls' values back, the same ones, and that alone marks a row modified
+			foreach (DataTable l_table in m_dataSet.Tables)
+			{
+				foreach (DataRow l_row in l_table.Rows)
+				{
+					if (l_row.RowState == DataRowState.Modified && isUnchanged(l_row))
+					{
+						l_row.RejectChanges();
+					}
+				}
+			}
+			return m_dataSet.HasChanges();
+		}
+
+		private static bool isUnchanged(DataRow a_row)
+		{
+			foreach (DataColumn l_column in a_row.Table.Columns)
+			{
+				if (!object.Equals(a_row[l_column, DataRowVersion.Original], a_row[l_column, DataRowVersion.Current]))
+				{
+					return false;
+				}
+			}
+			return true;
 		}
 		#endregion
 		#region request

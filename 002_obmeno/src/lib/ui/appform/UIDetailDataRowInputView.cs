@@ -108,7 +108,7 @@ namespace lib.ui.appform
 		public bool validateActiveControl()
 		{
 			Form l_form = FindForm();
-			return l_form == null ? Validate() : l_form.Validate();
+			return validateFocusedControl(l_form == null ? (ContainerControl)this : l_form);
 		}
 
 		/// <summary>The OK button: BeforeOK, the checks, then closes with OK.</summary>

@@ -92,8 +92,15 @@ namespace lib.ui.control
 		public object Value
 		{
 			get { return toValue(this.Checked); }
-			set { this.Checked = isCheckedValue(value); }
+			set
+			{
+				m_valueIsText = value is string;
+				this.Checked = isCheckedValue(value);
+			}
 		}
+
+		/// <summary>Whether the value last given was a text ("Y" ...): a box of no data type gives its state back in the same form.</summary>
+		private bool m_valueIsText;
 
 		#endregion
 
@@ -120,7 +127,7 @@ namespace lib.ui.control
 				case DataType.ACTIVE_INDICATOR:
 					return a_checked ? "A" : "I";
 				default:
-					return a_checked;
+					return m_valueIsText ? (object)(a_checked ? "Y" : "N") : a_checked;
 			}
 		}
 

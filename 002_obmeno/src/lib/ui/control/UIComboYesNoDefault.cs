@@ -1,11 +1,11 @@
+using System;
 using System.ComponentModel;
-using System.Data;
 using System.Windows.Forms;
 
 namespace lib.ui.control
 {
 	/// <summary>
-	/// A drop-down of Y, N or the default (empty, stored as null), its value bound to a column of
+	/// A drop-down of Y, N or the default (empty, stored as null), its Value bound to a column of
 	/// bindingDataSource (bindingDataMember).
 	/// </summary>
 	public class UIComboYesNoDefault : ComboBox
@@ -21,17 +21,11 @@ namespace lib.ui.control
 		public UIComboYesNoDefault()
 			: base()
 		{
-			m_binding = new UIBinding(this, "SelectedValue");
+			// the box's own list, bound by its Value: Mono fills a list bound by DataSource only once the
+			// box has a binding context, and the value bound before that showed blank
+			m_binding = new UIBinding(this, "Value");
 			this.DropDownStyle = ComboBoxStyle.DropDownList;
-			DataTable l_table = new DataTable("YesNoDefault");
-			l_table.Columns.Add("value", typeof(string));
-			l_table.Columns.Add("text", typeof(string));
-			l_table.Rows.Add(null, "");
-			l_table.Rows.Add("Y", "Y");
-			l_table.Rows.Add("N", "N");
-			this.DisplayMember = "text";
-			this.ValueMember = "value";
-			this.DataSource = l_table;
+			this.Items.AddRange(new object[] { "", "Y", "N" });
 		}
 
 		#endregion
@@ -46,6 +40,26 @@ namespace lib.ui.control
 		{
 			get { return !this.Enabled; }
 			set { this.Enabled = !value; }
+		}
+
+		/// <summary>Y, N, or null for the default.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public object Value
+		{
+			get { return this.SelectedIndex <= 0 ? null : this.SelectedItem; }
+			set { this.SelectedIndex = Math.Max(0, this.Items.IndexOf(value == null || value == DBNull.Value ? "" : value.ToString())); }
+		}
+
+		/// <summary>Raised when Value changes.</summary>
+		public event EventHandler ValueChanged;
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (ValueChanged != null)
+			{
+				ValueChanged(this, e);
+			}
 		}
 
 		[DefaultValue(null)]

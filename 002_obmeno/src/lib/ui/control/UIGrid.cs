@@ -62,7 +62,7 @@ namespace lib.ui.control
 			set
 			{
 				// the designer binds before it names the column styles: those are laid out later (initializeUI, OnHandleCreated)
-				if (!System.Linq.Enumerable.Any(m_gridAttribute.columnStyles, s => string.IsNullOrEmpty(s.DataMember)))
+				if (m_gridAttribute.columnStyles.Count > 0 && !System.Linq.Enumerable.Any(m_gridAttribute.columnStyles, s => string.IsNullOrEmpty(s.DataMember)))
 				{
 					applyGridAttribute();
 				}
@@ -133,7 +133,7 @@ namespace lib.ui.control
 				return;
 			}
 			UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
-			if (l_style != null && (l_style.IsLink || l_style.editStyle == UIGridColumnEditStyle.Link))
+			if (l_style != null && (l_style.IsLink || l_style.editStyle == UIGridColumnEditStyle.Link || l_style.editStyle == UIGridColumnEditStyle.Button))
 			{
 				l_style.performLinkClicked(this.GetRow(e.RowIndex));
 			}

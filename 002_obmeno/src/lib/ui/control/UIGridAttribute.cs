@@ -14,9 +14,10 @@ namespace lib.ui.control
 
 		public UIGridAttribute()
 		{
+			// the screens only ever turn edit and delete off: a grid takes them unless its designer says no
 			this.allowAddNew = false;
-			this.allowEdit = false;
-			this.allowDelete = false;
+			this.allowEdit = true;
+			this.allowDelete = true;
 			this.cellSelectionMode = UIGridCellSelectionMode.Row;
 			this.rowSelectionMode = UIGridRowSelectionMode.Single;
 			this.columnAutoResize = false;

@@ -315,6 +315,7 @@ namespace lib.ui.control
 					l_column.EditType = EditType.CheckBox;
 					break;
 				case UIGridColumnEditStyle.Link:
+				case UIGridColumnEditStyle.Button:
 					l_column.ColumnType = ColumnType.Link;
 					l_column.EditType = EditType.NoEdit;
 					break;

@@ -359,6 +359,11 @@ namespace lib.ui.control
 			{
 				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
+					// a box with KeyDown handlers (a product code acted on by Enter) takes the key itself
+					if (raiseKeyDownOfListener(innermostActiveControl(), a_keyData))
+					{
+						return true;
+					}
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
 				}
@@ -371,13 +376,65 @@ namespace lib.ui.control
 			return base.ProcessDialogKey(a_keyData);
 		}
 
-		private bool ActiveControlIsButtonOrMultiline()
+		/// <summary>
+		/// Validates the control that has the focus in a_container as leaving it does: its Validating
+		/// handlers run, and so do the bindings that write its value on validation; false when one
+		/// refuses the value. (Mono's ContainerControl.Validate does nothing.)
+		/// </summary>
+		public static bool validateFocusedControl(ContainerControl a_container)
 		{
-			Control l_control = ActiveControl;
+			Control l_control = innermostActiveControl(a_container);
+			if (l_control == null)
+			{
+				return true;
+			}
+			CancelEventArgs l_args = new CancelEventArgs();
+			typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { l_args });
+			if (l_args.Cancel)
+			{
+				return false;
+			}
+			typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { EventArgs.Empty });
+			return true;
+		}
+
+		private Control innermostActiveControl()
+		{
+			return innermostActiveControl(this);
+		}
+
+		private static Control innermostActiveControl(ContainerControl a_container)
+		{
+			Control l_control = a_container.ActiveControl;
 			while (l_control is ContainerControl && ((ContainerControl)l_control).ActiveControl != null)
 			{
 				l_control = ((ContainerControl)l_control).ActiveControl;
 			}
+			return l_control;
+		}
+
+		private static readonly System.Reflection.FieldInfo s_keyDownEventKey = typeof(Control).GetField("KeyDownEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+			?? typeof(Control).GetField("EventKeyDown", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+		/// <summary>Raises KeyDown of a_control for a_keyData when handlers listen to it; false when none does.</summary>
+		private static bool raiseKeyDownOfListener(Control a_control, Keys a_keyData)
+		{
+			if (a_control == null || s_keyDownEventKey == null)
+			{
+				return false;
+			}
+			EventHandlerList l_events = (EventHandlerList)typeof(Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(a_control, null);
+			if (l_events[s_keyDownEventKey.GetValue(null)] == null)
+			{
+				return false;
+			}
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_control, new object[] { new KeyEventArgs(a_keyData) });
+			return true;
+		}
+
+		private bool ActiveControlIsButtonOrMultiline()
+		{
+			Control l_control = innermostActiveControl();
 			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline);
 		}
 		#endregion

@@ -194,7 +194,7 @@ namespace lib.ui.form
 		{
 			Form l_form = FindForm();
 			ContainerControl l_container = l_form != null ? (ContainerControl)l_form : this;
-			return l_container.Validate();
+			return validateFocusedControl(l_container);
 		}
 		#endregion
 
