@@ -276,6 +276,88 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>A double click on an account of the margin call journal opens its positions, the view set up before the journal hands it the account.</summary>
+		[Fact]
+		public void marginCallJournalDoubleClickOpensThePositionsOfTheAccount()
+		{
+			UIFunctionForm l_form = open("MTS.MarginCallJournal");
+			System.Windows.Forms.Timer l_closer = new System.Windows.Forms.Timer();
+			try
+			{
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_form.view, "gridCacc");
+				paint(l_grid);
+				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(0, 0, false);
+				string l_opened = null;
+				l_closer.Interval = 300;
+				l_closer.Tick += delegate
+				{
+					foreach (Form l_open in Application.OpenForms)
+					{
+						UIFunctionForm l_dialog = l_open as UIFunctionForm;
+						if (l_dialog != null && l_dialog != l_form && l_dialog.Modal)
+						{
+							l_closer.Stop();
+							l_opened = l_dialog.view.GetType().Name;
+							l_dialog.Close();
+							return;
+						}
+					}
+				};
+				l_closer.Start();
+				int l_messages = TestSession.messages.Count;
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, l_cell.X + 5, l_cell.Y + 5, 0) });
+				Assert.Equal("", newMessages(l_messages));
+				Assert.Equal("ViewClientPosition", l_opened);
+			}
+			finally
+			{
+				l_closer.Dispose();
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The withdrawal requests in progress of the account typed are painted in their status colours, without an error box.</summary>
+		[Fact]
+		public void withdrawalRequestsInProgressArePaintedInTheirStatusColours()
+		{
+			UIFunctionForm l_form = open("MTS.ProductWithdraw");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				Control l_box = (Control)field(l_form.view, "txtCaccID");
+				l_box.Text = "10001";
+				pressKey(l_box, Keys.Tab);
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_form.view, "uiGridInProgress");
+				paint(l_grid);
+				Assert.Equal(2, l_grid.RowCount);
+				Assert.Equal(System.Drawing.Color.Navy, l_grid.GetRow(0).RowStyle.ForeColor);
+				Assert.Equal("", newMessages(l_messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Refresh of the batch activation lists the accounts in columns of their fields.</summary>
+		[Fact]
+		public void batchActivationRefreshListsTheAccountsInColumns()
+		{
+			UIFunctionForm l_form = open("MTS.BatchActivateSWToken");
+			try
+			{
+				((Button)field(l_form.view, "btnRefresh")).PerformClick();
+				Dapfor.Net.Ui.Grid l_grid = (Dapfor.Net.Ui.Grid)field(l_form.view, "gridClientAcc");
+				paint(l_grid);
+				Assert.NotEqual(0, l_grid.Rows.Count);
+				Assert.NotNull(l_grid.Headers[0]["client_acc_id"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> all(Control a_parent)
 		{
 			foreach (Control l_c in a_parent.Controls)

@@ -842,6 +842,7 @@ namespace Janus.Windows.GridEX
 					ensureLoaded(l_row);
 					if (FormattingRow != null)
 					{
+						l_row.ensureRowStyle();
 						FormattingRow(this, new RowLoadEventArgs(l_row));
 					}
 				}

@@ -85,6 +85,15 @@ namespace Janus.Windows.GridEX
 			set { m_rowStyle = value; invalidate(); }
 		}
 
+		/// <summary>The row's own style, made empty when it has none (the FormattingRow handlers colour it), without a repaint.</summary>
+		internal void ensureRowStyle()
+		{
+			if (m_rowStyle == null)
+			{
+				m_rowStyle = new GridEXFormatStyle();
+			}
+		}
+
 		public GridEXFormatStyle Style
 		{
 			get { return m_rowStyle; }

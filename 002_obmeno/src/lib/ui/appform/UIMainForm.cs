@@ -137,6 +137,8 @@ namespace lib.ui.appform
 			{
 				l_view.Text = Library.toString(l_function["caption"]);
 			}
+			// set up now: a caller may hand the view its values (setClientAcc ...) before it puts it in a form
+			l_view.ensureInitialized();
 			return l_view;
 		}
 

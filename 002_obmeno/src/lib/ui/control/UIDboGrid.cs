@@ -44,6 +44,11 @@ namespace lib.ui.control
 		/// <summary>Adds a row for the data row the accessor is on now (the accessor can then move on).</summary>
 		public void addRow(UIGrid2DataRowAccessor a_accessor)
 		{
+			// a grid given no columns shows the fields of the data object's rows
+			if (Headers.Count == 0)
+			{
+				retrieveStructure(a_accessor.Table);
+			}
 			Rows.Add(a_accessor.Source);
 		}
 

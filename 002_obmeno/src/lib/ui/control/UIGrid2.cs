@@ -544,7 +544,13 @@ namespace lib.ui.control
 		/// <summary>A column for each column of the data source's table that the grid does not show yet.</summary>
 		public void RetrieveStructure()
 		{
-			DataTable l_table = DataSource as DataTable;
+			retrieveStructure(DataSource as DataTable);
+		}
+
+		/// <summary>A column for each column of a_table that the grid does not show yet.</summary>
+		protected void retrieveStructure(DataTable a_table)
+		{
+			DataTable l_table = a_table;
 			if (l_table == null)
 			{
 				return;

@@ -359,10 +359,10 @@ namespace lib.ui.control
 			{
 				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
-					// a box with KeyDown handlers (a product code acted on by Enter) takes the key itself
-					if (raiseKeyDownOfListener(innermostActiveControl(), a_keyData))
+					// a box with key handlers of its own (a product code acted on by Enter) takes the key itself
+					if (hasKeyListener(innermostActiveControl()))
 					{
-						return true;
+						return false;
 					}
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
@@ -413,23 +413,28 @@ namespace lib.ui.control
 			return l_control;
 		}
 
-		private static readonly System.Reflection.FieldInfo s_keyDownEventKey = typeof(Control).GetField("KeyDownEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
-			?? typeof(Control).GetField("EventKeyDown", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-
-		/// <summary>Raises KeyDown of a_control for a_keyData when handlers listen to it; false when none does.</summary>
-		private static bool raiseKeyDownOfListener(Control a_control, Keys a_keyData)
+		private static readonly System.Reflection.FieldInfo[] s_keyEventKeys =
 		{
-			if (a_control == null || s_keyDownEventKey == null)
+			typeof(Control).GetField("KeyDownEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField("EventKeyDown", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic),
+			typeof(Control).GetField("KeyPressEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField("EventKeyPress", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+		};
+
+		/// <summary>Whether handlers listen to the KeyDown or KeyPress of a_control.</summary>
+		private static bool hasKeyListener(Control a_control)
+		{
+			if (a_control == null)
 			{
 				return false;
 			}
 			EventHandlerList l_events = (EventHandlerList)typeof(Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(a_control, null);
-			if (l_events[s_keyDownEventKey.GetValue(null)] == null)
+			foreach (System.Reflection.FieldInfo l_key in s_keyEventKeys)
 			{
-				return false;
+				if (l_key != null && l_events[l_key.GetValue(null)] != null)
+				{
+					return true;
+				}
 			}
-			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_control, new object[] { new KeyEventArgs(a_keyData) });
-			return true;
+			return false;
 		}
 
 		private bool ActiveControlIsButtonOrMultiline()
