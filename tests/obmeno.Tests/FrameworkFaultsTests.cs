@@ -63,6 +63,15 @@ namespace obmeno.Tests
 			return true;
 		}
 
+		/// <summary>Types a_text into the cell of a_column of the current row of a_grid, as a user does.</summary>
+		private static void typeIntoCell(DataGridView a_grid, string a_column, string a_text)
+		{
+			a_grid.CurrentCell = a_grid.CurrentRow.Cells[a_column];
+			Assert.True(a_grid.BeginEdit(true), "the cell " + a_column + " takes no edit");
+			a_grid.EditingControl.Text = a_text;
+			Assert.True(a_grid.EndEdit());
+		}
+
 		/// <summary>Paints a_control as the screen does, so its grids load and format their rows.</summary>
 		private static void paint(Control a_control)
 		{
@@ -100,21 +109,30 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>A rate is typed into the currency grid as into any editable grid: the cell takes it and the row holds it.</summary>
+		/// <summary>A rate is typed into the currency grid as into any editable grid, and Down on the last row gives a new currency to type.</summary>
 		[Fact]
-		public void aRateIsTypedIntoTheCurrencyGrid()
+		public void aRateAndANewCurrencyAreTypedIntoTheCurrencyGrid()
 		{
 			UIFunctionForm l_form = open("MTS.Ccy");
 			try
 			{
 				lib.ui.control.UIGrid l_grid = ((lib.ui.appform.UIViewCcy)l_form.view).gridCcy;
-				DataGridViewRow l_usd = System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<DataGridViewRow>(l_grid.Rows), r => "USD".Equals(r.Cells["ccy"].Value));
+				DataTable l_table = ((lib.ui.appform.UIViewCcy)l_form.view).datasetControl.DataTable;
+				DataGridViewRow l_usd = l_grid.Rows.Cast<DataGridViewRow>().First(r => "USD".Equals(r.Cells["ccy"].Value));
 				l_grid.Focus();
 				l_grid.CurrentCell = l_usd.Cells["rate"];
-				Assert.True(l_grid.BeginEdit(true), "the rate cell takes no edit");
-				l_grid.EditingControl.Text = "7.77";
-				Assert.True(l_grid.EndEdit());
+				typeIntoCell(l_grid, "rate", "7.77");
 				Assert.Equal(7.77m, Library.toDecimal(((DataRowView)l_usd.DataBoundItem)["rate"]));
+
+				l_grid.CurrentCell = l_grid.Rows[l_grid.Rows.Count - 1].Cells["ccy"];
+				int l_count = l_table.Rows.Count;
+				pressKey(l_grid, Keys.Down);
+				Assert.Equal(l_count + 1, l_grid.Rows.Count);
+				typeIntoCell(l_grid, "ccy", "JPY");
+				typeIntoCell(l_grid, "rate", "0.05");
+				pressKey(l_grid, Keys.Up);
+				Assert.Equal(0.05m, Library.toDecimal(l_table.Select("ccy = 'JPY'")[0]["rate"]));
+				Assert.Equal(l_count + 1, l_grid.Rows.Count);
 			}
 			finally
 			{

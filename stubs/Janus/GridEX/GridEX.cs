@@ -210,6 +210,17 @@ namespace Janus.Windows.GridEX
 
 		private void binding_ListChanged(object a_sender, ListChangedEventArgs a_e)
 		{
+			if (a_e.ListChangedType == ListChangedType.ItemAdded && m_allowAddNew == InheritableBoolean.True && IsHandleCreated)
+			{
+				// Mono's grid shows a new record twice once it joins its table: the rows are laid again
+				BeginInvoke(new MethodInvoker(delegate
+				{
+					if (!IsDisposed && Rows.Count != m_binding.Count)
+					{
+						m_binding.ResetBindings(false);
+					}
+				}));
+			}
 			switch (a_e.ListChangedType)
 			{
 				case ListChangedType.ItemChanged:
@@ -1102,13 +1113,39 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		/// <summary>
+		/// The new record of a grid that takes new rows (AllowAddNew): Down on the last row, or Insert,
+		/// adds a record to the bound list and puts the cell on it; it joins its table when the user
+		/// leaves it. (Mono's own new row of the DataGridView drops loaded rows, so it is not used.)
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null && e.Modifiers == Keys.None
+				&& (e.KeyCode == Keys.Insert || (e.KeyCode == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1))))
+			{
+				EndEdit();
+				m_binding.AddNew();
+				int l_column = CurrentCell != null ? CurrentCell.ColumnIndex : 0;
+				for (int i = 0; i < Columns.Count && !Columns[l_column].Visible; i++)
+				{
+					l_column = i;
+				}
+				if (Rows.Count > 0 && Columns.Count > 0)
+				{
+					CurrentCell = Rows[Rows.Count - 1].Cells[l_column];
+				}
+				e.Handled = true;
+				return;
+			}
+			base.OnKeyDown(e);
+		}
+
 		public InheritableBoolean AllowAddNew
 		{
 			get { return m_allowAddNew; }
 			set
 			{
 				m_allowAddNew = value;
-				AllowUserToAddRows = value == InheritableBoolean.True;
 			}
 		}
 

@@ -14,8 +14,8 @@ namespace lib.ui.control
 
 		public UIGridAttribute()
 		{
-			// the screens only ever turn edit and delete off: a grid takes them unless its designer says no
-			this.allowAddNew = false;
+			// the screens only ever turn these off: a grid takes new rows, edits and deletes unless its designer says no
+			this.allowAddNew = true;
 			this.allowEdit = true;
 			this.allowDelete = true;
 			this.cellSelectionMode = UIGridCellSelectionMode.Row;
