@@ -156,6 +156,8 @@ namespace obmeno.Tests
 				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_view, "grid");
 				paint(l_grid);
 				Assert.Equal(1, l_grid.RowCount);
+				Assert.True(l_grid.Rows[0].Height > l_grid.Font.Height, "a row lower than its font shows no text");
+				Assert.Equal("Tencent", l_grid.Rows[0].Cells["name"].FormattedValue);
 				Assert.NotNull(l_grid.RootTable.Columns["product_group_name"]);
 				Assert.Null(l_grid.RootTable.Columns["product_id"]);
 				Assert.Equal("", newMessages(l_messages));

@@ -400,10 +400,12 @@ namespace Janus.Windows.GridEX
 		{
 			if (m_rootTable.RowHeight > 0)
 			{
-				RowTemplate.Height = m_rootTable.RowHeight;
+				// a row lower than its font shows no text in Mono's grid: it keeps the font's height
+				int l_height = Math.Max(m_rootTable.RowHeight, Font.Height + 4);
+				RowTemplate.Height = l_height;
 				foreach (DataGridViewRow l_row in Rows)
 				{
-					l_row.Height = m_rootTable.RowHeight;
+					l_row.Height = l_height;
 				}
 			}
 		}
