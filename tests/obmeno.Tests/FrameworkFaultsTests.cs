@@ -157,7 +157,7 @@ namespace obmeno.Tests
 				paint(l_grid);
 				Assert.Equal(1, l_grid.RowCount);
 				Assert.True(l_grid.Rows[0].Height > l_grid.Font.Height, "a row lower than its font shows no text");
-				Assert.Equal("Tencent", l_grid.Rows[0].Cells["name"].FormattedValue);
+				Assert.True(waitFor(() => "Tencent".Equals(l_grid.Rows[0].Cells["name"].FormattedValue)), "the product's name is not shown");
 				Assert.NotNull(l_grid.RootTable.Columns["product_group_name"]);
 				Assert.Null(l_grid.RootTable.Columns["product_id"]);
 				Assert.Equal("", newMessages(l_messages));
@@ -225,7 +225,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>The Yes/No boxes of User Setting show the logged-on user's stored values.</summary>
+		/// <summary>The Yes/No boxes of User Setting show the logged-on user's stored values, and Exit closes it without asking.</summary>
 		[Fact]
 		public void userSettingYesNoBoxesShowTheStoredValues()
 		{
@@ -236,6 +236,12 @@ namespace obmeno.Tests
 				Assert.Equal("Y", l_info.Rows[0]["confirm_new_order"]);
 				Assert.Equal("Y", ((Control)field(l_form.view, "comboShowConfirm")).Text);
 				Assert.Equal("N", ((Control)field(l_form.view, "uiComboYesNoDefault9")).Text);
+				int l_messages = TestSession.messages.Count;
+				lib.ui.form.UIFunctionFormView l_view = (lib.ui.form.UIFunctionFormView)l_form.view;
+				l_view.performTask(l_view.tbExit);
+				Application.DoEvents();
+				Assert.True(l_form.IsDisposed, "Exit left the window open");
+				Assert.Equal("", newMessages(l_messages));
 			}
 			finally
 			{

@@ -587,7 +587,10 @@ namespace lib.ui.appform
 		{
 			foreach (DataColumn l_column in a_row.Table.Columns)
 			{
-				if (!object.Equals(a_row[l_column, DataRowVersion.Original], a_row[l_column, DataRowVersion.Current]))
+				object l_original = a_row[l_column, DataRowVersion.Original];
+				object l_current = a_row[l_column, DataRowVersion.Current];
+				// an empty text written back as no value (or the other way) is the same to the user
+				if (!object.Equals(l_original, l_current) && !(Library.isEmpty(l_original) && Library.isEmpty(l_current)))
 				{
 					return false;
 				}
