@@ -121,15 +121,6 @@ namespace lib.ui.control
 			{
 				l_binding.Format += Format;
 			}
-			// an empty value (a Yes/No box left at the default) is stored as DBNull: Mono's binding cannot convert null and
-			// refuses the control's validation, which keeps its window from closing
-			l_binding.Parse += delegate (object a_sender, ConvertEventArgs a_e)
-			{
-				if (a_e.Value == null)
-				{
-					a_e.Value = DBNull.Value;
-				}
-			};
 			m_control.DataBindings.Add(l_binding);
 			// a value the code sets in the current row shows at once (Mono's binding waits for a reset)
 			m_table = (m_dataSource is System.Data.DataView) ? ((System.Data.DataView)m_dataSource).Table : m_dataSource as System.Data.DataTable;
