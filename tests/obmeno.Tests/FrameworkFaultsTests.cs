@@ -140,6 +140,28 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>The new value of a SPAN margin is typed into its cell: a column whose style names no edit style takes edits as its grid does.</summary>
+		[Fact]
+		public void aNewSpanMarginIsTypedIntoItsCell()
+		{
+			UIFunctionForm l_form = open("MTS.SPANMarginAdj");
+			try
+			{
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_form.view, "gridData");
+				paint(l_grid);
+				l_grid.Focus();
+				l_grid.CurrentCell = l_grid.Rows[1].Cells["new_value"];
+				typeIntoCell(l_grid, "new_value", "36000");
+				Assert.Equal(36000m, Library.toDecimal(((DataRowView)l_grid.Rows[1].DataBoundItem)["new_value"]));
+				l_grid.CurrentCell = l_grid.Rows[1].Cells["old_value"];
+				Assert.False(l_grid.BeginEdit(true), "the existing value took an edit");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>A product entered in the quote list shows in the columns the list's styles define, painted without an error box.</summary>
 		[Fact]
 		public void quoteListShowsTheProductInItsDesignedColumns()

@@ -162,8 +162,19 @@ namespace lib.ui.control
 		[DefaultValue(null)]
 		public string nullText { get; set; }
 
+		/// <summary>
+		/// How the cells are edited; a style that names none is edited as its grid allows, one named
+		/// None (ReadOnly, NoEdit ...) is read only.
+		/// </summary>
 		[DefaultValue(UIGridColumnEditStyle.None)]
-		public UIGridColumnEditStyle editStyle { get; set; }
+		public UIGridColumnEditStyle editStyle
+		{
+			get { return m_editStyle; }
+			set { m_editStyle = value; m_editStyleSet = true; }
+		}
+
+		private UIGridColumnEditStyle m_editStyle = UIGridColumnEditStyle.None;
+		private bool m_editStyleSet;
 
 		[DefaultValue(EditType.Default)]
 		public EditType EditType { get; set; }
@@ -326,7 +337,7 @@ namespace lib.ui.control
 					l_column.EditType = EditType.DropDownList;
 					break;
 				default:
-					l_column.EditType = (this.EditType != EditType.Default) ? this.EditType : EditType.NoEdit;
+					l_column.EditType = (this.EditType != EditType.Default) ? this.EditType : m_editStyleSet ? EditType.NoEdit : EditType.TextBox;
 					break;
 			}
 			if (this.ReadOnly)
