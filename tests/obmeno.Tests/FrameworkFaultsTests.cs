@@ -162,6 +162,28 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>The trades of the account typed are painted in the allocation grid, whose shared order formatter names a column the grid does not lay out, without an error box.</summary>
+		[Fact]
+		public void tradeAllocationPaintsTheTradesOfTheAccountTyped()
+		{
+			UIFunctionForm l_form = open("MTS.ClientAccTradeAlloc");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				Control l_box = (Control)field(l_form.view, "txtCacc");
+				l_box.Text = "C0002";
+				pressKey(l_box, Keys.Tab);
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_form.view, "gridTrades");
+				paint(l_grid);
+				Assert.Equal("", newMessages(l_messages));
+				Assert.NotEqual(0, l_grid.RowCount);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>A product entered in the quote list shows in the columns the list's styles define, painted without an error box.</summary>
 		[Fact]
 		public void quoteListShowsTheProductInItsDesignedColumns()

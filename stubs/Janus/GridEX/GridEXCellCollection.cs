@@ -14,15 +14,35 @@ namespace Janus.Windows.GridEX
 			m_row = a_row;
 		}
 
-		/// <summary>The cell of the column with this key, or null when the table has no such column.</summary>
+		/// <summary>
+		/// The cell of the column with this key. A key the grid lays no column out for (a shared row
+		/// formatter names the order grids' columns in every grid it formats) gets a cell of its own,
+		/// not shown and bound to no field, keeping what is set on it.
+		/// </summary>
 		public GridEXCell this[string a_key]
 		{
 			get
 			{
 				GridEXTable l_table = m_row.Table;
-				return l_table == null ? null : this[l_table.Columns[a_key]];
+				if (l_table == null)
+				{
+					return null;
+				}
+				GridEXColumn l_column = l_table.Columns[a_key];
+				if (l_column == null && !string.IsNullOrEmpty(a_key))
+				{
+					if (!m_unshown.TryGetValue(a_key, out l_column))
+					{
+						l_column = new GridEXColumn(a_key, null, false);
+						l_column.Visible = false;
+						m_unshown[a_key] = l_column;
+					}
+				}
+				return this[l_column];
 			}
 		}
+
+		private Dictionary<string, GridEXColumn> m_unshown = new Dictionary<string, GridEXColumn>();
 
 		public GridEXCell this[int a_index]
 		{
