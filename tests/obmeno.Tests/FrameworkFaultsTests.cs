@@ -212,7 +212,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>The order enquiry's grid, bound to a table its DataSet adds at EndInit, shows the orders found.</summary>
+		/// <summary>The order enquiry's grid, bound to a table its DataSet adds at EndInit, shows the orders found, and the trades grid those of the order chosen.</summary>
 		[Fact]
 		public void pnsOrderEnquiryGridShowsTheOrdersFound()
 		{
@@ -226,6 +226,11 @@ namespace obmeno.Tests
 				paint(l_grid);
 				Assert.Equal(2, l_grid.RowCount);
 				Assert.Equal("B000101", l_grid.GetRow(0).Cells["bs_order_ref"].Value);
+				lib.ui.control.UIGrid l_trades = (lib.ui.control.UIGrid)field(l_form.view, "uiGrid2");
+				Assert.Equal(2, l_trades.RowCount);
+				l_grid.CurrentCell = l_grid.Rows[1].Cells[0];
+				Assert.Equal(1, l_trades.RowCount);
+				Assert.Equal("11:15:30", l_trades.GetRow(0).Cells["trade_time"].Value);
 			}
 			finally
 			{

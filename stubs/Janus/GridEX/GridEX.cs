@@ -132,10 +132,17 @@ namespace Janus.Windows.GridEX
 				// merges them in): the grid binds to it then
 				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
 				l_set.Tables.CollectionChanged += dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged += dataSetTables_CollectionChanged;
 			}
+			DataView l_children = childRows(l_set);
 			if (l_table != null)
 			{
 				m_binding.DataSource = new DataView(l_table);
+			}
+			else if (l_children != null)
+			{
+				m_binding.DataSource = l_children;
 			}
 			else
 			{
@@ -160,19 +167,70 @@ namespace Janus.Windows.GridEX
 			applyFilter();
 		}
 
-		private void dataSetTables_CollectionChanged(object a_sender, CollectionChangeEventArgs a_e)
+		/// <summary>
+		/// For a member "table.relation" of a data set: the child rows of the table's current row (the
+		/// grid of the table moves it), once the grid is placed; else null.
+		/// </summary>
+		private DataView childRows(DataSet a_set)
 		{
-			DataSet l_set = m_dataSource as DataSet;
-			if (l_set == null || l_set.Tables != a_sender)
+			string[] l_path = m_dataMember.Split('.');
+			if (a_set == null || l_path.Length != 2 || !a_set.Tables.Contains(l_path[0]) || !a_set.Relations.Contains(l_path[1]) || BindingContext == null)
 			{
-				((DataTableCollection)a_sender).CollectionChanged -= dataSetTables_CollectionChanged;
+				return null;
 			}
-			else if (l_set.Tables.Contains(m_dataMember))
+			BindingManagerBase l_parent = BindingContext[a_set, l_path[0]];
+			l_parent.CurrentChanged -= parent_CurrentChanged;
+			l_parent.CurrentChanged += parent_CurrentChanged;
+			DataRowView l_current = (l_parent.Count > 0 && l_parent.Position >= 0) ? l_parent.Current as DataRowView : null;
+			return l_current != null ? l_current.CreateChildView(a_set.Relations[l_path[1]]) : new DataView(a_set.Relations[l_path[1]].ChildTable, "false", null, DataViewRowState.CurrentRows);
+		}
+
+		private void parent_CurrentChanged(object a_sender, EventArgs a_e)
+		{
+			if (!IsDisposed)
 			{
-				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
 				rebind();
 			}
 		}
+
+		/// <summary>A grid of a data set's table moves the table's current row with its own, for the grids of the table's child rows.</summary>
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			DataSet l_set = m_dataSource as DataSet;
+			DataRowView l_row = (CurrentCell == null || CurrentCell.RowIndex < 0 || CurrentCell.RowIndex >= m_binding.Count) ? null : m_binding[CurrentCell.RowIndex] as DataRowView;
+			if (l_set == null || l_row == null || !l_set.Tables.Contains(m_dataMember) || BindingContext == null)
+			{
+				return;
+			}
+			BindingManagerBase l_manager = BindingContext[l_set, m_dataMember];
+			for (int i = 0; i < l_manager.Count; i++)
+			{
+				DataRowView l_item = ((CurrencyManager)l_manager).List[i] as DataRowView;
+				if (l_item != null && l_item.Row == l_row.Row)
+				{
+					l_manager.Position = i;
+					return;
+				}
+			}
+		}
+
+		private void dataSetTables_CollectionChanged(object a_sender, CollectionChangeEventArgs a_e)
+		{
+			DataSet l_set = m_dataSource as DataSet;
+			string[] l_path = m_dataMember.Split('.');
+			if (l_set == null || (l_set.Tables != a_sender && l_set.Relations != a_sender))
+			{
+				return;
+			}
+			if (l_set.Tables.Contains(m_dataMember) || (l_path.Length == 2 && l_set.Tables.Contains(l_path[0]) && l_set.Relations.Contains(l_path[1])))
+			{
+				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged -= dataSetTables_CollectionChanged;
+				rebind();
+			}
+		}
+
 
 		/// <summary>Makes one column per field of the bound list when the table has no columns of its own.</summary>
 		private void retrieveStructure()
