@@ -128,9 +128,23 @@ namespace Janus.Windows.GridEX
 			{
 				l_table = l_set.Tables[m_dataMember];
 			}
+			else if (l_set != null && m_dataMember.Length > 0)
+			{
+				// the table comes later (a designer's DataSet adds its tables at its EndInit, an Open
+				// merges them in): the grid binds to it then
+				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Tables.CollectionChanged += dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged += dataSetTables_CollectionChanged;
+			}
+			DataView l_children = childRows(l_set);
 			if (l_table != null)
 			{
 				m_binding.DataSource = new DataView(l_table);
+			}
+			else if (l_children != null)
+			{
+				m_binding.DataSource = l_children;
 			}
 			else
 			{
@@ -154,6 +168,71 @@ namespace Janus.Windows.GridEX
 			applySort();
 			applyFilter();
 		}
+
+		/// <summary>
+		/// For a member "table.relation" of a data set: the child rows of the table's current row (the
+		/// grid of the table moves it), once the grid is placed; else null.
+		/// </summary>
+		private DataView childRows(DataSet a_set)
+		{
+			string[] l_path = m_dataMember.Split('.');
+			if (a_set == null || l_path.Length != 2 || !a_set.Tables.Contains(l_path[0]) || !a_set.Relations.Contains(l_path[1]) || BindingContext == null)
+			{
+				return null;
+			}
+			BindingManagerBase l_parent = BindingContext[a_set, l_path[0]];
+			l_parent.CurrentChanged -= parent_CurrentChanged;
+			l_parent.CurrentChanged += parent_CurrentChanged;
+			DataRowView l_current = (l_parent.Count > 0 && l_parent.Position >= 0) ? l_parent.Current as DataRowView : null;
+			return l_current != null ? l_current.CreateChildView(a_set.Relations[l_path[1]]) : new DataView(a_set.Relations[l_path[1]].ChildTable, "false", null, DataViewRowState.CurrentRows);
+		}
+
+		private void parent_CurrentChanged(object a_sender, EventArgs a_e)
+		{
+			if (!IsDisposed)
+			{
+				rebind();
+			}
+		}
+
+		/// <summary>A grid of a data set's table moves the table's current row with its own, for the grids of the table's child rows.</summary>
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			base.OnCurrentCellChanged(e);
+			DataSet l_set = m_dataSource as DataSet;
+			DataRowView l_row = (CurrentCell == null || CurrentCell.RowIndex < 0 || CurrentCell.RowIndex >= m_binding.Count) ? null : m_binding[CurrentCell.RowIndex] as DataRowView;
+			if (l_set == null || l_row == null || !l_set.Tables.Contains(m_dataMember) || BindingContext == null)
+			{
+				return;
+			}
+			BindingManagerBase l_manager = BindingContext[l_set, m_dataMember];
+			for (int i = 0; i < l_manager.Count; i++)
+			{
+				DataRowView l_item = ((CurrencyManager)l_manager).List[i] as DataRowView;
+				if (l_item != null && l_item.Row == l_row.Row)
+				{
+					l_manager.Position = i;
+					return;
+				}
+			}
+		}
+
+		private void dataSetTables_CollectionChanged(object a_sender, CollectionChangeEventArgs a_e)
+		{
+			DataSet l_set = m_dataSource as DataSet;
+			string[] l_path = m_dataMember.Split('.');
+			if (l_set == null || (l_set.Tables != a_sender && l_set.Relations != a_sender))
+			{
+				return;
+			}
+			if (l_set.Tables.Contains(m_dataMember) || (l_path.Length == 2 && l_set.Tables.Contains(l_path[0]) && l_set.Relations.Contains(l_path[1])))
+			{
+				l_set.Tables.CollectionChanged -= dataSetTables_CollectionChanged;
+				l_set.Relations.CollectionChanged -= dataSetTables_CollectionChanged;
+				rebind();
+			}
+		}
+
 
 		/// <summary>Makes one column per field of the bound list when the table has no columns of its own.</summary>
 		private void retrieveStructure()
@@ -191,6 +270,17 @@ namespace Janus.Windows.GridEX
 
 		private void binding_ListChanged(object a_sender, ListChangedEventArgs a_e)
 		{
+			if (a_e.ListChangedType == ListChangedType.ItemAdded && m_allowAddNew == InheritableBoolean.True && IsHandleCreated)
+			{
+				// Mono's grid shows a new record twice once it joins its table: the rows are laid again
+				BeginInvoke(new MethodInvoker(delegate
+				{
+					if (!IsDisposed && Rows.Count != m_binding.Count)
+					{
+						m_binding.ResetBindings(false);
+					}
+				}));
+			}
 			switch (a_e.ListChangedType)
 			{
 				case ListChangedType.ItemChanged:
@@ -389,10 +479,12 @@ namespace Janus.Windows.GridEX
 		{
 			if (m_rootTable.RowHeight > 0)
 			{
-				RowTemplate.Height = m_rootTable.RowHeight;
+				// a row lower than its font shows no text in Mono's grid: it keeps the font's height
+				int l_height = Math.Max(m_rootTable.RowHeight, Font.Height + 4);
+				RowTemplate.Height = l_height;
 				foreach (DataGridViewRow l_row in Rows)
 				{
-					l_row.Height = m_rootTable.RowHeight;
+					l_row.Height = l_height;
 				}
 			}
 		}
@@ -842,6 +934,7 @@ namespace Janus.Windows.GridEX
 					ensureLoaded(l_row);
 					if (FormattingRow != null)
 					{
+						l_row.ensureRowStyle();
 						FormattingRow(this, new RowLoadEventArgs(l_row));
 					}
 				}
@@ -1101,13 +1194,39 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		/// <summary>
+		/// The new record of a grid that takes new rows (AllowAddNew): Down on the last row, or Insert,
+		/// adds a record to the bound list and puts the cell on it; it joins its table when the user
+		/// leaves it. (Mono's own new row of the DataGridView drops loaded rows, so it is not used.)
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null && e.Modifiers == Keys.None
+				&& (e.KeyCode == Keys.Insert || (e.KeyCode == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1))))
+			{
+				EndEdit();
+				m_binding.AddNew();
+				int l_column = CurrentCell != null ? CurrentCell.ColumnIndex : 0;
+				for (int i = 0; i < Columns.Count && !Columns[l_column].Visible; i++)
+				{
+					l_column = i;
+				}
+				if (Rows.Count > 0 && Columns.Count > 0)
+				{
+					CurrentCell = Rows[Rows.Count - 1].Cells[l_column];
+				}
+				e.Handled = true;
+				return;
+			}
+			base.OnKeyDown(e);
+		}
+
 		public InheritableBoolean AllowAddNew
 		{
 			get { return m_allowAddNew; }
 			set
 			{
 				m_allowAddNew = value;
-				AllowUserToAddRows = value == InheritableBoolean.True;
 			}
 		}
 

@@ -16,7 +16,9 @@ namespace Janus.Windows.GridEX
 
 		/// <summary>
 		/// The cell of the column with this key: a column of the table, else a column that the screen added
-		/// straight to the grid's columns (a cell that holds the value and text set on it); null when there is neither.
+		/// straight to the grid's columns (a cell that holds the value and text set on it). A key the grid
+		/// lays no column out for (a shared row formatter names the order grids' columns in every grid it
+		/// formats) gets a cell of its own, not shown and bound to no field, keeping what is set on it.
 		/// </summary>
 		public GridEXCell this[string a_key]
 		{
@@ -28,9 +30,21 @@ namespace Janus.Windows.GridEX
 					return null;
 				}
 				GridEXColumn l_column = l_table.Columns[a_key];
-				return this[l_column ?? m_row.GridEX.addedColumn(a_key)];
+				l_column = l_column ?? m_row.GridEX.addedColumn(a_key);
+				if (l_column == null && !string.IsNullOrEmpty(a_key))
+				{
+					if (!m_unshown.TryGetValue(a_key, out l_column))
+					{
+						l_column = new GridEXColumn(a_key, null, false);
+						l_column.Visible = false;
+						m_unshown[a_key] = l_column;
+					}
+				}
+				return this[l_column];
 			}
 		}
+
+		private Dictionary<string, GridEXColumn> m_unshown = new Dictionary<string, GridEXColumn>();
 
 		public GridEXCell this[int a_index]
 		{

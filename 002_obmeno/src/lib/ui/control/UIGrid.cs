@@ -145,7 +145,7 @@ namespace lib.ui.control
 				return;
 			}
 			UIGridColumnStyle l_style = m_gridAttribute.columnStyles[this.Columns[e.ColumnIndex].Name];
-			if (l_style != null && (l_style.IsLink || l_style.editStyle == UIGridColumnEditStyle.Link))
+			if (l_style != null && (l_style.IsLink || l_style.editStyle == UIGridColumnEditStyle.Link || l_style.editStyle == UIGridColumnEditStyle.Button))
 			{
 				l_style.performLinkClicked(this.GetRow(e.RowIndex));
 			}

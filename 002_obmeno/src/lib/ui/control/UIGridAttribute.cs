@@ -14,9 +14,10 @@ namespace lib.ui.control
 
 		public UIGridAttribute()
 		{
-			this.allowAddNew = false;
-			this.allowEdit = false;
-			this.allowDelete = false;
+			// the screens only ever turn these off: a grid takes new rows, edits and deletes unless its designer says no
+			this.allowAddNew = true;
+			this.allowEdit = true;
+			this.allowDelete = true;
 			this.cellSelectionMode = UIGridCellSelectionMode.Row;
 			this.rowSelectionMode = UIGridRowSelectionMode.Single;
 			this.columnAutoResize = false;

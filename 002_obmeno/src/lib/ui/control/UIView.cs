@@ -371,6 +371,11 @@ namespace lib.ui.control
 			{
 				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
 				{
+					// a box with key handlers of its own (a product code acted on by Enter) takes the key itself
+					if (hasKeyListener(innermostActiveControl()))
+					{
+						return false;
+					}
 					SelectNextControl(ActiveControl, true, true, true, true);
 					return true;
 				}
@@ -383,13 +388,70 @@ namespace lib.ui.control
 			return base.ProcessDialogKey(a_keyData);
 		}
 
-		private bool ActiveControlIsButtonOrMultiline()
+		/// <summary>
+		/// Validates the control that has the focus in a_container as leaving it does: its Validating
+		/// handlers run, and so do the bindings that write its value on validation; false when one
+		/// refuses the value. (Mono's ContainerControl.Validate does nothing.)
+		/// </summary>
+		public static bool validateFocusedControl(ContainerControl a_container)
 		{
-			Control l_control = ActiveControl;
+			Control l_control = innermostActiveControl(a_container);
+			if (l_control == null)
+			{
+				return true;
+			}
+			CancelEventArgs l_args = new CancelEventArgs();
+			typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { l_args });
+			if (l_args.Cancel)
+			{
+				return false;
+			}
+			typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { EventArgs.Empty });
+			return true;
+		}
+
+		private Control innermostActiveControl()
+		{
+			return innermostActiveControl(this);
+		}
+
+		private static Control innermostActiveControl(ContainerControl a_container)
+		{
+			Control l_control = a_container.ActiveControl;
 			while (l_control is ContainerControl && ((ContainerControl)l_control).ActiveControl != null)
 			{
 				l_control = ((ContainerControl)l_control).ActiveControl;
 			}
+			return l_control;
+		}
+
+		private static readonly System.Reflection.FieldInfo[] s_keyEventKeys =
+		{
+			typeof(Control).GetField("KeyDownEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField("EventKeyDown", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic),
+			typeof(Control).GetField("KeyPressEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField("EventKeyPress", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+		};
+
+		/// <summary>Whether handlers listen to the KeyDown or KeyPress of a_control.</summary>
+		private static bool hasKeyListener(Control a_control)
+		{
+			if (a_control == null)
+			{
+				return false;
+			}
+			EventHandlerList l_events = (EventHandlerList)typeof(Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(a_control, null);
+			foreach (System.Reflection.FieldInfo l_key in s_keyEventKeys)
+			{
+				if (l_key != null && l_events[l_key.GetValue(null)] != null)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private bool ActiveControlIsButtonOrMultiline()
+		{
+			Control l_control = innermostActiveControl();
 			// a box that accepts Return (a code box that acts on Enter) keeps the key as a multiline one does
 			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline)
 				|| (l_control is TextBox && ((TextBox)l_control).AcceptsReturn);
