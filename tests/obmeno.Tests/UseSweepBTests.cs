@@ -25,6 +25,45 @@ namespace obmeno.Tests
 			Application.DoEvents();
 		}
 
+		private static T find<T>(Control a_parent) where T : Control
+		{
+			foreach (Control l_control in a_parent.Controls)
+			{
+				T l_found = l_control as T ?? find<T>(l_control);
+				if (l_found != null)
+				{
+					return l_found;
+				}
+			}
+			return null;
+		}
+
+		[Fact]
+		public void clientPositionBalanceTabShowsTheCashOfTheAccountKeyed()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				key(l_form, "txtCacc", "C0001");
+				((Button)control(l_form, "btnFind")).PerformClick();
+				obmeno.ui.ViewClientAccBalance l_balance = find<obmeno.ui.ViewClientAccBalance>(l_form.view);
+				TabPage l_page = (TabPage)l_balance.Parent;
+				((TabControl)l_page.Parent).SelectedTab = l_page;
+				Application.DoEvents();
+				DataTable l_cash = (DataTable)l_balance.grid.DataSource;
+				Assert.Equal(1, l_cash.Rows.Count);
+				Assert.Equal("HKD", l_cash.Rows[0]["ccy"]);
+				// other tests move cash: the stand-in's own balance is the one shown
+				Assert.Equal(obmeno.server.ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0001'")[0]["cash_bal"], l_cash.Rows[0]["cash_on_hand"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		[Fact]
 		public void orderEnquiryChargeTabListsTheChargesOfTheOrderKeyed()
 		{
