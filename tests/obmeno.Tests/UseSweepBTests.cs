@@ -64,6 +64,56 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>Opens the Order Enquiry from the function list, keys the order number and picks the tab: the rows the tab shows.</summary>
+		private static DataTable enquiryTab(string a_order_no, string a_page, string a_grid)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderEnquiry");
+			l_form.Show();
+			Application.DoEvents();
+			key(l_form, "txtOrderNo", a_order_no);
+			TabControl l_pages = (TabControl)control(l_form, "pagesGrid");
+			l_pages.SelectedTab = l_pages.TabPages[a_page];
+			Application.DoEvents();
+			DataTable l_rows = ((DataTable)((lib.ui.control.UIGrid)control(l_form, a_grid)).DataSource).Copy();
+			l_form.Dispose();
+			return l_rows;
+		}
+
+		[Fact]
+		public void orderEnquiryApprovalTabListsTheLimitsTheOrderWentOver()
+		{
+			DataTable l_limits = enquiryTab("000001", "pageApproval", "uiGrid3");
+			Assert.Equal(1, l_limits.Rows.Count);
+			Assert.Equal(40000m, l_limits.Rows[0]["limit"]);
+			Assert.Equal(9920m, l_limits.Rows[0]["over_limit"]);
+		}
+
+		[Fact]
+		public void orderEnquiryAmendmentHistoryShowsWhenTheOrderWasAmended()
+		{
+			obmeno.order.ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
+			obmeno.order.OrderInputInfo l_input = new obmeno.order.OrderInputInfo();
+			l_input.client_acc_code = "C0002";
+			l_input.exchange_code = "HKEX";
+			l_input.product_code = "00941";
+			l_input.bs_flag = obmeno.order.BSFlag.Buy;
+			l_input.order_type = "L";
+			l_input.price = 71m;
+			l_input.qty = 500;
+			l_input.order_validity = "DAY";
+			obmeno.order.OrderReturnInfo l_placed = l_engine.placeOrder(l_input);
+			obmeno.order.OrderUpdateInfo l_change = new obmeno.order.OrderUpdateInfo("TS");
+			l_change.order_id = l_placed.order_id;
+			l_change.price = 71m;
+			l_change.qty = 1000;
+			l_change.enablePriceWarningChecking = false;
+			l_engine.updateOrder(l_change);
+			DataTable l_amendments = enquiryTab(l_placed.order_no, "pageAmendment", "uiGrid2");
+			Assert.Equal(1, l_amendments.Rows.Count);
+			Assert.Equal(1000m, l_amendments.Rows[0]["qty"]);
+			Assert.Equal(DateTime.Today, ((DateTime)l_amendments.Rows[0]["create_time"]).Date);
+		}
+
 		[Fact]
 		public void orderEnquiryChargeTabListsTheChargesOfTheOrderKeyed()
 		{
