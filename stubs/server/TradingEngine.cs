@@ -631,7 +631,10 @@ namespace obmeno.server
 
 		public DataTable getOrderExecutions(string a_order_id)
 		{
-			return select("trades", "order_id", a_order_id);
+			DataTable l_trades = select("trades", "order_id", a_order_id);
+			// the order screens show the time of an execution as its create_time
+			l_trades.Columns.Add("create_time", typeof(DateTime), "trade_time");
+			return l_trades;
 		}
 
 		public DataTable getOrderExecutionsDetail(string a_order_id)

@@ -115,6 +115,14 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void orderEnquiryTradeTabsShowWhenTheOrderWasExecuted()
+		{
+			DateTime l_traded = (DateTime)obmeno.server.ServerData.getTable("trades").Select("order_id = 'O000002'")[0]["trade_time"];
+			Assert.Equal(l_traded, enquiryTab("000002", "pageTrade", "uiGrid1").Rows[0]["create_time"]);
+			Assert.Equal(l_traded, enquiryTab("000002", "pageTradeDetail", "uiGrid4").Rows[0]["create_time"]);
+		}
+
+		[Fact]
 		public void orderEnquiryChargeTabListsTheChargesOfTheOrderKeyed()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderEnquiry");
