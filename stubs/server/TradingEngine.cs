@@ -620,9 +620,16 @@ namespace obmeno.server
 			return select("orders", "client_acc_id", a_cacc_id);
 		}
 
+		/// <summary>The outstanding orders of the account, with the price of their outstanding quantity (outstand_price).</summary>
 		public DataTable getCaccOutstandOrders(string a_cacc_id)
 		{
-			return filterRows(getCaccOrders(a_cacc_id), delegate(DataRow r) { return OrderStatus.isOutstanding((string)r["order_status"]); });
+			DataTable l_result = filterRows(getCaccOrders(a_cacc_id), delegate(DataRow r) { return OrderStatus.isOutstanding((string)r["order_status"]); });
+			l_result.Columns.Add("outstand_price", typeof(decimal));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				l_row["outstand_price"] = l_row["price"];
+			}
+			return l_result;
 		}
 
 		public DataTable getCaccPortfolioOSOrders(DataRow a_current_order)
@@ -970,13 +977,15 @@ namespace obmeno.server
 			return l_result;
 		}
 
-		/// <summary>The positions of the account with today's bought (long) and sold (short) quantities and the quantity before them.</summary>
+		/// <summary>The positions of the account with today's bought (long) and sold (short) quantities and the quantity before them, their cost (qty x avg_cost) and the rate of their currency.</summary>
 		private DataTable getCaccProductPosition(string a_cacc_id)
 		{
 			DataTable l_result = getPortfolioAll(a_cacc_id);
 			l_result.Columns.Add("prev_qty", typeof(decimal));
 			l_result.Columns.Add("today_buy", typeof(decimal));
 			l_result.Columns.Add("today_sell", typeof(decimal));
+			l_result.Columns.Add("cost", typeof(decimal));
+			l_result.Columns.Add("rate", typeof(decimal));
 			DataTable l_trades = getCaccTradesPosition(a_cacc_id);
 			foreach (DataRow l_row in l_result.Rows)
 			{
@@ -986,6 +995,9 @@ namespace obmeno.server
 				l_row["today_buy"] = l_buy;
 				l_row["today_sell"] = l_sell;
 				l_row["prev_qty"] = (decimal)l_row["qty"] - l_buy + l_sell;
+				l_row["cost"] = (decimal)l_row["qty"] * Library.toDecimal(l_row["avg_cost"]);
+				DataRow l_rate = find("ccy_rates", "ccy", l_row["ccy"]);
+				l_row["rate"] = l_rate == null ? 1 : Library.toDecimal(l_rate["rate"]);
 			}
 			return l_result;
 		}

@@ -28,6 +28,26 @@ namespace obmeno.info
             }
         }
 
+        /// <summary>
+        /// The SPAN margin figures of a product (table product_span_info: the figure per contract of the product's
+        /// category, its product group, on its exchange); empty for a product without one. Read once per product
+        /// until a SPAN refresh resets the cache.
+        /// </summary>
+        public static System.Data.DataTable getProductSPANInfo(string a_exchange_code, string a_product_code)
+        {
+            string l_key = a_exchange_code + ":" + a_product_code;
+            lock (s_productSPANInfoCache)
+            {
+                if (!s_productSPANInfoCache.ContainsKey(l_key))
+                {
+                    System.Data.DataRow l_product = getProductByCode(a_exchange_code, a_product_code);
+                    string l_category = l_product == null ? null : Library.toString(l_product["product_group"]);
+                    s_productSPANInfoCache[l_key] = Library.isEmpty(l_category) ? null : retrieveTable("GetProductSPANInfo", "exchange_code", a_exchange_code, "category_code", l_category);
+                }
+                return (System.Data.DataTable)s_productSPANInfoCache[l_key];
+            }
+        }
+
         #region server data cached per key
         private static System.Collections.Hashtable s_productById = new System.Collections.Hashtable();
         private static System.Collections.Hashtable s_productByCode = new System.Collections.Hashtable();

@@ -39,7 +39,7 @@ namespace obmeno.control
     protected override DataTable findProductSPANInfo(
       string a_exchange, string a_product_code)
     {
-      return null;
+      return MTSClientInfo.getProductSPANInfo(a_exchange, a_product_code);
     }
 
     protected override DataTable findCodeTable(string a_codetable_type)

@@ -27,21 +27,27 @@ namespace obmeno.control
         [System.ComponentModel.DefaultValue("CCY")]
         public override string lookupKey
         {
-            get { return null; }
+            get { return "CCY"; }
             set { }
         }
 
         public override void initializeUI()
         {
+            base.initializeUI();
         }
 
         private void debugOut(object a_msg, params object[] a_param)
         {
         }
 
+        /// <summary>
+        /// The rate of the selected currency to the base currency (column rate of the CCY lookup); 0 when none is
+        /// selected.
+        /// </summary>
         public decimal getSelectedRate()
         {
-            return 0;
+            System.Data.DataRowView l_row = this.SelectedItem as System.Data.DataRowView;
+            return l_row == null || !l_row.Row.Table.Columns.Contains("rate") ? 0 : lib.util.Library.toDecimal(l_row["rate"]);
         }
 
         public void changeToCcyEquivalentDisplay()

@@ -30,5 +30,15 @@ namespace mts.service
 		protected abstract MTSSystemFeature getSystemFeature();
 
 		protected abstract DateTime getSysTime();
+
+		/// <summary>
+		/// The SPAN info of a product (exchange_code, category_code, newvalue: the margin figure per contract of
+		/// its category), its first row; null for a product without one.
+		/// </summary>
+		public DataRow getProductSPANInfo(string a_exchange, string a_product_code)
+		{
+			DataTable l_info = findProductSPANInfo(a_exchange, a_product_code);
+			return l_info == null || l_info.Rows.Count == 0 ? null : l_info.Rows[0];
+		}
 	}
 }

@@ -7,11 +7,9 @@ using cons = mts.constant;
 using info = obmeno.info;
 using cachemts = mts.cache;
 using mtsUI = obmeno.ui;
-using datacache = mts.datacache;
 using mts.constant;
 using lib.info;
 using lib.util.constant;
-using mts.tradingrule;
 using mts.util;
 using obmeno.control;
 using obmeno.pricefeed;
@@ -30,7 +28,7 @@ namespace obmeno.ui.margin
         private decimal ccy_rate;
 
         private AccountSummary accountSummary = new AccountSummary();
-        private ClientSPANCalculator spanCalc = new ClientSPANCalculator();
+        private ClientGlobalSPANCalculator spanCalc = new ClientGlobalSPANCalculator();
         private System.Data.DataSet clientAccountDataSet = new DataSet();
         private bool reloaded;
         private DateTime lastAutoRefreshSummaryTime = DateTime.MinValue;
@@ -59,7 +57,7 @@ namespace obmeno.ui.margin
             // The quote receiver reuses the main form's price connection and makes sure it is
             // connected before any products are registered in reload.
             this.priceQuoteReceiver.quoteConnector = ((MainForm)lib.ui.appform.UIMainForm.activeMainForm).priceQuoteConnector;
-            ((lib.streaming.SocketConnector)this.priceQuoteReceiver.quoteConnector).ensureConnected();
+            this.priceQuoteReceiver.quoteConnector.ensureConnected();
 
             this.viewMarginOrderDetail1.ViewMarginCalculator = this;
             this.viewMarginPortfolioDetail1.ViewMarginCalculator = this;
