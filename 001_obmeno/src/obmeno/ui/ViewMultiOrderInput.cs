@@ -33,15 +33,53 @@ namespace obmeno.ui
       InitializeComponent();
     }
 
+    /// <summary>The order rows of the screen, one ViewMultiOrderInputDetail each.</summary>
+    private System.Collections.Generic.List<ViewMultiOrderInputDetail> m_details = new System.Collections.Generic.List<ViewMultiOrderInputDetail>();
+
     /// <summary>
-    /// Overrides the base UI setup for the multi-order screen.
+    /// Overrides the base UI setup for the multi-order screen: its order rows under the buttons.
     /// </summary>
     public override void initializeUI()
     {
+      base.initializeUI();
+      for (int i = 0; i < NUM_OF_ROWS; i++)
+      {
+        ViewMultiOrderInputDetail l_detail = new ViewMultiOrderInputDetail();
+        l_detail.Name = "viewMultiOrderInputDetail" + (i + 1);
+        l_detail.setInputForm(this);
+        l_detail.Location = new System.Drawing.Point(8, 40 + i * 34);
+        this.Controls.Add(l_detail);
+        l_detail.ensureInitialized();
+        l_detail.initializeUI(i + 1);
+        m_details.Add(l_detail);
+      }
+      this.Size = new System.Drawing.Size(780, 48 + NUM_OF_ROWS * 34);
     }
 
+    private const int NUM_OF_ROWS = 5;
+
+    /// <summary>Sends the order of the row last entered.</summary>
     private void btnSave_Click(object sender, EventArgs e)
     {
+      if (m_details.Contains(ViewMultiOrderInputDetail.lastActivatedViewMultiOrderInputDetail))
+      {
+        sendOrders(new ViewMultiOrderInputDetail[] { ViewMultiOrderInputDetail.lastActivatedViewMultiOrderInputDetail });
+      }
+    }
+
+    private void sendOrders(System.Collections.Generic.IEnumerable<ViewMultiOrderInputDetail> a_details)
+    {
+      try
+      {
+        foreach (ViewMultiOrderInputDetail l_detail in a_details)
+        {
+          l_detail.sendOrder(true);
+        }
+      }
+      catch (Exception ex)
+      {
+        lib.util.Library.errHandle(this, ex);
+      }
     }
 
     private void ShowControlTabIndex()
@@ -57,10 +95,15 @@ namespace obmeno.ui
     /// </summary>
     private void btSendAll_Click(object sender, EventArgs e)
     {
+      sendOrders(m_details);
     }
 
     private void btnClear_Click(object sender, EventArgs e)
     {
+      foreach (ViewMultiOrderInputDetail l_detail in m_details)
+      {
+        l_detail.resetScreen();
+      }
     }
 
 

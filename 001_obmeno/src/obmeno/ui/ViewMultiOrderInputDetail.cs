@@ -25,6 +25,7 @@ using obmeno.userpref;
 using obmeno.enquiry;
 using lib.events;
 using obmeno.util;
+using obmeno.info;
 
 namespace obmeno.ui
 {
@@ -108,26 +109,90 @@ namespace obmeno.ui
             }
         }
 
-        public ViewMultiOrderInputDetail() : base() { }
+        public ViewMultiOrderInputDetail() : base()
+        {
+            InitializeComponent();
+            numOfOrders = 1;
+        }
 
-        public void setInputForm(IViewMultiOrderInput a_input_form) { }
+        /// <summary>The multi order input that holds this row (null when the row is opened alone).</summary>
+        private IViewMultiOrderInput m_input_form;
 
-        protected override void Dispose(bool disposing) { }
+        public void setInputForm(IViewMultiOrderInput a_input_form)
+        {
+            m_input_form = a_input_form;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
 
         #region Component Designer generated code
 
-        private void InitializeComponent() { }
+        private UITextBox txtBS;
+        private TextBoxClient txtCacc;
+        private TextBoxProduct txtProduct;
+        private UITextBox txtOrderType;
+        private UITextBox txtPrice;
+        private UITextBox txtQty;
+        private UIButton btnSave;
+
+        /// <summary>One order a row: B/S, account, product, order type, price, quantity and its Send button.</summary>
+        private void InitializeComponent()
+        {
+            this.txtBS = new UITextBox();
+            this.txtCacc = new TextBoxClient();
+            this.txtProduct = new TextBoxProduct();
+            this.txtOrderType = new UITextBox();
+            this.txtPrice = new UITextBox();
+            this.txtQty = new UITextBox();
+            this.btnSave = new UIButton();
+            FlowLayoutPanel l_row = new FlowLayoutPanel();
+            l_row.Dock = DockStyle.Fill;
+            l_row.WrapContents = false;
+            this.txtBS.Name = "txtBS";
+            this.txtBS.Width = 30;
+            this.txtBS.Text = BSFlag.Buy;
+            this.txtCacc.Name = "txtCacc";
+            this.txtCacc.Width = 80;
+            this.txtProduct.Name = "txtProduct";
+            this.txtProduct.Width = 80;
+            this.txtOrderType.Name = "txtOrderType";
+            this.txtOrderType.Width = 30;
+            this.txtPrice.Name = "txtPrice";
+            this.txtPrice.Width = 70;
+            this.txtQty.Name = "txtQty";
+            this.txtQty.Width = 70;
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "=Btn.Send";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            l_row.Controls.AddRange(new Control[] { new Label() { Text = "B/S", AutoSize = true }, this.txtBS, new Label() { Text = "Client", AutoSize = true }, this.txtCacc,
+                new Label() { Text = "Product", AutoSize = true }, this.txtProduct, new Label() { Text = "Type", AutoSize = true }, this.txtOrderType,
+                new Label() { Text = "Price", AutoSize = true }, this.txtPrice, new Label() { Text = "Qty", AutoSize = true }, this.txtQty, this.btnSave });
+            this.Controls.Add(l_row);
+            this.Size = new System.Drawing.Size(760, 32);
+            this.Enter += new System.EventHandler(this.ViewMultiOrderInputDetail_MdiFormActivate);
+        }
 
         private void txtNumerator_ValueChanged(object sender, System.EventArgs e) { }
 
         #endregion
-        public virtual void initializeUI(int a_tag) { }
+        /// <summary>The row a_tag of a multi order input.</summary>
+        public virtual void initializeUI(int a_tag)
+        {
+            this.Tag = a_tag;
+            SetTabIndex(a_tag);
+            resetScreen();
+        }
 
-        public virtual void SetTabIndex(int a_tag) { }
+        public virtual void SetTabIndex(int a_tag)
+        {
+            this.TabIndex = a_tag;
+        }
 
         /// <summary>
-        /// DefaultValue only guides the designer and property serialization. It does not initialise
-        /// the property, so a new instance starts at 0 until something assigns it.
+        /// DefaultValue only guides the designer and property serialization; the constructor sets 1.
         /// </summary>
         [DefaultValue(1)]
         public int numOfOrders { get; set; }
@@ -136,18 +201,31 @@ namespace obmeno.ui
 
         public void SetExchangeCode(string l_exchange_code) { }
 
-        protected virtual void resetValue() { }
+        /// <summary>Clears the price and quantity; the account stays when the multi order input locks it.</summary>
+        protected virtual void resetValue()
+        {
+            if (m_input_form == null || !m_input_form.getLockStatus())
+            {
+                txtCacc.Text = "";
+            }
+            txtPrice.Text = "";
+            txtQty.Text = "";
+            txtOrderType.Text = getDefaultOrderType();
+        }
 
         protected string getDefaultOrderType()
         {
-            return default(string);
+            return MTSClientInfo.getUserExchangeDefaultOrderType(txtProduct.exchangeCode);
         }
 
         protected void setProductCode(string a_product_code) { }
 
         private void storeLockedInputInfo(InputOrderInfo a_info) { }
 
-        public virtual void resetScreen() { }
+        public virtual void resetScreen()
+        {
+            resetValue();
+        }
 
         private void debugOut(object a_msg, params object[] a_param) { }
 
@@ -174,16 +252,59 @@ namespace obmeno.ui
 
         public virtual void VerificationBeforeSend(bool a_is_multi) { }
 
-        public virtual void sendOrder(bool a_is_multi) { }
+        /// <summary>
+        /// Sends the row's order numOfOrders times (a row without product or quantity sends nothing),
+        /// then clears it; a send the user declines stops it.
+        /// </summary>
+        public virtual void sendOrder(bool a_is_multi)
+        {
+            if (txtProduct.Text.Trim().Length == 0 || txtQty.Text.Trim().Length == 0)
+            {
+                return;
+            }
+            CancelEventArgs l_before = new CancelEventArgs();
+            if (SaveBefore != null)
+            {
+                SaveBefore(this, l_before);
+            }
+            if (l_before.Cancel)
+            {
+                return;
+            }
+            OrderInputInfo l_info = new OrderInputInfo();
+            l_info.bs_flag = txtBS.Text.Trim().ToUpper();
+            l_info.client_acc_code = txtCacc.Text.Trim();
+            l_info.exchange_code = txtProduct.exchangeCode;
+            l_info.product_code = txtProduct.Text.Trim();
+            l_info.order_type = txtOrderType.Text.Trim();
+            l_info.price = Library.toDecimal(txtPrice.Text);
+            l_info.qty = Library.toDecimal(txtQty.Text);
+            l_info.input_channel = MTSClientInfo.getStationOrderInputChannel();
+            l_info.approve_reason = approve_reason;
+            for (int i = 0; i < this.numOfOrders; i++)
+            {
+                l_info.enablePriceWarningChecking = true;
+                l_info.enableApprovalWarning = "Y".Equals(enableApprovalWarning ?? MTSClientInfo.systemSetting()["order_approval_warning"].ToString());
+                sendOrderBefore(l_info);
+                OrderReturnInfo l_return = placeOrder(this, l_info, a_is_multi);
+                if (l_return == null)
+                {
+                    return;
+                }
+                sendOrderAfter(l_info, l_return);
+            }
+            resetScreen();
+        }
 
         protected virtual ViewOrderInputSmallConfirmation getViewOrderInputSmallConfirmation(int confirmBoxX, int confirmBoxY)
         {
             return default(ViewOrderInputSmallConfirmation);
         }
 
+        /// <summary>Places the order as the order input does, asking the user about each warning of the server.</summary>
         public static OrderReturnInfo placeOrder(object a_obj, OrderInputInfo a_input, bool a_is_multi)
         {
-            return default(OrderReturnInfo);
+            return ViewOrderInput.placeOrder(a_obj, a_input);
         }
 
         private static PreviewOrderResult showCreditPreview(object a_obj, obmeno.exception.CreditCheckerPreviewException a_preview)
@@ -193,7 +314,17 @@ namespace obmeno.ui
 
         private static void approveOrder(string a_order_id) { }
 
-        private void btnSave_Click(object sender, EventArgs e) { }
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                sendOrder(false);
+            }
+            catch (Exception ex)
+            {
+                Library.errHandle(this, ex);
+            }
+        }
 
         protected virtual void setBSBlag(string a_bs) { }
 
@@ -218,12 +349,27 @@ namespace obmeno.ui
         public virtual void setValue(string a_bs, string a_exchange, string a_product_code,
                                     string a_client_acc_code, string a_order_type,
                                     decimal a_price, decimal a_qty, string a_condition,
-                                    DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date, string a_t1_session, decimal a_numerator) { }
+                                    DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date, string a_t1_session, decimal a_numerator)
+        {
+            setValue(a_bs, a_exchange, a_product_code, a_client_acc_code, a_order_type, a_price, a_qty, a_condition, a_cacc_order_row, a_validity, a_expiry_date);
+        }
 
         public virtual void setValue(string a_bs, string a_exchange, string a_product_code,
                                      string a_client_acc_code, string a_order_type,
                                      decimal a_price, decimal a_qty, string a_condition,
-                                     DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date) { }
+                                     DataRow a_cacc_order_row, string a_validity, DateTime a_expiry_date)
+        {
+            if (!Library.isEmpty(a_exchange))
+            {
+                txtProduct.exchangeCode = a_exchange;
+            }
+            txtBS.Text = a_bs;
+            txtProduct.Text = a_product_code;
+            txtCacc.Text = a_client_acc_code;
+            txtOrderType.Text = Library.isEmpty(a_order_type) ? getDefaultOrderType() : a_order_type;
+            txtPrice.Text = a_price == 0 ? "" : a_price.ToString();
+            txtQty.Text = a_qty == 0 ? "" : a_qty.ToString();
+        }
 
         protected virtual decimal getMarketPrice(string a_bs,
                                                 string a_exchange,
@@ -548,7 +694,10 @@ namespace obmeno.ui
 
         private void btnMaxByAmt_Click(object sender, EventArgs e) { }
 
-        private void ViewMultiOrderInputDetail_MdiFormActivate(object sender, EventArgs e) { }
+        private void ViewMultiOrderInputDetail_MdiFormActivate(object sender, EventArgs e)
+        {
+            lastActivatedViewMultiOrderInputDetail = this;
+        }
 
         public bool isLinkBSFocused(string sBSFlag)
         {

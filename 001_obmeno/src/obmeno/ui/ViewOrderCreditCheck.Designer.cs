@@ -10,5 +10,6 @@ namespace obmeno.ui
 		private lib.ui.control.UILabel uiLabel2;
 		private lib.ui.control.UILabel uiLabel3;
 		private lib.ui.control.UIButton uiButton1;
+		private lib.ui.control.UIGrid gridResult;
 	}
 }

@@ -37,11 +37,52 @@ namespace obmeno.ui
          }
 
         /// <summary>
-        /// The only action on this form, wired to the "Check OS Order" button.
+        /// The only action on this form, wired to the "Check OS Order" button: each account of the
+        /// client group has the value of its outstanding buy orders checked against its trading limit.
         /// </summary>
         private void btnCheckOsOrder_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                lib.data.ParameterRow l_conditions = new lib.data.ParameterRow();
+                l_conditions.addParameter("group_code", uiTextBox2.Text.Trim());
+                System.Data.DataTable l_caccs = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ClientOrderGroup.GetCaccAllocation", l_conditions);
+                if (l_caccs.Rows.Count == 0)
+                {
+                    throw new AppException("Msg.RecordNotFound");
+                }
+                obmeno.order.ITradingEngine l_engine = (obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+                System.Data.DataTable l_result = new System.Data.DataTable("credit_check");
+                l_result.Columns.Add("client_acc_code", typeof(string));
+                l_result.Columns.Add("os_buy_amt", typeof(decimal));
+                l_result.Columns.Add("limit_amt", typeof(decimal));
+                l_result.Columns.Add("excess_amt", typeof(decimal));
+                l_result.Columns.Add("result", typeof(string));
+                foreach (System.Data.DataRow l_cacc in l_caccs.Rows)
+                {
+                    string l_cacc_id = Library.toString(l_cacc["client_acc_id"]);
+                    decimal l_amount = 0;
+                    foreach (System.Data.DataRow l_order in l_engine.getCaccOutstandOrders(l_cacc_id).Rows)
+                    {
+                        if (obmeno.order.BSFlag.Buy.Equals(l_order["bs_flag"]))
+                        {
+                            l_amount += Library.toDecimal(l_order["outstand_qty"]) * Library.toDecimal(l_order["price"]);
+                        }
+                    }
+                    decimal l_limit = 0;
+                    foreach (System.Data.DataRow l_row in l_engine.getCaccOtherInfo(l_cacc_id).Tables["limits"].Rows)
+                    {
+                        l_limit += Library.toDecimal(l_row["limit_amt"]);
+                    }
+                    decimal l_excess = Math.Max(0, l_amount - l_limit);
+                    l_result.Rows.Add(l_cacc["client_acc_code"], l_amount, l_limit, l_excess, lib.info.ClientInfo.msg(l_excess > 0 ? "ViewOrderCreditCheck.Exceeded" : "ViewOrderCreditCheck.WithinLimit"));
+                }
+                gridResult.DataSource = l_result;
+            }
+            catch (Exception ex)
+            {
+                Library.errHandle(this, ex);
+            }
         }
 
 
@@ -71,6 +112,7 @@ namespace obmeno.ui
         this.uiLabel2 = new lib.ui.control.UILabel();
         this.uiLabel3 = new lib.ui.control.UILabel();
         this.uiButton1 = new lib.ui.control.UIButton();
+        this.gridResult = new lib.ui.control.UIGrid();
         this.SuspendLayout();
         // 
         // uiTextBox1
@@ -161,6 +203,15 @@ namespace obmeno.ui
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(722, 420);
+        // 
+        // gridResult
+        // 
+        this.gridResult.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+        this.gridResult.Location = new System.Drawing.Point(32, 140);
+        this.gridResult.Name = "gridResult";
+        this.gridResult.Size = new System.Drawing.Size(660, 260);
+        this.gridResult.TabIndex = 5;
+        this.Controls.Add(this.gridResult);
         this.Controls.Add(this.uiButton1);
         this.Controls.Add(this.uiLabel3);
         this.Controls.Add(this.uiLabel2);

@@ -5,8 +5,8 @@ namespace mts.component
 	/// </summary>
 	public class Data
 	{
-		/// <summary>The task of the client account mapping screen.</summary>
-		public const string TASK_V_CACC_MAPPING = "V_CACC_MAPPING";
+		/// <summary>The task of the client account mapping screen: its function in the user's function list.</summary>
+		public const string TASK_V_CACC_MAPPING = "MTS.CaccMappingMIDENO";
 		/// <summary>The account id field of the mapping rows.</summary>
 		public const string FIELD_ACC_ID = "acc_id";
 	}

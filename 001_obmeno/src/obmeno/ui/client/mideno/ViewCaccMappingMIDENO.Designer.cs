@@ -27,11 +27,17 @@ namespace obmeno.ui.client.mideno
 			this.txtCacc_Acc_Id.Width = 120;
 			this.panelAccount.Controls.Add(new Label() { Text = "Account", AutoSize = true });
 			this.panelAccount.Controls.Add(this.txtCacc_Acc_Id);
+			// the mappings are the control set CACC_MAPPING, keyed by the account id typed in the box
+			this.datasetControl.controlKey = "CACC_MAPPING";
+			this.txtCacc_Acc_Id.bindingDataMember = mts.component.Data.FIELD_ACC_ID;
+			this.txtCacc_Acc_Id.bindingDataSource = this.datasetControl.DataTable;
+			this.datasetControl.keyFieldControls.Add(new lib.ui.collection.ControlComponent() { control = this.txtCacc_Acc_Id });
 			this.gridSrc.Name = "gridSrc";
 			this.gridSrc.Dock = DockStyle.Fill;
 			this.Controls.Add(this.gridSrc);
 			this.Controls.Add(this.panelAccount);
 			this.gridSrc.BringToFront();
+			this.Size = new System.Drawing.Size(460, 260);
 			this.datasetControl.DataSetOpenAfter += new UIDataSetControl.UIDataSetControlDataSetEventHandler(this.datasetControl_DataSetOpenAfter);
 			this.datasetControl.DataSetSaveBefore += new UIDataSetControl.UIDataSetControlDataSetCancelEventHandler(this.datasetControl_DataSetSaveBefore);
 			this.datasetControl.DataSetSaveAfter += new UIDataSetControl.UIDataSetControlDataSetEventHandler(this.datasetControl_DataSetSaveAfter);

@@ -8,6 +8,7 @@ using lib.ui.control;
 using lib.ui.appform;
 using mts.component;
 using lib.ui.common;
+using lib.data;
 
 namespace obmeno.ui.client.mideno
 {
@@ -24,10 +25,31 @@ namespace obmeno.ui.client.mideno
 
 		#region Private method
 
+		/// <summary>
+		/// The saved mapping rows of the account; each row's fields are related to the master row of
+		/// the same account, so what is edited in the grid is saved with it.
+		/// </summary>
 		private DataTable GetCaccMappingTable(string a_cacc_acc_id)
         {
-            DataTable l_ret_table = null;
-
+            ParameterRow l_conditions = new ParameterRow();
+            l_conditions.addParameter(Data.FIELD_ACC_ID, a_cacc_acc_id);
+            DataTable l_ret_table = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewCaccMappingMIDENO.GetCaccMapping", l_conditions);
+            FieldRelationCollection l_relations = new FieldRelationCollection();
+            DataRow l_master = this.datasetControl.CurrentDataRow;
+            if (l_master != null && l_master.RowState != DataRowState.Deleted)
+            {
+                foreach (DataRow l_row in l_ret_table.Rows)
+                {
+                    foreach (DataColumn l_column in l_ret_table.Columns)
+                    {
+                        if (l_column.ColumnName != Data.FIELD_ACC_ID && l_master.Table.Columns.Contains(l_column.ColumnName))
+                        {
+                            l_relations.Add(new FieldRelation(l_row, l_column.ColumnName, l_master, l_column.ColumnName));
+                        }
+                    }
+                }
+            }
+            gridSrc.UserData = l_relations;
             return l_ret_table;
 		}
 
@@ -45,6 +67,7 @@ namespace obmeno.ui.client.mideno
 		#region Grid Detail
 		private void datasetControl_DataSetSaveAfter(object sender, UIDataSetControlDataSetEventArgs e)
 		{
+			refresh_GridDetail();
 		}
 
 		/// <summary>
@@ -98,7 +121,7 @@ namespace obmeno.ui.client.mideno
 
 		#endregion
 
-		private void tbNew_ActionPerformed(object sender, EventArgs e)
+		public override void tbNew_ActionPerformed(object sender, EventArgs e)
 		{
 			this.datasetControl.DataSet_Create_data();
 			txtCacc_Acc_Id.Select();
@@ -111,9 +134,18 @@ namespace obmeno.ui.client.mideno
 		private void datasetControl_DataSetSaveBefore(object sender, UIDataSetControlDataSetCancelEventArgs e)
 		{
 			//sync the detail's fields before save
+			// the account typed reaches the row, as it does before an open
+			foreach (Binding l_binding in txtCacc_Acc_Id.DataBindings)
+				l_binding.WriteValue();
 			FieldRelationCollection fieldRelationCol = gridSrc.UserData as FieldRelationCollection;
 			if (fieldRelationCol != null)
 				ForeignFields.SyncDataRow(fieldRelationCol);
+			DataRow l_row = this.datasetControl.CurrentDataRow;
+			if (l_row != null && l_row.RowState != DataRowState.Deleted && !checkValid_Wildcard(lib.util.DataUtil.getColValueString(l_row, "mapping")))
+			{
+				MessageBox.Show(this, lib.info.ClientInfo.msg("Msg.InvalidMapping"), lib.info.ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				e.Cancel = true;
+			}
 		}
 
 
@@ -142,10 +174,13 @@ namespace obmeno.ui.client.mideno
 
 		private void datasetControl_DataSetDeleteAfter(object sender, UIDataSetControlDataSetEventArgs e)
 		{
+			refresh_GridDetail();
 		}
 
+		/// <summary>The account id is the key typed above the grid: its cell is not edited.</summary>
 		private void gridSrc_EditingCell(object sender, EditingCellEventArgs e)
 		{
+			e.Cancel = e.Column.Key == Data.FIELD_ACC_ID;
 		}
 
 		#region Component Designer generated code
