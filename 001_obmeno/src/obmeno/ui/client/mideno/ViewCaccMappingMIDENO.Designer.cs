@@ -33,6 +33,8 @@ namespace obmeno.ui.client.mideno
 			this.txtCacc_Acc_Id.bindingDataSource = this.datasetControl.DataTable;
 			this.datasetControl.keyFieldControls.Add(new lib.ui.collection.ControlComponent() { control = this.txtCacc_Acc_Id });
 			this.gridSrc.Name = "gridSrc";
+			this.gridSrc.gridAttribute.allowEdit = true;
+			this.gridSrc.gridAttribute.cellSelectionMode = UIGridCellSelectionMode.SingleCell;
 			this.gridSrc.Dock = DockStyle.Fill;
 			this.Controls.Add(this.gridSrc);
 			this.Controls.Add(this.panelAccount);
