@@ -78,6 +78,36 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void creditCheckingShowsTheOrderWithWhatTheAccountsBuysExceedOfItsLimit()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputCreditChecking");
+			try
+			{
+				l_form.Show();
+				obmeno.order.ITradingEngine l_engine = (obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+				DataRow l_big = ServerData.getTable("orders").Rows.Add();
+				l_big.ItemArray = ServerData.getTable("orders").Select("order_id = 'O000001'")[0].ItemArray;
+				l_big["order_id"] = "OCREDIT1";
+				l_big["qty"] = l_big["outstand_qty"] = 20000m;
+				try
+				{
+					((obmeno.ui.ViewOrderInputCreditChecking)l_form.view).setOrder(l_engine.getOrderById("OCREDIT1"));
+				}
+				finally
+				{
+					ServerData.getTable("orders").Rows.Remove(l_big);
+				}
+				decimal l_excess = ServerData.getTable("orders").Select("client_acc_id = 'C0001' AND bs_flag = 'B'").Where(r => obmeno.order.OrderStatus.isOutstanding((string)r["order_status"])).Sum(r => (decimal)r["outstand_qty"] * (decimal)r["price"]) + 20000m * 62.40m - 1000000m;
+				Assert.StartsWith("B 20,000 00005 @ 62.4", field<Control>(l_form.view, "lblOrder").Text);
+				Assert.Equal("Beyond the trading limit: HKD " + System.Math.Max(0, l_excess).ToString("#,##0.00"), field<Control>(l_form.view, "lblExcess").Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void totalNegativeCashBalanceListsTheAccountsBelowZeroWithTheirTotal()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.TotalNegativeCashBalance");

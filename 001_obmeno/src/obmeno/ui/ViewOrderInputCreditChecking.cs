@@ -39,27 +39,24 @@ namespace obmeno.ui
     public ViewOrderInputCreditChecking(int a_X, int a_Y)
     {
       InitializeComponent();
+      X_Pos = a_X;
+      Y_Pos = a_Y;
     }
 
     /// <summary>
-    /// X_Pos and Y_Pos currently read 0 and ignore anything assigned to them.
+    /// The screen position of the dialog.
     /// </summary>
-    public int X_Pos
-    {
-      get { return 0; }
-      set { }
-    }
-    public int Y_Pos
-    {
-      get { return 0; }
-      set { }
-    }
+    public int X_Pos { get; set; }
+    public int Y_Pos { get; set; }
+
+    private string m_ccy = "";
 
     /// <summary> 
     /// 清理所有正在使用的资源。
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+      base.Dispose(disposing);
     }
 
     #region Component Designer generated code
@@ -71,7 +68,21 @@ namespace obmeno.ui
     private void InitializeComponent()
     {
       this.btnOK = new lib.ui.control.UIButton();
+      this.lblOrder = new lib.ui.control.UILabel();
+      this.lblExcess = new lib.ui.control.UILabel();
       this.SuspendLayout();
+      // 
+      // lblOrder
+      // 
+      this.lblOrder.Location = new System.Drawing.Point(8, 8);
+      this.lblOrder.Name = "lblOrder";
+      this.lblOrder.Size = new System.Drawing.Size(300, 20);
+      // 
+      // lblExcess
+      // 
+      this.lblExcess.Location = new System.Drawing.Point(8, 32);
+      this.lblExcess.Name = "lblExcess";
+      this.lblExcess.Size = new System.Drawing.Size(300, 20);
       // 
       // btnOK
       // 
@@ -85,6 +96,8 @@ namespace obmeno.ui
       // ViewOrderInputCreditChecking
       // 
       this.Controls.Add(this.btnOK);
+      this.Controls.Add(this.lblOrder);
+      this.Controls.Add(this.lblExcess);
       this.Name = "ViewOrderInputCreditChecking";
       this.Size = new System.Drawing.Size(315, 100);
       this.Load += new System.EventHandler(this.ViewOrderInputWithCreditChecking_Load);
@@ -92,6 +105,8 @@ namespace obmeno.ui
     }
 
     private lib.ui.control.UIButton btnOK;
+    private lib.ui.control.UILabel lblOrder;
+    private lib.ui.control.UILabel lblExcess;
 
     #endregion
 
@@ -108,12 +123,43 @@ namespace obmeno.ui
       }
     }
     
+    /// <summary>
+    /// Shows the order and checks a buy against the account's trading limit: the amount of the
+    /// order with the account's outstanding buys beyond the limit is the excess amount.
+    /// </summary>
     public void setOrder(DSOrders a_order)
     {
+      DSOrders.ordersRow l_order = a_order.orders[0];
+      decimal l_amount = l_order.qty * Library.toDecimal(l_order["price"]);
+      setCcy(Library.toString(l_order["ccy"]));
+      lblOrder.Text = l_order.bs_flag + " " + l_order.qty.ToString("#,##0") + " " + l_order.product_code + " @ " + Library.toString(l_order["price"]) + " = " + m_ccy + " " + l_amount.ToString("#,##0.00");
+      decimal l_excess = 0;
+      if (l_order.bs_flag == BSFlag.Buy)
+      {
+        ITradingEngine l_engine = (ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+        string l_cacc_id = Library.toString(l_order["client_acc_id"]);
+        foreach (System.Data.DataRow l_row in l_engine.getCaccOutstandOrders(l_cacc_id).Rows)
+        {
+          if (BSFlag.Buy.Equals(l_row["bs_flag"]) && !Library.toString(l_row["order_id"]).Equals(Library.toString(l_order["order_id"])))
+          {
+            l_amount += Library.toDecimal(l_row["outstand_qty"]) * Library.toDecimal(l_row["price"]);
+          }
+        }
+        foreach (System.Data.DataRow l_row in l_engine.getCaccOtherInfo(l_cacc_id).Tables["limits"].Rows)
+        {
+          l_amount -= Library.toDecimal(l_row["limit_amt"]);
+        }
+        l_excess = Math.Max(0, l_amount);
+      }
+      setExcessAmount(l_excess);
     }
 
     private void btnOK_Click(object sender, EventArgs e)
     {
+      if (FindForm() != null)
+      {
+        FindForm().DialogResult = DialogResult.OK;
+      }
     }
 
     public override void initializeUI()
@@ -141,6 +187,7 @@ namespace obmeno.ui
     /// <param name="a_ccy"></param>
     public void setCcy(string a_ccy)
     {
+      m_ccy = a_ccy;
     }
 
     public void setLightColor(Color a_color)
@@ -155,6 +202,8 @@ namespace obmeno.ui
     /// </summary>
     public void setExcessAmount(decimal a_amt)
     {
+      lblExcess.Text = lib.info.ClientInfo.msg("ViewOrderInputCreditChecking.Excess", m_ccy, a_amt.ToString("#,##0.00"));
+      lblExcess.ForeColor = a_amt > 0 ? Color.Red : SystemColors.ControlText;
     }
 
     /// <summary>
