@@ -19,6 +19,7 @@ namespace obmeno.ui.sp
         private ViewSPSelectProductTree viewTree;
         private UIButton btnCancel;
         private UIButton btnOK;
+        private ProductTreeNode m_selectedNode;
 
 		protected override void Dispose( bool disposing )
 		{
@@ -82,6 +83,7 @@ namespace obmeno.ui.sp
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			viewTree.tree.AfterSelect += new TreeViewEventHandler(viewTree_AfterSelect);
 		}         
 
         /// <summary>
@@ -95,10 +97,15 @@ namespace obmeno.ui.sp
         }
 
         [DefaultValue(false)]
-        public bool optionMonthTreeMode { get { return true; }
+        public bool optionMonthTreeMode { get { return viewTree.optionMonthTreeMode; }
             set
             {
-
+                if (viewTree.optionMonthTreeMode != value && viewTree.isInitialized)
+                {
+                    viewTree.optionMonthTreeMode = value;
+                    viewTree.initializeUI();
+                }
+                viewTree.optionMonthTreeMode = value;
             }
         }
 
@@ -113,23 +120,26 @@ namespace obmeno.ui.sp
 		}
 
 		/// <summary>
-		/// Callers must check for null before using the returned row.
+		/// The product row of the selected node; null when no product is selected.
 		/// </summary>
 		public DataRow findSelectedProduct()
 		{
-			return null;
+			ProductTreeNode l_node = findSelectedTreeNode();
+			return l_node == null ? null : l_node.productRow;
 		}
 
 		/// <summary>
-		/// Callers must check for null before using the returned node.
+		/// The selected node of the tree; null when none is selected.
 		/// </summary>
 		public ProductTreeNode findSelectedTreeNode()
 		{
-			return viewTree.tree.SelectedNode as ProductTreeNode;
+			return m_selectedNode;
 		}
 
+		/// <summary>Keeps the node picked: the tree forgets its selection once the dialog is closed.</summary>
 		private void viewTree_AfterSelect(object sender, TreeViewEventArgs e)
 		{
+			m_selectedNode = e.Node as ProductTreeNode;
 		}
 
 		public void setExchange(string a_exchange)

@@ -8,12 +8,15 @@ namespace obmeno.ui.sp
 {
 	/// <summary>
 	/// The SP product tree: a node for each exchange, under it a node for each of its products
-	/// (ProductTreeNode, NodeType.product, with the product row), as the product look-up gives them.
+	/// (ProductTreeNode, NodeType.product, with the product row), as the product look-up gives them;
+	/// in optionMonthTreeMode, under each exchange a node for each product group that has options,
+	/// and under it a node for each of the group's option months.
 	/// </summary>
 	public class ViewSPSelectProductTree : UIView
 	{
 		#region fields
 		public readonly TreeView tree = new TreeView();
+		public bool optionMonthTreeMode;
 		#endregion
 
 		public ViewSPSelectProductTree()
@@ -34,6 +37,15 @@ namespace obmeno.ui.sp
 			{
 				string l_code = l_exchange["code"].ToString();
 				ProductTreeNode l_node = new ProductTreeNode(l_code, null, NodeType.Exchange, l_exchange["name"].ToString(), null, null);
+				if (optionMonthTreeMode)
+				{
+					addOptionMonthNodes(l_node);
+					if (l_node.Nodes.Count > 0)
+					{
+						tree.Nodes.Add(l_node);
+					}
+					continue;
+				}
 				ParameterRow l_conditions = new ParameterRow();
 				l_conditions.addParameter("exchange_code", l_code);
 				foreach (DataRow l_product in ClientInfo.CurrentDBEngine.retrieveTable("TextBoxProduct.GetProduct", l_conditions).Rows)
@@ -41,6 +53,34 @@ namespace obmeno.ui.sp
 					l_node.Nodes.Add(new ProductTreeNode(l_code, null, NodeType.product, l_product["product_code"] + " " + l_product["product_name"], null, l_product));
 				}
 				tree.Nodes.Add(l_node);
+			}
+		}
+		#endregion
+
+		#region private method
+		/// <summary>Adds to the exchange's node a node for each of its product groups with options, each with a node per option month.</summary>
+		private void addOptionMonthNodes(ProductTreeNode a_exchange)
+		{
+			ParameterRow l_conditions = new ParameterRow();
+			l_conditions.addParameter("exchange_code", a_exchange.exchange);
+			DataTable l_products = ClientInfo.CurrentDBEngine.retrieveTable("ViewSPSelectProductTree.GetProductGroupProduct", l_conditions);
+			foreach (DataRow l_product in l_products.Select("product_type = 'OPT'", "product_group, contract_month"))
+			{
+				string l_group = l_product["product_group"].ToString();
+				string l_month = l_product["contract_month"].ToString();
+				ProductTreeNode l_groupNode = (ProductTreeNode)a_exchange.Nodes[l_group];
+				if (l_groupNode == null)
+				{
+					l_groupNode = findProductGroupNode(a_exchange.exchange, l_group);
+					l_groupNode.Name = l_group;
+					a_exchange.Nodes.Add(l_groupNode);
+				}
+				if (!l_groupNode.Nodes.ContainsKey(l_month))
+				{
+					ProductTreeNode l_monthNode = new ProductTreeNode(a_exchange.exchange, l_group, NodeType.product, l_month, null, null);
+					l_monthNode.Name = l_month;
+					l_groupNode.Nodes.Add(l_monthNode);
+				}
 			}
 		}
 		#endregion

@@ -17,6 +17,10 @@ using Dapfor.Net.Api;
 using lib.ui.model;
 using System.Runtime.CompilerServices;
 using lib.ui.form;
+using lib.service;
+using lib.info;
+using obmeno.info;
+using obmeno.order;
 
 namespace obmeno.ui.sp
 {
@@ -36,22 +40,47 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void initializeUI()
 		{
-
+			base.initializeUI();
+			viewTrade.grid.Headers[0].Columns.Add(new Column("client_acc_id"));
+			viewTrade.grid.Headers[0].Columns["client_acc_id"].Name = ClientInfo.msg("client_acc_id");
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void initializeUIForm()
 		{
+			base.initializeUIForm();
+			refreshTodayTrade();
 		}
 
+		/// <summary>Lists today's trades of the trading engine, each with its bought or sold quantity and its product's name.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void refreshTodayTrade()
 		{
+			ITradingEngine l_engine = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
+			System.Data.DataTable l_trades = l_engine.getTradeJournalTrades(new obmeno.streaming.TradeJournalFilter());
+			l_trades.Columns.Add("product_name", typeof(string));
+			l_trades.Columns.Add("buy_qty", typeof(decimal), "IIF(bs_flag = 'B', qty, 0)");
+			l_trades.Columns.Add("sell_qty", typeof(decimal), "IIF(bs_flag = 'B', 0, qty)");
+			l_trades.Columns.Add("create_time", typeof(DateTime), "trade_time");
+			l_trades.Columns.Add("exch_trade_ref", typeof(string), "trade_id");
+			foreach (System.Data.DataRow l_row in l_trades.Select())
+			{
+				if (Library.toDateTime(l_row["trade_time"]).Date != DateTime.Today)
+				{
+					l_row.Delete();
+					continue;
+				}
+				System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(l_row["product_id"].ToString());
+				l_row["product_name"] = l_product == null ? null : l_product["product_name"];
+			}
+			l_trades.AcceptChanges();
+			viewTrade.setTrades(null, l_trades);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbRefresh_ActionPerformed(object sender, EventArgs e)
 		{
+			refreshTodayTrade();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,6 +121,7 @@ namespace obmeno.ui.sp
 			this.tbFilter = new lib.ui.form.UITaskAction(this.components);
 			this.contextMenu = new System.Windows.Forms.ContextMenu();
 			this.menuShowAckTrade = new System.Windows.Forms.MenuItem();
+			this.viewTrade = new obmeno.ui.sp.ViewSPTrade();
 			this.SuspendLayout();
 			// 
 			// customTaskActions
@@ -123,8 +153,14 @@ namespace obmeno.ui.sp
 			this.menuShowAckTrade.Text = "Show Acknowledged Trades";
 			this.menuShowAckTrade.Click += new System.EventHandler(this.menuShowAckTrade_Click);
 			// 
+			// viewTrade
+			// 
+			this.viewTrade.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.viewTrade.Name = "viewTrade";
+			// 
 			// ViewSPTradeJournal
 			// 
+			this.Controls.Add(this.viewTrade);
 			this.ContextMenu = this.contextMenu;
 			this.Name = "ViewSPTradeJournal";
 			this.ResumeLayout(false);
@@ -135,6 +171,7 @@ namespace obmeno.ui.sp
 		private lib.ui.form.UITaskAction tbFilter;
 		private System.Windows.Forms.ContextMenu contextMenu;
 		private System.Windows.Forms.MenuItem menuShowAckTrade;
+		private obmeno.ui.sp.ViewSPTrade viewTrade;
 		#endregion
 	}
 }
