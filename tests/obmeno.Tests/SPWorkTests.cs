@@ -91,5 +91,45 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+	
+		/// <summary>Types a_code in the box and leaves it, as a user does with Tab.</summary>
+		private static void typeAndLeave(Control a_box, string a_code)
+		{
+			a_box.Text = a_code;
+			typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(a_box, new object[] { System.EventArgs.Empty });
+		}
+
+		/// <summary>Pumps the window messages until a_done, at most five seconds.</summary>
+		private static void waitFor(System.Func<bool> a_done)
+		{
+			for (int i = 0; i < 100 && !a_done(); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+		}
+
+		[Fact]
+		public void priceIndicationShowsTheQuotesOfTwoProductsAndTheirDifference()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.PriceIndication");
+			try
+			{
+				l_form.Show();
+				typeAndLeave(l_form.view.Controls.Find("txtProduct1", true)[0], "TCH380A7");
+				typeAndLeave(l_form.view.Controls.Find("txtProduct2", true)[0], "TCH370A7");
+				Control l_diff = l_form.view.Controls.Find("lblDiff", true)[0];
+				waitFor(() => !l_diff.Text.Contains("-  /") && !l_diff.Text.EndsWith("- / -"));
+				string[] l_a = l_form.view.Controls.Find("lblA", true)[0].Text.Substring(2).Split('/');
+				string[] l_b = l_form.view.Controls.Find("lblB", true)[0].Text.Substring(2).Split('/');
+				decimal l_bidA = decimal.Parse(l_a[0]), l_askA = decimal.Parse(l_a[1]), l_bidB = decimal.Parse(l_b[0]), l_askB = decimal.Parse(l_b[1]);
+				Assert.True(l_bidA > 0 && l_bidB > 0);
+				Assert.Equal("A-B " + (l_bidA - l_askB) + " / " + (l_askA - l_bidB), l_diff.Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -104,10 +104,18 @@ namespace obmeno.ui.sp
             InitializeComponent();
         }
 
+        private string m_productA;
+        private string m_productB;
+        private decimal m_bidA, m_bidB, m_askA, m_askB;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void initializeUI()
         {
-
+            base.initializeUI();
+            // the main form's quote connector, as the price depth screen takes it
+            quoteReceiver.quoteConnector = ((MainForm)lib.ui.appform.UIMainForm.activeMainForm).priceQuoteConnector;
+            quoteReceiver.quoteConnector.ensureConnected();
+            resetDiff();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,91 +130,152 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setProduct(string a_product, bool isProductA)
         {
-
+            System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(a_product);
+            obmeno.control.TextBoxProduct l_box = isProductA ? txtProduct1 : txtProduct2;
+            l_box.setProductCode(l_product == null ? a_product : l_product["product_code"].ToString());
+            subscribeProduct(l_box);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtProduct1_Validated(object sender, EventArgs e)
         {
-
+            subscribeProduct(txtProduct1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtProduct2_Validated(object sender, EventArgs e)
         {
-
+            subscribeProduct(txtProduct2);
         }
 
+        /// <summary>Takes the product of the box (A for txtProduct1, else B) and registers it for quotes in place of the one before.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void subscribeProduct(object a_control)
         {
-
+            obmeno.control.TextBoxProduct l_box = (obmeno.control.TextBoxProduct)a_control;
+            System.Data.DataRow l_product = l_box.findProductInfo();
+            string l_id = l_product == null ? null : l_product["product_id"].ToString();
+            bool l_isA = l_box == txtProduct1;
+            if (l_id == (l_isA ? m_productA : m_productB))
+            {
+                return;
+            }
+            if (l_isA)
+            {
+                unregisterProductA();
+                m_productA = l_id;
+            }
+            else
+            {
+                unregisterProductB();
+                m_productB = l_id;
+            }
+            resetDiff();
+            if (l_id != null)
+            {
+                quoteReceiver.registerProductId(l_id);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void unregisterProductA()
         {
-
+            unregisterProduct(m_productA);
+            m_bidA = m_askA = 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void unregisterProductB()
         {
-
+            unregisterProduct(m_productB);
+            m_bidB = m_askB = 0;
         }
 
+        /// <summary>Stops the product's quotes unless the other box shows it too.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void unregisterProduct(string a_product)
         {
-
+            if (!Library.isEmpty(a_product) && m_productA != m_productB)
+            {
+                quoteReceiver.unregisterProductId(a_product);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void quoteReceiver_MessageReceived(object sender, PriceQuoteReceiverEventArgs e)
         {
-
+            PriceQuoteData l_quote = e.data;
+            bool l_isA = l_quote.product_id == m_productA;
+            bool l_isB = l_quote.product_id == m_productB;
+            if (!l_isA && !l_isB)
+            {
+                return;
+            }
+            if (l_quote.hasField(PQField.bid))
+            {
+                decimal l_bid = Library.toDecimal(l_quote.getValue(PQField.bid));
+                if (l_isA) updateBidA(l_bid);
+                if (l_isB) updateBidB(l_bid);
+            }
+            if (l_quote.hasField(PQField.ask))
+            {
+                decimal l_ask = Library.toDecimal(l_quote.getValue(PQField.ask));
+                if (l_isA) updateAskA(l_ask);
+                if (l_isB) updateAskB(l_ask);
+            }
+            updateDiff();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateBidA(decimal a_price)
         {
-
+            m_bidA = a_price;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateBidB(decimal a_price)
         {
-
+            m_bidB = a_price;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateAskA(decimal a_price)
         {
-
+            m_askA = a_price;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateAskB(decimal a_price)
         {
-
+            m_askB = a_price;
         }
 
+        /// <summary>Shows the prices of A and B and, once both are quoted, their differences.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateDiff()
         {
-
+            lblA.Text = "A " + m_bidA + " / " + m_askA;
+            lblB.Text = "B " + m_bidB + " / " + m_askB;
+            if (m_bidA == 0 || m_bidB == 0 || m_askA == 0 || m_askB == 0)
+            {
+                return;
+            }
+            updateDiffLabels();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void resetDiff()
         {
-
+            lblA.Text = "A - / -";
+            lblB.Text = "B - / -";
+            lblDiff.Text = "A-B - / -";
         }
 
+        /// <summary>The bid of A less the ask of B (what selling A and buying B gives), and the ask of A less the bid of B.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateDiffLabels()
         {
-
+            lblDiff.Text = "A-B " + (m_bidA - m_askB) + " / " + (m_askA - m_bidB);
         }
 
         /// <summary>
@@ -242,7 +311,22 @@ namespace obmeno.ui.sp
             this.txtProduct2 = new obmeno.control.TextBoxProduct();
             this.btnExport = new lib.ui.control.UIButton();
             this.quoteReceiver = new obmeno.pricefeed.PriceQuoteReceiver(this.components);
+            this.lblA = new System.Windows.Forms.Label();
+            this.lblB = new System.Windows.Forms.Label();
+            this.lblDiff = new System.Windows.Forms.Label();
             this.SuspendLayout();
+            // 
+            // lblA, lblB, lblDiff: bid / ask of A and B, and their differences
+            // 
+            this.lblA.Location = new System.Drawing.Point(8, 36);
+            this.lblA.Name = "lblA";
+            this.lblA.Size = new System.Drawing.Size(100, 20);
+            this.lblB.Location = new System.Drawing.Point(116, 36);
+            this.lblB.Name = "lblB";
+            this.lblB.Size = new System.Drawing.Size(100, 20);
+            this.lblDiff.Location = new System.Drawing.Point(8, 60);
+            this.lblDiff.Name = "lblDiff";
+            this.lblDiff.Size = new System.Drawing.Size(291, 20);
             // 
             // txtProduct1
             // 
@@ -278,8 +362,11 @@ namespace obmeno.ui.sp
             this.Controls.Add(this.txtProduct1);
             this.Controls.Add(this.txtProduct2);
             this.Controls.Add(this.btnExport);
+            this.Controls.Add(this.lblA);
+            this.Controls.Add(this.lblB);
+            this.Controls.Add(this.lblDiff);
             this.Name = "ViewSPPriceIndication";
-            this.Size = new System.Drawing.Size(307, 37);
+            this.Size = new System.Drawing.Size(307, 85);
             this.ResumeLayout(false);
         }
 
@@ -288,5 +375,8 @@ namespace obmeno.ui.sp
         private obmeno.control.TextBoxProduct txtProduct2;
         private lib.ui.control.UIButton btnExport;
         private obmeno.pricefeed.PriceQuoteReceiver quoteReceiver;
+        private System.Windows.Forms.Label lblA;
+        private System.Windows.Forms.Label lblB;
+        private System.Windows.Forms.Label lblDiff;
     }
 }
