@@ -131,5 +131,30 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+	
+		/// <summary>The long depth lists every level of the product's bid and ask as the quote server sends them.</summary>
+		[Fact]
+		public void longPriceDepthListsTheLevelsOfItsProduct()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.PriceDepthLong");
+			try
+			{
+				l_form.Show();
+				ViewSPPriceDepthLong l_view = Assert.IsType<ViewSPPriceDepthLong>(l_form.view);
+				l_view.setProductId("HKEX:00700");
+				Assert.Contains("00700", l_form.Text);
+				Dapfor.Net.Ui.Grid l_grid = (Dapfor.Net.Ui.Grid)l_view.Controls.Find("grid", true)[0];
+				waitFor(() => l_grid.Rows.Count == 5);
+				Assert.Equal(5, l_grid.Rows.Count);
+				decimal l_bid1 = decimal.Parse(l_grid.Rows[0]["bid_price"].Text), l_bid2 = decimal.Parse(l_grid.Rows[1]["bid_price"].Text);
+				decimal l_ask1 = decimal.Parse(l_grid.Rows[0]["ask_price"].Text), l_ask2 = decimal.Parse(l_grid.Rows[1]["ask_price"].Text);
+				Assert.True(l_bid1 < l_ask1 && l_bid2 < l_bid1 && l_ask2 > l_ask1);
+				Assert.NotEqual("", l_grid.Rows[4]["ask_qty"].Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -9,6 +9,7 @@ using Dapfor.Net.Ui;
 using lib.client;
 using lib.ui;
 using lib.ui.form;
+using lib.info;
 
 using obmeno.pricefeed;
 using obmeno.pricefeed.objects;
@@ -95,24 +96,72 @@ namespace obmeno.ui.sp
 		}
 
 
+		private string productId;
+		private List<IDictionary> m_bids = new List<IDictionary>();
+		private List<IDictionary> m_asks = new List<IDictionary>();
+
+		/// <summary>A column a side's price and quantity: bid qty, bid, ask, ask qty; quotes come through the main window's connector.</summary>
 		public override void initializeUI()
 		{
+			base.initializeUI();
+			Header l_header = new Header();
+			foreach (string l_column in new string[] { "bid_qty", "bid_price", "ask_price", "ask_qty" })
+			{
+				Column l_col = new Column(l_column);
+				l_col.Name = ClientInfo.msg(l_column);
+				l_col.Appearance.CellTextAlignment = System.Drawing.ContentAlignment.MiddleRight;
+				l_header.Columns.Add(l_col);
+			}
+			grid.Headers.Add(l_header);
+			SPUtil.initGrid(grid);
+			quoteReceiver.quoteConnector = ((MainForm)lib.ui.appform.UIMainForm.activeMainForm).priceQuoteConnector;
+			quoteReceiver.quoteConnector.ensureConnected();
 		}
 
 
 		private void quoteReceiver_MessageReceived(object sender, PriceQuoteReceiverEventArgs e)
 		{
+			if (e.data.product_id != productId)
+			{
+				return;
+			}
+			IList l_bids = e.data.getValueList(PQFieldList.BID);
+			IList l_asks = e.data.getValueList(PQFieldList.ASK);
+			if (l_bids != null)
+			{
+				m_bids = getPriceDepthList("bid_", l_bids);
+			}
+			if (l_asks != null)
+			{
+				m_asks = getPriceDepthList("ask_", l_asks);
+			}
+			refreshGrid();
 		}
 
 
+		/// <summary>A dictionary a level of the depth: a_prefix + "price" and a_prefix + "qty".</summary>
 		private List<IDictionary> getPriceDepthList(string a_prefix, IList a_pq_list)
 		{
-			return null;
+			List<IDictionary> l_list = new List<IDictionary>();
+			foreach (PriceQuoteData l_level in a_pq_list)
+			{
+				Hashtable l_fields = new Hashtable();
+				l_fields[a_prefix + "price"] = l_level.getValue(PQField.PRICE);
+				l_fields[a_prefix + "qty"] = l_level.getValue(PQField.VOLUME);
+				l_list.Add(l_fields);
+			}
+			return l_list;
 		}
 
 		
+		/// <summary>A row a level, as deep as the longer side goes.</summary>
 		private void refreshGrid()
 		{
+			grid.Rows.Clear();
+			for (int i = 0; i < Math.Max(m_bids.Count, m_asks.Count); i++)
+			{
+				grid.Rows.Add(new RowData(i < m_bids.Count ? m_bids[i] : new Hashtable(), i < m_asks.Count ? m_asks[i] : new Hashtable()));
+			}
 		}
 
 
@@ -124,6 +173,21 @@ namespace obmeno.ui.sp
 
 		public void setProductId(string a_product_id)
 		{
+			if (productId == a_product_id)
+			{
+				return;
+			}
+			System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(a_product_id);
+			FindForm().Text = Text + " * " + l_product["product_code"] + "(" + obmeno.info.MTSClientInfo.getProductNameFromProductGroup(l_product) + ")";
+			if (!lib.util.Library.isEmpty(productId))
+			{
+				quoteReceiver.unregisterProductId(productId);
+			}
+			productId = a_product_id;
+			m_bids.Clear();
+			m_asks.Clear();
+			refreshGrid();
+			quoteReceiver.registerProductId(productId);
 		}
 
 
@@ -139,16 +203,30 @@ namespace obmeno.ui.sp
 
 		private void grid_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
+			triggerGridAutoFill();
 		}
 
 
+		/// <summary>A bid fills a sell at its price, an ask a buy, with the user's default quantity (as the price depth does).</summary>
 		private void triggerGridAutoFill()
 		{
+			if (grid.FocusedRow == null || grid.Headers[0].FocusedColumn == null)
+			{
+				return;
+			}
+			bool l_bid = grid.Headers[0].FocusedColumn.Id.StartsWith("bid");
+			string l_price = grid.FocusedRow[l_bid ? "bid_price" : "ask_price"].Text;
+			if (!lib.util.Library.isEmpty(l_price))
+			{
+				fillDataToOrderInput(l_bid ? obmeno.order.BSFlag.Sell : obmeno.order.BSFlag.Buy, l_price, obmeno.info.MTSClientInfo.getUserDefaultQty().ToString());
+			}
 		}
 
 
 		private void fillDataToOrderInput(string a_bs, string a_price, string a_qty)
 		{
+			System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(productId);
+			obmeno.info.MTSClientInfo.fillDataToOrderInputScreen(this, base.formGroupCode, null, a_bs, null, l_product["exchange_code"].ToString(), l_product["product_code"].ToString(), lib.util.Library.toDecimal(a_price), lib.util.Library.toDecimal(a_qty), null, true);
 		}
 
 
