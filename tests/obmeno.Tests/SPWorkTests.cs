@@ -2,6 +2,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using lib.ui.form;
+using obmeno.order;
 using obmeno.ui.sp;
 using Xunit;
 
@@ -150,6 +151,37 @@ namespace obmeno.Tests
 				decimal l_ask1 = decimal.Parse(l_grid.Rows[0]["ask_price"].Text), l_ask2 = decimal.Parse(l_grid.Rows[1]["ask_price"].Text);
 				Assert.True(l_bid1 < l_ask1 && l_bid2 < l_bid1 && l_ask2 > l_ask1);
 				Assert.NotEqual("", l_grid.Rows[4]["ask_qty"].Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	
+		/// <summary>The ladder: a product typed centres a price ladder on its quotes; Bid joins the best bid for the account, Pull All cancels.</summary>
+		[Fact]
+		public void ladderTradeBidsAtTheBestBidAndPullsTheOrder()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("SP.OrderInputLadderTrade");
+			try
+			{
+				l_form.Show();
+				Control l_view = l_form.view;
+				l_view.Controls.Find("cmbCacc", true)[0].Text = "C0002";
+				typeAndLeave(l_view.Controls.Find("txtProduct", true)[0], "TCH380A7");
+				DataTable l_ladder = (DataTable)((Dapfor.Net.Ui.Grid)l_view.Controls.Find("gridMarketDepth", true)[0]).DataSource;
+				waitFor(() => l_ladder.Select("bid_qty > 0").Length > 0);
+				Assert.Equal(21, l_ladder.Rows.Count);
+				Assert.Equal(0.01m, (decimal)l_ladder.Rows[0]["price"] - (decimal)l_ladder.Rows[1]["price"]);
+				((Button)l_view.Controls.Find("btnBid", true)[0]).PerformClick();
+				ITradingEngine l_engine = (ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+				DataRow l_order = l_engine.getCaccOutstandOrders("C0002").Select("product_code = 'TCH380A7'").Single();
+				Assert.Equal("B", l_order["bs_flag"]);
+				Assert.Equal(100m, l_order["qty"]);
+				Assert.Equal(100m, l_ladder.Select("price = " + l_order["price"]).Single()["buy_os"]);
+				((Button)l_view.Controls.Find("btPullAll", true)[0]).PerformClick();
+				Assert.Empty(l_engine.getCaccOutstandOrders("C0002").Select("product_code = 'TCH380A7'"));
+				Assert.Empty(l_ladder.Select("buy_os > 0"));
 			}
 			finally
 			{

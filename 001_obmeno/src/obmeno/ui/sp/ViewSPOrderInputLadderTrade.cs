@@ -29,6 +29,7 @@ using obmeno.ui.combo;
 using obmeno.ui.util;
 using obmeno.ui.sp.hw;
 using Json = Newtonsoft.Json;
+using lib.util;
 
 #if HKFE
 using obmeno.ui.hkfe;
@@ -83,11 +84,35 @@ namespace obmeno.ui.sp
 			return null;
 		}
 
+		private const int LADDER_LEVELS = 21;
+		private DataRow m_product;
+		private string m_productId;
+		private decimal m_centerPrice = INVALID_PRICE;
+		private decimal m_lastPrice = INVALID_PRICE;
+		private Dictionary<decimal, decimal> m_bidDepth = new Dictionary<decimal, decimal>();
+		private Dictionary<decimal, decimal> m_askDepth = new Dictionary<decimal, decimal>();
+		private DataTable m_ladder = new DataTable("ladder");
+
 		/// <summary>
-		/// Overloaded. Initializes extra objects when the form is created.
+		/// Overloaded. Initializes extra objects when the form is created: the ladder, a row a price
+		/// (my buy orders, bid qty, price, ask qty, my sell orders), and the main window's quote connector.
 		/// </summary>
 		public override void initializeUI()
 		{
+			base.initializeUI();
+			Header l_header = new Header();
+			foreach (string l_column in new string[] { "buy_os", "bid_qty", "price", "ask_qty", "sell_os" })
+			{
+				m_ladder.Columns.Add(l_column, typeof(decimal));
+				Column l_col = new Column(l_column);
+				l_col.Name = lib.info.ClientInfo.msg(l_column);
+				l_header.Columns.Add(l_col);
+			}
+			gridMarketDepth.Headers.Add(l_header);
+			SPUtil.initGrid(gridMarketDepth);
+			gridMarketDepth.DataSource = m_ladder;
+			quoteReceiver.quoteConnector = ((MainForm)lib.ui.appform.UIMainForm.activeMainForm).priceQuoteConnector;
+			quoteReceiver.quoteConnector.ensureConnected();
 		}
 
 		/// <summary>
@@ -129,6 +154,36 @@ namespace obmeno.ui.sp
 		/// <param name="e"><see cref="PriceQuoteReceiverEventArgs"/> the event args defined by price streamer.</param>
 		private void quoteReceiver_MessageReceived(object sender, PriceQuoteReceiverEventArgs e)
 		{
+			if (e.data.product_id != m_productId)
+			{
+				return;
+			}
+			if (e.data.hasField(PQField.LAST))
+			{
+				m_lastPrice = Library.toDecimal(e.data.getValue(PQField.LAST));
+			}
+			updateDepth(m_bidDepth, e.data.getValueList(PQFieldList.BID));
+			updateDepth(m_askDepth, e.data.getValueList(PQFieldList.ASK));
+			if (m_centerPrice == INVALID_PRICE && m_lastPrice != INVALID_PRICE)
+			{
+				getCenterPrice();
+				populatePriceList();
+			}
+			populatePriceDepth();
+		}
+
+		/// <summary>The quantity at each price of a depth list, in place of the one before.</summary>
+		private static void updateDepth(Dictionary<decimal, decimal> a_depth, IList a_levels)
+		{
+			if (a_levels == null)
+			{
+				return;
+			}
+			a_depth.Clear();
+			foreach (PriceQuoteData l_level in a_levels)
+			{
+				a_depth[Library.toDecimal(l_level.getValue(PQField.PRICE))] = Library.toDecimal(l_level.getValue(PQField.VOLUME));
+			}
 		}
 
 		/// <summary>
@@ -169,10 +224,20 @@ namespace obmeno.ui.sp
 		}
 
 		/// <summary>
-		/// Build price depth grid.
+		/// Build price depth grid: a row a tick from LADDER_LEVELS / 2 ticks above the center price down to as many below.
 		/// </summary>
 		private void populatePriceList()
 		{
+			m_ladder.Rows.Clear();
+			decimal l_spread = getSpread();
+			for (int i = LADDER_LEVELS / 2; i >= -(LADDER_LEVELS / 2); i--)
+			{
+				DataRow l_row = m_ladder.NewRow();
+				l_row["price"] = m_centerPrice + i * l_spread;
+				m_ladder.Rows.Add(l_row);
+			}
+			populatePriceDepth();
+			popluateOsOrder();
 		}
 
 		/// <summary>
@@ -212,10 +277,18 @@ namespace obmeno.ui.sp
 		}
 
 		/// <summary>
-		/// Populate price list.
+		/// Populate price list: the bid and ask quantity quoted at each price of the ladder.
 		/// </summary>
 		private void populatePriceDepth()
 		{
+			foreach (DataRow l_row in m_ladder.Rows)
+			{
+				decimal l_price = (decimal)l_row["price"];
+				decimal l_qty;
+				l_row["bid_qty"] = m_bidDepth.TryGetValue(l_price, out l_qty) ? (object)l_qty : DBNull.Value;
+				l_row["ask_qty"] = m_askDepth.TryGetValue(l_price, out l_qty) ? (object)l_qty : DBNull.Value;
+			}
+			gridMarketDepth.Invalidate();
 		}
 
 		/// <summary>
@@ -253,10 +326,40 @@ namespace obmeno.ui.sp
 		}
 
 		/// <summary>
-		/// Build order grid.
+		/// Build order grid: the account's outstanding quantity at each price of the ladder, bought and sold.
 		/// </summary>
 		private void popluateOsOrder()
 		{
+			if (m_product == null || Library.isEmpty(cmbCacc.Text))
+			{
+				return;
+			}
+			DataTable l_orders = tradingEngine().getCaccOutstandOrders(cmbCacc.Text.Trim());
+			foreach (DataRow l_row in m_ladder.Rows)
+			{
+				l_row["buy_os"] = DBNull.Value;
+				l_row["sell_os"] = DBNull.Value;
+			}
+			foreach (DataRow l_order in l_orders.Select("product_id = '" + m_productId.Replace("'", "''") + "'"))
+			{
+				foreach (DataRow l_row in m_ladder.Select("price = " + Library.toDecimal(l_order["price"]).ToString(System.Globalization.CultureInfo.InvariantCulture)))
+				{
+					string l_column = l_order["bs_flag"].ToString() == BSFlag.Buy ? "buy_os" : "sell_os";
+					l_row[l_column] = Library.toDecimal(l_row[l_column]) + Library.toDecimal(l_order["outstand_qty"]);
+				}
+			}
+		}
+
+		private static ITradingEngine tradingEngine()
+		{
+			return (ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine);
+		}
+
+		/// <summary>The product's tick (its spread), 1 when it has none.</summary>
+		private decimal getSpread()
+		{
+			decimal l_spread = m_product == null ? 0 : Library.toDecimal(m_product["spread"]);
+			return l_spread > 0 ? l_spread : 1;
 		}
 
 		/// <summary>
@@ -273,8 +376,11 @@ namespace obmeno.ui.sp
 		{
 			return null;
 		}
+		/// <summary>The last price, on a tick of the product.</summary>
 		private void getCenterPrice()
 		{
+			decimal l_spread = getSpread();
+			m_centerPrice = Math.Round(m_lastPrice / l_spread) * l_spread;
 		}
 
 		/// <summary>
@@ -328,6 +434,11 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btCenter_Click(object sender, EventArgs e)
 		{
+			if (m_lastPrice != INVALID_PRICE)
+			{
+				getCenterPrice();
+				populatePriceList();
+			}
 		}
 
 		/// <summary>
@@ -337,6 +448,17 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btGoDown_Click(object sender, EventArgs e)
 		{
+			moveCenter(-1);
+		}
+
+		/// <summary>Moves the center price a_ticks ticks.</summary>
+		private void moveCenter(int a_ticks)
+		{
+			if (m_centerPrice != INVALID_PRICE)
+			{
+				m_centerPrice += a_ticks * getSpread();
+				populatePriceList();
+			}
 		}
 
 		/// <summary>
@@ -346,6 +468,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void txtProduct_Validated(object sender, EventArgs e)
 		{
+			subscribeProduct();
 		}
 
 		/// <summary>
@@ -353,6 +476,21 @@ namespace obmeno.ui.sp
 		/// </summary>
 		private void subscribeProduct()
 		{
+			DataRow l_product = txtProduct.findProductInfo();
+			string l_id = l_product == null ? null : l_product["product_id"].ToString();
+			if (l_id == m_productId)
+			{
+				return;
+			}
+			unsubscribeProduct(m_productId);
+			m_product = l_product;
+			m_productId = l_id;
+			resetGrid();
+			if (l_id != null)
+			{
+				FindForm().Text = Text + " - " + l_product["product_code"] + " (" + l_product["product_name"] + ")";
+				quoteReceiver.registerProductId(l_id);
+			}
 		}
 
 		/// <summary>
@@ -361,6 +499,10 @@ namespace obmeno.ui.sp
 		/// <param name="product"></param>
 		private void unsubscribeProduct(string product)
 		{
+			if (!Library.isEmpty(product))
+			{
+				quoteReceiver.unregisterProductId(product);
+			}
 		}
 
 		/// <summary>
@@ -368,6 +510,11 @@ namespace obmeno.ui.sp
 		/// </summary>
 		private void resetGrid()
 		{
+			m_centerPrice = INVALID_PRICE;
+			m_lastPrice = INVALID_PRICE;
+			m_bidDepth.Clear();
+			m_askDepth.Clear();
+			m_ladder.Rows.Clear();
 		}
 
 		/// <summary>
@@ -442,6 +589,7 @@ namespace obmeno.ui.sp
 		/// </summary>
 		private void reloadOrderList()
 		{
+			popluateOsOrder();
 		}
 
 		/// <summary>
@@ -451,15 +599,32 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btnGoUp_Click(object sender, EventArgs e)
 		{
+			moveCenter(1);
 		}
 
 
 		public void performClickToTrade(decimal price, string a_bs, bool isAdd, bool a_stop_limit)
 		{
+			performClickToTrade(price, getOrderQty(), a_bs, isAdd);
 		}
 
+		/// <summary>isAdd places a limit order at the price, else cancels the account's orders there.</summary>
 		public void performClickToTrade(decimal price, decimal a_qty, string a_bs, bool isAdd)
 		{
+			if (isAdd)
+			{
+				sendLimitOrder(a_bs, a_qty, price);
+			}
+			else
+			{
+				cancelClientOrders(price, a_bs);
+			}
+		}
+
+		/// <summary>The lots on btOrderQty times the product's lot size.</summary>
+		private decimal getOrderQty()
+		{
+			return Library.toDecimal(btOrderQty.Text) * Math.Max(1m, Library.toDecimal(m_product["lot_size"]));
 		}
 
 		public void performClickToTrade(decimal price, decimal a_qty, string a_bs, bool isAdd, bool a_stop_limit)
@@ -481,6 +646,27 @@ namespace obmeno.ui.sp
 		/// <param name="a_bs"> buy or sell to specify order book </param>
 		private void cancelClientOrders(decimal a_price, string a_bs)
 		{
+			cancelOrders(a_bs, a_price);
+		}
+
+		/// <summary>Cancels the account's outstanding orders in the product on the side a_bs (both when null), at a_price unless INVALID_PRICE.</summary>
+		private void cancelOrders(string a_bs, decimal a_price)
+		{
+			if (m_product == null || Library.isEmpty(cmbCacc.Text))
+			{
+				return;
+			}
+			foreach (DataRow l_order in tradingEngine().getCaccOutstandOrders(cmbCacc.Text.Trim()).Rows)
+			{
+				if (l_order["product_id"].ToString() == m_productId && (a_bs == null || l_order["bs_flag"].ToString() == a_bs)
+					&& (a_price == INVALID_PRICE || Library.toDecimal(l_order["price"]) == a_price))
+				{
+					OrderCancelInfo l_info = new OrderCancelInfo(OrderInputChannel.TradingStation);
+					l_info.order_id = l_order["order_id"].ToString();
+					tradingEngine().cancelOrder(l_info);
+				}
+			}
+			reloadOrderList();
 		}
 		/// <summary>
 		/// Cancel all client orders with specified BS.
@@ -488,6 +674,7 @@ namespace obmeno.ui.sp
 		/// <param name="a_bs"></param>
 		private void cancelClientOrders(string a_bs)
 		{
+			cancelOrders(a_bs, INVALID_PRICE);
 		}
 
 		/// <summary>
@@ -571,6 +758,28 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void gridMarketDepth_MouseClick(object sender, MouseEventArgs e)
 		{
+			try
+			{
+				if (gridMarketDepth.FocusedRow == null || gridMarketDepth.Headers[0].FocusedColumn == null)
+				{
+					return;
+				}
+				// a left click on the buy side (my buys, bids) buys at the row's price, on the sell side sells; a right click cancels there
+				string l_column = gridMarketDepth.Headers[0].FocusedColumn.Id;
+				decimal l_price = Library.toDecimal(gridMarketDepth.FocusedRow["price"].Value);
+				if (l_column == "buy_os" || l_column == "bid_qty")
+				{
+					performClickToTrade(l_price, BSFlag.Buy, e.Button == MouseButtons.Left, false);
+				}
+				else if (l_column == "sell_os" || l_column == "ask_qty")
+				{
+					performClickToTrade(l_price, BSFlag.Sell, e.Button == MouseButtons.Left, false);
+				}
+			}
+			catch (Exception ex)
+			{
+				ClientLib.errHandle(this, ex);
+			}
 		}
 
 		/// <summary>
@@ -598,6 +807,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btUpQty_Click(object sender, EventArgs e)
 		{
+			btOrderQty.Text = (Library.toDecimal(btOrderQty.Text) + 1).ToString();
 		}
 
 		/// <summary>
@@ -607,6 +817,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btDownQty_Click(object sender, EventArgs e)
 		{
+			btOrderQty.Text = Math.Max(1m, Library.toDecimal(btOrderQty.Text) - 1).ToString();
 		}
 
 
@@ -629,6 +840,21 @@ namespace obmeno.ui.sp
 		/// <param name="a_qty"></param>
 		private void sendLimitOrder(string a_bs, decimal a_qty, decimal a_price)
 		{
+			if (m_product == null || Library.isEmpty(cmbCacc.Text))
+			{
+				throw new lib.exception.AppException("Error.NotFound", m_product == null ? "=Product" : "=Client");
+			}
+			OrderInputInfo l_info = new OrderInputInfo();
+			l_info.client_acc_code = cmbCacc.Text.Trim();
+			l_info.exchange_code = m_product["exchange_code"].ToString();
+			l_info.product_code = m_product["product_code"].ToString();
+			l_info.bs_flag = a_bs;
+			l_info.order_type = obmeno.info.MTSClientInfo.getUserExchangeDefaultOrderType(l_info.exchange_code);
+			l_info.price = a_price;
+			l_info.qty = a_qty;
+			l_info.input_channel = obmeno.info.MTSClientInfo.getStationOrderInputChannel();
+			tradingEngine().placeOrder(l_info);
+			reloadOrderList();
 		}
 
 		/// <summary>
@@ -665,6 +891,25 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btnBid_Click(object sender, EventArgs e)
 		{
+			joinBest(BSFlag.Buy, m_bidDepth, true);
+		}
+
+		/// <summary>Places an order of the order qty on side a_bs at the best price of a_depth (the highest bid or lowest ask).</summary>
+		private void joinBest(string a_bs, Dictionary<decimal, decimal> a_depth, bool a_highest)
+		{
+			try
+			{
+				if (a_depth.Count == 0)
+				{
+					throw new lib.exception.AppException("Error.NotFound", "=Price");
+				}
+				decimal l_best = a_highest ? System.Linq.Enumerable.Max(a_depth.Keys) : System.Linq.Enumerable.Min(a_depth.Keys);
+				sendLimitOrder(a_bs, getOrderQty(), l_best);
+			}
+			catch (Exception ex)
+			{
+				ClientLib.errHandle(this, ex);
+			}
 		}
 
 		/// <summary>
@@ -674,6 +919,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btnOffer_Click(object sender, EventArgs e)
 		{
+			joinBest(BSFlag.Sell, m_askDepth, false);
 		}
 
 		/// <summary>
@@ -683,6 +929,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btPullAll_Click(object sender, EventArgs e)
 		{
+			cancelOrders(null, INVALID_PRICE);
 		}
 
 		/// <summary>
@@ -734,6 +981,7 @@ namespace obmeno.ui.sp
 
 		private void cmbCacc_Leave(object sender, EventArgs e)
 		{
+			reloadOrderList();
 		}
 
 		private void pbSmallUp_Click(object sender, EventArgs e)
