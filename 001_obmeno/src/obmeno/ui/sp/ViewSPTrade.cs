@@ -42,7 +42,7 @@ namespace obmeno.ui.sp
 			foreach (string l_column in new string[] { "product_code", "product_name", "buy_qty", "sell_qty", "price", "create_time", "order_no", "exch_trade_ref", "exchange_code" })
 			{
 				Column l_col = new Column(l_column);
-				l_col.Name = "=" + l_column;
+				l_col.Name = lib.info.ClientInfo.msg(l_column);
 				l_header.Columns.Add(l_col);
 			}
 			this.grid.Headers.Add(l_header);

@@ -163,6 +163,7 @@ namespace obmeno.ui.sp
 			this.Controls.Add(this.viewTrade);
 			this.ContextMenu = this.contextMenu;
 			this.Name = "ViewSPTradeJournal";
+			this.Size = new System.Drawing.Size(760, 300);
 			this.ResumeLayout(false);
 		}
 
