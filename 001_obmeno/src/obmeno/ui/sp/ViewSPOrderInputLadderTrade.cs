@@ -522,6 +522,41 @@ namespace obmeno.ui.sp
 		/// </summary>
 		private void loadClientPortfolio(string cacc, string productId)
 		{
+			m_positionQty = 0;
+			foreach (DataRow l_position in tradingEngine().getPortfolioAll(cacc).Select("product_id = '" + productId.Replace("'", "''") + "'"))
+			{
+				m_positionQty += Library.toDecimal(l_position["qty"]);
+			}
+		}
+
+		private decimal m_positionQty;
+
+		/// <summary>Closes the account's position in the product, times a_times (2 reverses it): a sell at the best bid for a long, a buy at the best ask for a short.</summary>
+		private void closePosition(int a_times)
+		{
+			try
+			{
+				if (m_product == null || Library.isEmpty(cmbCacc.Text))
+				{
+					throw new lib.exception.AppException("Error.NotFound", m_product == null ? "=Product" : "=Client");
+				}
+				loadClientPortfolio(cmbCacc.Text.Trim(), m_productId);
+				if (m_positionQty == 0)
+				{
+					return;
+				}
+				Dictionary<decimal, decimal> l_depth = m_positionQty > 0 ? m_bidDepth : m_askDepth;
+				if (l_depth.Count == 0)
+				{
+					throw new lib.exception.AppException("Error.NotFound", "=Price");
+				}
+				decimal l_price = m_positionQty > 0 ? System.Linq.Enumerable.Max(l_depth.Keys) : System.Linq.Enumerable.Min(l_depth.Keys);
+				sendLimitOrder(m_positionQty > 0 ? BSFlag.Sell : BSFlag.Buy, Math.Abs(m_positionQty) * a_times, l_price);
+			}
+			catch (Exception ex)
+			{
+				ClientLib.errHandle(this, ex);
+			}
 		}
 
 		private decimal getAvgPrice(decimal a_cost, decimal a_qty, int a_decimal_denom)
@@ -828,6 +863,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btFlatten_Click(object sender, EventArgs e)
 		{
+			closePosition(1);
 		}
 
 		private void sendMarketOrder(decimal a_qty)
@@ -864,6 +900,7 @@ namespace obmeno.ui.sp
 		/// <param name="e"></param>
 		private void btReverse_Click(object sender, EventArgs e)
 		{
+			closePosition(2);
 		}
 
 		/// <summary>
