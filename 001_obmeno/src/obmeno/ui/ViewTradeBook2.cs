@@ -23,6 +23,9 @@ using lib.util.headers;
 using obmeno.common.login;
 using obmeno.ui.bl;
 using System.Web.Script.Serialization;
+using obmeno.order;
+using obmeno.info;
+using lib.service;
 
 namespace obmeno.ui
 {
@@ -54,6 +57,7 @@ namespace obmeno.ui
         /// </summary>
         public override void initializeUI()
         {
+            refreshBook();
         }
 
         protected override void Dispose(bool disposing)
@@ -111,6 +115,8 @@ namespace obmeno.ui
         /// </summary>
         protected virtual void refreshBook()
         {
+            ITradingEngine l_engine = (ITradingEngine)ObjectRepository.getServerService(OBMENOServiceNames.TradingEngine);
+            this.viewTrade.dataTable = l_engine.getTradeJournalTrades(null);
         }
         #endregion ENCAPSULATION OF REFRESH
 

@@ -21,6 +21,10 @@ using obmeno.ui.all_forms.res.texts;
 using lib.util.headers;
 using obmeno.common.login;
 using obmeno.ui.bl;
+using obmeno.order;
+using obmeno.streaming;
+using obmeno.info;
+using lib.service;
 namespace obmeno.ui
 {
     /// <summary>
@@ -31,6 +35,7 @@ namespace obmeno.ui
     /// </summary>
     public partial class ViewTradeJournal2 : ViewTradeBook2
     {
+        private TradeJournalFilter journalFilter;
 
         #region CONSTRUCTOR
         public ViewTradeJournal2()
@@ -57,6 +62,11 @@ namespace obmeno.ui
         /// </summary>
         public override void initializeUI()
         {
+            this.journalFilter = new TradeJournalFilter();
+            this.journalFilter.setManagedAE(OBMENOClientInfo.getManagedAE());
+            this.journalFilter.setManagedCacc(OBMENOClientInfo.getManagedCacc());
+            // The base view loads the book, through refreshBook below, with this filter.
+            base.initializeUI();
         }
 
         private void setSettingEffective()
@@ -105,6 +115,8 @@ namespace obmeno.ui
         /// </summary>
         protected override void refreshBook()
         {
+            ITradingEngine l_engine = (ITradingEngine)ObjectRepository.getServerService(OBMENOServiceNames.TradingEngine);
+            this.viewTrade.dataTable = l_engine.getTradeJournalTrades(this.journalFilter);
         }
         #endregion ENCAPSULATION OF REFRESH
 

@@ -81,6 +81,8 @@ namespace obmeno.ui {
 				this.dataSet = new DataSet();
 				this.tableData = value;
 				this.dataSet.Tables.Add( value );
+				this.gridData.DataSource = value;
+				this.gridData.RetrieveStructure();
 				this.gridData.AutoSizeColumns();
 			}
 			get {
