@@ -32,6 +32,69 @@ namespace obmeno.Tests
 			return null;
 		}
 
+		private static bool waitFor(Func<bool> a_done)
+		{
+			DateTime l_until = DateTime.Now.AddSeconds(8);
+			while (!a_done())
+			{
+				if (DateTime.Now > l_until)
+				{
+					return false;
+				}
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+			return true;
+		}
+
+		/// <summary>Types a_text into the find box of the lookup dialog once it is open and presses OK.</summary>
+		private static Timer answerLookup(string a_text)
+		{
+			Timer l_timer = new Timer();
+			l_timer.Interval = 200;
+			l_timer.Tick += delegate
+			{
+				foreach (Form l_form in Application.OpenForms)
+				{
+					lib.dal.UILookupDialog l_dialog = l_form as lib.dal.UILookupDialog;
+					if (l_dialog != null && l_dialog.Visible)
+					{
+						l_timer.Stop();
+						l_dialog.findText = a_text;
+						((Button)l_dialog.Controls["btnOK"]).PerformClick();
+						return;
+					}
+				}
+			};
+			l_timer.Start();
+			return l_timer;
+		}
+
+		/// <summary>The product picked in quote list 2 shows its quote and its changes of bid, ask and last against the previous close.</summary>
+		[Fact]
+		public void quoteList2ShowsThePriceChangesOfThePickedProduct()
+		{
+			UIFunctionForm l_form = open("MTS.PriceQuoteList2");
+			try
+			{
+				obmeno.ui.ViewPriceQuoteList2 l_view = Assert.IsType<obmeno.ui.ViewPriceQuoteList2>(l_form.view);
+				TestSession.messages.Clear();
+				using (answerLookup("00005"))
+				{
+					((Button)typeof(obmeno.ui.ViewPriceQuoteList).GetField("btnSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_view)).PerformClick();
+				}
+				DataTable l_table = (DataTable)l_view.grid.DataSource;
+				Assert.True(waitFor(() => l_table.Rows.Count == 1 && l_table.Rows[0]["bid_chg"] != DBNull.Value), "no change arrived");
+				DataRow l_row = l_table.Rows[0];
+				Assert.Equal(lib.util.Library.toDecimal(l_row["bid"]) - lib.util.Library.toDecimal(l_row["prev_close"]), (decimal)l_row["bid_chg"]);
+				Assert.True(TestSession.messages.Count == 0, string.Join("\n", TestSession.messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		[Theory]
 		[InlineData("MTS.TradeBook2")]
 		[InlineData("MTS.TradeJournal2")]

@@ -173,7 +173,33 @@ namespace obmeno.ui
         /// </summary>
         protected override void receiver_MessageReceived(object sender, PriceQuoteReceiverEventArgs e)
         {
+            base.receiver_MessageReceived(sender, e);
+            DataTable l_table = this.grid.DataSource as DataTable;
+            if (l_table == null)
+            {
+                return;
+            }
+            foreach (DataRow l_row in l_table.Select("product_id = '" + e.data.product_id + "'"))
+            {
+                // The changes of bid, ask and last are against the previous close, as the list's chg.
+                decimal l_prevClose = Library.toDecimal(l_row["prev_close"]);
+                l_row[InternalColName.CL_BID_CHG] = getChange(l_row[InternalColName.CL_BID], l_prevClose);
+                l_row[InternalColName.CL_ASK_CHG] = getChange(l_row[InternalColName.CL_ASK], l_prevClose);
+                l_row[InternalColName.CL_LAST_CHG] = getChange(l_row[InternalColName.CL_LAST], l_prevClose);
+            }
+        }
 
+        /// <summary>
+        /// The price less the previous close; none while either is unknown.
+        /// </summary>
+        private object getChange(object a_price, decimal a_prev_close)
+        {
+            decimal l_price = Library.toDecimal(a_price);
+            if (l_price == 0 || a_prev_close == 0)
+            {
+                return DBNull.Value;
+            }
+            return l_price - a_prev_close;
         }
 
         /// <summary>
@@ -196,8 +222,7 @@ namespace obmeno.ui
         /// </summary>
         private GridEXFormatStyle getProductCodeStyle(decimal a_chg_change)
         {
-            // Returning null makes every caller above skip the style assignment.
-            return null;
+            return this.grid.FormatStyles[a_chg_change > 0 ? "PRICE_UP" : "PRICE_DOWN"];
         }
 
         /// <summary>
