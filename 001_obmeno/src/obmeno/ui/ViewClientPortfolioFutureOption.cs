@@ -73,6 +73,7 @@ namespace obmeno.ui
         private System.ComponentModel.IContainer components;
         private UIGrid gridPortfolio;
         private UIGrid gridCash;
+        private DataRow currentCacc;
 
         #endregion Private Member
         #region Private Method
@@ -174,7 +175,13 @@ namespace obmeno.ui
 		/// </summary>
 		public void handleMessageReceived(BroadcastReceiverEventArgs e)
         {
-		}
+            // The host's filter passes the trades, product and cash moves of the account shown;
+            // its positions and cash are read again with them.
+            if (this.currentCacc != null)
+            {
+                retrievePortfolio(this.currentCacc);
+            }
+        }
 
 		/// <summary>
 		/// Retrieves the futures and options positions and the cash of the account into the two
@@ -183,6 +190,7 @@ namespace obmeno.ui
 		public Hashtable retrievePortfolio(DataRow a_cacc_row)
         {
             Hashtable l_result = new Hashtable();
+            this.currentCacc = a_cacc_row;
             if (a_cacc_row == null)
             {
                 this.gridPortfolio.DataSource = null;

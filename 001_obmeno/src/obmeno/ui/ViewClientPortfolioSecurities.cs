@@ -100,6 +100,7 @@ namespace obmeno.ui
         private TabPage pageCash;
         private UIGrid gridPortfolio;
         private UIGrid gridCash;
+        private DataRow currentCacc;
 
         #endregion Private Member
 
@@ -354,6 +355,12 @@ namespace obmeno.ui
 
         public void handleMessageReceived(BroadcastReceiverEventArgs e)
         {
+            // The host's filter passes the trades, product and cash moves of the account shown;
+            // its positions and cash are read again with them.
+            if (this.currentCacc != null)
+            {
+                retrievePortfolio(this.currentCacc);
+            }
         }
 
         /// <summary>
@@ -363,6 +370,7 @@ namespace obmeno.ui
         public Hashtable retrievePortfolio(DataRow a_cacc_row)
         {
             Hashtable l_result = new Hashtable();
+            this.currentCacc = a_cacc_row;
             if (a_cacc_row == null)
             {
                 this.gridPortfolio.DataSource = null;
