@@ -108,21 +108,21 @@ namespace obmeno.Tests
 				Assert.True(l_form.ValidateChildren());
 				object l_page = typeof(obmeno.ui.ViewClientPositionBase).GetField("viewPortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
 				UIGrid l_grid = (UIGrid)l_page.GetType().GetField("gridPortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_page);
-				Func<decimal> l_held = () => ((DataTable)l_grid.DataSource).Select("product_id = 'HKEX:00005'").Sum(r => Convert.ToDecimal(r["qty"]));
+				Func<decimal> l_held = () => ((DataTable)l_grid.DataSource).Select("product_id = 'HKEX:00941'").Sum(r => Convert.ToDecimal(r["qty"]));
 				decimal l_before = l_held();
 
 				obmeno.order.ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
 				obmeno.order.OrderInputInfo l_input = new obmeno.order.OrderInputInfo();
 				l_input.client_acc_code = "C0002";
 				l_input.exchange_code = "HKEX";
-				l_input.product_code = "00005";
+				l_input.product_code = "00941";
 				l_input.bs_flag = obmeno.order.BSFlag.Buy;
 				l_input.order_type = "L";
-				l_input.price = Convert.ToDecimal(obmeno.server.ServerData.getTable("product").Select("product_id = 'HKEX:00005'")[0]["ask"]);
-				l_input.qty = 400;
+				l_input.price = Convert.ToDecimal(obmeno.server.ServerData.getTable("product").Select("product_id = 'HKEX:00941'")[0]["ask"]);
+				l_input.qty = 1500;
 				l_input.order_validity = "DAY";
 				l_engine.placeOrder(l_input);
-				Assert.True(waitFor(() => l_held() == l_before + 400), "the holding stayed " + l_held());
+				Assert.True(waitFor(() => l_held() == l_before + 1500), "the holding stayed " + l_held());
 			}
 			finally
 			{
