@@ -150,6 +150,26 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>Tells the risk control alert screens of a risk event: the message a_message_id with its parameters.</summary>
+		private static void alertRisk(string a_message_id, params string[] a_params)
+		{
+			obmeno.riskcontrol.RCResults l_alert = new obmeno.riskcontrol.RCResults();
+			l_alert.MessageID = a_message_id;
+			l_alert.AlertType = "RISK_EVENT";
+			l_alert.AlertTime = DateTime.Now;
+			l_alert.LastUpdateTime = l_alert.AlertTime;
+			l_alert.AlertLevel = 1;
+			string[] l_params = new string[6];
+			Array.Copy(a_params, l_params, Math.Min(a_params.Length, 6));
+			l_alert.MessageParam1 = l_params[0];
+			l_alert.MessageParam2 = l_params[1];
+			l_alert.MessageParam3 = l_params[2];
+			l_alert.MessageParam4 = l_params[3];
+			l_alert.MessageParam5 = l_params[4];
+			l_alert.MessageParam6 = l_params[5];
+			broadcast(new obmeno.streaming.RCAlertMessage(l_alert));
+		}
+
 		private static void broadcast(StreamingMessage a_message)
 		{
 			((IBroadcastCentre)ObjectRepository.getServerService(ServiceNames.BROADCAST)).sendMsg(a_message);
@@ -219,6 +239,8 @@ namespace obmeno.server
 						throw new CreditCheckerWarningException(new string[] { "CASH" }, new decimal[] { l_amount - l_available }, new string[] { "" }, new string[0], new string[0], l_cacc_id);
 					}
 					l_status = OrderStatus.WaitForApprove;
+					alertRisk("RC.CashShortfall", (string)l_cacc["client_acc_code"], (string)l_product["product_code"], a_order.qty.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture),
+						(l_amount - l_available).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			else if (a_order.qty > getPositionQty(l_cacc_id, (string)l_product["product_id"]) - getOutstandSellQty(l_cacc_id, (string)l_product["product_id"]))
@@ -317,6 +339,7 @@ namespace obmeno.server
 				l_trade["price"] = a_price;
 				l_trade["qty"] = a_qty;
 				l_trade["amount"] = a_qty * a_price;
+				l_trade["cost"] = a_qty * a_price;
 				l_trade["trade_time"] = DateTime.Now;
 				l_trades.Rows.Add(l_trade);
 			}
@@ -767,11 +790,47 @@ namespace obmeno.server
 			return filterRows(table("client_accs"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
 		}
 
-		/// <summary>The accounts of the user whose cash is below zero.</summary>
+		/// <summary>
+		/// The accounts of the user whose cash is below zero, with their cash, unrealized P/L, collateral (the loan value of
+		/// the positions), margin required (the debit), the margin call (the debit the collateral does not cover), the
+		/// margin ratio (debit over market value, %), the AE's name and the margin calls sent (count, last time).
+		/// </summary>
 		public DataTable getMarginCallCacc(string a_user)
 		{
 			DataTable l_caccs = getUserManagedCacc(a_user);
-			return filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			DataTable l_result = filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			foreach (string l_column in new string[] { "cash", "pl", "collateral_amt", "margin_req_amt", "margin_call_amt", "margin_ratio", "margin_call_cnt" })
+			{
+				l_result.Columns.Add(l_column, typeof(decimal));
+			}
+			l_result.Columns.Add("ae_name", typeof(string));
+			l_result.Columns.Add("create_time", typeof(DateTime));
+			l_result.Columns.Add("sys_updtime", typeof(DateTime));
+			foreach (DataRow l_row in l_result.Rows)
+			{
+				string l_cacc = (string)l_row["client_acc_id"];
+				decimal l_cash = getCashAvailable(l_cacc), l_pl = 0, l_mv = 0, l_collateral = 0;
+				foreach (DataRow l_position in getPortfolio(l_cacc).Rows)
+				{
+					DataRow l_rate = find("ccy_rates", "ccy", l_position["ccy"]);
+					l_pl += Library.toDecimal(l_position["unrealized_pl"]) * (l_rate == null ? 1 : Library.toDecimal(l_rate["rate"]));
+					l_mv += Library.toDecimal(l_position["avail_base_mv"]);
+					l_collateral += Library.toDecimal(l_position["avail_base_lv"]);
+				}
+				DataTable l_calls = select("margin_calls", "client_acc_id", l_cacc);
+				DataRow l_ae = find("ae", "ae_code", l_row["ae_code"]);
+				l_row["cash"] = l_cash;
+				l_row["pl"] = l_pl;
+				l_row["collateral_amt"] = l_collateral;
+				l_row["margin_req_amt"] = -l_cash;
+				l_row["margin_call_amt"] = Math.Max(0, -l_cash - l_collateral);
+				l_row["margin_ratio"] = l_mv == 0 ? 0 : Math.Round(-l_cash * 100 / l_mv, 2);
+				l_row["margin_call_cnt"] = l_calls.Rows.Count;
+				l_row["ae_name"] = l_ae == null ? null : l_ae["name"];
+				l_row["create_time"] = l_calls.Rows.Count == 0 ? (object)DBNull.Value : l_calls.Compute("MAX(call_time)", null);
+				l_row["sys_updtime"] = DateTime.Now;
+			}
+			return l_result;
 		}
 
 		public DataTable getMarginCallCacc_Ccy(string a_user)
@@ -1092,7 +1151,9 @@ namespace obmeno.server
 			foreach (CaccProductMoveInfo l_info in a_infos)
 			{
 				l_info.id = "PM" + SeqGenerator.next("PRODUCT").ToString("000000");
-				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "P", l_info.remark, null, DateTime.Now);
+				// filed as "N", the status the approval screens list, unless it comes approved
+				table("product_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.product_id, l_info.qty, l_info.price, "N", l_info.remark, null, DateTime.Now,
+					l_info.qty < 0 ? "Withdraw" : "Deposit", currentUser());
 				if (l_info.status == "A")
 				{
 					approveCaccProduct(l_info.id, null);
@@ -1117,7 +1178,7 @@ namespace obmeno.server
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string a_reject_reason)
 		{
-			rejectCaccProduct(a_id, a_other_tran, new string[] { "P" }, a_reject_reason);
+			rejectCaccProduct(a_id, a_other_tran, new string[] { "P", "N" }, a_reject_reason);
 		}
 
 		public void rejectCaccProduct(string a_id, Transaction a_other_tran, string[] a_allowed_status, string a_reject_reason)

@@ -344,10 +344,28 @@ namespace obmeno.ui
 			a_grid.ForeColor = System.Drawing.Color.Black;
 		}
 
+		/// <summary>
+		/// Lays the order columns on the grid, which shows the rows of dataSource.
+		/// </summary>
 		public override void initializeUI() {
+			initGrid(gridData);
+			// the other columns the row formatting reads, not shown
+			foreach (string l_key in new string[] { "foorder_ucid", "foorder_order_pwd", "foorder_acct_type", "foorder_mgt_fee_amt", "foorder_mkt_cut_off_time_descr" }) {
+				GridEXColumn l_column = new GridEXColumn(l_key);
+				l_column.Visible = false;
+				gridData.RootTable.Columns.Add(l_column);
+			}
+			gridData.DataSource = dataSource;
 		}
 
+		/// <summary>
+		/// Hooks the grid's events: its rows formatted as they load, clicks and edits passed on to the book, as the
+		/// trade view does.
+		/// </summary>
 		public void initBroadcastReceiver() {
+			gridData.LoadingRow += new RowLoadEventHandler(this.gridData_LoadingRow);
+			gridData.RowClick += new MouseEventHandler(this.gridData_RowClick);
+			gridData.EditingCell += new Janus.Windows.GridEX.EditingCellEventHandler(this.gridData_EditingCell);
 		}
 
 		protected override void Dispose(bool disposing) {
@@ -391,14 +409,15 @@ namespace obmeno.ui
         }
 
         /// <summary>
-        /// The getter always returns null. Setting any value, including null, only resizes the
-        /// columns to data and headers and logs the row count.
+        /// The orders shown; setting them shows them and resizes the columns to data and headers.
         /// </summary>
         public DataTable dataTable {
             get {
-                return null;
+                return dataSource;
             }
             set {
+				dataSource = value ?? new DataTable();
+				gridData.DataSource = dataSource;
 				gridData.ColumnAutoSizeMode = ColumnAutoSizeMode.DataAndHeader;
 				gridData.AutoSizeColumns();
 				debugOut("Rows Count {0}", gridData.RowCount);

@@ -83,15 +83,29 @@ namespace lib.ui.control
 
 		#region Methods
 
-		/// <summary>Shows the message of each "=key" text that the designer gave the menu's items.</summary>
+		/// <summary>
+		/// Shows the texts of the items: an "=key" text as the message of key, and each [key] of a
+		/// text as its message.
+		/// </summary>
 		public virtual void initializeUI()
 		{
-			foreach (MenuItem l_item in this.MenuItems)
+			translateItems(this.MenuItems);
+		}
+
+		private static void translateItems(Menu.MenuItemCollection a_items)
+		{
+			foreach (MenuItem l_item in a_items)
 			{
-				if (l_item.Text != null && l_item.Text.Length > 1 && l_item.Text[0] == '=')
+				string l_text = l_item.Text;
+				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
 				{
-					l_item.Text = lib.info.ClientInfo.msg(l_item.Text.Substring(1));
+					l_item.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
 				}
+				else if (l_text != null && l_text.IndexOf('[') >= 0)
+				{
+					l_item.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
+				}
+				translateItems(l_item.MenuItems);
 			}
 		}
 

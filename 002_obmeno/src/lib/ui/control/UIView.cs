@@ -80,7 +80,10 @@ namespace lib.ui.control
 			initializeUI();
 		}
 
-		/// <summary>Shows the message of each "=key" text that the designer gave the view's controls.</summary>
+		/// <summary>
+		/// Shows the message of each "=key" text that the designer gave the view's controls, of a
+		/// text that is itself a dotted message key ("Btn.Generate"), and of each [key] of a text.
+		/// </summary>
 		private static void translateTexts(Control a_parent)
 		{
 			foreach (Control l_control in a_parent.Controls)
@@ -89,6 +92,15 @@ namespace lib.ui.control
 				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
 				{
 					l_control.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
+				}
+				else if (l_text != null && l_text.IndexOf('.') > 0 && l_text.IndexOf(' ') < 0
+					&& lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_text) != null)
+				{
+					l_control.Text = lib.info.ClientInfo.msg(l_text);
+				}
+				else if (l_text != null && l_text.IndexOf('[') >= 0 && l_text.IndexOf(']') > l_text.IndexOf('['))
+				{
+					l_control.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
 				}
 				translateTexts(l_control);
 			}
@@ -378,7 +390,9 @@ namespace lib.ui.control
 			{
 				l_control = ((ContainerControl)l_control).ActiveControl;
 			}
-			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline);
+			// a box that accepts Return (a code box that acts on Enter) keeps the key as a multiline one does
+			return l_control is IButtonControl || (l_control is TextBoxBase && ((TextBoxBase)l_control).Multiline)
+				|| (l_control is TextBox && ((TextBox)l_control).AcceptsReturn);
 		}
 		#endregion
 
