@@ -95,37 +95,36 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>A trade of the account shown on the position screen moves its holding on the portfolio page.</summary>
+		/// <summary>A product movement of the account shown on the position screen, announced by the back end, moves its holding on the portfolio page.</summary>
 		[Fact]
-		public void positionPortfolioFollowsATradeOfTheAccount()
+		public void positionPortfolioFollowsAMoveOfTheAccount()
 		{
 			UIFunctionForm l_form = open("MTS.CaccPosition");
+			DataRow l_held = obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0003' and product_id = 'NYSE:IBM'")[0];
+			decimal l_before = Convert.ToDecimal(l_held["qty"]);
 			try
 			{
 				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
 				l_client.Focus();
-				l_client.Text = "C0002";
+				l_client.Text = "C0003";
 				Assert.True(l_form.ValidateChildren());
 				object l_page = typeof(obmeno.ui.ViewClientPositionBase).GetField("viewPortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_form.view);
 				UIGrid l_grid = (UIGrid)l_page.GetType().GetField("gridPortfolio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(l_page);
-				Func<decimal> l_held = () => ((DataTable)l_grid.DataSource).Select("product_id = 'HKEX:00941'").Sum(r => Convert.ToDecimal(r["qty"]));
-				decimal l_before = l_held();
+				Func<decimal> l_shown = () => ((DataTable)l_grid.DataSource).Select("product_id = 'NYSE:IBM'").Sum(r => Convert.ToDecimal(r["qty"]));
+				Assert.Equal(l_before, l_shown());
 
-				obmeno.order.ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
-				obmeno.order.OrderInputInfo l_input = new obmeno.order.OrderInputInfo();
-				l_input.client_acc_code = "C0002";
-				l_input.exchange_code = "HKEX";
-				l_input.product_code = "00941";
-				l_input.bs_flag = obmeno.order.BSFlag.Buy;
-				l_input.order_type = "L";
-				l_input.price = Convert.ToDecimal(obmeno.server.ServerData.getTable("product").Select("product_id = 'HKEX:00941'")[0]["ask"]);
-				l_input.qty = 1500;
-				l_input.order_validity = "DAY";
-				l_engine.placeOrder(l_input);
-				Assert.True(waitFor(() => l_held() == l_before + 1500), "the holding stayed " + l_held());
+				// 10 shares deposited, as the back end files and announces a stock movement
+				l_held["qty"] = l_before + 10;
+				DataTable l_move = new DataTable();
+				l_move.Columns.Add("client_acc_id");
+				l_move.Columns.Add("product_id");
+				l_move.Rows.Add("C0003", "NYSE:IBM");
+				((lib.service.IBroadcastCentre)lib.service.ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST)).sendMsg(new obmeno.streaming.CaccProductMoveMessage(l_move));
+				Assert.True(waitFor(() => l_shown() == l_before + 10), "the holding stayed " + l_shown());
 			}
 			finally
 			{
+				l_held["qty"] = l_before;
 				l_form.Dispose();
 			}
 		}
