@@ -12,7 +12,7 @@ namespace obmeno.Tests
 			TextBoxProductTypeGroup l_combo = new TextBoxProductTypeGroup();
 			l_combo.initializeUI();
 			Assert.Equal(2, ((System.Data.DataTable)l_combo.DataSource).Rows.Count);
-			Assert.Equal("Futures", l_combo.getData("FUT", "text"));
+			Assert.Equal("Futures", l_combo.getData("FUT_OPT", "text"));
 		}
 	}
 }
