@@ -166,6 +166,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void grid_LoadingRow(object sender, RowLoadEventArgs e)
         {
+            base.grid_LoadingRow(sender, e);
         }
 
         /// <summary>
