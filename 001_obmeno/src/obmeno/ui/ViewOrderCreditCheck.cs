@@ -209,6 +209,12 @@ namespace obmeno.ui
         this.gridResult.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.gridResult.Location = new System.Drawing.Point(32, 140);
         this.gridResult.Name = "gridResult";
+        this.gridResult.gridAttribute.columnStyles.AddRange(new lib.ui.control.UIGridColumnStyle[] {
+            new lib.ui.control.UIGridColumnStyle { key = "client_acc_code", headerText = "=ClientAcc" },
+            new lib.ui.control.UIGridColumnStyle { key = "os_buy_amt", headerText = "=ViewOrderCreditCheck.OSBuyAmt" },
+            new lib.ui.control.UIGridColumnStyle { key = "limit_amt", headerText = "=LimitAmount" },
+            new lib.ui.control.UIGridColumnStyle { key = "excess_amt", headerText = "=ViewOrderCreditCheck.ExcessAmt" },
+            new lib.ui.control.UIGridColumnStyle { key = "result", headerText = "=ViewOrderCreditCheck.Result" }});
         this.gridResult.Size = new System.Drawing.Size(660, 260);
         this.gridResult.TabIndex = 5;
         this.Controls.Add(this.gridResult);

@@ -88,6 +88,10 @@ namespace obmeno.ui {
             this.refreshTimer.Interval = 10000;
             this.refreshTimer.Tick += new System.EventHandler(this.refreshTimer_Tick);
             this.gridCash.Name = "gridCash";
+            this.gridCash.gridAttribute.columnStyles.AddRange(new UIGridColumnStyle[] {
+                new UIGridColumnStyle { key = "client_acc_id", headerText = "=ClientAcc" },
+                new UIGridColumnStyle { key = "ccy", headerText = "=Ccy" },
+                new UIGridColumnStyle { key = "cash_bal", headerText = "=ViewTotalNegativeCashBalance.CashBal" }});
             this.gridCash.Dock = DockStyle.Fill;
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Dock = DockStyle.Bottom;

@@ -126,6 +126,14 @@ namespace lib.ui.control
 				l_table.ColumnSets.AddRange(this.RootTable.ColumnSets);
 				this.RootTable = l_table;
 			}
+			// a caption of the layout that is a message key ("usergroup_code") shows its message
+			foreach (GridEXColumn l_column in this.RootTable.Columns)
+			{
+				if (lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_column.Caption) != null)
+				{
+					l_column.Caption = lib.info.ClientInfo.msg(l_column.Caption);
+				}
+			}
 		}
 
 		protected override void OnHandleCreated(EventArgs e)

@@ -75,9 +75,27 @@ namespace lib.ui.control
 				return;
 			}
 			isInitialized = true;
-			translateTexts(this);
+			showTexts();
 			initializeControls(this);
 			initializeUI();
+		}
+
+		private bool m_textsShown;
+
+		private void showTexts()
+		{
+			m_textsShown = true;
+			translateTexts(this);
+		}
+
+		/// <summary>A view added to a screen after it started (a page's view made when first asked for) shows its texts once added.</summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			if (!m_textsShown && Parent != null)
+			{
+				showTexts();
+			}
+			base.OnParentChanged(e);
 		}
 
 		/// <summary>
@@ -101,6 +119,10 @@ namespace lib.ui.control
 				else if (l_text != null && l_text.IndexOf('[') >= 0 && l_text.IndexOf(']') > l_text.IndexOf('['))
 				{
 					l_control.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
+				}
+				if (l_control is UIView)
+				{
+					((UIView)l_control).m_textsShown = true;
 				}
 				translateTexts(l_control);
 			}
