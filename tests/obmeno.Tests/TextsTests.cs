@@ -76,6 +76,16 @@ namespace obmeno.Tests
 			l_form = open("MTS.TotalNegativeCashBalance");
 			Assert.Equal("Cash Balance", field<UIGrid>(l_form.view, "gridCash").RootTable.Columns["cash_bal"].Caption);
 			l_form.Dispose();
+			// the totals line up in 36 columns in English, the language the screen names "eng"
+			l_form = open("MTS.TradeVolume");
+			field<obmeno.control.TextBoxClient>(l_form.view, "txtClientACC").setClientAccCode("C0002");
+			obmeno.control.TextBoxProduct l_product = field<obmeno.control.TextBoxProduct>(l_form.view, "txtProduct");
+			l_product.exchangeCode = "HKEX";
+			l_product.setProductCode("00941");
+			field<Button>(l_form.view, "btnRefresh").PerformClick();
+			string[] l_lines = field<UITextBox>(l_form.view, "txtTradeVol").Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+			l_form.Dispose();
+			Assert.Equal(36, Array.Find(l_lines, l => l.StartsWith("Total Sell")).Length);
 		}
 	}
 }

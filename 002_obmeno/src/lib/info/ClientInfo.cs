@@ -16,7 +16,7 @@ namespace lib.info
 	public class ClientInfo
 	{
 		public static string CurrentLogonUser;
-		public static string CurrentLanguage = "en";
+		public static string CurrentLanguage = "eng";
 		public static string BaseCcy = "HKD";
 
 		private static Dictionary<string, string> s_messages = new Dictionary<string, string>();
