@@ -72,6 +72,7 @@ namespace obmeno.Tests
 			l_form.Dispose();
 			l_form = open("MTS.UserWebClient");
 			Assert.Equal("User Group", field<UIGrid>(l_form.view, "uiGrid1").RootTable.Columns["usergroup_code"].Caption);
+			Assert.Equal("Name", field<UIGrid>(l_form.view, "uiGrid1").RootTable.Columns["name"].Caption);
 			l_form.Dispose();
 			l_form = open("MTS.TotalNegativeCashBalance");
 			Assert.Equal("Cash Balance", field<UIGrid>(l_form.view, "gridCash").RootTable.Columns["cash_bal"].Caption);
