@@ -899,15 +899,31 @@ namespace obmeno.server
 			return l_result;
 		}
 
+		/// <summary>The positions in products other than futures and options.</summary>
 		public DataTable getPortfolioEquity(string a_cacc_id)
 		{
-			return getPortfolioAll(a_cacc_id);
+			return getPortfolioOfType(a_cacc_id, false);
 		}
 
-		/// <summary>The data set has no futures or options, so this is the empty portfolio table.</summary>
+		/// <summary>The positions in futures and options (the product's product_type FUT or OPT).</summary>
 		public DataTable getPortfolioFutureOption(string a_cacc_id)
 		{
-			return getPortfolioAll(a_cacc_id).Clone();
+			return getPortfolioOfType(a_cacc_id, true);
+		}
+
+		private DataTable getPortfolioOfType(string a_cacc_id, bool a_future_option)
+		{
+			DataTable l_result = getPortfolioAll(a_cacc_id);
+			foreach (DataRow l_row in l_result.Select())
+			{
+				DataRow l_product = find("product", "product_id", l_row["product_id"]);
+				string l_type = l_product == null ? null : Convert.ToString(l_product["product_type"]);
+				if ((l_type == "FUT" || l_type == "OPT") != a_future_option)
+				{
+					l_result.Rows.Remove(l_row);
+				}
+			}
+			return l_result;
 		}
 
 		public DataTable getCashPosition(string a_cacc_id)

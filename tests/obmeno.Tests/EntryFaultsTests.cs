@@ -1,0 +1,45 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lib.ui.control;
+using lib.ui.form;
+using obmeno.ui;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Faults seen by use on the order entry and position screens, driven as a user does.</summary>
+	public class EntryFaultsTests
+	{
+		/// <summary>Client Position with Futures chosen lists the account's futures position, and the equities page does not.</summary>
+		[Fact]
+		public void clientPositionListsFuturesOnTheFuturesPage()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.CaccPosition");
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				Control l_client = l_form.view.Controls.Find("txtCacc", true)[0];
+				l_client.Focus();
+				l_client.Text = "C0002";
+				Assert.True(l_form.ValidateChildren());
+				FieldInfo l_page = typeof(ViewClientPositionBase).GetField("viewPortfolio", BindingFlags.Instance | BindingFlags.NonPublic);
+				System.Func<DataTable> l_shown = () =>
+				{
+					object l_view = l_page.GetValue(l_form.view);
+					return (DataTable)((UIGrid)l_view.GetType().GetField("gridPortfolio", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_view)).DataSource;
+				};
+				Assert.Empty(l_shown().Select("product_id = 'HKF:MHIF7'"));
+				((ComboBox)l_form.view.Controls.Find("txtProductTypeGrp", true)[0]).SelectedValue = "FUT_OPT";
+				Assert.IsType<ViewClientPortfolioFutureOption>(l_page.GetValue(l_form.view));
+				Assert.Equal(new[] { "HKF:MHIF7" }, l_shown().Rows.Cast<DataRow>().Select(r => (string)r["product_id"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
