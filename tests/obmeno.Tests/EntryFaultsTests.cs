@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using lib.ui.control;
 using lib.ui.form;
 using obmeno.ui;
+using obmeno.ui.sp;
 using Xunit;
 
 namespace obmeno.Tests
@@ -35,6 +36,33 @@ namespace obmeno.Tests
 				((ComboBox)l_form.view.Controls.Find("txtProductTypeGrp", true)[0]).SelectedValue = "FUT_OPT";
 				Assert.IsType<ViewClientPortfolioFutureOption>(l_page.GetValue(l_form.view));
 				Assert.Equal(new[] { "HKF:MHIF7" }, l_shown().Rows.Cast<DataRow>().Select(r => (string)r["product_id"]));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>SP Option Master's Select offers the HSI options under the futures exchange HKF.</summary>
+		[Fact]
+		public void optionMasterSelectOffersTheHsiOptionsUnderHkf()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.SPOptionMaster");
+			try
+			{
+				ViewSPOptionMaster l_view = Assert.IsType<ViewSPOptionMaster>(l_form.view);
+				l_form.Show();
+				Timer l_user = SPWorkTests.answerDialog(typeof(ViewSPSelectProduct), delegate (UIForm a_dialog)
+				{
+					TreeView l_tree = (TreeView)a_dialog.view.Controls.Find("tree", true)[0];
+					TreeNode l_exchange = l_tree.Nodes.Cast<TreeNode>().Single(n => ((ProductTreeNode)n).exchange == "HKF");
+					l_tree.SelectedNode = l_exchange.Nodes["HSI"].Nodes["2701"];
+					((Button)a_dialog.view.Controls.Find("btnOK", true)[0]).PerformClick();
+				});
+				((Button)l_view.Controls.Find("btnSelect", true)[0]).PerformClick();
+				l_user.Dispose();
+				Assert.Equal(3, l_view.grid.Rows.Count);
+				Assert.Equal("HKF:HSI20000A7", ((OptionCalnoDorer)l_view.grid.Rows[1].DataObject).callProductId);
 			}
 			finally
 			{

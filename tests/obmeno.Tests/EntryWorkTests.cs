@@ -50,14 +50,14 @@ namespace obmeno.Tests
 		[InlineData("MTS.OrderInputVELTEVEL7QUABEVIK", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.4, 100)]
 		[InlineData("MTS.OrderInputVELTEVELShortSell", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.45, 100)]
 		[InlineData("MTS.OrderInputVELTEVELStressTest", "btnSave", "B", "VELTEVEL", "1101", "C0001", 36.5, 100)]
-		[InlineData("MTS.SPOrderInputCYVEVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20101, 1)]
-		[InlineData("MTS.SPOrderInputDORMELIA", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20102, 1)]
-		[InlineData("MTS.SPOrderInputIXRIVEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20103, 1)]
-		[InlineData("MTS.SPOrderInputMY", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20104, 1)]
-		[InlineData("MTS.SPOrderInputSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20105, 1)]
-		[InlineData("MTS.SPOrderInputTORVITRA", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20106, 1)]
-		[InlineData("MTS.SPOrderInputZENTEDEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20107, 1)]
-		[InlineData("MTS.SPOrderInputAlgoSELVINEX", "btnBuy", "B", "HKFE", "HSIF7", "C0002", 20108, 1)]
+		[InlineData("MTS.SPOrderInputCYVEVEX", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20101, 1)]
+		[InlineData("MTS.SPOrderInputDORMELIA", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20102, 1)]
+		[InlineData("MTS.SPOrderInputIXRIVEX", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20103, 1)]
+		[InlineData("MTS.SPOrderInputMY", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20104, 1)]
+		[InlineData("MTS.SPOrderInputSELVINEX", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20105, 1)]
+		[InlineData("MTS.SPOrderInputTORVITRA", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20106, 1)]
+		[InlineData("MTS.SPOrderInputZENTEDEX", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20107, 1)]
+		[InlineData("MTS.SPOrderInputAlgoSELVINEX", "btnBuy", "B", "HKF", "HSIF7", "C0002", 20108, 1)]
 		public void orderPlacedFromTheInputScreenReachesTheEngine(string a_function, string a_button, string a_bs, string a_exchange, string a_product, string a_cacc, double a_price, int a_qty)
 		{
 			decimal l_price = (decimal)a_price;
@@ -190,7 +190,7 @@ namespace obmeno.Tests
 		/// <summary>An order without a quantity is refused by the screen with its message and does not reach the engine.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputGlobal", "HKEX", "00700", 368.2)]
-		[InlineData("MTS.SPOrderInputMY", "HKFE", "HSIF7", 20111)]
+		[InlineData("MTS.SPOrderInputMY", "HKF", "HSIF7", 20111)]
 		public void orderWithoutQuantityIsRefused(string a_function, string a_exchange, string a_product, double a_price)
 		{
 			decimal l_price = (decimal)a_price;
@@ -247,12 +247,12 @@ namespace obmeno.Tests
 				ViewSPOptionMaster l_view = Assert.IsType<ViewSPOptionMaster>(l_form.view);
 				l_form.Show();
 				// as the product dialog's choice of the HSI options of month 2701 does
-				typeof(ViewSPOptionMaster).GetMethod("refreshOptionItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { "HKFE", "HSI", "2701" });
+				typeof(ViewSPOptionMaster).GetMethod("refreshOptionItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { "HKF", "HSI", "2701" });
 				Assert.Equal(3, l_view.grid.Rows.Count);
 				Assert.Equal("HSIF7", l_view.grid.Rows[0]["strike"].Value);
 				Assert.Equal("20000", l_view.grid.Rows[1]["strike"].Value);
 				Assert.Equal("20200", l_view.grid.Rows[2]["strike"].Value);
-				Assert.Equal("HKFE:HSI20200M7", ((OptionCalnoDorer)l_view.grid.Rows[2].DataObject).putProductId);
+				Assert.Equal("HKF:HSI20200M7", ((OptionCalnoDorer)l_view.grid.Rows[2].DataObject).putProductId);
 				Assert.Contains("Contract Size 50", l_form.Text);
 			}
 			finally

@@ -12,7 +12,7 @@ namespace obmeno.Tests
 	public class SPWorkTests
 	{
 		/// <summary>Runs a_user on the dialog of a_viewType once it is open.</summary>
-		private static Timer answerDialog(System.Type a_viewType, System.Action<UIForm> a_user)
+		internal static Timer answerDialog(System.Type a_viewType, System.Action<UIForm> a_user)
 		{
 			Timer l_timer = new Timer();
 			l_timer.Interval = 200;
