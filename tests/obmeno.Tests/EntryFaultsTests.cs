@@ -13,6 +13,41 @@ namespace obmeno.Tests
 	/// <summary>Faults seen by use on the order entry and position screens, driven as a user does.</summary>
 	public class EntryFaultsTests
 	{
+		/// <summary>An HKF order sent from Order Input (HKF 3) is listed on Order Journal's Refresh, in a grid no panel covers.</summary>
+		[Fact]
+		public void orderJournalShowsAnHkfOrderInAnUncoveredGrid()
+		{
+			UIFunctionForm l_input = TestSession.mainForm().getFunctionForm("MTS.OrderInputHKF3");
+			try
+			{
+				ViewOrderInput l_view = (ViewOrderInput)l_input.view;
+				l_input.Show();
+				l_view.setValue("B", "HKF", "MHIF7", "C0001", "L", 20161m, 3m, null, null, null, System.DateTime.MinValue);
+				((Button)l_view.Controls.Find("btnSave", true)[0]).PerformClick();
+			}
+			finally
+			{
+				l_input.Dispose();
+			}
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderJournal");
+			try
+			{
+				l_form.Show();
+				UIFunctionFormView l_journal = l_form.view;
+				l_journal.performTask((UITaskAction)typeof(ViewOrderJournal).GetField("tbRefresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_journal));
+				Application.DoEvents();
+				ViewOrders l_orders = (ViewOrders)l_journal.Controls.Find("viewOrder", true)[0];
+				Assert.Single(l_orders.dataTable.Select("product_code = 'MHIF7' and price = 20161 and qty = 3"));
+				Control l_items = l_orders.Controls.Find("pnlFilterItems", true)[0];
+				Control l_cover = l_orders.Controls.Find("pnlValueFilter", true)[0];
+				Assert.False(l_cover.Visible && l_cover.Bounds.IntersectsWith(l_items.Bounds), "the grid is covered by " + l_cover.Bounds);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>Client Position with Futures chosen lists the account's futures position, and the equities page does not.</summary>
 		[Fact]
 		public void clientPositionListsFuturesOnTheFuturesPage()

@@ -4,7 +4,7 @@ namespace lib.ui.dockpanel.core
 {
 	/// <summary>
 	/// A docking panel of the order views: holds its content controls, may hide them
-	/// (PanelContentVisible) and keeps the divide width the layout gives it.
+	/// (PanelContentVisible, the panel then taking no room) and keeps the divide width the layout gives it.
 	/// </summary>
 	public class UIDockPanel : Panel
 	{
@@ -20,6 +20,7 @@ namespace lib.ui.dockpanel.core
 			set
 			{
 				m_panelContentVisible = value;
+				this.Visible = value;
 				foreach (Control l_control in this.Controls)
 				{
 					l_control.Visible = value;
