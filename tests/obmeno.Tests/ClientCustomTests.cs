@@ -46,7 +46,8 @@ namespace obmeno.Tests
 				Application.DoEvents();
 				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
 				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
-				Assert.Equal(obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'").Length, l_positions.Rows.Count);
+				// the equities page: the positions but those in futures and options
+				Assert.Equal(System.Linq.Enumerable.Count(obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'"), r => obmeno.server.ServerData.getTable("product").Select("product_type in ('FUT', 'OPT') and product_id = '" + r["product_id"] + "'").Length == 0), l_positions.Rows.Count);
 			}
 			finally
 			{

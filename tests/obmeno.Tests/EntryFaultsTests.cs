@@ -70,7 +70,8 @@ namespace obmeno.Tests
 				Assert.Empty(l_shown().Select("product_id = 'HKF:MHIF7'"));
 				((ComboBox)l_form.view.Controls.Find("txtProductTypeGrp", true)[0]).SelectedValue = "FUT_OPT";
 				Assert.IsType<ViewClientPortfolioFutureOption>(l_page.GetValue(l_form.view));
-				Assert.Equal(new[] { "HKF:MHIF7" }, l_shown().Rows.Cast<DataRow>().Select(r => (string)r["product_id"]));
+				Assert.Single(l_shown().Select("product_id = 'HKF:MHIF7'"));
+				Assert.Empty(l_shown().Select("product_id = 'HKEX:00941'"));
 			}
 			finally
 			{

@@ -38,11 +38,18 @@ namespace obmeno.Tests
 				Control l_view = l_form.view;
 				decimal l_figure = Convert.ToDecimal(ServerData.getTable("product_span_info").Select("exchange_code = 'HKF' and category_code = 'MHI'")[0]["newvalue"]);
 				decimal l_held = Convert.ToDecimal(ServerData.getTable("positions").Compute("sum(qty)", "client_acc_id = 'C0002' and product_id = 'HKF:MHIF7'"));
+				// the account's other futures (HSIF7 bought by the SP order input tests) add the margin of their own category
+				decimal l_other = 0;
+				foreach (DataRow l_position in ServerData.getTable("positions").Select("client_acc_id = 'C0002' and exchange_code = 'HKF' and product_id <> 'HKF:MHIF7'"))
+				{
+					object l_group = ServerData.getTable("product").Select("product_id = '" + l_position["product_id"] + "'")[0]["product_group"];
+					l_other += Convert.ToDecimal(l_position["qty"]) * Convert.ToDecimal(ServerData.getTable("product_span_info").Select("exchange_code = 'HKF' and category_code = '" + l_group + "'")[0]["newvalue"]);
+				}
 
 				find<TextBoxClient>(l_view, "txtCacc").Text = "C0002";
 				find<TextBoxCcy>(l_view, "txtCcy").SelectedValue = "HKD";
 				find<UIButton>(l_view, "btnImport").PerformClick();
-				Assert.Equal(l_held * l_figure, shown(l_view, "txtMarginReq"));
+				Assert.Equal(l_held * l_figure + l_other, shown(l_view, "txtMarginReq"));
 				Assert.Equal(0m, shown(l_view, "txtExpectedIMargin"));
 
 				find<UICombo>(l_view, "txtExchange").Value = "HKF";
@@ -50,14 +57,14 @@ namespace obmeno.Tests
 				find<UICombo>(l_view, "txtBS").Value = "S";
 				find<TextBoxQty>(l_view, "txtQty").Value = l_held + 1;
 				find<UIButton>(l_view, "btnAdd").PerformClick();
-				Assert.Equal(l_figure, shown(l_view, "txtMarginReq"));
-				Assert.Equal(l_held * l_figure, shown(l_view, "txtInitMarginReq"));
+				Assert.Equal(l_figure + l_other, shown(l_view, "txtMarginReq"));
+				Assert.Equal(l_held * l_figure + l_other, shown(l_view, "txtInitMarginReq"));
 
 				find<UICombo>(l_view, "txtBS").Value = "B";
 				find<TextBoxQty>(l_view, "txtQty").Value = 2m;
 				find<UIButton>(l_view, "btnAdd").PerformClick();
-				Assert.Equal(Math.Abs(l_held + 2 - (l_held + 1)) * l_figure, shown(l_view, "txtMarginReq"));
-				Assert.Equal((l_held + 2) * l_figure, shown(l_view, "txtInitMarginReq"));
+				Assert.Equal(Math.Abs(l_held + 2 - (l_held + 1)) * l_figure + l_other, shown(l_view, "txtMarginReq"));
+				Assert.Equal((l_held + 2) * l_figure + l_other, shown(l_view, "txtInitMarginReq"));
 				Assert.Equal(2 * l_figure, shown(l_view, "txtExpectedIMargin"));
 
 				// the sell taken out: the buy adds to the position
@@ -65,7 +72,7 @@ namespace obmeno.Tests
 				DataTable l_rows = (DataTable)l_orders.DataSource;
 				l_orders.Row = l_rows.Rows.IndexOf(l_rows.Select("product_code = 'MHIF7' and sell_qty > 0")[0]);
 				find<UIButton>(l_view, "btnDelete").PerformClick();
-				Assert.Equal((l_held + 2) * l_figure, shown(l_view, "txtMarginReq"));
+				Assert.Equal((l_held + 2) * l_figure + l_other, shown(l_view, "txtMarginReq"));
 			}
 			finally
 			{

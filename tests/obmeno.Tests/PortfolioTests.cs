@@ -47,7 +47,8 @@ namespace obmeno.Tests
 				Assert.Contains("Chan Tai Man", l_form.view.Controls.Find("lblCaccName", true)[0].Text);
 				DataTable l_positions = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridPortfolio", true)[0]).DataSource;
 				// the positions the back end holds now (other tests may have traded)
-				DataRow[] l_holdings = obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'");
+				// the equities page: the holdings but those in futures and options
+				DataRow[] l_holdings = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(obmeno.server.ServerData.getTable("positions").Select("client_acc_id = 'C0001'"), r => obmeno.server.ServerData.getTable("product").Select("product_type in ('FUT', 'OPT') and product_id = '" + r["product_id"] + "'").Length == 0));
 				Assert.Equal(l_holdings.Length, l_positions.Rows.Count);
 				foreach (DataRow l_held in l_holdings)
 				{
