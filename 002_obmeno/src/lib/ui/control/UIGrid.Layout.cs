@@ -153,6 +153,16 @@ namespace lib.ui.control
 			}
 		}
 
+		/// <summary>A double click is a row click of two clicks, which the screens that open a row wait for.</summary>
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			base.OnMouseDoubleClick(e);
+			if (RowClick != null && this.getRowFromPoint(e.X, e.Y) != null)
+			{
+				RowClick(this, e);
+			}
+		}
+
 		/// <summary>
 		/// True when the visible columns take one row of their column sets (all begin on the sets'
 		/// first row), as in a summary view; false when some visible column is placed on a lower row.

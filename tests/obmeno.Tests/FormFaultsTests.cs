@@ -1,0 +1,89 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using lib.ui.form;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Faults met by use in the screens' grids, boxes and toolbars, driven as a user does: mouse clicks, keys, buttons.</summary>
+	public class FormFaultsTests
+	{
+		private static object field(object a_object, string a_name)
+		{
+			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
+			{
+				FieldInfo l_field = l_type.GetField(a_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (l_field != null)
+				{
+					return l_field.GetValue(a_object);
+				}
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_name);
+		}
+
+		private static UIFunctionForm open(string a_function)
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
+			l_form.Show();
+			Application.DoEvents();
+			return l_form;
+		}
+
+		/// <summary>Sends a_control the window message a_message at a_x, a_y, as the mouse does.</summary>
+		private static void mouse(Control a_control, int a_message, int a_x, int a_y)
+		{
+			Message l_message = Message.Create(a_control.Handle, a_message, (IntPtr)(a_message == 0x202 ? 0 : 1), (IntPtr)((a_y << 16) | a_x));
+			typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_control, new object[] { l_message });
+			Application.DoEvents();
+		}
+
+		/// <summary>A left double click at a_x, a_y: down, up, the second down as a double click, up.</summary>
+		private static void doubleClick(Control a_control, int a_x, int a_y)
+		{
+			foreach (int l_message in new int[] { 0x201, 0x202, 0x203, 0x202 })
+			{
+				mouse(a_control, l_message, a_x, a_y);
+			}
+		}
+
+		/// <summary>The message boxes shown since a_count.</summary>
+		private static string newMessages(int a_count)
+		{
+			Thread.Sleep(600);
+			Application.DoEvents();
+			return string.Join(" | ", TestSession.messages.GetRange(a_count, TestSession.messages.Count - a_count));
+		}
+
+		/// <summary>A double click on a story of Market News opens it: the screen goes on to the FINET sign-in check of the story's source, which a single click does not.</summary>
+		[Fact]
+		public void marketNewsDoubleClickOpensTheStory()
+		{
+			UIFunctionForm l_form = open("MTS.MarketNewsJournal");
+			try
+			{
+				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)field(l_form.view, "gridData");
+				int l_row = -1;
+				for (int i = 0; i < l_grid.Rows.Count; i++)
+				{
+					if ("FINET".Equals(((System.Data.DataRowView)l_grid.Rows[i].DataBoundItem)["news_source"]))
+					{
+						l_row = i;
+					}
+				}
+				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(0, l_row, false);
+				mouse(l_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);
+				mouse(l_grid, 0x202, l_cell.X + 5, l_cell.Y + 5);
+				Thread.Sleep(SystemInformation.DoubleClickTime);
+				// the stand-in's FINET sign-in has no personal data for the user: the check stops there
+				Exception l_error = Record.Exception(delegate { doubleClick(l_grid, l_cell.X + 5, l_cell.Y + 5); });
+				Assert.Contains("FinetNewsLogin.isUserRegistered", l_error.InnerException.StackTrace);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
