@@ -85,5 +85,24 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Exit after an account is opened and saved asks nothing: the check boxes of the account's empty flags write nothing back.</summary>
+		[Fact]
+		public void clientAccountExitAfterSaveAsksNothing()
+		{
+			UIFunctionForm l_form = open("MTS.ClientAccEVRERO");
+			lib.ui.appform.UIControlFormView l_view = (lib.ui.appform.UIControlFormView)l_form.view;
+			Control l_box = (Control)field(l_view, "txtKey");
+			l_box.Focus();
+			l_box.Text = "C0001";
+			l_view.performTask(l_view.tbOpen);
+			Application.DoEvents();
+			int l_messages = TestSession.messages.Count;
+			l_view.performTask(l_view.tbSave);
+			Application.DoEvents();
+			l_view.performTask(l_view.tbExit);
+			Assert.DoesNotContain("Exit without saving", newMessages(l_messages));
+			Assert.True(l_form.IsDisposed || !l_form.Visible);
+		}
 	}
 }

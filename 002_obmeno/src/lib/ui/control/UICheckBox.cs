@@ -91,16 +91,25 @@ namespace lib.ui.control
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public object Value
 		{
-			get { return toValue(this.Checked); }
+			get { return (m_valueGiven && this.Checked == isCheckedValue(m_value)) ? m_value : toValue(this.Checked); }
 			set
 			{
 				m_valueIsText = value is string;
+				m_valueGiven = true;
+				m_value = value;
 				this.Checked = isCheckedValue(value);
 			}
 		}
 
 		/// <summary>Whether the value last given was a text ("Y" ...): a box of no data type gives its state back in the same form.</summary>
 		private bool m_valueIsText;
+
+		/// <summary>
+		/// The value last given: while the box shows its state, it is given back as it came (an empty value stays
+		/// empty), as a binding only writes a value that the user changed; Mono's writes every bound box on a close.
+		/// </summary>
+		private object m_value;
+		private bool m_valueGiven;
 
 		#endregion
 
