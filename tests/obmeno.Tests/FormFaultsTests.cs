@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -103,6 +104,27 @@ namespace obmeno.Tests
 			l_view.performTask(l_view.tbExit);
 			Assert.DoesNotContain("Exit without saving", newMessages(l_messages));
 			Assert.True(l_form.IsDisposed || !l_form.Visible);
+		}
+
+		/// <summary>The journal's toolbar shows its buttons side by side: none is drawn over another.</summary>
+		[Fact]
+		public void orderJournalToolbarButtonsDoNotOverlap()
+		{
+			UIFunctionForm l_form = open("MTS.OrderJournal2");
+			try
+			{
+				ToolStrip l_bar = l_form.Controls.OfType<ToolStrip>().Single();
+				ToolStripItem[] l_shown = l_bar.Items.Cast<ToolStripItem>().Where(a_item => a_item.Visible).ToArray();
+				Assert.True(l_shown.Length > 3);
+				foreach (ToolStripItem l_item in l_shown)
+				{
+					Assert.DoesNotContain(l_shown, a_other => a_other != l_item && a_other.Bounds.IntersectsWith(l_item.Bounds));
+				}
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
 		}
 	}
 }

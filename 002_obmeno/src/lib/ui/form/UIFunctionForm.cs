@@ -23,6 +23,8 @@ namespace lib.ui.form
 		{
 			m_toolBar.GripStyle = ToolStripGripStyle.Hidden;
 			m_toolBar.Dock = DockStyle.Top;
+			// buttons past the edge stay on the bar, cut off: Mono paints an overflow's buttons over the bar's first ones
+			m_toolBar.CanOverflow = false;
 			Controls.Add(m_toolBar);
 			KeyPreview = true;
 		}
