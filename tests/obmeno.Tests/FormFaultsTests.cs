@@ -126,5 +126,26 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>A key pressed in the journal's order grid while it shows no order (Ctrl+F4, an arrow) gives no error: the grid's current row is then no row.</summary>
+		[Fact]
+		public void orderJournalKeyInAnEmptyGridGivesNoError()
+		{
+			UIFunctionForm l_form = open("MTS.OrderJournal2");
+			try
+			{
+				lib.ui.control.UIGrid2 l_grid = ((obmeno.ui.ViewOrders2)field(l_form.view, "viewOrder")).grid;
+				l_grid.ClearContent();
+				l_grid.Focus();
+				Application.DoEvents();
+				Message l_message = Message.Create(l_grid.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_grid, new object[] { l_message });
+				Application.DoEvents();
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

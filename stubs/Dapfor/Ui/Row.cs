@@ -15,7 +15,7 @@ namespace Dapfor.Net.Ui
 		private int m_height = -1;
 		internal readonly Dictionary<string, KeyValuePair<DateTime, Color>> m_highlights = new Dictionary<string, KeyValuePair<DateTime, Color>>();
 
-		internal Row(Grid a_grid, object a_data)
+		public Row(Grid a_grid, object a_data)
 		{
 			Grid = a_grid;
 			DataObject = a_data;

@@ -544,10 +544,10 @@ namespace lib.ui.control
 		#endregion
 
 		#region current row and structure
-		/// <summary>The row in focus.</summary>
+		/// <summary>The row in focus; with none (an empty grid), a row of no data at Position -1, which the order views ask for on every key.</summary>
 		public Row CurrentRow
 		{
-			get { return FocusedRow; }
+			get { return FocusedRow ?? new Row(null, null); }
 		}
 
 		public Row GetRow()
