@@ -147,5 +147,45 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Stock Movement opens with its product box and the product's name empty, not the designer's texts.</summary>
+		[Fact]
+		public void stockMovementOpensWithAnEmptyProductBox()
+		{
+			UIFunctionForm l_form = open("MTS.ProductMove");
+			try
+			{
+				Assert.Equal("", ((Control)field(l_form.view, "txtProduct")).Text);
+				Assert.Equal("", ((Control)field(l_form.view, "uiLabel6")).Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Trade Volume: a product typed before its exchange is chosen is found on that exchange, and Refresh shows its orders.</summary>
+		[Fact]
+		public void tradeVolumeFindsTheProductTypedBeforeItsExchange()
+		{
+			UIFunctionForm l_form = open("MTS.TradeVolume");
+			try
+			{
+				((obmeno.control.TextBoxClient)field(l_form.view, "txtClientACC")).setClientAccCode("C0002");
+				Control l_product = (Control)field(l_form.view, "txtProduct");
+				l_product.Focus();
+				l_product.Text = "00941";
+				lib.ui.control.UICombo l_exchange = (lib.ui.control.UICombo)field(l_form.view, "txtExchange");
+				l_exchange.Focus();
+				l_exchange.Text = "HKEX";
+				Application.DoEvents();
+				((Button)field(l_form.view, "btnRefresh")).PerformClick();
+				Assert.StartsWith("00941", ((Control)field(l_form.view, "txtTradeVol")).Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

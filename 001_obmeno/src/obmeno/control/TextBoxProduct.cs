@@ -50,13 +50,25 @@ namespace obmeno.control
 
 		/// <summary>
 		/// The exchange whose products are looked up, on any exchange until one is set; read before
-		/// one is set, it is the user's default exchange.
+		/// one is set, it is the user's default exchange. Setting it takes the code in the box again
+		/// on that exchange; a code with no product there (the designer's text) is emptied.
 		/// </summary>
 		[DefaultValue(null)]
 		public string exchangeCode
 		{
 			get { return m_exchangeCode ?? obmeno.info.MTSClientInfo.getUserDefaultExchangeCode(); }
-			set { m_exchangeCode = value; }
+			set
+			{
+				m_exchangeCode = value;
+				if (!isValidProduct())
+				{
+					if (retrieveProductInfo(this.Text.Trim()) == null)
+					{
+						this.Text = "";
+					}
+					takeProduct();
+				}
+			}
 		}
 
 		/// <summary>
