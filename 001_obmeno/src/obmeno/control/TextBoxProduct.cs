@@ -27,6 +27,7 @@ namespace obmeno.control
 		private DataRow m_productInfo = null;
 		private DataType m_dataType = DataType.None;
 		private string m_exchangeCode = null;
+		private bool m_taking = false;
 
 		#endregion
 
@@ -60,7 +61,8 @@ namespace obmeno.control
 			set
 			{
 				m_exchangeCode = value;
-				if (!isValidProduct())
+				// a LookupValueChanging handler that sets the exchange of the row found is not taken again
+				if (!m_taking && !isValidProduct())
 				{
 					if (retrieveProductInfo(this.Text.Trim()) == null)
 					{
@@ -194,7 +196,15 @@ namespace obmeno.control
 			l_changing.selectedRow = findProductInfo();
 			if (l_changing.selectedRow != null)
 			{
-				OnLookupValueChanging(l_changing);
+				m_taking = true;
+				try
+				{
+					OnLookupValueChanging(l_changing);
+				}
+				finally
+				{
+					m_taking = false;
+				}
 				if (l_changing.Cancel)
 				{
 					return false;
@@ -214,7 +224,7 @@ namespace obmeno.control
 			m_productInfo = a_row;
 			if (a_row != null)
 			{
-				this.exchangeCode = Library.toString(a_row["exchange_code"]);
+				m_exchangeCode = Library.toString(a_row["exchange_code"]);
 			}
 			if (this.labelName != null)
 			{
