@@ -27,6 +27,7 @@ namespace obmeno.control
 		private DataRow m_productInfo = null;
 		private DataType m_dataType = DataType.None;
 		private string m_exchangeCode = null;
+		private bool m_taking = false;
 
 		#endregion
 
@@ -50,13 +51,26 @@ namespace obmeno.control
 
 		/// <summary>
 		/// The exchange whose products are looked up, on any exchange until one is set; read before
-		/// one is set, it is the user's default exchange.
+		/// one is set, it is the user's default exchange. Setting it takes the code in the box again
+		/// on that exchange; a code with no product there (the designer's text) is emptied.
 		/// </summary>
 		[DefaultValue(null)]
 		public string exchangeCode
 		{
 			get { return m_exchangeCode ?? obmeno.info.MTSClientInfo.getUserDefaultExchangeCode(); }
-			set { m_exchangeCode = value; }
+			set
+			{
+				m_exchangeCode = value;
+				// a LookupValueChanging handler that sets the exchange of the row found is not taken again
+				if (!m_taking && !isValidProduct())
+				{
+					if (retrieveProductInfo(this.Text.Trim()) == null)
+					{
+						this.Text = "";
+					}
+					takeProduct();
+				}
+			}
 		}
 
 		/// <summary>
@@ -182,7 +196,15 @@ namespace obmeno.control
 			l_changing.selectedRow = findProductInfo();
 			if (l_changing.selectedRow != null)
 			{
-				OnLookupValueChanging(l_changing);
+				m_taking = true;
+				try
+				{
+					OnLookupValueChanging(l_changing);
+				}
+				finally
+				{
+					m_taking = false;
+				}
 				if (l_changing.Cancel)
 				{
 					return false;
@@ -202,7 +224,7 @@ namespace obmeno.control
 			m_productInfo = a_row;
 			if (a_row != null)
 			{
-				this.exchangeCode = Library.toString(a_row["exchange_code"]);
+				m_exchangeCode = Library.toString(a_row["exchange_code"]);
 			}
 			if (this.labelName != null)
 			{
