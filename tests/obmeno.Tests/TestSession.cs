@@ -97,5 +97,16 @@ namespace obmeno.Tests
 			}
 			Console.WriteLine("message box answered: " + l_text);
 		}
+
+		/// <summary>Cancels the orders that other tests left outstanding and that match the filter (they hold the account's cash or position).</summary>
+		public static void cancelOutstanding(string a_filter)
+		{
+			foreach (System.Data.DataRow l_order in obmeno.server.ServerData.getTable("orders").Select(a_filter + " and outstand_qty > 0"))
+			{
+				obmeno.order.OrderCancelInfo l_cancel = new obmeno.order.OrderCancelInfo(obmeno.order.OrderInputChannel.TradingStation);
+				l_cancel.order_id = (string)l_order["order_id"];
+				((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).cancelOrder(l_cancel);
+			}
+		}
 	}
 }
