@@ -164,13 +164,14 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// The amount must reach the fund's minimum subscription (min_sub_amt of its row), where it has one.
+		/// An amount given must reach the fund's minimum subscription (min_sub_amt of its row), where it has one; no
+		/// amount (0, as after a Save) is not checked.
 		/// </summary>
 		private void ValidatedMinSubAmnt()
 		{
 			DataRow l_fund = this.textBoxProductFund21.DataRow();
 			if (l_fund != null && l_fund.Table.Columns.Contains("min_sub_amt") && !l_fund.IsNull("min_sub_amt")
-				&& this.txtSubAmt.getValue() < Convert.ToDecimal(l_fund["min_sub_amt"]))
+				&& this.txtSubAmt.getValue() != 0 && this.txtSubAmt.getValue() < Convert.ToDecimal(l_fund["min_sub_amt"]))
 			{
 				throw new lib.exception.AppException("Error.BelowMinSubAmt", l_fund["min_sub_amt"].ToString());
 			}
