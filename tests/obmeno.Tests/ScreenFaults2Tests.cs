@@ -31,5 +31,24 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Client Position: the account box emptied and left shows no error.</summary>
+		[Fact]
+		public void clientPositionTakesAnEmptiedAccountBox()
+		{
+			UIFunctionForm l_form = CashFundHollowTests.open("MTS.CaccPosition");
+			try
+			{
+				CashFundHollowTests.type(l_form, "txtCacc", "C0002");
+				int l_messages = TestSession.messages.Count;
+				CashFundHollowTests.type(l_form, "txtCacc", "");
+				Application.DoEvents();
+				Assert.Equal(l_messages, TestSession.messages.Count);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

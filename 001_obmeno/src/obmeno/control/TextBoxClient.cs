@@ -80,6 +80,11 @@ namespace obmeno.control
 			get { return m_lastValidCaccId; }
 		}
 
+		protected override DataRow entry
+		{
+			get { return m_clientInfo; }
+		}
+
 		#endregion
 
 		#region Methods

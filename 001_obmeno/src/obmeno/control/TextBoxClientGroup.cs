@@ -55,6 +55,11 @@ namespace obmeno.control
 			get { return m_clientGroupInfo; }
 		}
 
+		protected override DataRow entry
+		{
+			get { return m_clientGroupInfo; }
+		}
+
 		#endregion
 
 		#region Methods

@@ -51,6 +51,11 @@ namespace obmeno.control
 			get { return m_clientOrderGroupInfo; }
 		}
 
+		protected override DataRow entry
+		{
+			get { return m_clientOrderGroupInfo; }
+		}
+
 		#endregion
 
 		#region Methods

@@ -13,7 +13,7 @@ namespace obmeno.control
 	/// What the code boxes (client account, client group, client order group, product) share: the code
 	/// typed in upper case is looked up on leaving by a named query (retrieveRow); ValidatedValueChanged
 	/// tells when the row taken changes, isValueModified whether the code differs from the one at focus,
-	/// and the Callback is called after the user has entered a code.
+	/// and the Callback is called after the user has entered a code that was found.
 	/// </summary>
 	public class TextBoxCodeLookup : UITextBox
 	{
@@ -54,6 +54,14 @@ namespace obmeno.control
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public CallbackDelegate Callback { get; set; }
+
+		/// <summary>
+		/// The row of the code entered; null when none was found.
+		/// </summary>
+		protected virtual DataRow entry
+		{
+			get { return null; }
+		}
 
 		#endregion
 
@@ -99,7 +107,7 @@ namespace obmeno.control
 		protected override void OnValidated(EventArgs e)
 		{
 			base.OnValidated(e);
-			if (this.Callback != null)
+			if (this.Callback != null && this.entry != null)
 			{
 				this.Callback();
 			}

@@ -117,6 +117,11 @@ namespace obmeno.control
 			get { return m_productInfo; }
 		}
 
+		protected override DataRow entry
+		{
+			get { return m_productInfo; }
+		}
+
 		#endregion
 
 		#region Methods
