@@ -50,5 +50,32 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Order Input (QUARITIX 2) is reset by its send, so that a second Send does not send the order again.</summary>
+		[Fact]
+		public void quaritix2OrderInputIsResetBySend()
+		{
+			UIFunctionForm l_form = CashFundHollowTests.open("MTS.OrderInputQUARITIX2");
+			try
+			{
+				((obmeno.ui.ViewOrderInput)l_form.view).setValue("B", "VELTEVEL", "1101", "C0002", "L", 35.35m, 100m, null, null, null, DateTime.MinValue);
+				CashFundHollowTests.click(l_form, "btnSave");
+				Assert.Single(ServerData.getTable("orders").Select("product_code = '1101' and price = 35.35"));
+				Assert.Equal("", l_form.view.Controls.Find("txtCacc", true)[0].Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>The H Clients desks list the movements awaiting approval: one approved there leaves the list.</summary>
+		[Theory]
+		[InlineData("MTS.CashMoveDepositHClientApprovalWELREVIA", "Deposit")]
+		[InlineData("MTS.CashMoveWithdrawHClientApprovalWELREVIA", "Withdraw")]
+		public void hClientsDeskListsMovementsAwaitingApproval(string a_desk, string a_type)
+		{
+			new CashFundHollowTests().movementFiledOnCashMovementIsApprovedOnTheDesk(a_desk, a_type, 4322, 0);
+		}
 	}
 }

@@ -14,10 +14,11 @@ namespace obmeno.ui.client
         }
 
         /// <summary>
-        /// Adds this client's filter to the query parameters; does nothing here.
+        /// Lists the deposits awaiting approval, as the base does; this client adds no filter of its own.
         /// </summary>
         protected override void initRetreiveCondition(ParameterRow a_param, SqlParameterRow a_sql_param)
         {
+            base.initRetreiveCondition(a_param, a_sql_param);
         }
 
         protected override void Dispose(bool disposing)

@@ -14,10 +14,11 @@ namespace obmeno.ui.client
 		}
 
 		/// <summary>
-		/// Builds the query filter for withdrawals; does nothing here.
+		/// Builds the query filter for withdrawals: those awaiting approval, as the base does.
 		/// </summary>
 		protected override void initRetreiveCondition(ParameterRow a_param, SqlParameterRow a_sql_param)
 		{
+			base.initRetreiveCondition(a_param, a_sql_param);
 		}
 
 		protected override void Dispose(bool disposing)
