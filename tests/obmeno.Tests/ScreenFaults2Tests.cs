@@ -77,5 +77,39 @@ namespace obmeno.Tests
 		{
 			new CashFundHollowTests().movementFiledOnCashMovementIsApprovedOnTheDesk(a_desk, a_type, 4322, 0);
 		}
+
+		/// <summary>Bond Order Amend: Update with the focus still in Order No writes the price typed, not the stored one.</summary>
+		[Fact]
+		public void bondOrderAmendUpdatesFromOrderNo()
+		{
+			UIFunctionForm l_form = CashFundHollowTests.open("MTS.OrderInputBond");
+			string l_order_no;
+			try
+			{
+				CashFundHollowTests.type(l_form, "txtProductBond", "HKGB5Y");
+				CashFundHollowTests.type(l_form, "txtQty", "10000");
+				CashFundHollowTests.type(l_form, "txtTradePriceClient", "101");
+				CashFundHollowTests.click(l_form, "btnSave");
+				l_order_no = l_form.view.Controls.Find("txtOrderNo", true)[0].Text;
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+			l_form = CashFundHollowTests.open("MTS.BondOrderAmend");
+			try
+			{
+				CashFundHollowTests.type(l_form, "txtOrderNo", l_order_no);
+				CashFundHollowTests.type(l_form, "txtPrice", "98");
+				Assert.True(l_form.view.Controls.Find("txtOrderNo", true)[0].Focus());
+				Assert.True(l_form.view.Controls.Find("btnUpdate", true)[0].Focus());
+				CashFundHollowTests.click(l_form, "btnUpdate");
+				Assert.Equal(98m, ServerData.getTable("bond_orders").Select("tran_id = '" + l_order_no + "'")[0]["price"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -80,7 +80,7 @@ namespace obmeno.ui
 
 		private void txtOrderNo_Validated(object sender, EventArgs e)
 		{
-			if (txtOrderNo.Text.Trim().Length > 0)
+			if (txtOrderNo.Text.Trim().Length > 0 && (m_order == null || Convert.ToString(m_order["tran_id"]) != txtOrderNo.Text.Trim()))
 			{
 				retrieveBondOrder(txtOrderNo.Text.Trim());
 			}
