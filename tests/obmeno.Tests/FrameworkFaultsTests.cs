@@ -249,8 +249,8 @@ namespace obmeno.Tests
 				l_journal.performTask((UITaskAction)typeof(ViewOrderJournal2).GetField("tbRefresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l_journal));
 				lib.ui.control.UIGrid2 l_grid = ((ViewOrders2)field(l_journal, "viewOrder")).grid;
 				obmeno.order.ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
-				// the buys that other tests left outstanding hold C0001's cash, and a buy beyond it waits for approval
-				TestSession.cancelOutstanding("client_acc_id = 'C0001' and bs_flag = 'B'");
+				// the buys that other tests left outstanding hold C0001's cash, and a buy beyond it waits for approval (the stand-in's O000001 stays: tests list it)
+				TestSession.cancelOutstanding("client_acc_id = 'C0001' and bs_flag = 'B' and order_id <> 'O000001'");
 				obmeno.order.OrderInputInfo l_order = new obmeno.order.OrderInputInfo();
 				l_order.client_acc_code = "C0001";
 				l_order.exchange_code = "HKEX";

@@ -103,6 +103,8 @@ namespace obmeno.Tests
 		public void positionScreenCancelsAnOutstandingOrderWhichThenLeavesTheTab()
 		{
 			ITradingEngine l_engine = new lib.proxy.TradingEngineBridgeImpl(lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine));
+			// the buys that other tests left outstanding hold C0002's cash
+			TestSession.cancelOutstanding("client_acc_id = 'C0002' and bs_flag = 'B'");
 			OrderInputInfo l_input = new OrderInputInfo();
 			l_input.client_acc_code = "C0002";
 			l_input.exchange_code = "HKEX";
