@@ -92,10 +92,22 @@ namespace obmeno.server
 					break;
 				case OrderActionCode.CancelExec:
 					check(Library.toDecimal(l_order["exec_qty"]) > 0, a_action.actionCode, l_status);
-					l_order["outstand_qty"] = Library.toDecimal(l_order["outstand_qty"]) + Library.toDecimal(l_order["exec_qty"]);
-					l_order["exec_qty"] = 0m;
-					l_order["exec_amt"] = 0m;
-					l_order["order_status"] = OrderStatus.Queued;
+					// the executions named are taken out of the trades and off the order
+					DataTable l_trades = ServerData.getTable("trades");
+					lock (l_trades)
+					{
+						foreach (DSOrders.executed_tradesRow l_cancel in a_action.actionOrder.executed_trades)
+						{
+							foreach (DataRow l_trade in l_trades.Select("trade_id = '" + l_cancel.trade_id.Replace("'", "''") + "'"))
+							{
+								l_order["exec_qty"] = Library.toDecimal(l_order["exec_qty"]) - Library.toDecimal(l_trade["qty"]);
+								l_order["exec_amt"] = Library.toDecimal(l_order["exec_amt"]) - Library.toDecimal(l_trade["amount"]);
+								l_trades.Rows.Remove(l_trade);
+							}
+						}
+					}
+					l_order["outstand_qty"] = Library.toDecimal(l_order["qty"]) - Library.toDecimal(l_order["exec_qty"]);
+					l_order["order_status"] = Library.toDecimal(l_order["exec_qty"]) > 0 ? OrderStatus.PartialExec : OrderStatus.Queued;
 					break;
 				case OrderActionCode.ExchangeStatus:
 					if (!l_input.Isexch_order_noNull())

@@ -669,7 +669,10 @@ namespace obmeno.server
 
 		public DataTable getOrderExecutionsDetail(string a_order_id)
 		{
-			return getOrderExecutions(a_order_id);
+			DataTable l_trades = getOrderExecutions(a_order_id);
+			// each trade's id is its exchange reference, as getCaccTradesDetail gives it
+			l_trades.Columns.Add("exch_trade_ref", typeof(string), "trade_id");
+			return l_trades;
 		}
 
 		public DataTable getOrderAmendments(string a_order_id)

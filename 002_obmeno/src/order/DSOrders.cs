@@ -519,6 +519,7 @@ namespace obmeno.order
 				Columns.Add("price", typeof(decimal));
 				Columns.Add("qty", typeof(decimal));
 				Columns.Add("trade_time", typeof(DateTime));
+				Columns.Add("exch_trade_ref", typeof(string));
 			}
 
 			protected executed_tradesDataTable(SerializationInfo a_info, StreamingContext a_context) : base(a_info, a_context)
