@@ -2,7 +2,7 @@
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
 // in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
 // columns of the row of another table with the same key); every parameter that names a column of the table is a condition,
-// of equality, or of difference for the parameters named in the query's "other" column. data/statements.tsv maps a statement name to its table, its action
+// of equality, or of difference for the parameters named in the query's "other" column, or of the day for a date parameter its "dates" column names ("today=trade_time"). data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
@@ -128,6 +128,15 @@ namespace obmeno.server
 			// a parameter the query names under "other" picks the rows whose column differs from it (the other accounts)
 			string[] l_others = Convert.ToString(l_query.Table.Columns.Contains("other") ? l_query["other"] : null).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			Array.ForEach(l_others, delegate (string a_name) { l_equal.Remove(a_name); });
+			// a date parameter the query's "dates" names as "parameter=column" picks the rows of that day in the column
+			foreach (string l_date in Convert.ToString(l_query.Table.Columns.Contains("dates") ? l_query["dates"] : null).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] l_names = l_date.Split('=');
+				if (l_conditions[l_names[0]] is DateTime)
+				{
+					l_equal[l_names[1]] = ((DateTime)l_conditions[l_names[0]]).Date;
+				}
+			}
 			DataTable l_table = ServerData.select(ServerData.getTable((string)l_query["table_name"]), l_equal);
 			foreach (string l_other in l_others)
 			{
@@ -136,7 +145,7 @@ namespace obmeno.server
 					l_table = new DataView(l_table, l_other + " <> '" + Convert.ToString(l_conditions[l_other]).Replace("'", "''") + "'", null, DataViewRowState.CurrentRows).ToTable();
 				}
 			}
-			if (l_query.Table.Columns.Contains("join") && !l_query.IsNull("join"))
+			if (l_query.Table.Columns.Contains("join") && !string.IsNullOrEmpty(l_query["join"] as string))
 			{
 				l_table = joinTable(l_table, (string)l_query["join"]);
 			}

@@ -1254,9 +1254,29 @@ namespace obmeno.server
 				throw new AppException("Error.InvalidValue", "=client_acc_id", a_info.client_acc_id);
 			}
 			a_info.alloc_id = "AL" + SeqGenerator.next("ALLOC").ToString("000000");
-			foreach (DataRow l_row in a_info.allocTrades.Rows)
+			DataTable l_allocs = table("trade_allocs");
+			lock (l_allocs)
 			{
-				table("trade_allocs").Rows.Add(a_info.alloc_id, l_row["trade_id"], a_info.client_acc_id, Library.toDecimal(l_row["qty"]), "P", "N", null, a_info.trade_date);
+				// the allocation of the account's trades of the day, sent whole, takes the place of the one filed before
+				foreach (DataRow l_old in l_allocs.Select())
+				{
+					if ((string)l_old["client_acc_id"] == a_info.client_acc_id && ((DateTime)l_old["trade_date"]).Date == a_info.trade_date.Date)
+					{
+						l_allocs.Rows.Remove(l_old);
+					}
+				}
+				foreach (DataRow l_row in a_info.allocTrades.Rows)
+				{
+					// a row as the screen writes it: the account allocated to, the product, side, channel, price and qty
+					DataRow l_alloc = l_allocs.NewRow();
+					Library.copyDataRow(l_row, l_alloc);
+					l_alloc["alloc_id"] = a_info.alloc_id;
+					l_alloc["client_acc_id"] = a_info.client_acc_id;
+					l_alloc["status"] = "P";
+					l_alloc["ack"] = "N";
+					l_alloc["trade_date"] = a_info.trade_date;
+					l_allocs.Rows.Add(l_alloc);
+				}
 			}
 		}
 
