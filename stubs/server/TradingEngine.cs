@@ -228,6 +228,8 @@ namespace obmeno.server
 			}
 			string l_cacc_id = (string)l_cacc["client_acc_id"];
 			string l_status = OrderStatus.Queued;
+			// the limit an order waiting for approval breaks, a row of order_approval_limits: order, name, limit, exposure, over limit, limit code
+			object[] l_approval = null;
 			if (a_order.bs_flag == BSFlag.Buy)
 			{
 				decimal l_amount = a_order.qty * l_price;
@@ -239,6 +241,7 @@ namespace obmeno.server
 						throw new CreditCheckerWarningException(new string[] { "CASH" }, new decimal[] { l_amount - l_available }, new string[] { "" }, new string[0], new string[0], l_cacc_id);
 					}
 					l_status = OrderStatus.WaitForApprove;
+					l_approval = new object[] { null, "CASH", l_available, l_amount, l_amount - l_available, "CASH" };
 					alertRisk("RC.CashShortfall", (string)l_cacc["client_acc_code"], (string)l_product["product_code"], a_order.qty.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture),
 						(l_amount - l_available).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture));
 				}
@@ -286,12 +289,18 @@ namespace obmeno.server
 				l_order["reference"] = a_order.reference;
 				l_order["reference1"] = a_order.reference1;
 				l_order["hold_release_condition"] = a_order.hold_release_condition;
+				l_order["approve_reason"] = a_order.approve_reason;
 				l_order["ack"] = "N";
 				l_order["unknown_flag"] = "N";
 				l_order["create_user"] = currentUser();
 				l_order["create_time"] = DateTime.Now;
 				l_order["updated_time"] = DateTime.Now;
 				l_orders.Rows.Add(l_order);
+			}
+			if (l_approval != null)
+			{
+				l_approval[0] = l_order["order_id"];
+				table("order_approval_limits").Rows.Add(l_approval);
 			}
 			if (l_status == OrderStatus.Queued)
 			{

@@ -101,6 +101,7 @@ namespace obmeno.order
 				Columns.Add("cacc_order_id", typeof(string));
 				Columns.Add("exch_order_no", typeof(string));
 				Columns.Add("reject_reason", typeof(string));
+				Columns.Add("approve_reason", typeof(string));
 				Columns.Add("group_order_no", typeof(string));
 				Columns.Add("org_order_id", typeof(string));
 				Columns.Add("new_order_id", typeof(string));
