@@ -114,6 +114,23 @@ namespace obmeno.server
 					{
 						l_order["exch_order_no"] = l_input.exch_order_no;
 					}
+					// the exchange's report: a filled qty is one executed trade, and the order's outstanding qty is the one sent
+					foreach (DSOrders.executed_tradesRow l_trade in a_action.actionOrder.executed_trades)
+					{
+						if (l_trade.qty > 0)
+						{
+							execute(l_order, l_trade);
+						}
+					}
+					if (!l_input.Isoutstand_qtyNull())
+					{
+						l_order["outstand_qty"] = l_input.outstand_qty;
+						// nothing left at the exchange of an order not filled in full: the rest was cancelled there
+						if (l_input.outstand_qty == 0 && (string)l_order["order_status"] != OrderStatus.FullyExec)
+						{
+							l_order["order_status"] = OrderStatus.Cancelled;
+						}
+					}
 					break;
 				default:
 					throw new InvalidOrderActionException(a_action.actionCode, l_status);
