@@ -286,6 +286,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void tradeAllocationShowsTheTradesOfTheAccount()
 		{
+			string l_no = OrderFlowFaultsTests.placeOrder("C0002", "00941", 80m, 500m);
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccTradeAlloc");
 			try
 			{
@@ -293,7 +294,7 @@ namespace obmeno.Tests
 				field<obmeno.control.TextBoxClient>(l_view, "txtCacc").setClientAccCode("C0002");
 				typeof(ViewClientAccTradeAlloc).GetMethod("txtCacc_Validated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { l_view, EventArgs.Empty });
 				DataTable l_trades = field<DataTable>(l_view, "tableTrades");
-				Assert.Contains(l_trades.Select(), r => "T000001".Equals(r["trade_id"]));
+				Assert.Contains(l_trades.Select(), r => l_no.Equals(r["order_no"]));
 			}
 			finally
 			{
