@@ -166,7 +166,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void tradeAllocationPaintsTheTradesOfTheAccountTyped()
 		{
-			OrderFlowFaultsTests.placeOrder("C0002", "00941", 80m, 500m);
+			OrderFlowFaultsTests.fillToday("C0002");
 			UIFunctionForm l_form = open("MTS.ClientAccTradeAlloc");
 			try
 			{

@@ -38,6 +38,21 @@ namespace obmeno.Tests
 			return engine().placeOrder(l_order).order_no;
 		}
 
+		/// <summary>A buy of a_cacc that the dealer fills today, as Order Execution's Add does; its number.</summary>
+		internal static string fillToday(string a_cacc)
+		{
+			string l_no = placeOrder(a_cacc, "00005", 60m, 400m);
+			OrderAction l_action = new OrderAction();
+			l_action.actionCode = OrderActionCode.Exec;
+			l_action.actionOrder.orders[0].order_id = engine().getOrderByNo(l_no).orders[0].order_id;
+			DSOrders.executed_tradesRow l_trade = l_action.actionOrder.executed_trades.Newexecuted_tradesRow();
+			l_trade.price = 60m;
+			l_trade.qty = 400m;
+			l_action.actionOrder.executed_trades.Addexecuted_tradesRow(l_trade);
+			((IOrderFlowManager)ObjectRepository.getServerService(MTSServiceNames.OrderFlowManager)).performOrderAction(l_action);
+			return l_no;
+		}
+
 		private static Control box(UIFunctionForm a_form, string a_name, string a_text)
 		{
 			Control l_box = (Control)FrameworkFaultsTests.field(a_form.view, a_name);
@@ -50,12 +65,14 @@ namespace obmeno.Tests
 		[Fact]
 		public void orderExecutionCancelLinkTakesTheFillOff()
 		{
-			string l_no = placeOrder("C0002", "00941", 80m, 500m);
+			string l_no = placeOrder("C0002", "00005", 60m, 400m);
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderExecution");
 			try
 			{
 				int l_messages = TestSession.messages.Count;
 				box(l_form, "txtOrderNo", l_no);
+				((Button)FrameworkFaultsTests.field(l_form.view, "btnAdd")).PerformClick();
+				Assert.Equal(400m, engine().getOrderByNo(l_no).orders[0].exec_qty);
 				UIGrid l_grid = (UIGrid)FrameworkFaultsTests.field(l_form.view, "gridExecution");
 				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(l_grid.Columns["cancel_link"].Index, 0, false);
 				FormFaultsTests.mouse(l_grid, 0x201, l_cell.X + 8, l_cell.Y + l_cell.Height / 2);
@@ -63,7 +80,7 @@ namespace obmeno.Tests
 				Assert.DoesNotContain("Error", FrameworkFaultsTests.newMessages(l_messages));
 				DSOrders.ordersRow l_order = engine().getOrderByNo(l_no).orders[0];
 				Assert.Equal(0m, l_order.exec_qty);
-				Assert.Equal(500m, l_order.outstand_qty);
+				Assert.Equal(400m, l_order.outstand_qty);
 				Assert.Equal(0, engine().getOrderExecutions(l_order.order_id).Rows.Count);
 			}
 			finally
@@ -76,7 +93,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void tradeAllocationAllocAllSavesTodaysTrades()
 		{
-			placeOrder("C0002", "00941", 80m, 500m);
+			fillToday("C0002");
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ClientAccTradeAlloc");
 			try
 			{
@@ -108,7 +125,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void orderApprovalOpenShowsTheReasonAndTheLimit()
 		{
-			string l_no = placeOrder("C0001", "00005", 60m, 10000m);
+			string l_no = placeOrder("C0004", "00005", 60m, 400m);
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderApprovalJournal");
 			try
 			{

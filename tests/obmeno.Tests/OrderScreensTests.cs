@@ -286,7 +286,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void tradeAllocationShowsTheTradesOfTheAccount()
 		{
-			string l_no = OrderFlowFaultsTests.placeOrder("C0002", "00941", 80m, 500m);
+			string l_no = OrderFlowFaultsTests.fillToday("C0002");
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccTradeAlloc");
 			try
 			{
