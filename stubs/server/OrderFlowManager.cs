@@ -92,15 +92,44 @@ namespace obmeno.server
 					break;
 				case OrderActionCode.CancelExec:
 					check(Library.toDecimal(l_order["exec_qty"]) > 0, a_action.actionCode, l_status);
-					l_order["outstand_qty"] = Library.toDecimal(l_order["outstand_qty"]) + Library.toDecimal(l_order["exec_qty"]);
-					l_order["exec_qty"] = 0m;
-					l_order["exec_amt"] = 0m;
-					l_order["order_status"] = OrderStatus.Queued;
+					// the executions named are taken out of the trades and off the order
+					DataTable l_trades = ServerData.getTable("trades");
+					lock (l_trades)
+					{
+						foreach (DSOrders.executed_tradesRow l_cancel in a_action.actionOrder.executed_trades)
+						{
+							foreach (DataRow l_trade in l_trades.Select("trade_id = '" + l_cancel.trade_id.Replace("'", "''") + "'"))
+							{
+								l_order["exec_qty"] = Library.toDecimal(l_order["exec_qty"]) - Library.toDecimal(l_trade["qty"]);
+								l_order["exec_amt"] = Library.toDecimal(l_order["exec_amt"]) - Library.toDecimal(l_trade["amount"]);
+								l_trades.Rows.Remove(l_trade);
+							}
+						}
+					}
+					l_order["outstand_qty"] = Library.toDecimal(l_order["qty"]) - Library.toDecimal(l_order["exec_qty"]);
+					l_order["order_status"] = Library.toDecimal(l_order["exec_qty"]) > 0 ? OrderStatus.PartialExec : OrderStatus.Queued;
 					break;
 				case OrderActionCode.ExchangeStatus:
 					if (!l_input.Isexch_order_noNull())
 					{
 						l_order["exch_order_no"] = l_input.exch_order_no;
+					}
+					// the exchange's report: a filled qty is one executed trade, and the order's outstanding qty is the one sent
+					foreach (DSOrders.executed_tradesRow l_trade in a_action.actionOrder.executed_trades)
+					{
+						if (l_trade.qty > 0)
+						{
+							execute(l_order, l_trade);
+						}
+					}
+					if (!l_input.Isoutstand_qtyNull())
+					{
+						l_order["outstand_qty"] = l_input.outstand_qty;
+						// nothing left at the exchange of an order not filled in full: the rest was cancelled there
+						if (l_input.outstand_qty == 0 && (string)l_order["order_status"] != OrderStatus.FullyExec)
+						{
+							l_order["order_status"] = OrderStatus.Cancelled;
+						}
 					}
 					break;
 				default:

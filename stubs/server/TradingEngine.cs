@@ -228,6 +228,8 @@ namespace obmeno.server
 			}
 			string l_cacc_id = (string)l_cacc["client_acc_id"];
 			string l_status = OrderStatus.Queued;
+			// the limit an order waiting for approval breaks, a row of order_approval_limits: order, name, limit, exposure, over limit, limit code
+			object[] l_approval = null;
 			if (a_order.bs_flag == BSFlag.Buy)
 			{
 				decimal l_amount = a_order.qty * l_price;
@@ -239,6 +241,7 @@ namespace obmeno.server
 						throw new CreditCheckerWarningException(new string[] { "CASH" }, new decimal[] { l_amount - l_available }, new string[] { "" }, new string[0], new string[0], l_cacc_id);
 					}
 					l_status = OrderStatus.WaitForApprove;
+					l_approval = new object[] { null, "CASH", l_available, l_amount, l_amount - l_available, "CASH" };
 					alertRisk("RC.CashShortfall", (string)l_cacc["client_acc_code"], (string)l_product["product_code"], a_order.qty.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture),
 						(l_amount - l_available).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture));
 				}
@@ -286,12 +289,18 @@ namespace obmeno.server
 				l_order["reference"] = a_order.reference;
 				l_order["reference1"] = a_order.reference1;
 				l_order["hold_release_condition"] = a_order.hold_release_condition;
+				l_order["approve_reason"] = a_order.approve_reason;
 				l_order["ack"] = "N";
 				l_order["unknown_flag"] = "N";
 				l_order["create_user"] = currentUser();
 				l_order["create_time"] = DateTime.Now;
 				l_order["updated_time"] = DateTime.Now;
 				l_orders.Rows.Add(l_order);
+			}
+			if (l_approval != null)
+			{
+				l_approval[0] = l_order["order_id"];
+				table("order_approval_limits").Rows.Add(l_approval);
 			}
 			if (l_status == OrderStatus.Queued)
 			{
@@ -669,7 +678,10 @@ namespace obmeno.server
 
 		public DataTable getOrderExecutionsDetail(string a_order_id)
 		{
-			return getOrderExecutions(a_order_id);
+			DataTable l_trades = getOrderExecutions(a_order_id);
+			// each trade's id is its exchange reference, as getCaccTradesDetail gives it
+			l_trades.Columns.Add("exch_trade_ref", typeof(string), "trade_id");
+			return l_trades;
 		}
 
 		public DataTable getOrderAmendments(string a_order_id)
@@ -1251,9 +1263,29 @@ namespace obmeno.server
 				throw new AppException("Error.InvalidValue", "=client_acc_id", a_info.client_acc_id);
 			}
 			a_info.alloc_id = "AL" + SeqGenerator.next("ALLOC").ToString("000000");
-			foreach (DataRow l_row in a_info.allocTrades.Rows)
+			DataTable l_allocs = table("trade_allocs");
+			lock (l_allocs)
 			{
-				table("trade_allocs").Rows.Add(a_info.alloc_id, l_row["trade_id"], a_info.client_acc_id, Library.toDecimal(l_row["qty"]), "P", "N", null, a_info.trade_date);
+				// the allocation of the account's trades of the day, sent whole, takes the place of the one filed before
+				foreach (DataRow l_old in l_allocs.Select())
+				{
+					if ((string)l_old["client_acc_id"] == a_info.client_acc_id && ((DateTime)l_old["trade_date"]).Date == a_info.trade_date.Date)
+					{
+						l_allocs.Rows.Remove(l_old);
+					}
+				}
+				foreach (DataRow l_row in a_info.allocTrades.Rows)
+				{
+					// a row as the screen writes it: the account allocated to, the product, side, channel, price and qty
+					DataRow l_alloc = l_allocs.NewRow();
+					Library.copyDataRow(l_row, l_alloc);
+					l_alloc["alloc_id"] = a_info.alloc_id;
+					l_alloc["client_acc_id"] = a_info.client_acc_id;
+					l_alloc["status"] = "P";
+					l_alloc["ack"] = "N";
+					l_alloc["trade_date"] = a_info.trade_date;
+					l_allocs.Rows.Add(l_alloc);
+				}
 			}
 		}
 

@@ -101,6 +101,7 @@ namespace obmeno.order
 				Columns.Add("cacc_order_id", typeof(string));
 				Columns.Add("exch_order_no", typeof(string));
 				Columns.Add("reject_reason", typeof(string));
+				Columns.Add("approve_reason", typeof(string));
 				Columns.Add("group_order_no", typeof(string));
 				Columns.Add("org_order_id", typeof(string));
 				Columns.Add("new_order_id", typeof(string));
@@ -519,6 +520,7 @@ namespace obmeno.order
 				Columns.Add("price", typeof(decimal));
 				Columns.Add("qty", typeof(decimal));
 				Columns.Add("trade_time", typeof(DateTime));
+				Columns.Add("exch_trade_ref", typeof(string));
 			}
 
 			protected executed_tradesDataTable(SerializationInfo a_info, StreamingContext a_context) : base(a_info, a_context)
