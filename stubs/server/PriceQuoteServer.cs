@@ -225,6 +225,11 @@ namespace obmeno.server
 			l_data.setValue(PQField.PrevClose, toText(a_quote.prevClose));
 			l_data.setValue(PQField.DAYVOLUME, toText(a_quote.volume));
 			l_data.setValue(PQField.DayTurnover, toText(a_quote.turnover));
+			// the same figures under the names that the quote lists and the monitor read
+			foreach (PQField[] l_field in new PQField[][] { new PQField[] { PQField.BUY_PRICE, PQField.BID }, new PQField[] { PQField.SELL_PRICE, PQField.Ask }, new PQField[] { PQField.BUY_VOLUME, PQField.BidVol }, new PQField[] { PQField.SELL_VOLUME, PQField.AskVol }, new PQField[] { PQField.LAST_DONE_PRICE, PQField.LAST }, new PQField[] { PQField.LastPrice, PQField.LAST }, new PQField[] { PQField.LAST_DONE_VOLUME, PQField.LastQty }, new PQField[] { PQField.Previous_Close_Price, PQField.PrevClose }, new PQField[] { PQField.Close, PQField.PrevClose }, new PQField[] { PQField.Highest_Price, PQField.DayHigh }, new PQField[] { PQField.Lowest_Price, PQField.DayLow }, new PQField[] { PQField.Opening_Price, PQField.DayOpen }, new PQField[] { PQField.Open, PQField.DayOpen } })
+			{
+				l_data.setValue(l_field[0], l_data.getValue(l_field[1]));
+			}
 			ArrayList l_bids = new ArrayList();
 			ArrayList l_asks = new ArrayList();
 			for (int i = 0; i < 5; i++)
