@@ -3,7 +3,7 @@
 // (account, product, lot size, price range, cash or stock), stored with its own number and, when its
 // price meets the other side of the snapshot in product.tsv, executed at once: the trade, the
 // position and the cash follow. Each change is broadcast as an OrderJournalMessage (and a
-// TradeJournalMessage for an execution). An order of an exchange of data/dealer_exchanges.tsv is not
+// TradeJournalMessage and a TRADED_ADD BroadcastMessage for an execution). An order of an exchange of data/dealer_exchanges.tsv is not
 // executed but queues for a dealer (OrderQueueManager).
 using System;
 using System.Collections;
@@ -356,6 +356,7 @@ namespace obmeno.server
 			moveProduct(l_cacc, (string)a_order["exchange_code"], (string)a_order["product_id"], (string)a_order["product_code"], l_buy ? a_qty : -a_qty, a_price);
 			moveCash(l_cacc, (string)a_order["ccy"], l_buy ? -a_qty * a_price : a_qty * a_price);
 			broadcast(new TradeJournalMessage(copy(l_trade)));
+			broadcast(new BroadcastMessage(obmeno.common.ui.StreamingAction.ACTION_TRADED_ADD, copy(l_trade)));
 		}
 
 		private static void moveProduct(string a_cacc, string a_exchange, string a_product_id, string a_product_code, decimal a_qty, decimal a_price)

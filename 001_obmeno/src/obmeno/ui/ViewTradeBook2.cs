@@ -57,6 +57,7 @@ namespace obmeno.ui
         /// </summary>
         public override void initializeUI()
         {
+            this.viewTrade.setFilter(new obmeno.streaming.TradeJournalFilter());
             refreshBook();
         }
 

@@ -52,9 +52,9 @@ namespace obmeno.ui {
 		public event lib.streaming.BroadcastReceiverEventHandler Reconnecting;
 
 		public void initBroadcastReceiver() {
-			// broadcastReceiver is never assigned in the shown code, so while it stays null no
-			// streaming handlers are attached and this returns at once.
-			if ( broadcastReceiver == null ) return;
+			// The receiver listens on the main form's connector, as the order views' receivers do.
+			broadcastReceiver = new lib.streaming.BroadcastReceiver( this.components );
+			broadcastReceiver.connect();
 			broadcastReceiver.MessageReceived += new lib.streaming.BroadcastReceiverEventHandler( this.broadcastReceiver_MessageReceived );
 			broadcastReceiver.Disconnected += new lib.streaming.BroadcastReceiverEventHandler( this.broadcastReceiver_Disconnected );
 			broadcastReceiver.Reconnected += new lib.streaming.BroadcastReceiverEventHandler( this.broadcastReceiver_Reconnected );
