@@ -47,7 +47,13 @@ namespace obmeno.ui.sp{
         }
 
         private void btnShowTree_Click(object sender, EventArgs e){
-
+            if (viewSelectProduct == null){
+                viewSelectProduct = new ViewSPSelectProduct();
+            }
+            if (viewSelectProduct.ShowDialog(this) == DialogResult.OK && viewSelectProduct.findSelectedProduct() != null){
+                product = viewSelectProduct.findSelectedProduct();
+                btnShowTree.Text = product["exchange_code"] + " " + product["product_code"] + " " + product["product_name"];
+            }
         }
 /*</block>*/
 
@@ -56,19 +62,23 @@ namespace obmeno.ui.sp{
         }
         #endregion        
         #region additional code
+        private ViewSPSelectProduct viewSelectProduct;
+        // the product picked in the tree; null until one is picked
+        private System.Data.DataRow product;
+
         public void setProductId(string a_product_id) {
         }
 
         public string getProductId() {
-            return null;
+            return product == null ? null : product["product_id"].ToString();
         }
 
         public string getProductCode() {
-            return null;
+            return product == null ? null : product["product_code"].ToString();
         }
 
         public string getExchangeCode() {
-            return null;
+            return product == null ? null : product["exchange_code"].ToString();
         }
         #endregion
 
