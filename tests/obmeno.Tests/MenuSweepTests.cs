@@ -18,6 +18,9 @@ namespace obmeno.Tests
 			{ "MTS.OrderInputShortcut", "ViewOrders.rowFormatOrderGrid casts a shortcut row to an order row" },
 			// the save dialog's Filter is made of the file's hidden strings, which are not decoded here
 			{ "MTS.ProductIPO", "saveFileDialog.Filter of hidden strings is no valid filter" },
+			// with no local price program listening, their connect on opening tells the refusal (a box from a pool thread, after the click)
+			{ "MTS.ExPQConnector", "no price exporter listens" },
+			{ "MTS.AFEConnector", "no AFE listens" },
 		};
 
 		private static Form[] openForms()

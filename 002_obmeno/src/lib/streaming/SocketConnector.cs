@@ -44,15 +44,23 @@ namespace lib.streaming
 			return m_client != null && m_client.Connected;
 		}
 
-		/// <summary>Connects when not connected; a failure is reported and left for the next call.
+		/// <summary>Connects when not connected; a failure is thrown to the caller (its SocketException).
 		/// Tells whether the connector is connected afterwards.</summary>
 		public virtual bool ensureConnected()
 		{
-			return connectIfNeeded();
+			lock (this)
+			{
+				if (!isConnected() && portNo > 0)
+				{
+					connect();
+				}
+				return isConnected();
+			}
 		}
 
-		/// <summary>The connecting of ensureConnected, which the sending and connect(host, port) use so that a
-		/// connector's own ensureConnected (its logon) does not run again for each message.</summary>
+		/// <summary>The connecting of ensureConnected that reports a failure and leaves it for the next call, which the
+		/// sending, the filters and connect(host, port) use so that a connector's own ensureConnected (its logon) does not
+		/// run again for each message.</summary>
 		private bool connectIfNeeded()
 		{
 			lock (this)
@@ -111,8 +119,7 @@ namespace lib.streaming
 					}
 				}
 			}
-			ensureConnected();
-			if (!isConnected())
+			if (!connectIfNeeded())
 			{
 				return;
 			}
