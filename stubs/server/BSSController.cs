@@ -1,7 +1,8 @@
 // Stand-in for the back end's BSS exchange gateways (data/sites_bss_info.tsv): starting, stopping and
 // trader sign-on change the gateway's row; the messages the screens send are answered from the
 // gateway's order log (data/bss_order_log.tsv), its trades (data/bss_trades.tsv) and its
-// information pages (data/bss_info_pages.tsv). A message to a gateway that is not started, or of
+// information pages (data/bss_info_pages.tsv); an exchange trade placed with the trading engine is filed
+// among its manual trades (data/veltevel_ams_trades.tsv). A message to a gateway that is not started, or of
 // a kind the stand-in does not know, is refused.
 using System;
 using System.Collections.Generic;
@@ -9,6 +10,7 @@ using System.Data;
 using System.Globalization;
 using lib.data;
 using lib.exception;
+using lib.util;
 using obmeno.veltevel.ams;
 using obmeno.veltevel.bss;
 
@@ -395,6 +397,48 @@ namespace obmeno.server
 				l_count++;
 			}
 			a_reply.setTagValue("99147", "N");
+		}
+
+		/// <summary>
+		/// Files an exchange trade that the trading engine was given as the first started gateway reports it: a
+		/// manual trade (msg 7519) of the order's side, product, price and qty under its order number, our side's
+		/// broker the gateway's first, the counter broker and trade type those of the order's exchange info.
+		/// </summary>
+		public static void reportTrade(DataRow a_order, string a_exch_order_info)
+		{
+			DataRow l_og = null;
+			foreach (DataRow l_row in ServerData.getTable("sites_bss_info").Rows)
+			{
+				if (l_og == null && (string)l_row["status"] == "STARTED")
+				{
+					l_og = l_row;
+				}
+			}
+			if (l_og == null)
+			{
+				throw new AppException("Error.InvalidValue", "=status", "STOPPED");
+			}
+			NameValuePairs l_info = new NameValuePairs(a_exch_order_info);
+			string l_ours = ((string)l_og["exch_broker_codes"]).Split(',')[0];
+			bool l_buy = (string)a_order["bs_flag"] == "B";
+			DataTable l_trades = ServerData.getTable("veltevel_ams_trades");
+			lock (l_trades)
+			{
+				DataRow l_trade = l_trades.NewRow();
+				l_trade["og_code"] = l_og["og_code"];
+				l_trade["msg_id"] = "7519";
+				l_trade["trade_ref_group"] = a_order["order_no"];
+				l_trade["trade_side"] = a_order["bs_flag"];
+				l_trade["scty_code"] = a_order["product_code"];
+				l_trade["trade_price"] = Library.toDecimal(a_order["price"]).ToString("0.000", CultureInfo.InvariantCulture);
+				l_trade["trade_qty"] = Library.toDecimal(a_order["qty"]).ToString("0", CultureInfo.InvariantCulture);
+				l_trade["status"] = "OK";
+				l_trade["buy_broker_num"] = l_buy ? l_ours : l_info["TradeCBroker"];
+				l_trade["sell_broker_num"] = l_buy ? l_info["TradeCBroker"] : l_ours;
+				l_trade["create_time"] = DateTime.Now;
+				l_trade["trade_type"] = l_info["TradeType"];
+				l_trades.Rows.Add(l_trade);
+			}
 		}
 
 		/// <summary>The gateway's trade of the ref in 99659: a broker trade, or a manual, cross or auto-matched one of the trade screen.</summary>

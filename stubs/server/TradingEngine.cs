@@ -302,6 +302,11 @@ namespace obmeno.server
 			{
 				OrderQueueManager.enqueue(l_order["exchange_code"] + "-ORDER", toDSOrders(l_order));
 			}
+			if (l_order["order_class"].Equals(OrderClass.ExchangeTrade))
+			{
+				// a trade reported to the exchange goes through its gateway
+				BSSController.reportTrade(l_order, a_order.exch_order_info);
+			}
 
 			OrderReturnInfo l_return = new OrderReturnInfo();
 			l_return.order_id = (string)l_order["order_id"];

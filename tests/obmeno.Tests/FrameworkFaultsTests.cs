@@ -14,7 +14,7 @@ namespace obmeno.Tests
 	/// <summary>The written framework and the grid stand-ins as a user meets them: keys pressed in a box, rows painted, edits saved.</summary>
 	public class FrameworkFaultsTests
 	{
-		private static object field(object a_object, string a_name)
+		internal static object field(object a_object, string a_name)
 		{
 			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
 			{
@@ -27,7 +27,7 @@ namespace obmeno.Tests
 			throw new MissingFieldException(a_object.GetType().Name, a_name);
 		}
 
-		private static UIFunctionForm open(string a_function)
+		internal static UIFunctionForm open(string a_function)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			l_form.Show();
@@ -36,7 +36,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Presses a_key in a_control as the keyboard does: the key goes through the window's key processing, then to the control.</summary>
-		private static void pressKey(Control a_control, Keys a_key)
+		internal static void pressKey(Control a_control, Keys a_key)
 		{
 			a_control.Focus();
 			Application.DoEvents();
@@ -83,7 +83,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>The message boxes shown since a_count.</summary>
-		private static string newMessages(int a_count)
+		internal static string newMessages(int a_count)
 		{
 			return string.Join(" | ", TestSession.messages.GetRange(a_count, TestSession.messages.Count - a_count));
 		}

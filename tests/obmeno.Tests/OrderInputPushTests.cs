@@ -119,7 +119,7 @@ namespace obmeno.Tests
 				((Button)l_view.Controls.Find("btnRetrieveManual", true)[0]).PerformClick();
 				lib.ui.control.UIGrid l_grid = (lib.ui.control.UIGrid)l_view.Controls.Find("gridTrades", true)[0];
 				DataTable l_trades = (DataTable)l_grid.DataSource;
-				Assert.Equal(2, l_trades.Rows.Count);
+				Assert.Empty(l_trades.Select("msg_id <> '7519'"));
 				Assert.Single(l_trades.Select("trade_ref_group = 'MT0002' and scty_code = '00700'"));
 
 				((obmeno.control.TextBoxClient)l_view.Controls.Find("txtCacc", true)[0]).setClientAccCode("C0001");
