@@ -588,12 +588,23 @@ namespace obmeno.server
 
 		public DSOrders getOrderById(string a_order_id)
 		{
-			return withoutExecutions(toDSOrders(find("orders", "order_id", a_order_id)));
+			return withoutExecutions(toDSOrders(foundOrder("order_id", a_order_id)));
 		}
 
 		public DSOrders getOrderByNo(string a_order_no)
 		{
-			return withoutExecutions(toDSOrders(find("orders", "order_no", a_order_no)));
+			return withoutExecutions(toDSOrders(foundOrder("order_no", a_order_no)));
+		}
+
+		/// <summary>The order of the id or number; an unknown one is not found.</summary>
+		private static DataRow foundOrder(string a_column, string a_value)
+		{
+			DataRow l_order = find("orders", a_column, a_value);
+			if (l_order == null)
+			{
+				throw new AppException("Error.NotFound", a_value);
+			}
+			return l_order;
 		}
 
 		/// <summary>The order alone: the screens that look an order up fetch its executions on their own (getOrderExecutions) and merge them in.</summary>

@@ -13,7 +13,7 @@ namespace obmeno.Tests
 			DataRow l_product = MTSClientInfo.getProductByCode("HKEX", "00700");
 			Assert.Equal("HKEX:00700", l_product["product_id"]);
 			Assert.Equal(100m, l_product["lot_size"]);
-			Assert.Null(MTSClientInfo.getProductByCode("HKEX", "99999"));
+			Assert.Null(MTSClientInfo.findProductByCode("HKEX", "99999"));
 		}
 	}
 }

@@ -42,5 +42,41 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Order Enquiry tells an order number that names no order as not found.</summary>
+		[Fact]
+		public void orderEnquiryTellsAnUnknownOrderIsNotFound()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderEnquiry");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				type(l_form.view, "txtOrderNo", "999999");
+				Assert.Contains("999999 is not found.", FrameworkFaultsTests.newMessages(l_messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Price Quote List tells a code that names no product of the exchange as not found.</summary>
+		[Fact]
+		public void priceQuoteListTellsAnUnknownCodeIsNotFound()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.PriceQuoteList");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				Control l_box = l_form.view.Controls.Find("txtStock", true)[0];
+				l_box.Text = "99999";
+				FrameworkFaultsTests.pressKey(l_box, Keys.Enter);
+				Assert.Contains("HKEX:99999 is not found.", FrameworkFaultsTests.newMessages(l_messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -40,7 +40,7 @@ namespace obmeno.info
             {
                 if (!s_productSPANInfoCache.ContainsKey(l_key))
                 {
-                    System.Data.DataRow l_product = getProductByCode(a_exchange_code, a_product_code);
+                    System.Data.DataRow l_product = findProductByCode(a_exchange_code, a_product_code);
                     string l_category = l_product == null ? null : Library.toString(l_product["product_group"]);
                     s_productSPANInfoCache[l_key] = Library.isEmpty(l_category) ? null : retrieveTable("GetProductSPANInfo", "exchange_code", a_exchange_code, "category_code", l_category);
                 }
@@ -76,8 +76,29 @@ namespace obmeno.info
             return ClientInfo.CurrentDBEngine.retrieveTable("MTSClientInfo." + a_query, l_conditions);
         }
 
-        /// <summary>The product (table product) of a product id; null for an unknown id.</summary>
+        /// <summary>The product (table product) of a product id; an unknown id is not found (Error.NotFound).</summary>
         public static System.Data.DataRow getProductById(string a_product_id)
+        {
+            return foundProduct(findProductById(a_product_id), a_product_id);
+        }
+
+        /// <summary>The product of an exchange and product code; an unknown one is not found (Error.NotFound).</summary>
+        public static System.Data.DataRow getProductByCode(string a_exchange_code, string a_product_code)
+        {
+            return foundProduct(findProductByCode(a_exchange_code, a_product_code), a_exchange_code + ":" + a_product_code);
+        }
+
+        private static System.Data.DataRow foundProduct(System.Data.DataRow a_product, string a_key)
+        {
+            if (a_product == null)
+            {
+                throw new lib.exception.AppException("Error.NotFound", a_key);
+            }
+            return a_product;
+        }
+
+        /// <summary>The product (table product) of a product id; null for an unknown id.</summary>
+        public static System.Data.DataRow findProductById(string a_product_id)
         {
             if (Library.isEmpty(a_product_id))
             {
@@ -94,7 +115,7 @@ namespace obmeno.info
         }
 
         /// <summary>The product of an exchange and product code; null for an unknown one.</summary>
-        public static System.Data.DataRow getProductByCode(string a_exchange_code, string a_product_code)
+        public static System.Data.DataRow findProductByCode(string a_exchange_code, string a_product_code)
         {
             if (Library.isEmpty(a_exchange_code) || Library.isEmpty(a_product_code))
             {
@@ -474,19 +495,19 @@ namespace obmeno.info
         {
             foreach (string l_id in a_product_ids)
             {
-                getProductById(l_id.Trim());
+                findProductById(l_id.Trim());
             }
         }
 
         /// <summary>The amount a price times a quantity of the product comes to per unit (column amount_factor, else its product type's).</summary>
         public static decimal getProductAmountFactor(string a_exchange_code, string a_product_code)
         {
-            return getProductAmountFactor(getProductByCode(a_exchange_code, a_product_code));
+            return getProductAmountFactor(findProductByCode(a_exchange_code, a_product_code));
         }
 
         public static decimal getProductAmountFactor(string a_product_id)
         {
-            return getProductAmountFactor(getProductById(a_product_id));
+            return getProductAmountFactor(findProductById(a_product_id));
         }
 
         private static decimal getProductAmountFactor(System.Data.DataRow a_product)

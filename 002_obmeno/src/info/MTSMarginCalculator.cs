@@ -50,7 +50,7 @@ namespace obmeno.info
 				{
 					string l_exchange = Library.toString(l_row["exchange_code"]);
 					string l_code = Library.toString(l_row["product_code"]);
-					DataRow l_product = MTSClientInfo.getProductByCode(l_exchange, l_code);
+					DataRow l_product = MTSClientInfo.findProductByCode(l_exchange, l_code);
 					decimal l_qty = Library.toDecimal(l_row["qty"]);
 					object l_price = a_price_cache[l_exchange + ":" + MTSInfo.formatProductCode(l_exchange, l_code)];
 					if (l_price != null && a_positions.Columns.Contains("nominal"))
@@ -86,7 +86,7 @@ namespace obmeno.info
 				{
 					string l_exchange = Library.toString(l_row["exchange_code"]);
 					string l_code = Library.toString(l_row["product_code"]);
-					string l_category = getCategory(a_span_calc, l_exchange, l_code, MTSClientInfo.getProductByCode(l_exchange, l_code), l_rate, l_figure);
+					string l_category = getCategory(a_span_calc, l_exchange, l_code, MTSClientInfo.findProductByCode(l_exchange, l_code), l_rate, l_figure);
 					decimal l_qty = Library.toDecimal(l_row["qty"]);
 					if (l_category != null)
 					{

@@ -148,7 +148,7 @@ namespace obmeno.ui.sp
 		/// <summary>A column of the product (an option's strike and call/put); null when the product has none.</summary>
 		private string getProductValue(string a_column)
 		{
-			System.Data.DataRow l_product = MTSClientInfo.getProductById(pq.product_id);
+			System.Data.DataRow l_product = MTSClientInfo.findProductById(pq.product_id);
 			return l_product == null || !l_product.Table.Columns.Contains(a_column) ? null : lib.util.Library.toString(l_product[a_column]);
 		}
 

@@ -130,7 +130,7 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setProduct(string a_product, bool isProductA)
         {
-            System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(a_product);
+            System.Data.DataRow l_product = obmeno.info.MTSClientInfo.findProductById(a_product);
             obmeno.control.TextBoxProduct l_box = isProductA ? txtProduct1 : txtProduct2;
             l_box.setProductCode(l_product == null ? a_product : l_product["product_code"].ToString());
             subscribeProduct(l_box);

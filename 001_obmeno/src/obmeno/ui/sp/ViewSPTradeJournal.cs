@@ -70,7 +70,7 @@ namespace obmeno.ui.sp
 					l_row.Delete();
 					continue;
 				}
-				System.Data.DataRow l_product = obmeno.info.MTSClientInfo.getProductById(l_row["product_id"].ToString());
+				System.Data.DataRow l_product = obmeno.info.MTSClientInfo.findProductById(l_row["product_id"].ToString());
 				l_row["product_name"] = l_product == null ? null : l_product["product_name"];
 			}
 			l_trades.AcceptChanges();

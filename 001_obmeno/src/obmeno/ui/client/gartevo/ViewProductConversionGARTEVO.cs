@@ -121,7 +121,7 @@ namespace obmeno.ui.client.gartevo
         /// <summary>The product of the same code on the exchange converted to.</summary>
         private System.Data.DataRow toProduct()
         {
-            return obmeno.info.MTSClientInfo.getProductById(this.toExchange.Text + ":" + this.fromProductCode.Text.Trim());
+            return obmeno.info.MTSClientInfo.findProductById(this.toExchange.Text + ":" + this.fromProductCode.Text.Trim());
         }
 
         /// <summary>
