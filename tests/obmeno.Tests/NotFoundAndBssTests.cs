@@ -24,16 +24,16 @@ namespace obmeno.Tests
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.BSSTrades");
 			try
 			{
-				type(l_form.view, "txtCacc", "C0001");
-				type(l_form.view, "txtProduct", "00005");
-				type(l_form.view, "txtPrice", "60.5");
-				type(l_form.view, "txtQty", "800");
+				type(l_form.view, "txtCacc", "C0002");
+				type(l_form.view, "txtProduct", "08001");
+				type(l_form.view, "txtPrice", "0.35");
+				type(l_form.view, "txtQty", "20000");
 				type(l_form.view, "txtBroker", "3021");
 				((Button)l_form.view.Controls.Find("btnSave", true)[0]).PerformClick();
 				((Button)l_form.view.Controls.Find("btnRetrieveManual", true)[0]).PerformClick();
 				DataTable l_trades = (DataTable)((lib.ui.control.UIGrid)l_form.view.Controls.Find("gridTrades", true)[0]).DataSource;
-				DataRow l_trade = Assert.Single(l_trades.Select("scty_code = '00005' and sell_broker_num = '3021'"));
-				Assert.Equal("800", l_trade["trade_qty"]);
+				DataRow l_trade = Assert.Single(l_trades.Select("scty_code = '08001' and sell_broker_num = '3021'"));
+				Assert.Equal("20000", l_trade["trade_qty"]);
 				Assert.Equal("0012", l_trade["buy_broker_num"]);
 				Assert.Equal("M", l_trade["trade_type"]);
 			}
