@@ -33,7 +33,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Sends a_control the window message a_message at a_x, a_y, as the mouse does.</summary>
-		private static void mouse(Control a_control, int a_message, int a_x, int a_y)
+		internal static void mouse(Control a_control, int a_message, int a_x, int a_y)
 		{
 			Message l_message = Message.Create(a_control.Handle, a_message, (IntPtr)(a_message == 0x202 ? 0 : 1), (IntPtr)((a_y << 16) | a_x));
 			typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_control, new object[] { l_message });

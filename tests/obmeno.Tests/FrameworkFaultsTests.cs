@@ -14,7 +14,7 @@ namespace obmeno.Tests
 	/// <summary>The written framework and the grid stand-ins as a user meets them: keys pressed in a box, rows painted, edits saved.</summary>
 	public class FrameworkFaultsTests
 	{
-		private static object field(object a_object, string a_name)
+		internal static object field(object a_object, string a_name)
 		{
 			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
 			{
@@ -27,7 +27,7 @@ namespace obmeno.Tests
 			throw new MissingFieldException(a_object.GetType().Name, a_name);
 		}
 
-		private static UIFunctionForm open(string a_function)
+		internal static UIFunctionForm open(string a_function)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			l_form.Show();
@@ -36,7 +36,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Presses a_key in a_control as the keyboard does: the key goes through the window's key processing, then to the control.</summary>
-		private static void pressKey(Control a_control, Keys a_key)
+		internal static void pressKey(Control a_control, Keys a_key)
 		{
 			a_control.Focus();
 			Application.DoEvents();
@@ -64,7 +64,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Types a_text into the cell of a_column of the current row of a_grid, as a user does.</summary>
-		private static void typeIntoCell(DataGridView a_grid, string a_column, string a_text)
+		internal static void typeIntoCell(DataGridView a_grid, string a_column, string a_text)
 		{
 			a_grid.CurrentCell = a_grid.CurrentRow.Cells[a_column];
 			Assert.True(a_grid.BeginEdit(true), "the cell " + a_column + " takes no edit");
@@ -73,7 +73,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Paints a_control as the screen does, so its grids load and format their rows.</summary>
-		private static void paint(Control a_control)
+		internal static void paint(Control a_control)
 		{
 			using (System.Drawing.Bitmap l_bitmap = new System.Drawing.Bitmap(Math.Max(1, a_control.Width), Math.Max(1, a_control.Height)))
 			{

@@ -116,6 +116,8 @@ namespace Janus.Windows.GridEX
 
 		private void rebind()
 		{
+			// the current row is left first: Mono's grid ends its edit on the old list once the new one is in
+			CurrentCell = null;
 			m_rows.Clear();
 			m_binding.SuspendBinding();
 			m_binding.DataSource = null;
@@ -436,6 +438,7 @@ namespace Janus.Windows.GridEX
 			{
 				m_building = false;
 			}
+			Invalidate();
 		}
 
 		private void syncColumn(GridEXColumn a_col, DataGridViewColumn a_view)
@@ -921,6 +924,15 @@ namespace Janus.Windows.GridEX
 				rebind();
 			}
 			base.OnBindingContextChanged(e);
+		}
+
+		/// <summary>Mono's grid paints at once when a scroll bar comes or goes: not while its columns are laid again, as it still scrolls to an old column.</summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (!m_building)
+			{
+				base.OnPaint(e);
+			}
 		}
 
 		protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)

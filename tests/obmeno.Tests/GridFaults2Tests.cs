@@ -1,0 +1,44 @@
+using System.Data;
+using System.Windows.Forms;
+using lib.ui.control;
+using lib.ui.form;
+using obmeno.server;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Grids met by use, second round: a grid given a new table, a new row typed after a click, a price's decimals.</summary>
+	public class GridFaults2Tests
+	{
+		/// <summary>A left click on the cell a_column, a_row of a_grid.</summary>
+		private static void click(DataGridView a_grid, int a_column, int a_row)
+		{
+			System.Drawing.Rectangle l_cell = a_grid.GetCellDisplayRectangle(a_column, a_row, false);
+			FormFaultsTests.mouse(a_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);
+			FormFaultsTests.mouse(a_grid, 0x202, l_cell.X + 5, l_cell.Y + 5);
+		}
+
+		/// <summary>Approve on a pending account transaction, its row scrolled to its last column, lists the transactions again: the grid given the new table paints.</summary>
+		[Fact]
+		public void anApprovedAccountTransactionLeavesAGridThatPaints()
+		{
+			DataRow l_trx = ServerData.getTable("bank_sec_trx").Select("trx_id = 'BS0002'")[0];
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.BankSecAccountApproval");
+			try
+			{
+				UIGrid l_grid = (UIGrid)FrameworkFaultsTests.field(l_form.view, "gridData");
+				click(l_grid, 0, 1);
+				FrameworkFaultsTests.pressKey(l_grid, Keys.End);
+				((Control)FrameworkFaultsTests.field(l_form.view, "taRemark")).Text = "seen";
+				((ToolStripButton)FrameworkFaultsTests.field(l_form.view, "gsApprove")).PerformClick();
+				FrameworkFaultsTests.paint(l_grid);
+				Assert.Equal("A", l_trx["STAGE"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+				l_trx["STAGE"] = "P";
+			}
+		}
+	}
+}
