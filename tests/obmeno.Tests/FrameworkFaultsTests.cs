@@ -109,7 +109,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>A rate is typed into the currency grid as into any editable grid, and Down on the last row gives a new currency to type.</summary>
+		/// <summary>A rate is typed into the currency grid as into any editable grid, and Down typed in the last row's cell gives a new currency to type.</summary>
 		[Fact]
 		public void aRateAndANewCurrencyAreTypedIntoTheCurrencyGrid()
 		{
@@ -119,14 +119,15 @@ namespace obmeno.Tests
 				lib.ui.control.UIGrid l_grid = ((lib.ui.appform.UIViewCcy)l_form.view).gridCcy;
 				DataTable l_table = ((lib.ui.appform.UIViewCcy)l_form.view).datasetControl.DataTable;
 				DataGridViewRow l_usd = l_grid.Rows.Cast<DataGridViewRow>().First(r => "USD".Equals(r.Cells["ccy"].Value));
-				l_grid.Focus();
-				l_grid.CurrentCell = l_usd.Cells["rate"];
+				GridFaults2Tests.click(l_grid, l_usd.Cells["rate"].ColumnIndex, l_usd.Index);
 				typeIntoCell(l_grid, "rate", "7.77");
 				Assert.Equal(7.77m, Library.toDecimal(((DataRowView)l_usd.DataBoundItem)["rate"]));
 
-				l_grid.CurrentCell = l_grid.Rows[l_grid.Rows.Count - 1].Cells["ccy"];
+				// a click on the last row, F2 puts its cell into edit: Down goes to the edit box
+				GridFaults2Tests.click(l_grid, 0, l_grid.Rows.Count - 1);
 				int l_count = l_table.Rows.Count;
-				pressKey(l_grid, Keys.Down);
+				pressKey(l_grid, Keys.F2);
+				pressKey(l_grid.EditingControl, Keys.Down);
 				Assert.Equal(l_count + 1, l_grid.Rows.Count);
 				typeIntoCell(l_grid, "ccy", "JPY");
 				typeIntoCell(l_grid, "rate", "0.05");

@@ -11,7 +11,7 @@ namespace obmeno.Tests
 	public class GridFaults2Tests
 	{
 		/// <summary>A left click on the cell a_column, a_row of a_grid.</summary>
-		private static void click(DataGridView a_grid, int a_column, int a_row)
+		internal static void click(DataGridView a_grid, int a_column, int a_row)
 		{
 			System.Drawing.Rectangle l_cell = a_grid.GetCellDisplayRectangle(a_column, a_row, false);
 			FormFaultsTests.mouse(a_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);

@@ -1213,8 +1213,7 @@ namespace Janus.Windows.GridEX
 		/// </summary>
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			if (m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null && e.Modifiers == Keys.None
-				&& (e.KeyCode == Keys.Insert || (e.KeyCode == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1))))
+			if (addsNew(e.KeyData))
 			{
 				EndEdit();
 				m_binding.AddNew();
@@ -1231,6 +1230,24 @@ namespace Janus.Windows.GridEX
 				return;
 			}
 			base.OnKeyDown(e);
+		}
+
+		private bool addsNew(Keys a_key)
+		{
+			return m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null
+				&& (a_key == Keys.Insert || (a_key == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1)));
+		}
+
+		/// <summary>The same keys typed in a cell's edit box, which takes them before the grid's OnKeyDown.</summary>
+		protected override bool ProcessKeyPreview(ref Message m)
+		{
+			Keys l_key = (Keys)(int)m.WParam | ModifierKeys;
+			if (m.Msg == 0x100 && addsNew(l_key))
+			{
+				OnKeyDown(new KeyEventArgs(l_key));
+				return true;
+			}
+			return base.ProcessKeyPreview(ref m);
 		}
 
 		public InheritableBoolean AllowAddNew
