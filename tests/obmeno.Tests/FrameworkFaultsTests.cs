@@ -434,7 +434,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		private static System.Collections.Generic.IEnumerable<Control> all(Control a_parent)
+		internal static System.Collections.Generic.IEnumerable<Control> all(Control a_parent)
 		{
 			foreach (Control l_c in a_parent.Controls)
 			{

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using lib.ui.control;
 using lib.ui.form;
@@ -38,6 +39,29 @@ namespace obmeno.Tests
 			{
 				l_form.Dispose();
 				l_trx["STAGE"] = "P";
+			}
+		}
+
+		/// <summary>A currency's cell typed in and left with Escape, then New and Insert: the keys still come to the grid, which gives a row to type into.</summary>
+		[Fact]
+		public void insertAfterNewGivesACurrencyRow()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.Ccy");
+			try
+			{
+				lib.ui.appform.UIViewCcy l_view = (lib.ui.appform.UIViewCcy)l_form.view;
+				click(l_view.gridCcy, 2, 0);
+				FrameworkFaultsTests.pressKey(l_view.gridCcy, Keys.F2);
+				FrameworkFaultsTests.pressKey(l_view.gridCcy.EditingControl, Keys.Escape);
+				l_view.performTask(l_view.tbNew);
+				Control l_focused = FrameworkFaultsTests.all(l_form).FirstOrDefault(c => c.Focused);
+				Assert.Same(l_view.gridCcy, l_focused);
+				FrameworkFaultsTests.pressKey(l_focused, Keys.Insert);
+				Assert.Equal(1, l_view.gridCcy.Rows.Count);
+			}
+			finally
+			{
+				l_form.Dispose();
 			}
 		}
 	}

@@ -1056,6 +1056,17 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		/// <summary>A cell's edit box that goes with the focus leaves it to the grid, so that keys still come to the grid (Mono's grid takes it back when an edit ends, not when it is cancelled or its row goes).</summary>
+		protected override void OnControlRemoved(ControlEventArgs e)
+		{
+			bool l_focused = e.Control.Focused;
+			base.OnControlRemoved(e);
+			if (l_focused)
+			{
+				Focus();
+			}
+		}
+
 		protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
 		{
 			base.OnCurrentCellDirtyStateChanged(e);
