@@ -64,5 +64,28 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>The trade of order 000002 at 71.20 shows its price as 71.2 on the enquiry's Trade tab: the price column takes the digits the value has.</summary>
+		[Fact]
+		public void orderEnquiryShowsATradePriceWithItsDecimals()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderEnquiry");
+			try
+			{
+				Control l_box = (Control)FrameworkFaultsTests.field(l_form.view, "txtOrderNo");
+				l_box.Text = "000002";
+				FrameworkFaultsTests.pressKey(l_box, Keys.Tab);
+				TabControl l_pages = (TabControl)FrameworkFaultsTests.field(l_form.view, "pagesGrid");
+				System.Drawing.Rectangle l_tab = l_pages.GetTabRect(l_pages.TabPages.IndexOfKey("pageTrade"));
+				FormFaultsTests.mouse(l_pages, 0x201, l_tab.X + 5, l_tab.Y + 5);
+				FormFaultsTests.mouse(l_pages, 0x202, l_tab.X + 5, l_tab.Y + 5);
+				UIGrid l_grid = (UIGrid)FrameworkFaultsTests.field(l_form.view, "uiGrid1");
+				Assert.Equal("71.2", l_grid.Rows[0].Cells["price"].FormattedValue);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

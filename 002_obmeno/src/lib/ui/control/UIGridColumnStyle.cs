@@ -267,10 +267,6 @@ namespace lib.ui.control
 			{
 				return m_formatString;
 			}
-			if (m_dataType == DataType.Int)
-			{
-				return "#,##0";
-			}
 			if (isNumeric())
 			{
 				return (m_decimalPlaces >= 0) ? "N" + m_decimalPlaces.ToString(CultureInfo.InvariantCulture) : "#,##0.##########";
