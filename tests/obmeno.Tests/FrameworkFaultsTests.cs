@@ -64,7 +64,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Types a_text into the cell of a_column of the current row of a_grid, as a user does.</summary>
-		private static void typeIntoCell(DataGridView a_grid, string a_column, string a_text)
+		internal static void typeIntoCell(DataGridView a_grid, string a_column, string a_text)
 		{
 			a_grid.CurrentCell = a_grid.CurrentRow.Cells[a_column];
 			Assert.True(a_grid.BeginEdit(true), "the cell " + a_column + " takes no edit");
@@ -73,7 +73,7 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>Paints a_control as the screen does, so its grids load and format their rows.</summary>
-		private static void paint(Control a_control)
+		internal static void paint(Control a_control)
 		{
 			using (System.Drawing.Bitmap l_bitmap = new System.Drawing.Bitmap(Math.Max(1, a_control.Width), Math.Max(1, a_control.Height)))
 			{
@@ -109,7 +109,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>A rate is typed into the currency grid as into any editable grid, and Down on the last row gives a new currency to type.</summary>
+		/// <summary>A rate is typed into the currency grid as into any editable grid, and Down typed in the last row's cell gives a new currency to type.</summary>
 		[Fact]
 		public void aRateAndANewCurrencyAreTypedIntoTheCurrencyGrid()
 		{
@@ -119,14 +119,15 @@ namespace obmeno.Tests
 				lib.ui.control.UIGrid l_grid = ((lib.ui.appform.UIViewCcy)l_form.view).gridCcy;
 				DataTable l_table = ((lib.ui.appform.UIViewCcy)l_form.view).datasetControl.DataTable;
 				DataGridViewRow l_usd = l_grid.Rows.Cast<DataGridViewRow>().First(r => "USD".Equals(r.Cells["ccy"].Value));
-				l_grid.Focus();
-				l_grid.CurrentCell = l_usd.Cells["rate"];
+				GridFaults2Tests.click(l_grid, l_usd.Cells["rate"].ColumnIndex, l_usd.Index);
 				typeIntoCell(l_grid, "rate", "7.77");
 				Assert.Equal(7.77m, Library.toDecimal(((DataRowView)l_usd.DataBoundItem)["rate"]));
 
-				l_grid.CurrentCell = l_grid.Rows[l_grid.Rows.Count - 1].Cells["ccy"];
+				// a click on the last row, F2 puts its cell into edit: Down goes to the edit box
+				GridFaults2Tests.click(l_grid, 0, l_grid.Rows.Count - 1);
 				int l_count = l_table.Rows.Count;
-				pressKey(l_grid, Keys.Down);
+				pressKey(l_grid, Keys.F2);
+				pressKey(l_grid.EditingControl, Keys.Down);
 				Assert.Equal(l_count + 1, l_grid.Rows.Count);
 				typeIntoCell(l_grid, "ccy", "JPY");
 				typeIntoCell(l_grid, "rate", "0.05");
@@ -436,7 +437,7 @@ namespace obmeno.Tests
 			}
 		}
 
-		private static System.Collections.Generic.IEnumerable<Control> all(Control a_parent)
+		internal static System.Collections.Generic.IEnumerable<Control> all(Control a_parent)
 		{
 			foreach (Control l_c in a_parent.Controls)
 			{

@@ -116,6 +116,8 @@ namespace Janus.Windows.GridEX
 
 		private void rebind()
 		{
+			// the current row is left first: Mono's grid ends its edit on the old list once the new one is in
+			CurrentCell = null;
 			m_rows.Clear();
 			m_binding.SuspendBinding();
 			m_binding.DataSource = null;
@@ -436,6 +438,7 @@ namespace Janus.Windows.GridEX
 			{
 				m_building = false;
 			}
+			Invalidate();
 		}
 
 		private void syncColumn(GridEXColumn a_col, DataGridViewColumn a_view)
@@ -923,6 +926,15 @@ namespace Janus.Windows.GridEX
 			base.OnBindingContextChanged(e);
 		}
 
+		/// <summary>Mono's grid paints at once when a scroll bar comes or goes: not while its columns are laid again, as it still scrolls to an old column.</summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (!m_building)
+			{
+				base.OnPaint(e);
+			}
+		}
+
 		protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
 		{
 			GridEXRow l_row = rowAt(e.RowIndex);
@@ -1041,6 +1053,17 @@ namespace Janus.Windows.GridEX
 				EditingCellEventArgs l_e = new EditingCellEventArgs(l_row, l_col);
 				EditingCell(this, l_e);
 				e.Cancel = l_e.Cancel;
+			}
+		}
+
+		/// <summary>A cell's edit box that goes with the focus leaves it to the grid, so that keys still come to the grid (Mono's grid takes it back when an edit ends, not when it is cancelled or its row goes).</summary>
+		protected override void OnControlRemoved(ControlEventArgs e)
+		{
+			bool l_focused = e.Control.Focused;
+			base.OnControlRemoved(e);
+			if (l_focused)
+			{
+				Focus();
 			}
 		}
 
@@ -1201,8 +1224,7 @@ namespace Janus.Windows.GridEX
 		/// </summary>
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			if (m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null && e.Modifiers == Keys.None
-				&& (e.KeyCode == Keys.Insert || (e.KeyCode == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1))))
+			if (addsNew(e.KeyData))
 			{
 				EndEdit();
 				m_binding.AddNew();
@@ -1219,6 +1241,24 @@ namespace Janus.Windows.GridEX
 				return;
 			}
 			base.OnKeyDown(e);
+		}
+
+		private bool addsNew(Keys a_key)
+		{
+			return m_allowAddNew == InheritableBoolean.True && !ReadOnly && m_dataSource != null
+				&& (a_key == Keys.Insert || (a_key == Keys.Down && (CurrentCell == null || CurrentCell.RowIndex == Rows.Count - 1)));
+		}
+
+		/// <summary>The same keys typed in a cell's edit box, which takes them before the grid's OnKeyDown.</summary>
+		protected override bool ProcessKeyPreview(ref Message m)
+		{
+			Keys l_key = (Keys)(int)m.WParam | ModifierKeys;
+			if (m.Msg == 0x100 && addsNew(l_key))
+			{
+				OnKeyDown(new KeyEventArgs(l_key));
+				return true;
+			}
+			return base.ProcessKeyPreview(ref m);
 		}
 
 		public InheritableBoolean AllowAddNew
