@@ -122,7 +122,7 @@ namespace obmeno.ui.sp
 			foreach (string l_column in new string[] { "order_no", "product_code", "bs_flag", "price", "qty", "outstand_qty", "order_status", "hold_release_condition", "create_time" })
 			{
 				Column l_col = new Column(l_column);
-				l_col.Name = "=" + l_column;
+				l_col.Name = lib.info.ClientInfo.msg(l_column);
 				l_header.Columns.Add(l_col);
 			}
 			this.grid.Headers.Add(l_header);

@@ -81,7 +81,7 @@ namespace obmeno.ui.sp
 			foreach (string l_column in new string[] { "exchange_code", "product_code", "product_name", "prev_qty", "today_buy", "today_sell", "qty", "avg_cost", "nominal", "unrealized_pl" })
 			{
 				Column l_col = new Column(l_column);
-				l_col.Name = "=" + l_column;
+				l_col.Name = lib.info.ClientInfo.msg(l_column);
 				l_header.Columns.Add(l_col);
 			}
 			this.grid.Headers.Add(l_header);

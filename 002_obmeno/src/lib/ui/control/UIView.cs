@@ -85,6 +85,8 @@ namespace lib.ui.control
 		private void showTexts()
 		{
 			m_textsShown = true;
+			// the view's own text is its dialog's title ("=TradeAllocTo", "[ViewPriceQuoteSummary.AddProduct]")
+			Text = translatedText(Text);
 			translateTexts(this);
 		}
 
@@ -99,26 +101,17 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// Shows the message of each "=key" text that the designer gave the view's controls, of a
+		/// Shows the message of each "=key" (or "#key") text that the designer gave the view's controls, of a
 		/// text that is itself a dotted message key ("Btn.Generate"), and of each [key] of a text.
 		/// </summary>
 		private static void translateTexts(Control a_parent)
 		{
 			foreach (Control l_control in a_parent.Controls)
 			{
-				string l_text = l_control.Text;
-				if (l_text != null && l_text.Length > 1 && l_text[0] == '=')
+				string l_text = translatedText(l_control.Text);
+				if (l_text != l_control.Text)
 				{
-					l_control.Text = lib.info.ClientInfo.msg(l_text.Substring(1));
-				}
-				else if (l_text != null && l_text.IndexOf('.') > 0 && l_text.IndexOf(' ') < 0
-					&& lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_text) != null)
-				{
-					l_control.Text = lib.info.ClientInfo.msg(l_text);
-				}
-				else if (l_text != null && l_text.IndexOf('[') >= 0 && l_text.IndexOf(']') > l_text.IndexOf('['))
-				{
-					l_control.Text = lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, l_text);
+					l_control.Text = l_text;
 				}
 				if (l_control is UIView)
 				{
@@ -126,6 +119,24 @@ namespace lib.ui.control
 				}
 				translateTexts(l_control);
 			}
+		}
+
+		private static string translatedText(string a_text)
+		{
+			if (a_text != null && a_text.Length > 1 && (a_text[0] == '=' || a_text[0] == '#'))
+			{
+				return lib.info.ClientInfo.msg(a_text.Substring(1));
+			}
+			if (a_text != null && a_text.IndexOf('.') > 0 && a_text.IndexOf(' ') < 0
+				&& lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, a_text) != null)
+			{
+				return lib.info.ClientInfo.msg(a_text);
+			}
+			if (a_text != null && a_text.IndexOf('[') >= 0 && a_text.IndexOf(']') > a_text.IndexOf('['))
+			{
+				return lib.util.Library.getLocalizedString(lib.info.ClientInfo.CurrentLanguage, a_text);
+			}
+			return a_text;
 		}
 
 		/// <summary>

@@ -201,6 +201,11 @@ namespace lib.ui.form
 			{
 				return ClientInfo.msg(a_text.Substring(1));
 			}
+			if (a_text != null && a_text.IndexOf('[') >= 0)
+			{
+				// "[Btn.Export] [ViewClientPosition.TodayTrades]": each [key] its message
+				return Library.getLocalizedString(ClientInfo.CurrentLanguage, a_text);
+			}
 			return a_text ?? "";
 		}
 
