@@ -133,7 +133,8 @@ namespace lib.ui.appform
 			}
 			UIFunctionFormView l_view = (UIFunctionFormView)Activator.CreateInstance(l_type);
 			l_view.functionId = Library.toString(l_function["function_code"]);
-			if (Library.isEmpty(l_view.Text))
+			// a designer's default text (the view's name, "ViewOrderCreditCheck") is no title
+			if (Library.isEmpty(l_view.Text) || l_view.Text == l_view.Name)
 			{
 				l_view.Text = Library.toString(l_function["caption"]);
 			}

@@ -142,6 +142,17 @@ namespace lib.ui.control
 			base.OnHandleCreated(e);
 		}
 
+		/// <summary>A column laid out from the data, captioned by its field ("client_acc_id"), shows the field's message where there is one.</summary>
+		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+		{
+			GridEXColumn l_column = e.Column.Tag as GridEXColumn;
+			if (l_column != null && l_column.Caption == l_column.Key && lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, l_column.Caption) != null)
+			{
+				l_column.Caption = lib.info.ClientInfo.msg(l_column.Caption);
+			}
+			base.OnColumnAdded(e);
+		}
+
 		/// <summary>
 		/// A link column raises its style's LinkClicked.
 		/// </summary>

@@ -234,7 +234,7 @@ namespace lib.ui.control
 				DataRow l_null = l_table.NewRow();
 				if (this.nullMsg != null && l_table.Columns[l_displayMember].DataType == typeof(string) && l_displayMember != l_valueMember)
 				{
-					l_null[l_displayMember] = this.nullMsg;
+					l_null[l_displayMember] = lib.util.Library.getLocalizedString(ClientInfo.CurrentLanguage, this.nullMsg);
 				}
 				l_table.Rows.Add(l_null);
 				foreach (DataRow l_row in a_table.Rows)
