@@ -93,7 +93,7 @@ namespace obmeno.Tests
 			}
 		}
 			/// <summary>Types a_text in the box a_name of the screen and leaves the box, as a user tabbing on does.</summary>
-		private static void type(UIFunctionForm a_form, string a_name, string a_text)
+		internal static void type(UIFunctionForm a_form, string a_name, string a_text)
 		{
 			Control l_box = a_form.view.Controls.Find(a_name, true)[0];
 			Assert.True(l_box.Focus());
@@ -103,7 +103,7 @@ namespace obmeno.Tests
 			Assert.False(l_box.Focused);
 		}
 
-		private static void click(UIFunctionForm a_form, string a_name)
+		internal static void click(UIFunctionForm a_form, string a_name)
 		{
 			((Button)a_form.view.Controls.Find(a_name, true)[0]).PerformClick();
 			Application.DoEvents();

@@ -11,7 +11,7 @@ namespace obmeno.Tests
 	/// <summary>Screens show the texts of the message keys their designers and code name (issue 26 item 2), not the keys.</summary>
 	public class TextsTests
 	{
-		private static T field<T>(object a_object, string a_name)
+		internal static T field<T>(object a_object, string a_name)
 		{
 			for (Type l_type = a_object.GetType(); l_type != null; l_type = l_type.BaseType)
 			{
@@ -24,7 +24,7 @@ namespace obmeno.Tests
 			throw new MissingFieldException(a_object.GetType().Name, a_name);
 		}
 
-		private static UIFunctionForm open(string a_function)
+		internal static UIFunctionForm open(string a_function)
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm(a_function);
 			l_form.Show();
@@ -43,7 +43,7 @@ namespace obmeno.Tests
 			return l_texts;
 		}
 
-		private static string text(UIFunctionForm a_form, string a_name)
+		internal static string text(UIFunctionForm a_form, string a_name)
 		{
 			return a_form.view.Controls.Find(a_name, true)[0].Text;
 		}
