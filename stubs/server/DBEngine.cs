@@ -1,7 +1,7 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
 // in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
-// columns of the row of another table with the same key); every parameter that names a column of the table is a condition,
+// columns of the row of another table with the same key, "on key=other_key" where the other table names it otherwise); every parameter that names a column of the table is a condition,
 // of equality, or of difference for the parameters named in the query's "other" column, or of the day for a date parameter its "dates" column names ("today=trade_time"). data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
@@ -85,13 +85,15 @@ namespace obmeno.server
 
 		/// <summary>
 		/// Adds to each row columns of the row of another table with the same key: a_join is
-		/// "table on key: column, column as name, ...".
+		/// "table on key: column, column as name, ...", or "table on key=other_key: ..." where the other
+		/// table names the key otherwise.
 		/// </summary>
 		private static DataTable joinTable(DataTable a_rows, string a_join)
 		{
 			string[] l_parts = a_join.Split(':');
 			string[] l_on = l_parts[0].Split(new string[] { " on " }, StringSplitOptions.None);
-			string l_key = l_on[1].Trim();
+			string l_key = l_on[1].Split('=')[0].Trim();
+			string l_otherKey = l_on[1].Substring(l_on[1].IndexOf('=') + 1).Trim();
 			DataTable l_other = ServerData.getTable(l_on[0].Trim());
 			foreach (string l_column in l_parts[1].Split(','))
 			{
@@ -103,7 +105,7 @@ namespace obmeno.server
 				}
 				foreach (DataRow l_row in a_rows.Rows)
 				{
-					DataRow[] l_match = l_other.Select(l_key + " = '" + Convert.ToString(l_row[l_key]).Replace("'", "''") + "'");
+					DataRow[] l_match = l_other.Select(l_otherKey + " = '" + Convert.ToString(l_row[l_key]).Replace("'", "''") + "'");
 					l_row[l_name] = l_match.Length > 0 ? l_match[0][l_names[0].Trim()] : DBNull.Value;
 				}
 			}

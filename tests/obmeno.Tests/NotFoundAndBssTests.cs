@@ -9,7 +9,7 @@ namespace obmeno.Tests
 	public class NotFoundAndBssTests
 	{
 		/// <summary>Types a_text into the box a_name of a_view and leaves it with Tab.</summary>
-		private static void type(Control a_view, string a_name, string a_text)
+		internal static void type(Control a_view, string a_name, string a_text)
 		{
 			Control l_box = a_view.Controls.Find(a_name, true)[0];
 			l_box.Focus();

@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using lib.ui.form;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Faults left from use: a buy over the cash confirmed, an unknown order at Order Execution, an exchange report beyond the order.</summary>
+	public class LeftoverFaultsTests
+	{
+		/// <summary>A buy from BSS Trades over the account's cash, confirmed, waits for approval (the self-approval step reads the user's approval level).</summary>
+		[Fact]
+		public void aBuyOverTheCashConfirmedWaitsForApproval()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.BSSTrades");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				NotFoundAndBssTests.type(l_form.view, "txtCacc", "C0004");
+				NotFoundAndBssTests.type(l_form.view, "txtProduct", "00005");
+				NotFoundAndBssTests.type(l_form.view, "txtPrice", "60.5");
+				NotFoundAndBssTests.type(l_form.view, "txtQty", "1200");
+				NotFoundAndBssTests.type(l_form.view, "txtBroker", "2207");
+				((Button)l_form.view.Controls.Find("btnSave", true)[0]).PerformClick();
+				Assert.DoesNotContain("APPROVAL_LEVEL", FrameworkFaultsTests.newMessages(l_messages));
+				Assert.Contains("Send it for approval?", FrameworkFaultsTests.newMessages(l_messages));
+				Assert.Single(obmeno.server.ServerData.getTable("orders").Select("client_acc_code = 'C0004' and qty = 1200 and order_status = 'W'"));
+			}
+			finally
+			{
+				l_form.Dispose();
+				TestSession.cancelOutstanding("client_acc_code = 'C0004' and qty = 1200");
+			}
+		}
+	}
+}
