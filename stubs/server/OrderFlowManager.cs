@@ -211,28 +211,24 @@ namespace obmeno.server
 			return new DSOrders();
 		}
 
-		/// <summary>The order, if the current user manages its account.</summary>
+		/// <summary>The order, if the current user manages its account; else it is not found.</summary>
 		public DSOrders getUserOrderById(string a_order_id)
 		{
-			return userOrder(findOrder("order_id", a_order_id));
+			return userOrder(findOrder("order_id", a_order_id), a_order_id);
 		}
 
 		public DSOrders getUserOrderByNo(string a_order_no)
 		{
-			return userOrder(findOrder("order_no", a_order_no));
+			return userOrder(findOrder("order_no", a_order_no), a_order_no);
 		}
 
-		private static DSOrders userOrder(DataRow a_order)
+		private static DSOrders userOrder(DataRow a_order, string a_code)
 		{
-			if (a_order == null)
-			{
-				return new DSOrders();
-			}
 			string l_user = SecurityService.currentSession == null ? null : SecurityService.currentSession.user_code;
 			DataTable l_managed = new TradingEngine().getUserManagedCacc(l_user);
-			if (l_managed.Select("client_acc_id = '" + ((string)a_order["client_acc_id"]).Replace("'", "''") + "'").Length == 0)
+			if (a_order == null || l_managed.Select("client_acc_id = '" + ((string)a_order["client_acc_id"]).Replace("'", "''") + "'").Length == 0)
 			{
-				return new DSOrders();
+				throw new lib.exception.AppException("Error.NotFound", a_code);
 			}
 			// the order alone: its one caller (the order execution screen) asks for the executions itself
 			DSOrders l_orders = new TradingEngine().getOrderById((string)a_order["order_id"]);

@@ -31,5 +31,22 @@ namespace obmeno.Tests
 				TestSession.cancelOutstanding("client_acc_code = 'C0004' and qty = 1200");
 			}
 		}
+
+		/// <summary>Order Execution tells an order number that names no order as not found.</summary>
+		[Fact]
+		public void orderExecutionTellsAnUnknownOrderIsNotFound()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderExecution");
+			try
+			{
+				int l_messages = TestSession.messages.Count;
+				NotFoundAndBssTests.type(l_form.view, "txtOrderNo", "999999");
+				Assert.Contains("999999 is not found.", FrameworkFaultsTests.newMessages(l_messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
