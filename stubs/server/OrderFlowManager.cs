@@ -119,6 +119,7 @@ namespace obmeno.server
 					{
 						if (l_trade.qty > 0)
 						{
+							check(l_trade.qty <= Library.toDecimal(l_order["outstand_qty"]), a_action.actionCode, l_status);
 							execute(l_order, l_trade);
 						}
 					}

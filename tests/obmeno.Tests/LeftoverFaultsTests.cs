@@ -48,5 +48,26 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Order Process (Demo)'s Exchange Status with a filled qty beyond the order's outstanding qty is refused and fills nothing.</summary>
+		[Fact]
+		public void exchangeStatusBeyondTheOrderIsRefused()
+		{
+			string l_no = OrderFlowFaultsTests.placeOrder("C0002", "00005", 60m, 400m);
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderProcessDemo");
+			try
+			{
+				NotFoundAndBssTests.type(l_form.view, "txtOrder", l_no);
+				NotFoundAndBssTests.type(l_form.view, "txtPrice", "60");
+				NotFoundAndBssTests.type(l_form.view, "txtQty", "800");
+				Assert.Throws<obmeno.exception.InvalidOrderActionException>(() => ((Button)l_form.view.Controls.Find("btnExStatus", true)[0]).PerformClick());
+				Assert.Equal(0m, obmeno.server.ServerData.getTable("orders").Select("order_no = '" + l_no + "'")[0]["exec_qty"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+				TestSession.cancelOutstanding("order_no = '" + l_no + "'");
+			}
+		}
 	}
 }
