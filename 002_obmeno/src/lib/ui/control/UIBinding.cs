@@ -43,6 +43,16 @@ namespace lib.ui.control
 					m_table = null;
 				}
 			};
+			// a list control given its list before it is made takes its parent's binding context under Mono without
+			// telling its bindings, and is then made without telling them either (Windows binds when it is made)
+			m_control.HandleCreated += delegate (object sender, EventArgs e)
+			{
+				Binding l_binding = m_control.DataBindings[m_property];
+				if (l_binding != null && l_binding.BindingManagerBase == null)
+				{
+					bind();
+				}
+			};
 		}
 
 		#endregion
