@@ -1083,6 +1083,14 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		/// <summary>The grid validated (left, or a screen's Save validating the focused control) commits the cell's edit and the new record, as the GridEX does: Mono's grid commits a new record only when the cursor leaves its row.</summary>
+		protected override void OnValidated(EventArgs e)
+		{
+			EndEdit();
+			m_binding.EndEdit();
+			base.OnValidated(e);
+		}
+
 		protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
 		{
 			base.OnCellValidating(e);

@@ -422,24 +422,23 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// Validates the control that has the focus in a_container as leaving it does: its Validating
-		/// handlers run, and so do the bindings that write its value on validation; false when one
+		/// Validates the control that has the focus in a_container, then its parents up to a_container, as
+		/// leaving them does: their Validating handlers run, and so do the bindings that write their value on
+		/// validation (and a grid commits the row being edited in its cell's edit box); false when one
 		/// refuses the value. (Mono's ContainerControl.Validate does nothing.)
 		/// </summary>
 		public static bool validateFocusedControl(ContainerControl a_container)
 		{
-			Control l_control = innermostActiveControl(a_container);
-			if (l_control == null)
+			for (Control l_control = innermostActiveControl(a_container); l_control != null && l_control != a_container; l_control = l_control.Parent)
 			{
-				return true;
+				CancelEventArgs l_args = new CancelEventArgs();
+				typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { l_args });
+				if (l_args.Cancel)
+				{
+					return false;
+				}
+				typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { EventArgs.Empty });
 			}
-			CancelEventArgs l_args = new CancelEventArgs();
-			typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { l_args });
-			if (l_args.Cancel)
-			{
-				return false;
-			}
-			typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_control, new object[] { EventArgs.Empty });
 			return true;
 		}
 
