@@ -561,7 +561,7 @@ namespace lib.ui.control
 			retrieveStructure(DataSource as DataTable);
 		}
 
-		/// <summary>A column for each column of a_table that the grid does not show yet.</summary>
+		/// <summary>A column for each column of a_table that the grid does not show yet, captioned by its field's message where there is one.</summary>
 		protected void retrieveStructure(DataTable a_table)
 		{
 			DataTable l_table = a_table;
@@ -580,7 +580,7 @@ namespace lib.ui.control
 				if (l_header[l_column.ColumnName] == null)
 				{
 					Column l_gridColumn = new Column(l_column.ColumnName);
-					l_gridColumn.Name = l_column.ColumnName;
+					l_gridColumn.Name = lib.info.ClientInfo.msg(l_column.ColumnName);
 					l_header.Columns.Add(l_gridColumn);
 				}
 			}
