@@ -28,9 +28,9 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>Trade Journal 2 open, a buy of C0002 00700 100 at the ask sent from Order Input: its row's amount shows as the loaded trade's does.</summary>
+		/// <summary>Trade Journal 2 open, a sell of C0001 00005 400 at the bid sent from Order Input (a sell: a buy spends cash that other tests' buys need): its row's amount shows as the loaded trade's does.</summary>
 		[Fact]
-		public void aTradeBoughtWhileTheJournalIsOpenShowsItsAmountAsTheLoadedOnes()
+		public void aTradeMadeWhileTheJournalIsOpenShowsItsAmountAsTheLoadedOnes()
 		{
 			UIFunctionForm l_journal = CashFundHollowTests.open("MTS.TradeJournal2");
 			UIFunctionForm l_input = CashFundHollowTests.open("MTS.OrderInput");
@@ -38,7 +38,7 @@ namespace obmeno.Tests
 			{
 				ViewTrades2 l_view = l_journal.view.Controls.OfType<ViewTrades2>().Single();
 				int l_count = l_view.dataTable.Rows.Count;
-				((ViewOrderInput)l_input.view).setValue("B", "HKEX", "00700", "C0002", "L", 368m, 100m, null, null, null, System.DateTime.MinValue);
+				((ViewOrderInput)l_input.view).setValue("S", "HKEX", "00005", "C0001", "L", 62.45m, 400m, null, null, null, System.DateTime.MinValue);
 				CashFundHollowTests.click(l_input, "btnSave");
 				for (System.DateTime l_until = System.DateTime.Now.AddSeconds(10); l_view.dataTable.Rows.Count == l_count && System.DateTime.Now < l_until; System.Threading.Thread.Sleep(50))
 				{
@@ -47,7 +47,7 @@ namespace obmeno.Tests
 				DataRow l_pushed = l_view.dataTable.Rows[l_count];
 				string l_loaded = l_view.grid.Rows.Single(r => UIGrid2.getDataRow(r)["trade_id"].Equals("T000001"))["amount"].Text;
 				string l_new = l_view.grid.Rows.Single(r => UIGrid2.getDataRow(r) == l_pushed)["amount"].Text;
-				Assert.Equal("B", l_pushed["bs_flag"]);
+				Assert.Equal("S", l_pushed["bs_flag"]);
 				Assert.Equal(l_loaded.Length - l_loaded.IndexOf('.'), l_new.Length - l_new.IndexOf('.'));
 			}
 			finally
