@@ -45,6 +45,8 @@ namespace obmeno.Tests
 			{
 				System.Data.DataTable l_trades = l_form.view.Controls.OfType<ViewTrades2>().Single().dataTable;
 				int l_count = l_trades.Rows.Count;
+				// the buys that other tests left outstanding hold C0002's cash
+				TestSession.cancelOutstanding("client_acc_id = 'C0002' and bs_flag = 'B'");
 				OrderInputInfo l_order = new OrderInputInfo { client_acc_code = "C0002", exchange_code = "HKEX", product_code = "00700", bs_flag = BSFlag.Buy, order_type = "L", price = 368.20m, qty = 100m, order_validity = "DAY" };
 				string l_order_id = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).placeOrder(l_order).order_id;
 				Assert.True(waitFor(() => l_trades.Rows.Count == l_count + 1), "the trade did not come in");
