@@ -37,12 +37,7 @@ namespace obmeno.Tests
 				Application.DoEvents();
 				Control l_view = l_form.view;
 				// the futures orders other tests left outstanding on the account would be imported as orders: they are cancelled first
-				foreach (DataRow l_order in ServerData.getTable("orders").Select("client_acc_id = 'C0002' and exchange_code = 'HKF' and outstand_qty > 0"))
-				{
-					obmeno.order.OrderCancelInfo l_cancel = new obmeno.order.OrderCancelInfo(obmeno.order.OrderInputChannel.TradingStation);
-					l_cancel.order_id = (string)l_order["order_id"];
-					((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).cancelOrder(l_cancel);
-				}
+				TestSession.cancelOutstanding("client_acc_id = 'C0002' and exchange_code = 'HKF'");
 				decimal l_figure = Convert.ToDecimal(ServerData.getTable("product_span_info").Select("exchange_code = 'HKF' and category_code = 'MHI'")[0]["newvalue"]);
 				decimal l_held = Convert.ToDecimal(ServerData.getTable("positions").Compute("sum(qty)", "client_acc_id = 'C0002' and product_id = 'HKF:MHIF7'"));
 				// the account's other futures (HSIF7 bought by the SP order input tests) add the margin of their own category

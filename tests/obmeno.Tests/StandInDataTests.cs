@@ -372,12 +372,7 @@ namespace obmeno.Tests
 			try
 			{
 				// a sell that another test left outstanding holds the position, which may then not be moved: it is cancelled first
-				foreach (DataRow l_order in ServerData.getTable("orders").Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700' and bs_flag = 'S' and outstand_qty > 0"))
-				{
-					obmeno.order.OrderCancelInfo l_cancel = new obmeno.order.OrderCancelInfo(obmeno.order.OrderInputChannel.TradingStation);
-					l_cancel.order_id = (string)l_order["order_id"];
-					((obmeno.order.ITradingEngine)lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.TradingEngine)).cancelOrder(l_cancel);
-				}
+				TestSession.cancelOutstanding("client_acc_id = 'C0001' and product_id = 'HKEX:00700' and bs_flag = 'S'");
 				decimal l_qty = (decimal)l_positions.Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700'")[0]["qty"];
 				convert(l_form, "HKEX", "00700", "VELTEVEL", l_qty);
 				Assert.Equal(0m, l_positions.Select("client_acc_id = 'C0001' and product_id = 'HKEX:00700'")[0]["qty"]);
