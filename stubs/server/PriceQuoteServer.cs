@@ -302,6 +302,9 @@ namespace obmeno.server
 			l_item.setValue(PQField.PRICE, toText(a_price));
 			l_item.setValue(PQField.VOLUME, toText(a_quote.lot * a_lots));
 			l_item.setValue(PQField.NUMBER_OF_ORDERS, a_orders.ToString(CultureInfo.InvariantCulture));
+			// the same volume and orders under the names of the BSMART detail's sizes, "volume(orders)"
+			l_item.setValue(PQField.NominalQty, l_item.getValue(PQField.VOLUME));
+			l_item.setValue(PQField.NominalQtyAsicode, l_item.getValue(PQField.NUMBER_OF_ORDERS));
 			return l_item;
 		}
 

@@ -40,6 +40,8 @@ namespace obmeno.pricefeed
 		DayTurnover = 24,
 		DAYVOLUME = 25,
 		DayVolume = DAYVOLUME,
+		// the quote lists' Volume column: the day's volume (VOLUME is a trade's or a depth level's)
+		Volume = DAYVOLUME,
 		DEALING_PRICE = 26,
 		Decimal_Denominator = 27,
 		decimal_denominator = Decimal_Denominator,
@@ -146,7 +148,6 @@ namespace obmeno.pricefeed
 		Vol = 109,
 		vol = Vol,
 		PQF_VOLUME = 110,
-		VOLUME = PQF_VOLUME,
-		Volume = PQF_VOLUME
+		VOLUME = PQF_VOLUME
 	}
 }
