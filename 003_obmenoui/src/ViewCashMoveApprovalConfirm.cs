@@ -30,5 +30,18 @@ namespace obmeno.ui
 		{
 			gridRows.DataSource = a_data == null || a_data.Tables.Count == 0 ? null : a_data.Tables[0];
 		}
+
+		/// <summary>Records the approval a_info on the movement it names (FK_ID): who gave it, when, and the remark (statement ExtendedInfo.Insert).</summary>
+		public void approve(lib.impl.ExtendedInfo_ a_info)
+		{
+			lib.data.ParameterRow l_parameters = new lib.data.ParameterRow();
+			foreach (System.Reflection.FieldInfo l_field in typeof(lib.impl.ExtendedInfo_).GetFields())
+			{
+				l_parameters.addParameter(l_field.Name, l_field.GetValue(a_info));
+			}
+			lib.data.Transaction l_transaction = new lib.data.Transaction();
+			l_transaction.addSqlStatement("ExtendedInfo.Insert", l_parameters);
+			lib.info.ClientInfo.CurrentDBEngine.executeTransaction(l_transaction);
+		}
 	}
 }

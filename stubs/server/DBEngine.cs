@@ -2,7 +2,7 @@
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
 // in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
 // columns of the row of another table with the same key, "on key=other_key" where the other table names it otherwise); every parameter that names a column of the table is a condition,
-// of equality, or of difference for the parameters named in the query's "other" column, or of the day for a date parameter its "dates" column names ("today=trade_time"). data/statements.tsv maps a statement name to its table, its action
+// of equality, or of difference for the parameters named in the query's "other" column, or of the day for a date parameter its "dates" column names ("today=trade_time"); its "where" column, where given, is a condition over the parameters (@name). data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
 using System;
@@ -146,6 +146,11 @@ namespace obmeno.server
 				{
 					l_table = new DataView(l_table, l_other + " <> '" + Convert.ToString(l_conditions[l_other]).Replace("'", "''") + "'", null, DataViewRowState.CurrentRows).ToTable();
 				}
+			}
+			// a query's "where" is a condition over its parameters (@name)
+			if (l_query.Table.Columns.Contains("where") && !string.IsNullOrEmpty(l_query["where"] as string))
+			{
+				l_table = new DataView(l_table, plainCondition((string)l_query["where"], l_conditions), null, DataViewRowState.CurrentRows).ToTable();
 			}
 			if (l_query.Table.Columns.Contains("join") && !string.IsNullOrEmpty(l_query["join"] as string))
 			{

@@ -1109,8 +1109,10 @@ namespace obmeno.server
 			}
 			foreach (CaccCashMoveInfo l_info in a_infos)
 			{
-				l_info.id = "CM" + SeqGenerator.next("CASH").ToString("000000");
-				table("cash_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.ccy, l_info.tran_type, l_info.amount, "P", l_info.bank_time, l_info.bank_acc_id, l_info.cheque_no, l_info.remark, null, DateTime.Now);
+				l_info.id = SeqGenerator.next("CASH").ToString();
+				// filed 0 (not approved) in the business unit of its account's site and the system's message batch
+				table("cash_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.ccy, l_info.tran_type, l_info.amount, "P", l_info.bank_time, l_info.bank_acc_id, l_info.cheque_no, l_info.remark, null, DateTime.Now,
+					null, findClientAcc(l_info.client_acc_id)["site_id"], table("system_setting").Rows[0]["bs_sub_batch"], 0);
 				if (l_info.status == "A")
 				{
 					approveCaccCash(l_info.id, null);
@@ -1129,6 +1131,7 @@ namespace obmeno.server
 			DataRow l_move = getMovement("cash_moves", a_id, a_allowed_status);
 			moveCash((string)l_move["client_acc_id"], (string)l_move["ccy"], (decimal)l_move["amount"]);
 			l_move["status"] = "A";
+			l_move["approve_status"] = 1;
 			runTransaction(a_other_tran);
 		}
 
@@ -1141,6 +1144,7 @@ namespace obmeno.server
 		{
 			DataRow l_move = getMovement("cash_moves", a_id, a_allowed_status);
 			l_move["status"] = "R";
+			l_move["approve_status"] = 2;
 			l_move["reject_reason"] = a_reject_reason;
 			runTransaction(a_other_tran);
 		}

@@ -88,7 +88,7 @@ namespace obmeno.Tests
 				lib.data.SqlParameterRow l_sql = new lib.data.SqlParameterRow();
 				l_form.view.GetType().GetMethod("initRetreiveCondition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_form.view, new object[] { new lib.data.ParameterRow(), l_sql });
 				Assert.Equal(lib.info.AppInfo.CurrentSecuritySession.site_id, l_sql["b_bsno"]);
-				Assert.Equal(0, Convert.ToInt32(l_sql["status"]));
+				Assert.Equal(0, Convert.ToInt32(l_sql["approve_status"]));
 			}
 			finally
 			{

@@ -5,7 +5,8 @@ namespace obmeno.common.constant
 	{
 		public const string ID = "id";
 		public const string REMARK = "remark";
-		public const string STATUS = "status";
+		/// <summary>The approval of the movement: 0 while it waits for one.</summary>
+		public const string STATUS = "approve_status";
 		/// <summary>The business unit of the movement.</summary>
 		public const string _B_BSNO = "b_bsno";
 		/// <summary>The message batch the movement was sent in.</summary>
