@@ -51,7 +51,6 @@ namespace obmeno.server
 					check(l_outstanding, a_action.actionCode, l_status);
 					foreach (DSOrders.executed_tradesRow l_trade in a_action.actionOrder.executed_trades)
 					{
-						check(l_trade.qty <= Library.toDecimal(l_order["outstand_qty"]), a_action.actionCode, l_status);
 						execute(l_order, l_trade);
 					}
 					break;
@@ -102,10 +101,12 @@ namespace obmeno.server
 							{
 								l_order["exec_qty"] = Library.toDecimal(l_order["exec_qty"]) - Library.toDecimal(l_trade["qty"]);
 								l_order["exec_amt"] = Library.toDecimal(l_order["exec_amt"]) - Library.toDecimal(l_trade["amount"]);
+								TradingEngine.settle(l_order, -Library.toDecimal(l_trade["qty"]), Library.toDecimal(l_trade["price"]));
 								l_trades.Rows.Remove(l_trade);
 							}
 						}
 					}
+					l_order["avg_price"] = Library.toDecimal(l_order["exec_qty"]) > 0 ? Library.toDecimal(l_order["exec_amt"]) / Library.toDecimal(l_order["exec_qty"]) : 0m;
 					l_order["outstand_qty"] = Library.toDecimal(l_order["qty"]) - Library.toDecimal(l_order["exec_qty"]);
 					l_order["order_status"] = Library.toDecimal(l_order["exec_qty"]) > 0 ? OrderStatus.PartialExec : OrderStatus.Queued;
 					break;
@@ -119,7 +120,6 @@ namespace obmeno.server
 					{
 						if (l_trade.qty > 0)
 						{
-							check(l_trade.qty <= Library.toDecimal(l_order["outstand_qty"]), a_action.actionCode, l_status);
 							execute(l_order, l_trade);
 						}
 					}
@@ -154,21 +154,14 @@ namespace obmeno.server
 			}
 		}
 
+		/// <summary>A fill of the order, as the trading engine makes its own; one beyond the outstanding qty is refused.</summary>
 		private static void execute(DataRow a_order, DSOrders.executed_tradesRow a_trade)
 		{
-			DataTable l_trades = ServerData.getTable("trades");
-			lock (l_trades)
+			if (a_trade.qty > Library.toDecimal(a_order["outstand_qty"]))
 			{
-				l_trades.Rows.Add("T" + SeqGenerator.next("TRADE").ToString("000000"), a_order["order_id"], a_order["order_no"], a_order["client_acc_id"], a_order["ae_code"],
-					a_order["exchange_code"], a_order["product_id"], a_order["product_code"], a_order["bs_flag"], a_trade.price, a_trade.qty, a_trade.price * a_trade.qty, DateTime.Now, a_trade.price * a_trade.qty);
+				throw new lib.exception.AppException("Error.FillOverOutstandQty", Library.toString(a_trade.qty), Library.toString(a_order["outstand_qty"]));
 			}
-			decimal l_exec_qty = Library.toDecimal(a_order["exec_qty"]) + a_trade.qty;
-			decimal l_exec_amt = Library.toDecimal(a_order["exec_amt"]) + a_trade.qty * a_trade.price;
-			a_order["exec_qty"] = l_exec_qty;
-			a_order["exec_amt"] = l_exec_amt;
-			a_order["avg_price"] = l_exec_amt / l_exec_qty;
-			a_order["outstand_qty"] = Library.toDecimal(a_order["qty"]) - l_exec_qty;
-			a_order["order_status"] = Library.toDecimal(a_order["outstand_qty"]) == 0 ? OrderStatus.FullyExec : OrderStatus.PartialExec;
+			TradingEngine.execute(a_order, a_trade.qty, a_trade.price);
 		}
 
 		/// <summary>The amendment a change request action names (by cr_amend_id), null when it names none.</summary>

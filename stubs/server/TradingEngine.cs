@@ -337,9 +337,8 @@ namespace obmeno.server
 			execute(a_order, Library.toDecimal(a_order["outstand_qty"]), l_market);
 		}
 
-		private static void execute(DataRow a_order, decimal a_qty, decimal a_price)
+		internal static void execute(DataRow a_order, decimal a_qty, decimal a_price)
 		{
-			bool l_buy = (string)a_order["bs_flag"] == BSFlag.Buy;
 			DataTable l_trades = table("trades");
 			DataRow l_trade;
 			lock (l_trades)
@@ -366,14 +365,21 @@ namespace obmeno.server
 			a_order["order_status"] = Library.toDecimal(a_order["outstand_qty"]) == 0 ? OrderStatus.FullyExec : OrderStatus.PartialExec;
 			a_order["updated_time"] = DateTime.Now;
 
-			string l_cacc = (string)a_order["client_acc_id"];
-			moveProduct(l_cacc, (string)a_order["exchange_code"], (string)a_order["product_id"], (string)a_order["product_code"], l_buy ? a_qty : -a_qty, a_price);
-			moveCash(l_cacc, (string)a_order["ccy"], l_buy ? -a_qty * a_price : a_qty * a_price);
+			settle(a_order, a_qty, a_price);
 			broadcast(new TradeJournalMessage(copy(l_trade)));
 			broadcast(new BroadcastMessage(obmeno.common.ui.StreamingAction.ACTION_TRADED_ADD, copy(l_trade)));
 		}
 
-		private static void moveProduct(string a_cacc, string a_exchange, string a_product_id, string a_product_code, decimal a_qty, decimal a_price)
+		/// <summary>Moves the account's product and cash by a fill of the order; a negative qty takes a fill back (a buy's cost averages out again).</summary>
+		internal static void settle(DataRow a_order, decimal a_qty, decimal a_price)
+		{
+			bool l_buy = (string)a_order["bs_flag"] == BSFlag.Buy;
+			string l_cacc = (string)a_order["client_acc_id"];
+			moveProduct(l_cacc, (string)a_order["exchange_code"], (string)a_order["product_id"], (string)a_order["product_code"], l_buy ? a_qty : -a_qty, a_price, l_buy);
+			moveCash(l_cacc, (string)a_order["ccy"], l_buy ? -a_qty * a_price : a_qty * a_price);
+		}
+
+		private static void moveProduct(string a_cacc, string a_exchange, string a_product_id, string a_product_code, decimal a_qty, decimal a_price, bool a_average)
 		{
 			DataTable l_positions = table("positions");
 			lock (l_positions)
@@ -384,7 +390,7 @@ namespace obmeno.server
 					l_position = l_positions.Rows.Add(a_cacc, a_exchange, a_product_id, a_product_code, 0m, 0m);
 				}
 				decimal l_qty = Library.toDecimal(l_position["qty"]);
-				if (a_qty > 0 && l_qty + a_qty != 0)
+				if (a_average && l_qty + a_qty != 0)
 				{
 					l_position["avg_cost"] = (l_qty * Library.toDecimal(l_position["avg_cost"]) + a_qty * a_price) / (l_qty + a_qty);
 				}
@@ -1231,7 +1237,7 @@ namespace obmeno.server
 		{
 			DataRow l_move = getMovement("product_moves", a_id, a_allowed_status);
 			DataRow l_product = find("product", "product_id", l_move["product_id"]);
-			moveProduct((string)l_move["client_acc_id"], (string)l_product["exchange_code"], (string)l_product["product_id"], (string)l_product["product_code"], (decimal)l_move["qty"], Library.toDecimal(l_move["price"]));
+			moveProduct((string)l_move["client_acc_id"], (string)l_product["exchange_code"], (string)l_product["product_id"], (string)l_product["product_code"], (decimal)l_move["qty"], Library.toDecimal(l_move["price"]), (decimal)l_move["qty"] > 0);
 			l_move["status"] = "A";
 			runTransaction(a_other_tran);
 		}

@@ -60,7 +60,7 @@ namespace obmeno.Tests
 				NotFoundAndBssTests.type(l_form.view, "txtOrder", l_no);
 				NotFoundAndBssTests.type(l_form.view, "txtPrice", "60");
 				NotFoundAndBssTests.type(l_form.view, "txtQty", "800");
-				Assert.Throws<obmeno.exception.InvalidOrderActionException>(() => ((Button)l_form.view.Controls.Find("btnExStatus", true)[0]).PerformClick());
+				Assert.Throws<lib.exception.AppException>(() => ((Button)l_form.view.Controls.Find("btnExStatus", true)[0]).PerformClick());
 				Assert.Equal(0m, obmeno.server.ServerData.getTable("orders").Select("order_no = '" + l_no + "'")[0]["exec_qty"]);
 			}
 			finally
