@@ -548,6 +548,7 @@ namespace obmeno.server
 			}
 			l_order["order_status"] = OrderStatus.Rejected;
 			l_order["outstand_qty"] = 0m;
+			l_order["reject_reason"] = a_info.reject_reason;
 			l_order["updated_time"] = DateTime.Now;
 			broadcastOrder(l_order);
 		}
