@@ -56,7 +56,7 @@ namespace obmeno.ui
 			{
 				if (Convert.ToString(l_row["STAGE"]) != a_from)
 				{
-					throw new obmeno.exception.InvalidOrderActionException(a_to, Convert.ToString(l_row["STAGE"]));
+					throw new lib.exception.AppException("Error.InvalidOrderAction", "=Lookup.ORDER_ACTION." + a_to, "=Lookup.STAGE." + l_row["STAGE"]);
 				}
 				ParameterRow l_change = new ParameterRow();
 				l_change.addParameter("trx_id", l_row["trx_id"]);
