@@ -42,9 +42,9 @@ namespace obmeno.Tests
 		[Fact]
 		public void sellBeyondThePositionIsRefusedAndNotStored()
 		{
-			Assert.Throws<CreditCheckerException>(() => send("S", "C0002", "00005", 62.5m, 400m));
+			Assert.Throws<CreditCheckerException>(() => send("S", "C0003", "00005", 62.5m, 400m));
 			TestSession.mainForm();
-			DataTable l_orders = ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders("C0002");
+			DataTable l_orders = ((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccOrders("C0003");
 			Assert.Empty(l_orders.Select("product_code = '00005' and bs_flag = 'S' and qty = 400"));
 		}
 	}

@@ -22,16 +22,16 @@ namespace obmeno.Tests
 			return new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine));
 		}
 
-		/// <summary>A limit sell of C0002's China Mobile above the bid (it waits; a sell spends no cash that other tests' buys need); its number.</summary>
+		/// <summary>A limit sell of C0004's HSBC above the bid (it waits; a sell spends no cash that other tests' buys need, and C0004 holds 10000); its number.</summary>
 		private static string placeSell(decimal a_qty)
 		{
 			OrderInputInfo l_order = new OrderInputInfo();
-			l_order.client_acc_code = "C0002";
+			l_order.client_acc_code = "C0004";
 			l_order.exchange_code = "HKEX";
-			l_order.product_code = "00941";
+			l_order.product_code = "00005";
 			l_order.bs_flag = BSFlag.Sell;
 			l_order.order_type = "L";
-			l_order.price = 75m;
+			l_order.price = 70m;
 			l_order.qty = a_qty;
 			l_order.order_validity = "DAY";
 			l_order.enablePriceWarningChecking = false;
@@ -40,14 +40,14 @@ namespace obmeno.Tests
 
 		private static decimal held()
 		{
-			return (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0002' and product_id = 'HKEX:00941'")[0]["qty"];
+			return (decimal)ServerData.getTable("positions").Select("client_acc_id = 'C0004' and product_id = 'HKEX:00005'")[0]["qty"];
 		}
 
 		/// <summary>Order Execution's Add, with Trade Journal 2 open: the fill shows in the journal and moves the account's position.</summary>
 		[Fact]
 		public void orderExecutionFillShowsInTradeJournal2AndMovesThePosition()
 		{
-			string l_no = placeSell(500m);
+			string l_no = placeSell(400m);
 			decimal l_held = held();
 			UIFunctionForm l_journal = FrameworkFaultsTests.open("MTS.TradeJournal2");
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderExecution");
@@ -61,7 +61,7 @@ namespace obmeno.Tests
 					Application.DoEvents();
 				}
 				Assert.Single(l_shown.Select("order_no = '" + l_no + "'"));
-				Assert.Equal(l_held - 500m, held());
+				Assert.Equal(l_held - 400m, held());
 			}
 			finally
 			{
@@ -71,29 +71,29 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>Two fills added on Order Execution (75 x 500, 76 x 500), one taken off by its Cancel link: the order's average price is the other's, and the position keeps only it.</summary>
+		/// <summary>Two fills added on Order Execution (70 x 400, 71 x 400), one taken off by its Cancel link: the order's average price is the other's, and the position keeps only it.</summary>
 		[Fact]
 		public void cancelOfOneOfTwoFillsLeavesTheOthersAvgPrice()
 		{
-			string l_no = placeSell(1000m);
+			string l_no = placeSell(800m);
 			decimal l_held = held();
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderExecution");
 			try
 			{
 				NotFoundAndBssTests.type(l_form.view, "txtOrderNo", l_no);
-				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "500");
+				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "400");
 				((Button)FrameworkFaultsTests.field(l_form.view, "btnAdd")).PerformClick();
-				NotFoundAndBssTests.type(l_form.view, "txtExecPrice", "76");
-				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "500");
+				NotFoundAndBssTests.type(l_form.view, "txtExecPrice", "71");
+				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "400");
 				((Button)FrameworkFaultsTests.field(l_form.view, "btnAdd")).PerformClick();
 				UIGrid l_grid = (UIGrid)FrameworkFaultsTests.field(l_form.view, "gridExecution");
 				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(l_grid.Columns["cancel_link"].Index, 0, false);
 				FormFaultsTests.mouse(l_grid, 0x201, l_cell.X + 8, l_cell.Y + l_cell.Height / 2);
 				FormFaultsTests.mouse(l_grid, 0x202, l_cell.X + 8, l_cell.Y + l_cell.Height / 2);
 				DSOrders.ordersRow l_order = engine().getOrderByNo(l_no).orders[0];
-				Assert.Equal(500m, l_order.exec_qty);
+				Assert.Equal(400m, l_order.exec_qty);
 				Assert.Equal((decimal)Assert.Single(engine().getOrderExecutions(l_order.order_id).Select())["price"], l_order.avg_price);
-				Assert.Equal(l_held - 500m, held());
+				Assert.Equal(l_held - 400m, held());
 			}
 			finally
 			{
@@ -141,14 +141,14 @@ namespace obmeno.Tests
 		[Fact]
 		public void aFillOverTheOrderIsRefusedByItsQuantity()
 		{
-			string l_no = placeSell(500m);
+			string l_no = placeSell(400m);
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderExecution");
 			try
 			{
 				NotFoundAndBssTests.type(l_form.view, "txtOrderNo", l_no);
-				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "1000");
+				NotFoundAndBssTests.type(l_form.view, "txtExecQty", "800");
 				Button l_add = (Button)FrameworkFaultsTests.field(l_form.view, "btnAdd");
-				Assert.Equal("The filled quantity 1000 exceeds the outstanding quantity 500.", Assert.ThrowsAny<AppException>(() => l_add.PerformClick()).Message);
+				Assert.Equal("The filled quantity 800 exceeds the outstanding quantity 400.", Assert.ThrowsAny<AppException>(() => l_add.PerformClick()).Message);
 			}
 			finally
 			{
