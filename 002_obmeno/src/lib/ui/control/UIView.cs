@@ -418,7 +418,17 @@ namespace lib.ui.control
 					return true;
 				}
 			}
-			return base.ProcessDialogKey(a_keyData);
+			// a button clicked by Enter, a Tab that validates the box left: Mono runs them outside the dispatch it
+			// wraps for the mouse, so their error is handed to Application.ThreadException here as a click's is
+			try
+			{
+				return base.ProcessDialogKey(a_keyData);
+			}
+			catch (Exception l_e)
+			{
+				Application.OnThreadException(l_e);
+				return true;
+			}
 		}
 
 		/// <summary>
