@@ -186,22 +186,29 @@ namespace obmeno.ui
 		/// </summary>
 		protected virtual void resetScreen()
 		{
-			this.txtBS.Value = BSFlag.Buy;
 			if (!Library.isEmpty(this.txtProduct.exchangeCode))
 			{
 				this.txtExchange.Value = this.txtProduct.exchangeCode;
 			}
+			this.clearOrder();
+		}
+
+		/// <summary>Side back to buy; no client, product, price or quantity.</summary>
+		private void clearOrder()
+		{
+			this.txtBS.Value = BSFlag.Buy;
 			this.txtCacc.clearText();
 			this.txtProduct.clearText();
 			this.txtPrice.setValue(null);
 			this.txtQty.setValue(null);
 		}
 
-		/// <summary>Lists the side and exchange lookups again.</summary>
+		/// <summary>Lists the side and exchange lookups again and clears the order for the next one (the exchange stays).</summary>
 		protected virtual void retrieveControlData()
 		{
 			this.txtBS.initializeUI();
 			this.txtExchange.initializeUI();
+			this.clearOrder();
 		}
 
 		/// <summary>The exchange follows the product found.</summary>
