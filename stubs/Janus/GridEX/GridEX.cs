@@ -197,17 +197,17 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		/// <summary>A grid of a data set's table moves the table's current row with its own, for the grids of the table's child rows.</summary>
+		/// <summary>The grid moves the current row of its source in the form's binding context with its own, for the form's other controls and the grids of the table's child rows.</summary>
 		protected override void OnCurrentCellChanged(EventArgs e)
 		{
 			base.OnCurrentCellChanged(e);
 			DataSet l_set = m_dataSource as DataSet;
 			DataRowView l_row = (CurrentCell == null || CurrentCell.RowIndex < 0 || CurrentCell.RowIndex >= m_binding.Count) ? null : m_binding[CurrentCell.RowIndex] as DataRowView;
-			if (l_set == null || l_row == null || !l_set.Tables.Contains(m_dataMember) || BindingContext == null)
+			if (l_row == null || (l_set != null && !l_set.Tables.Contains(m_dataMember)) || BindingContext == null)
 			{
 				return;
 			}
-			BindingManagerBase l_manager = BindingContext[l_set, m_dataMember];
+			BindingManagerBase l_manager = BindingContext[m_dataSource, l_set == null ? "" : m_dataMember];
 			for (int i = 0; i < l_manager.Count; i++)
 			{
 				DataRowView l_item = ((CurrencyManager)l_manager).List[i] as DataRowView;
