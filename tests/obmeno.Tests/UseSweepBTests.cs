@@ -53,10 +53,9 @@ namespace obmeno.Tests
 				((TabControl)l_page.Parent).SelectedTab = l_page;
 				Application.DoEvents();
 				DataTable l_cash = (DataTable)l_balance.grid.DataSource;
-				Assert.Equal(1, l_cash.Rows.Count);
-				Assert.Equal("HKD", l_cash.Rows[0]["ccy"]);
-				// other tests move cash: the stand-in's own balance is the one shown
-				Assert.Equal(obmeno.server.ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0001'")[0]["cash_bal"], l_cash.Rows[0]["cash_on_hand"]);
+				// other tests move cash (a fill of a CNY product adds a CNY row): the stand-in's own balance is the one shown
+				Assert.Equal(obmeno.server.ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0001'").Length, l_cash.Rows.Count);
+				Assert.Equal(obmeno.server.ServerData.getTable("cacc_cash").Select("client_acc_id = 'C0001' and ccy = 'HKD'")[0]["cash_bal"], Assert.Single(l_cash.Select("ccy = 'HKD'"))["cash_on_hand"]);
 			}
 			finally
 			{
