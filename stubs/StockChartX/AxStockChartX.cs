@@ -54,6 +54,8 @@ namespace AxSTOCKCHARTXLib
 		private Point m_down;
 		private Point m_mouse = new Point(-1, -1);
 		private int m_line_count;
+		private bool m_panel_added;
+		private bool m_painting;
 		#endregion
 
 		public AxStockChartX()
@@ -133,11 +135,16 @@ namespace AxSTOCKCHARTXLib
 		public void EndInit() { }
 
 		#region panels and series
+		/// <summary>Adds a panel below the others and returns its number; the first one added is panel 0, the one the empty chart shows.</summary>
 		public int AddChartPanel()
 		{
 			lock (m_lock)
 			{
-				m_panel_y1.Add(-1);
+				if (m_panel_added)
+				{
+					m_panel_y1.Add(-1);
+				}
+				m_panel_added = true;
 				return m_panel_y1.Count - 1;
 			}
 		}
@@ -188,6 +195,8 @@ namespace AxSTOCKCHARTXLib
 			{
 				m_series.Clear();
 				m_dates.Clear();
+				m_panel_y1.RemoveRange(1, m_panel_y1.Count - 1);
+				m_panel_added = false;
 				m_objects.RemoveAll(o => o.Type != ObjectType.objStaticText);
 				m_first = 0;
 			}
@@ -594,8 +603,9 @@ namespace AxSTOCKCHARTXLib
 			{
 				BeginInvoke(new Action(Invalidate));
 			}
-			else if (!InvokeRequired)
+			else if (!InvokeRequired && !m_painting)
 			{
+				// what a paint event's handler shows (ShowLastTick) is drawn by that paint, not by another one
 				Invalidate();
 			}
 		}
@@ -746,7 +756,19 @@ namespace AxSTOCKCHARTXLib
 							paintSeries(l_g, l_series, l_r, l_range);
 						}
 						paintObjects(l_g, p, l_r, l_range);
-						PaintEvent?.Invoke(this, new _DStockChartXEvents_PaintEvent(p));
+						try
+						{
+							m_painting = true;
+							PaintEvent?.Invoke(this, new _DStockChartXEvents_PaintEvent(p));
+						}
+						finally
+						{
+							m_painting = false;
+						}
+						foreach (Series l_series in m_series.Where(s => s.Panel == p && s.Visible))
+						{
+							paintLastTick(l_g, l_series, l_r, l_range);
+						}
 					}
 					// the time axis
 					Rectangle l_last = panelBounds(m_panel_y1.Count - 1);
@@ -827,13 +849,17 @@ namespace AxSTOCKCHARTXLib
 						l_prev = l_point;
 					}
 				}
-				double l_tick;
-				if (m_last_tick.TryGetValue(a_series.Name, out l_tick))
-				{
-					float l_y = yOf(l_tick, a_range, a_r);
-					a_g.FillRectangle(Brushes.Yellow, a_r.Right + 1, l_y - 6, 58, 12);
-					a_g.DrawString(l_tick.ToString("F" + Math.Max(0, ScalePrecision)), Font, Brushes.Black, a_r.Right + 2, l_y - 7);
-				}
+			}
+		}
+
+		private void paintLastTick(Graphics a_g, Series a_series, Rectangle a_r, double[] a_range)
+		{
+			double l_tick;
+			if (m_last_tick.TryGetValue(a_series.Name, out l_tick))
+			{
+				float l_y = yOf(l_tick, a_range, a_r);
+				a_g.FillRectangle(Brushes.Yellow, a_r.Right + 1, l_y - 6, 58, 12);
+				a_g.DrawString(l_tick.ToString("F" + Math.Max(0, ScalePrecision)), Font, Brushes.Black, a_r.Right + 2, l_y - 7);
 			}
 		}
 
