@@ -213,6 +213,7 @@ namespace obmeno.server
 			l_data.setValue(PQField.EXCHANGE_CODE, a_quote.exchange);
 			l_data.setValue(PQField.NOMINAL, toText(a_quote.nominal));
 			l_data.setValue(PQField.LAST, toText(a_quote.nominal));
+			l_data.setValue(PQField.DEALING_PRICE, toText(a_quote.nominal));
 			l_data.setValue(PQField.LastQty, toText(a_quote.lastQty));
 			l_data.setValue(PQField.LAST_TIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 			l_data.setValue(PQField.BID, toText(a_quote.nominal - a_quote.spread));
