@@ -150,6 +150,11 @@ namespace lib.ui.control
 			{
 				l_column.Caption = lib.info.ClientInfo.msg(l_column.Caption);
 			}
+			// a column the screen adds itself, captioned by a message key ("$protfolio.lbl.cash.Amount"), shows its message
+			else if (l_column == null && lib.info.ClientInfo.findMessage(lib.info.ClientInfo.CurrentLanguage, e.Column.HeaderText) != null)
+			{
+				e.Column.HeaderText = lib.info.ClientInfo.msg(e.Column.HeaderText);
+			}
 			base.OnColumnAdded(e);
 		}
 
