@@ -59,6 +59,7 @@ namespace obmeno.server
 					check(l_outstanding, a_action.actionCode, l_status);
 					l_order["order_status"] = a_action.actionCode == OrderActionCode.Cancel ? OrderStatus.Cancelled : OrderStatus.Rejected;
 					l_order["outstand_qty"] = 0m;
+					l_order["reject_reason"] = l_input["reject_reason"];
 					break;
 				case OrderActionCode.Update:
 				case OrderActionCode.ConfirmCR:

@@ -350,6 +350,31 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void orderRejectedInOrderProcessKeepsTheReasonTyped()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcess");
+			try
+			{
+				ViewOrderProcess l_view = Assert.IsType<ViewOrderProcess>(l_form.view);
+				field<lib.ui.control.UICombo>(l_view, "txtExchange").Value = "SSE";
+				l_view.performTask(field<UITaskAction>(l_view, "taskGetOrder"));
+
+				OrderReturnInfo l_placed = placeDealerOrder();
+				DSOrders l_shown = field<DSOrders>(l_view, "dsOrders");
+				Assert.True(waitFor(() => l_shown.orders.Count == 1 && l_shown.orders[0].order_id == l_placed.order_id));
+				field<Control>(l_view, "txtRejectOrder").Text = "Price too far";
+				l_view.performTask(field<UITaskAction>(l_view, "taskReject"));
+				DSOrders l_order = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getOrderByNo(l_placed.order_no);
+				Assert.Equal(OrderStatus.Rejected, l_order.orders[0].order_status);
+				Assert.Equal("Price too far", l_order.orders[0].reject_reason);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void orderProcessDemoQueuesAndExecutesTheDealerOrders()
 		{
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcessDemo");
