@@ -13,24 +13,27 @@ namespace obmeno.Tests
 	/// <summary>Keys and sends on the screens as a user meets them: a refusing button pressed by Enter, the executed order sent.</summary>
 	public class KeyPathTests
 	{
-		/// <summary>Enter on the focused Cancel of Bond Order Amend with no order shows the refusal, as the mouse's click does, and the program goes on.</summary>
+		/// <summary>Enter on the focused Cancel of Bond Order Amend with no order, and Enter in its Order No box with an unknown number, show the refusal, as the mouse's click does, and the program goes on.</summary>
 		[Fact]
 		public void enterOnARefusingButtonShowsItsMessageAndTheProgramGoesOn()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.BondOrderAmend");
-			// the program's error handler, as Program.Main sets it
-			ThreadExceptionEventHandler l_handler = delegate (object sender, ThreadExceptionEventArgs e) { Library.errHandle(sender, e.Exception); };
-			Application.ThreadException += l_handler;
 			try
 			{
 				int l_messages = TestSession.messages.Count;
 				FrameworkFaultsTests.pressKey((Control)FrameworkFaultsTests.field(l_form.view, "btnCancel"), Keys.Enter);
 				Assert.Contains("Order No is required", FrameworkFaultsTests.newMessages(l_messages));
+				// Enter in a box whose check refuses the number typed
+				l_messages = TestSession.messages.Count;
+				Control l_orderNo = (Control)FrameworkFaultsTests.field(l_form.view, "txtOrderNo");
+				l_orderNo.Focus();
+				l_orderNo.Text = "ZZZ9";
+				FrameworkFaultsTests.pressKey(l_orderNo, Keys.Enter);
+				Assert.Contains("No record found: ZZZ9", FrameworkFaultsTests.newMessages(l_messages));
 				Assert.True(l_form.Visible && !l_form.IsDisposed);
 			}
 			finally
 			{
-				Application.ThreadException -= l_handler;
 				l_form.Dispose();
 			}
 		}

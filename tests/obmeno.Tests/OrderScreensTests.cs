@@ -359,12 +359,14 @@ namespace obmeno.Tests
 				field<lib.ui.control.UICombo>(l_view, "txtExchange").Value = "SSE";
 				l_view.performTask(field<UITaskAction>(l_view, "taskGetOrder"));
 
-				OrderReturnInfo l_placed = placeDealerOrder();
+				placeDealerOrder();
+				// the dealer takes the first order waiting (another test may have left one)
 				DSOrders l_shown = field<DSOrders>(l_view, "dsOrders");
-				Assert.True(waitFor(() => l_shown.orders.Count == 1 && l_shown.orders[0].order_id == l_placed.order_id));
+				Assert.True(waitFor(() => l_shown.orders.Count == 1));
+				string l_taken = l_shown.orders[0].order_id;
 				field<Control>(l_view, "txtRejectOrder").Text = "Price too far";
 				l_view.performTask(field<UITaskAction>(l_view, "taskReject"));
-				DSOrders l_order = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getOrderByNo(l_placed.order_no);
+				DSOrders l_order = new TradingEngineBridgeImpl(ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getOrderById(l_taken);
 				Assert.Equal(OrderStatus.Rejected, l_order.orders[0].order_status);
 				Assert.Equal("Price too far", l_order.orders[0].reject_reason);
 			}

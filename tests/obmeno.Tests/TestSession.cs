@@ -18,6 +18,8 @@ namespace obmeno.Tests
 			answerMessageBoxes();
 			if (UIMainForm.activeMainForm == null)
 			{
+				// the program's error handler, as Program.Main sets it
+				Application.ThreadException += delegate (object a_sender, System.Threading.ThreadExceptionEventArgs e) { lib.util.Library.errHandle(a_sender, e.Exception); };
 				new LoginTests.TypingStartup("demo", "demo123").startup();
 			}
 			return UIMainForm.activeMainForm;

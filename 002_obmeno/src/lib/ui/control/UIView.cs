@@ -400,28 +400,28 @@ namespace lib.ui.control
 
 		protected override bool ProcessDialogKey(Keys a_keyData)
 		{
-			if (!(ActiveControlIsButtonOrMultiline()))
-			{
-				if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
-				{
-					// a box with key handlers of its own (a product code acted on by Enter) takes the key itself
-					if (hasKeyListener(innermostActiveControl()))
-					{
-						return false;
-					}
-					SelectNextControl(ActiveControl, true, true, true, true);
-					return true;
-				}
-				if (IsFocusPreviousKeyOverridable ? isFocusPreviousKey(a_keyData) : a_keyData == (Keys.Shift | Keys.Enter))
-				{
-					SelectNextControl(ActiveControl, false, true, true, true);
-					return true;
-				}
-			}
-			// a button clicked by Enter, a Tab that validates the box left: Mono runs them outside the dispatch it
-			// wraps for the mouse, so their error is handed to Application.ThreadException here as a click's is
+			// a button clicked by Enter, an Enter or Tab that validates the box left: Mono runs them outside the
+			// dispatch it wraps for the mouse, so their error is handed to Application.ThreadException here as a click's is
 			try
 			{
+				if (!(ActiveControlIsButtonOrMultiline()))
+				{
+					if (IsFocusNextKeyOverridable ? isFocusNextKey(a_keyData) : a_keyData == Keys.Enter)
+					{
+						// a box with key handlers of its own (a product code acted on by Enter) takes the key itself
+						if (hasKeyListener(innermostActiveControl()))
+						{
+							return false;
+						}
+						SelectNextControl(ActiveControl, true, true, true, true);
+						return true;
+					}
+					if (IsFocusPreviousKeyOverridable ? isFocusPreviousKey(a_keyData) : a_keyData == (Keys.Shift | Keys.Enter))
+					{
+						SelectNextControl(ActiveControl, false, true, true, true);
+						return true;
+					}
+				}
 				return base.ProcessDialogKey(a_keyData);
 			}
 			catch (Exception l_e)
