@@ -205,9 +205,9 @@ namespace obmeno.Tests
 			{
 				field<UITaskAction>(l_form.view, "taskRefresh").performAction();
 				DataRow l_call = field<DataSet>(l_form.view, "dataSet").Tables[0].Select("client_acc_code = 'C0004'")[0];
-				// its cash (-150,000 less the buys it has outstanding) is the loan to cover
+				// its cash (-150,000 in the data, less the buys it has outstanding, plus the sells other tests filled) is the loan to cover
 				decimal l_cash = (decimal)l_call["cash"];
-				Assert.True(l_cash <= -150000m);
+				Assert.True(l_cash < 0m);
 				Assert.Equal(-l_cash, l_call["margin_req_amt"]);
 				Assert.True((decimal)l_call["collateral_amt"] > 0);
 				Assert.Equal(Math.Max(0, -l_cash - (decimal)l_call["collateral_amt"]), l_call["margin_call_amt"]);
