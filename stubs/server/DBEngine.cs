@@ -1,7 +1,7 @@
 // Stand-in for the back end's database engine: named queries and statements over the tables in
 // data/. data/queries.tsv maps a query name to its table (and, where given, the columns it returns
 // in their order, "x as y" naming column x y, and, where given, a join "table on key: column, x as y" that adds
-// columns of the row of another table with the same key, "on key=other_key" where the other table names it otherwise); every parameter that names a column of the table is a condition,
+// columns of the row of another table with the same key, "on key=other_key" where the other table names it otherwise; several joins, ";" between); every parameter that names a column of the table is a condition,
 // of equality, or of difference for the parameters named in the query's "other" column, or of the day for a date parameter its "dates" column names ("today=trade_time"); its "where" column, where given, is a condition over the parameters (@name). data/statements.tsv maps a statement name to its table, its action
 // (insert, update, delete) and its key columns. data/control_sets.tsv maps a control key to its
 // tables (comma list, the first is the master) and their key columns.
@@ -154,7 +154,10 @@ namespace obmeno.server
 			}
 			if (l_query.Table.Columns.Contains("join") && !string.IsNullOrEmpty(l_query["join"] as string))
 			{
-				l_table = joinTable(l_table, (string)l_query["join"]);
+				foreach (string l_join in ((string)l_query["join"]).Split(';'))
+				{
+					l_table = joinTable(l_table, l_join);
+				}
 			}
 			if (a_sqlParameters != null)
 			{

@@ -1117,9 +1117,9 @@ namespace obmeno.server
 			foreach (CaccCashMoveInfo l_info in a_infos)
 			{
 				l_info.id = SeqGenerator.next("CASH").ToString();
-				// filed 0 (not approved) in the business unit of its account's site and the system's message batch
+				// filed 0 (not approved) in the business unit of its account's site and the system's message batch, by the user of the session
 				table("cash_moves").Rows.Add(l_info.id, l_info.client_acc_id, l_info.ccy, l_info.tran_type, l_info.amount, "P", l_info.bank_time, l_info.bank_acc_id, l_info.cheque_no, l_info.remark, null, DateTime.Now,
-					null, findClientAcc(l_info.client_acc_id)["site_id"], table("system_setting").Rows[0]["bs_sub_batch"], 0);
+					null, findClientAcc(l_info.client_acc_id)["site_id"], table("system_setting").Rows[0]["bs_sub_batch"], 0, l_info.amount.ToString("N2"), currentUser());
 				if (l_info.status == "A")
 				{
 					approveCaccCash(l_info.id, null);
