@@ -3,11 +3,12 @@
 // PriceQuoteConnector ("LOGIN|user|token" answered "LOGIN|OK" or "LOGIN|FAIL|reason", "SUB|id",
 // "UNSUB|id", "RFQ|id"; quotes "PQ|exchange:product|field=value|...", the full one sent on "SUB" and
 // "RFQ" marked "complete"). The products and their first prices come from data/product.tsv; every
-// second the price of each product moves a spread up or down (or stays), and the products that moved
-// are sent to the clients that subscribe them and kept as the day's ticks (table price_ticks). A quote
-// carries five levels of price depth, the broker queue of the best three levels (order depth, the
-// brokers of table velteVel_brokers) and the last ten trades (ticker), each trade under the field
-// names of the ticker dialects that the screens read. A price that leaves the VCM band around its
+// second the price of each product moves a spread up or down (or stays; the bid, a spread below, stays
+// above zero), and the products that moved are sent to the clients that subscribe them and kept as the
+// day's ticks (table price_ticks). A quote carries five levels of price depth (bids above zero), the
+// broker queue of the best three levels (order depth, the brokers of table velteVel_brokers) and the
+// last ten trades (ticker), each trade under the field names of the ticker dialects that the screens
+// read. A price that leaves the VCM band around its
 // reference (the price at the start of its five-minute window) triggers the volatility control
 // mechanism: a VCM broadcast (obmeno.pricefeed.VCM) and a five-minute cooling-off; the band is narrower
 // than an exchange's so that a session sees triggers.
@@ -135,7 +136,7 @@ namespace obmeno.server
 						l_step = s_random.Next(3) - 1;
 						l_quote.lastQty = l_quote.lot * (1 + s_random.Next(5));
 					}
-					if (l_step == 0 || l_quote.nominal + l_step * l_quote.spread <= 0)
+					if (l_step == 0 || l_quote.nominal + l_step * l_quote.spread <= l_quote.spread)
 					{
 						continue;
 					}
@@ -235,7 +236,10 @@ namespace obmeno.server
 			ArrayList l_asks = new ArrayList();
 			for (int i = 0; i < 5; i++)
 			{
-				l_bids.Add(toDepth(a_quote, a_quote.nominal - (i + 1) * a_quote.spread, 10 + 5 * i, 3 + i));
+				if (a_quote.nominal - (i + 1) * a_quote.spread > 0)
+				{
+					l_bids.Add(toDepth(a_quote, a_quote.nominal - (i + 1) * a_quote.spread, 10 + 5 * i, 3 + i));
+				}
 				l_asks.Add(toDepth(a_quote, a_quote.nominal + i * a_quote.spread, 8 + 4 * i, 2 + i));
 			}
 			l_data.setValueList(PQFieldList.BID, l_bids);
@@ -274,7 +278,7 @@ namespace obmeno.server
 				}
 			}
 			ArrayList l_queue = new ArrayList();
-			for (int i = 0; i < 3 && l_brokers.Count > 0; i++)
+			for (int i = 0; i < 3 && i < a_levels.Count && l_brokers.Count > 0; i++)
 			{
 				PriceQuoteData l_level = (PriceQuoteData)a_levels[i];
 				int l_orders = Library.toInt(l_level.getValue(PQField.NUMBER_OF_ORDERS));

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Dapfor.Net.Data;
+using Dapfor.Net.Formats;
 
 namespace obmeno.common.DapforBusinessData
 {
@@ -100,11 +101,13 @@ namespace obmeno.common.DapforBusinessData
 		}
 
 		/// <summary>Last less the previous close; 0 while either is unknown.</summary>
+		[Format("0.###")]
 		public double Change
 		{
 			get { return _Last != 0 && _Close != 0 ? _Last - _Close : 0; }
 		}
 
+		[Format("0.## '%'")]
 		public double ChangePercent
 		{
 			get { return _Close != 0 ? Change / _Close * 100 : 0; }
