@@ -62,6 +62,7 @@ namespace obmeno.ui
 			this.UIFlowLayout.SetFlowBreak(this.txtEngName, true);
 			this.UIFlowLayout.Controls.Add(this.txtJapName);
 			this.Controls.Add(this.UIFlowLayout);
+			this.Size = new System.Drawing.Size(528, 160);
 			this.datasetControl.DataSetSaveBefore += this.datasetControl_DataSetSaveBefore;
 			this.datasetControl.DataSetKeySearchBefore += this.datasetControl_DataSetKeySearchBefore;
 			this.datasetControl.DataSetClearAfter += this.datasetControl_DataSetClearAfter;

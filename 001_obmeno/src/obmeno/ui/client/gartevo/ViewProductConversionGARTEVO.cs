@@ -88,6 +88,7 @@ namespace obmeno.ui.client.gartevo
             this.Controls.Add(this.preview);
             this.Controls.Add(this.confirm);
             this.Name = "ViewProductConversionGARTEVO";
+            this.Size = new System.Drawing.Size(280, 105);
             this.ResumeLayout(false);
         }
 
