@@ -306,6 +306,8 @@ namespace obmeno.server
 			// the same volume and orders under the names of the BSMART detail's sizes, "volume(orders)"
 			l_item.setValue(PQField.NominalQty, l_item.getValue(PQField.VOLUME));
 			l_item.setValue(PQField.NominalQtyAsicode, l_item.getValue(PQField.NUMBER_OF_ORDERS));
+			// and the volume as the qty of a level that SP Price Depth shows
+			l_item.setValue(PQField.qty, l_item.getValue(PQField.VOLUME));
 			return l_item;
 		}
 

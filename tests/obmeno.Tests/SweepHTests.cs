@@ -1,0 +1,74 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using lib.ui.form;
+using obmeno.ui.sp;
+using Xunit;
+
+namespace obmeno.Tests
+{
+	/// <summary>Screens of the Products and Futures and Options menus, opened from the function list as a user opens them.</summary>
+	public class SweepHTests
+	{
+		/// <summary>Product Japanese Names opens large enough to show its Japanese name box.</summary>
+		[Fact]
+		public void productJapaneseNamesShowsItsJapaneseNameBox()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductJapName");
+			try
+			{
+				Control l_field = l_form.view.Controls.Find("txtJapName", true)[0];
+				Assert.True(l_field.Bottom <= l_field.Parent.ClientSize.Height, "the Japanese name box lies below the window's edge");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Product Conversion opens large enough to show its product box and Confirm button.</summary>
+		[Fact]
+		public void productConversionShowsItsConfirmButton()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductConversionGARTEVO");
+			try
+			{
+				Control l_confirm = l_form.view.Controls.Find("confirm", true)[0];
+				Control l_product = l_form.view.Controls.Find("fromProductCode", true)[0];
+				Assert.True(l_confirm.Right <= l_form.view.ClientSize.Width && l_product.Right <= l_form.view.ClientSize.Width, "the product box or Confirm lies beyond the window's edge");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>SP Price Depth, given a product as the quote list's Price Depth gives it, shows the bids falling and the asks rising, each with its qty.</summary>
+		[Fact]
+		public void spPriceDepthShowsBidsAndAsksWithTheirQty()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("SP.PriceDepth");
+			try
+			{
+				ViewSPPriceDepth l_view = Assert.IsType<ViewSPPriceDepth>(l_form.view);
+				l_view.setProduct("HKF", "HSIF7");
+				ViewSPPriceDepth.PriceQuoteH l_price = (ViewSPPriceDepth.PriceQuoteH)l_view.gridH.Rows[0].DataObject;
+				ViewSPPriceDepth.PriceQuoteH l_qty = (ViewSPPriceDepth.PriceQuoteH)l_view.gridH.Rows[1].DataObject;
+				for (int i = 0; i < 100 && (string.IsNullOrEmpty(l_price.bid2) || string.IsNullOrEmpty(l_price.ask2)); i++)
+				{
+					Application.DoEvents();
+					Thread.Sleep(50);
+				}
+				Assert.True(decimal.Parse(l_price.bid1) > decimal.Parse(l_price.bid2), "bids " + l_price.bid1 + ", " + l_price.bid2);
+				Assert.True(decimal.Parse(l_price.ask1) < decimal.Parse(l_price.ask2), "asks " + l_price.ask1 + ", " + l_price.ask2);
+				Assert.True(decimal.Parse(l_price.bid1) < decimal.Parse(l_price.ask1), "bid " + l_price.bid1 + ", ask " + l_price.ask1);
+				Assert.False(string.IsNullOrEmpty(l_qty.bid1));
+				Assert.False(string.IsNullOrEmpty(l_qty.ask1));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+	}
+}
