@@ -70,5 +70,21 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>SP Price Quote List captions its strike column (its style's key is strike_Price, the column's id strike_price).</summary>
+		[Fact]
+		public void spPriceQuoteListCaptionsItsStrikeColumn()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("SP.PriceQuoteList");
+			try
+			{
+				ViewSPPriceQuoteList l_view = Assert.IsType<ViewSPPriceQuoteList>(l_form.view);
+				Assert.Equal("Strike", l_view.grid.Headers[0]["strike_price"].Name);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

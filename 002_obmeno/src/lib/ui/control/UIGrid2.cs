@@ -122,10 +122,10 @@ namespace lib.ui.control
 			this.RowSelector.Visible = m_gridAttribute.showRowHeaders;
 			if (this.Headers.Count > 0)
 			{
-				// a designer's header takes the styles' captions for the columns it names only by their id
+				// a designer's header takes the styles' captions for the columns it names only by their id (in any case)
 				foreach (UIGridColumnStyle l_style in m_gridAttribute.columnStyles)
 				{
-					Column l_named = string.IsNullOrEmpty(l_style.key ?? l_style.DataMember) ? null : this.Headers[0][l_style.key ?? l_style.DataMember];
+					Column l_named = string.IsNullOrEmpty(l_style.key ?? l_style.DataMember) ? null : System.Linq.Enumerable.FirstOrDefault(this.Headers[0].Columns, c => string.Equals(c.Id, l_style.key ?? l_style.DataMember, StringComparison.OrdinalIgnoreCase));
 					if (l_named != null && (l_named.Name == null || l_named.Name == l_named.Id) && l_style.headerText != null)
 					{
 						l_named.Name = l_style.getCaption();
