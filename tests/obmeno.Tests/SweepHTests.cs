@@ -86,5 +86,33 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>SP Price Quote List, given a product as a drop from the product tree gives it, shows its day high, day low, volume and total volume.</summary>
+		[Fact]
+		public void spPriceQuoteListShowsTheDayHighLowAndVolumes()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("SP.PriceQuoteList");
+			try
+			{
+				ViewSPPriceQuoteList l_view = Assert.IsType<ViewSPPriceQuoteList>(l_form.view);
+				typeof(ViewSPPriceQuoteList).GetMethod("addProduct", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(string), typeof(int) }, null)
+					.Invoke(l_view, new object[] { "HKF:HSIF7", 0 });
+				PriceQuoteCalnoDorer l_quote = (PriceQuoteCalnoDorer)l_view.grid.Rows[0].DataObject;
+				for (int i = 0; i < 100 && string.IsNullOrEmpty(l_quote.bid); i++)
+				{
+					Application.DoEvents();
+					Thread.Sleep(50);
+				}
+				Assert.NotEqual("", l_quote.bid);
+				Assert.False(string.IsNullOrEmpty(l_quote.high), "day high");
+				Assert.False(string.IsNullOrEmpty(l_quote.low), "day low");
+				Assert.False(string.IsNullOrEmpty(l_quote.vol), "total volume");
+				Assert.False(string.IsNullOrEmpty(l_quote.last_vol), "volume");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
