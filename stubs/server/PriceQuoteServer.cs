@@ -228,7 +228,7 @@ namespace obmeno.server
 			l_data.setValue(PQField.DAYVOLUME, toText(a_quote.volume));
 			l_data.setValue(PQField.DayTurnover, toText(a_quote.turnover));
 			// the same figures under the names that the quote lists and the monitor read
-			foreach (PQField[] l_field in new PQField[][] { new PQField[] { PQField.BUY_PRICE, PQField.BID }, new PQField[] { PQField.SELL_PRICE, PQField.Ask }, new PQField[] { PQField.BUY_VOLUME, PQField.BidVol }, new PQField[] { PQField.SELL_VOLUME, PQField.AskVol }, new PQField[] { PQField.LAST_DONE_PRICE, PQField.LAST }, new PQField[] { PQField.LastPrice, PQField.LAST }, new PQField[] { PQField.LAST_DONE_VOLUME, PQField.LastQty }, new PQField[] { PQField.Previous_Close_Price, PQField.PrevClose }, new PQField[] { PQField.Close, PQField.PrevClose }, new PQField[] { PQField.Highest_Price, PQField.DayHigh }, new PQField[] { PQField.Lowest_Price, PQField.DayLow }, new PQField[] { PQField.Opening_Price, PQField.DayOpen }, new PQField[] { PQField.Open, PQField.DayOpen } })
+			foreach (PQField[] l_field in new PQField[][] { new PQField[] { PQField.BUY_PRICE, PQField.BID }, new PQField[] { PQField.SELL_PRICE, PQField.Ask }, new PQField[] { PQField.BUY_VOLUME, PQField.BidVol }, new PQField[] { PQField.SELL_VOLUME, PQField.AskVol }, new PQField[] { PQField.LAST_DONE_PRICE, PQField.LAST }, new PQField[] { PQField.LastPrice, PQField.LAST }, new PQField[] { PQField.LAST_DONE_VOLUME, PQField.LastQty }, new PQField[] { PQField.Previous_Close_Price, PQField.PrevClose }, new PQField[] { PQField.Close, PQField.PrevClose }, new PQField[] { PQField.Highest_Price, PQField.DayHigh }, new PQField[] { PQField.Lowest_Price, PQField.DayLow }, new PQField[] { PQField.Opening_Price, PQField.DayOpen }, new PQField[] { PQField.Open, PQField.DayOpen }, new PQField[] { PQField.high, PQField.DayHigh }, new PQField[] { PQField.low, PQField.DayLow }, new PQField[] { PQField.Vol, PQField.DAYVOLUME }, new PQField[] { PQField.LastVol, PQField.LastQty } })
 			{
 				l_data.setValue(l_field[0], l_data.getValue(l_field[1]));
 			}
@@ -310,6 +310,8 @@ namespace obmeno.server
 			// the same volume and orders under the names of the BSMART detail's sizes, "volume(orders)"
 			l_item.setValue(PQField.NominalQty, l_item.getValue(PQField.VOLUME));
 			l_item.setValue(PQField.NominalQtyAsicode, l_item.getValue(PQField.NUMBER_OF_ORDERS));
+			// and the volume as the qty of a level that SP Price Depth shows
+			l_item.setValue(PQField.qty, l_item.getValue(PQField.VOLUME));
 			return l_item;
 		}
 
