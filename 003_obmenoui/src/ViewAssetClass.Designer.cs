@@ -60,6 +60,7 @@ namespace obmeno.ui
 			this.UIFlowLayout.SetFlowBreak(this.checkBox_NonPhysical, true);
 			this.UIFlowLayout.Controls.Add(this.checkBox_Optionable);
 			this.Controls.Add(this.UIFlowLayout);
+			this.Size = new System.Drawing.Size(360, 170);
 		}
 	}
 }

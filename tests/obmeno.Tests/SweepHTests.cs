@@ -10,15 +10,18 @@ namespace obmeno.Tests
 	/// <summary>Screens of the Products and Futures and Options menus, opened from the function list as a user opens them.</summary>
 	public class SweepHTests
 	{
-		/// <summary>Product Japanese Names opens large enough to show its Japanese name box.</summary>
-		[Fact]
-		public void productJapaneseNamesShowsItsJapaneseNameBox()
+		/// <summary>Product Japanese Names and Asset Classes open large enough to show their last box.</summary>
+		[Theory]
+		[InlineData("MTS.ProductJapName", "txtJapName")]
+		[InlineData("MTS.AssetClass", "txtDescr")]
+		public void productJapaneseNamesShowsItsJapaneseNameBox(string a_function, string a_box)
 		{
-			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductJapName");
+			UIFunctionForm l_form = FrameworkFaultsTests.open(a_function);
 			try
 			{
-				Control l_field = l_form.view.Controls.Find("txtJapName", true)[0];
-				Assert.True(l_field.Bottom <= l_field.Parent.ClientSize.Height, "the Japanese name box lies below the window's edge");
+				Control l_field = l_form.view.Controls.Find(a_box, true)[0];
+				Assert.True(l_field.Bottom <= l_field.Parent.ClientSize.Height, "the box lies below the window's edge");
+				Assert.True(l_field.Parent.Right <= l_form.view.ClientSize.Width, "the box lies beyond the window's edge");
 			}
 			finally
 			{
