@@ -1,6 +1,7 @@
 // Stand-in for the back end's broadcast centre: listens on the streaming port of the settings
 // (Host.BROADCAST, on this machine) and sends each message to every connected client that one of
-// its filters passes; a client that has sent no filters (SocketConnector.refreshBroadcastReceiverFilter) gets every message.
+// its filters passes; a client that has sent no filters (SocketConnector.refreshBroadcastReceiverFilter) gets every message,
+// and so does one whose new filters are still on the socket.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,7 +33,8 @@ namespace obmeno.server
 			}
 		}
 
-		/// <summary>Keeps the last filter array that the client sent; other frames are left aside.</summary>
+		/// <summary>Keeps the last filter array that the client sent; other frames are left aside. While a frame is read
+		/// the client has no filters (null), and so gets every message (passes).</summary>
 		private void readFilters(TcpClient a_client)
 		{
 			try
@@ -41,22 +43,25 @@ namespace obmeno.server
 				BinaryReader l_reader = new BinaryReader(l_in);
 				while (true)
 				{
-					byte[] l_data = l_reader.ReadBytes(l_reader.ReadInt32());
-					object l_frame;
+					int l_length = l_reader.ReadInt32();
+					StreamingFilter[] l_kept;
+					lock (m_clients)
+					{
+						m_filters.TryGetValue(a_client, out l_kept);
+						m_filters[a_client] = null;
+					}
+					byte[] l_data = l_reader.ReadBytes(l_length);
+					object l_frame = null;
 					try
 					{
 						l_frame = new BinaryFormatter().Deserialize(new MemoryStream(l_data));
 					}
 					catch (System.Runtime.Serialization.SerializationException)
 					{
-						continue;
 					}
-					if (l_frame is StreamingFilter[])
+					lock (m_clients)
 					{
-						lock (m_clients)
-						{
-							m_filters[a_client] = (StreamingFilter[])l_frame;
-						}
+						m_filters[a_client] = l_frame is StreamingFilter[] ? (StreamingFilter[])l_frame : l_kept;
 					}
 				}
 			}
@@ -73,7 +78,8 @@ namespace obmeno.server
 		private bool passes(TcpClient a_client, StreamingMessage a_message)
 		{
 			StreamingFilter[] l_filters;
-			if (!m_filters.TryGetValue(a_client, out l_filters))
+			// filters still on their way (a frame not yet read) are not to miss a message sent after them
+			if (a_client.Available > 0 || !m_filters.TryGetValue(a_client, out l_filters) || l_filters == null)
 			{
 				return true;
 			}

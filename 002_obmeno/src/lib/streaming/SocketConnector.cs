@@ -85,6 +85,8 @@ namespace lib.streaming
 		{
 			m_closing = false;
 			m_client = new TcpClient();
+			// a frame goes out as it is written: else its data waits for the ack of its length (filters arrive late)
+			m_client.NoDelay = true;
 			m_client.Connect(hostName, portNo);
 			TcpClient l_client = m_client;
 			m_reader = new Thread(delegate () { readMessages(l_client); });
