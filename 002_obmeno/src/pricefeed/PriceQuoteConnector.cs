@@ -289,6 +289,11 @@ namespace obmeno.pricefeed
 				{
 					send("SUB|" + l_id);
 				}
+				else
+				{
+					// subscribed already for another receiver: the full quote again, else the new one waits for the next change
+					send("RFQ|" + l_id);
+				}
 			}
 		}
 
