@@ -168,6 +168,8 @@ namespace obmeno.Tests
 				l_form.Show();
 				Control l_view = l_form.view;
 				l_view.Controls.Find("cmbCacc", true)[0].Text = "C0002";
+				// the buys that other tests left outstanding hold C0002's cash, and a bid beyond it is refused
+				TestSession.cancelOutstanding("client_acc_id = 'C0002' and bs_flag = 'B'");
 				typeAndLeave(l_view.Controls.Find("txtProduct", true)[0], "TCH380A7");
 				DataTable l_ladder = (DataTable)((Dapfor.Net.Ui.Grid)l_view.Controls.Find("gridMarketDepth", true)[0]).DataSource;
 				waitFor(() => l_ladder.Select("bid_qty > 0").Length > 0);
