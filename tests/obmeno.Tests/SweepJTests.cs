@@ -22,5 +22,21 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Margin Call Journal: the column of the number of calls sent shows a text, not its key.</summary>
+		[Fact]
+		public void marginCallJournalNamesItsCallCountColumn()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.MarginCallJournal");
+			try
+			{
+				UIGrid l_grid = (UIGrid)l_form.view.Controls.Find("gridCacc", true)[0];
+				Assert.Equal("Margin Call Count", l_grid.RootTable.Columns["margin_call_cnt"].Caption);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
