@@ -88,5 +88,23 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Batch Activate SW-CR: Refresh lists the accounts under headers in words.</summary>
+		[Fact]
+		public void batchActivationHeadsTheAccountsInWords()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.BatchActivateSWToken");
+			try
+			{
+				((Button)FrameworkFaultsTests.field(l_form.view, "btnRefresh")).PerformClick();
+				Dapfor.Net.Ui.Header l_header = ((Dapfor.Net.Ui.Grid)l_form.view.Controls.Find("gridClientAcc", true)[0]).Headers[0];
+				Assert.Equal("Email", l_header["email"].Name);
+				Assert.Equal("Open Date", l_header["open_date"].Name);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }
