@@ -37,6 +37,8 @@ namespace obmeno.ui.view
 			viewProductWithdrawDetail1.tableData.Columns.Add("selectedBracnh", typeof(string));
 			viewProductWithdrawDetail1.Dock = DockStyle.Fill;
 			XPTabPage1.Controls.Add(viewProductWithdrawDetail1);
+			// placed after the form set its view up: the detail binds its grid to its rows itself
+			viewProductWithdrawDetail1.ensureInitialized();
 			uiGridInProgress.Dock = DockStyle.Fill;
 			XPTabPage3.Controls.Add(uiGridInProgress);
 			tabInit.TabPages.Add(XPTabPage1);
