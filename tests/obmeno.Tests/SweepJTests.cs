@@ -7,31 +7,17 @@ namespace obmeno.Tests
 	/// <summary>Portfolio and Margin and Risk screens, opened from the function list and used as a user does.</summary>
 	public class SweepJTests
 	{
-		/// <summary>Product Position Summary (CONVOY): the column of the number of accounts shows a text, not its key.</summary>
-		[Fact]
-		public void convoyPositionSummaryNamesItsAccountCountColumn()
+		/// <summary>Product Position Summary (CONVOY) and Margin Call Journal: the count columns show a text, not their key.</summary>
+		[Theory]
+		[InlineData("MTS.ProductPositionSummaryCONVOY", "gridData", "cacc_count", "No. of Accounts")]
+		[InlineData("MTS.MarginCallJournal", "gridCacc", "margin_call_cnt", "Margin Call Count")]
+		public void countColumnsShowTheirTexts(string a_function, string a_grid, string a_column, string a_text)
 		{
-			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductPositionSummaryCONVOY");
+			UIFunctionForm l_form = FrameworkFaultsTests.open(a_function);
 			try
 			{
-				UIGrid l_grid = (UIGrid)l_form.view.Controls.Find("gridData", true)[0];
-				Assert.Equal("No. of Accounts", l_grid.RootTable.Columns["cacc_count"].Caption);
-			}
-			finally
-			{
-				l_form.Dispose();
-			}
-		}
-
-		/// <summary>Margin Call Journal: the column of the number of calls sent shows a text, not its key.</summary>
-		[Fact]
-		public void marginCallJournalNamesItsCallCountColumn()
-		{
-			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.MarginCallJournal");
-			try
-			{
-				UIGrid l_grid = (UIGrid)l_form.view.Controls.Find("gridCacc", true)[0];
-				Assert.Equal("Margin Call Count", l_grid.RootTable.Columns["margin_call_cnt"].Caption);
+				UIGrid l_grid = (UIGrid)l_form.view.Controls.Find(a_grid, true)[0];
+				Assert.Equal(a_text, l_grid.RootTable.Columns[a_column].Caption);
 			}
 			finally
 			{
