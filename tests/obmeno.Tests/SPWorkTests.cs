@@ -170,6 +170,13 @@ namespace obmeno.Tests
 				l_view.Controls.Find("cmbCacc", true)[0].Text = "C0002";
 				// the buys that other tests left outstanding hold C0002's cash, and a bid beyond it is refused
 				TestSession.cancelOutstanding("client_acc_id = 'C0002' and bs_flag = 'B'");
+				// the quote walks a cent a second and the engine fills a bid at the data's ask (8.40): the quote starts again from the data's 8.30
+				System.Collections.IDictionary l_quotes = (System.Collections.IDictionary)typeof(obmeno.server.PriceQuoteServer).GetField("s_quotes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+				lock (l_quotes)
+				{
+					object l_quote = l_quotes["HKEX:TCH380A7"];
+					l_quote.GetType().GetField("nominal").SetValue(l_quote, 8.30m);
+				}
 				typeAndLeave(l_view.Controls.Find("txtProduct", true)[0], "TCH380A7");
 				DataTable l_ladder = (DataTable)((Dapfor.Net.Ui.Grid)l_view.Controls.Find("gridMarketDepth", true)[0]).DataSource;
 				waitFor(() => l_ladder.Select("bid_qty > 0").Length > 0);
