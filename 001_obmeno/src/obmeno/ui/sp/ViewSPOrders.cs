@@ -3,15 +3,18 @@ using System.Data;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
 using lib.service;
+using lib.streaming;
 using lib.ui.control;
 using obmeno.info;
 using obmeno.order;
+using obmeno.streaming;
 
 namespace obmeno.ui.sp
 {
 	/// <summary>
 	/// The outstanding orders of one client account. Orders are cancelled, held (inactivated) or released
-	/// (activated) through the trading engine: the selected ones, or all of them.
+	/// (activated) through the trading engine: the selected ones, or all of them. The account's order broadcasts
+	/// read the list again.
 	/// </summary>
 	public class ViewSPOrders : UIView
 	{
@@ -19,10 +22,13 @@ namespace obmeno.ui.sp
 		public DSOrders dsOrders = new DSOrders();
 
 		private string m_clientAccId;
+		private BroadcastReceiver m_receiver = new BroadcastReceiver();
 
 		public ViewSPOrders()
 		{
 			InitializeComponent();
+			m_receiver.MessageReceived += delegate { setOrders(m_clientAccId, tradingEngine().getCaccOutstandOrders(m_clientAccId)); };
+			this.Disposed += delegate { m_receiver.Dispose(); };
 		}
 
 		#region public method
@@ -40,6 +46,11 @@ namespace obmeno.ui.sp
 				dsOrders.orders.Merge(a_table, false, MissingSchemaAction.Ignore);
 			}
 			grid.DataSource = dsOrders.orders;
+			// the filter goes to the server with the portfolio's refresh of the broadcast filter
+			ClientPortfolioOrderFilter l_filter = new ClientPortfolioOrderFilter(false);
+			l_filter.setManagedCacc(new string[] { a_cacc_id });
+			m_receiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			m_receiver.setFilter(l_filter, false);
 		}
 
 		public void cancelOrder()
@@ -57,7 +68,7 @@ namespace obmeno.ui.sp
 			inactivateOrders(grid.getSelectedRows(), false);
 		}
 
-		/// <summary>Cancels the orders a_rows, or with a_all every order of the list.</summary>
+		/// <summary>Cancels the orders a_rows, or with a_all every outstanding order of the list.</summary>
 		public void cancelOrders(DataRow[] a_rows, bool a_all)
 		{
 			foreach (DataRow l_row in rows(a_rows, a_all))
@@ -69,13 +80,13 @@ namespace obmeno.ui.sp
 			}
 		}
 
-		/// <summary>Releases the held orders a_rows, or with a_all every order of the list.</summary>
+		/// <summary>Releases the held orders a_rows, or with a_all every outstanding order of the list.</summary>
 		public void activateOrders(DataRow[] a_rows, bool a_all)
 		{
 			setHold(rows(a_rows, a_all), "N");
 		}
 
-		/// <summary>Holds the orders a_rows, or with a_all every order of the list, so they are not sent on.</summary>
+		/// <summary>Holds the orders a_rows, or with a_all every outstanding order of the list, so they are not sent on.</summary>
 		public void inactivateOrders(DataRow[] a_rows, bool a_all)
 		{
 			setHold(rows(a_rows, a_all), "Y");
@@ -92,7 +103,7 @@ namespace obmeno.ui.sp
 		{
 			if (a_all)
 			{
-				return dsOrders.orders.Select();
+				return Array.FindAll(dsOrders.orders.Select(), delegate(DataRow r) { return OrderStatus.isOutstanding(Convert.ToString(r["order_status"])); });
 			}
 			return a_rows ?? new DataRow[0];
 		}

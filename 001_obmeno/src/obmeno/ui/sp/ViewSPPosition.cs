@@ -3,9 +3,12 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
+using lib.service;
+using lib.streaming;
 using lib.ui.control;
 using lib.util;
 using obmeno.info;
+using obmeno.order;
 using obmeno.pricefeed;
 
 namespace obmeno.ui.sp
@@ -13,7 +16,7 @@ namespace obmeno.ui.sp
 	/// <summary>
 	/// The futures and options positions of one client account (previous quantity, today's long and short,
 	/// net quantity). With price updates enabled it keeps the products' nominal, bid and ask prices, which the
-	/// portfolio's summary reads.
+	/// portfolio's summary reads. The account's trades and product and cash moves read the positions again.
 	/// </summary>
 	public class ViewSPPosition : UIView
 	{
@@ -25,10 +28,13 @@ namespace obmeno.ui.sp
 
 		private bool m_priceUpdate;
 		private string m_clientAccId;
+		private BroadcastReceiver m_receiver = new BroadcastReceiver();
 
 		public ViewSPPosition()
 		{
 			InitializeComponent();
+			m_receiver.MessageReceived += delegate { setPortfolio(m_clientAccId, (DataTable)((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccTradingEngineData(m_clientAccId, new string[] { Constant.RelNames.cacc_product_future_pos })[Constant.RelNames.cacc_product_future_pos]); };
+			this.Disposed += delegate { m_receiver.Dispose(); };
 		}
 
 		#region public method
@@ -50,6 +56,11 @@ namespace obmeno.ui.sp
 			tablePortfolio = a_table;
 			grid.DataSource = a_table;
 			refreshPrices();
+			// the filter goes to the server with the portfolio's refresh of the broadcast filter
+			obmeno.streaming.ClientPortfolioFilter l_filter = new obmeno.streaming.ClientPortfolioFilter();
+			l_filter.client_acc_id = a_cacc_id;
+			m_receiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			m_receiver.setFilter(l_filter, false);
 		}
 		#endregion
 

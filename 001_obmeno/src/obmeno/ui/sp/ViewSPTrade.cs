@@ -2,12 +2,17 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
+using lib.service;
+using lib.streaming;
 using lib.ui.control;
+using obmeno.info;
+using obmeno.order;
 
 namespace obmeno.ui.sp
 {
 	/// <summary>
-	/// The trades of one client account, a row a trade with its bought or sold quantity.
+	/// The trades of one client account, a row a trade with its bought or sold quantity. The account's trade
+	/// broadcasts read them again.
 	/// </summary>
 	public class ViewSPTrade : UIView
 	{
@@ -15,10 +20,13 @@ namespace obmeno.ui.sp
 		public DataTable tableTrades;
 
 		private string m_clientAccId;
+		private BroadcastReceiver m_receiver = new BroadcastReceiver();
 
 		public ViewSPTrade()
 		{
 			InitializeComponent();
+			m_receiver.MessageReceived += delegate { setTrades(m_clientAccId, (DataTable)((ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine)).getCaccTradingEngineData(m_clientAccId, new string[] { Constant.RelNames.cacc_trades_detail })[Constant.RelNames.cacc_trades_detail]); };
+			this.Disposed += delegate { m_receiver.Dispose(); };
 		}
 
 		#region public method
@@ -32,6 +40,11 @@ namespace obmeno.ui.sp
 			m_clientAccId = a_cacc_id;
 			tableTrades = a_table;
 			grid.DataSource = a_table;
+			// the filter goes to the server with the portfolio's refresh of the broadcast filter
+			obmeno.streaming.ClientPortfolioFilter l_filter = new obmeno.streaming.ClientPortfolioFilter();
+			l_filter.client_acc_id = a_cacc_id;
+			m_receiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
+			m_receiver.setFilter(l_filter, false);
 		}
 		#endregion
 
