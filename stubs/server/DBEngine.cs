@@ -167,6 +167,11 @@ namespace obmeno.server
 					{
 						l_table = new DataView(l_table, plainCondition(l_replace.Value, l_conditions), null, DataViewRowState.CurrentRows).ToTable();
 					}
+					// a last_count keeps that many of the last rows (the newest of a table kept in the order of time)
+					while (l_replace.Key == "last_count" && l_table.Rows.Count > Convert.ToInt32(l_replace.Value))
+					{
+						l_table.Rows.RemoveAt(0);
+					}
 				}
 			}
 			string l_columns = l_query["columns"] as string;

@@ -183,7 +183,7 @@ namespace obmeno.server
 				+ ",QUOTE_TIME=" + (long)(a_start.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalMilliseconds;
 		}
 
-		/// <summary>Keeps each trade of the moves in table price_ticks (product_id, quote_time, price, volume): the day's history that the charts read.</summary>
+		/// <summary>Keeps each trade of the moves in table price_ticks (product_id, quote_time, price, volume, trade_time as the trade ticker shows it): the day's history that the charts and the trade ticker read.</summary>
 		private static void recordTicks(List<PriceQuoteData> a_changed)
 		{
 			DataTable l_ticks = ServerData.getTable("price_ticks");
@@ -191,7 +191,7 @@ namespace obmeno.server
 			{
 				foreach (PriceQuoteData l_data in a_changed)
 				{
-					l_ticks.Rows.Add(l_data.product_id, DateTime.Now, Library.toDecimal(l_data.getValue(PQField.NOMINAL)), Library.toDecimal(l_data.getValue(PQField.LastQty)));
+					l_ticks.Rows.Add(l_data.product_id, DateTime.Now, Library.toDecimal(l_data.getValue(PQField.NOMINAL)), Library.toDecimal(l_data.getValue(PQField.LastQty)), l_data.getValue(PQField.TradeTime).Substring(11));
 				}
 				l_ticks.AcceptChanges();
 			}
@@ -227,8 +227,8 @@ namespace obmeno.server
 			l_data.setValue(PQField.PrevClose, toText(a_quote.prevClose));
 			l_data.setValue(PQField.DAYVOLUME, toText(a_quote.volume));
 			l_data.setValue(PQField.DayTurnover, toText(a_quote.turnover));
-			// the same figures under the names that the quote lists and the monitor read
-			foreach (PQField[] l_field in new PQField[][] { new PQField[] { PQField.BUY_PRICE, PQField.BID }, new PQField[] { PQField.SELL_PRICE, PQField.Ask }, new PQField[] { PQField.BUY_VOLUME, PQField.BidVol }, new PQField[] { PQField.SELL_VOLUME, PQField.AskVol }, new PQField[] { PQField.LAST_DONE_PRICE, PQField.LAST }, new PQField[] { PQField.LastPrice, PQField.LAST }, new PQField[] { PQField.LAST_DONE_VOLUME, PQField.LastQty }, new PQField[] { PQField.Previous_Close_Price, PQField.PrevClose }, new PQField[] { PQField.Close, PQField.PrevClose }, new PQField[] { PQField.Highest_Price, PQField.DayHigh }, new PQField[] { PQField.Lowest_Price, PQField.DayLow }, new PQField[] { PQField.Opening_Price, PQField.DayOpen }, new PQField[] { PQField.Open, PQField.DayOpen }, new PQField[] { PQField.high, PQField.DayHigh }, new PQField[] { PQField.low, PQField.DayLow }, new PQField[] { PQField.Vol, PQField.DAYVOLUME }, new PQField[] { PQField.LastVol, PQField.LastQty } })
+			// the same figures under the names that the quote lists and the monitor read, and the last trade's under those of the trade ticker
+			foreach (PQField[] l_field in new PQField[][] { new PQField[] { PQField.BUY_PRICE, PQField.BID }, new PQField[] { PQField.SELL_PRICE, PQField.Ask }, new PQField[] { PQField.BUY_VOLUME, PQField.BidVol }, new PQField[] { PQField.SELL_VOLUME, PQField.AskVol }, new PQField[] { PQField.LAST_DONE_PRICE, PQField.LAST }, new PQField[] { PQField.LastPrice, PQField.LAST }, new PQField[] { PQField.LAST_DONE_VOLUME, PQField.LastQty }, new PQField[] { PQField.Previous_Close_Price, PQField.PrevClose }, new PQField[] { PQField.Close, PQField.PrevClose }, new PQField[] { PQField.Highest_Price, PQField.DayHigh }, new PQField[] { PQField.Lowest_Price, PQField.DayLow }, new PQField[] { PQField.Opening_Price, PQField.DayOpen }, new PQField[] { PQField.Open, PQField.DayOpen }, new PQField[] { PQField.high, PQField.DayHigh }, new PQField[] { PQField.low, PQField.DayLow }, new PQField[] { PQField.Vol, PQField.DAYVOLUME }, new PQField[] { PQField.LastVol, PQField.LastQty }, new PQField[] { PQField.PRICE, PQField.LAST }, new PQField[] { PQField.VOLUME, PQField.LastQty }, new PQField[] { PQField.TradeTime, PQField.LAST_TIME } })
 			{
 				l_data.setValue(l_field[0], l_data.getValue(l_field[1]));
 			}
@@ -310,8 +310,12 @@ namespace obmeno.server
 			// the same volume and orders under the names of the BSMART detail's sizes, "volume(orders)"
 			l_item.setValue(PQField.NominalQty, l_item.getValue(PQField.VOLUME));
 			l_item.setValue(PQField.NominalQtyAsicode, l_item.getValue(PQField.NUMBER_OF_ORDERS));
-			// and the volume as the qty of a level that SP Price Depth shows
+			// and the volume as the qty of a level that SP Price Depth shows, the Quantity that Market Depth shows
 			l_item.setValue(PQField.qty, l_item.getValue(PQField.VOLUME));
+			l_item.setValue(PQField.Quantity, l_item.getValue(PQField.VOLUME));
+			// and the Vol and Orders that Price Quote List (Solace) shows
+			l_item.setValue(PQField.Vol, l_item.getValue(PQField.VOLUME));
+			l_item.setValue(PQField.Orders, l_item.getValue(PQField.NUMBER_OF_ORDERS));
 			return l_item;
 		}
 

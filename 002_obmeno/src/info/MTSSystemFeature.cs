@@ -59,10 +59,9 @@ namespace obmeno.info
         public bool AutoFillOrderType { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
 
         /// <summary>
-        /// Zero is the answer. A loop or buffer sized by this count would hold no trade history
-        /// entries.
+        /// The trade ticker (ViewPriceQuoteTrades) keeps the last 50 trades.
         /// </summary>
-        public int PriceQuoteMaxTradeHistCount { [MethodImpl(MethodImplOptions.NoInlining)] get { return 0; } }
+        public int PriceQuoteMaxTradeHistCount { [MethodImpl(MethodImplOptions.NoInlining)] get { return 50; } }
 
         /// <summary>
         /// Zero cache size. Any cache allocated from this value would hold no entries.

@@ -293,7 +293,7 @@ namespace obmeno.ui
 
     private void fillTradeTicker(PriceQuoteData a_price,DataTable a_table)
     {
-      decimal qty = Library.toDecimalFromShortFormString(a_price.getValue(PQField.Volume));
+      decimal qty = Library.toDecimalFromShortFormString(a_price.getValue(PQField.VOLUME));
       // Only a message with a non-zero volume that is not a complete snapshot is taken as a new
       // trade, so a full refresh never adds a ticker row.
       if ( ( qty != 0 ) && ( !a_price.isCompleteData() ) )
@@ -345,6 +345,7 @@ namespace obmeno.ui
       // rows.
       this.tableTrade.Clear();
       tableTrade.Merge(table);
+      this.lastProductId = product_id;
     }
   }
 }

@@ -34,7 +34,6 @@ namespace lib.dal
 			InitializeComponent();
 			this.grid.MultiSelect = a_multiSelect;
 			this.grid.DataSource = m_view;
-			setColumns();
 		}
 
 		#endregion
@@ -167,6 +166,13 @@ namespace lib.dal
 
 		#region Event handlers
 
+		/// <summary>The grid has its columns once the dialog loads: then they take their captions, and the columns shown fill the grid.</summary>
+		private void UILookupDialog_Load(object sender, EventArgs e)
+		{
+			setColumns();
+			this.grid.PerformLayout();
+		}
+
 		private void txtFind_TextChanged(object sender, EventArgs e)
 		{
 			applyFind();
@@ -274,6 +280,7 @@ namespace lib.dal
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Lookup";
+			this.Load += new EventHandler(this.UILookupDialog_Load);
 			((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
