@@ -52,9 +52,41 @@ namespace obmeno.ui.view
 			uiButton2.Click += new EventHandler(uiButton2_Click);
 			btnOK.Click += new EventHandler(btnOK_Click);
 			viewProductWithdrawDetail1.GridRowClick += new MouseEventHandler(viewProductWithdrawDetail1_GridRowClick);
+			viewProductWithdrawDetail1.getGrid().ColumnAdded += new DataGridViewColumnEventHandler(detailGrid_ColumnAdded);
+			viewProductWithdrawDetail1.tableData.ColumnChanged += new System.Data.DataColumnChangeEventHandler(detailTable_ColumnChanged);
 			uiGridInProgress.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(uiGridInProgress_FormattingRow);
 			Load += new EventHandler(ViewProductWithdraw_Load);
 			base.initializeUIForm();
+		}
+
+		/// <summary>A row's list of branches (枱頭落貨) is not shown: its Branch cell picks from it.</summary>
+		private void detailGrid_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+		{
+			if (e.Column.Name == "枱頭落貨")
+			{
+				((Janus.Windows.GridEX.GridEXColumn)e.Column.Tag).Visible = false;
+			}
+		}
+
+		/// <summary>A row given its list of branches gets a Branch cell that picks the branch from that list.</summary>
+		private void detailTable_ColumnChanged(object sender, System.Data.DataColumnChangeEventArgs e)
+		{
+			if (e.Column.ColumnName != "枱頭落貨" || !(e.ProposedValue is System.Data.DataTable))
+			{
+				return;
+			}
+			foreach (DataGridViewRow l_row in viewProductWithdrawDetail1.getGrid().Rows)
+			{
+				System.Data.DataRowView l_item = l_row.DataBoundItem as System.Data.DataRowView;
+				if (l_item != null && l_item.Row == e.Row && !(l_row.Cells["selectedBracnh"] is DataGridViewComboBoxCell))
+				{
+					DataGridViewComboBoxCell l_cell = new DataGridViewComboBoxCell();
+					l_cell.DataSource = e.ProposedValue;
+					l_cell.ValueMember = "branch_code";
+					l_cell.DisplayMember = "branch_code";
+					l_row.Cells["selectedBracnh"] = l_cell;
+				}
+			}
 		}
 	}
 }

@@ -256,9 +256,10 @@ namespace lib.ui.appform
 			get { return tableData; }
 		}
 
-		/// <summary>Adds the rows of a_table (with the columns the detail lacks).</summary>
+		/// <summary>The rows of a_table in place of the detail's rows (with the columns the detail lacks).</summary>
 		public void Import(DataTable a_table)
 		{
+			tableData.Clear();
 			tableData.Merge(a_table, false, MissingSchemaAction.Add);
 		}
 		#endregion
