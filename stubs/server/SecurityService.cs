@@ -1,5 +1,5 @@
 // Stand-in for the back end's security service: users, passwords, sessions and function rights
-// from data/users.tsv, data/user_functions.tsv, data/functions.tsv, data/messages.tsv.
+// from data/users.tsv, data/user_functions.tsv, data/functions.tsv, data/messages.tsv; the news site's sign-in answer from data/finet_users.tsv.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,6 +63,12 @@ namespace obmeno.server
 				m_sessions[l_session.session_id] = l_session;
 			}
 			currentSession = l_session;
+			// the news site's sign-in answer for the user (data/finet_users.tsv): his password there and his account's state
+			foreach (DataRow l_finet in ServerData.select(ServerData.getTable("finet_users"), new Dictionary<string, object> { { "user_code", a_user } }).Rows)
+			{
+				lib.util.json.ClientRequest.getInstance().p_first_ralderel_pwd = (string)l_finet["first_ralderel_pwd"];
+				lib.util.json.ClientResponse.getInstance().p_data["personal"] = new Dictionary<string, string> { { "account_state", Convert.ToString(l_finet["account_state"]) } };
+			}
 			ObjectRepository.getServerService(ServiceNames.BROADCAST);
 			ObjectRepository.getServerService(obmeno.info.MTSServiceNames.PriceFeed);
 			MailServer.start();

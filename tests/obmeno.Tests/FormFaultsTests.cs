@@ -77,9 +77,9 @@ namespace obmeno.Tests
 				mouse(l_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);
 				mouse(l_grid, 0x202, l_cell.X + 5, l_cell.Y + 5);
 				Thread.Sleep(SystemInformation.DoubleClickTime);
-				// the stand-in's FINET sign-in has no personal data for the user: the check stops there
-				Exception l_error = Record.Exception(delegate { doubleClick(l_grid, l_cell.X + 5, l_cell.Y + 5); });
-				Assert.Contains("FinetNewsLogin.isUserRegistered", l_error.InnerException.StackTrace);
+				// the user signed in to the news site: the check passes and the story goes on to its window
+				Assert.Null(Record.Exception(delegate { doubleClick(l_grid, l_cell.X + 5, l_cell.Y + 5); }));
+				Assert.True((bool)field(l_form.view, "isFinetNewsRegistered"));
 			}
 			finally
 			{
