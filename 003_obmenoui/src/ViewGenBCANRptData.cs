@@ -59,6 +59,7 @@ namespace obmeno.ui
          this.btnGenBCANRptData.Click += new EventHandler(this.btnGenBCANRptData_Click);
          this.Controls.Add(this.btnGenBCANRptData);
          this.Name = "ViewGenBCANRptData";
+         this.Size = new System.Drawing.Size(224, 48);
          this.ResumeLayout(false);
       }
    }

@@ -9,7 +9,7 @@ namespace obmeno.Tests
 	public class Movements4Tests
 	{
 		/// <summary>
-		/// Stock Withdrawal Requests: a row clicked picks its branch from its list, Confirm files the request, which In
+		/// Stock Withdrawal Requests: the row clicked picks its branch from its list, Confirm files the requests, which In
 		/// Progress lists, and a second Fetch lists the products once.
 		/// </summary>
 		[Fact]
@@ -27,12 +27,12 @@ namespace obmeno.Tests
 				DataGridView l_grid = (DataGridView)FrameworkFaultsTests.field(FrameworkFaultsTests.field(l_form.view, "viewProductWithdrawDetail1"), "gridData");
 				((TabControl)FrameworkFaultsTests.field(l_form.view, "tabInit")).SelectedIndex = 0;
 				FrameworkFaultsTests.paint(l_grid);
-				Assert.Equal(1, l_grid.RowCount);
-				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(l_grid.Columns["cpm_prod_id"].Index, 0, false);
+				Assert.Equal(2, l_grid.RowCount);
+				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(l_grid.Columns["cpm_prod_id"].Index, 1, false);
 				FormFaultsTests.mouse(l_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);
 				FormFaultsTests.mouse(l_grid, 0x202, l_cell.X + 5, l_cell.Y + 5);
 				Assert.False(l_grid.Columns["枱頭落貨"].Visible);
-				DataGridViewComboBoxCell l_branch = Assert.IsType<DataGridViewComboBoxCell>(l_grid.Rows[0].Cells["selectedBracnh"]);
+				DataGridViewComboBoxCell l_branch = Assert.IsType<DataGridViewComboBoxCell>(l_grid.Rows[1].Cells["selectedBracnh"]);
 				Assert.Equal(2, ((DataTable)l_branch.DataSource).Rows.Count);
 				l_grid.CurrentCell = l_branch;
 				Assert.True(l_grid.BeginEdit(true));
@@ -41,8 +41,53 @@ namespace obmeno.Tests
 				Assert.Equal("KLN", l_branch.Value);
 				((Button)FrameworkFaultsTests.field(l_form.view, "btnOK")).PerformClick();
 				DataTable l_shown = (DataTable)((lib.ui.control.UIGrid)FrameworkFaultsTests.field(l_form.view, "uiGridInProgress")).DataSource;
-				Assert.Single(l_shown.Select("product_code = 'HKEX:00941' and 數量 = 1000 and 進行中Status = '等待內部審批'"));
+				Assert.Equal(2, l_shown.Select("進行中Status = '等待內部審批'").Length);
 				Assert.Contains("Save Successfully!", FrameworkFaultsTests.newMessages(l_messages));
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>An order saved while the Fund Order Journal is open shows there after Refresh on its toolbar, beside Filter Order.</summary>
+		[Fact]
+		public void fundOrderSavedWhileTheJournalIsOpenShowsOnRefresh()
+		{
+			UIFunctionForm l_journal = FrameworkFaultsTests.open("MTS.FundOrderJournal");
+			UIFunctionForm l_entry = CashFundHollowTests.open("MTS.FundSubscription");
+			try
+			{
+				CashFundHollowTests.type(l_entry, "textBoxCacc", "C0003");
+				CashFundHollowTests.type(l_entry, "textBoxProductFund21", "ASIA01");
+				CashFundHollowTests.type(l_entry, "txtSubAmt", "12500");
+				CashFundHollowTests.click(l_entry, "btnCalc");
+				CashFundHollowTests.click(l_entry, "btnSave");
+				ToolStripItem[] l_items = new ToolStripItem[l_journal.toolBar.Items.Count];
+				l_journal.toolBar.Items.CopyTo(l_items, 0);
+				Assert.Equal(new string[] { "Refresh", "Filter Order", "Exit" }, System.Array.ConvertAll(l_items, a_item => a_item.Text));
+				l_items[0].PerformClick();
+				obmeno.ui.ViewFundOrders l_orders = (obmeno.ui.ViewFundOrders)FrameworkFaultsTests.field(l_journal.view, "viewFundOrders");
+				Assert.Single(l_orders.dataTable.Select("foorder_acct_no = 'C0003' and foorder_total_amt = 12500"));
+			}
+			finally
+			{
+				l_entry.Dispose();
+				l_journal.Dispose();
+			}
+		}
+
+		/// <summary>Terms Agreement and Generate BCAN Report Data open wide enough for their buttons.</summary>
+		[Theory]
+		[InlineData("MTS.Agreement", "btnDisagree")]
+		[InlineData("MTS.GenBCANRptData", "btnGenBCANRptData")]
+		public void dialogOpensWideEnoughForItsButtons(string a_function, string a_button)
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open(a_function);
+			try
+			{
+				Control l_button = (Control)FrameworkFaultsTests.field(l_form.view, a_button);
+				Assert.True(l_button.Right <= l_form.view.ClientSize.Width, l_button.Right + " > " + l_form.view.ClientSize.Width);
 			}
 			finally
 			{

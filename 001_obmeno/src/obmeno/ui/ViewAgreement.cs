@@ -57,6 +57,7 @@ namespace obmeno.ui
             this.Controls.Add(this.btnAgree);
             this.Controls.Add(this.btnDisagree);
             this.Name = "ViewAgreement";
+            this.Size = new System.Drawing.Size(187, 47);
             this.ResumeLayout(false);
         }
         #endregion

@@ -47,11 +47,22 @@ namespace obmeno.ui
 
 		private ViewFundOrders viewFundOrders;
 		private UITaskAction tbFilter;
+		private UITaskAction tbRefresh;
 
 		private void InitializeComponent() {
 			this.viewFundOrders = new ViewFundOrders();
 			this.tbFilter = new UITaskAction();
+			this.tbRefresh = new UITaskAction();
 			this.SuspendLayout();
+			// 
+			// customTaskActions.actions
+			// 
+			this.customTaskActions.actions.AddRange(new UITaskAction[] { this.tbRefresh, this.tbFilter });
+			// 
+			// tbRefresh
+			// 
+			this.tbRefresh.toolTipText = "=Btn.Refresh";
+			this.tbRefresh.ActionPerformed += new System.EventHandler(this.tbRefresh_ActionPerformed);
 			// 
 			// tbFilter
 			// 

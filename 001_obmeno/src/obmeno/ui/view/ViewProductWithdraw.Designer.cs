@@ -53,6 +53,7 @@ namespace obmeno.ui.view
 			btnOK.Click += new EventHandler(btnOK_Click);
 			viewProductWithdrawDetail1.GridRowClick += new MouseEventHandler(viewProductWithdrawDetail1_GridRowClick);
 			viewProductWithdrawDetail1.getGrid().ColumnAdded += new DataGridViewColumnEventHandler(detailGrid_ColumnAdded);
+			viewProductWithdrawDetail1.getGrid().CurrentCellChanged += new EventHandler(detailGrid_CurrentCellChanged);
 			viewProductWithdrawDetail1.tableData.ColumnChanged += new System.Data.DataColumnChangeEventHandler(detailTable_ColumnChanged);
 			uiGridInProgress.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(uiGridInProgress_FormattingRow);
 			Load += new EventHandler(ViewProductWithdraw_Load);
@@ -65,6 +66,17 @@ namespace obmeno.ui.view
 			if (e.Column.Name == "枱頭落貨")
 			{
 				((Janus.Windows.GridEX.GridEXColumn)e.Column.Tag).Visible = false;
+			}
+		}
+
+		/// <summary>The row in the grid's focus is the current row of the detail's rows, which the screen reads and gives its branches.</summary>
+		private void detailGrid_CurrentCellChanged(object sender, EventArgs e)
+		{
+			DataGridViewRow l_row = ((DataGridView)viewProductWithdrawDetail1.getGrid()).CurrentRow;
+			int l_index = l_row == null || !(l_row.DataBoundItem is System.Data.DataRowView) ? -1 : viewProductWithdrawDetail1.tableData.Rows.IndexOf(((System.Data.DataRowView)l_row.DataBoundItem).Row);
+			if (l_index >= 0)
+			{
+				BindingContext[viewProductWithdrawDetail1.DataSource].Position = l_index;
 			}
 		}
 
