@@ -137,6 +137,8 @@ namespace obmeno.ui
 		/// </summary>
 		protected override void saveBefore(OrderInputInfo a_info)
 		{
+			// recorded as an executed order, not routed as a new one
+			a_info.order_class = OrderClass.ExecutedOrder;
 			if (a_info.ev_validate != null)
 			{
 				if (cbEnableTradeDate.Checked == true)

@@ -246,12 +246,14 @@ namespace obmeno.server
 						(l_amount - l_available).ToString("#,##0.00", System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
-			else if (a_order.qty > getPositionQty(l_cacc_id, (string)l_product["product_id"]) - getOutstandSellQty(l_cacc_id, (string)l_product["product_id"]))
+			else if (new NameValuePairs(a_order.exch_order_info)["ShortSell"] != "Y" && a_order.qty > getPositionQty(l_cacc_id, (string)l_product["product_id"]) - getOutstandSellQty(l_cacc_id, (string)l_product["product_id"]))
 			{
 				throw new CreditCheckerException("POSITION", l_cacc_id);
 			}
 
-			if (l_status == OrderStatus.Queued && find("dealer_exchanges", "exchange_code", l_product["exchange_code"]) != null)
+			// an executed order or a reported trade is a done trade: recorded filled, not routed
+			bool l_done = a_order.order_class == OrderClass.ExecutedOrder || a_order.order_class == OrderClass.ExchangeTrade;
+			if (l_status == OrderStatus.Queued && !l_done && find("dealer_exchanges", "exchange_code", l_product["exchange_code"]) != null)
 			{
 				// A dealer processes the orders of this exchange: the order waits in its queue.
 				l_status = OrderStatus.Queuing;
@@ -302,7 +304,11 @@ namespace obmeno.server
 				l_approval[0] = l_order["order_id"];
 				table("order_approval_limits").Rows.Add(l_approval);
 			}
-			if (l_status == OrderStatus.Queued)
+			if (l_status == OrderStatus.Queued && l_done)
+			{
+				execute(l_order, a_order.qty, l_price);
+			}
+			else if (l_status == OrderStatus.Queued)
 			{
 				tryExecute(l_order, l_product);
 			}
@@ -448,8 +454,9 @@ namespace obmeno.server
 				table("order_amendments").Rows.Add(l_amend_id, l_order["order_id"], l_order["price"], l_order["qty"], a_order.price, a_order.qty, AmendStatus.WaitForApprove, currentUser(), DateTime.Now);
 				l_order["cr_amend_status"] = AmendStatus.WaitForApprove;
 				DSOrders l_request = toDSOrders(l_order);
-				l_request.orders[0].price = a_order.price;
-				l_request.orders[0].qty = a_order.qty;
+				l_request.orders[0].cr_price = a_order.price;
+				l_request.orders[0].cr_qty = a_order.qty;
+				l_request.orders[0]["cr_outstand_qty"] = a_order.qty - Library.toDecimal(l_order["exec_qty"]);
 				l_request.orders[0].cr_amend_id = l_amend_id;
 				l_request.orders[0].cr_action_code = OrderActionCode.Update;
 				OrderQueueManager.enqueue(l_order["exchange_code"] + "-CR", l_request);
@@ -677,7 +684,9 @@ namespace obmeno.server
 
 		public DataTable getOrderJournalOrders(OrderJournalFilter a_filter)
 		{
-			return filterRows(table("orders"), delegate(DataRow r) { return a_filter == null || a_filter.isJournalOrder(true, r); });
+			DSOrders l_orders = new DSOrders();
+			l_orders.orders.Merge(filterRows(table("orders"), delegate(DataRow r) { return a_filter == null || a_filter.isJournalOrder(true, r); }), false, MissingSchemaAction.Add);
+			return l_orders.orders;
 		}
 
 		public DSOrders getApprovalJournalOrders(OrderApprovalJournalFilter a_filter)

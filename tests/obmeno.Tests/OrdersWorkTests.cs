@@ -219,7 +219,7 @@ namespace obmeno.Tests
 					pump(20);
 				}
 				Assert.Equal(l_placed, l_shown.orders[0].order_id);
-				Assert.Equal(200m, l_shown.orders[0].qty);
+				Assert.Equal(200m, l_shown.orders[0].cr_qty);
 				l_view.performTask(field<UITaskAction>(l_view, "taskQueue"));
 				DSOrders.ordersRow l_order = engine().getOrderById(l_placed).orders[0];
 				Assert.Equal(200m, l_order.qty);

@@ -115,6 +115,7 @@ namespace obmeno.order
 				Columns.Add("cr_action_code", typeof(string));
 				Columns.Add("cr_price", typeof(decimal));
 				Columns.Add("cr_qty", typeof(decimal));
+				Columns.Add("cr_outstand_qty", typeof(decimal));
 				Columns.Add("cr_reason_code", typeof(string));
 				Columns.Add("first_cr_price", typeof(decimal));
 				Columns.Add("trigger_price", typeof(decimal));
