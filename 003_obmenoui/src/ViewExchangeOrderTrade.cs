@@ -84,8 +84,12 @@ namespace obmeno.ui
 			this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
 			this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlFilter.Height = 30;
+			this.pnlFilter.AutoSize = true;
 			this.pnlFilter.Controls.AddRange(new System.Windows.Forms.Control[] {
-				this.cmbExch, this.cmbProduct, this.cmbCType, this.cmbOrdType, this.txtOrdNo, this.txtCacc, this.txtTradedate, this.btnFind});
+				new Label() { Text = "Exchange", AutoSize = true }, this.cmbExch, new Label() { Text = "Product", AutoSize = true }, this.cmbProduct,
+				new Label() { Text = "Ins Type", AutoSize = true }, this.cmbCType, new Label() { Text = "Order Type", AutoSize = true }, this.cmbOrdType,
+				new Label() { Text = "Order No", AutoSize = true }, this.txtOrdNo, new Label() { Text = "Client", AutoSize = true }, this.txtCacc,
+				new Label() { Text = "Trade Date", AutoSize = true }, this.txtTradedate, this.btnFind});
 			// 
 			// mco_etdTradeTable
 			// 
