@@ -90,6 +90,7 @@ namespace obmeno.ui
 				new Label() { Text = "Ins Type", AutoSize = true }, this.cmbCType, new Label() { Text = "Order Type", AutoSize = true }, this.cmbOrdType,
 				new Label() { Text = "Order No", AutoSize = true }, this.txtOrdNo, new Label() { Text = "Client", AutoSize = true }, this.txtCacc,
 				new Label() { Text = "Trade Date", AutoSize = true }, this.txtTradedate, this.btnFind});
+			this.pnlFilter.SetFlowBreak(this.cmbOrdType, true);
 			// 
 			// mco_etdTradeTable
 			// 
@@ -101,6 +102,7 @@ namespace obmeno.ui
 			this.Controls.Add(this.mco_etdTradeTable);
 			this.Controls.Add(this.pnlFilter);
 			this.Name = "ViewExchangeOrderTrade";
+			this.Size = new System.Drawing.Size(800, 500);
 			this.ResumeLayout(false);
 			this.initFilterLists();
 		}
