@@ -84,8 +84,13 @@ namespace obmeno.ui
 			this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
 			this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlFilter.Height = 30;
+			this.pnlFilter.AutoSize = true;
 			this.pnlFilter.Controls.AddRange(new System.Windows.Forms.Control[] {
-				this.cmbExch, this.cmbProduct, this.cmbCType, this.cmbOrdType, this.txtOrdNo, this.txtCacc, this.txtTradedate, this.btnFind});
+				new Label() { Text = "Exchange", AutoSize = true }, this.cmbExch, new Label() { Text = "Product", AutoSize = true }, this.cmbProduct,
+				new Label() { Text = "Ins Type", AutoSize = true }, this.cmbCType, new Label() { Text = "Order Type", AutoSize = true }, this.cmbOrdType,
+				new Label() { Text = "Order No", AutoSize = true }, this.txtOrdNo, new Label() { Text = "Client", AutoSize = true }, this.txtCacc,
+				new Label() { Text = "Trade Date", AutoSize = true }, this.txtTradedate, this.btnFind});
+			this.pnlFilter.SetFlowBreak(this.cmbOrdType, true);
 			// 
 			// mco_etdTradeTable
 			// 
@@ -97,6 +102,7 @@ namespace obmeno.ui
 			this.Controls.Add(this.mco_etdTradeTable);
 			this.Controls.Add(this.pnlFilter);
 			this.Name = "ViewExchangeOrderTrade";
+			this.Size = new System.Drawing.Size(800, 500);
 			this.ResumeLayout(false);
 			this.initFilterLists();
 		}
