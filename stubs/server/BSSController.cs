@@ -148,6 +148,8 @@ namespace obmeno.server
 					findOrderLog(a_og_code, a_msg, l_reply);
 					break;
 				case "3592":
+				case "6592":
+				case "B592":
 					cancelOrders(a_og_code, l_market, a_msg, l_reply);
 					break;
 				case "9003":
@@ -244,7 +246,7 @@ namespace obmeno.server
 		}
 
 		/// <summary>
-		/// Cancels the broker's queued orders of the market (or stock, side): each gets a CANCEL log entry.
+		/// Cancels the broker's queued orders of the market (or stock, side, order in 0C20): each gets a CANCEL log entry.
 		/// </summary>
 		private static void cancelOrders(string a_og_code, string a_market, BSSMessage a_msg, AMSMessage a_reply)
 		{
@@ -254,9 +256,9 @@ namespace obmeno.server
 			foreach (DataRow l_row in l_log.Rows)
 			{
 				l_next = Math.Max(l_next, (int)l_row["log_id"]);
-				if ((string)l_row["og_code"] == a_og_code && (string)l_row["status"] == "Q" && sameBroker(l_row["broker"], a_msg.broker)
+				if ((string)l_row["og_code"] == a_og_code && (string)l_row["status"] == "Q" && sameBroker(l_row["broker"], a_msg.broker ?? a_msg.getTagValue("99032"))
 					&& (string)l_row["market"] == a_market && sameStock(l_row, a_msg.getTagValue("2035B"))
-					&& matches(l_row, "order_side", a_msg.getTagValue("99191")))
+					&& matches(l_row, "order_side", a_msg.getTagValue("99191")) && matches(l_row, "log_id", a_msg.getTagValue("0C20")))
 				{
 					l_cancelled.Add(l_row);
 				}
@@ -269,7 +271,7 @@ namespace obmeno.server
 				l_cancel["log_id"] = ++l_next;
 				l_cancel["time"] = DateTime.Now.ToString("HH:mm:ss");
 				l_cancel["order_operation"] = "CANCEL";
-				l_cancel["log_operation_text"] = "Bulk cancel";
+				l_cancel["log_operation_text"] = a_msg.getTagValue("0C20") == null ? "Bulk cancel" : "Cancelled";
 				l_log.Rows.Add(l_cancel);
 			}
 			a_reply.setTagValue("99223", l_cancelled.Count.ToString());
@@ -345,6 +347,7 @@ namespace obmeno.server
 				}
 				AMSMessage l_entry = new AMSMessage();
 				l_entry.setTagValue("0B20", (string)l_row["trade_ref_group"]);
+				l_entry.setTagValue("99299", Convert.ToString(l_row["trade_time"]));
 				l_entry.setTagValue("2035B", (string)l_row["scty_code"]);
 				l_entry.setTagValue("99453", (string)l_row["trade_side"]);
 				l_entry.setTagValue("2032L", ((decimal)l_row["trade_price"]).ToString("0.000", CultureInfo.InvariantCulture));

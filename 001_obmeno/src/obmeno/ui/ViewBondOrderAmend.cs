@@ -60,11 +60,15 @@ namespace obmeno.ui
 		/// <summary>The order being amended or cancelled, as retrieved.</summary>
 		private System.Data.DataRow m_order;
 
+		/// <summary>The order number retrieved last, found or not (the form's close validates the box again).</summary>
+		private string m_tranId;
+
 		/// <summary>
 		/// Retrieves the bond order a_tran_id (the named query ViewBondOrderAmend.GetBondOrder) and shows its nominal and price.
 		/// </summary>
 		public void retrieveBondOrder(string a_tran_id)
 		{
+			m_tranId = a_tran_id;
 			lib.data.ParameterRow l_conditions = new lib.data.ParameterRow();
 			l_conditions.addParameter("tran_id", a_tran_id);
 			System.Data.DataTable l_orders = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBondOrderAmend.GetBondOrder", l_conditions);
@@ -80,7 +84,7 @@ namespace obmeno.ui
 
 		private void txtOrderNo_Validated(object sender, EventArgs e)
 		{
-			if (txtOrderNo.Text.Trim().Length > 0 && (m_order == null || Convert.ToString(m_order["tran_id"]) != txtOrderNo.Text.Trim()))
+			if (txtOrderNo.Text.Trim().Length > 0 && txtOrderNo.Text.Trim() != m_tranId)
 			{
 				retrieveBondOrder(txtOrderNo.Text.Trim());
 			}

@@ -44,6 +44,9 @@ namespace obmeno.ui
         public ViewOrderInputShortcutEdit()
         {
             this.InitializeComponent();
+            // The view sets up its controls last to first, so the exchange box takes its first row before the
+            // order type box has its list, which setExchange narrows: the list is read here.
+            this.txtOrderType.initializeUI();
             this.Text = ClientInfo.msg("ViewClientOrderInput.SetupShortcut");
         }
 

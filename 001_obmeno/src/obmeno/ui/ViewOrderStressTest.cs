@@ -515,6 +515,7 @@ namespace obmeno.ui
     #region public methods
     public override void initializeUI()
     {
+      base.initializeUI();
     }
     public void setValue(string a_bs, string a_exchange, string a_product_code, string a_client_acc_code,
     string a_order_type, decimal a_price, decimal a_qty, string a_condition, DataRow a_cacc_order_row, 
@@ -645,6 +646,7 @@ namespace obmeno.ui
 
     public override void initializeUI()
     {
+      base.initializeUI();
     }
     private void ViewOrderInputVELTEVELStressTest_SaveBefore(object sender, CancelEventArgs e)
     {

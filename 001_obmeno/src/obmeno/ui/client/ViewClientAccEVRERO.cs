@@ -45,6 +45,7 @@ namespace obmeno.ui.client
 		#region - Override -
 		public override void initializeUI()
 		{
+			base.initializeUI();
 		}
 
 		private void datasetControl_DataSetClearAfter(object sender, UIDataSetControlDataSetEventArgs e)

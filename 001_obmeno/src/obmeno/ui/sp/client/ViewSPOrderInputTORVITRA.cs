@@ -38,7 +38,7 @@ namespace obmeno.ui.sp.client
             base.initializeUI();
             
             // City発注する（MY用ではない）
-            txtCacc.Text = "811192";
+            txtCacc.setClientAccCode("811192");
             // course of sales送信はしない
             cbFeedId.Checked = false;
             // The checkbox is unchecked before it is hidden, so the user cannot turn the option
