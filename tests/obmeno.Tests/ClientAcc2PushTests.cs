@@ -413,7 +413,7 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
-		public void batchSwTokenActivationStampsTheAccountsOfTheAEAskedButTheLastOneWalked()
+		public void batchSwTokenActivationStampsEveryAccountOfTheAEAsked()
 		{
 			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BatchActivateSWToken");
 			try
@@ -430,7 +430,7 @@ namespace obmeno.Tests
 				own<CheckBox>(l_view, "cbSWTokenAcct10Mask").Checked = true;
 				own<Button>(l_view, "btBatchActive").PerformClick();
 				DataRow[] l_accounts = read("MTS.BatchActivateSWToken", null).Select("original_ae = 'AE01'", "client_acc_id");
-				Assert.Equal(new object[] { true, true, false }, l_accounts.Select(r => r["swtoken_activate"]).ToArray());
+				Assert.Equal(new object[] { true, true, true }, l_accounts.Select(r => r["swtoken_activate"]).ToArray());
 				Assert.Equal("2-10", l_accounts[0]["token_acct_mask"]);
 			}
 			finally

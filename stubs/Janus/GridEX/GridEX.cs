@@ -1182,6 +1182,24 @@ namespace Janus.Windows.GridEX
 			m_deletedCount = 0;
 		}
 
+		/// <summary>Raises DeletingRecords (set Cancel to keep the rows).</summary>
+		protected virtual void OnDeletingRecords(CancelEventArgs e)
+		{
+			if (DeletingRecords != null)
+			{
+				DeletingRecords(this, e);
+			}
+		}
+
+		/// <summary>Raises RecordsDeleted.</summary>
+		protected virtual void OnRecordsDeleted(EventArgs e)
+		{
+			if (RecordsDeleted != null)
+			{
+				RecordsDeleted(this, e);
+			}
+		}
+
 		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
 		{
 			// A value the user typed that does not fit the field is dropped, as the grid does.

@@ -259,8 +259,6 @@ namespace obmeno.ui.view
         {
             using (gridClientAcc.noUpdateScope())
             {
-                // The loop stops when IsLastRow becomes true, so the body does not run for the row
-                // that is last when the check is made.
                 for (gridClientAcc.MoveFirst(); !gridClientAcc.IsLastRow(); gridClientAcc.MoveNext())
                 {
                     // Ticks "action" with the integer 1, while deselect writes false to the same

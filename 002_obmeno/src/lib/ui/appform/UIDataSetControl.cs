@@ -245,7 +245,9 @@ namespace lib.ui.appform
 		/// <summary>Opens the data set for the key values of the master row being edited (its primary key, else its filled columns); a screen that lists its rows (not the form style) opens them all.</summary>
 		public bool searchByKeyFields()
 		{
-			// the key typed in a key field control reaches the row before the row gives the key
+			// the key typed in a key field control reaches the row before the row gives the key; none found, the row is as it was
+			DataRow l_shown = editStyle == UIDataSetControlEditStyle.Form ? EditMasterRow : null;
+			object[] l_values = l_shown == null ? null : l_shown.ItemArray;
 			foreach (ControlComponent l_key in keyFieldControls)
 			{
 				if (l_key.control != null)
@@ -256,7 +258,12 @@ namespace lib.ui.appform
 					}
 				}
 			}
-			return searchByKeyFields(editStyle == UIDataSetControlEditStyle.Form ? EditMasterRow : null);
+			bool l_found = searchByKeyFields(l_shown);
+			if (!l_found && l_shown != null && l_shown.RowState != DataRowState.Detached)
+			{
+				l_shown.ItemArray = l_values;
+			}
+			return l_found;
 		}
 
 		public bool searchByKeyFields(DataRow a_keyRow)
@@ -264,27 +271,7 @@ namespace lib.ui.appform
 			ParameterRow l_conditions = new ParameterRow();
 			if (a_keyRow != null)
 			{
-				DataColumn[] l_keys = a_keyRow.Table.PrimaryKey;
-				if (l_keys.Length == 0 && keyFieldControls.Count > 0)
-				{
-					// the key columns are those the key field controls are bound to
-					List<DataColumn> l_bound = new List<DataColumn>();
-					foreach (ControlComponent l_key in keyFieldControls)
-					{
-						if (l_key.control == null)
-						{
-							continue;
-						}
-						foreach (Binding l_binding in l_key.control.DataBindings)
-						{
-							if (a_keyRow.Table.Columns.Contains(l_binding.BindingMemberInfo.BindingField))
-							{
-								l_bound.Add(a_keyRow.Table.Columns[l_binding.BindingMemberInfo.BindingField]);
-							}
-						}
-					}
-					l_keys = l_bound.ToArray();
-				}
+				DataColumn[] l_keys = keyColumns(a_keyRow.Table);
 				if (l_keys.Length == 0)
 				{
 					l_keys = new DataColumn[a_keyRow.Table.Columns.Count];
@@ -312,6 +299,80 @@ namespace lib.ui.appform
 				DataSetKeySearchBefore(this, l_args);
 			}
 			return openByKey(l_conditions);
+		}
+
+		/// <summary>The key columns of a_table: its primary key, else the columns the key field controls are bound to.</summary>
+		private DataColumn[] keyColumns(DataTable a_table)
+		{
+			DataColumn[] l_keys = a_table.PrimaryKey;
+			if (l_keys.Length == 0 && keyFieldControls.Count > 0)
+			{
+				// the key columns are those the key field controls are bound to
+				List<DataColumn> l_bound = new List<DataColumn>();
+				foreach (ControlComponent l_key in keyFieldControls)
+				{
+					if (l_key.control == null)
+					{
+						continue;
+					}
+					foreach (Binding l_binding in l_key.control.DataBindings)
+					{
+						if (a_table.Columns.Contains(l_binding.BindingMemberInfo.BindingField))
+						{
+							l_bound.Add(a_table.Columns[l_binding.BindingMemberInfo.BindingField]);
+						}
+					}
+				}
+				l_keys = l_bound.ToArray();
+			}
+			return l_keys;
+		}
+
+		/// <summary>
+		/// A form shows one entry: of several found, the user picks one (none picked: false), and each other table
+		/// keeps its rows: those that agree with it on its key columns, or, with none known, on each column whose
+		/// value ties the row to one of the entries found.
+		/// </summary>
+		private bool pickEntry(DataSet a_result)
+		{
+			DataTable l_entries = a_result.Tables[0];
+			DataRow l_picked;
+			using (UIViewLookup l_view = new UIViewLookup())
+			{
+				l_view.Text = ClientInfo.msg("App.Title");
+				l_view.gridLookup.gridAttribute.allowEdit = false;
+				l_view.gridLookup.DataSource = l_entries;
+				l_picked = l_view.ShowDialog(containerControl == null ? null : containerControl.FindForm()) == DialogResult.OK ? l_view.getSelectedRow() : null;
+			}
+			if (l_picked == null)
+			{
+				return false;
+			}
+			List<DataColumn> l_keys = new List<DataColumn>(keyColumns(l_entries));
+			DataRow[] l_found = l_entries.Select();
+			// the entries last: the others are told by them
+			for (int i = a_result.Tables.Count - 1; i >= 0; i--)
+			{
+				DataTable l_table = a_result.Tables[i];
+				foreach (DataRow l_row in l_table.Select())
+				{
+					bool l_keep = l_table != l_entries;
+					foreach (DataColumn l_column in l_entries.Columns)
+					{
+						object l_value = l_table.Columns.Contains(l_column.ColumnName) ? l_row[l_column.ColumnName] : l_picked[l_column];
+						if (!object.Equals(l_value, l_picked[l_column])
+							&& (l_keys.Count > 0 ? l_keys.Contains(l_column) : Array.Exists(l_found, delegate (DataRow a_entry) { return object.Equals(a_entry[l_column], l_value); })))
+						{
+							l_keep = false;
+						}
+					}
+					if (!l_keep && l_row != l_picked)
+					{
+						l_table.Rows.Remove(l_row);
+					}
+				}
+			}
+			return true;
 		}
 
 		/// <summary>Opens the data set for the key values given.</summary>
@@ -373,6 +434,10 @@ namespace lib.ui.appform
 			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && l_result.Tables.Count > 0 && l_result.Tables[0].Rows.Count == 0)
 			{
 				MessageBox.Show(containerControl, ClientInfo.msg("Msg.RecordNotFound"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return false;
+			}
+			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && l_result.Tables.Count > 1 && l_result.Tables[0].Rows.Count > 1 && !pickEntry(l_result))
+			{
 				return false;
 			}
 			m_dataSet.Clear();

@@ -79,10 +79,10 @@ namespace lib.ui.control
 			FocusedRow = l_index + 1 < Rows.Count ? Rows[l_index + 1] : null;
 		}
 
-		/// <summary>Whether the focused row is the last one (or there is none).</summary>
+		/// <summary>Whether the walk is past the last row (MoveNext from the last one, or no rows).</summary>
 		public bool IsLastRow()
 		{
-			return FocusedRow == null || Rows.IndexOf(FocusedRow) == Rows.Count - 1;
+			return FocusedRow == null;
 		}
 
 		/// <summary>Sets column a_column of the focused row's data.</summary>

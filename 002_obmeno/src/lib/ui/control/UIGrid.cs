@@ -264,8 +264,9 @@ namespace lib.ui.control
 		}
 
 		/// <summary>
-		/// Deletes the selected data rows, after asking deleteRowWarningMessage when one is set.
-		/// Returns false when the user said no or nothing was selected.
+		/// Deletes the selected data rows, after asking deleteRowWarningMessage when one is set, as a
+		/// delete in the grid does: BeforeDeletingRecords first (its Cancel keeps them), RecordsDeleted
+		/// after. Returns false when the user said no, a handler cancelled or nothing was selected.
 		/// </summary>
 		public bool deleteSelectedRows()
 		{
@@ -280,10 +281,17 @@ namespace lib.ui.control
 			{
 				return false;
 			}
+			CancelEventArgs l_args = new CancelEventArgs();
+			OnDeletingRecords(l_args);
+			if (l_args.Cancel)
+			{
+				return false;
+			}
 			foreach (DataRow l_row in l_rows)
 			{
 				l_row.Delete();
 			}
+			OnRecordsDeleted(EventArgs.Empty);
 			return true;
 		}
 
@@ -455,7 +463,7 @@ namespace lib.ui.control
 		/// <summary>Raises RecordsAdding; true when a handler cancelled.</summary>
 		public bool isRecordsAddingCancelled()
 		{
-			System.ComponentModel.CancelEventArgs l_args = new System.ComponentModel.CancelEventArgs();
+			CancelEventArgs l_args = new CancelEventArgs();
 			if (RecordsAdding != null)
 			{
 				RecordsAdding(this, l_args);
