@@ -60,11 +60,12 @@ namespace obmeno.Tests
 			}
 		}
 
-		/// <summary>Account Types: Open lists the types to pick; MARGIN picked shows with its own limit only.</summary>
+		/// <summary>Account Types: Open lists the types to pick; MARGIN picked shows with its own limit only, and Open again reaches CASH.</summary>
 		[Fact]
 		public void openLetsThePickedAccountTypeShowWithItsLimits()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.AccType");
+			string l_type = "MARGIN";
 			Timer l_user = new Timer();
 			l_user.Interval = 200;
 			l_user.Tick += delegate
@@ -73,7 +74,7 @@ namespace obmeno.Tests
 				if (l_pick != null && l_pick.Visible)
 				{
 					l_user.Stop();
-					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "MARGIN".Equals(((DataRowView)r.DataBoundItem)["acc_type"]));
+					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => l_type.Equals(((DataRowView)r.DataBoundItem)["acc_type"]));
 					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 					((Button)l_pick.AcceptButton).PerformClick();
 				}
@@ -87,6 +88,11 @@ namespace obmeno.Tests
 				Assert.Equal("Margin account", l_view.Controls.Find("uiTextBox1", true)[0].Text);
 				DataTable l_limits = l_view.datasetControl.DataSet.Tables["acc_type_limit"];
 				Assert.Equal(new string[] { "MARGIN" }, l_limits.Rows.Cast<DataRow>().Select(r => (string)r["acc_type"]).ToArray());
+				l_type = "CASH";
+				l_user.Start();
+				l_view.performTask(l_view.tbOpen);
+				Assert.Equal("Cash account", l_view.Controls.Find("uiTextBox1", true)[0].Text);
+				Assert.Empty(l_limits.Rows);
 			}
 			finally
 			{

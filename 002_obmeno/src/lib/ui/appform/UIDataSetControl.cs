@@ -272,7 +272,8 @@ namespace lib.ui.appform
 			if (a_keyRow != null)
 			{
 				DataColumn[] l_keys = keyColumns(a_keyRow.Table);
-				if (l_keys.Length == 0)
+				// no key known: the values given in a new entry are its key; an entry opened gives none, so Open lists them again
+				if (l_keys.Length == 0 && a_keyRow.RowState == DataRowState.Added)
 				{
 					l_keys = new DataColumn[a_keyRow.Table.Columns.Count];
 					a_keyRow.Table.Columns.CopyTo(l_keys, 0);
@@ -350,6 +351,14 @@ namespace lib.ui.appform
 			}
 			List<DataColumn> l_keys = new List<DataColumn>(keyColumns(l_entries));
 			DataRow[] l_found = l_entries.Select();
+			// the open is for the entry picked: its key (none known, its values) joins the conditions, as a key typed does
+			foreach (DataColumn l_column in l_entries.Columns)
+			{
+				if ((l_keys.Count == 0 || l_keys.Contains(l_column)) && !Library.isEmpty(l_picked[l_column]))
+				{
+					m_lastConditions.addParameter(l_column.ColumnName, l_picked[l_column]);
+				}
+			}
 			// the entries last: the others are told by them
 			for (int i = a_result.Tables.Count - 1; i >= 0; i--)
 			{
@@ -360,7 +369,7 @@ namespace lib.ui.appform
 					foreach (DataColumn l_column in l_entries.Columns)
 					{
 						object l_value = l_table.Columns.Contains(l_column.ColumnName) ? l_row[l_column.ColumnName] : l_picked[l_column];
-						if (!object.Equals(l_value, l_picked[l_column])
+						if (l_keep && !object.Equals(l_value, l_picked[l_column])
 							&& (l_keys.Count > 0 ? l_keys.Contains(l_column) : Array.Exists(l_found, delegate (DataRow a_entry) { return object.Equals(a_entry[l_column], l_value); })))
 						{
 							l_keep = false;
@@ -446,6 +455,8 @@ namespace lib.ui.appform
 				m_dataSet.Merge(l_result, false, MissingSchemaAction.Add);
 			}
 			m_dataSet.AcceptChanges();
+			// a single-row table the entry has no row in gets a blank one, to be saved with it
+			addSingleRows();
 			isNewClientView = false;
 			UIDataSetControlDataSetEventArgs l_after = new UIDataSetControlDataSetEventArgs(m_dataSet, STATE_OPENED);
 			l_after.parameterRow = l_before.parameterRow;
@@ -458,14 +469,9 @@ namespace lib.ui.appform
 		#endregion
 
 		#region clear
-		/// <summary>Empties the data set for a new entry; in the form style the master and single-row tables get a blank row.</summary>
-		public virtual void clearDataSet()
+		/// <summary>Gives each single-row table that has no row a blank one.</summary>
+		private void addSingleRows()
 		{
-			m_dataSet.Clear();
-			if (editStyle == UIDataSetControlEditStyle.Form && DataTable != null)
-			{
-				addRowWithDefaultValue(DataTable);
-			}
 			foreach (string l_name in singleRowTableNames.Split(','))
 			{
 				string l_table = l_name.Trim();
@@ -474,6 +480,17 @@ namespace lib.ui.appform
 					addRowWithDefaultValue(m_dataSet.Tables[l_table]);
 				}
 			}
+		}
+
+		/// <summary>Empties the data set for a new entry; in the form style the master and single-row tables get a blank row.</summary>
+		public virtual void clearDataSet()
+		{
+			m_dataSet.Clear();
+			if (editStyle == UIDataSetControlEditStyle.Form && DataTable != null)
+			{
+				addRowWithDefaultValue(DataTable);
+			}
+			addSingleRows();
 			isNewClientView = true;
 			if (DataSetClearAfter != null)
 			{
