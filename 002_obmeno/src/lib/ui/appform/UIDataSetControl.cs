@@ -242,7 +242,7 @@ namespace lib.ui.appform
 			return openDataSet(m_lastConditions ?? new ParameterRow());
 		}
 
-		/// <summary>Opens the data set for the key values of the master row being edited (its primary key, else its filled columns); a screen that lists its rows (not the form style) opens them all.</summary>
+		/// <summary>Opens the data set for the key values of the master row being edited (its primary key or key field columns, else the filled columns of a new entry); a screen that lists its rows (not the form style) opens them all.</summary>
 		public bool searchByKeyFields()
 		{
 			// the key typed in a key field control reaches the row before the row gives the key; none found, the row is as it was
