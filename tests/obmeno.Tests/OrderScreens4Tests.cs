@@ -20,12 +20,14 @@ namespace obmeno.Tests
 			FrameworkFaultsTests.pressKey(l_box, Keys.Tab);
 		}
 
-		/// <summary>SP Order Input (TORVITRA) opens on its account 811192, and Buy sends the order typed for it.</summary>
+		/// <summary>SP Order Input (TORVITRA) opens on its account 811192, also after it was opened before, and Buy sends the order typed for it.</summary>
 		[Fact]
 		public void torvitraBuysOnThePresetAccount()
 		{
 			ITradingEngine l_engine = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
 			int l_before = l_engine.getCaccOrders("811192").Rows.Count;
+			// opened before: its saved settings are read as it opens again
+			FrameworkFaultsTests.open("MTS.SPOrderInputTORVITRA").Close();
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.SPOrderInputTORVITRA");
 			try
 			{

@@ -56,6 +56,8 @@ namespace obmeno.ui.sp.client
             // The base reset would otherwise leave the order log in its default input mode, so
             // exchange input is selected again here.
             base.resetValue();
+            // the base reset clears the account (also when the saved settings are read after initializeUI): City again
+            txtCacc.setClientAccCode("811192");
 
             // 発注ログの取引所入力に変える
             rbExchange.PerformClick();
