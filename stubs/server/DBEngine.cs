@@ -169,6 +169,10 @@ namespace obmeno.server
 					}
 				}
 			}
+			if (a_queryName == "ViewClientAccBalance.GetBalance")
+			{
+				ClientBalance.addFigures(l_table);
+			}
 			string l_columns = l_query["columns"] as string;
 			if (!string.IsNullOrEmpty(l_columns))
 			{

@@ -845,6 +845,8 @@ namespace obmeno.server
 		{
 			DataTable l_caccs = getUserManagedCacc(a_user);
 			DataTable l_result = filterRows(l_caccs, delegate(DataRow r) { return getCashAvailable((string)r["client_acc_id"]) < 0; });
+			// the account's own margin_ratio (Client Account's) gives way to the call's
+			l_result.Columns.Remove("margin_ratio");
 			foreach (string l_column in new string[] { "cash", "pl", "collateral_amt", "margin_req_amt", "margin_call_amt", "margin_ratio", "margin_call_cnt" })
 			{
 				l_result.Columns.Add(l_column, typeof(decimal));

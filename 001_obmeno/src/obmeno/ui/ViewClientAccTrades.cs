@@ -205,6 +205,10 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void retrieveTrades_lockless(string a_cacc_id)
 		{
+			ParameterRow l_param = new ParameterRow();
+			l_param.addParameter("client_acc_id", a_cacc_id);
+			l_param.addParameter("today", lib.ui.appform.UIMainForm.activeMainForm.serverClock.getServerDate());
+			dataTable = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewClientAccTrades.GetTrades", l_param);
 		}
 		#endregion
 
