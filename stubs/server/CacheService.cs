@@ -1,5 +1,5 @@
 // Stand-in for the back end's cache of the site's master data: reads go to the tables in data/
-// (client_accs, acc_type, cacc_limits, cacc_remarks); a remove drops the cached copy of the entry,
+// (client_acc, acc_type, cacc_limits, cacc_remarks); a remove drops the cached copy of the entry,
 // which the next read builds again from the table.
 using System;
 using System.Collections;
@@ -38,7 +38,7 @@ namespace obmeno.server
 
 		public DataTable findClientAccById(string a_client_acc_id)
 		{
-			return cached("client_accs", "client_acc_id", a_client_acc_id);
+			return cached("client_acc", "client_acc_id", a_client_acc_id);
 		}
 
 		public DataTable getAccType(string a_acc_type)
@@ -63,7 +63,7 @@ namespace obmeno.server
 
 		public void removeClientAccCache(string a_client_acc_id)
 		{
-			remove("client_accs", a_client_acc_id);
+			remove("client_acc", a_client_acc_id);
 			remove("cacc_limits", a_client_acc_id);
 			remove("cacc_remarks", a_client_acc_id);
 		}

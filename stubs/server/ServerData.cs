@@ -20,8 +20,6 @@ namespace obmeno.server
 
 		public static DataTable getTable(string a_name)
 		{
-			// the client accounts are one table, client_acc (saved by Client Account); the engine's code names it client_accs
-			a_name = string.Equals(a_name, "client_accs", StringComparison.OrdinalIgnoreCase) ? "client_acc" : a_name;
 			lock (s_tables)
 			{
 				DataTable l_table;

@@ -1,5 +1,5 @@
 // Stand-in for the back end's trading engine, over data/orders.tsv, trades.tsv, positions.tsv,
-// cacc_cash.tsv, client_accs.tsv, product.tsv and the movement tables. A placed order is checked
+// cacc_cash.tsv, client_acc.tsv, product.tsv and the movement tables. A placed order is checked
 // (account, product, lot size, price range, cash or stock), stored with its own number and, when its
 // price meets the other side of the snapshot in product.tsv, executed at once: the trade, the
 // position and the cash follow. Each change is broadcast as an OrderJournalMessage (and a
@@ -64,8 +64,8 @@ namespace obmeno.server
 
 		private static DataRow findClientAcc(string a_cacc)
 		{
-			DataRow l_row = find("client_accs", "client_acc_id", a_cacc);
-			return l_row != null ? l_row : find("client_accs", "client_acc_code", a_cacc);
+			DataRow l_row = find("client_acc", "client_acc_id", a_cacc);
+			return l_row != null ? l_row : find("client_acc", "client_acc_code", a_cacc);
 		}
 
 		private static DataRow getOrderRow(string a_order_id)
@@ -842,7 +842,7 @@ namespace obmeno.server
 		public DataTable getUserManagedCacc(string a_user)
 		{
 			DataTable l_aes = getUserManagedAE(a_user);
-			return filterRows(table("client_accs"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
+			return filterRows(table("client_acc"), delegate(DataRow r) { return l_aes.Select("ae_code = '" + ((string)r["ae_code"]).Replace("'", "''") + "'").Length > 0; });
 		}
 
 		/// <summary>
