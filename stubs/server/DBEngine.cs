@@ -221,6 +221,12 @@ namespace obmeno.server
 						case "insert":
 							DataRow l_row = l_table.NewRow();
 							setValues(l_row, l_values);
+							// a stock withdrawal request filed gets its number and time, as In Progress lists them
+							if (l_statement.statementName == "ProductWithdraw.addCaccProductMove")
+							{
+								l_row["request_no"] = "W" + (l_table.Rows.Count + 1).ToString("0000");
+								l_row["request_time"] = DateTime.Now;
+							}
 							l_table.Rows.Add(l_row);
 							break;
 						case "update":
