@@ -37,5 +37,32 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Stock Withdrawal Requests: a click on a row's Branch cell, open for editing, loads its branches and leaves the row's Client as it was.</summary>
+		[Fact]
+		public void branchCellClickedKeepsTheRowsClient()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductWithdraw");
+			try
+			{
+				((Control)FrameworkFaultsTests.field(l_form.view, "txtCaccID")).Text = "10001";
+				((Button)FrameworkFaultsTests.field(l_form.view, "uiButton2")).PerformClick();
+				DataGridView l_grid = (DataGridView)FrameworkFaultsTests.field(FrameworkFaultsTests.field(l_form.view, "viewProductWithdrawDetail1"), "gridData");
+				((TabControl)FrameworkFaultsTests.field(l_form.view, "tabInit")).SelectedIndex = 0;
+				FrameworkFaultsTests.paint(l_grid);
+				l_grid.CurrentCell = l_grid.Rows[0].Cells["selectedBracnh"];
+				Assert.True(l_grid.BeginEdit(true));
+				System.Drawing.Rectangle l_cell = l_grid.GetCellDisplayRectangle(l_grid.CurrentCell.ColumnIndex, 0, false);
+				FormFaultsTests.mouse(l_grid, 0x201, l_cell.X + 5, l_cell.Y + 5);
+				FormFaultsTests.mouse(l_grid, 0x202, l_cell.X + 5, l_cell.Y + 5);
+				Assert.IsType<DataGridViewComboBoxCell>(l_grid.Rows[0].Cells["selectedBracnh"]);
+				l_grid.EndEdit();
+				Assert.Equal("10001", l_grid.Rows[0].Cells["client_acc_id"].Value);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -96,6 +96,8 @@ namespace obmeno.ui.view
 					l_cell.DataSource = e.ProposedValue;
 					l_cell.ValueMember = "branch_code";
 					l_cell.DisplayMember = "branch_code";
+					// an edit open in the cell replaced would go on in the next cell (the Client) and clear it
+					l_row.DataGridView.CancelEdit();
 					l_row.Cells["selectedBracnh"] = l_cell;
 				}
 			}
