@@ -15,7 +15,7 @@ namespace obmeno.Tests
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductWithdraw");
 			try
 			{
-				((Control)FrameworkFaultsTests.field(l_form.view, "txtCaccID")).Text = "10001";
+				((Control)FrameworkFaultsTests.field(l_form.view, "txtCaccID")).Text = "10003";
 				((Button)FrameworkFaultsTests.field(l_form.view, "uiButton2")).PerformClick();
 				DataGridView l_grid = (DataGridView)FrameworkFaultsTests.field(FrameworkFaultsTests.field(l_form.view, "viewProductWithdrawDetail1"), "gridData");
 				((TabControl)FrameworkFaultsTests.field(l_form.view, "tabInit")).SelectedIndex = 0;
@@ -29,8 +29,7 @@ namespace obmeno.Tests
 				Assert.True(l_grid.EndEdit());
 				((Button)FrameworkFaultsTests.field(l_form.view, "btnOK")).PerformClick();
 				DataTable l_shown = (DataTable)((lib.ui.control.UIGrid)FrameworkFaultsTests.field(l_form.view, "uiGridInProgress")).DataSource;
-				Assert.True(l_shown.Rows.Count > 2);
-				Assert.Empty(l_shown.Select("request_no is null or request_time is null"));
+				Assert.Single(l_shown.Select("request_no like 'W%' and request_time is not null"));
 			}
 			finally
 			{
