@@ -269,7 +269,7 @@ namespace obmeno.server
 				l_order["order_no"] = l_seq.ToString("000000");
 				l_order["client_acc_id"] = l_cacc_id;
 				l_order["client_acc_code"] = l_cacc["client_acc_code"];
-				l_order["client_acc_name"] = l_cacc["client_acc_name"];
+				l_order["client_acc_name"] = l_cacc["name"];
 				l_order["ae_code"] = l_cacc["ae_code"];
 				l_order["exchange_code"] = l_product["exchange_code"];
 				l_order["product_id"] = l_product["product_id"];
