@@ -98,14 +98,15 @@ namespace lib.ui.appform
 		}
 
 		/// <summary>
-		/// Shows the lookup (several rows may be picked) and adds each picked row to a_table, copying
-		/// a_columns; a row whose a_keyColumn value a_table already holds is not added again.
+		/// Shows the lookup (several rows may be picked) under the columns a_columns and adds each picked
+		/// row to a_table, copying them; a row whose a_keyColumn value a_table already holds is not added again.
 		/// </summary>
 		public static void selectDataRow(Control a_owner, string a_lookupKey, ParameterRow a_param, SqlParameterRow a_sqlParam, DataTable a_table, string a_keyColumn, string a_columns)
 		{
 			using (UIViewLookup l_view = createViewLookup(a_lookupKey, a_param, a_sqlParam))
 			{
 				l_view.gridLookup.MultiSelect = true;
+				l_view.gridLookup.setColumnsVisible(a_columns);
 				if (l_view.ShowDialog(a_owner == null ? null : a_owner.FindForm()) != DialogResult.OK)
 				{
 					return;
