@@ -316,6 +316,10 @@ namespace obmeno.server
 			// and the Vol and Orders that Price Quote List (Solace) shows
 			l_item.setValue(PQField.Vol, l_item.getValue(PQField.VOLUME));
 			l_item.setValue(PQField.Orders, l_item.getValue(PQField.NUMBER_OF_ORDERS));
+			// and the price, volume and orders of a level that Reset Market Depth of Price Quote List shows
+			l_item.setValue(PQField.pd_price, l_item.getValue(PQField.PRICE));
+			l_item.setValue(PQField.pd_volume, l_item.getValue(PQField.VOLUME));
+			l_item.setValue(PQField.pd_noord, l_item.getValue(PQField.NUMBER_OF_ORDERS));
 			return l_item;
 		}
 

@@ -1,5 +1,7 @@
+using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using lib.ui.form;
 using Xunit;
@@ -15,7 +17,7 @@ namespace obmeno.Tests
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ProductGroup");
 			string[] l_shown = null;
-			Timer l_user = new Timer();
+			System.Windows.Forms.Timer l_user = new System.Windows.Forms.Timer();
 			l_user.Interval = 200;
 			l_user.Tick += delegate
 			{
@@ -38,6 +40,32 @@ namespace obmeno.Tests
 			finally
 			{
 				l_user.Dispose();
+				l_form.Dispose();
+			}
+		}
+		/// <summary>Price Quote List > Reset Market Depth shows each level's price and its volume with the orders in B1 and A1.</summary>
+		[Fact]
+		public void priceQuoteListResetMarketDepthShowsEachLevel()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.PriceQuoteList");
+			try
+			{
+				l_form.view.GetType().GetMethod("setExchange").Invoke(l_form.view, new object[] { "HKEX" });
+				NotFoundAndBssTests.type(l_form.view, "txtStock", "700");
+				FrameworkFaultsTests.pressKey(l_form.view.Controls.Find("txtStock", true)[0], Keys.Return);
+				((MenuItem)FrameworkFaultsTests.field(l_form.view, "menuResetMarketDepthView")).PerformClick();
+				DataTable l_table = (DataTable)FrameworkFaultsTests.field(l_form.view, "tablePQ");
+				DateTime l_until = DateTime.Now.AddSeconds(15);
+				while ((l_table.Rows.Count == 0 || Convert.ToString(l_table.Rows[0]["PD_bidvol_1"]) == "") && DateTime.Now < l_until)
+				{
+					Application.DoEvents();
+					Thread.Sleep(50);
+				}
+				Assert.Equal(new object[] { "1000 (3)", "800 (2)" }, new object[] { l_table.Rows[0]["PD_bidvol_1"], l_table.Rows[0]["PD_askvol_1"] });
+				Assert.NotEqual("", Convert.ToString(l_table.Rows[0]["PD_bid_1"]));
+			}
+			finally
+			{
 				l_form.Dispose();
 			}
 		}
