@@ -350,6 +350,14 @@ namespace lib.ui.appform
 				return false;
 			}
 			List<DataColumn> l_keys = new List<DataColumn>(keyColumns(l_entries));
+			// a key typed is searched by its search column too (Client Account: the code typed, the other tables by client_acc_id)
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && l_entries.Columns.Contains(l_key.searchColumn))
+				{
+					l_keys.Add(l_entries.Columns[l_key.searchColumn]);
+				}
+			}
 			DataRow[] l_found = l_entries.Select();
 			// the open is for the entry picked: its key (none known, its values) joins the conditions, as a key typed does
 			foreach (DataColumn l_column in l_entries.Columns)
