@@ -42,5 +42,43 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Approval Levels: a new level L8 saved with the Order value limit added shows that limit when L8 is opened.</summary>
+		[Fact]
+		public void aNewLevelKeepsTheLimitAddedToIt()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ApprovalLevel");
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
+				if (l_pick != null && l_pick.Visible)
+				{
+					l_user.Stop();
+					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "ORDER_VALUE".Equals(((DataRowView)r.DataBoundItem)["limit_code"]));
+					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+					((Button)l_pick.AcceptButton).PerformClick();
+				}
+			};
+			try
+			{
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				NotFoundAndBssTests.type(l_view, "uiTextBox1", "L8");
+				NotFoundAndBssTests.type(l_view, "uiTextBox2", "Level eight");
+				l_user.Start();
+				((Button)FrameworkFaultsTests.field(l_view, "btnAddLimit")).PerformClick();
+				l_view.performTask(l_view.tbSave);
+				NotFoundAndBssTests.type(l_view, "uiTextBox1", "L8");
+				l_view.performTask(l_view.tbOpen);
+				DataTable l_limits = l_view.datasetControl.DataSet.Tables["approval_level_limit"];
+				Assert.Equal(new string[] { "L8:ORDER_VALUE" }, l_limits.Rows.Cast<DataRow>().Select(r => r["approval_level"] + ":" + r["limit_code"]).ToArray());
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+			}
+		}
 	}
 }

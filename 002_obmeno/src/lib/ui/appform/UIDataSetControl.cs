@@ -613,7 +613,7 @@ namespace lib.ui.appform
 
 		/// <summary>
 		/// The rows added to the other tables belong to the master row: they take the values they lack of its
-		/// key (its primary key and the columns the data set was opened by).
+		/// key (its primary key, else the key field columns, and the columns the data set was opened by).
 		/// </summary>
 		private void fillDetailKeys()
 		{
@@ -623,7 +623,7 @@ namespace lib.ui.appform
 				return;
 			}
 			List<string> l_keys = new List<string>();
-			foreach (DataColumn l_column in l_master.Table.PrimaryKey)
+			foreach (DataColumn l_column in keyColumns(l_master.Table))
 			{
 				l_keys.Add(l_column.ColumnName);
 			}
