@@ -350,6 +350,14 @@ namespace lib.ui.appform
 				return false;
 			}
 			List<DataColumn> l_keys = new List<DataColumn>(keyColumns(l_entries));
+			// a key typed is searched by its search column too (Client Account: the code typed, the other tables by client_acc_id)
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && l_entries.Columns.Contains(l_key.searchColumn))
+				{
+					l_keys.Add(l_entries.Columns[l_key.searchColumn]);
+				}
+			}
 			DataRow[] l_found = l_entries.Select();
 			// the open is for the entry picked: its key (none known, its values) joins the conditions, as a key typed does
 			foreach (DataColumn l_column in l_entries.Columns)
@@ -605,7 +613,7 @@ namespace lib.ui.appform
 
 		/// <summary>
 		/// The rows added to the other tables belong to the master row: they take the values they lack of its
-		/// key (its primary key and the columns the data set was opened by).
+		/// key (its primary key, else the key field columns, and the columns the data set was opened by).
 		/// </summary>
 		private void fillDetailKeys()
 		{
@@ -615,7 +623,7 @@ namespace lib.ui.appform
 				return;
 			}
 			List<string> l_keys = new List<string>();
-			foreach (DataColumn l_column in l_master.Table.PrimaryKey)
+			foreach (DataColumn l_column in keyColumns(l_master.Table))
 			{
 				l_keys.Add(l_column.ColumnName);
 			}
