@@ -327,7 +327,9 @@ namespace obmeno.Tests
 		[Fact]
 		public void orderQueuedForTheDealerIsTakenAndQueuedInOrderProcess()
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcess");
+			// shown as from the menu: the order distributed reaches the screen on its thread (one never shown takes it on the
+			// connection's thread, and its row could be seen before Queue and Reject are enabled, which then do nothing)
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderProcess");
 			try
 			{
 				ViewOrderProcess l_view = Assert.IsType<ViewOrderProcess>(l_form.view);
@@ -352,7 +354,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void orderRejectedInOrderProcessKeepsTheReasonTyped()
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcess");
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderProcess");
 			try
 			{
 				ViewOrderProcess l_view = Assert.IsType<ViewOrderProcess>(l_form.view);

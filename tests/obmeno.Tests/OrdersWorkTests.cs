@@ -206,7 +206,7 @@ namespace obmeno.Tests
 			engine().updateOrder(l_change);
 			Assert.Equal(100m, engine().getOrderById(l_placed).orders[0].qty);
 
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcessCR");
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderProcessCR");
 			try
 			{
 				ViewOrderProcessCR l_view = Assert.IsType<ViewOrderProcessCR>(l_form.view);
