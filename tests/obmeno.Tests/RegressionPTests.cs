@@ -80,5 +80,41 @@ namespace obmeno.Tests
 				l_form.Dispose();
 			}
 		}
+
+		/// <summary>Users (WELREVIA): Open with no code lists the users under what the screen shows, not their passwords; trader picked opens.</summary>
+		[Fact]
+		public void openListsTheUsersWithoutTheirPasswords()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.UserInputWELREVIA");
+			string[] l_columns = null;
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
+				if (l_pick != null && l_pick.Visible)
+				{
+					l_user.Stop();
+					l_columns = l_pick.gridLookup.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray();
+					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "trader".Equals(((DataRowView)r.DataBoundItem)["user_code"]));
+					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+					((Button)l_pick.AcceptButton).PerformClick();
+				}
+			};
+			try
+			{
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				l_user.Start();
+				l_view.performTask(l_view.tbOpen);
+				Assert.Contains("user_name", l_columns);
+				Assert.DoesNotContain("password", l_columns);
+				Assert.Equal("trader", l_view.datasetControl.EditMasterRow["user_code"]);
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -329,6 +329,31 @@ namespace lib.ui.appform
 			return l_keys;
 		}
 
+		/// <summary>Adds the columns of table a_table bound to the boxes under a_parent, but a password box's.</summary>
+		private static void shownColumns(Control a_parent, string a_table, List<string> a_columns)
+		{
+			if (a_parent == null)
+			{
+				return;
+			}
+			foreach (Control l_control in a_parent.Controls)
+			{
+				TextBox l_text = l_control as TextBox;
+				foreach (Binding l_binding in l_control.DataBindings)
+				{
+					string l_field = l_binding.BindingMemberInfo.BindingField;
+					// bound to the data set by "table.column", or to the table (or a view of it) by "column"
+					DataTable l_source = l_binding.DataSource is DataView ? ((DataView)l_binding.DataSource).Table : l_binding.DataSource as DataTable;
+					string l_path = l_source != null ? l_source.TableName : l_binding.BindingMemberInfo.BindingPath;
+					if ((l_text == null || (l_text.PasswordChar == '\0' && !l_text.UseSystemPasswordChar)) && l_path == a_table && !a_columns.Contains(l_field))
+					{
+						a_columns.Add(l_field);
+					}
+				}
+				shownColumns(l_control, a_table, a_columns);
+			}
+		}
+
 		/// <summary>
 		/// A form shows one entry: of several found, the user picks one (none picked: false), and each other table
 		/// keeps its rows: those that agree with it on its key columns, or, with none known, on each column whose
@@ -337,14 +362,31 @@ namespace lib.ui.appform
 		private bool pickEntry(DataSet a_result)
 		{
 			DataTable l_entries = a_result.Tables[0];
+			// the list shows the key and search columns and those that the screen shows in its boxes, a password box's left out
+			List<string> l_shown = new List<string>();
+			foreach (DataColumn l_column in keyColumns(l_entries))
+			{
+				l_shown.Add(l_column.ColumnName);
+			}
+			foreach (ControlComponent l_key in keyFieldControls)
+			{
+				if (l_key.isSearchControl && !l_shown.Contains(l_key.searchColumn))
+				{
+					l_shown.Add(l_key.searchColumn);
+				}
+			}
+			shownColumns(containerControl, l_entries.TableName, l_shown);
+			l_shown.RemoveAll(delegate (string a_column) { return !l_entries.Columns.Contains(a_column); });
+			DataTable l_list = l_shown.Count > 0 ? new DataView(l_entries).ToTable(false, l_shown.ToArray()) : l_entries;
 			DataRow l_picked;
 			using (UIViewLookup l_view = new UIViewLookup())
 			{
 				l_view.Text = ClientInfo.msg("App.Title");
 				l_view.gridLookup.gridAttribute.allowEdit = false;
-				l_view.gridLookup.DataSource = l_entries;
+				l_view.gridLookup.DataSource = l_list;
 				l_picked = l_view.ShowDialog(containerControl == null ? null : containerControl.FindForm()) == DialogResult.OK ? l_view.getSelectedRow() : null;
 			}
+			l_picked = l_picked == null ? null : l_entries.Rows[l_list.Rows.IndexOf(l_picked)];
 			if (l_picked == null)
 			{
 				return false;
