@@ -65,31 +65,17 @@ namespace obmeno.Tests
 		public void openLetsThePickedAccountTypeShowWithItsLimits()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.AccType");
-			string l_type = "Margin account";
-			Timer l_user = new Timer();
-			l_user.Interval = 200;
-			l_user.Tick += delegate
-			{
-				UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
-				if (l_pick != null && l_pick.Visible)
-				{
-					l_user.Stop();
-					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => l_type.Equals(((DataRowView)r.DataBoundItem)["name"]));
-					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-					((Button)l_pick.AcceptButton).PerformClick();
-				}
-			};
+			Timer l_user = RegressionPTests.pickWhenListed("name", "Margin account", null);
 			try
 			{
 				UIControlFormView l_view = (UIControlFormView)l_form.view;
-				l_user.Start();
 				l_view.performTask(l_view.tbOpen);
 				Assert.Equal("MARGIN", l_view.datasetControl.EditMasterRow["acc_type"]);
 				Assert.Equal("Margin account", l_view.Controls.Find("uiTextBox1", true)[0].Text);
 				DataTable l_limits = l_view.datasetControl.DataSet.Tables["acc_type_limit"];
 				Assert.Equal(new string[] { "MARGIN" }, l_limits.Rows.Cast<DataRow>().Select(r => (string)r["acc_type"]).ToArray());
-				l_type = "Cash account";
-				l_user.Start();
+				l_user.Dispose();
+				l_user = RegressionPTests.pickWhenListed("name", "Cash account", null);
 				l_view.performTask(l_view.tbOpen);
 				Assert.Equal("Cash account", l_view.Controls.Find("uiTextBox1", true)[0].Text);
 				Assert.Empty(l_limits.Rows);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,11 +11,9 @@ namespace obmeno.Tests
 	/// <summary>The maintenance screens of the Code Tables, Users and AEs, Products and Client Accounts menus, used the user's way after the framework's changes.</summary>
 	public class RegressionPTests
 	{
-		/// <summary>Client Account: Open with no code lists the accounts; C0002 picked shows its own remarks, not C0001's.</summary>
-		[Fact]
-		public void openShowsThePickedAccountsOwnRemarks()
+		/// <summary>A user who, in the next list that opens, picks the row whose a_column is a_value (the list's columns go in a_columns).</summary>
+		internal static Timer pickWhenListed(string a_column, string a_value, List<string> a_columns)
 		{
-			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ClientAcc");
 			Timer l_user = new Timer();
 			l_user.Interval = 200;
 			l_user.Tick += delegate
@@ -23,15 +22,28 @@ namespace obmeno.Tests
 				if (l_pick != null && l_pick.Visible)
 				{
 					l_user.Stop();
-					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "C0002".Equals(((DataRowView)r.DataBoundItem)["client_acc_id"]));
+					if (a_columns != null)
+					{
+						a_columns.AddRange(l_pick.gridLookup.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+					}
+					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => a_value.Equals(((DataRowView)r.DataBoundItem)[a_column]));
 					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 					((Button)l_pick.AcceptButton).PerformClick();
 				}
 			};
+			l_user.Start();
+			return l_user;
+		}
+
+		/// <summary>Client Account: Open with no code lists the accounts; C0002 picked shows its own remarks, not C0001's.</summary>
+		[Fact]
+		public void openShowsThePickedAccountsOwnRemarks()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ClientAcc");
+			Timer l_user = pickWhenListed("client_acc_id", "C0002", null);
 			try
 			{
 				UIControlFormView l_view = (UIControlFormView)l_form.view;
-				l_user.Start();
 				l_view.performTask(l_view.tbOpen);
 				Assert.Equal("C0002", l_view.datasetControl.EditMasterRow["client_acc_id"]);
 				Assert.DoesNotContain(l_view.datasetControl.DataSet.Tables["cacc_remark"].Rows.Cast<DataRow>(), r => "C0001".Equals(r["client_acc_id"]));
@@ -48,25 +60,12 @@ namespace obmeno.Tests
 		public void aNewLevelKeepsTheLimitAddedToIt()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ApprovalLevel");
-			Timer l_user = new Timer();
-			l_user.Interval = 200;
-			l_user.Tick += delegate
-			{
-				UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
-				if (l_pick != null && l_pick.Visible)
-				{
-					l_user.Stop();
-					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "ORDER_VALUE".Equals(((DataRowView)r.DataBoundItem)["limit_code"]));
-					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-					((Button)l_pick.AcceptButton).PerformClick();
-				}
-			};
+			Timer l_user = pickWhenListed("limit_code", "ORDER_VALUE", null);
 			try
 			{
 				UIControlFormView l_view = (UIControlFormView)l_form.view;
 				NotFoundAndBssTests.type(l_view, "uiTextBox1", "L8");
 				NotFoundAndBssTests.type(l_view, "uiTextBox2", "Level eight");
-				l_user.Start();
 				((Button)FrameworkFaultsTests.field(l_view, "btnAddLimit")).PerformClick();
 				l_view.performTask(l_view.tbSave);
 				NotFoundAndBssTests.type(l_view, "uiTextBox1", "L8");
@@ -86,25 +85,11 @@ namespace obmeno.Tests
 		public void openListsTheUsersWithoutTheirPasswords()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.UserInputWELREVIA");
-			string[] l_columns = null;
-			Timer l_user = new Timer();
-			l_user.Interval = 200;
-			l_user.Tick += delegate
-			{
-				UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
-				if (l_pick != null && l_pick.Visible)
-				{
-					l_user.Stop();
-					l_columns = l_pick.gridLookup.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray();
-					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => "trader".Equals(((DataRowView)r.DataBoundItem)["user_code"]));
-					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-					((Button)l_pick.AcceptButton).PerformClick();
-				}
-			};
+			List<string> l_columns = new List<string>();
+			Timer l_user = pickWhenListed("user_code", "trader", l_columns);
 			try
 			{
 				UIControlFormView l_view = (UIControlFormView)l_form.view;
-				l_user.Start();
 				l_view.performTask(l_view.tbOpen);
 				Assert.Contains("user_name", l_columns);
 				Assert.DoesNotContain("password", l_columns);
