@@ -245,7 +245,7 @@ namespace lib.ui.appform
 		/// <summary>Opens the data set for the key values of the master row being edited (its primary key or key field columns, else the filled columns of a new entry); a screen that lists its rows (not the form style) opens them all.</summary>
 		public bool searchByKeyFields()
 		{
-			// the key typed in a key field control reaches the row before the row gives the key; none found, the row is as it was
+			// the key typed in a key field control reaches the row before the row gives the key; none found, the row is as it was before the key was typed
 			DataRow l_shown = editStyle == UIDataSetControlEditStyle.Form ? EditMasterRow : null;
 			object[] l_values = l_shown == null ? null : l_shown.ItemArray;
 			foreach (ControlComponent l_key in keyFieldControls)
@@ -254,6 +254,12 @@ namespace lib.ui.appform
 				{
 					foreach (Binding l_binding in l_key.control.DataBindings)
 					{
+						// a Tab may have written the key typed already: an entry opened had its original one
+						string l_field = l_binding.BindingMemberInfo.BindingField;
+						if (l_shown != null && l_shown.HasVersion(DataRowVersion.Original) && l_shown.Table.Columns.Contains(l_field))
+						{
+							l_values[l_shown.Table.Columns[l_field].Ordinal] = l_shown[l_field, DataRowVersion.Original];
+						}
 						l_binding.WriteValue();
 					}
 				}
