@@ -184,6 +184,8 @@ namespace obmeno.server
 				l_table = selectColumns(l_table, l_columns.Split(','));
 			}
 			l_table.TableName = a_queryName.Substring(a_queryName.LastIndexOf('.') + 1);
+			// the rows the query's own steps made or filled are read rows too (Unchanged)
+			l_table.AcceptChanges();
 			return l_table;
 		}
 

@@ -127,6 +127,8 @@ namespace obmeno.server
 				}
 			}
 			}
+			// rows stored are read back as stored (Unchanged), not as the service added or changed them
+			l_result.AcceptChanges();
 			return l_result;
 		}
 	}
