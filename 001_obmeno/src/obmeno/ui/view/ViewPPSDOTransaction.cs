@@ -203,6 +203,7 @@ namespace obmeno.ui.view
 
         private void InitializeComponent()
         {
+            this.Size = new System.Drawing.Size(1040, 420);
         }
         #endregion
 
