@@ -69,7 +69,9 @@ namespace obmeno.Tests
 			{
 				ViewSPOrderInput l_input = (ViewSPOrderInput)l_entry.view;
 				l_entry.Show();
-				l_input.setValue(null, "HKEX", "TCH370A7", "C0002", null, 12.60m, 300m, null, null, null, System.DateTime.MinValue);
+				// bought at the ask the back end quotes now, which the engine fills, wherever the price has gone
+				decimal l_ask = obmeno.info.MTSClientInfo.getPriceFeedData("HKEX", "TCH370A7").ask;
+				l_input.setValue(null, "HKEX", "TCH370A7", "C0002", null, l_ask, 300m, null, null, null, System.DateTime.MinValue);
 				((Button)l_input.Controls.Find("btnBuy", true)[0]).PerformClick();
 			}
 			finally
