@@ -494,9 +494,10 @@ namespace lib.ui.appform
 				m_lastConditions = m_sourceConditions;
 				m_source = null;
 			}
-			DataSet l_result = ClientInfo.CurrentDBEngine.retrieveControlDataSet(l_controlKey, m_lastConditions);
+			// a control whose screen names no control key (its designer set none) has no entries to read
+			DataSet l_result = l_controlKey.Length == 0 ? new DataSet() : ClientInfo.CurrentDBEngine.retrieveControlDataSet(l_controlKey, m_lastConditions);
 			// a form opens one entry: none for the key searched is told, and the screen keeps what it shows
-			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && l_result.Tables.Count > 0 && l_result.Tables[0].Rows.Count == 0)
+			if (m_keySearch && editStyle == UIDataSetControlEditStyle.Form && l_result != null && (l_result.Tables.Count == 0 || l_result.Tables[0].Rows.Count == 0))
 			{
 				MessageBox.Show(containerControl, ClientInfo.msg("Msg.RecordNotFound"), ClientInfo.msg("App.Title"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return false;
