@@ -79,6 +79,7 @@ namespace obmeno.ui
             // 
             this.Name = "ViewCashMoveApproval";
             this.Text = "Cash Transfer Dealing Deskt";
+            this.Size = new System.Drawing.Size(1040, 420);
 
             this.btnRefresh.Text = "Refresh";
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);

@@ -1,7 +1,8 @@
 // Stand-in for the back end's report service. A report's document is a DataSet written as XML with
 // its schema (the stored form that the SectionDocument stand-in in stubs/GrapeCity loads): named
 // after the report's title, holding the rows of the client's data source or, when the client gives
-// none, the rows of the table that data/reports.tsv names for the report key, for the client account.
+// none, the rows of the table that data/reports.tsv names for the report key, for the client account;
+// its columns headed by the texts of their fields (data/messages.tsv).
 // Files that scripts leave are read from data/files/<folder>/<file>; the stand-in runs no scripts.
 using System;
 using System.Collections.Generic;
@@ -39,6 +40,14 @@ namespace obmeno.server
 			else
 			{
 				throw new ArgumentException("Unknown report " + a_param.reportKey);
+			}
+			// the report's headings: the texts the screens give its fields (data/messages.tsv), else the field's name
+			foreach (DataColumn l_column in l_table.Columns)
+			{
+				foreach (DataRow l_text in ServerData.select(ServerData.getTable("messages"), new Dictionary<string, object> { { "msg_key", l_column.ColumnName } }).Rows)
+				{
+					l_column.Caption = (string)l_text["msg_text"];
+				}
 			}
 			string l_name = a_param.reportKey.Substring(a_param.reportKey.LastIndexOf('.') + 1);
 			DataSet l_document = new DataSet(l_definition != null ? (string)l_definition["title"] : l_name);

@@ -24,6 +24,7 @@ namespace obmeno.ui.view
        
         public ViewProductWithdraw()
         {
+            InitializeComponent();
         }
 
         private void ViewProductWithdraw_Load(object sender, EventArgs e)
@@ -152,6 +153,7 @@ namespace obmeno.ui.view
 
         private void InitializeComponent()
         {
+            this.Size = new System.Drawing.Size(1040, 400);
         }
 
 
