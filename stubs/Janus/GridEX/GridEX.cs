@@ -37,9 +37,6 @@ namespace Janus.Windows.GridEX
 		private GridLines m_gridLines;
 		private bool m_automaticSort = true;
 		private int m_frozenColumns;
-		private bool m_deleting;
-		private bool m_deleteCancelled;
-		private int m_deletedCount;
 		private ColumnAutoSizeMode m_columnAutoSizeMode;
 		private bool m_formatting;
 		#endregion
@@ -1140,46 +1137,34 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+		/// <summary>
+		/// Delete on the selected rows of a grid that allows delete, as the GridEX does it: DeletingRecords
+		/// first (its Cancel keeps the rows), then the rows go and RecordsDeleted is raised once. The
+		/// grid does it itself, so the DataGridView's delete (Mono's removes the rows without
+		/// UserDeletingRow) is not reached.
+		/// </summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
-			base.OnUserDeletingRow(e);
-			if (!m_deleting)
+			if (e.KeyData != Keys.Delete || e.Handled || !AllowUserToDeleteRows || IsCurrentCellInEditMode || SelectedRows.Count == 0)
 			{
-				m_deleting = true;
-				m_deletedCount = 0;
-				CancelEventArgs l_e = new CancelEventArgs();
-				if (DeletingRecords != null)
+				return base.ProcessDataGridViewKey(e);
+			}
+			CancelEventArgs l_e = new CancelEventArgs();
+			OnDeletingRecords(l_e);
+			if (!l_e.Cancel)
+			{
+				List<object> l_items = new List<object>();
+				foreach (DataGridViewRow l_row in SelectedRows)
 				{
-					DeletingRecords(this, l_e);
+					l_items.Add(l_row.DataBoundItem);
 				}
-				m_deleteCancelled = l_e.Cancel;
-				if (IsHandleCreated)
+				foreach (object l_item in l_items)
 				{
-					BeginInvoke(new MethodInvoker(endDelete));
+					m_binding.Remove(l_item);
 				}
+				OnRecordsDeleted(EventArgs.Empty);
 			}
-			e.Cancel = e.Cancel || m_deleteCancelled;
-		}
-
-		protected override void OnUserDeletedRow(DataGridViewRowEventArgs e)
-		{
-			base.OnUserDeletedRow(e);
-			m_deletedCount++;
-			if (!IsHandleCreated)
-			{
-				endDelete();
-			}
-		}
-
-		/// <summary>Ends one delete of the selected rows: RecordsDeleted once if any row went.</summary>
-		private void endDelete()
-		{
-			m_deleting = false;
-			if (m_deletedCount > 0 && RecordsDeleted != null)
-			{
-				RecordsDeleted(this, EventArgs.Empty);
-			}
-			m_deletedCount = 0;
+			return true;
 		}
 
 		/// <summary>Raises DeletingRecords (set Cancel to keep the rows).</summary>
