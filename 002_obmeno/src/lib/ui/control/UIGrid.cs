@@ -336,7 +336,7 @@ namespace lib.ui.control
 
 		/// <summary>
 		/// With a_onlyThese, shows only the named columns, in the order given; otherwise hides the
-		/// named columns and leaves the others.
+		/// named columns and leaves the others. A name of a column set stands for the set's columns.
 		/// </summary>
 		public void setColumnsVisible(string a_columns, bool a_onlyThese)
 		{
@@ -346,6 +346,14 @@ namespace lib.ui.control
 				if (l_name.Trim().Length > 0)
 				{
 					l_names.Add(l_name.Trim());
+					GridEXColumnSet l_set = this.RootTable.ColumnSets[l_name.Trim()];
+					foreach (GridEXColumn l_column in (l_set != null) ? l_set.Columns : new List<GridEXColumn>())
+					{
+						if (!l_names.Contains(l_column.Key))
+						{
+							l_names.Add(l_column.Key);
+						}
+					}
 				}
 			}
 			foreach (GridEXColumn l_column in this.RootTable.Columns)
