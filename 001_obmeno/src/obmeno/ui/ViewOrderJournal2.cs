@@ -1476,6 +1476,9 @@ namespace obmeno.ui
 
     private void viewOrder_OrderContextMenuPopup(object sender, EventArgs e)
     {
+      // The items below are made only for the AE journal; the other journals keep theirs as made.
+      if (journalType != "AE")
+        return;
       try
       {
         IList<DataRow> rows = viewOrder.grid.getSelectedRows();
