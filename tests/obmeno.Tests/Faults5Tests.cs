@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults met from the menu in the fifth round: the dealer journal's right click.</summary>
+	/// <summary>Faults met from the menu in the fifth round: the dealer journal's right click and Client Account's Delete.</summary>
 	public class Faults5Tests
 	{
 		/// <summary>A right click at a_x, a_y: the right button down and up, as the mouse sends them.</summary>
@@ -60,5 +60,31 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>Delete on Client Account, answered Yes, deletes the account opened and clears the screen without an error.</summary>
+		[Fact]
+		public void clientAccountDeleteClearsTheScreenWithoutAnError()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.ClientAcc");
+			try
+			{
+				UIControlFormView l_view = (UIControlFormView)l_form.view;
+				NotFoundAndBssTests.type(l_view, "txtKey", "C0978");
+				NotFoundAndBssTests.type(l_view, "uiTextBox2", "Lam Kau Sap");
+				NotFoundAndBssTests.type(l_view, "uiCombo1", "Active");
+				NotFoundAndBssTests.type(l_view, "uiLookupTextBox1", "AE01");
+				NotFoundAndBssTests.type(l_view, "uiCombo2", "Cash account");
+				l_form.toolBar.Items.Cast<ToolStripItem>().First(i => i.Text == "Save").PerformClick();
+				Assert.Single(obmeno.server.ServerData.getTable("client_acc").Select("client_acc_id = 'C0978'"));
+				int l_messages = TestSession.messages.Count;
+				l_form.toolBar.Items.Cast<ToolStripItem>().First(i => i.Text == "Delete").PerformClick();
+				Assert.DoesNotContain("There is no row", FrameworkFaultsTests.newMessages(l_messages));
+				Assert.Empty(obmeno.server.ServerData.getTable("client_acc").Select("client_acc_id = 'C0978'"));
+				Assert.Equal("", ((Control)FrameworkFaultsTests.field(l_view, "txtKey")).Text);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
 	}
 }

@@ -609,12 +609,15 @@ namespace lib.ui.appform
 			{
 				return false;
 			}
+			// the handlers after the delete read the rows deleted (the client account clears its cache by them): they get the data set as it was
+			DataSet l_deleted = m_dataSet.Copy();
 			a_row.Delete();
 			UIDataSetControlDataSetEventArgs l_commit = commitArgs(l_before, STATE_DELETED);
 			if (DataSetCommitDeleteBefore != null)
 			{
 				DataSetCommitDeleteBefore(this, l_commit);
 			}
+			l_commit.DataSet = l_deleted;
 			if (!commit(l_commit, DataSetDeleteAfter))
 			{
 				return false;
