@@ -185,7 +185,7 @@ namespace obmeno.ui
                 {
                     this.debugOut("connecting to ExPQ " + this.socketConnector.hostName + ":" + this.socketConnector.portNo, new object[0]);
                     this.socketConnector.ensureConnected();
-                    this.setStatus(ClientInfo.msg("ExPQConnector.Connected"));
+                    this.onViewThread(delegate { this.setStatus(ClientInfo.msg("ExPQConnector.Connected")); });
                 }
                 else
                 {
@@ -194,7 +194,23 @@ namespace obmeno.ui
             }
             catch (Exception exception)
             {
-                Library.errHandle(this, exception);
+                this.onViewThread(delegate { Library.errHandle(this, exception); });
+            }
+        }
+
+        /// <summary>
+        /// connect works on a pool thread: what it shows runs on the view's thread (GDI+ text drawn on two threads at
+        /// once breaks libgdiplus), and is left when the view is already closed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void onViewThread(MethodInvoker a_run)
+        {
+            try
+            {
+                base.BeginInvoke(a_run);
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 

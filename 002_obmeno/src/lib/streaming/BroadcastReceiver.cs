@@ -196,6 +196,8 @@ namespace lib.streaming
 			SocketConnector l_connector = new SocketConnector();
 			l_connector.hostName = a_host;
 			l_connector.portNo = a_port;
+			// its messages come on the UI thread of the main form, as those of the main form's connector
+			l_connector.parentControl = lib.ui.appform.UIMainForm.activeMainForm;
 			socketReceiver = l_connector;
 			m_ownConnection = true;
 			return l_connector.ensureConnected();
