@@ -61,7 +61,8 @@ namespace obmeno.Tests
 				}
 				lock (TestSession.messages)
 				{
-					foreach (string l_message in TestSession.messages.Skip(l_shown))
+					// a search that tells an empty result (PPS DO Transactions: none in its last three days, which move with the date) is no error
+					foreach (string l_message in TestSession.messages.Skip(l_shown).Where(m => !m.StartsWith("Information | No record found.")))
 					{
 						l_failures.Add(l_item.Name + ": shows " + l_message);
 					}
