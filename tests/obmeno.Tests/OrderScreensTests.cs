@@ -381,13 +381,15 @@ namespace obmeno.Tests
 		[Fact]
 		public void orderProcessDemoQueuesAndExecutesTheDealerOrders()
 		{
-			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderProcessDemo");
+			// shown as from the menu: the screen takes each order on its own thread, so it has asked for the next one before it
+			// closes (one never shown took it on the connection's thread and could ask after closing, for an order it never gets)
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.OrderProcessDemo");
 			try
 			{
 				ViewOrderProcessDemo l_view = Assert.IsType<ViewOrderProcessDemo>(l_form.view);
 				field<lib.ui.control.UICombo>(l_view, "txtExchange").Value = "SSE";
 				field<CheckBox>(l_view, "checkExecOrder").Checked = true;
-				typeof(ViewOrderProcessDemo).GetMethod("btnGetOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l_view, new object[] { l_view, EventArgs.Empty });
+				field<Button>(l_view, "btnGetOrder").PerformClick();
 
 				OrderReturnInfo l_placed = placeDealerOrder();
 				Assert.True(waitFor(() => serverStatus(l_placed.order_no) == OrderStatus.FullyExec));
