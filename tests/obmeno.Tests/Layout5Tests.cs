@@ -29,6 +29,23 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>VCM Book (Market Data) opens as wide as the list of triggers it hosts.</summary>
+		[Fact]
+		public void vcmBookOpensAsWideAsItsList()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.VcmBook");
+			try
+			{
+				Control l_list = (Control)FrameworkFaultsTests.field(FrameworkFaultsTests.field(l_form.view, "viewVcm"), "gridData");
+				Assert.True(l_form.view.ClientSize.Width >= 440, l_form.view.ClientSize.Width + " < 440");
+				Assert.True(l_list.Width >= 440, l_list.Width + " < 440");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>Client Position > Export Today Trades heads the report's columns by the texts the Today Trades tab shows, not the field names.</summary>
 		[Fact]
 		public void exportedTodayTradesAreHeadedByTexts()

@@ -860,6 +860,8 @@ namespace obmeno.ui
         {
             this.viewVcm = new ViewVcm();
             this.viewVcm.Dock = DockStyle.Fill;
+            // the book opens as large as the list it hosts (ViewVcm's gridData)
+            this.Size = new System.Drawing.Size(440, 245);
             this.viewVcm.VcmReceived += new ViewVcm.VcmEventHandler(this.viewVcm_VcmReceived);
             this.viewVcm.Disconnected += new BroadcastReceiverEventHandler(this.viewVcm_Disconnected);
             this.viewVcm.Reconnected += new BroadcastReceiverEventHandler(this.viewVcm_Reconnected);
