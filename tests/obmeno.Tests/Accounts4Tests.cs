@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using lib.ui.form;
 using obmeno.server;
@@ -112,7 +113,12 @@ namespace obmeno.Tests
 					l_report = l_open.Text == "Client account trades of today" ? l_open : l_report;
 				}
 				Assert.NotNull(l_report);
+				// the report's columns are headed by the texts of their fields, not the field names
+				object l_document = ((lib.ui.appform.UIViewReportPreview)((UIForm)l_report).view).viewer.Document;
+				string[] l_headings = ((DataSet)FrameworkFaultsTests.field(l_document, "m_data")).Tables[0].Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray();
 				l_report.Dispose();
+				Assert.Equal(new string[] { "Trade ID", "Order ID", "Order No", "Client" }, l_headings.Take(4).ToArray());
+				Assert.DoesNotContain(l_headings, h => h.Contains("_"));
 			}
 			finally
 			{

@@ -15,7 +15,7 @@ namespace obmeno.Tests
 	/// <summary>The price screens' trades, depth and product lookup, used the user's way.</summary>
 	public class Prices4Tests
 	{
-		private static bool waitFor(Func<bool> a_done)
+		internal static bool waitFor(Func<bool> a_done)
 		{
 			DateTime l_until = DateTime.Now.AddSeconds(15);
 			while (!a_done())

@@ -10,21 +10,6 @@ namespace obmeno.Tests
 	/// <summary>What the screens show from their socket and pool threads is shown on the window's thread (libgdiplus breaks when two threads draw text at once).</summary>
 	public class Stability5Tests
 	{
-		private static bool waitFor(Func<bool> a_done)
-		{
-			DateTime l_until = DateTime.Now.AddSeconds(15);
-			while (!a_done())
-			{
-				if (DateTime.Now > l_until)
-				{
-					return false;
-				}
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			return true;
-		}
-
 		/// <summary>The VCM book, on a broadcast server of its own, takes the triggers of the broadcast on its window's thread.</summary>
 		[Fact]
 		public void vcmBookTakesTheTriggersOnItsWindowThread()
@@ -40,7 +25,7 @@ namespace obmeno.Tests
 				};
 				lib.service.IBroadcastCentre l_centre = (lib.service.IBroadcastCentre)lib.service.ObjectRepository.getServerService(lib.info.ServiceNames.BROADCAST);
 				l_centre.sendMsg(new lib.streaming.BroadcastMessage("VCM", "PRODUCT_CODE=00700,VCM_UPPER_PRICE=402.2,VCM_REFERENCE_PRICE=365.6,VCM_LOWER_PRICE=329.0,QUOTE_TIME=1700000000000"));
-				Assert.True(waitFor(() => l_other_thread != null), "no trigger taken");
+				Assert.True(Prices4Tests.waitFor(() => l_other_thread != null), "no trigger taken");
 				Assert.False(l_other_thread.Value, "the trigger was taken on the socket's thread");
 			}
 			finally
@@ -58,7 +43,7 @@ namespace obmeno.Tests
 			System.Net.Sockets.TcpListener l_program = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 47106);
 			try
 			{
-				Assert.True(waitFor(() => TestSession.messages.Count > l_shown), "no refusal told");
+				Assert.True(Prices4Tests.waitFor(() => TestSession.messages.Count > l_shown), "no refusal told");
 				Control l_status = (Control)FrameworkFaultsTests.field(l_form.view, "lblStatus");
 				bool? l_other_thread = null;
 				l_status.TextChanged += delegate (object sender, EventArgs e)
@@ -70,9 +55,9 @@ namespace obmeno.Tests
 				};
 				l_program.Start();
 				((Button)FrameworkFaultsTests.field(l_form.view, "btnConnect")).PerformClick();
-				Assert.True(waitFor(() => l_program.Pending()), "the connector did not connect");
+				Assert.True(Prices4Tests.waitFor(() => l_program.Pending()), "the connector did not connect");
 				l_program.AcceptTcpClient().Close();
-				Assert.True(waitFor(() => l_other_thread != null), "no connected status");
+				Assert.True(Prices4Tests.waitFor(() => l_other_thread != null), "no connected status");
 				Assert.False(l_other_thread.Value, "the status was set on the pool thread");
 			}
 			finally
