@@ -392,7 +392,6 @@ namespace obmeno.server
 				}
 				l_result.Rows.Add(l_new);
 			}
-			l_result.AcceptChanges();
 			return l_result;
 		}
 

@@ -11,8 +11,8 @@ namespace obmeno.Tests
 	/// <summary>The maintenance screens of the Code Tables, Users and AEs, Products and Client Accounts menus, used the user's way after the framework's changes.</summary>
 	public class RegressionPTests
 	{
-		/// <summary>A user who, in the next list that opens, picks the row whose a_column is a_value (the list's columns go in a_columns).</summary>
-		internal static Timer pickWhenListed(string a_column, string a_value, List<string> a_columns)
+		/// <summary>A user who, in the next list that opens, picks the row whose a_column is a_value, or with no a_value closes it (the list's columns go in a_columns).</summary>
+		internal static Timer pickWhenListed(string a_column, string a_value, List<DataGridViewColumn> a_columns)
 		{
 			Timer l_user = new Timer();
 			l_user.Interval = 200;
@@ -24,7 +24,12 @@ namespace obmeno.Tests
 					l_user.Stop();
 					if (a_columns != null)
 					{
-						a_columns.AddRange(l_pick.gridLookup.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+						a_columns.AddRange(l_pick.gridLookup.Columns.Cast<DataGridViewColumn>());
+					}
+					if (a_value == null)
+					{
+						l_pick.Close();
+						return;
 					}
 					DataGridViewRow l_row = l_pick.gridLookup.Rows.Cast<DataGridViewRow>().First(r => a_value.Equals(((DataRowView)r.DataBoundItem)[a_column]));
 					l_pick.gridLookup.CurrentCell = l_row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -85,14 +90,14 @@ namespace obmeno.Tests
 		public void openListsTheUsersWithoutTheirPasswords()
 		{
 			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.UserInputWELREVIA");
-			List<string> l_columns = new List<string>();
+			List<DataGridViewColumn> l_columns = new List<DataGridViewColumn>();
 			Timer l_user = pickWhenListed("user_code", "trader", l_columns);
 			try
 			{
 				UIControlFormView l_view = (UIControlFormView)l_form.view;
 				l_view.performTask(l_view.tbOpen);
-				Assert.Contains("user_name", l_columns);
-				Assert.DoesNotContain("password", l_columns);
+				Assert.Contains("user_name", l_columns.Select(c => c.DataPropertyName));
+				Assert.DoesNotContain("password", l_columns.Select(c => c.DataPropertyName));
 				Assert.Equal("trader", l_view.datasetControl.EditMasterRow["user_code"]);
 			}
 			finally

@@ -18,26 +18,14 @@ namespace obmeno.Tests
 			foreach (string l_function in new string[] { "MTS.User", "MTS.ApprovalLevel", "MTS.AccType", "MTS.ProductInfo", "MTS.ClientAccEVRERO" })
 			{
 				UIFunctionForm l_form = FrameworkFaultsTests.open(l_function);
-				bool l_listed = false;
-				Timer l_user = new Timer();
-				l_user.Interval = 200;
-				l_user.Tick += delegate
-				{
-					UIViewLookup l_pick = Application.OpenForms.OfType<UIViewLookup>().FirstOrDefault();
-					if (l_pick != null && l_pick.Visible)
-					{
-						l_user.Stop();
-						l_listed = true;
-						l_raw.AddRange(l_pick.gridLookup.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.HeaderText == c.DataPropertyName).Select(c => l_function + ": " + c.HeaderText));
-						l_pick.Close();
-					}
-				};
-				l_user.Start();
+				List<DataGridViewColumn> l_columns = new List<DataGridViewColumn>();
+				Timer l_user = RegressionPTests.pickWhenListed(null, null, l_columns);
 				try
 				{
 					UIControlFormView l_view = (UIControlFormView)l_form.view;
 					l_view.performTask(l_view.tbOpen);
-					Assert.True(l_listed, l_function + " listed nothing");
+					Assert.True(l_columns.Count > 0, l_function + " listed nothing");
+					l_raw.AddRange(l_columns.Where(c => c.Visible && c.HeaderText == c.DataPropertyName).Select(c => l_function + ": " + c.HeaderText));
 				}
 				finally
 				{
