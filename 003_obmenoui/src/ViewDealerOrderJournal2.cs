@@ -13,9 +13,10 @@ using obmeno.ui.view.msgs;
 
 namespace obmeno.ui {
 	/// <summary>
-	/// Dealer order journal that reuses the base journal view and adds no members of its own.
+	/// Dealer order journal: the base journal view made as the DEALER journal.
 	/// </summary>
 	public class ViewDealerOrderJournal2: ViewOrderJournal2 {
-
+		public ViewDealerOrderJournal2() : base("DEALER") {
+		}
 	}
 }

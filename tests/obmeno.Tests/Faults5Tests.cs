@@ -7,55 +7,96 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults met from the menu in the fifth round: the dealer journal's right click and Client Account's Delete.</summary>
+	/// <summary>Faults met from the menu in the fifth and sixth rounds: the order journal 2 right-click menus and Client Account's Delete.</summary>
 	public class Faults5Tests
 	{
-		/// <summary>A right click at a_x, a_y: the right button down and up, as the mouse sends them.</summary>
-		private static void rightClick(Control a_control, int a_x, int a_y)
+		/// <summary>A click at a_x, a_y with the left button (a_down 0x201) or the right (0x204): the button down and up, as the mouse sends them.</summary>
+		private static void click(Control a_control, int a_down, int a_x, int a_y)
 		{
-			foreach (int l_message in new int[] { 0x204, 0x205 })
+			foreach (int l_message in new int[] { a_down, a_down + 1 })
 			{
-				Message l_click = Message.Create(a_control.Handle, l_message, (IntPtr)(l_message == 0x204 ? 2 : 0), (IntPtr)((a_y << 16) | a_x));
+				Message l_click = Message.Create(a_control.Handle, l_message, (IntPtr)(l_message == a_down ? (a_down == 0x201 ? 1 : 2) : 0), (IntPtr)((a_y << 16) | a_x));
 				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_control, new object[] { l_click });
 				Application.DoEvents();
 			}
 		}
 
-		/// <summary>A right click on an order of Dealer Order Journal 2 (a journal made for no AE or DEALER type) opens its menu without an error.</summary>
-		[Fact]
-		public void dealerJournal2RightClickOnAnOrderGivesNoError()
+		/// <summary>Picks the first order of the journal 2 on a_form with a click and right-clicks it; the menu, once open (Mono's menu loop), is left as a user
+		/// does who clicks elsewhere. Answers the texts of its items shown, separators left out.</summary>
+		private static string[] rightClickFirstOrder(UIFunctionForm a_form)
 		{
-			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.DealerOrderJournal2");
-			System.Threading.Timer l_user = null;
+			obmeno.ui.ViewOrders2 l_orders = (obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(a_form.view, "viewOrder");
+			FrameworkFaultsTests.paint(l_orders.grid);
+			using (new System.Threading.Timer(delegate
+			{
+				try
+				{
+					a_form.BeginInvoke(new MethodInvoker(delegate
+					{
+						typeof(ContextMenu).GetMethod("Hide", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_orders.contextMenu, null);
+					}));
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}, null, 300, 300))
+			{
+				click(l_orders.grid, 0x201, 40, 30);
+				click(l_orders.grid, 0x204, 40, 30);
+			}
+			return l_orders.contextMenu.MenuItems.Cast<MenuItem>().Where(i => i.Visible && i.Text != "-").Select(i => i.Text).ToArray();
+		}
+
+		/// <summary>AE Order Journal 2: each item of an order's right-click menu reads its message and the order's text, the same on every popup.</summary>
+		[Fact]
+		public void aeJournal2MenuItemsReadTheirMessagesOnEveryPopup()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.AEOrderJournal2");
 			try
 			{
-				lib.ui.control.UIGrid2 l_grid = ((obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(l_form.view, "viewOrder")).grid;
-				FrameworkFaultsTests.paint(l_grid);
-				int l_messages = TestSession.messages.Count;
-				// the menu, once open (Mono's menu loop), is left as a user does who clicks elsewhere
-				ContextMenu l_menu = ((obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(l_form.view, "viewOrder")).contextMenu;
-				l_user = new System.Threading.Timer(delegate
-				{
-					try
-					{
-						l_form.BeginInvoke(new MethodInvoker(delegate
-						{
-							typeof(ContextMenu).GetMethod("Hide", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(l_menu, null);
-						}));
-					}
-					catch (InvalidOperationException)
-					{
-					}
-				}, null, 300, 300);
-				rightClick(l_grid, 40, 30);
-				Assert.Equal("", FrameworkFaultsTests.newMessages(l_messages));
+				l_form.toolBar.Items.Cast<ToolStripItem>().First(i => i.Text == "Refresh").PerformClick();
+				string[] l_texts = rightClickFirstOrder(l_form);
+				string l_order = ((obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(l_form.view, "viewOrder")).grid.getSelectedRow()["order_no"].ToString();
+				Assert.StartsWith("Cancel Order " + l_order + " ", l_texts[0]);
+				Assert.StartsWith("Enquire Order " + l_order + " ", l_texts.First(t => t.StartsWith("Enquire")));
+				Assert.Contains("Order Journal Setting", l_texts);
+				Assert.Equal(l_texts, rightClickFirstOrder(l_form));
 			}
 			finally
 			{
-				if (l_user != null)
+				l_form.Dispose();
+			}
+		}
+
+		/// <summary>Dealer Order Journal 2 opens as the DEALER journal: no Cancel button, and an order's right-click menu holds Enquire, which opens the order picked.</summary>
+		[Fact]
+		public void dealerJournal2EnquiresTheOrderPickedFromItsMenu()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.DealerOrderJournal2");
+			string l_shown = null;
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				foreach (Form l_open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
 				{
-					l_user.Dispose();
+					l_shown = string.Join(",", FrameworkFaultsTests.all(l_open).Where(c => c.Name == "txtOrderNo").Select(c => c.Text));
+					l_open.Close();
 				}
+			};
+			try
+			{
+				Assert.DoesNotContain(l_form.toolBar.Items.Cast<ToolStripItem>(), i => i.Text == "Cancel Order" && i.Visible);
+				l_form.toolBar.Items.Cast<ToolStripItem>().First(i => i.Text == "Refresh").PerformClick();
+				Assert.Equal(new string[] { "Enquire Order", "Order Journal Setting" }, rightClickFirstOrder(l_form));
+				string l_order = ((obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(l_form.view, "viewOrder")).grid.getSelectedRow()["order_no"].ToString();
+				l_user.Start();
+				((obmeno.ui.ViewOrders2)FrameworkFaultsTests.field(l_form.view, "viewOrder")).contextMenu.MenuItems.Cast<MenuItem>().First(i => i.Text == "Enquire Order").PerformClick();
+				Assert.Equal(l_order, l_shown);
+			}
+			finally
+			{
+				l_user.Dispose();
 				l_form.Dispose();
 			}
 		}

@@ -221,6 +221,9 @@ namespace obmeno.ui
             /// </summary>
             public string orderContextMenuFunction { get; private set; }
 
+            /// <summary>The text given to the constructor, which resetText goes back to.</summary>
+            private string m_text;
+
             #endregion // Properties
 
             #region Constructors
@@ -237,7 +240,7 @@ namespace obmeno.ui
                 // The function key and shortcut must be set before initializeUI, because resetText
                 // reads the key and the Left Cut text appends shortcutKeyText.
                 this.orderContextMenuFunction = a_func;
-                this.Text = a_text;
+                this.Text = this.m_text = a_text;
                 // Shortcut members share the numeric values of the matching Keys combination, so
                 // the key survives the cast. Keys.None becomes Shortcut.None, which leaves
                 // shortcutKeyText empty.
@@ -253,8 +256,8 @@ namespace obmeno.ui
             /// <summary>
             /// Text sources in priority order: the fixed Left Cut label, then the server column
             /// dictionary entry for this function key, then the context-menu resource with the same
-            /// ID. If none matches, the constructor text stays. Only the Left Cut label carries the
-            /// shortcut suffix.
+            /// ID. If none matches, the item takes its constructor text again ("=key" read as that
+            /// key's message). Only the Left Cut label carries the shortcut suffix.
             /// </summary>
             public void resetText()
             {
@@ -286,6 +289,7 @@ namespace obmeno.ui
                         if (content.ContainsKey("header_name_vi_VN")) { this.Text = content["header_name_vi_VN"].ToString(); return; }
                     }
                 }
+                this.Text = lib.ui.form.UITaskAction.localize(this.m_text);
                 // The first resource whose ID equals the function key wins. The loop stops there.
                 foreach (var item in context_menu.ResourceDictionary)
                 {
