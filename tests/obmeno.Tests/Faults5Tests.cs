@@ -10,17 +10,6 @@ namespace obmeno.Tests
 	/// <summary>Faults met from the menu in the fifth and sixth rounds: the order journal 2 right-click menus and Client Account's Delete.</summary>
 	public class Faults5Tests
 	{
-		/// <summary>A click at a_x, a_y with the left button (a_down 0x201) or the right (0x204): the button down and up, as the mouse sends them.</summary>
-		private static void click(Control a_control, int a_down, int a_x, int a_y)
-		{
-			foreach (int l_message in new int[] { a_down, a_down + 1 })
-			{
-				Message l_click = Message.Create(a_control.Handle, l_message, (IntPtr)(l_message == a_down ? (a_down == 0x201 ? 1 : 2) : 0), (IntPtr)((a_y << 16) | a_x));
-				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(a_control, new object[] { l_click });
-				Application.DoEvents();
-			}
-		}
-
 		/// <summary>Picks the first order of the journal 2 on a_form with a click and right-clicks it; the menu, once open (Mono's menu loop), is left as a user
 		/// does who clicks elsewhere. Answers the texts of its items shown, separators left out.</summary>
 		private static string[] rightClickFirstOrder(UIFunctionForm a_form)
@@ -41,8 +30,10 @@ namespace obmeno.Tests
 				}
 			}, null, 300, 300))
 			{
-				click(l_orders.grid, 0x201, 40, 30);
-				click(l_orders.grid, 0x204, 40, 30);
+				foreach (int l_message in new int[] { 0x201, 0x202, 0x204, 0x205 })
+				{
+					FormFaultsTests.mouse(l_orders.grid, l_message, 40, 30);
+				}
 			}
 			return l_orders.contextMenu.MenuItems.Cast<MenuItem>().Where(i => i.Visible && i.Text != "-").Select(i => i.Text).ToArray();
 		}
