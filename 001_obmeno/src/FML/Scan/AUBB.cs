@@ -47,9 +47,9 @@ namespace FML.Scan
                 AUBB[i] = 0;
                 if (dev < 0)
                 {
-                    // A close below the average uses weight 2/(N+1) on the old average, not
-                    // (N-1)/N, so the average drops sharply.
-                    avg = ((avg * 2 + DP.CLOSE[i])/ (N + 1));
+                    // A close below the average uses weight (N-1)/N on the old average,
+                    // like the other branches.
+                    avg = ((avg * (N - 1) + DP.CLOSE[i])/ N);
                 }
                 else if (dev <= avg * 0.02)
                 {
