@@ -43,12 +43,12 @@ namespace FML.Scan
                 }
                 double dev = DP.CLOSE[i] - avg;
                 BLBB[i] = 0;
-                // A close above the average updates it with weight 2/(N+1) on the old value.
+                // A close above the average updates it with weight (N-1)/N on the old value.
                 if (dev > 0)
                 {
-                    avg = ((avg * 2 + DP.CLOSE[i] * 1) / (N + 1));
+                    avg = ((avg * (N - 1) + DP.CLOSE[i] * 1) / N);
                 }
-                else if (dev < avg * 0.02)
+                else if (dev >= -avg * 0.02)
                 {
                     avg = ((avg * (N - 1) + DP.CLOSE[i] * 1) / N);
                     BLBB[i] = 1;
