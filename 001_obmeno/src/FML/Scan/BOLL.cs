@@ -61,9 +61,8 @@ namespace FML.Scan
                         MA[i] = sum / N;
 
                     }
-                    // The variance accumulator starts at MA itself, not 0, so that value is added
-                    // to the squared deviations.
-                    MB = MA[i];
+                    // The variance accumulator starts at 0 and sums the squared deviations.
+                    MB = 0;
                     // The deviation window is the N bars before i, excluding i, while the average
                     // includes i.
                     for (int j = i - N; j < i; j++)
