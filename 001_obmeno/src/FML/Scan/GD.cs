@@ -12,7 +12,7 @@ using obmeno.common;
 namespace FML.Scan
 {
     /// <summary>
-    /// Flags bars whose close is exactly 110% of the previous close.
+    /// Flags bars whose close is 110% of the previous close, rounded to cents.
     /// </summary>
     public class GD : obmeno.ui.chart.FormulaBase
     {
@@ -30,7 +30,7 @@ namespace FML.Scan
         {
             int barType = int.Parse(BarType[0]);
             // Same date and bar-type gate as GU, returning null outside it.
-            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(6) == "00" && (barType >= 10 ||
+            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(12) == "00" && (barType >= 10 ||
                 (barType == 4 && DP.EndDateTime.ToString("yyyyMMddHHmmss").Substring(10) == "1500") || barType == 1)))
             {
                 return null;
@@ -74,9 +74,8 @@ namespace FML.Scan
                         }
                     }
                 }
-                // Exact double equality with 1.1 times the previous close, so a rounded price can
-                // miss.
-                if (DP.CLOSE[i] == 1.1 * DP.CLOSE[i - 1])
+                // Compares against 110% of the previous close rounded to cents.
+                if (DP.CLOSE[i] == Math.Round(1.1 * DP.CLOSE[i - 1], 2))
                 {
                     GD[i] = 1;
                 }
