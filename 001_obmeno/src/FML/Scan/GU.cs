@@ -12,7 +12,7 @@ using obmeno.common;
 namespace FML.Scan
 {
     /// <summary>
-    /// Flags bars whose close is exactly 90% of the previous close.
+    /// Flags bars whose close is 90% of the previous close, rounded to cents.
     /// </summary>
     public class GU : obmeno.ui.chart.FormulaBase
     {
@@ -29,10 +29,10 @@ namespace FML.Scan
         public override FormulaPackage Run(IDataProvider DP)
         {
             int barType = int.Parse(BarType[0]);
-            // Runs only when yyyyMMddHHmmss from index 6 is "00", i.e. the day and time are all
+            // Runs only when yyyyMMddHHmmss from index 12 is "00", i.e. the seconds are
             // zero, and the bar type is >= 10, or 1, or 4 with the end time ending 1500. Otherwise
             // it returns null.
-            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(6) == "00" && (barType >= 10 ||
+            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(12) == "00" && (barType >= 10 ||
                 (barType == 4 && DP.EndDateTime.ToString("yyyyMMddHHmmss").Substring(10) == "1500") || barType == 1)))
             {
                 return null;
@@ -77,8 +77,8 @@ namespace FML.Scan
                         }
                     }
                 }
-                // Exact double equality: 9.0 versus 0.9*10.0 can differ in the last bit and miss.
-                if (DP.CLOSE[i] == 0.9 * DP.CLOSE[i - 1])
+                // Compares against 90% of the previous close rounded to cents.
+                if (DP.CLOSE[i] == Math.Round(0.9 * DP.CLOSE[i - 1], 2))
                 {
                     GU[i] = 1;
                 }
