@@ -30,7 +30,7 @@ namespace FML.Scan
         {
             int barType = int.Parse(BarType[0]);
             // Same gate as GU; returns null otherwise.
-            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(6) == "00" && (barType >= 10 ||
+            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(12) == "00" && (barType >= 10 ||
                 (barType == 4 && DP.EndDateTime.ToString("yyyyMMddHHmmss").Substring(10) == "1500") || barType == 1)))
             {
                 return null;
@@ -45,9 +45,8 @@ namespace FML.Scan
                     IB[i] = Math.Round(DP.CLOSE[i] * 0.9, 2);
                    
                 }else {
-                    // Rounding 100x to 2 places, then dividing by 100, keeps four decimals, unlike
-                    // bar 0.
-                    IB[i] = Math.Round(100 * DP.CLOSE[i - 1] * 0.9, 2) / 100;
+                    // Rounded to cents, as for bar 0.
+                    IB[i] = Math.Round(DP.CLOSE[i - 1] * 0.9, 2);
                     // Exact equality test, after which the slot is overwritten with 1 or 0.
                     if (DP.CLOSE[i] == IB[i])
                     {
