@@ -30,7 +30,7 @@ namespace FML.Scan
         {
             int barType = int.Parse(BarType[0]);
             // Same date and bar-type gate as GU; returns null otherwise.
-            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(6) == "00" && (barType >= 10 ||
+            if (!(DP.StartDateTime.ToString("yyyyMMddHHmmss").Substring(12) == "00" && (barType >= 10 ||
                 (barType == 4 && DP.EndDateTime.ToString("yyyyMMddHHmmss").Substring(10) == "1500") || barType == 1)))
             {
                 return null;
@@ -45,9 +45,9 @@ namespace FML.Scan
                     IT[i] = Math.Round(100 * DP.CLOSE[i]*1.1,2)/100;
                 }
                 else { 
-                // Rounds 100*close*1.1 to 2 places, then divides by 100, so the price carries four
-                // decimals, e.g. 10.01 gives 0.11011.
-                IT[i] = Math.Round(100 * DP.CLOSE[i - 1] * 1.1, 2) / 100;
+                // Rounds 100*close*1.1 to a whole number, then divides by 100, so the price is in
+                // whole cents, e.g. 10.01 gives 11.01.
+                IT[i] = Math.Round(100 * DP.CLOSE[i - 1] * 1.1) / 100;
                     // Exact double equality; the same array slot then holds the flag.
                     if (DP.CLOSE[i]==IT[i])
                     {
