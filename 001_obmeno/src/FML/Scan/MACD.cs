@@ -35,7 +35,7 @@ namespace FML.Scan
 
         public override FormulaPackage Run(IDataProvider DP)
         {
-            // SHORT feeds N1 and LONG feeds N2. Below, DIFF is long-EMA minus short-EMA.
+            // SHORT feeds N1 and LONG feeds N2. Below, DIFF is short-EMA minus long-EMA.
             int N1 = (int)SHORT;
             int N2 = (int)LONG;
             int N3 = (int)M;
@@ -52,21 +52,20 @@ namespace FML.Scan
             }
             else
             {
-                // L_DIFF is still empty at this point, so this branch throws for any StartOffset
-                // above 0.
-                N1last = L_DIFF[DP.StartOffset - 1];
-                N2last = L_DIFF[DP.StartOffset - 1];
+                // The EMAs are warmed up from the first bar so the lists stay indexed by bar.
+                N1last = DP.CLOSE[0];
+                N2last = DP.CLOSE[0];
             }
 
             //生成DIFF(MACD)和DEA
-            for (int i = DP.StartOffset; i < DP.EndOffset; i++)
+            for (int i = 0; i < DP.EndOffset; i++)
             {
                 // EMA with smoothing 2/(N+1), e.g. N1=12 keeps 11/13 of the previous value.
                 N1last = (DP.CLOSE[i] * 2.0 + N1last * (N1 - 1)) / (N1 + 1);
                 N2last = (DP.CLOSE[i] * 2.0 + N2last * (N2 - 1)) / (N2 + 1);
-                L_DIFF.Add(N2last - N1last);
-                // The lists are indexed by absolute bar i, which lines up only because StartOffset
-                // is 0 on the path that reaches here.
+                L_DIFF.Add(N1last - N2last);
+                // The lists are indexed by absolute bar i, which lines up because the loop
+                // starts at bar 0.
                 if (i == 0)
                 {
                     L_DEA.Add(L_DIFF[i]);
@@ -77,7 +76,7 @@ namespace FML.Scan
                 }
                 L_MACD.Add(2 * (L_DIFF[i] - L_DEA[i]));
                 MACD[i] = 0;
-                if (i > 0)
+                if (i > 0 && i >= DP.StartOffset)
                 {
                     // A histogram exactly 0 on either bar produces no signal.
                     if (L_MACD[i] < 0 && L_MACD[i - 1] > 0)
