@@ -58,8 +58,8 @@ namespace FML.Scan
                 }
             }
             double mean_short = 0;
-            // Adds LONG+1 entries, DIF[1..LONG+1], then divides by LONG.
-            for (int j = LONG+1; j > 0; j--)
+            // Adds LONG entries, DIF[0..LONG-1], then divides by LONG.
+            for (int j = LONG - 1; j >= 0; j--)
             {
                 mean_short = mean_short + DIF[j];
             }
@@ -78,11 +78,11 @@ namespace FML.Scan
                 // Past LONG, DIF becomes a LONG-period EMA of close.
                 DIF[i] = (2 * DP.CLOSE[i] + DIF[i - 1] * (LONG - 1)) / (LONG + 1);
             }
-            DEA[0] = DIF[0];
+            DEA[Start] = DIF[Start];
             for (int i = Start+1; i < End; i++)
             {
-                // DEA mixes current and previous DIF, not previous DEA.
-                DEA[i]  = (2 * DIF[i] + DIF[i - 1] * (M - 1)) / (M + 1);
+                // DEA mixes current DIF and previous DEA.
+                DEA[i]  = (2 * DIF[i] + DEA[i - 1] * (M - 1)) / (M + 1);
             }
             for (int i = Start; i < End; i++)
             {
