@@ -58,8 +58,8 @@ namespace FML.Scan
                 }
             }
             double mean_short = 0;
-            // Sums DIF[1..LONG+1], which is LONG+1 values, but divides by LONG below.
-            for (int j = LONG+1; j > 0; j--)
+            // Sums DIF[0..LONG-1], which is LONG values, and divides by LONG below.
+            for (int j = LONG - 1; j >= 0; j--)
             {
                 mean_short = mean_short + DIF[j];
             }
@@ -79,11 +79,11 @@ namespace FML.Scan
                 // EMAs.
                 DIF[i] = (2 * DP.CLOSE[i] + DIF[i - 1] * (LONG - 1)) / (LONG + 1);
             }
-            DEA[0] = DIF[0];
+            DEA[Start] = DIF[Start];
             for (int i = Start+1; i < End; i++)
             {
-                // DEA blends the current DIF with the previous DIF, not the previous DEA.
-                DEA[i]  = (2 * DIF[i] + DIF[i - 1] * (M - 1)) / (M + 1);
+                // DEA blends the current DIF with the previous DEA.
+                DEA[i]  = (2 * DIF[i] + DEA[i - 1] * (M - 1)) / (M + 1);
             }
             for (int i = Start; i < End; i++)
             {
