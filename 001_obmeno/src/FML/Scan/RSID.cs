@@ -79,9 +79,9 @@ namespace FML.Scan
             double[] retRSI = new double[End];
             for (int i = Start; i < End; i++)
             {
-                // At i=0 this reads RSI[-1] and throws. Bars before Start+N hold 0, so a cross
+                // Bar 0 has no previous bar and never counts. Bars before Start+N hold 0, so a cross
                 // there is impossible, and RSI exactly equal to LL never counts.
-                if (RSI[i] > LL && RSI[i-1] < LL)
+                if (i > 0 && RSI[i] > LL && RSI[i-1] < LL)
                 {
                     retRSI[i] = 1;
                 }
