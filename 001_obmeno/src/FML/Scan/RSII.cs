@@ -80,9 +80,9 @@ namespace FML.Scan
             double[] retRSI = new double[End];
             for (int i = Start; i < End; i++)
             {
-                // i=0 reads RSI[-1] and throws. Bars in Start..Start+N-1 are 0, so the bar after
-                // 50 padding can fire when LL is between 0 and 50.
-                if (RSI[i] < LL && RSI[i - 1] > LL)
+                // i=0 has no previous bar and is never flagged. Bars in Start..Start+N-1 are 0, so
+                // the bar after 50 padding can fire when LL is between 0 and 50.
+                if (i > 0 && RSI[i] < LL && RSI[i - 1] > LL)
                 {
                     retRSI[i] = 1;
                 }
