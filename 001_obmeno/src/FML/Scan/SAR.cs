@@ -38,8 +38,7 @@ namespace FML.Scan
             int barType = int.Parse(BarType[0]);
             int Start = DP.StartOffset;
             int End = DP.EndOffset;
-            // N-1 serves as both an absolute index for the seed and an offset from StartOffset in
-            // the loop, so these agree only when StartOffset is 0.
+            // N-1 serves as an offset from StartOffset for both the seed and the loop.
             int N1 = (int)this.N;
             double[] SAR = new double[DP.Count];
             double AFT, AF0, EP, HIGH0, HIGH1, LOW0, LOW1, SAR0, SAR1, Falg;
@@ -48,19 +47,19 @@ namespace FML.Scan
             double STEP = 0.02;
             double MAXP = 0.2;
             N1 -= 1;
-            var THIGH = DP.HIGH.Max(Start,N1);
-            var TLOW = DP.LOW.Min(Start,N1);
+            var THIGH = DP.HIGH.Max(Start,Start + N1);
+            var TLOW = DP.LOW.Min(Start,Start + N1);
             // Trend direction comes from comparing the first close with the close at N1. 1 means
             // long, with SAR under the lows.
-            if (DP.CLOSE[Start] >=DP.CLOSE[N1])
+            if (DP.CLOSE[Start] >=DP.CLOSE[Start + N1])
             {
-                SAR[N1] = TLOW;
+                SAR[Start + N1] = TLOW;
                 Falg = 1;
                 EP = THIGH;
             }
             else
             {
-                SAR[N1] = THIGH;
+                SAR[Start + N1] = THIGH;
                 Falg = 0;
                 EP = TLOW;
             }
@@ -81,7 +80,7 @@ namespace FML.Scan
                 {
                     SAR[i] = EP;//反向
                     Falg = (Falg+1) % 2;
-                    AFT = STEP; EP = Falg == 0 ? DP.HIGH[i] : DP.LOW[i];
+                    AFT = STEP; EP = Falg == 0 ? DP.LOW[i] : DP.HIGH[i];
                 }
                 else
                 {
@@ -111,13 +110,13 @@ namespace FML.Scan
                         double m;
                         if (HIGH1 < HIGH0)
                         {
-                            m = LOW0;
+                            m = HIGH0;
                         }
                         else
                         {
-                            m = LOW1;
+                            m = HIGH1;
                         }
-                        SAR[i] = ((SAR1 < HIGH0) ? m : SAR1);
+                        SAR[i] = ((SAR1 < m) ? m : SAR1);
                         if (LOW0 < EP)
                         {
                             EP = LOW0;
