@@ -24,9 +24,9 @@ namespace FML.Scan
             // not used.
             int barType = int.Parse(BarType[0]);
             double[] ret = new double[DP.Count];
-            for (int i = DP.StartOffset; i < DP.EndOffset; i++)
+            for (int i = System.Math.Max(DP.StartOffset, 1); i < DP.EndOffset; i++)
             {
-                // Reads CLOSE[i-1], so StartOffset must be at least 1. A zero previous close gives
+                // Reads CLOSE[i-1], so the loop starts at index 1 or later. A zero previous close gives
                 // infinity or NaN.
                 ret[i] = DP.CLOSE[i] / DP.CLOSE[i - 1];
             }
