@@ -191,7 +191,7 @@ namespace obmeno.control {
 
 					price = a_curr_price;
 					for (int i = 0; i < 51; i++, price += delta) {
-						if ((price + delta * 2) >= checker.minPriceAll() && checker.isValidNumber(price + delta * 2)) {
+						if ((price + delta * 2) <= checker.maxPriceMkt() && checker.isValidNumber(price + delta * 2)) {
 							addMenuItem(price + delta * 2, lib.util.CNumber.format(price + delta * 2, a_decimal_denom), true);
 							++i;
 						}
