@@ -77,6 +77,11 @@ namespace obmeno.control {
 			if (productFund == null)
 				return;
 
+			if (a_name == null) {
+				this.Text = "";
+				return;
+			}
+
 			DataRow[] arr = productFund.Select("product_code = '" + a_name.Replace("'", "''") + "'");
 			DataRow row;
 			if (arr.Length == 0) {
