@@ -248,7 +248,7 @@ namespace obmeno.control
 		}
 
 		/// <summary>
-		/// Arrow keys and Shift+Tab are not treated as input keys. Every other key, plain Tab
+		/// Shift+Tab is not treated as an input key. Every other key, the arrow keys and plain Tab
 		/// included, goes to the box as input.
 		/// </summary>
 		protected override bool IsInputKey(Keys keyData)
@@ -259,6 +259,7 @@ namespace obmeno.control
 				case Keys.Left:
 				case Keys.Up:
 				case Keys.Down:
+					return true;
 				case Keys.Tab | Keys.Shift:
 					return false;
 			}
@@ -288,8 +289,8 @@ namespace obmeno.control
 					}
 				}
 
-				// The base key handling is skipped only for this Ctrl combination.
-				if (e.Control && e.KeyValue == 3)
+				// The base key handling is skipped only for these Ctrl combinations.
+				if (e.Control && (e.KeyValue == 188 || e.KeyValue == 190))
 				{
 					string copyText = this.Text;
 
