@@ -21,6 +21,7 @@ namespace obmeno.control
             : base()
         {
             this.InitializeComponent();
+            this.EnabledChanged += this.TextBoxQty_EnabledChanged;
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -45,10 +46,34 @@ namespace obmeno.control
 
 
         [System.ComponentModel.DefaultValue(null)]
-        public UIButton btnQtyUp { get; set; }
+        public UIButton btnQtyUp
+        {
+            get { return _btnQtyUp; }
+            set
+            {
+                if (_btnQtyUp != null)
+                    _btnQtyUp.Click -= this.btnQtyUp_Click;
+                _btnQtyUp = value;
+                if (_btnQtyUp != null)
+                    _btnQtyUp.Click += this.btnQtyUp_Click;
+            }
+        }
+        private UIButton _btnQtyUp;
 
         [System.ComponentModel.DefaultValue(null)]
-        public UIButton btnQtyDown { get; set; }
+        public UIButton btnQtyDown
+        {
+            get { return _btnQtyDown; }
+            set
+            {
+                if (_btnQtyDown != null)
+                    _btnQtyDown.Click -= this.btnQtyDown_Click;
+                _btnQtyDown = value;
+                if (_btnQtyDown != null)
+                    _btnQtyDown.Click += this.btnQtyDown_Click;
+            }
+        }
+        private UIButton _btnQtyDown;
 
         [System.ComponentModel.DefaultValue(null)]
         public Label lblError { get; set; }
@@ -145,7 +170,7 @@ namespace obmeno.control
             decimal old_value = (decimal)this.UIValue;
             debugOut(string.Format("old value : {0}", old_value));
 
-            decimal new_value = (Numeric.fgt(0, old_value) == false) ? 0 : old_value;
+            decimal new_value = (Numeric.fgt(0, old_value) == true) ? 0 : old_value;
 
             debugOut("a_num_spread: {0}", a_num_spread);
             if (Numeric.fgt(0, new_value) == true)
@@ -164,7 +189,7 @@ namespace obmeno.control
                     debugOut("before : {0}, sub_result : {1}", new_value, (new_value + (Numeric.fgt(0, a_num_spread) == true ? -1 : 1) * target));
                 }
                 else
-                    new_value = new_value + (a_num_spread * target) + (Numeric.fgt(0, a_num_spread) == true ? (mod) : (target - mod));
+                    new_value = new_value + ((a_num_spread + (Numeric.fgt(0, a_num_spread) == true ? 1 : -1)) * target) + (Numeric.fgt(0, a_num_spread) == true ? (-mod) : (target - mod));
             }
 
             debugOut(string.Format("old value : {0}, new value : {1}", old_value, new_value));
