@@ -291,16 +291,20 @@ namespace obmeno.control
 		private void txtExchange_SelectedValueChanged(
 			object sender,
 			EventArgs e)
-		{	refreshExchangeTree(this.txtExchange.SelectedValue.ToString());
+		{	if(this.txtExchange.SelectedValue != null)
+			{	refreshExchangeTree(this.txtExchange.SelectedValue.ToString());
+			}
 		}
 		// set the selected exchange
 		///////////////////////////////////////////////////////////////////////////
 		public void setExchange(
 			string a_exchange)
 		{	this.txtExchange.SelectedValue = a_exchange;
-			// The tree is rebuilt from SelectedValue after assignment, so an exchange code not in
-			// the list leaves whatever the combo then holds.
-			refreshExchangeTree(this.txtExchange.SelectedValue.ToString());
+			// The tree is rebuilt from SelectedValue after assignment; an exchange code not in
+			// the list leaves the combo with no selection and the tree is not rebuilt.
+			if(this.txtExchange.SelectedValue != null)
+			{	refreshExchangeTree(this.txtExchange.SelectedValue.ToString());
+			}
 		}
 		///////////////////////////////////////////////////////////////////////////
 		private void treeProductGroup_AfterSelect(
