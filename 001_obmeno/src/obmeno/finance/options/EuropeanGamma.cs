@@ -41,10 +41,10 @@ namespace obmeno.finance.options
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public virtual double optionGamma(double stockPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
 			{
-				double standardized = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, stockPrice / strike) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
-				// The final factor uses the unguarded volatility and timeToMaturity. A zero in
-				// either gives 0.0, and a negative maturity makes Math.Sqrt return NaN.
-				double gamma = NormalDensity(standardized) / stockPrice * volatility * Math.Sqrt(timeToMaturity);
+				double standardized = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, stockPrice / strike * OptionMath.Plus(riskFreeInterestRate)) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
+				// The final divisor uses the unguarded volatility and timeToMaturity. A zero in
+				// either divides by zero, and a negative maturity makes Math.Sqrt return NaN.
+				double gamma = NormalDensity(standardized) / (stockPrice * volatility * Math.Sqrt(timeToMaturity));
 				return gamma;
 			}
 
@@ -59,7 +59,7 @@ namespace obmeno.finance.options
 				double price = exchangeRate;
 				// For example, foreignInterestRate 0.05 and T 2 give a scale of exp(-0.1), about
 				// 0.905.
-				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * foreignInterestRate * timeToMaturity) / price * volatility * Math.Sqrt(timeToMaturity);
+				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * foreignInterestRate * timeToMaturity) / (price * volatility * Math.Sqrt(timeToMaturity));
 				return gamma;
 			}
 
@@ -71,7 +71,7 @@ namespace obmeno.finance.options
 			public virtual double optionGammaOnFutures(double futuresPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
 			{
 				double standardized = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, futuresPrice / strike) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
-				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * riskFreeInterestRate * timeToMaturity) / futuresPrice * volatility * Math.Sqrt(timeToMaturity);
+				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * riskFreeInterestRate * timeToMaturity) / (futuresPrice * volatility * Math.Sqrt(timeToMaturity));
 				return gamma;
 			}
 
@@ -84,7 +84,7 @@ namespace obmeno.finance.options
 			{
 				double standardized = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, indexValue / strike * OptionMath.Plus(riskFreeInterestRate - yield * timeToMaturity)) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
 				double price = indexValue;
-				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * yield * timeToMaturity) / price * volatility * Math.Sqrt(timeToMaturity);
+				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * yield * timeToMaturity) / (price * volatility * Math.Sqrt(timeToMaturity));
 				return gamma;
 			}
 
@@ -96,7 +96,7 @@ namespace obmeno.finance.options
 			public virtual double optionGammaWithYield(double yield, double stockPrice, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
 			{
 				double standardized = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, stockPrice / strike * OptionMath.Plus(riskFreeInterestRate - yield * timeToMaturity)) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
-				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * yield * timeToMaturity) / stockPrice * volatility * Math.Sqrt(timeToMaturity);
+				double gamma = NormalDensity(standardized) * Math.Exp(-1.0 * yield * timeToMaturity) / (stockPrice * volatility * Math.Sqrt(timeToMaturity));
 				return gamma;
 			}
 
