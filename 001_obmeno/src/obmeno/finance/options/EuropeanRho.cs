@@ -119,9 +119,8 @@ namespace obmeno.finance.options
 				double ratio = exchangeRate / strike;
 				double discountedPIC = ModelOp.getDiscountedPICB(foreignInterestRate, timeToMaturity);
 				double standardized = OptionMath.LogMoneyness(vol, ratio * discountedPIC) / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
-				// The density is evaluated at the negated standardized value. Because the normal
-				// density is symmetric, this equals evaluating it at the positive value.
-				double rho = NormalDensity(-standardized) * strike * timeToMaturity / 100.0 * discountedPIC;
+				// The cumulative normal is evaluated at the negated standardized value.
+				double rho = CumulativeNormal(-standardized) * strike * timeToMaturity / 100.0 * discountedPIC;
 				return rho;
 			}
 
