@@ -25,7 +25,7 @@ namespace obmeno.finance.options
 				double standardized = logTerm / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
 				// Only the second term is divided by 2*sqrt(T). The first term is not, so the two
 				// terms scale differently as T shrinks.
-				return discountedPIC * (stockPrice * CumulativeNormal(standardized) * volatility + strike * riskFreeInterestRate * NormalDensity(standardized) / ((timeToMaturity == 0.0) ? 1E-10 : (2.0 * Math.Sqrt(timeToMaturity))));
+				return discountedPIC * (-stockPrice * CumulativeNormal(standardized) * volatility + strike * riskFreeInterestRate * NormalDensity(standardized) / ((timeToMaturity == 0.0) ? 1E-10 : (2.0 * Math.Sqrt(timeToMaturity))));
 			}
 
 			/// <summary>
