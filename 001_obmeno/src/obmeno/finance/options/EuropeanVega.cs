@@ -31,15 +31,15 @@ namespace obmeno.finance.options
 			}
 
 			/// <summary>
-			/// Currency vega. It discounts with the foreign rate, and riskFreeInterestRate is
-			/// accepted but never read.
+			/// Currency vega. The moneyness uses the domestic-to-foreign discount ratio, while the
+			/// final exponent uses the foreign discount only.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public virtual double optionVegaOnCurrency(double foreignInterestRate, double exchangeRate, double strike, double riskFreeInterestRate, double volatility, double timeToMaturity)
 			{
 				double ratio = exchangeRate / strike;
 				double discountedPIC = ModelOp.getDiscountedPICB(foreignInterestRate, timeToMaturity);
-				double logTerm = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, ratio * discountedPIC);
+				double logTerm = OptionMath.LogMoneyness((volatility == 0.0) ? 1E-10 : volatility, ratio * ModelOp.getDiscountedPICB(riskFreeInterestRate, timeToMaturity) / discountedPIC);
 				double standardized = logTerm / ((volatility == 0.0) ? 1E-10 : (volatility * Math.Sqrt((timeToMaturity == 0.0) ? 1E-10 : timeToMaturity)));
 				double vega = NormalDensity(standardized) * exchangeRate * Math.Sqrt(timeToMaturity);
 				return 0.001 * Math.Exp(-discountedPIC) * vega;
