@@ -278,12 +278,12 @@ namespace obmeno.ui
         public DataRow user { get; set; }
 
         /// <summary>
-        /// Hides the PIN-mailer box and also unchecks it, so isPrintPinMailer and sendCaccIdChecked
-        /// both return false afterwards.
+        /// Shows the PIN-mailer box unchecked, so isPrintPinMailer and sendCaccIdChecked return
+        /// false until the user ticks it.
         /// </summary>
         public void enableSendCaccId()
         {
-            cbPin.Visible = false;
+            cbPin.Visible = true;
             cbPin.Checked = false;
         }
 
