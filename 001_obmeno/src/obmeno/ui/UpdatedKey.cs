@@ -84,7 +84,7 @@ namespace obmeno.ui
 
             if ((a_row.RowState & DataRowState.Deleted) == 0)
             {
-                return order_id == (string)a_row["order_id"] && updated_time == (DateTime)a_row["updated_time"];
+                return order_id == (string)a_row["order_id"] && updated_time == ((DateTime)a_row["updated_time"]).AddTicks(TimeZoneInfo.FindSystemTimeZoneById("Myanmar Standard Time").BaseUtcOffset.Ticks);
             }
             else
             {
