@@ -275,7 +275,7 @@ namespace obmeno.ui
 		private void btnAddGroup_Click(object sender, System.EventArgs e){
 			// Picks rows from the AE_GROUP lookup into tableGroupAE. The copied columns
 			// ae_group_code and name must match that table's columns and the grid's column keys.
-			UIViewLookup.selectDataRow(this,"AE_GROUP",null,this.tableGroupAE,"ae_group","ae_group_code,name");
+			UIViewLookup.selectDataRow(this,"AE_GROUP",null,this.tableGroupAE,"ae_group_code","ae_group_code,name");
 		}
 	}
 }
