@@ -195,8 +195,9 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Connecting runs on a pool thread so the form is not blocked. setStatus is then called
-		/// from that thread.
+		/// Connecting runs on a pool thread so the form is not blocked. setStatus and the error
+		/// message are then called on the UI thread through BeginInvoke, or left once the view is
+		/// closed.
 		/// </summary>
 		private void connect()
 		{
@@ -213,7 +214,7 @@ namespace obmeno.ui
 				{
 					debugOut("connecting to AFE " + socketConnector.hostName + ":" + socketConnector.portNo);
 					socketConnector.ensureConnected();
-					setStatus(ClientInfo.msg("AFEConnector.Connected"));
+					this.BeginInvoke(new MethodInvoker(delegate { setStatus(ClientInfo.msg("AFEConnector.Connected")); }));
 				}
 				else
 				{
@@ -222,7 +223,13 @@ namespace obmeno.ui
 			}
 			catch (Exception err)
 			{
-				Library.errHandle(this, err);
+				try
+				{
+					this.BeginInvoke(new MethodInvoker(delegate { Library.errHandle(this, err); }));
+				}
+				catch (InvalidOperationException)
+				{
+				}
 			}
 		}
 
