@@ -135,6 +135,7 @@ namespace obmeno.ui
         broadcastReceiver.MessageReceived += new BroadcastReceiverEventHandler(broadcastReceiver_MessageReceived);
         broadcastReceiver.Reconnected += new BroadcastReceiverEventHandler(broadcastReceiver_Reconnected);
         broadcastReceiver.Reconnecting += new BroadcastReceiverEventHandler(broadcastReceiver_Reconnecting);
+        contextMenu.Popup += new EventHandler(contextMenu_Popup);
       
     }
     #endregion
@@ -249,6 +250,14 @@ namespace obmeno.ui
         if (components != null)
         {
           components.Dispose();
+        }
+        if (broadcastReceiver != null)
+        {
+          broadcastReceiver.Disconnected -= new BroadcastReceiverEventHandler(broadcastReceiver_Disconnected);
+          broadcastReceiver.MessageReceived -= new BroadcastReceiverEventHandler(broadcastReceiver_MessageReceived);
+          broadcastReceiver.Reconnected -= new BroadcastReceiverEventHandler(broadcastReceiver_Reconnected);
+          broadcastReceiver.Reconnecting -= new BroadcastReceiverEventHandler(broadcastReceiver_Reconnecting);
+          broadcastReceiver.Close();
         }
         
       }
@@ -821,6 +830,7 @@ namespace obmeno.ui
 
       gridData.FilterMode = Janus.Windows.GridEX.FilterMode.Automatic;
       if (ignore_gridData_ApplyingFilter) gridData.FilterMode = Janus.Windows.GridEX.FilterMode.Automatic;
+      ignore_gridData_ApplyingFilter = false;
 
       debugOut(m_stream_filter.SerializedFilters);
       debugOut("m_gridVisibleCols ="+m_gridVisibleCols);
@@ -883,6 +893,7 @@ namespace obmeno.ui
       {
         _contextMenuFunction = a_func;
         _text = a_text;
+        base.Text = a_text;
       }
     }
 
