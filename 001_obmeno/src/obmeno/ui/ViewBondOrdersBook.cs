@@ -121,7 +121,14 @@ namespace obmeno.ui
   #if DEBUG
       debugOut("viewBondOrders_Reconnected() " + e.ErrorCode);
   #endif
-      setMiscMessageHyperlink("");
+      if (this.InvokeRequired)
+      {
+        Invoke(new MethodInvoker(delegate { setMiscMessageHyperlink(""); }));
+      }
+      else
+      {
+        setMiscMessageHyperlink("");
+      }
     }
 
     private void viewBondOrders_Reconnecting(object sender, BroadcastReceiverEventArgs e)
