@@ -44,6 +44,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
 
