@@ -242,6 +242,13 @@ protected void refreshScreen()
 
         public void btnSave_Click(object sender, EventArgs e)
         {
+            decimal l_amount;
+            if (!decimal.TryParse(ux_limit_amount.Text, out l_amount))
+            {
+                ux_limit_amount.SelectAll();
+                ux_limit_amount.Focus();
+                return;
+            }
             MTSClient.PresentationLayer.SepView.LmtCaccParamPkey l_lmt_cacc_param_pkey = new MTSClient.PresentationLayer.SepView.LmtCaccParamPkey();
             l_lmt_cacc_param_pkey.CaccLimitId = p_cacc_limit_id;
             l_lmt_cacc_param_pkey.LimitCode = p_limit_code;
@@ -256,7 +263,7 @@ protected void refreshScreen()
                 l_lmt_cacc_param.CaccLimitId = p_cacc_limit_id;
                 l_lmt_cacc_param.CaccEntryDate = MTSContext.getSingleton().CaccEntryDate;
                 l_lmt_cacc_param.LimitCode = p_limit_code;
-                // The box text is stored unparsed, so whatever was typed is sent as the amount.
+                // The box text is stored as typed, once it has been checked to be a number.
                 l_lmt_cacc_param.ParamAmount = ux_limit_amount.Text;
                 l_lmt_cacc_param_data.addRecord(l_lmt_cacc_param);
             }
