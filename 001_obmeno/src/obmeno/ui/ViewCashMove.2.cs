@@ -466,8 +466,8 @@ namespace obmeno.ui
             // Remembered so the form cleared after saving starts on the same type.
             defaultType = h.tran_type;
             decimal amt = Library.toDecimal(r["amount"]);
-            // Zero is rejected, but a negative amount is let through.
-            if (amt == 0) throw new AppException("Error.NullValue", "=Amount");
+            // Zero and negative amounts are rejected.
+            if (amt <= 0) throw new AppException("Error.NullValue", "=Amount");
             h.amount = amt;
 
             if (smallAmountOnly)
