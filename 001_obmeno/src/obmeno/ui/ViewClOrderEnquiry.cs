@@ -749,7 +749,7 @@ namespace obmeno.ui
       this.dataSet.Clear();
       this.dataSet.Merge(a_order);
       // Runs after the merge because it reads the first row of tableOrders. An empty result from
-      // the lookup makes Rows[0] throw here.
+      // the lookup leaves the remark blank.
       this.retreiveOrderInfo();
       // Resets the pages' loaded state so the tabs reload for the new order. Only the current tab
       // is filled right away.
@@ -771,7 +771,12 @@ namespace obmeno.ui
 
     private void retreiveOrderInfo()
     {
-      // Expects at least one row. When there are several, only the first is shown.
+      // With no row the remark is cleared. When there are several, only the first is shown.
+      if (this.tableOrders.Rows.Count == 0)
+      {
+        this.txtRemark.Text = "";
+        return;
+      }
       System.Data.DataRow row = this.tableOrders.Rows[0];
       // The order type label is given the exchange before its value is shown.
       this.lblOrderType.exchange = row["exchange_code"].ToString();
