@@ -2329,9 +2329,10 @@ namespace obmeno.ui
 			}	
 			}
 			// Uses Contains rather than equality, so any site id that includes BRIBEVIK matches.
-			// The password is set on every save, not only for new accounts, and it runs outside
+			// The password is set only while none is set for the account yet, and it runs outside
 			// the save transaction.
-			if (AppInfo.CurrentSecuritySession.site_id.Contains("BRIBEVIK"))
+			if (AppInfo.CurrentSecuritySession.site_id.Contains("BRIBEVIK")
+				&& !isPasswordGenerated("INTERNET", cacc["client_acc_id"].ToString()))
 			{
 				//Generate a wrong password for INTERNET at the begining
 				string clientAccId=cacc["client_acc_id"].ToString();
