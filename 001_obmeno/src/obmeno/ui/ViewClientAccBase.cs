@@ -304,7 +304,7 @@ namespace obmeno.ui
 
         private void debugOut(object a_msg, params object[] a_param)
         {
-            Console.WriteLine(a_msg, a_param);
+            Console.WriteLine(Convert.ToString(a_msg), a_param);
         }
 
         private void datasetControl_DataSetSaveAfter(object sender, UIDataSetControlDataSetEventArgs e)
