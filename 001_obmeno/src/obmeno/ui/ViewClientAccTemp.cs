@@ -74,6 +74,7 @@ namespace obmeno.ui
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+      base.Dispose(disposing);
     }
   }
 }
