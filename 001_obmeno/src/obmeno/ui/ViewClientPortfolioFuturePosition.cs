@@ -331,6 +331,10 @@ namespace obmeno.ui
 							row["qty"] = new_qty;
 							row["cost"] = new_cost;
 							row["contract_size"] = size;
+							if (!Library.isEmpty(a_trade_msg_id))
+							{
+								row["last_trade_msg_id"] = a_trade_msg_id;
+							}
 
 							debugOut("qty=" + new_qty + ";cost=" + new_cost + ";nominal=" + 
 								nominal + ";size=" + size);
@@ -373,6 +377,10 @@ namespace obmeno.ui
 				}
 
 				row["cost"] = cost;
+				if (!Library.isEmpty(a_trade_msg_id))
+				{
+					row["last_trade_msg_id"] = a_trade_msg_id;
+				}
 				tablePortfolio.Rows.Add(row);
 			}
 
