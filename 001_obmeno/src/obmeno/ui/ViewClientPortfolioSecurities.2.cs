@@ -399,9 +399,9 @@ namespace obmeno.ui
             }
 
             // l_portfolioRow is only set for single symbols. For a strategy it is null here, so
-            // this throws and the method returns 0.
-            DataRow l_producttype_table_row = (sheet.auto_async_producttype_table != null) ?
-                sheet.auto_async_producttype_table.Rows.Find(l_portfolioRow["product_type"]) : Global.dtProductType.Rows.Find(l_portfolioRow["product_type"]);
+            // the product type and holdings checks below are skipped.
+            DataRow l_producttype_table_row = (symbol.count > 1) ? null : ((sheet.auto_async_producttype_table != null) ?
+                sheet.auto_async_producttype_table.Rows.Find(l_portfolioRow["product_type"]) : Global.dtProductType.Rows.Find(l_portfolioRow["product_type"]));
             // A stock type other than "F" cannot be short sold, so its cap starts at 0; type "F"
             // or an unknown product type is uncapped at 999999999.
             short_position_qty =  (l_producttype_table_row != null && !"F".Equals(l_producttype_table_row["stock_type"])) ? 0 : 999999999;
@@ -409,7 +409,7 @@ namespace obmeno.ui
             // When open position short selling is off and the client holds stock, the cap becomes
             // holdings less pending sells. For example 1000 held and 300 pending gives 700. With
             // no holdings the cap stays as set above.
-            if (ResourceConfigControl.Global_OPEN_POSITION_SHORT_SELLING == false)
+            if (symbol.count == 1 && ResourceConfigControl.Global_OPEN_POSITION_SHORT_SELLING == false)
             {
                 decimal l_qty = Convert.ToDecimal(l_portfolioRow["qty"]);
                 if (l_qty > 0)
