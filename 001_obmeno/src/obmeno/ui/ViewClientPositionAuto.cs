@@ -43,6 +43,7 @@ namespace obmeno.ui
 
     public ViewClientPositionAuto()
     {
+      InitializeComponent();
     }
 
     #endregion
