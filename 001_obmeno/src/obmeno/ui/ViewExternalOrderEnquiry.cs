@@ -320,9 +320,8 @@ namespace obmeno.ui
 			bool l_is_amend = "A".Equals(l_datarow["action"].ToString().Trim()) || "E".Equals(l_datarow["action"].ToString().Trim());
 			if (l_is_amend == true)
 			{
-                // The order id comes from the enquiry grid's current row, not from the returned
-                // order.
-                l_orderInput.getTxtOrdId().Text = orderEnqDataSet.CurrentTable.Global.Rows[grid_orders_status.Row]["ord_id"].ToString();
+                // The order id comes from the returned order.
+                l_orderInput.getTxtOrdId().Text = l_datarow["ord_id"].ToString();
 
                 DataRow[] lrow = new DataRow[1];
                 lrow[0] =l_datarow;
@@ -359,7 +358,7 @@ namespace obmeno.ui
             {
                 l_orderInput.orderDataSet.CurrentDataSet.Tables[0].Clear();
             }
-            DSOrders l_orders = (DSOrders)requestOrderByID(mw, l_order_id);
+            DSOrders l_orders = (DSOrders)requestOrderByID(mw, orderId.Text);
 
             ArrayList l_table = new ArrayList();
             l_table.Add(l_orders.orders);
