@@ -477,11 +477,11 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// The event is re-raised with a new args object built from the row and column only, so a
-		/// listener's Cancel does not reach the grid.
+		/// The event is re-raised with the grid's own args object, so a listener's Cancel
+		/// reaches the grid.
 		/// </summary>
 		private void gridData_EditingCell(object sender, Janus.Windows.GridEX.EditingCellEventArgs e) {
-			if(EditingCell!=null) EditingCell(sender, new Janus.Windows.GridEX.EditingCellEventArgs(e.Row, e.Column));
+			if(EditingCell!=null) EditingCell(sender, e);
 		}
 
         private void gridData_RowClick(object sender, MouseEventArgs e) {
