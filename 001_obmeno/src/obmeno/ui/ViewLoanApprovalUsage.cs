@@ -54,12 +54,20 @@ namespace obmeno.ui
             backgroundProcess.run(new ProcessStart((p, s) =>
             {
                 string l_clientAccountID = null;
+                string l_usageAmountText = null;
                 // Control text is read on the GUI thread; the background worker must not touch
                 // controls directly.
                 this.invokeGUIThread(new Procedure(() =>
                 {
                     l_clientAccountID = txtClientAccountID.Text;
+                    l_usageAmountText = txtUsageAmount.Text;
                 }));
+                decimal l_usageAmount;
+                if (!decimal.TryParse(l_usageAmountText, out l_usageAmount))
+                {
+                    this.invokeGUIThread(new Procedure(() => { txtUsageAmount.SelectAll(); txtUsageAmount.Focus(); }));
+                    return;
+                }
 
 
                 LmtCaccLimitUsagePkey l_LmtCaccLimitUsagePkey = new LmtCaccLimitUsagePkey();
@@ -82,6 +90,7 @@ namespace obmeno.ui
                     l_record.UsageCash = "CASH";
                     l_record.CurrencyId = "HKD";
                     l_record.CaccEntryDate = LocalDefinition.BUSINESS_DATE_MAX;
+                    l_record.UsageAmount = l_usageAmount * 1000000;
                 }
                 // Missing key parts are defaulted; the front-office limit code uses one space
                 // rather than empty.
@@ -97,9 +106,9 @@ namespace obmeno.ui
 
                 if (l_LmtCaccLimitUsageData.TableCaccLimitUsage.Count > 0)
                 {
-                    // Input is in millions: entering 2.5 stores 2,500,000. Non-numeric text makes
-                    // decimal.Parse throw on the worker thread.
-                    l_LmtCaccLimitUsageData.TableCaccLimitUsage[0].UsageAmount = decimal.Parse(txtUsageAmount.Text) * 1000000;
+                    // Input is in millions: entering 2.5 stores 2,500,000. Non-numeric text stops
+                    // the update before any save.
+                    l_LmtCaccLimitUsageData.TableCaccLimitUsage[0].UsageAmount = l_usageAmount * 1000000;
                     // The row is then replaced by the record built above.
                     l_LmtCaccLimitUsageData.TableCaccLimitUsage[0] = l_record;
                     lib.client.ClientService.ClientServiceResult l_result = services.ClientService.mergeByBeanWithResult(l_LmtCaccLimitUsageData, Trans.TRANS_UPDATE);
