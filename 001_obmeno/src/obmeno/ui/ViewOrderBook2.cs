@@ -72,7 +72,7 @@ namespace obmeno.ui
 		/// </summary>
 		private void debugOut(Object a_msg, params Object[] a_param)
 		{
-			debugOut("ViewOrderBook: " + a_msg, a_param);
+			base.debugOut("ViewOrderBook: " + a_msg, a_param);
 		}
 		
 		private void handleDisconnected(BroadcastReceiverEventArgs e)
