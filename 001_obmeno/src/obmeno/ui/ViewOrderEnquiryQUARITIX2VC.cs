@@ -391,7 +391,7 @@ namespace obmeno.ui
         {
             if (e.KeyCode == Keys.V)
             {
-                viewOrder_KeyDown(sender, e);
+                debugOut("viewOrder_KeyDown: V");
             }
         }
 
