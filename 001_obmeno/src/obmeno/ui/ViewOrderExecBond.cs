@@ -39,7 +39,7 @@ namespace obmeno.ui
 
 			txtForexRate.enabled = txtForexRate.enabled && a_order.getActionIsOneOf("BUY", "BORR");
 
-			txtForexAmount.enabled = a_order.getActionIsOneOf("BUY", "BORR") && a_order.is_currency_HKD && (txtForexRate.data_value != null);
+			txtForexAmount.enabled = a_order.getIsFEXTran() && a_order.getActionIsOneOf("BUY", "BORR") && a_order.is_currency_HKD && (txtForexRate.data_value != null);
 
 			// A non-forex order must not carry a forex amount, so any leftover value is cleared.
 			if (!a_order.getIsFEXTran())
