@@ -3582,7 +3582,7 @@ namespace obmeno.ui
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected string getInputChannel()
         {
-            string inputChannel = (txtCacc.clientInfo["client_acc_id"].ToString() == this.webClientAcc ?
+            string inputChannel = (txtCacc.clientInfo["client_acc_code"].ToString() == this.webClientAcc ?
                     lib.util.Library.toString(obmeno.order.OrderInputChannel.TradingStation) : MTSClientInfo.getStationOrderInputChannel());
             return inputChannel;
         }
