@@ -100,6 +100,8 @@ namespace obmeno.ui
 			txtPSCode.setInfo (profile);
 		}
 
+		private decimal m_decimal_denom = 1;
+
 		private void debugOut(Object a_msg, params Object [] a_param)
 		{
 			lib.util.Logs.logOut (this, a_msg, a_param);
@@ -126,18 +128,19 @@ namespace obmeno.ui
 			// 100 shows as 10. A zero denominator throws.
 			txtDispSize.Value = Conv.decimalParse (Conv.nvl (Conv.getObjectValue (a_row ["QTY_DISCLOSURE"]), 0)) / a_decimal_denom;
 			txtMinSize.Value = Conv.decimalParse (Conv.nvl (Conv.getObjectValue (a_row ["QTY_MINIMUM"]), 0)) / a_decimal_denom;
+			m_decimal_denom = a_decimal_denom;
 
 			txtPSCode.SelectedValue = a_ps_code;
 		}
 
 		/// <summary>
-		/// Values are written back without multiplying by the denominator, so they come back in the
-		/// shown unit, not the stored one.
+		/// Values are written back multiplied by the denominator last given to setValues, so they
+		/// come back in the stored unit.
 		/// </summary>
 		public void saveValues(System.Data.DataRow a_row)
 		{
-			a_row ["QTY_DISCLOSURE"] = Conv.getObjectValue((txtDispSize.Value));
-			a_row ["QTY_MINIMUM"] = Conv.getObjectValue((txtMinSize.Value));
+			a_row ["QTY_DISCLOSURE"] = Conv.getObjectValue((Conv.decimalParse (Conv.nvl (Conv.getObjectValue (txtDispSize.Value), 0)) * m_decimal_denom));
+			a_row ["QTY_MINIMUM"] = Conv.getObjectValue((Conv.decimalParse (Conv.nvl (Conv.getObjectValue (txtMinSize.Value), 0)) * m_decimal_denom));
 		}
 
 		public void setUpdateMode()
