@@ -20,6 +20,8 @@ namespace obmeno.ui
 {
 	public class ViewOrderInputAll : ViewOrderInput
 	{
+		private EventHandler m_pegChangedHandler;
+
 		public ViewOrderInputAll()
 		{
 			this.InitializeComponent();
@@ -74,6 +76,12 @@ namespace obmeno.ui
 				var pricePeg = m_miscObj.pgPriceMisc.getPropertyItem(
 					this.getOrderSettingField(m_miscObj.field.fSetting, OrderSetting.FID.SETTING_PRICE_PEG)) as PropertyItemComboBox;
 
+				if (m_pegChangedHandler != null)
+				{
+					((UltraComboEditor)((DataComboPart)pricePeg.PropertyControl).lpComboValue).SelectedIndexChanged -= m_pegChangedHandler;
+					m_pegChangedHandler = null;
+				}
+
 				((UltraComboEditor)((DataComboPart)pricePeg.PropertyControl).lpComboValue).ReadOnly = false;
 			}
 			else
@@ -81,10 +89,15 @@ namespace obmeno.ui
 				var pricePeg = m_miscObj.pgPriceMisc.getPropertyItem(
 					this.getOrderSettingField(m_miscObj.field.fSetting, OrderSetting.FID.SETTING_PRICE_PEG)) as PropertyItemComboBox;
 
-				((UltraComboEditor)((DataComboPart)pricePeg.PropertyControl).lpComboValue).SelectedIndexChanged += new EventHandler((a_sender, a_event) =>
+				if (m_pegChangedHandler != null)
+				{
+					((UltraComboEditor)((DataComboPart)pricePeg.PropertyControl).lpComboValue).SelectedIndexChanged -= m_pegChangedHandler;
+				}
+				m_pegChangedHandler = new EventHandler((a_sender, a_event) =>
 				{
 					this.m_miscObj.field.fQuantityMisc.fPegOffset.enableSoft(isPegOffsetSupported(a_exchange));
 				});
+				((UltraComboEditor)((DataComboPart)pricePeg.PropertyControl).lpComboValue).SelectedIndexChanged += m_pegChangedHandler;
 
 				this.m_miscObj.field.fQuantityMisc.fPegOffset.enableSoft(isPegOffsetSupported(a_exchange));
 			}
