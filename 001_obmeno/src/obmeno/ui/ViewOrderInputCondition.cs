@@ -124,12 +124,10 @@ namespace obmeno.ui
 
 			// Behavior - 총주문수량, 총가능수량 변경 처리
 			EventHandler eh = this._getNotUnder("changed");
-			// Nothing further runs without a "changed" handler, including the validity default and
-			// the ConditionChanged event.
-			if(eh == null) {return;}
-
+			// The "changed" handler is optional; the validity default and the ConditionChanged
+			// event run either way.
 			OrderConditionArgs args = new OrderConditionArgs (this.txtCond.SelectedValue);
-			eh (this, args);
+			if (eh != null) eh (this, args);
 
 			// Outside the chart view, conditions B230MC and BPOSMC always force validity to TODAY.
 			if (this._bookmarker._service_name != "CHART_VIEW")
