@@ -167,7 +167,7 @@ namespace obmeno.ui
         {
           ignoreZeroLossTolerAndLossAndProfit = true;
         }
-        wizard.calcProfitLossMd(num_ctrl.Tag as string, getValue(wizard.bs_flag, cond));
+        wizard.calcProfitLossMd(num_ctrl.Name, getValue(wizard.bs_flag, cond));
         ignoreZeroLossTolerAndLossAndProfit = false;
       }
     }
