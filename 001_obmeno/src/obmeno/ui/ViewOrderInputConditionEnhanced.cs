@@ -74,14 +74,14 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// Fires only with the coupled option selected. The event is raised without a null check,
-		/// so it throws when nothing has subscribed.
+		/// Fires only with the coupled option selected. The event is raised only
+		/// when something has subscribed.
 		/// </summary>
 		private void cbMove_CheckedChanged(Object sender, EventArgs e)
 		{
 			if(rbCond_Coupled.Checked)
 			{
-				this.ConditionChanged(this, EventArgs.Empty);
+				EventHandler eh = this.ConditionChanged; if (eh != null) { eh(this, EventArgs.Empty); }
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace obmeno.ui
 				case "CGIC":   rbCond_Coupled.Checked = true;   break;
 			}
 
-			this.ConditionChanged(this, EventArgs.Empty);
+			EventHandler eh = this.ConditionChanged; if (eh != null) { eh(this, EventArgs.Empty); }
 		}
 
 		public OrderCondition getCondition()
