@@ -170,7 +170,7 @@ namespace obmeno.ui
 		{
 			if (rbCond_Coupled.Checked == true)
 			{
-				this.ConditionChanged(this, EventArgs.Empty);
+				if (this.ConditionChanged != null) {this.ConditionChanged(this, EventArgs.Empty);}
 			}		
 		}
 
@@ -185,9 +185,9 @@ namespace obmeno.ui
 
 			if (cbCond_Market.Checked == true)
 			{
-				// Trigger is 90% of the original value after its first character is dropped, so
-				// "+1000" gives 900. A value of one character or less fails.
-				txtCondTrigger_Market.Value = Conv.decimalParse (txtCondOrg_Market.Value.ToString ().Substring (1)) * (0.9M);
+				// Trigger is 90% of the original value without its sign, so
+				// "+1000" gives 900.
+				txtCondTrigger_Market.Value = Conv.decimalParse (Convert.ToString (txtCondOrg_Market.Value).TrimStart ('+', '-')) * (0.9M);
 			}
 		}
 
