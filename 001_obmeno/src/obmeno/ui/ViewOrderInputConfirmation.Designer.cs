@@ -475,7 +475,7 @@ namespace obmeno.ui
 			decimal v_productAmountFactor = obmeno.info.MTSClientInfo.getProductAmountFactor(v_exchangeCode, v_prodCode);
 			if (v_productAmountFactor != new decimal(0))
 			{
-				txtAmt.Value = Library.round(Library.toDecimal(a_order.orders[0]["price"]) * Library.toDecimal(a_order.orders[0]["qty"]),2);
+				txtAmt.Value = Library.round(Library.toDecimal(a_order.orders[0]["price"]) * Library.toDecimal(a_order.orders[0]["qty"]) * v_productAmountFactor,2);
                 txtAmt.Visible = true;                               
                 lblAmt.Visible = true;                               
 			}
