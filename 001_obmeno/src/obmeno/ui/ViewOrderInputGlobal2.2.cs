@@ -940,6 +940,7 @@ namespace obmeno.ui
             cancelAllOrders();
 
             ParameterRow param = getCaccProductParam();
+            DataRow product = txtProduct.findProductInfo();
 
             DataTable dt = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewOrderInputGlobal2.GetPosition",
                 param);
@@ -969,10 +970,13 @@ namespace obmeno.ui
                     // get order type
                     info.order_type = MTSClientInfo.getUserExchangeDefaultOrderType(exchangeCode);
 
-                    // Unlike sendOrder, this adds the spread field value directly as a price
-                    // amount, not in ticks, and applies no zero-quote check.
-                    info.price = info.bs_flag == BSFlag.Buy ? pfd.getEffectiveAsk() + lib.util.Library.toDecimal(txtSpread.Value) :
-                        pfd.getEffectiveBid() - lib.util.Library.toDecimal(txtSpread.Value);
+                    // As in sendOrder, the spread is counted in ticks from the ask or bid, and a
+                    // zero quote refuses the order.
+                    decimal quote = info.bs_flag == BSFlag.Buy ? pfd.getEffectiveAsk() : pfd.getEffectiveBid();
+                    if (quote == 0) throw new AppException("Error.NoNominalPrice");
+                    int spread = lib.util.Library.toInt(txtSpread.Value);
+                    info.price = priceChecker.getPrice(lib.util.Library.toDecimal(product["decimal_denom"]), product["ps_code"].ToString(),
+                        product["product_sub_type"].ToString(), quote, info.bs_flag == BSFlag.Buy ? spread : -spread);
                     info.product_code = productCode;
                     info.qty = Math.Abs(theQty);
                     info.order_class = defaultOrderClass;
