@@ -685,7 +685,10 @@ namespace obmeno.ui
                     {
                         // For a code that does not match, the handling is the reverse of the
                         // matching branch: any value other than "10000" clears the grid, and
-                        // "10000" cancels the lookup.
+                        // "10000" cancels the lookup. A code listed on another line is left to
+                        // that line.
+                        if (Array.Exists(mtss, line => { string[] f = line.Trim().Split(','); return f.Length >= 2 && f[0] == txtProduct.code; }))
+                            continue;
                         if (item.value != "10000")
                         {
                             form.warning("msg_invalid_invest_time", false, "PG_ORD");
