@@ -77,7 +77,7 @@ namespace obmeno.ui
 		{
 			// The prefix says ViewOrderInputGlobal1, not this class name, so searches of the log
 			// must use that text.
-			debugOut("ViewOrderInputGlobal1: " + a_msg, a_param);
+			base.debugOut("ViewOrderInputGlobal1: " + a_msg, a_param);
 		}
 		/// <summary>
 		/// Apply simple checking for When New Submit
