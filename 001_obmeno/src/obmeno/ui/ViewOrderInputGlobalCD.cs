@@ -135,6 +135,14 @@ namespace obmeno.ui
             // 
             this.txtRouting.LookupValueChanged += new lib.ui.events.LookupValueChangedEventHandler(this.txtRouting_LookupValueChanged);
             // 
+            // txtProduct
+            // 
+            this.txtProduct.Validated += new System.EventHandler(this.txtProduct_Validated);
+            // 
+            // txtExchange
+            // 
+            this.txtExchange.LookupValueChanged += new lib.ui.events.LookupValueChangedEventHandler(this.txtExchange_LookupValueChanged);
+            // 
             // label28
             // 
             this.label28.Visible = false;
