@@ -27,6 +27,7 @@ namespace obmeno.ui
 
     public ViewOrderInputGlobalIXTENIA()
     {
+      InitializeComponent();
     }
 
     #endregion
