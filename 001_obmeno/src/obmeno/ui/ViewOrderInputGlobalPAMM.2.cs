@@ -98,6 +98,8 @@ namespace obmeno.ui
 
 
 			txtClientOrderGroup.ValidatedValueChanged += new EventHandler(this.txtBoxClientGroup_ValidatedValueChanged);
+			gridCaccAllocation.UpdatingCell += new UpdatingCellEventHandler(this.gridCaccAllocation_UpdatingCell);
+			gridCaccAllocation.CellUpdated += new ColumnActionEventHandler(this.gridCaccAllocation_CellUpdated);
 		}
 
 		/// <summary> 
@@ -640,7 +642,7 @@ namespace obmeno.ui
                 null,
                 row,
                 null,
-                Library.toDateTime("order_validity"));
+                Library.toDateTime(row["order_expiry_date"]));
 
             reloadAlloactionByOrderID(a_order_id);
 
