@@ -29,6 +29,7 @@ namespace obmeno.ui {
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ViewOrderInputQUARITIX3() {
+            this.InitializeComponent();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -44,6 +45,7 @@ namespace obmeno.ui {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
+            base.Dispose(disposing);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void displayLatestOrder() {
