@@ -463,6 +463,11 @@ namespace obmeno.ui
 				txtAmt.Visible = true;
 				lblAmt.Visible = true;
 			}
+			else
+			{
+				txtAmt.Visible = false;
+				lblAmt.Visible = false;
+			}
 
 			// The buy/sell colour goes either to the whole background or to the tagged label text,
 			// never both.
