@@ -319,7 +319,7 @@ namespace obmeno.ui
             l_template_name = l_template_name.Replace("%price%", price.ToString("#.###"));
             l_template_name = l_template_name.Replace("%bsflag%", a_bs_flag);
             l_template_name = l_template_name.Replace("%qty%", qty.ToString("#"));
-            l_template_name = l_template_name.Replace("%orderid%", openPendingOrderID);
+            l_template_name = l_template_name.Replace("%orderid%", a_order_id);
             // %orderdate% is written in the form yyyyMMdd-HHmmss, from the business date and the
             // system time.
             l_template_name = l_template_name.Replace("%orderdate%", l_trade_date_formatted + "-" + hhmmss);
