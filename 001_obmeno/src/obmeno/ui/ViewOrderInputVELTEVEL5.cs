@@ -194,12 +194,12 @@ namespace obmeno.ui
 							this.btnSell.Checked = true;
 						}
 					}
-					// Chained assignment: all four get false, so rbSettleT is hidden, not
+					// Chained assignment: all four get false, so each option is
 					// unchecked.
 					rbODD.Checked =
 						rdCASFT.Checked =
 						rbSettleNOR.Checked =
-						rbSettleT.Visible = false;
+						rbSettleT.Checked = false;
 
 					return;
 				}
