@@ -27,6 +27,7 @@ namespace obmeno.ui
 		#region Dispose Method
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		#endregion
 		
