@@ -32,8 +32,8 @@ namespace obmeno.ui
             base.Dispose(disposing);
         }
         /// <summary>
-        /// Widths and button positions here use the view's size at the time, which is before the
-        /// last step sets 470 x 120.
+        /// Widths and the Exit button's position here use the view's size at the time, which is
+        /// before the last step sets 470 x 120.
         /// </summary>
         private void InitializeComponent()
         {
@@ -122,7 +122,7 @@ namespace obmeno.ui
             this.btnCancelOrder.Name = "btnCancelOrder";
             this.btnCancelOrder.TabIndex = 1;
             this.btnCancelOrder.Size = new System.Drawing.Size(60, 26);
-            this.btnCancelOrder.Location = new System.Drawing.Point(1, (this.Size.Height - 28));
+            this.btnCancelOrder.Location = new System.Drawing.Point(1, 1);
             this.btnCancelOrder.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.CancelOrder;
@@ -139,7 +139,7 @@ namespace obmeno.ui
             this.btnUpdateOrder.Name = "btnUpdateOrder";
             this.btnUpdateOrder.TabIndex = 1;
             this.btnUpdateOrder.Size = new System.Drawing.Size(60, 26);
-            this.btnUpdateOrder.Location = new System.Drawing.Point(62, (this.Size.Height - 28));
+            this.btnUpdateOrder.Location = new System.Drawing.Point(62, 1);
             this.btnUpdateOrder.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.UpdateOrder;
@@ -156,7 +156,7 @@ namespace obmeno.ui
             this.btnEnqOrder.Name = "btnEnqOrder";
             this.btnEnqOrder.TabIndex = 1;
             this.btnEnqOrder.Size = new System.Drawing.Size(60, 26);
-            this.btnEnqOrder.Location = new System.Drawing.Point(123, (this.Size.Height - 28));
+            this.btnEnqOrder.Location = new System.Drawing.Point(123, 1);
             this.btnEnqOrder.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.EnqOrder;
@@ -173,7 +173,7 @@ namespace obmeno.ui
             this.btnAckOrder.Name = "btnAckOrder";
             this.btnAckOrder.TabIndex = 1;
             this.btnAckOrder.Size = new System.Drawing.Size(60, 26);
-            this.btnAckOrder.Location = new System.Drawing.Point(184, (this.Size.Height - 28));
+            this.btnAckOrder.Location = new System.Drawing.Point(184, 1);
             this.btnAckOrder.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.AckOrder;
@@ -191,7 +191,7 @@ namespace obmeno.ui
             this.btnOrderAlloc.Name = "btnOrderAlloc";
             this.btnOrderAlloc.TabIndex = 1;
             this.btnOrderAlloc.Size = new System.Drawing.Size(60, 26);
-            this.btnOrderAlloc.Location = new System.Drawing.Point(245, (this.Size.Height - 28));
+            this.btnOrderAlloc.Location = new System.Drawing.Point(245, 1);
             this.btnOrderAlloc.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.OrderAlloc;
@@ -209,10 +209,16 @@ namespace obmeno.ui
             this.btnExit.Name = "btnExit";
             this.btnExit.TabIndex = 0;
             this.btnExit.Size = new System.Drawing.Size(60, 26);
-            this.btnExit.Location = new System.Drawing.Point((this.Size.Width - 61), (this.Size.Height - 28));
+            this.btnExit.Location = new System.Drawing.Point((this.Size.Width - 61), 1);
             this.btnExit.Click += delegate
             {
                 this._fncState = OrderJournalFunctions.None;
+                try
+                {
+                    (this.FindForm() as Popup).DialogResult = DialogResult.Cancel;
+                    this.FindForm().Close();
+                }
+                catch { }
             };
 
             // -- Order Journal Controls ------------------------------------------------
