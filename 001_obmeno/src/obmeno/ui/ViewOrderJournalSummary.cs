@@ -124,7 +124,8 @@ namespace obmeno.ui
 
             // A DBNull in "값" converts to 0, so empty values are highlighted the same as a real
             // zero.
-            decimal val = Convert.ToDecimal(e.Row.Cells["값"].Value);
+            object cellValue = e.Row.Cells["값"].Value;
+            decimal val = cellValue is DBNull ? 0 : Convert.ToDecimal(cellValue);
             if (val == 0)
             {
                 e.Row.RowStyle.FontBold = Janus.Windows.GridEX.TriState.True;
