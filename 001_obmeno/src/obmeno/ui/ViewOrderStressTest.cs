@@ -586,12 +586,13 @@ namespace obmeno.ui
     #endregion constructor
     #region  flow functions
     /// <summary>
-    /// Does not call the base Dispose, so the base view's own cleanup is skipped when this view is
+    /// Releases nothing of its own and leaves all cleanup to the base view when this view is
     /// disposed.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
 
+      base.Dispose(disposing);
     }
     #endregion
     #region component designer generated code
