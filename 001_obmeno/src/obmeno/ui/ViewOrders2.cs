@@ -456,7 +456,7 @@ namespace obmeno.ui
             if (this.readOnly)
                 return;
 
-            if (m_context_menu != null && this.gridOrder.CurrentRow.Position < 0 && !this.gridOrder.ActiveInmem.IsEditing)
+            if (m_context_menu != null && this.gridOrder.CurrentRow.Position >= 0 && !this.gridOrder.ActiveInmem.IsEditing)
             {
                 // A visible menu item whose shortcut text matches the key claims it, and the
                 // grid's own Space and Ctrl+G actions then do not run. The item is not invoked
@@ -481,7 +481,8 @@ namespace obmeno.ui
 
                         // Updates go out under the next step number: a row at step 2 is sent as
                         // step 3.
-                        this.updateOrder(order.step_count + 1);
+                        if (order != null)
+                            this.updateOrder(order.step_count + 1);
                         e.Handled = true;
                     }
 
@@ -1066,10 +1067,10 @@ namespace obmeno.ui
         {
             UIGrid2 l_grid = (UIGrid2)sender;
 
-            DataRow l_dr = this.getDataRowFromGridRow((Row)e.OldRow);
+            DataRow l_dr = e.OldRow != null ? this.getDataRowFromGridRow((Row)e.OldRow) : null;
             DataRow l_dr2 = this.getDataRowFromGridRow((Row)e.Row);
 
-            if (l_dr2 != null)
+            if (l_dr != null && l_dr2 != null)
             {
                 if (!(obmeno.engine.orderpad.OrderpadUtility.appSetting.FeatureType.AutoExecution))
                     this.grid.setRowReadOnly((Row)e.Row, (((l_dr["order_status"].ToString() == "B" || l_dr["order_status"].ToString() == "O") && (l_dr2["order_status"].ToString() == "B" || l_dr2["order_status"].ToString() == "O")) ? false : true));
