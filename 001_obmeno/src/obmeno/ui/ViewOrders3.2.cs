@@ -986,7 +986,7 @@ namespace obmeno.ui
 					// it adds no duplicate. The expression gives 'order_ack' when ack_flag is 'Y'
 					// and null otherwise, and the image column gsAck is bound to it. A null table
 					// throws here before anything is bound.
-					value.Columns.Add("ack", System.Type.GetType("System.Object"), "ack_flag = 'Y' ? 'order_ack' : null");
+					value.Columns.Add("ack", System.Type.GetType("System.Object"), "IIF(ack_flag = 'Y', 'order_ack', null)");
 				}
 				
 				// Stops the bound view from offering a new-row entry, so the grid only ever shows
@@ -1114,7 +1114,8 @@ namespace obmeno.ui
 			DataSort.setDataTableSort(this.gridOrder.DataSource as DataTable,
 									  a_sort_columns);
 
-			this.gridOrder_FormattingRow(this.gridOrder, new Janus.Windows.GridEX.RowLoadEventArgs(this.gridOrder.GetRow()));
+			if(this.gridOrder.GetRow() != null)
+				this.gridOrder_FormattingRow(this.gridOrder, new Janus.Windows.GridEX.RowLoadEventArgs(this.gridOrder.GetRow()));
 		}
 
 		private void gridOrder_LoadingRow(object sender, RowLoadEventArgs e)
