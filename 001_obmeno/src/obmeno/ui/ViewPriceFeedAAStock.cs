@@ -56,12 +56,12 @@ namespace obmeno.ui
 			MTSCommonClientSetting clientSetting = MTSClientInfo.CurrentCommonClientSetting;
 
 			// Credentials come from the user remarks under the AASTOCK keys and are added
-			// unencoded to the inner URL.
+			// encoded to the inner URL.
 			string url = clientSetting.ServerSetting.UrlRTQuotesAAStock;
 			ISecurityService service = ObjectRepository.getServerService(ServiceNames.SECURITY) as ISecurityService;			
 			System.Collections.IDictionary remarks = service.getUserRemarks();
-			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + remarks["AASTOCK_RTQUOTE_USER"]
-				+ "&password=" + remarks["AASTOCK_RTQUOTE_PWD"];
+			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(Convert.ToString(remarks["AASTOCK_RTQUOTE_USER"]))
+				+ "&password=" + HttpUtility.UrlEncode(Convert.ToString(remarks["AASTOCK_RTQUOTE_PWD"]));
 			// The inner URL is passed whole as one encoded "url" parameter of the quote page, so
 			// its own '&' and '=' do not split the outer query.
 			string urlBase = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes;
