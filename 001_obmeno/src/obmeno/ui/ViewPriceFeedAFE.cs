@@ -50,10 +50,10 @@ namespace obmeno.ui
 			string url = "/mts.web/RTQuotes_AFE_smx.aspx";
 			ISecurityService service = ObjectRepository.getServerService(ServiceNames.SECURITY) as ISecurityService;			
 			System.Collections.IDictionary remarks = service.getUserRemarks();
-			// User name and password come from the AFE user remarks and are added unencoded to the
+			// User name and password come from the AFE user remarks and are added encoded to the
 			// inner URL.
-			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + remarks["AFE_RTQUOTE_USER"]
-				+ "&password=" + remarks["AFE_RTQUOTE_PWD"];
+			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(System.Convert.ToString(remarks["AFE_RTQUOTE_USER"]))
+				+ "&password=" + HttpUtility.UrlEncode(System.Convert.ToString(remarks["AFE_RTQUOTE_PWD"]));
 			// The whole inner URL is encoded as the "url" parameter, so its own query survives as
 			// one value.
 			string urlFinal = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes 
