@@ -66,6 +66,9 @@ namespace obmeno.ui
                 return;
             }
 
+            if (e.Url.ToString().Contains("&symbol="))
+                return;
+
             string url = e.Url.ToString() + "&symbol=";
 
             if (this.curExchange != "")
@@ -742,7 +745,7 @@ namespace obmeno.ui
 
 
                 DateTime vcm_end_time = MyUtil.Object2DateTime(MyUtil.object2LocalTimeStr("END_TIME", a_vcm_info.Rows[i]));
-                DateTime now = DateTime.UtcNow;
+                DateTime now = DateTime.Now;
 
                 debugOut("vcm_start_time.IsValid() : " + vcm_start_time.IsValid());
                 if (vcm_start_time.IsValid() && !vcm_start_time.ToString().Equals("1900/1/1 0:00:00"))
@@ -777,6 +780,7 @@ namespace obmeno.ui
                         // Setting And Start The Timer to turn off message.
                         // Format of the time-cycle, 1000 = 1-Second.
                         vcm_timer = new System.Timers.Timer((int)(vcm_end_time.Subtract(now).TotalMilliseconds));
+                        vcm_timer.SynchronizingObject = this;
                         if(false == vcm_timer.Enabled)
                         {
                             vcm_timer.Elapsed += (sender, e) => clearVcmInfo(sender, e, productCode, vcm_start_time, vcm_end_time);
