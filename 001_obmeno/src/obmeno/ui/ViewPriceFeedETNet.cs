@@ -109,6 +109,7 @@ namespace obmeno.ui {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(System.Boolean disposing) {
+			base.Dispose(disposing);
 		}
 
 		#region Vom Designer generierter Code
