@@ -83,8 +83,16 @@ namespace obmeno.ui
         }
         private void ViewOrderInputVELTEVEL12_SaveBefore(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // A fresh list is built here each time, so it holds no rows the user picked on screen.
-            ViewPriceQuoteList3 pqList3 = new ViewPriceQuoteList3();
+            // The displayed list whose row the user picked on screen is used.
+            ViewPriceQuoteList3 pqList3 = null;
+            foreach (ViewPriceQuoteList3 view in TabControlList)
+            {
+                if (view.Selected)
+                {
+                    pqList3 = view;
+                    break;
+                }
+            }
             if (pqList3 != null)
             {
                 PriceQuoteData pqd = pqList3.getRowSpecificData(5, 5);
@@ -93,7 +101,7 @@ namespace obmeno.ui
                 {
                     ViewOrderCtrl12.setValue(pqd);
                 }
-                // The selection flag on the new list is cleared once its row has been read.
+                // The selection flag on the picked list is cleared once its row has been read.
                 pqList3.Selected = false;
             }
         }
