@@ -108,7 +108,7 @@ public class ViewPriceQuoteDayChart : ViewPriceQuoteDetail {
         
         string volumeString = data.getValue(pricefeed.PQField.PQF_VOLUME);
         if(!Library.isEmpty(volumeString))
-            Library.fromShortFormString(volumeString);
+            volumeString = Library.fromShortFormString(volumeString).ToString(System.Globalization.CultureInfo.InvariantCulture);
         
         double last = Library.toDouble(lastString);        
         // Points are stamped with server time rather than the local clock, so they line up with
