@@ -41,7 +41,7 @@ namespace obmeno.ui {
     #region Debug
 
     private void debugOut(object a_msg, params object[] a_param) {
-      debugOut(GetType(), a_msg, a_param);
+      base.debugOut(GetType(), a_msg, a_param);
     }
 
     #endregion
