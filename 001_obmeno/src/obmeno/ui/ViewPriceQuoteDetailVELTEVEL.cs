@@ -759,7 +759,7 @@ namespace obmeno.ui
                     }
                     else
                     {
-                        return Library.fromShortFormString(Library.toString(gridPDAsk.GetRow(0).Cells["info_0"].Value));
+                        return Library.fromShortFormString(Library.toString(gridPDAsk.GetRow(0).Cells["info_1"].Value).Trim('(', ')'));
                     }
                 }
                 else if (a_bs == obmeno.order.BSFlag.Sell && gridPDBid.RowCount > 0)
@@ -770,7 +770,7 @@ namespace obmeno.ui
                     }
                     else
                     {
-                        return Library.fromShortFormString(Library.toString(gridPDBid.GetRow(0).Cells["info_0"].Value));
+                        return Library.fromShortFormString(Library.toString(gridPDBid.GetRow(0).Cells["info_1"].Value).Trim('(', ')'));
                     }
                 }
             }
@@ -790,7 +790,7 @@ namespace obmeno.ui
                         }
                         else
                         {
-                            qty += Library.fromShortFormString(Library.toString(gridPDAsk.GetRow(i).Cells["info_0"].Value));
+                            qty += Library.fromShortFormString(Library.toString(gridPDAsk.GetRow(i).Cells["info_1"].Value).Trim('(', ')'));
                         }
                     }
                     return qty;
@@ -806,7 +806,7 @@ namespace obmeno.ui
                         }
                         else
                         {
-                            qty += Library.fromShortFormString(Library.toString(gridPDBid.GetRow(i).Cells["info_0"].Value));
+                            qty += Library.fromShortFormString(Library.toString(gridPDBid.GetRow(i).Cells["info_1"].Value).Trim('(', ')'));
                         }
                     }
                     return qty;
