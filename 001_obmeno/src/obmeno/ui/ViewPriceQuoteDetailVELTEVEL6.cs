@@ -397,9 +397,9 @@ namespace obmeno.ui
 
 			if (auto_fill_qty > 1)
 			{
-				// Each pass rounds up to the next power of ten for the current magnitude and adds
-				// one, so the value climbs a band each time, e.g. 5.6 becomes 11, then 101, then
-				// 1001; ten passes cap the climb once it reaches 100,000,000 or more.
+				// Rounds up to the next power of ten for the current magnitude and adds one,
+				// e.g. 5.6 becomes 11; the loop leaves after the first pass so the value does
+				// not climb further.
 				for(int i = 0; i < 10; i++)
 				{
 					if (auto_fill_qty < 10)
@@ -434,6 +434,7 @@ namespace obmeno.ui
 					{
 						auto_fill_qty = 1 + Convert.ToDecimal(Math.Ceiling(auto_fill_qty / 100000000) * 100000000);
 					}
+					break;
 				}	
 			}
 
