@@ -1808,7 +1808,8 @@ namespace obmeno.ui
         {
             try
             {
-                decimal lchange = Library.toDecimal( e.Row.Cells["chg"].Value );
+                string lchgText = Convert.ToString( e.Row.Cells["chg"].Value );
+                decimal lchange = lchgText.StartsWith( "+" ) ? 1 : ( lchgText.StartsWith( "-" ) ? -1 : 0 );
                 GridEXFormatStyle lformat = null;
                 if ( lchange > 0 )
                 {
