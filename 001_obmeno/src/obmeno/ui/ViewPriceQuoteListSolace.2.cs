@@ -1409,7 +1409,7 @@ namespace obmeno.ui
                                         feeder.Last = Convert.ToDouble(valueString);
                                         break;
                                     case PQField.LastQty:
-                                        feeder.LastQty = Convert.ToInt16(valueString);
+                                        feeder.LastQty = Convert.ToInt64(valueString);
 
                                         break;
                                     case PQField.Bid:
@@ -1435,7 +1435,7 @@ namespace obmeno.ui
                                             feeder.BidQty = (long)(Convert.ToDecimal(valueString) * 1000000);
                                         }
                                         else
-                                            feeder.BidQty = Convert.ToInt16(valueString);
+                                            feeder.BidQty = Convert.ToInt64(valueString);
                                         break;
 
                                     case PQField.Ask:
@@ -1458,7 +1458,7 @@ namespace obmeno.ui
                                             feeder.AskQty = (long)(Convert.ToDecimal(valueString) * 1000000);
                                         }
                                         else
-                                            feeder.AskQty = Convert.ToInt16(valueString);
+                                            feeder.AskQty = Convert.ToInt64(valueString);
                                         break;
                                     case PQField.PrevClose:
 
@@ -1885,8 +1885,8 @@ namespace obmeno.ui
                 int count = 0;
                 // Blocks the calling thread, which is the UI thread for the key, menu and settings
                 // paths. It polls every 500 ms and throws after the 21st failed poll, about 10.5
-                // s. By then the row is already in registeredStock and tablePQ, so a later add of
-                // the same id stops at the Contains check above.
+                // s. Before throwing, the row is taken out of registeredStock and tablePQ again, so
+                // a later add of the same id is tried afresh.
                 while (!solace.isSolaceReady())
                 {
                     debugOut("Wait for Solace ready. Sleep 0.5 sec.");
@@ -1895,6 +1895,9 @@ namespace obmeno.ui
                     if (count > 20)
                     {
                         debugOut("Subscription error for Solace not ready after 10 seconds");
+                        registeredStock.Remove(a_id);
+                        tablePQ.Rows.Remove(prod);
+                        tablePQ.AcceptChanges();
                         throw new Exception("Subscription error for Price feed server not ready after 10 seconds.");
                     }
                 }
