@@ -413,10 +413,13 @@ namespace obmeno.ui
                     }
                     latestBarKey = time;
                 }
-                // This assumes a bar is stored under latestBarKey. If the history list is empty,
-                // nothing was stored and this lookup throws.
-                BarData lastTickData = priceData[latestBarKey.ToString(timeFormat)];
-                this.setTitle(lastTickData);
+                // The title is set from the bar stored under latestBarKey. If the history list is
+                // empty, nothing was stored and the title is left as it is.
+                BarData lastTickData;
+                if (priceData.TryGetValue(latestBarKey.ToString(timeFormat), out lastTickData))
+                {
+                    this.setTitle(lastTickData);
+                }
 
 				this.axStockChartX1.Update();
 				
@@ -524,14 +527,15 @@ namespace obmeno.ui
 			double price = 0;
 			
 			// The new bar opens at the running close. If no close exists yet, it uses the close of
-			// the bar at latestBarKey.
+			// the bar at latestBarKey, when such a bar is stored.
+			BarData lastBar;
 			if ( closePrice != 0 )
 			{
 				price = closePrice;
 			}
-			else if ( !Library.isEmpty(latestBarKey) )
+			else if ( !Library.isEmpty(latestBarKey) && priceData.TryGetValue(latestBarKey.ToString(timeFormat), out lastBar) )
 			{
-				price = priceData[latestBarKey.ToString(timeFormat)].closePrice;
+				price = lastBar.closePrice;
 			}
 
 			AddBar(price, a_time, 0);
