@@ -24,10 +24,6 @@ namespace obmeno.ui
         private void initPriceQuoteLists()
         {
         }
-        protected override void Dispose(bool disposing)
-        {
-        }
-
         private void InitializeComponent()
         {
         }
