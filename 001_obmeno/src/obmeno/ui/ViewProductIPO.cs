@@ -158,14 +158,14 @@ namespace obmeno.ui
 			{
 				if (dateTimePicker.Checked == false)
 				{
-					dateTimePicker.Value = DateTime.MinValue;
+					dateTimePicker.Value = dateTimePicker.MinDate;
 				}
 			}
 			else
 			{
 				// With Stock Connect off the value is reset on every validation, even when the box
 				// is checked, so any date entered there is discarded.
-				dateTimePicker.Value = DateTime.MinValue;
+				dateTimePicker.Value = dateTimePicker.MinDate;
 			}
 		}
 
@@ -360,9 +360,9 @@ namespace obmeno.ui
 
 		private void datasetControl_DataSetDeleteBefore(object sender, UIDataSetControlDataSetCancelEventArgs e)
 		{
-			// Deletion goes ahead only for a confirmed IPO once the user answers Yes; any other
-			// status is cancelled without a prompt.
-			if (dtIPO.getText("status") != StatusCode.STATUS_CONFIRM || MessageBox.Show("This symbol has been maintained in DealMaker. Are you sure to delete?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+			// A confirmed IPO is deleted only once the user answers Yes; any other status is
+			// deleted without a prompt.
+			if (dtIPO.getText("status") == StatusCode.STATUS_CONFIRM && MessageBox.Show("This symbol has been maintained in DealMaker. Are you sure to delete?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 			{
 				e.Cancel = true;
 				return;
@@ -595,19 +595,18 @@ namespace obmeno.ui
 							break;
 						}
 
-						if (dtIPO.getRow(0).getText("product_code") != l_row[1].ToString())
+						if (upload_data.Rows.Count > 3 && dtIPO.getRow(0).getText("product_code") != upload_data.Rows[3][1].ToString())
 						{
 							l_error_msg = ("warning " + dtIPO.getRow(0).getText("product_code") +
-								" has different Product Code in file " + l_row[1].ToString());
+								" has different Product Code in file " + upload_data.Rows[3][1].ToString());
 							break;
 						}
 					}
 					else  //Check row data
 					{
-						// Data rows are accepted only when their product code differs from the
-						// loaded IPO's; a matching code ends the loop with an error, which is the
-						// reverse of what the header check above requires.
-						if (l_row[1].ToString() != dtIPO.getRow(0).getText("product_code"))
+						// Data rows are accepted only when their product code matches the
+						// loaded IPO's; any other code ends the loop with an error.
+						if (l_row[1].ToString() == dtIPO.getRow(0).getText("product_code"))
 						{
 							DataRow newRow = l_app_data.NewRow();
 							newRow.SetField<string>("idsentrix_code", l_row[0].ToString());
@@ -640,9 +639,9 @@ namespace obmeno.ui
 							newRow.SetField<int>("qty", Int32.Parse(l_row[3].ToString()));
 							newRow.SetField<string>("apply_type_code", MtsConstants.APPLICATION_IO_TYPE);
 
-							// This reads a fifth column by position, so a sheet with only four
-							// columns makes the indexer throw.
-							if (l_row[4] != System.DBNull.Value && !string.IsNullOrEmpty(l_row[4].ToString()))
+							// This reads a fifth column by position when the sheet has one; with
+							// only four columns the source code is unknown.
+							if (l_row.Table.Columns.Count > 4 && l_row[4] != System.DBNull.Value && !string.IsNullOrEmpty(l_row[4].ToString()))
 								newRow.SetField<string>("source_code", l_row[4].ToString());
 							else
 								newRow.SetField<string>("source_code", MtsConstants.UNKNOWN);
@@ -679,8 +678,8 @@ namespace obmeno.ui
 
 				if (l_error_msg == "")
 				{
-					// The date checks are an if/else chain: once one warning applies and the user
-					// answers Yes, the import in the last branch is still skipped.
+					// The date checks are an if/else chain: at most one warning is shown, and the
+					// import below runs unless the user answers No.
 					if (l_expiry_date.Date != DateTime.MinValue && l_expiry_date.Date > new DateTime(2000, 1, 1) &&
 						DateTime.Now.Date >= l_expiry_date.Date)
 					{
@@ -700,7 +699,6 @@ namespace obmeno.ui
 						if (DialogResult.No == MessageBox.Show($"The allow subscription to finalise flag is OFF for {dtIPO.getText("product_code")}. The ALLOW SUBSCRIPTION TO FINALISE flag from the file will be ignored. Are you sure you want to continue?", "Confirm", MessageBoxButtons.YesNo))
 							return;
 					}
-					else
 					{
 						// After a successful import, the subscription upload is started at once by
 						// clicking its button.
@@ -786,7 +784,7 @@ namespace obmeno.ui
 				foreach (DataRow l_row in l_upload_footer.Rows)
 				{
 					DataRow l_new_footer_row = dtFooter.newRow(true);
-					IOUtil.setDataRowValues(l_row, l_new_footer_row, IOUtil.CopyMode.CopyIfFieldExists);
+					IOUtil.setDataRowValues(l_new_footer_row, l_row, IOUtil.CopyMode.CopyIfFieldExists);
 					l_new_footer_rows.Add(l_new_footer_row);
 				}
 
