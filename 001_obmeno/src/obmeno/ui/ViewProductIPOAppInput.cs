@@ -175,9 +175,9 @@ namespace obmeno.ui
 			//Check is ipo open if user apply auto filled IPO is true 
 			if (l_broker != null)
 			{
-				// With auto-fill on, this call only sets the lookup to the auto-filled IPO and
-				// returns; the application is loaded on a later open.
-				if (_isAutoFilledIPO)
+				// With auto-fill on and the lookup not yet on the auto-filled IPO, this call only
+				// sets the lookup to it and returns; the application is loaded on a later open.
+				if (_isAutoFilledIPO && l_broker.getText("product_code") != _autoFilledProductCode)
 				{
 					DataRow l_autoFilledIPOInfo = AppInfo.v.getIPOByProductCode(_autoFilledProductCode);
 					if (l_autoFilledIPOInfo == null)
@@ -297,6 +297,7 @@ namespace obmeno.ui
 			dtApp.getRow(0).setLock(false);// to resolve Application is not editable.
 			dtApp.getRow(0).ENDEDIT();
 			dtApp.getRow(0).setLock(true);
+			calcLoanDeposit();
 			calcInterest();
 			calcLoanDeposit();
 
