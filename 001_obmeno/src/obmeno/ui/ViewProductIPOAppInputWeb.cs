@@ -153,10 +153,10 @@ namespace obmeno.ui
 			DataRow l_broker = AppInfo.c.getInst(AppInfo.c.inst_code);
 			DataRow l_product = null;
 
-			//Get broker row to be applied / amended by id lookup 
-			l_broker = getLookupIPO();
+			//Get IPO row to be applied / amended by id lookup 
+			DataRow l_ipo = getLookupIPO();
 			//Check is ipo open if user apply auto filled IPO is true 
-			if (l_broker != null)
+			if (l_ipo != null)
 			{
 				if (_isAutoFilledIPO)
 				{
@@ -175,13 +175,13 @@ namespace obmeno.ui
 				}
 			}
 
-			if (l_broker != null)
+			if (l_ipo != null)
 			{
 				DataSet l_app = AppInfo.v.getTemplateApps();
 
 				dtApp.bind(l_app.Tables["Body"]);
 
-				l_product = l_broker;
+				l_product = l_ipo;
 				if (l_product == null)
 				{
 					MessageBox.Show("Please search a valid Product Code/Product Name");
@@ -218,7 +218,7 @@ namespace obmeno.ui
 			}
 
 			// Update broker default group
-			if (l_broker != null && !String.IsNullOrWhiteSpace(l_broker.getText("default_ipo_group_id")))
+			if (l_ipo != null && l_broker != null && !String.IsNullOrWhiteSpace(l_broker.getText("default_ipo_group_id")))
 			{
 				dtApp.setText("group_id", l_broker.getText("default_ipo_group_id"));
 			}
@@ -407,7 +407,7 @@ namespace obmeno.ui
 
 		private void txtCcy_Validated(object sender, EventArgs e)
 		{
-			if (dtApp.getText("ccy") != "HKD") rdBtnCredit.Enabled = false;
+			if (dtApp.getText("ccy") != "HKD") rdBtnCredit.Enabled = AppConfig.IPO_OPEN_API_URL != "" && AppInfo.isGoMoreiPeerIPOBroker;
 			else
 			{
 				if (AppConfig.IPO_OPEN_API_URL != "" && AppInfo.isGoMoreiPeerIPOBroker) rdBtnCredit.Enabled = true;
@@ -420,7 +420,7 @@ namespace obmeno.ui
 		{
 			if (!dtApp.empty())
 			{
-				if (dtApp.getText("ccy") != "HKD") rdBtnCredit.Enabled = false;
+				if (dtApp.getText("ccy") != "HKD") rdBtnCredit.Enabled = AppConfig.IPO_OPEN_API_URL != "" && AppInfo.isGoMoreiPeerIPOBroker;
 				else
 				{
 					if (AppConfig.IPO_OPEN_API_URL != "" && AppInfo.isGoMoreiPeerIPOBroker) rdBtnCredit.Enabled = true;
