@@ -61,7 +61,7 @@ namespace obmeno.ui
         /// </summary>
         private void debugOut(object a_msg, params object[] a_param) 
         {
-            this.debugOut("ViewOrderBook", a_msg, a_param);
+            base.debugOut("ViewOrderBook", a_msg, a_param);
         }
 
         private void grid_BeforeDeletingRecords(object sender, CancelEventArgs e)
