@@ -596,10 +596,10 @@ namespace obmeno.ui
 		{
 			DataRowView row = (DataRowView)e.Row.DataRow;
 			obmeno.common.DapforBusinessData.Feeder feeder = (obmeno.common.DapforBusinessData.Feeder)BizService.getInstance().getDataBook("Feeder");
-			// The row counts as the "131" case when "매수" plus the bs text equals "131". That case
+			// The row counts as the "131" case when the bs text equals "131". That case
 			// gets image 103 and CellState.Down; every other row gets 101 and CellState.Up.
-			gridQuoteReply.SetCWRecordProperty("image_index",(("매수"+row["bs"].ToString()=="131")?103:101));
-			gridQuoteReply.SetCWRecordProperty("state", ("매수"+row["bs"].ToString()=="131")?(int)lib.schema.enu.CellState.Down:(int)lib.schema.enu.CellState.Up);
+			gridQuoteReply.SetCWRecordProperty("image_index",((row["bs"].ToString()=="131")?103:101));
+			gridQuoteReply.SetCWRecordProperty("state", (row["bs"].ToString()=="131")?(int)lib.schema.enu.CellState.Down:(int)lib.schema.enu.CellState.Up);
 
 			string l_decimal_column_name = "decimal";
 			// A negative child index means the row is not a feeder child, so all four best bid/ask
@@ -926,7 +926,7 @@ namespace obmeno.ui
 			decimal left = bid / (decimal)total * 100;
 			decimal right = ask / (decimal)total * 100;
 
-			decimal width = decimal.Divide(2 * bounds.Width, 100);
+			decimal width = decimal.Divide(bounds.Width, 2 * 100);
 
 			// Bars are inset 2 px from the top and are 5 px shorter than the cell. The +0.5m
 			// rounds the width before the 1 px gap is taken off.
