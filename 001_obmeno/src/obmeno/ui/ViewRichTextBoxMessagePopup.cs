@@ -181,9 +181,12 @@ namespace obmeno.ui
       // An empty string leaves the box unchanged; a null string throws here.
       if (rtfContent.Length != 0)
       {
-        // TrimEnd strips every trailing '}', and the prompt adds one back, so {\rtf1 Hi} becomes
-        // {\rtf1 Hi\line Press ENTER to exit}.
-        rtbMessage.Rtf = (this._isExitByEscape) ? rtfContent.TrimEnd("}".ToCharArray()) + "\\line Press ENTER to exit}" : rtfContent;
+        // Trailing whitespace and the final '}' are stripped, and the prompt adds one back, so
+        // {\rtf1 Hi} becomes {\rtf1 Hi\line Press ENTER to exit}.
+        string rtfBody = rtfContent.TrimEnd();
+        if (rtfBody.EndsWith("}"))
+          rtfBody = rtfBody.Substring(0, rtfBody.Length - 1);
+        rtbMessage.Rtf = (this._isExitByEscape) ? rtfBody + "\\line Press ENTER to exit}" : rtfContent;
       }
     }
 
