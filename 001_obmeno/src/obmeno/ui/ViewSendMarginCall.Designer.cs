@@ -61,7 +61,7 @@ namespace obmeno.ui
 
         void debugOut(object a_msg, params object[] a_param) 
         {
-            debugOut("ViewSendMarginCall", a_msg, a_param);
+            lib.util.Library.debugOut(this, a_msg, a_param);
         }
 
         private void btnSend_Click(object sender, EventArgs e)
