@@ -23,7 +23,7 @@ namespace obmeno.ui
 
         private void debugOut(object a_msg, params object[] a_param)
         {
-            debugOut("ViewTradeBook", a_msg, a_param);
+            lib.util.Library.debugOut(this, a_msg, a_param);
         }
 
         /// <summary> 
