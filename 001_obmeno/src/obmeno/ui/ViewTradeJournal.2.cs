@@ -241,6 +241,8 @@ namespace obmeno.ui {
 			// The setting XML replaces the whole data set. If it has no row or no columns value,
 			// only refreshBook runs and the grid keeps its layout.
 			this.dsJournalSetting.ReadXml(new StringReader(a_setting));
+			if (this.dsJournalSetting.setting.Rows.Count == 0)
+				this.dsJournalSetting.setting.AddsettingRow(this.dsJournalSetting.setting.NewsettingRow());
 			if (this.dsJournalSetting.setting.Rows.Count > 0 &&
 				! this.dsJournalSetting.setting[0].IscolumnsNull()) {
 				this.viewTrade.grid.populateColumnSettings(this.dsJournalSetting.setting[0].columns);
