@@ -41,7 +41,6 @@ public ViewTradeTurnoverJournal()
         [MethodImpl(MethodImplOptions.NoInlining)]
 private void init()
         {
-            initializeUI();
             InitializeComponent();
         }
 
