@@ -238,7 +238,7 @@ namespace obmeno.ui
         protected void getTradeVol()
         {
             // The header assumes productInfo is filled. validateInput checks this for event-driven
-            // calls, but btnRefresh calls in here without that check.
+            // calls, and btnRefresh checks it before calling in here.
             String body = txtProduct.productInfo["product_code"].ToString() + " (" + txtProduct.productInfo["name"].ToString() + ")" + Environment.NewLine +
                           string.Format("{0,-36}", (new string('-', 36)  + Environment.NewLine));
             StringBuilder bResult = new StringBuilder();
@@ -282,8 +282,8 @@ namespace obmeno.ui
                 DataRow[] resultHasBuy = dt.Select("bs_flag='B'");
                 for (int i = 0; i < resultHasBuy.Length; i++)
                 {
-                    // Rows with an empty exec_qty are left out of every total, including qty and
-                    // os_qty, not just the executed volume.
+                    // Rows with an empty exec_qty still count toward qty and os_qty, but are left
+                    // out of the executed volume.
                     if (!Library.isEmpty(resultHasBuy[i]["exec_qty"]))
                     {                       
                         Buy_Qty += Library.toInt(resultHasBuy[i]["exec_qty"]);
@@ -293,6 +293,11 @@ namespace obmeno.ui
                         // is placed right in 15 columns, giving a 36-column line that matches the
                         // separators.
                         bResult.Append(string.Format("{0,-21}{1,15}", Library.round(Library.toDecimal(resultHasBuy[i]["price"]),3).ToString(), resultHasBuy[i]["exec_qty"]) + Environment.NewLine);
+                    }
+                    else
+                    {
+                        Total_Buy += Library.toInt(resultHasBuy[i]["qty"]);
+                        Buy_Outstand += Library.toInt(resultHasBuy[i]["os_qty"]);
                     }
                 }
                 bResult.Append(string.Format("{0,-36}", (new string('-', 36) + Environment.NewLine)));
@@ -314,6 +319,11 @@ namespace obmeno.ui
                         Total_Sell += Library.toInt(resultHasSell[i]["qty"]);
                         Sell_Outstand += Library.toInt(resultHasSell[i]["os_qty"]);                        
                         sResult.Append(string.Format("{0,-21}{1,15}", Library.round(Library.toDecimal(resultHasSell[i]["price"]),3).ToString(), resultHasSell[i]["exec_qty"]) + Environment.NewLine);
+                    }
+                    else
+                    {
+                        Total_Sell += Library.toInt(resultHasSell[i]["qty"]);
+                        Sell_Outstand += Library.toInt(resultHasSell[i]["os_qty"]);
                     }
                 }
                 sResult.Append(string.Format("{0,-36}", (new string('-', 36) + Environment.NewLine)));
@@ -392,6 +402,7 @@ namespace obmeno.ui
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
+            if (!txtProduct.isValidProduct()) return;
             getTradeVol(); 
         }
 
