@@ -414,9 +414,11 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void gridData_RowClick(object sender, MouseEventArgs e)
 		{
-		    // The cast throws if the clicked row has no integer trd_id, for example a group header
-		    // row.
-		    int key = (int)gridData.GetValue(TC.trd_id);
+		    // A clicked row with no integer trd_id, for example a group header row, is ignored.
+		    object trd_id = gridData.GetValue(TC.trd_id);
+		    if (!(trd_id is int))
+		        return;
+		    int key = (int)trd_id;
 			selected_key = gridData.getCurrentRowFindValue(TC.trd_id);
            	// selected_key is set even when the trade is unknown; the linked screens update only
            	// for trades held in the dictionary.
@@ -446,9 +448,9 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void contextMenu_Popup(object sender, EventArgs e)
 		{
-			// The cursor position is turned into this control's client coordinates before the
+			// The cursor position is turned into the parent's client coordinates before the
 			// parent searches for the child at that point.
-			Point current_position = PointToClient(new Point(Cursor.Position.X, Cursor.Position.Y));
+			Point current_position = this.Parent.PointToClient(new Point(Cursor.Position.X, Cursor.Position.Y));
 			// if parent is a UIGridGroup, need to adjust for the offset
 			if (this.Parent.GetType() == typeof(UIGridGroup))
 			{
