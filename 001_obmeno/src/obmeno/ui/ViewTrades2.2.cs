@@ -121,13 +121,13 @@ namespace obmeno.ui {
 					// update record in grid
 					DataTable l_table = e.broadcastMessage.data as DataTable;
 					#region support update filtered data
-					// Rows are matched by position, not by key: row i of the message overwrites
-					// row i of tableData. The message table needs at least as many rows as
-					// tableData, or the indexer throws and the rest of the message is skipped.
+					// Rows are matched by order_no: each row of tableData takes the values of the
+					// message row with the same order_no, and rows without a match are left as they are.
 					if ( l_table != null ) {
 						for ( int i=0; i < tableData.Rows.Count; i++ ) {
-							DataRow l_newRow = l_table.Rows[i];
 							DataRow l_row = tableData.Rows[i];
+							DataRow l_newRow = findRowByKey( l_table, l_row["order_no"] );
+							if ( l_newRow == null ) continue;
 							l_row["create_time"] = l_newRow["create_time"];
 							l_row["order_type"] = l_newRow["order_type"];
 							l_row["order_channel"] = l_newRow["order_channel"];
@@ -360,6 +360,13 @@ namespace obmeno.ui {
 		}
 
 		private void debugOut( object a_msg, params Object [] a_param ) {
+		}
+
+		private DataRow findRowByKey( DataTable a_table, object a_key ) {
+			foreach ( DataRow l_r in a_table.Rows ) {
+				if ( l_r["order_no"].Equals( a_key ) ) return l_r;
+			}
+			return null;
 		}
 		#endregion
 
