@@ -103,17 +103,14 @@ namespace obmeno.ui
 		
 		public ViewTrades2(IContainer container) : this ()
 		{
-			InitializeComponent();			
+			container.Add(this);
 		}
 
 		private void init() 
 		{
 			this.InitializeComponent();
 
-            gridData = new UIGrid2();
 			gridData.Dock = DockStyle.Fill ;
-			
-			this.uiTabPagePanel.Controls.Add(gridData);
 		}
 		
 		static public void rowFormatTradeGrid(RowLoadEventArgs e)
