@@ -53,7 +53,7 @@ namespace obmeno.ui
             this.viewMainContainer.load();
         }
 
-        public void tbCopyNew_ActionPerformed(object sender, EventArgs e)
+        override public void tbCopyNew_ActionPerformed(object sender, EventArgs e)
         {
             // The base copy runs first; the fields set below overwrite whatever it copied.
             base.tbCopyNew_ActionPerformed(sender, e);
