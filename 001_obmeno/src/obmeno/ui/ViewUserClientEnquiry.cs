@@ -130,7 +130,8 @@ namespace obmeno.ui
         private void grid_FormattingRow(object sender, RowLoadEventArgs e)
         {
             decimal l_ord_amt = 0;
-            if (e.Row.Cells["price"].Value != null && e.Row.Cells["qty"].Value != null)
+            if (e.Row.Cells["price"].Value != null && e.Row.Cells["qty"].Value != null
+                && e.Row.Cells["price"].Value != DBNull.Value && e.Row.Cells["qty"].Value != DBNull.Value)
             {
                 l_ord_amt = (decimal)e.Row.Cells["price"].Value * (decimal)e.Row.Cells["qty"].Value;
             }
