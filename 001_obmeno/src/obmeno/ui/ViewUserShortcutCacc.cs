@@ -37,7 +37,10 @@ namespace obmeno.ui {
 			OrderInputController orderInputCtrl = null;
 			ModelView modelView = FormMenuSetting.getModelView("MODEL_SYSTEM_ORDER_SCREEN");
 			bool isFormExist = ViewMain.mainView.checkFormView(modelView);
-			// Throws if no client account is selected, because SelectedValue is null then.
+			// Nothing happens if no client account is selected, because SelectedValue is null then.
+			if (cboClientAccID.SelectedValue == null) {
+				return;
+			}
 			string caccId = cboClientAccID.SelectedValue.ToString();
 
 			if (isFormExist) {
@@ -70,8 +73,9 @@ namespace obmeno.ui {
 				orderInputCtrl.priceFeedSubscribe();
 			} else {
 				// Lock the view while a new form is built so the user cannot trigger a second
-				// build; an exception before the unlock leaves it locked.
+				// build; it is unlocked again even if the build throws.
 				controller.view.controlLock();
+				try {
 				string l_screentype = cboScreenType.SelectedValue.ToString();
 				if (l_screentype == "OE") {
 					orderInputCtrl = new OrderInputController(1);
@@ -96,7 +100,9 @@ namespace obmeno.ui {
 				orderInputCtrl.updateModel(cboExchID.SelectedValue.ToString(), cboModelID.SelectedValue.ToString());
 				orderInputCtrl.newOrderInput();
 				orderInputCtrl.priceFeedSubscribe();
-				controller.view.controlUnlock();
+				} finally {
+					controller.view.controlUnlock();
+				}
 			}
 		}
 
