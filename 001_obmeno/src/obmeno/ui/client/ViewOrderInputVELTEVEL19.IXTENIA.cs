@@ -316,13 +316,13 @@ namespace obmeno.ui.client
 
                     if (l_bBidorAsk == true)
                     {
-                        lblNominalQ_Price.Text = MMC_text;
+                        lblNominalQ_Price.Text = price_text;
                         lblNominalQ_Volume.Text = vol_text;
 
                     }
                     else
                     {
-                        lblNominalQ_Price.Text = MMC_text;
+                        lblNominalQ_Price.Text = price_text;
                         lblNominalQ_Volume.Text = vol_text;
                     }
 
@@ -436,7 +436,8 @@ namespace obmeno.ui.client
                                         break;
                                 }
                                 // Retrieved the desired info, no look up anymore
-                                break;
+                                if (!bid && !ask)
+                                    break;
                             }
                         }
                     }
@@ -583,7 +584,7 @@ namespace obmeno.ui.client
             // update chart information
             if (this.matched)
             {
-                String l_cSubTag = e.Url.ToString().Subject("&product=");
+                String l_cSubTag = e.Url.ToString().Subject("?product=");
                 debugOut(l_cSubTag);
                 if (this.cboPxType.priceControl.getProductCode().Equals(l_cSubTag))
                 {
