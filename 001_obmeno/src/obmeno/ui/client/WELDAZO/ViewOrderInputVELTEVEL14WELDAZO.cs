@@ -25,6 +25,7 @@ namespace obmeno.ui.client.WELDAZO
         [System.Diagnostics.DebuggerStepThrough()]
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         //NOTE: The following procedure is required by the Windows Form Designer
