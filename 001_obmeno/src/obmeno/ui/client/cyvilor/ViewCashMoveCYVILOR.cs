@@ -83,7 +83,8 @@ namespace obmeno.ui.client.cyvilor
             // 避免有人將"移出"做為單筆存出帳
             if (this.txtType.Value != null && this.txtType.Value.ToString().Equals("MOVE_OUT"))
             {
-                this.txtAmtMove.Value *= -1;
+                if (this.txtAmtMove.Value > 0)
+                    this.txtAmtMove.Value *= -1;
             }
 
             // The packed info goes through beforeSave before cal.SaveData, letting subclasses
