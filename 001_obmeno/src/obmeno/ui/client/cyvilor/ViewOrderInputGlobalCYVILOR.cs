@@ -78,22 +78,20 @@ namespace obmeno.ui.client.cyvilor
 
             txtValidity_ValueChanged(null, null);
             txtOrderType_ValueChanged(null, null);
-            // Appends to a shared static format, so every call adds the suffix again.
-            OrderDescDetail.PUC_EXTRA_FMT += "\n@ITV7@|@P0"; // enable price and order type change
+            // Appends to a shared static format only once, so later calls do not add the suffix again.
+            if (OrderDescDetail.PUC_EXTRA_FMT == null || !OrderDescDetail.PUC_EXTRA_FMT.Contains("\n@ITV7@|@P0"))
+                OrderDescDetail.PUC_EXTRA_FMT += "\n@ITV7@|@P0"; // enable price and order type change
         }//end initializeUI()
 
         private void btnBuy_Click(object sender, EventArgs e)
         {
-            // Buy/Sell only overwrite a side already chosen; with no side set the click does
-            // nothing.
-            if(this.txtBS.Value != null)
-                this.txtBS.Value = lib.core.Constant.FIELD_LIST_VALUE_BS_BUY;
+            // Buy/Sell set the side, whether or not a side was already chosen.
+            this.txtBS.Value = lib.core.Constant.FIELD_LIST_VALUE_BS_BUY;
         }
 
         private void btnSell_Click(object sender, EventArgs e)
         {
-            if(this.txtBS.Value != null)
-                this.txtBS.Value = lib.core.Constant.FIELD_LIST_VALUE_BS_SELL;
+            this.txtBS.Value = lib.core.Constant.FIELD_LIST_VALUE_BS_SELL;
         }
 
         #region resetScreen
@@ -167,9 +165,13 @@ namespace obmeno.ui.client.cyvilor
 
         private void refreshPSCode()
         {
-            // Throws if the product has no reference row, since the lookup result is used
-            // directly.
-            String a_exchange_code = ACE0110.get(this.txtProduct.Value).Field<String>(LibSysCode.FIELD_EXCHANGE_GROUP_CODE);
+            // Returns at once if the product is empty or has no reference row.
+            if (this.txtProduct.Value == null)
+                return;
+            DataRow productRow = ACE0110.get(this.txtProduct.Value);
+            if (productRow == null)
+                return;
+            String a_exchange_code = productRow.Field<String>(LibSysCode.FIELD_EXCHANGE_GROUP_CODE);
             String a_product_code = (String)this.txtProduct.Value;
             String ps_code = BizUtil.getProductTypeByCode(a_exchange_code, a_product_code);
 
@@ -217,13 +219,13 @@ namespace obmeno.ui.client.cyvilor
         /* START - OrderType is 2SS */
         protected override void sendOrderBefore(obmeno.order.OrderInputInfo a_info)
         {
-            // Prices are sent as text with 8 decimals, e.g. 12.5 becomes "12.50000000"; the N8
-            // format also adds group separators above 999.
+            // Prices are sent as text with 8 decimals, e.g. 12.5 becomes "12.50000000"; the F8
+            // format adds no group separators.
             if (this.txtPrice.Value != null)
-                this.txtPrice.Value = ((decimal)this.txtPrice.Value).ToString("N8");
+                this.txtPrice.Value = ((decimal)this.txtPrice.Value).ToString("F8");
             // The second leg price is formatted only when that leg's product and price exist.
             if (this.txtMProduct != null && this.txtMProduct.Value != null && this.txtMPrice.Value != null)
-                this.txtMPrice.Value = ((decimal)this.txtMPrice.Value).ToString("N8");
+                this.txtMPrice.Value = ((decimal)this.txtMPrice.Value).ToString("F8");
         }
         /* END - OrderType is 2SS */
 
