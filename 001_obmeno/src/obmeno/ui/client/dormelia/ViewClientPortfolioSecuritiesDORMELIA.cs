@@ -412,10 +412,10 @@ namespace obmeno.ui.client.dormelia
 
 				debugOut("lblValue_ValueChanged:" + l_text + "," + visibility + "," + notTrivial);
 
-				// VISIBLE fields are shown only once the value is not trivial, and NEVER fields
-				// are always hidden. AUTO fields keep their current visibility, and a VISIBLE
-				// field is not hidden again when its value becomes trivial.
-				if ("VISIBLE".Equals(visibility) && notTrivial)
+				// VISIBLE and AUTO fields are shown once the value is not trivial, and NEVER fields
+				// are always hidden. A shown field is not hidden again when its value becomes
+				// trivial.
+				if (("VISIBLE".Equals(visibility) || "AUTO".Equals(visibility)) && notTrivial)
 				{
 					lbl.Visible = true;
 					lblVal.Visible = true;
