@@ -789,14 +789,14 @@ namespace obmeno.ui.client.dormelia {
 				decimal l_price = 0;
 				decimal l_qty = 0;
 				// The price is taken from column 2 of the current row, as in the mouse handler.
-				// This path uses the globally selected exchange and product, not m_info.
+				// The exchange and product are those shown in this view.
 				int l_row_idx = a_grid.CurrentRow.Position;
 
 				l_price = MTSGlobals.convertStrToDecimal(a_grid.GetValue(2, a_grid.CurrentRow.Position).ToString());
 				l_qty = this.getAutoFillQty(a_bs, l_row_idx);
 
-				fillDataToOrderInputScreen(a_bs, MTSGlobals.getSelectedExchangeCode(),
-					MTSGlobals.getSelectedProductCode(),
+				fillDataToOrderInputScreen(a_bs, m_info.getCurrentExchangeCode(),
+					m_info.getCurrentProductCode(),
 					ORDER_TYPE_LIMIT_ORDER,
 					l_price, l_qty);
 			}
