@@ -9,6 +9,7 @@ namespace obmeno.ui.client.obdarex
 	{
 		public ViewOrderInputGlobal4OBDAREX() : base()
 		{
+			InitializeComponent();
 		}
 
 		#region Handle for Product and Exchange Mask
