@@ -325,8 +325,13 @@ namespace obmeno.ui.client.quasalor
       {                
         string cur_branch = "";
         string cur_organ_branch = Settings.getInfo("OG_BRANCH");
-        // This branch reads txtWithdrawCacc.SelectedRecord without a null check and outside any
-        // try, so it throws when nothing is selected.
+        // This branch reads txtWithdrawCacc.SelectedRecord outside any try, so it stops when
+        // nothing is selected.
+        if (this.txtWithdrawCacc.SelectedRecord == null)
+        {
+          MsgBox.showInfo("Please select a cash account.");
+          return;
+        }
         string re_org_branch_id = this.txtWithdrawCacc.SelectedRecord["organ_branch_id"] + "";
 
         string re_cl_bank_id = this.txtWithdrawCacc.SelectedRecord["clbank_id"] + "";
@@ -345,7 +350,7 @@ namespace obmeno.ui.client.quasalor
           new object[] {
             this.txtWithdrawCcy.Text.Trim(),
             this.txtWithdrawAmt.Text.Trim(),
-            this.txtDepositCashAccID.Text.Trim(),
+            this.txtWithdrawCashAccID.Text.Trim(),
             "Withdrawal",
             ls_trsf_typ,
             re_cl_bank_id,
@@ -403,7 +408,7 @@ namespace obmeno.ui.client.quasalor
             new object[] {
             this.txtWithdrawCcy.Text.Trim(),
             this.txtWithdrawAmt.Text.Trim(),
-            this.txtDepositCashAccID.Text.Trim(),
+            this.txtWithdrawCashAccID.Text.Trim(),
             "Withdrawal",
             ls_trsf_typ,
             re_cl_bank_id,
@@ -419,13 +424,16 @@ namespace obmeno.ui.client.quasalor
             vbranch_code
           });
           DebugUtil.print(dsRet);
-          // The receipt is shown whenever a result comes back, without checking the result code.
+          // The receipt is shown only when the result code in column 0 is "0".
           if (dsRet != null) 
           {
             //@ show deposit transfer receipt
             DataRow pRow = dsRet.Tables["result"].Rows[0];
-            string inp_date = txtFC_bdate.Value +"" + txtFC_btime.Value+"";
-            UIUtility.showReport(obmeno.constant.ReportRegistry.getQUASALORPrint_CashTransfer(), new object[] { pRow, inp_date });
+            if (pRow[0].Equals("0"))
+            {
+              string inp_date = txtFC_bdate.Value +"" + txtFC_btime.Value+"";
+              UIUtility.showReport(obmeno.constant.ReportRegistry.getQUASALORPrint_CashTransfer(), new object[] { pRow, inp_date });
+            }
           }
         }
         catch (Exception exc) 
