@@ -77,8 +77,11 @@ namespace obmeno.ui.finet
 				l_stream_write.Write(data, 0, data.Length);
 				l_stream_write.Close();
 
-				response = (HttpWebResponse)request.GetResponse();
-				l_ret_str = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default).ReadToEnd().Trim().ToString();
+				using (response = (HttpWebResponse)request.GetResponse())
+				using (StreamReader l_reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default))
+				{
+					l_ret_str = l_reader.ReadToEnd().Trim().ToString();
+				}
 
 				if (!string.IsNullOrEmpty(l_ret_str))
 				{
