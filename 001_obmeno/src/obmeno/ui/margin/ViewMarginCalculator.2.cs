@@ -307,6 +307,7 @@ namespace obmeno.ui.margin
         private void resetLimit()
         {
             System.Data.DataTable dTable = clientAccountDataSet.Tables["cacc_limits"];
+            this.accountSummary.base_limit = 0;
 
             foreach (System.Data.DataRow row in dTable.Rows)
             {
