@@ -75,7 +75,11 @@ namespace obmeno.ui.margin {
         l_param.SetValue("data_type", row.getDecimalValue("base_holding_lot") == 0 ? "ORDER" : "PORTFOLIO");
         // A missing side defaults to "B". Quantity is holding lots × 10000, for example 3 becomes
         // 30000; a holding of about 214749 or more overflows int.
-        this.addOrder(row, row.getStringValue("order_buy_sell") ?? "B", ((int)row.getDecimalValue("base_holding_lot")) * 10000);
+        if(row.getDecimalValue("base_holding_lot") == 0) {
+          this.addOrder(row, row.getStringValue("order_buy_sell") ?? "B", ((int)row.getDecimalValue("base_holding_lot")) * 10000);
+        } else {
+          marginCalculatorPortfolioDetail.getData().ImportRow(row);
+        }
       }      
     }
 
