@@ -35,27 +35,27 @@ namespace obmeno.ui.margin {
 
 
     /// <summary>
-    /// Adds four more copies of the portfolio column set, with the suffixes _i, _mi, _maliB and
-    /// _mali_i, each as product_code, currency, last_price, four lot columns and the value, rate
-    /// and P/L columns. Lots are Int32 and amounts are Decimal, so a source value that cannot
-    /// convert fails on assignment.
+    /// Adds the portfolio column set where the table lacks it, and four more copies of it, with the
+    /// suffixes _i, _mi, _maliB and _mali_i, each as product_code, currency, last_price, four lot
+    /// columns and the value, rate and P/L columns. Lots are Int32 and amounts are Decimal, so a
+    /// source value that cannot convert fails on assignment.
     /// </summary>
     private void addNewColumn(ref DataTable a_table) {
-      a_table.Columns.Add(new DataColumn("product_code", typeof(System.String)));
-      a_table.Columns.Add(new DataColumn("currency", typeof(System.String)));
-      a_table.Columns.Add(new DataColumn("last_price", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("base_existing_lot", typeof(System.Int32)));
-      a_table.Columns.Add(new DataColumn("base_available_lot", typeof(System.Int32)));
-      a_table.Columns.Add(new DataColumn("alternate_existing_lot", typeof(System.Int32)));
-      a_table.Columns.Add(new DataColumn("alternate_available_lot", typeof(System.Int32)));
-      a_table.Columns.Add(new DataColumn("nominal", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("bid_value", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("ask_value", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("bid_rate", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("ask_rate", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("bid_value_2", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("ask_value_2", typeof(System.Decimal)));
-      a_table.Columns.Add(new DataColumn("pl_value", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("product_code")) a_table.Columns.Add(new DataColumn("product_code", typeof(System.String)));
+      if (!a_table.Columns.Contains("currency")) a_table.Columns.Add(new DataColumn("currency", typeof(System.String)));
+      if (!a_table.Columns.Contains("last_price")) a_table.Columns.Add(new DataColumn("last_price", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("base_existing_lot")) a_table.Columns.Add(new DataColumn("base_existing_lot", typeof(System.Int32)));
+      if (!a_table.Columns.Contains("base_available_lot")) a_table.Columns.Add(new DataColumn("base_available_lot", typeof(System.Int32)));
+      if (!a_table.Columns.Contains("alternate_existing_lot")) a_table.Columns.Add(new DataColumn("alternate_existing_lot", typeof(System.Int32)));
+      if (!a_table.Columns.Contains("alternate_available_lot")) a_table.Columns.Add(new DataColumn("alternate_available_lot", typeof(System.Int32)));
+      if (!a_table.Columns.Contains("nominal")) a_table.Columns.Add(new DataColumn("nominal", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("bid_value")) a_table.Columns.Add(new DataColumn("bid_value", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("ask_value")) a_table.Columns.Add(new DataColumn("ask_value", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("bid_rate")) a_table.Columns.Add(new DataColumn("bid_rate", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("ask_rate")) a_table.Columns.Add(new DataColumn("ask_rate", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("bid_value_2")) a_table.Columns.Add(new DataColumn("bid_value_2", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("ask_value_2")) a_table.Columns.Add(new DataColumn("ask_value_2", typeof(System.Decimal)));
+      if (!a_table.Columns.Contains("pl_value")) a_table.Columns.Add(new DataColumn("pl_value", typeof(System.Decimal)));
 
       a_table.Columns.Add(new DataColumn("product_code_i", typeof(System.String)));
       a_table.Columns.Add(new DataColumn("currency_i", typeof(System.String)));
