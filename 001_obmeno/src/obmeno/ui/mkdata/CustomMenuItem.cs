@@ -25,8 +25,7 @@ namespace obmeno.ui.mkdata
 
         public bool Selected
         {
-            // picTick is created only by the text constructor, so after the parameterless
-            // constructor this throws NullReferenceException.
+            // picTick is created by both constructors; only the text constructor loads its image.
             get { return picTick.Visible; }
             set
             {
@@ -66,6 +65,8 @@ namespace obmeno.ui.mkdata
             : base()
         {
             this.myDrawPen = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(31, 72, 135));
+            picTick = new PictureBox();
+            picTick.Visible = false;
             // The text constructor does not set OwnerDraw, so OnMeasureItem and OnDrawItem run
             // only for items built this way unless the caller sets it.
             this.OwnerDraw = true;
