@@ -315,11 +315,10 @@ namespace obmeno.ui.mkdata
                 if(isWarrant())
                 {
                     // Worked example: underlying 105 against a previous close of 100, delta 0.5
-                    // and _prev_cls 0.25 give (105 - 100) * 0.5 / 0.25 = 10.000. Only the
-                    // underlying figures are checked for zero, so a zero _prev_cls throws
-                    // DivideByZeroException.
-                    if ((this._underly_nominal != 0) && (this._underly_prev_cls != 0))
-                        _theo_chg = (_underly_nominal - _underly_prev_cls) * _delta / _prev_cls;
+                    // and _ent_ratio 0.25 give (105 - 100) * 0.5 / 0.25 = 10.000. A zero
+                    // underlying figure or entitlement ratio gives zero.
+                    if ((this._underly_nominal != 0) && (this._underly_prev_cls != 0) && (this._ent_ratio != 0))
+                        _theo_chg = (_underly_nominal - _underly_prev_cls) * _delta / _ent_ratio;
                     else
                         _theo_chg = 0;
                 }
