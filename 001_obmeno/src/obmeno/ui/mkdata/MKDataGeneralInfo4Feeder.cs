@@ -119,7 +119,7 @@ namespace obmeno.ui.mkdata
 
 
         /// <summary>
-        /// Resets the row to the sentinels. _imb_qty, _product_sub_type, _lot_size, _bid_vol and
+        /// Resets the row to the sentinels. _product_sub_type, _lot_size, _bid_vol and
         /// _ask_vol are not reset here and keep their previous values. _total_issued is reset
         /// twice.
         /// </summary>
@@ -132,6 +132,7 @@ namespace obmeno.ui.mkdata
             _ss_date = lib.util.Utility.DefaultTime;
 
             _imb_side = string.Empty;
+            _imb_qty = lib.util.Utility.DefaultValue;
             _ref_price_flag = string.Empty;
             _ref_price = lib.util.Utility.DefaultValue;
             _up_limit = lib.util.Utility.DefaultValue;
