@@ -344,7 +344,8 @@ namespace obmeno.ui.mkdata
                 string pcnt = "";
                 if (!RCLS.IsZero(_total_issued) && !RCLS.IsZero(_omv))
                 {
-                    pcnt = this._omv.ToString();
+                    decimal val = (_omv / _total_issued);
+                    pcnt = val.ToString("#,##0.00%");
                 }
                 return pcnt;
             }
