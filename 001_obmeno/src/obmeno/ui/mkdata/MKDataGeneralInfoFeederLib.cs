@@ -353,9 +353,8 @@ namespace obmeno.ui.mkdata
             {
                 return this._rsi14.ToString("N" + MktData.UIDecimal);
             }
-            // Convert.ToDecimal throws a FormatException on non-numeric text instead of falling
-            // back to 0, and returns 0 for null. This is unlike the TryParse setters.
-            set { this._rsi14 = Convert.ToDecimal(value); }
+            // Like the other TryParse setters, unparsable text, including null, stores 0.
+            set { if (Decimal.TryParse(value, out this._rsi14)) this._rsi14 = _rsi14; }
         }
 
 
