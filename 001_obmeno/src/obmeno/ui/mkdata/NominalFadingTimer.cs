@@ -44,10 +44,9 @@ namespace obmeno.ui.mkdata
             debugOut("FADE OUT {0} -> {1}", _from_color, _to_color);
 
             // Post-increment: level 0 is compared first, so the colour changes from the first run.
-            // The check uses ==, so once the end level is passed each further run draws past the
-            // target; with a_level 0 the first run computes with the level at 1 and divides by
-            // zero.
-            if (_curr_level++ == _max_level)
+            // The check uses >=, so once the end level is reached each further run keeps the
+            // target; with a_level 0 the first run snaps straight to the target.
+            if (_curr_level++ >= _max_level)
             {
                 _host.ForeColor = _to_color;
                 debugOut("Stop fading nominal " + _host.Text);
