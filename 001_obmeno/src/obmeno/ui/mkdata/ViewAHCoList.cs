@@ -305,9 +305,9 @@ namespace obmeno.ui.mkdata
 					new_data_a.PremPercent = "";
 				}
 
-				// The current pair is updated in place on the existing rows. This needs gridAHList
-				// to have at least one row and gridAH to have at least two.
-				if( row_product[ 0 ][ "CODE" ].ToString() == m_product_code )
+				// The current pair is updated in place on the existing rows once gridAHList has
+				// at least one row and gridAH has at least two.
+				if( row_product[ 0 ][ "CODE" ].ToString() == m_product_code && gridAHList.Rows.Count >= 1 && gridAH.Rows.Count >= 2 )
 				{
 					MKDataAHCoListFeeder existed_data = ( MKDataAHCoListFeeder )( gridAHList.Rows[ 0 ] );
 					MKDataAHCoListFeeder existed_data_bis_h = ( MKDataAHCoListFeeder )( gridAH.Rows[ 0 ] );
@@ -604,9 +604,8 @@ namespace obmeno.ui.mkdata
 				cbPages.SelectedValue = this.m_AHCoID;
 				btnPages.Text = cbPages.Text;
 				SetTTSingleProductName();
+				cbPages.TextChanged += this.cbPages_TextChanged;
 			}
-
-			cbPages.TextChanged += this.cbPages_TextChanged;
 		}
 
 		private void gridAH_RowAdded( object sender, GridRowEventArgs e )
