@@ -149,12 +149,12 @@ namespace obmeno.ui.mkdata
             Button_toolBar_chartsetting.setImage("mkdata.chartpanesetting");
             if (((Control)sender).Name == Button_toolBar_chartsetting.Name)
             {
-                // The order of resizing and hiding differs by direction: the column width is set
-                // before hiding and after showing, so it follows the panel's new visibility state.
+                // The column width is set after the visibility changes, so it follows the panel's
+                // new visibility state.
                 if (ChartSettingPanel.Visible == true)
                 {
-                    resizeLayout();
                     ChartSettingPanel.Visible = false;
+                    resizeLayout();
                 }
                 else
                 {
@@ -215,7 +215,7 @@ namespace obmeno.ui.mkdata
                     case "text":
                         tempChartDetail.value = mDChartSettingValue.inputValue;
                         break;
-                    case "color":
+                    case "colo":
                         tempChartDetail.color = mDChartSettingValue.inputValue;
                         break;
                 }
@@ -303,6 +303,10 @@ namespace obmeno.ui.mkdata
         /// </summary>
         private void constructFinanceChart()
         {
+            if (mainChart != null && mainChart.control != null)
+            {
+                mainChart.control.Dispose();
+            }
             tabPane_chart_finance.Controls.Clear();
             for (int i = 0; i < listMDQuery[(int)type].Count; i++)
             {
