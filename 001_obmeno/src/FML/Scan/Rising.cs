@@ -23,9 +23,10 @@ namespace FML.Scan
             // Parsed only so a non-numeric bar type throws; the value is unused.
             int barType = int.Parse(BarType[0]);
             double[] ret = new double[DP.Count];
-            for (int i = DP.StartOffset; i < DP.EndOffset; i++)
+            for (int i = System.Math.Max(DP.StartOffset, 1); i < DP.EndOffset; i++)
             {
-                // Needs StartOffset of at least 1; a zero previous low yields infinity or NaN.
+                // Reads LOW[i-1], so the loop starts at index 1 or later; a zero previous low yields
+                // infinity or NaN.
                 ret[i] = DP.LOW[i] / DP.LOW[i - 1];
             }
             FormulaPackage FP = new FormulaPackage("LOW", ret);
