@@ -170,14 +170,14 @@ namespace obmeno.ui
 			DataRow l_broker = AppInfo.c.getInst(AppInfo.c.inst_code);
 			DataRow l_product = null;
 
-			//Get broker row to be applied / amended by id lookup 
-			l_broker = getLookupIPO();
+			//Get IPO row to be applied / amended by id lookup 
+			DataRow l_ipo = getLookupIPO();
 			//Check is ipo open if user apply auto filled IPO is true 
-			if (l_broker != null)
+			if (l_ipo != null)
 			{
 				// With auto-fill on and the lookup not yet on the auto-filled IPO, this call only
 				// sets the lookup to it and returns; the application is loaded on a later open.
-				if (_isAutoFilledIPO && l_broker.getText("product_code") != _autoFilledProductCode)
+				if (_isAutoFilledIPO && l_ipo.getText("product_code") != _autoFilledProductCode)
 				{
 					DataRow l_autoFilledIPOInfo = AppInfo.v.getIPOByProductCode(_autoFilledProductCode);
 					if (l_autoFilledIPOInfo == null)
@@ -194,15 +194,14 @@ namespace obmeno.ui
 				}
 			}
 
-			if (l_broker != null)
+			if (l_ipo != null)
 			{
 				DataSet l_app = AppInfo.v.getTemplateApps();
 
 				dtApp.bind(l_app.Tables["Body"]);
 
-				// The lookup row serves as both broker and product, so the product null check can
-				// never be true here.
-				l_product = l_broker;
+				// The lookup row is the product, so the product null check can never be true here.
+				l_product = l_ipo;
 				if (l_product == null)
 				{
 					MessageBox.Show("Please search a valid Product Code/Product Name");
@@ -235,7 +234,7 @@ namespace obmeno.ui
 			}
 
 			// Update broker default group
-			if (l_broker != null && !String.IsNullOrWhiteSpace(l_broker.getText("default_ipo_group_id")))
+			if (l_ipo != null && l_broker != null && !String.IsNullOrWhiteSpace(l_broker.getText("default_ipo_group_id")))
 			{
 				dtApp.setText("group_id", l_broker.getText("default_ipo_group_id"));
 			}
