@@ -49,10 +49,10 @@ namespace obmeno.ui
 			string url = clientSetting.ServerSetting.UrlRTQuotesFinet;
 			ISecurityService service = ObjectRepository.getServerService(ServiceNames.SECURITY)as ISecurityService;			
 			System.Collections.IDictionary remarks = service.getUserRemarks();
-			// Credentials come from the FINET user remarks and are added unencoded to the inner
+			// Credentials come from the FINET user remarks and are added encoded to the inner
 			// URL.
-			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + remarks["FINET_RTQUOTE_USER"]
-				+ "&password=" + remarks["FINET_RTQUOTE_PWD"];
+			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(remarks["FINET_RTQUOTE_USER"] as string)
+				+ "&password=" + HttpUtility.UrlEncode(remarks["FINET_RTQUOTE_PWD"] as string);
 			// The inner URL is encoded as one "url" parameter, so its '&' separators belong to the
 			// inner page.
 			string urlFinal = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes 
