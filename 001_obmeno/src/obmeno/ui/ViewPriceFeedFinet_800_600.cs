@@ -50,9 +50,9 @@ namespace obmeno.ui
 			string url = clientSetting.ServerSetting.UrlRTQuotesFinet_800_600;
 			ISecurityService service = ObjectRepository.getServerService(ServiceNames.SECURITY) as ISecurityService;			
 			System.Collections.IDictionary remarks = service.getUserRemarks();
-			// User name and password are added unencoded to the inner URL.
-			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + remarks["FINET_RTQUOTE_USER"]
-				+ "&password=" + remarks["FINET_RTQUOTE_PWD"];
+			// User name and password are added encoded to the inner URL.
+			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(remarks["FINET_RTQUOTE_USER"] as string)
+				+ "&password=" + HttpUtility.UrlEncode(remarks["FINET_RTQUOTE_PWD"] as string);
 			// The inner URL is encoded as one "url" parameter of the quote page.
 			string urlFinal = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes 
 				+ "?url=" + HttpUtility.UrlEncode(url);
