@@ -56,10 +56,10 @@ namespace obmeno.ui
 			// views use "as" instead.
 			lib.service.ISecurityService service = (lib.service.ISecurityService)lib.service.ObjectRepository.getServerService(lib.info.ServiceNames.SECURITY);
 			System.Collections.IDictionary remarks = service.getUserRemarks();
-			// Credentials come from the ETNET user remarks and are added unencoded to the inner
+			// Credentials come from the ETNET user remarks and are added encoded to the inner
 			// URL.
-			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + remarks["ETNET_RTQUOTE_USER"]
-				+ "&password=" + remarks["ETNET_RTQUOTE_PWD"];
+			url = url + "?site=" + AppInfo.CurrentSecuritySession.site_id + "&language=" + ClientInfo.CurrentLanguage + "&user=" + HttpUtility.UrlEncode(remarks["ETNET_RTQUOTE_USER"] as string)
+				+ "&password=" + HttpUtility.UrlEncode(remarks["ETNET_RTQUOTE_PWD"] as string);
 			string urlBase = getBaseWebUrl() + clientSetting.ServerSetting.UrlRTQuotes;
 			// The inner URL travels encoded as one "url" parameter of the quote page.
 			string urlFinal = urlBase 
