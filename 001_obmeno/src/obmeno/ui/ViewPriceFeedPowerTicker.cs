@@ -52,8 +52,8 @@ namespace obmeno.ui
 
                 + "?site=" + AppInfo.CurrentSecuritySession.site_id
                 + "&language=" + ClientInfo.CurrentLanguage
-                + "&user=" + ((System.Collections.IDictionary)user_remark)["PTICKER_RTQUOTE_USER"]
-                + "&password=" + ((System.Collections.IDictionary)user_remark)["PTICKER_RTQUOTE_PWD"];
+                + "&user=" + HttpUtility.UrlEncode(((System.Collections.IDictionary)user_remark)["PTICKER_RTQUOTE_USER"] as string)
+                + "&password=" + HttpUtility.UrlEncode(((System.Collections.IDictionary)user_remark)["PTICKER_RTQUOTE_PWD"] as string);
 
             String strURL = this.getBaseWebUrl() + setting.ServerSetting.UrlRTQuotes + "?url=" +  HttpUtility.UrlEncode(sUrl);
 
