@@ -38,7 +38,7 @@ namespace obmeno.ui {
     #region Autocomplete product code
 
     private void debugOut(object a_msg, params object[] a_param) {
-      debugOut(GetType(), a_msg, a_param);
+      base.debugOut(GetType(), a_msg, a_param);
     }
 
     protected virtual void txtProductCode_Validated(object sender, CancelEventArgs e) {
