@@ -190,6 +190,7 @@ namespace obmeno.ui
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Designer generated code

@@ -132,6 +132,7 @@ namespace obmeno.ui
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Designer generated code

@@ -7,6 +7,7 @@ namespace obmeno.ui
         }
 
         protected override void Dispose(bool disposing) {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent() {

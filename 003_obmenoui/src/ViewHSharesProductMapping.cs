@@ -9,6 +9,7 @@ namespace obmeno.ui
         }
 
         protected override void Dispose(bool disposing) {
+            base.Dispose(disposing);
         }
 
         /// <summary>

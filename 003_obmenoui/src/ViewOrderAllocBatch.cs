@@ -46,6 +46,7 @@ namespace obmeno.ui
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

@@ -215,6 +215,7 @@ namespace obmeno.ui
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Designer generated code

@@ -17,7 +17,7 @@ namespace obmeno.ui
         public ViewProductIPORejectedApplication(string a_mode) {
         }
 
-        protected override void Dispose(bool disposing) {}
+        protected override void Dispose(bool disposing) { base.Dispose(disposing); }
 
         private void InitializeComponent() {}
 

@@ -25,6 +25,7 @@ namespace obmeno.ui.client {
 		}
 
 		protected override void Dispose(bool disposing) {
+			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

@@ -65,6 +65,7 @@ namespace obmeno.control
     #region "Dispose block P"
     protected override void Dispose( bool disposing )
     {
+        base.Dispose(disposing);
     }
     #endregion  // Dispose Block
 

@@ -57,6 +57,7 @@ namespace obmeno.control
 
         protected override void Dispose( bool disposing )
         {
+            base.Dispose(disposing);
         }
 
         #region Component Designer generated code

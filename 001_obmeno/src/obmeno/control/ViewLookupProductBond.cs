@@ -175,6 +175,7 @@ namespace obmeno.control
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

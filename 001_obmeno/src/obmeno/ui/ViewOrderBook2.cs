@@ -52,6 +52,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
         #endregion
         #region Component Designer

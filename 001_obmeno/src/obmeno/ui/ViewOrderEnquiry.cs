@@ -56,6 +56,7 @@ namespace obmeno.ui
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
     #endregion Support for Dispose
 

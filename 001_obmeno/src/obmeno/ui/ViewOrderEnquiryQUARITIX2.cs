@@ -92,6 +92,7 @@ namespace obmeno.ui
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
 
     #region Component Designer generated code

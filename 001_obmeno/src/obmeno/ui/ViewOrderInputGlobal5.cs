@@ -31,6 +31,7 @@ namespace obmeno.ui
         /// </summary>
         protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		#region Component Designer generated code
 		/// <summary>

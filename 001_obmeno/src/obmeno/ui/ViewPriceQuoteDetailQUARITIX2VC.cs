@@ -229,6 +229,7 @@ namespace obmeno.ui {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing) {
+			base.Dispose(disposing);
 		}
 
 		#region Windows Form Designer generated code

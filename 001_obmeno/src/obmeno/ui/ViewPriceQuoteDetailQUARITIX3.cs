@@ -93,6 +93,7 @@ namespace obmeno.ui {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
+            base.Dispose(disposing);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fillOrderDepth(PQFieldList a_pqFieldList, IList a_values) {

@@ -33,6 +33,7 @@ namespace obmeno.ui
 
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		#region  Component Designer generated code 

@@ -75,6 +75,7 @@ namespace obmeno.ui.client
 		#region Finalizer
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		#endregion
 

@@ -66,6 +66,7 @@ namespace obmeno.ui.client
 		#region Finalizer
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		#endregion
 

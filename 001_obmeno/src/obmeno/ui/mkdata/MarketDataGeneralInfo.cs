@@ -550,6 +550,7 @@ namespace obmeno.ui.mkdata
 
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

@@ -72,6 +72,7 @@ namespace obmeno.ui.mkdata
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 		#endregion
 

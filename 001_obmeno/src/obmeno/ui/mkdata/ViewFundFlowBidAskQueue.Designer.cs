@@ -222,6 +222,7 @@ namespace obmeno.ui.mkdata
         }
 		protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 		#endregion
 

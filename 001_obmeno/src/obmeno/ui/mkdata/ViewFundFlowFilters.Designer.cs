@@ -55,6 +55,7 @@ namespace obmeno.ui.mkdata
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 		#endregion
 

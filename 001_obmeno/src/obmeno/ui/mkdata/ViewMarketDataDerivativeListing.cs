@@ -200,6 +200,7 @@ namespace obmeno.ui.mkdata
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
 
     #region Windows Form Designer generated code

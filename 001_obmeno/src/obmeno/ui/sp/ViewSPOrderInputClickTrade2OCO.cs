@@ -101,6 +101,7 @@ namespace obmeno.ui.sp
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -88,6 +88,7 @@ namespace obmeno.ui.sp
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1144,6 +1144,7 @@ namespace obmeno.ui.sp
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		/// <summary>

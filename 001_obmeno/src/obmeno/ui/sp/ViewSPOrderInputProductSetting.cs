@@ -704,6 +704,7 @@ public class ViewSPOrderInputProductSetting : ViewOrderInput, IViewSP
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void Dispose(bool disposing)
 	{
+		base.Dispose(disposing);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

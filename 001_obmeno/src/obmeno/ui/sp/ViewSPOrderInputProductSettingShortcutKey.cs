@@ -51,6 +51,7 @@ public class ViewSPOrderInputProductSettingShortcutKey : UIView
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	protected override void Dispose(bool disposing)
 	{
+		base.Dispose(disposing);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]

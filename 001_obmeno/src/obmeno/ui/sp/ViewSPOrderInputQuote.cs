@@ -147,6 +147,7 @@ namespace obmeno.ui.sp
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -23,6 +23,7 @@ namespace obmeno.ui.sp
 
 		protected override void Dispose( bool disposing )
 		{
+			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

@@ -44,6 +44,7 @@ namespace obmeno.ui.view
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         public override void initializeUI()

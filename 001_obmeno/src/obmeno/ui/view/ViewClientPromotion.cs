@@ -38,7 +38,7 @@ namespace obmeno.ui.view
 
         protected override void Dispose(bool disposing)
         {
-
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

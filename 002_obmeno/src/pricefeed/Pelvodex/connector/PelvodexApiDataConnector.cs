@@ -83,7 +83,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
         /// Part of the standard IContainer dispose pattern. disposing is true when called from
         /// Dispose().
         /// </summary>
-        protected override void Dispose(bool disposing){}
+        protected override void Dispose(bool disposing){ base.Dispose(disposing); }
 
         private void debugOut(object a_msg, params object[] a_param) {}
 

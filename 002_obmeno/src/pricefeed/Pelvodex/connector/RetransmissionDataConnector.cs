@@ -114,6 +114,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }//end method Dispose
 
         // Simple DMS for uni-cast socket

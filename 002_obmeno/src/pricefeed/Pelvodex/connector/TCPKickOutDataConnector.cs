@@ -99,6 +99,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
 
         protected override void Dispose(bool disposing)
         {            
+            base.Dispose(disposing);
         }//end method Dispose
 
         /// <summary>

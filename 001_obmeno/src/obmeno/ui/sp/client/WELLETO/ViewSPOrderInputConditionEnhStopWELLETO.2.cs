@@ -41,6 +41,7 @@ namespace obmeno.ui.sp.client.WELLETO
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Component Designer generated code
