@@ -254,7 +254,7 @@ namespace obmeno.ui
 		
 		private void debugOut(object a_msg, params object[] a_param)
 		{
-			debugOut("ViewOrderInputVELTEVEL5b: " + a_msg, a_param);
+			base.debugOut("ViewOrderInputVELTEVEL5b: " + a_msg, a_param);
 		}
 
 		private void txtProduct_Validated(object sender, EventArgs e)
