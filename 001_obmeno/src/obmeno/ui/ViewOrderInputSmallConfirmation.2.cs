@@ -456,10 +456,10 @@ namespace obmeno.ui
 
 			decimal amtFactor = MTSClientInfo.getProductAmountFactor(exchange_code, product_code);
 			// The amount is shown only when the product has a non-zero amount factor. It is price
-			// × qty rounded to 2 decimals, e.g. 12.345 × 100 = 1234.50.
+			// × qty × factor rounded to 2 decimals, e.g. 12.345 × 100 × 1 = 1234.50.
 			if (amtFactor != 0)
 			{
-				txtAmt.Value = Library.round(Library.toDecimal(a_order.orders[0]["price"]) * Library.toDecimal(a_order.orders[0]["qty"]), 2);
+				txtAmt.Value = Library.round(Library.toDecimal(a_order.orders[0]["price"]) * Library.toDecimal(a_order.orders[0]["qty"]) * amtFactor, 2);
 				txtAmt.Visible = true;
 				lblAmt.Visible = true;
 			}
