@@ -1091,7 +1091,7 @@ namespace Janus.Windows.GridEX
 		protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
 		{
 			base.OnCellValidating(e);
-			if (UpdatingCell == null || !IsCurrentCellDirty)
+			if (UpdatingCell == null || !IsCurrentCellInEditMode)
 			{
 				return;
 			}
@@ -1103,6 +1103,7 @@ namespace Janus.Windows.GridEX
 				UpdatingCell(this, l_e);
 				if (l_e.Cancel)
 				{
+					e.Cancel = true;
 					CancelEdit();
 				}
 			}
