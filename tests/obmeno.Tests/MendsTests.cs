@@ -68,18 +68,7 @@ namespace obmeno.Tests
 			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.AFEConnector");
 			try
 			{
-				Control l_status = (Control)FrameworkFaultsTests.field(l_form.view, "lblStatus");
-				bool? l_other_thread = null;
-				l_status.TextChanged += delegate (object sender, EventArgs e)
-				{
-					if (l_status.Text.StartsWith("Connected"))
-					{
-						l_other_thread = l_status.InvokeRequired;
-					}
-				};
-				l_form.Show();
-				Assert.True(Prices4Tests.waitFor(() => l_other_thread != null), "no connected status");
-				Assert.False(l_other_thread.Value, "the status was set on the pool thread");
+				Stability5Tests.connectedIsShownOnTheWindowThread((Control)FrameworkFaultsTests.field(l_form.view, "lblStatus"), l_form.Show);
 			}
 			finally
 			{

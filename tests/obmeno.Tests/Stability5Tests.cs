@@ -44,27 +44,35 @@ namespace obmeno.Tests
 			try
 			{
 				Assert.True(Prices4Tests.waitFor(() => TestSession.messages.Count > l_shown), "no refusal told");
-				Control l_status = (Control)FrameworkFaultsTests.field(l_form.view, "lblStatus");
-				bool? l_other_thread = null;
-				l_status.TextChanged += delegate (object sender, EventArgs e)
+				connectedIsShownOnTheWindowThread((Control)FrameworkFaultsTests.field(l_form.view, "lblStatus"), delegate
 				{
-					if (l_status.Text.StartsWith("Connected"))
-					{
-						l_other_thread = l_status.InvokeRequired;
-					}
-				};
-				l_program.Start();
-				((Button)FrameworkFaultsTests.field(l_form.view, "btnConnect")).PerformClick();
-				Assert.True(Prices4Tests.waitFor(() => l_program.Pending()), "the connector did not connect");
-				l_program.AcceptTcpClient().Close();
-				Assert.True(Prices4Tests.waitFor(() => l_other_thread != null), "no connected status");
-				Assert.False(l_other_thread.Value, "the status was set on the pool thread");
+					l_program.Start();
+					((Button)FrameworkFaultsTests.field(l_form.view, "btnConnect")).PerformClick();
+					Assert.True(Prices4Tests.waitFor(() => l_program.Pending()), "the connector did not connect");
+					l_program.AcceptTcpClient().Close();
+				});
 			}
 			finally
 			{
 				l_form.Dispose();
 				l_program.Stop();
 			}
+		}
+
+		/// <summary>Runs a_connect, then asserts that a_status comes to read "Connected", set on its window's thread.</summary>
+		internal static void connectedIsShownOnTheWindowThread(Control a_status, Action a_connect)
+		{
+			bool? l_other_thread = null;
+			a_status.TextChanged += delegate (object sender, EventArgs e)
+			{
+				if (a_status.Text.StartsWith("Connected"))
+				{
+					l_other_thread = a_status.InvokeRequired;
+				}
+			};
+			a_connect();
+			Assert.True(Prices4Tests.waitFor(() => l_other_thread != null), "no connected status");
+			Assert.False(l_other_thread.Value, "the status was set on the pool thread");
 		}
 	}
 }
