@@ -32,7 +32,7 @@ namespace obmeno.ui
     }
 
     /// <summary>
-    /// Overrides the base dispose and makes no call to the base class.
+    /// Overrides the base dispose and calls the base class.
     /// </summary>
     protected override void Dispose(bool disposing)
     {

@@ -50,7 +50,7 @@ namespace obmeno.ui
 
     #region Support for Dispose
     /// <summary>
-    /// Overrides the base dispose and makes no call to the base class.
+    /// Overrides the base dispose and calls the base class.
     /// </summary>
     protected override void Dispose(bool disposing)
     {

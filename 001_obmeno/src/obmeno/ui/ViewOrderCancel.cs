@@ -39,7 +39,7 @@ namespace obmeno.ui
     }
 
     /// <summary>
-    /// Overrides the amend view's dispose and makes no call to it.
+    /// Overrides the amend view's dispose and calls it.
     /// </summary>
     protected override void Dispose(bool disposing)
     {

@@ -110,7 +110,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
         }//end method Dispose
 
 		/// <summary>
-		/// Left empty, so both forceToDispose and Dispose(bool) release nothing here.
+		/// Releases nothing of its own; both forceToDispose and Dispose(bool) leave it to the base.
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
