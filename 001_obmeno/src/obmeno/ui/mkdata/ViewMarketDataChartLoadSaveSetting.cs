@@ -314,9 +314,9 @@ namespace obmeno.ui.mkdata
             {
                 return null;
             }
-            // ToDictionary throws if two entries share the same value, and also if a value is
-            // null, because that value becomes the key.
-            Dictionary<string, string> temp = data.chartSetting.Values.Select(x => new { key = x.value, value = x.value }).ToDictionary(x => x.key, x => x.value);
+            // Each value becomes the key, so entries without a value are skipped and a repeated
+            // value is listed once.
+            Dictionary<string, string> temp = data.chartSetting.Values.Where(x => x != null && x.value != null).Select(x => x.value).Distinct().ToDictionary(x => x, x => x);
             return temp;
         }
 
