@@ -85,7 +85,7 @@ namespace obmeno.ui.mkdata
                         // inputID should look like CA_input1_text
                         string[] tempStrArr = inputSetting.inputID.Split(new string[] { "_" }, StringSplitOptions.None);
                         // For example, "CA_x_input1_text" passes when the grid control is named
-                        // "input1". The value is written to the control named by the full id.
+                        // "input1". The value is written to that grid control.
                         if (tempStrArr.Length != 4)
                         {
                             continue;
@@ -98,7 +98,7 @@ namespace obmeno.ui.mkdata
                         {
                             continue;
                         }
-                        UITextBox tempUITextBox = (UITextBox)this.Controls.Find(inputSetting.inputID, true).FirstOrDefault();
+                        UITextBox tempUITextBox = (UITextBox)tempControl;
                         if (tempUITextBox == null)
                         {
                             continue;
