@@ -429,6 +429,11 @@ namespace obmeno.ui.mkdata
                 }
             } 
 
+            if (curMDChart.mdChartComponentLabel == null)
+            {
+                return;
+            }
+
             // 時間のインプット
             UITextBox input_input1_text = (UITextBox)this.findControlRecursive(tableLayoutPanel1, ((ComboboxItem)uiImgCombo1.SelectedItem).Value + "_input1_text");
             input_input1_text.setText(curMDChart.mdChartComponentLabel.chartlabel[0].default_num);
