@@ -6,10 +6,10 @@ namespace obmeno.ui.sfull
 {
     /// <summary>
     /// Bindable grid row for one execution under an odd-lot product. It declares a PropertyChanged
-    /// event but does not implement INotifyPropertyChanged, so binders that look for that interface
-    /// will not see its change notices.
+    /// event and implements INotifyPropertyChanged, so binders that look for that interface
+    /// see its change notices.
     /// </summary>
-    public class OddLotProductExecEntry
+    public class OddLotProductExecEntry : INotifyPropertyChanged
     {
         public const string FieldExchangeCode = "exchange_code";
         public const string FieldProductCode = "product_code";
