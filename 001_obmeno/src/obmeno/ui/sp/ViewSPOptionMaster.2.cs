@@ -531,7 +531,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		menuAdvancedMode.Checked = true;
 
 		// Advanced and master modes currently show the same column list.
-		grid.setColumnsVisible("pos_c, open_cont_c, vega_c, theta_c, gamma_c, delta_c, last_c, bid_vol_c, bid_v_c, ask_v_c, ask_vol_c, strike, bid_vol_p, bid_p, ask_p, ask_vol_p, last_p, delta_p, gamma_p, theta_p, vega_p, open_cont_p, pos_p", false);
+		grid.setColumnsVisible("pos_c, open_cont_c, vega_c, theta_c, gamma_c, delta_c, last_c, bid_vol_c, bid_v_c, ask_v_c, ask_vol_c, strike, bid_vol_p, bid_v_p, ask_v_p, ask_vol_p, last_p, delta_p, gamma_p, theta_p, vega_p, open_cont_p, pos_p", false);
 		adjustCenter();
 	}
 
@@ -540,7 +540,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		resetWindowMode();
 		menuMasterMode.Checked = true;
 
-		grid.setColumnsVisible("pos_c, open_cont_c, vega_c, theta_c, gamma_c, delta_c, last_c, bid_vol_c, bid_v_c, ask_v_c, ask_vol_c, strike, bid_vol_p, bid_p, ask_p, ask_vol_p, last_p, delta_p, gamma_p, theta_p, vega_p, open_cont_p, pos_p", false);
+		grid.setColumnsVisible("pos_c, open_cont_c, vega_c, theta_c, gamma_c, delta_c, last_c, bid_vol_c, bid_v_c, ask_v_c, ask_vol_c, strike, bid_vol_p, bid_v_p, ask_v_p, ask_vol_p, last_p, delta_p, gamma_p, theta_p, vega_p, open_cont_p, pos_p", false);
 		adjustCenter();
 	}
 
