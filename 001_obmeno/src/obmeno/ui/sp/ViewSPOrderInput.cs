@@ -255,7 +255,7 @@ namespace obmeno.ui.sp {
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal void setPriceLocked(bool a_locked) {
-			this.cbMktOrder.Enabled = this.cbMtl.Enabled = this.AOEnabled = this.txtPrice.Enabled = this.ValidityEnabled = this.ExpiryDateEnabled = a_locked;
+			this.cbMktOrder.Enabled = this.cbMtl.Enabled = this.AOEnabled = this.txtPrice.Enabled = this.ValidityEnabled = this.ExpiryDateEnabled = !a_locked;
 
 		}
 
