@@ -432,7 +432,7 @@ namespace obmeno.ui.sp {
 											// each price scaled by its own decimal_denom. Example:
 											// A at 20, B at 5 and qty 100 give 400. Buy uses each
 											// product's ask and sell uses its bid.
-											decimal cost_amt = (product_a_price / product_b_price) * qty;
+											decimal cost_amt = product_b_price != 0 ? (product_a_price / product_b_price) * qty : 0m;
 											lblCostAmount.Text = "Cost Amount: " + StaticDataProvider.getString(cost_amt);
 											lblCostAmount.Visible = true;
 											// This overrides the Visible = true just above. The
@@ -484,8 +484,8 @@ namespace obmeno.ui.sp {
 
 							// Locking on pqdCurrent while it is reassigned inside means a later
 							// message locks the new object, not the one locked here.
-							lock (pqdCurrent) {
-								if (pqdCurrent != null && pqdCurrent.getSymbol().ToString() == e.psCode + ":" + e.subType + ":" + pqdCurrent.getSymbol().ToString()) {
+							if (pqdCurrent != null) lock (pqdCurrent) {
+								if (pqdCurrent != null && pqdCurrent.getSymbol().ToString().StartsWith(e.psCode + ":" + e.subType + ":")) {
 									pqdCurrent = new PriceQuoteData();
 
 									getClient(pqdCurrent);
@@ -496,7 +496,7 @@ namespace obmeno.ui.sp {
 								}
 							}
 						} else {
-							lock (pqdCurrent) {
+							if (pqdCurrent != null) lock (pqdCurrent) {
 								if (pqdCurrent != null && pqdCurrent.getSymbol().ToString() == e.psCode + ":" + e.subType + ":" + ((PriceQuoteData)marketList[e.psCode + ":" + e.subType + ":" + pqdCurrent.getSymbol().ToString()]).getSymbol().ToString()) {
 									pqdCurrent = new PriceQuoteData();
 
@@ -530,7 +530,7 @@ namespace obmeno.ui.sp {
 				productPQD = pqdCurrent = obmeno.main.main.staticDataProvider.findProductPQD(cb_exchange.SelectedValue, txtProduct.Text, obmeno.main.main.envConfig.EOD);
 				if (pqdCurrent == null) {
 					marketOrder.getMarketOrderList().Clear();
-				} else if (pqdCurrent != null && pqdCurrent.getSymbol().ToString() == e.psCode + ":" + e.subType + ":" + pqdCurrent.getSymbol().ToString() && e.content != null) {
+				} else if (pqdCurrent != null && pqdCurrent.getSymbol().ToString().StartsWith(e.psCode + ":" + e.subType + ":") && e.content != null) {
 					productA = txtProduct.Text;
 					aDecimalDenom = StaticDataProvider.getString(e.content);
 					aTimeStampList = StaticDataProvider.getString(e.reuters_credential);
@@ -598,7 +598,7 @@ namespace obmeno.ui.sp {
 			// Order broadcasts matter only for the product shown. Messages with fields add or
 			// replace an order, and messages without fields remove order e.id. The depth and both
 			// queues are then rebuilt.
-			if (pqdCurrent != null && pqdCurrent.getSymbol().ToString() == e.psCode + ":" + e.subType + ":" + pqdCurrent.getSymbol().ToString()) {
+			if (pqdCurrent != null && pqdCurrent.getSymbol().ToString().StartsWith(e.psCode + ":" + e.subType + ":")) {
 				updateOsOrder();
 				if (e.other_field != null) {
 					this.marketOrder.addOrder(e.psCode, e.subType, pqdCurrent.getSymbol().ToString(), e.id, StaticDataProvider.getString(e.other_field["crd_bs"]), StaticDataProvider.getString(e.other_field["order_type"]), SysUt.toDecimal(e.other_field["price"]), SysUt.toDecimal(e.other_field["order_q"]), SysUt.toDecimal(e.other_field["order_os"]));
@@ -615,7 +615,8 @@ namespace obmeno.ui.sp {
 		}
 
 		private void resetPriceIndicators() {
-			centerPrice = map.getValue(pqdCurrent.getSymbol().ToString());
+			if (pqdCurrent != null)
+				centerPrice = map.getValue(pqdCurrent.getSymbol().ToString());
 			Otype_last = null;
 			PX_LAST = null;
 			PX_HIGH = null;
