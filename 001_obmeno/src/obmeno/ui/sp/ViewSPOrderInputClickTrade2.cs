@@ -331,8 +331,8 @@ namespace obmeno.ui.sp
         }
 
         /// <summary>
-        /// Quote handling is moved to the thread pool. processCallback then touches grid controls
-        /// off the UI thread.
+        /// Quote handling is posted to the UI thread, where processCallback updates the grid
+        /// controls.
         /// </summary>
         private void quoteReceiver_MessageReceived(
             object sender,
@@ -340,7 +340,7 @@ namespace obmeno.ui.sp
         {
             try
             {
-                ThreadPool.QueueUserWorkItem(new WaitCallback(processCallback), e.Data);
+                this.BeginInvoke(new WaitCallback(processCallback), e.Data);
             }
             catch (Exception error)
             {
@@ -607,18 +607,18 @@ namespace obmeno.ui.sp
                 int trim_len = constant.CACC_ORDER.PRODUCT_CODE_LEN;
                 String new_prod_code = order[CACC_ORDER.PRODUCT_CODE].ToString();
                 // Codes are compared only up to PRODUCT_CODE_LEN characters, so related warrants
-                // and CBBC with the same prefix are matched together. txtProduct.Value must be at
-                // least that long or Substring throws.
+                // and CBBC with the same prefix are matched together. A shorter txtProduct.Value
+                // is compared whole.
                 if (new_prod_code.Length > trim_len)
                 {
                     new_prod_code = new_prod_code.Substring(0, trim_len);
                 }
 
                 //Only populate Price List and Order Book with Product selected (Limit to 4 digit to cover warrants/CBBC)
-                if (new_prod_code != txtProduct.Value.Substring(0, trim_len)) { continue; }
+                if (new_prod_code != (txtProduct.Value.Length > trim_len ? txtProduct.Value.Substring(0, trim_len) : txtProduct.Value)) { continue; }
 
 
-                if (outDatedOrder.ContainsKey(order[CACC_ORDER.ORDER_ID].ToString()) == true)
+                if (order[CACC_ORDER.STATUS].ToString() != CONSTANT.CO_FUL && outDatedOrder.ContainsKey(order[CACC_ORDER.ORDER_ID].ToString()) == true)
                 {
                     continue;
                 }
@@ -641,11 +641,11 @@ namespace obmeno.ui.sp
                     OSOrderDetail item = new OSOrderDetail();
                     item.order_id = order[CACC_ORDER.ORDER_ID].ToString();
 
-                    // Only BE orders fill the buy fields. BUY, BL and CLAIM orders fill the sell
+                    // BUY and BE orders fill the buy fields. BL and CLAIM orders fill the sell
                     // fields, so they are sorted into the sell maps below.
                     if (order_status == CONSTANT.CO_PEN || order_status == CONSTANT.CO_QUE)
                     {
-                        if (bs_string == _bs.BE)
+                        if (bs_string == constant._bs.BUY || bs_string == _bs.BE)
                         {
                             item.m_order_q_buy = Convert.ToDecimal(order[CACC_ORDER.QTY]);
                             item.m_order_os_buy = Convert.ToDecimal(order[CACC_ORDER.REMAIN_O_S]);
@@ -659,10 +659,9 @@ namespace obmeno.ui.sp
                     else if (order_status == CONSTANT.CO_FUL)
                     {
                         // For CO_FUL, the quantity comes from the saved outDatedOrder entry, and
-                        // ABP codes take element [1] of it. Any order already in outDatedOrder was
-                        // skipped above, so this lookup depends on that map's indexer when the key
-                        // is missing.
-                        if (bs_string == _bs.BE)
+                        // ABP codes take element [1] of it. Fully filled orders are not skipped
+                        // above for being in outDatedOrder, so their saved entry is read here.
+                        if (bs_string == constant._bs.BUY || bs_string == _bs.BE)
                         {
                             item.m_order_q_buy = Convert.ToDecimal(new_prod_code.StartsWith(CONSTANT.ABP) == true ? outDatedOrder[item.order_id][1] : outDatedOrder[item.order_id]);
                         }
@@ -698,10 +697,9 @@ namespace obmeno.ui.sp
                     }
                     if (item.order_q_buy != 0 || item.order_os_buy != 0)
                     {
-                        // Lookup is by price.ToString(), which must match the ladder's formatted
-                        // value. A price with a different format or scale is treated as
-                        // off-ladder.
-                        if (pricelist.ContainsValue(item.price.ToString()) == true)
+                        // Lookup is by the ladder's decimal price key. A price not on the ladder
+                        // is treated as off-ladder.
+                        if (pricelist.ContainsKey(item.price) == true)
                         {
                             orderDetailBuyItem.Add(item.order_id, item);
                         }
@@ -712,7 +710,7 @@ namespace obmeno.ui.sp
                     }
                     else
                     {
-                        if (pricelist.ContainsValue(item.price.ToString()) == true)
+                        if (pricelist.ContainsKey(item.price) == true)
                         {
                             orderDetailSellItem.Add(item.order_id, item);
                         }
@@ -832,6 +830,7 @@ namespace obmeno.ui.sp
         private void txtPrice_TextChanged(object sender, System.EventArgs e)
         {
             unsubscribe(txtProduct.Value); //Handle when neighbour price's Bid Ask is selected, and new subscription is required
+            subscribeProduct();
 
             populatePriceDepth();
             gridOpenSell.CurrentRow = null;
@@ -969,11 +968,12 @@ namespace obmeno.ui.sp
         }
         private void updateBidQueue(String content)
         {
-            // Rewrites the queue cell only when the content changes. content must parse as an int.
+            // Rewrites the queue cell only when the content changes. A null content clears the
+            // cell; otherwise content must parse as an int.
             if (bidQueueContent == null || bidQueueContent.Equals(content) == false)
             {
 
-                if (int.Parse(content) > 0)
+                if (content != null && int.Parse(content) > 0)
                 {
                     gridMarketDepth[txtPrice_COL][BID_COL] = System.Web.HttpUtility.HtmlDecode(strQ) + content + ")"; //update the bid queue
                 }
@@ -989,7 +989,7 @@ namespace obmeno.ui.sp
             if (askQueueContent == null || askQueueContent.Equals(content) == false)
             {
 
-                if (int.Parse(content) > 0)
+                if (content != null && int.Parse(content) > 0)
                 {
                     gridMarketDepth[txtPrice_COL][ASK_COL] = System.Web.HttpUtility.HtmlDecode(strQ) + content + ")"; //update the Askqueue
                 }
@@ -1107,6 +1107,19 @@ namespace obmeno.ui.sp
 
         #region gridMarketDepth RowClick, Cell Clicked, Right Clicked, prepareContextMenuItem
 
+        // Finds the ladder price whose display text matches, or 0 when none does
+        private decimal getPriceFromDisplay(object a_text)
+        {
+            foreach (object key in pricelist.Keys)
+            {
+                if (object.Equals(pricelist[key], a_text))
+                {
+                    return Convert.ToDecimal(key);
+                }
+            }
+            return 0;
+        }
+
         // Handles a click on a cell
         private void gridMarketDepth_RowClick(object sender, MouseEventArgs e)
         {
@@ -1118,7 +1131,7 @@ namespace obmeno.ui.sp
 
             if (cell != null)
             {
-                decimal price = Convert.ToDecimal(pricelist[(String)gridMarketDepth[cell.RowIndex][CONSTANT.BID_ASK_COL]]);
+                decimal price = getPriceFromDisplay((String)gridMarketDepth[cell.RowIndex][CONSTANT.BID_ASK_COL]);
 
                 switch (cell.ColIndex)
                 {
@@ -1197,7 +1210,7 @@ namespace obmeno.ui.sp
                         case CONSTANT.BID_ASK_COL: break;//Header 'Bid Ask'
                         default:
                             {
-                                decimal followingPrice = Convert.ToDecimal(pricelist[(String)gridMarketDepth[i][CONSTANT.BID_ASK_COL]]);
+                                decimal followingPrice = getPriceFromDisplay((String)gridMarketDepth[i][CONSTANT.BID_ASK_COL]);
                                 int qty = 100;
 
                                 OrderInputInfo info = getInputInfo();
@@ -1380,13 +1393,13 @@ namespace obmeno.ui.sp
             // price.
             if (e.ColIndex != 3)
             {
-                txtPrice.Value = Convert.ToDecimal(pricelist[gridMarketDepth[e.Row][CONSTANT.BID_ASK_COL]]);
+                txtPrice.Value = getPriceFromDisplay(gridMarketDepth[e.Row][CONSTANT.BID_ASK_COL]);
             }
             else
             {
                 performClickToTrade(txtCacc.Text,
                                     txtProduct.Text,
-                                    Convert.ToDecimal(pricelist[gridMarketDepth[e.Row][CONSTANT.BID_ASK_COL]]),
+                                    getPriceFromDisplay(gridMarketDepth[e.Row][CONSTANT.BID_ASK_COL]),
                                     true,
                                     true);
             }
