@@ -71,11 +71,11 @@ namespace obmeno.ui.sp
         }
         /// <summary>
         /// Characters 2–3 of the shown text hold the validity code; text shorter than 4 characters
-        /// makes Substring throw. The date picker is shown only for GoodTillDate.
+        /// hides the date picker. The date picker is shown only for GoodTillDate.
         /// </summary>
         private void setValidityVisibility()
         {
-            if (this.txtValidity.Text.Trim().Substring(2, 2) == OrderValidity.GoodTillDate)
+            if (this.txtValidity.Text.Trim().Length >= 4 && this.txtValidity.Text.Trim().Substring(2, 2) == OrderValidity.GoodTillDate)
             {
                 this.dteGxd.Visible = true;
             }
