@@ -464,7 +464,7 @@ namespace obmeno.ui.sp
                     decimal qty = 0;
                     // The quantity is cumulative from the top row through the clicked row. With
                     // bid_vol values 10, 20 and 30 and the third row clicked, qty = 60. No default
-                    // quantity is added here, unlike the horizontal QTY row.
+                    // quantity is added here, matching the horizontal QTY row.
                     for (int i = 0; i <= gridV.FocusedRow.ChildIndex; i++)
                     {
                         qty += Library.toDecimal(gridV.Rows[i][column].Text);
@@ -500,8 +500,8 @@ namespace obmeno.ui.sp
                 // The price always comes from row 0 of the clicked column, even when the QTY row
                 // was clicked. A quantity click therefore still fills that level's price.
                 decimal price = Library.toDecimal(gridH.Rows[0][column].Text);
-                // The user's default quantity is the starting value on both rows. A QTY-row click
-                // adds the summed level quantities on top of it, not in place of it.
+                // The user's default quantity is used on the price row. A QTY-row click uses the
+                // summed level quantities in place of it.
                 decimal qty = MTSClientInfo.getUserDefaultQty();
 
                 if (gridH.FocusedRow.ChildIndex == 0)
@@ -528,11 +528,12 @@ namespace obmeno.ui.sp
 
                 if (gridH.FocusedRow.ChildIndex == 1)
                 {
+                    qty = 0;
                     switch (column)
                     {
                         // The case chain falls from the clicked level down to level 1, adding each
-                        // quantity. Clicking bid3, for example, sums bid3 + bid2 + bid1 plus the
-                        // default quantity. The goto order must stay descending, or levels would
+                        // quantity. Clicking bid3, for example, sums bid3 + bid2 + bid1.
+                        // The goto order must stay descending, or levels would
                         // be skipped or counted twice.
                         case "bid5":
                             qty += Library.toDecimal(gridH.Rows[1]["bid5"].Text);
