@@ -210,10 +210,10 @@ namespace obmeno.ui.sp.client.WELLETO {
 
 		public void setCondition(obmeno.order.DSOrders.ordersRow a_row) {
 			OrderCondition condition = new OrderCondition(new DataRow[] { a_row });
-			// Casting straight to Decimal throws if bb_fee or bb_ls_fee is DBNull, even though
-			// bb_trigger_price is checked for DBNull below.
-			this.txtProfitUpDown.Text = ((Decimal) a_row["bb_fee"]).ToString();
-			this.txtLossUpDown.Text = ((Decimal) a_row["bb_ls_fee"]).ToString();
+			// A DBNull bb_fee or bb_ls_fee shows as empty text, and bb_trigger_price is
+			// checked for DBNull below.
+			this.txtProfitUpDown.Text = a_row["bb_fee"].ToString();
+			this.txtLossUpDown.Text = a_row["bb_ls_fee"].ToString();
 			if (a_row["bb_trigger_price"] != DBNull.Value)
 			{
 				Decimal l_trigger = Decimal.Parse(a_row["bb_trigger_price"].ToString());
