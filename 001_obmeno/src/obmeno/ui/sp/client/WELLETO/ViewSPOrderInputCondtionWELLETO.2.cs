@@ -119,7 +119,7 @@ namespace obmeno.ui.sp.client.WELLETO
                 {
                     // The unmatched branch replaces the whole list instead of filling it, and does
                     // not reset OptionIndex.
-                    txtCond.DropDownList = nonHKOrderCondition;
+                    txtCond.DropDownList = nonHKOrderCondition.Copy();
                     txtCond.setFormat();
                 }
             }
@@ -205,9 +205,13 @@ namespace obmeno.ui.sp.client.WELLETO
                
         private void setFields(String a_hold_release_cond, DataRow a_row)
         {
-            // This does not hide the sub-panels before setScreen, so one shown by an earlier
-            // condition can stay visible.
+            // All sub-panels are hidden before setScreen shows one.
             this.OrderCondition = a_hold_release_cond;
+            viewNormal.Visible = false;
+            viewBullBear.Visible = false;
+            viewEnhStop.Visible = false;
+            viewOCO.Visible = false;
+            viewTimeToSend.Visible = false;
             setScreen(a_hold_release_cond);
 
             // Every sub-panel gets the row, not just the visible one, so hidden panels keep
@@ -224,6 +228,11 @@ namespace obmeno.ui.sp.client.WELLETO
             if (!a_row[FIXClient.FIXMSG_TAG.CONDITION].Equals(System.DBNull.Value))
             {
                 OrderCondition = a_row[FIXClient.FIXMSG_TAG.CONDITION] + "";
+                viewNormal.Visible = false;
+                viewBullBear.Visible = false;
+                viewEnhStop.Visible = false;
+                viewOCO.Visible = false;
+                viewTimeToSend.Visible = false;
                 setScreen(OrderCondition);
             }
         }
