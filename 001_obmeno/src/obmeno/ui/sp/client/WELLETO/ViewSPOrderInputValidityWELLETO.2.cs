@@ -70,7 +70,7 @@ namespace obmeno.ui.sp.client.WELLETO
         {
             // Only the day-order and date values resize the panel; any other value leaves the size
             // and picker visibility as they were.
-            if (txtValidity.SelectedValue == ((char)ORDER_VALIDITYTYPE.VAL_DAY_ORDER).ToString())
+            if (Convert.ToString(txtValidity.SelectedValue) == ((char)ORDER_VALIDITYTYPE.VAL_DAY_ORDER).ToString())
             {
                 this.txtExpiryDate.Visible = false;
                 // MaximumSize is set before Size so the new height is not clamped by the old
@@ -78,7 +78,7 @@ namespace obmeno.ui.sp.client.WELLETO
                 this.MaximumSize = new Size(0, txtExpiryDate.MaximumSize.Height + 5);
                 this.Size = new Size(this.Width, txtExpiryDate.MaximumSize.Height + 5);
             }
-            else if (txtValidity.SelectedValue == ((char)ORDER_VALIDITYTYPE.VAL_DATE).ToString())
+            else if (Convert.ToString(txtValidity.SelectedValue) == ((char)ORDER_VALIDITYTYPE.VAL_DATE).ToString())
             {
                 this.txtExpiryDate.Visible = true;
                 // Two rows are needed when the picker shows: 28 * 2 + 5 = 61 pixels.
