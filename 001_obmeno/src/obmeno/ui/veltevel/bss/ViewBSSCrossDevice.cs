@@ -761,6 +761,8 @@ namespace obmeno.ui.veltevel.bss
                 req.setTagValue("2035B", scty_code);
                 ICommonCacheService cache = (ICommonCacheService)ObjectRepository.getServerService(MTSServiceNames.CommonCacheService);
                 DataTable row = cache.findProductByCode("VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", scty_code));
+                if (row == null || row.Rows.Count==0)
+                    throw new AppException("Error.NotFound", "=Product");
 
                 market = row.Rows[0]["exch_info_1"].ToString();
             }
@@ -931,6 +933,8 @@ namespace obmeno.ui.veltevel.bss
 
             // The market comes from the first cache row for the typed stock.
             DataTable stocks = cache.findProductByCode("VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", scty_code));
+            if (stocks == null || stocks.Rows.Count==0)
+                throw new AppException("Error.NotFound", "=Product");
             string market = stocks.Rows[0]["exch_info_1"].ToString();
 
 
