@@ -53,9 +53,10 @@ namespace obmeno.Tests
 				UIGrid l_grid = own<UIGrid>(l_tab, "gridData");
 				l_grid.Refresh();
 				Application.DoEvents();
-				Assert.Equal("ACCOUNT", l_persons.Rows[0]["auth_id"]);
-				Assert.Equal("All", l_persons.Rows[0]["authorize_ind"]);
-				Assert.Equal("Some", l_persons.Rows[1]["authorize_ind"]);
+				Assert.Equal("ACCOUNT", l_grid.GetRow(0).Cells["auth_id"].Text);
+				Assert.Equal("AC", l_persons.Rows[0]["auth_id"]);
+				Assert.Equal("All", l_grid.GetRow(0).Cells["authorize_ind"].Text);
+				Assert.Equal("Some", l_grid.GetRow(1).Cells["authorize_ind"].Text);
 
 				obmeno.ui.view.ViewAuthPersonDetailInput l_input = new obmeno.ui.view.ViewAuthPersonDetailInput();
 				l_input.setDataRow(l_persons, l_persons.Rows[1]);

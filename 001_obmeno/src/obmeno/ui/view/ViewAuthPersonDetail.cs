@@ -85,11 +85,10 @@ namespace obmeno.ui.view
 
         private void gridData_FormattingRow(object sender, RowLoadEventArgs e)
         {
-            e.Row.BeginEdit();
-            // The display maps AC to ACCOUNT and turns authorize_all_ind into All or Some.
-            e.Row.Cells["auth_id"].Value = e.Row.Cells["auth_id"].Value.ToString() == "AC" ? "ACCOUNT" : e.Row.Cells["auth_id"].Value;
-            e.Row.Cells["authorize_ind"].Value = bool.Parse(e.Row.Cells["authorize_all_ind"].Value.ToString()) ? "All" : "Some";
-            e.Row.EndEdit();
+            // The display maps AC to ACCOUNT and turns authorize_all_ind into All or Some; the data
+            // keeps its values.
+            e.Row.Cells["auth_id"].Text = e.Row.Cells["auth_id"].Value.ToString() == "AC" ? "ACCOUNT" : e.Row.Cells["auth_id"].Value.ToString();
+            e.Row.Cells["authorize_ind"].Text = bool.Parse(e.Row.Cells["authorize_all_ind"].Value.ToString()) ? "All" : "Some";
         }
 
         // ----------------------------------------------------------------
