@@ -183,7 +183,8 @@ namespace obmeno.ui.view
 																			 this.dataColumn13,
 																			 this.dataColumn14,
 																			 this.dataColumn15,
-																			 this.dataColumn16});
+																			 this.dataColumn16,
+																			 new System.Data.DataColumn("tran_id")});
 			// 
 			// dataColumn1
 			// 
