@@ -37,59 +37,59 @@ namespace obmeno.ui.view
         }
 
         /// <summary>
-        /// One grid row per client account. Only action is writable, and the grid uses it as the
-        /// selection box; the other fields are read-only data from the search.
+        /// One grid row per client account. The grid uses action as the selection box; the other
+        /// fields hold the data filled in from the search.
         /// </summary>
         public class ClientRowFeeder : UIGrid2DataRowAccessor
         {
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
             public bool action { get; set; }
 
-            public String user_code { get; }
+            public String user_code { get; set; }
 
-            public String source_name { get; }
+            public String source_name { get; set; }
 
-            public String source_email { get; }
+            public String source_email { get; set; }
 
-            public String source_mobile { get; }
+            public String source_mobile { get; set; }
 
-            public String ae_code { get; }
+            public String ae_code { get; set; }
 
-            public String acc_type { get; }
+            public String acc_type { get; set; }
 
-            public String status { get; }
+            public String status { get; set; }
 
-            public String auth_mode { get; }
+            public String auth_mode { get; set; }
 
-            public String client_group { get; }
+            public String client_group { get; set; }
 
-            public String open_date { get; }
+            public String open_date { get; set; }
 
-            public String source_date_of_birth { get; }
-
-            [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool enable_internet_trading { get; }
+            public String source_date_of_birth { get; set; }
 
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool enable_mobile_trading { get; }
+            public bool enable_internet_trading { get; set; }
 
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool enable_mango_trading { get; }
+            public bool enable_mobile_trading { get; set; }
 
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool enable_gts_lite { get; }
+            public bool enable_mango_trading { get; set; }
 
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool swtoken_activate { get; }
-
-            public String swtoken_activation_date { get; }
-
-            public String swtoken_activate_expiry_date { get; }
+            public bool enable_gts_lite { get; set; }
 
             [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
-            public bool swtoken_reg_otp_via_sms { get; }
+            public bool swtoken_activate { get; set; }
 
-            public String token_user_mask { get; }
+            public String swtoken_activation_date { get; set; }
+
+            public String swtoken_activate_expiry_date { get; set; }
+
+            [Editor(typeof(CheckBoxEditor), typeof(System.Drawing.Design.UITypeEditor))]
+            public bool swtoken_reg_otp_via_sms { get; set; }
+
+            public String token_user_mask { get; set; }
         }
 
         public ViewBatchActivateSWTokenUserByClient()
