@@ -34,7 +34,7 @@ namespace obmeno.Tests
 				l_click.Invoke(l_types, new object[] { new MouseEventArgs(MouseButtons.Left, 1, l_item.X + 2, l_item.Y + 2, 0) });
 
 				ComboBox l_subtypes = own<ComboBox>(l_input, "esbEntitySubtype");
-				Assert.Equal(new object[] { "FI_1t", "FI_2" }, new object[] { l_subtypes.Items[0], l_subtypes.Items[1] });
+				Assert.Equal(new object[] { "FI_1", "FI_2" }, new object[] { l_subtypes.Items[0], l_subtypes.Items[1] });
 				Assert.Equal(2, l_subtypes.Items.Count);
 			}
 			finally

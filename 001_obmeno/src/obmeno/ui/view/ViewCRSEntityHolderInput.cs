@@ -219,14 +219,14 @@ namespace obmeno.ui.view
         /// </summary>
         public class EntitySubType
         {
-            public static readonly string FI_1 = "FI_1t";
+            public static readonly string FI_1 = "FI_1";
             public static readonly string FI_2 = "FI_2";
             public static readonly string ACTIVE_NFE_1 = "ACTIVE_NFE_1";
             public static readonly string ACTIVE_NFE_2 = "ACTIVE_NFE_2";
             public static readonly string ACTIVE_NFE_3 = "ACTIVE_NFE_3";
             public static readonly string ACTIVE_NFE_4 = "ACTIVE_NFE_4";
             public static readonly string PASSIVE_NFE_1 = "PASSIVE_NFE_1";
-            public static readonly string PASSIVE_NFE_2 = "PACTIVE_NFE_2";
+            public static readonly string PASSIVE_NFE_2 = "PASSIVE_NFE_2";
 
         }
     }
