@@ -163,7 +163,7 @@ namespace obmeno.ui.view
         /// </summary>
         public class EntitySubType
         {
-            public static readonly string FI_1 = "FI_1t";
+            public static readonly string FI_1 = "FI_1";
             public static readonly string FI_2 = "FI_2";
             public static readonly string ACTIVE_NFE_1 = "ACTIVE_NFE_1";
             public static readonly string ACTIVE_NFE_2 = "ACTIVE_NFE_2";
