@@ -133,13 +133,13 @@ namespace obmeno.ui.view
             }
             if (object.Equals(cbEntityType.SelectedValue, EntityType.ACTIVE_NFE))
             {
-                // Nothing is swapped while the placeholder item is selected.
+                // Nothing is shown while the placeholder item is selected.
                 if (FormUtil.CBB_PLEASE_SELECT != cbEntityType.SelectedItem)
                 {
-                    this.cbEntityType.Visible = false;
-                    this.lbAirSubType.SetBounds(this.cbEntityType.Left, this.cbEntityType.Top, 100, 20);
-                    this.cbEntityType.Visible = false;
-                    this.lbEntityType.Text = "EntitySubType:";
+                    this.cbAirSubType.Visible = true;
+                    this.lbAirSubType.SetBounds(this.lbEntityType.Left, this.cbAirSubType.Top, 100, 20);
+                    this.lbAirSubType.Visible = true;
+                    this.lbAirSubType.Text = "EntitySubType:";
                     FormUtil.initCombardWithDict(this.cbAirSubType, DictionaryUtil.getDictionaryNames(DictionaryConstant.CRS_Active_NFE), true);
                 }
             }
