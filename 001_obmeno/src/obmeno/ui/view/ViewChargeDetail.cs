@@ -65,6 +65,7 @@ namespace obmeno.ui.view
 		{
 			UITableDataLinker linker = gridEX1.linker;
 			int[] rows = linker.getSelectedViewRows();
+			if (rows == null) return;
 			// The confirmation text uses the plural "charges" only when more than one row is
 			// selected.
 			StringBuilder deletion = new StringBuilder("Are you sure to delete the following charge"+((rows!=null && rows.Length>1)?"s":"")+":\n\n");
