@@ -110,7 +110,7 @@ namespace obmeno.ui.view
 		{
 			// COMMISSION rows take their calculation methods from the period list. Every other
 			// type takes them from the list keyed by its upper-case formula type.
-			if ((string)this.dataRow["formulatype1"]=="COMMISSION"){
+			if (Convert.ToString(this.dataRow["formulatype1"])=="COMMISSION"){
 			   rdbCommission.Checked=true; 
 			   rdbCharge.Checked=false;
 			   cmbCalcMethod.SetDataSource(bnPeriod_length.getDataSource());
@@ -121,13 +121,13 @@ namespace obmeno.ui.view
 			}else{
 			   rdbCommission.Checked=false;
 			   rdbCharge.Checked=true;
-				txtFormulaId.Enabled  = true;
-				cmbFormulaType1.Enabled = true;
+				txtFormulaId.Enabled  = this.isNewMode();
+				cmbFormulaType1.Enabled = this.isNewMode();
               // A FIXED charge locks the formula id and calculation method. Other charges accept
               // parameters with 4 integer and 6 fractional digits.
               if (this.cmbFormulaType1.Text.Trim()=="FIXED"){
                   txtFormulaId.Enabled  = false;
-				  cmbFormulaType1.Enabled = true;
+				  cmbFormulaType1.Enabled = this.isNewMode();
 			     cmbCalcMethod.Enabled=false;
 			  } else { 
                  NumericConstraints nc = new NumericConstraints();
