@@ -28,14 +28,14 @@ namespace obmeno.ui.view {
     /// exact string, so editing a value changes which saved codes match.
     /// </summary>
     public class EntitySubType {
-      public static string FI_1 = "FI_1t";
+      public static string FI_1 = "FI_1";
       public static string FI_2 = "FI_2";
       public static string ACTIVE_NFE_1 = "ACTIVE_NFE_1";
       public static string ACTIVE_NFE_2 = "ACTIVE_NFE_2";
       public static string ACTIVE_NFE_3 = "ACTIVE_NFE_3";
       public static string ACTIVE_NFE_4 = "ACTIVE_NFE_4";
       public static string PASSIVE_NFE_1 = "PASSIVE_NFE_1";
-      public static string PASSIVE_NFE_2 = "PACTIVE_NFE_2";
+      public static string PASSIVE_NFE_2 = "PASSIVE_NFE_2";
     }
 
     public ViewClientCRSInput() {
@@ -179,12 +179,12 @@ namespace obmeno.ui.view {
 			// it directly.
 			if(cbEntityType.Value!=null && cbEntityType.Value.Equals(EntityType.FI)) {
 				//fi
-				if(SchemaRegistry.EntitySubType.FI_1.Equals(cbEntityType.Value)) {
+				if(SchemaRegistry.EntitySubType.FI_1.Equals(txtEntityCode.Value)) {
 					if(!cbCompanyFI.Value.Equals("Y")) {
 						allErrors.Add(txtFI.Value.ToString().Trim());
 						}
 					}
-				else if(SchemaRegistry.EntitySubType.FI_2.Equals(cbEntityType.Value)) {
+				else if(SchemaRegistry.EntitySubType.FI_2.Equals(txtEntityCode.Value)) {
 					if((!cbCanHoldAccounts.Value.Equals("Y") && cbInvestmentEntity.Value.Equals("Y") && cbDepository.Value.Equals("Y") && cbMaintainsCustomerAssets.Value.Equals("Y") && cbMaintainsCustomerAccounts.Value.Equals("Y"))) {
 						allErrors.Add(txtFI.Value.ToString().Trim());
 						}
@@ -192,22 +192,22 @@ namespace obmeno.ui.view {
 				}
 			else if(cbEntityType.Value!=null && cbEntityType.Value.Equals(EntityType.ACTIVE_NFE)) {
 				//active_nfe
-				if(SchemaRegistry.EntitySubType.ACTIVE_NFE_1.Equals(cbEntityType.Value)) {
+				if(SchemaRegistry.EntitySubType.ACTIVE_NFE_1.Equals(txtEntityCode.Value)) {
 					if(!cbActiveBusiness.Value.Equals("Y") || cbListedInUS.Value.Equals("Y")||cbAffiliatesListedInUS.Value.Equals("Y")) {
 						allErrors.Add(txtActiveBusiness.Value.ToString().Trim());
 						}
 					}
-				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_2.Equals(cbEntityType.Value)) {
+				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_2.Equals(txtEntityCode.Value)) {
 					if(!cbGovernmentEntity.Value.Equals("Y")) {
 						allErrors.Add(txtActiveBusiness.Value.ToString().Trim());
 						}
 					}
-				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_3.Equals(cbEntityType.Value)) {
+				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_3.Equals(txtEntityCode.Value)) {
 					if(!cbPension.Value.Equals("Y")) {
 						allErrors.Add(txtActiveBusiness.Value.ToString().Trim());
 						}
 					}
-				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_4.Equals(cbEntityType.Value)) {
+				else if(SchemaRegistry.EntitySubType.ACTIVE_NFE_4.Equals(txtEntityCode.Value)) {
 					if(!cbIntlOrganization.Value.Equals("Y")) {
 						allErrors.Add(txtActiveBusiness.Value.ToString().Trim());
 						}
@@ -215,12 +215,12 @@ namespace obmeno.ui.view {
 				}
 			else if(cbEntityType.Value!=null && cbEntityType.Value.Equals(EntityType.PASSIVE_NFE)) {
 				//passive_nfe
-				if(SchemaRegistry.EntitySubType.PASSIVE_NFE_1.Equals(cbEntityType.Value)) {
+				if(SchemaRegistry.EntitySubType.PASSIVE_NFE_1.Equals(txtEntityCode.Value)) {
 					if(cbPassiveBusiness.Value.Equals("Y")) {
 						allErrors.Add(txtPassiveBusiness.Value.ToString().Trim());
 						}
 					}
-				else if(SchemaRegistry.EntitySubType.PASSIVE_NFE_2.Equals(cbEntityType.Value)){
+				else if(SchemaRegistry.EntitySubType.PASSIVE_NFE_2.Equals(txtEntityCode.Value)){
 					if(!cbListedInUS.Value.Equals("Y") && !cbAffiliatesListedInUS.Value.Equals("Y")) {
 						allErrors.Add(txtPassiveBusiness.Value.ToString().Trim());
 						}
@@ -341,7 +341,7 @@ namespace obmeno.ui.view {
         }
 
 	    string buttonText=btnAddCRS.Text;
-      (OwnerView as ViewClientCRSInput).ProcessGridFunction(buttonText);
+      (OwnerView as ViewClientCRSInput)?.ProcessGridFunction(buttonText);
       if (txtSeqNo.Text.Trim().Length==0) {
         string buttonCaption=btnAddCRS.Text.Trim();
         if(buttonCaption.Equals(ButtonText.CAPTION_REMOVE)) {
