@@ -207,7 +207,7 @@ namespace obmeno.ui.view
             if (lbCheck == true)
             {
                 ldr = dataRowAccessor.Source.Row;
-                file.Text = (String)ldr["doc_name"];
+                file.Text = ldr["doc_name"] as String ?? file.Text;
 
                 dataRowAccessor.get(ldr);
             }
