@@ -99,8 +99,10 @@ namespace obmeno.ui.view
 		{
 			(gridData.DataSource as DataView).Table = a_table;
 			gridData.ActivateDataSource();
-			// The first row supplies the form tag and the status message, so an empty table throws
+			// The first row supplies the form tag and the status message, so an empty table stops
 			// here.
+			if (a_table.Rows.Count == 0)
+				return;
 			this.FindForm().Tag = a_table.Rows[0]["client_code"];
             // Status S shows the credit status message.
             if (a_table.Rows[0]["call_status"].ToString() == "S")
