@@ -111,12 +111,12 @@ namespace obmeno.ui.view
 
                 // A valid character is stored in secPwdArray at the box index and the box then
                 // shows "*", so the typed character does not stay on screen. Focus moves to the
-                // next box, or to OK after the last one.
+                // next box, or to OK after the last one. The mask left unedited is not read again.
                 pwdCtrl.Validating += (sender, e) =>
                 {
                     // Disable the OK button
 
-                    if (!string.IsNullOrEmpty(pwdCtrl.Text))
+                    if (!string.IsNullOrEmpty(pwdCtrl.Text) && (pwdCtrl.Modified || pwdCtrl.Text != "*"))
                     {
                         // input ok, mark ok
                         if (((ValidateTextBox)pwdCtrl).IsValid)
@@ -127,6 +127,7 @@ namespace obmeno.ui.view
                             pwdCtrl.BackColor = System.Drawing.SystemColors.Window;
                             pwdCtrl.ForeColor = System.Drawing.SystemColors.ControlText;
                             pwdCtrl.Text = "*";
+                            pwdCtrl.Modified = false;
 
                             if (ctrlIndex < passwdCtrlArray.Length - 1)
                                 passwdCtrlArray[ctrlIndex + 1].Focus();
@@ -145,9 +146,8 @@ namespace obmeno.ui.view
                         }
                     }
 
-                    // OK is enabled only when the first two boxes are non-empty. The third box is
-                    // not checked here.
-                    if (string.IsNullOrEmpty(txtPwd1.Text) || string.IsNullOrEmpty(txtPwd2.Text))
+                    // OK is enabled only when all three boxes are non-empty.
+                    if (string.IsNullOrEmpty(txtPwd1.Text) || string.IsNullOrEmpty(txtPwd2.Text) || string.IsNullOrEmpty(txtPwd3.Text))
                         this.btnOK.Enabled = false;
                     else
                         this.btnOK.Enabled = true;
