@@ -66,9 +66,8 @@ namespace obmeno.ui.view
             {
                 return;
             }
-            // The save runs only when the answer is OK. The delete handler, by contrast, tests for
-            // Yes.
-            if (Global.confirm("message.confirm.save") == DialogResult.OK)
+            // The save runs only when the answer is Yes, as in the delete handler.
+            if (Global.confirm("message.confirm.save") == DialogResult.Yes)
             {
                 if (!cbExch.Checked)
                 {
@@ -259,8 +258,9 @@ namespace obmeno.ui.view
                 row["cacc_id"] = cAccId;
                 row["alert_account_type"] = alertAccountType;
                 row["radry_app"] = RadryApp;
-                // This throws if no language is selected, because GetSelectedValue would be null.
-                row["lang_code"] = cbLangCode.GetSelectedValue().ToString();
+                // With no language selected, lang_code is left empty.
+                object langCode = cbLangCode.GetSelectedValue();
+                row["lang_code"] = langCode == null ? (object)DBNull.Value : langCode.ToString();
                 row["price"] = numPrice.value;
                 row["change_vol_percent_up"] = numVolWkUp.Text;
                 row["change_vol_percent_down"] = numVolWkDown.Text;
