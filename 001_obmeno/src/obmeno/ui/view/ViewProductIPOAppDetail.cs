@@ -62,7 +62,8 @@ namespace obmeno.ui.view
 			catch (Exception ex2)
 			{
 				MsgBox.ShowError(ex2);
-				this.grid.DeletingRecords += this.gridData_DeletingRecords;
+				if (this.grid != null)
+					this.grid.DeletingRecords += this.gridData_DeletingRecords;
 			}
 		}
 
