@@ -81,7 +81,7 @@ namespace obmeno.ui.view
 
 				globalUtil.appendColumn(gridData, "cacc_id" + desc.code, "",
 					(Column c) => { c.DropDownList = dataSet; c.DataMember = "ConstraintSet"; c.Visible = true;
-						c.ButtonStyle = ColumnButtonStyle.EllipsisButton; c.Key= desc.code; 
+						c.ButtonStyle = ColumnButtonStyle.EllipsisButton; c.Key= "cacc_id" + desc.code; 
 					});
 			  
 			  if (desc.desc.Length > largestWidth){
@@ -164,7 +164,7 @@ namespace obmeno.ui.view
                 // column.
                 if (gridData.Columns.Contains("cacc_id" + e.Row.Cells["cacc_type"].Value.ToString()))
                 {
-                    globalUtil.setProperty(e.Row.Cells["cacc_id" + e.Row.Cells["cacc_type"].Value.ToString()].Column, c => { c.Key = e.Row.Cells["cacc_type"].Value.ToString(); });
+                    globalUtil.setProperty(e.Row.Cells["cacc_id" + e.Row.Cells["cacc_type"].Value.ToString()].Column, c => { c.Key = "cacc_id" + e.Row.Cells["cacc_type"].Value.ToString(); });
                     ColumnActionEventArgs ea1 = new ColumnActionEventArgs(e.Row.Cells["cacc_id" + e.Row.Cells["cacc_type"].Value.ToString()].Column, e.Row);
                     gridData.EditingCell_dotdotdot(ea1, drAltIpoBillingRef["cacc_id"]);
 
