@@ -157,9 +157,8 @@ namespace obmeno.ui.view
                     decimal rate = StringUtil.tryParseDecimal(tierParts[1], 0M);
                     if (prevBound != 0)
                     {
-                        decimal portion = Math.Min(decimal.Subtract(dAppAmt, prevBound), decimal.Subtract(bound, prevBound));
+                        decimal portion = Math.Max(0M, Math.Min(decimal.Subtract(dAppAmt, prevBound), decimal.Subtract(bound, prevBound)));
                         dInterest = decimal.Add(dInterest, (decimal.Multiply(portion, rate) / 100M) / 360M);
-                        dAppAmt = decimal.Subtract(dAppAmt, portion);
                     }
                     prevBound = bound;
                 }
@@ -196,9 +195,8 @@ namespace obmeno.ui.view
                 decimal rate = StringUtil.tryParseDecimal(tierParts[1], 0M);
                 if (prevBound != 0)
                 {
-                    decimal portion = Math.Min(decimal.Subtract(totalAmtToLoan, prevBound), decimal.Subtract(bound, prevBound));
+                    decimal portion = Math.Max(0M, Math.Min(decimal.Subtract(totalAmtToLoan, prevBound), decimal.Subtract(bound, prevBound)));
                     interest = decimal.Add(interest, (decimal.Multiply(portion, rate) / 100M) / 360M);
-                    totalAmtToLoan = decimal.Subtract(totalAmtToLoan, portion);
                 }
                 prevBound = bound;
             }
@@ -232,9 +230,9 @@ namespace obmeno.ui.view
             }
             if (matched)
             {
-                // The first tier whose bound is at least the total sets the rate, since
-                // rate*total/total equals rate. For example, total 3000 with "1000,5|5000,4" gives
-                // 4.00. If no bound reaches the total, the field is left unchanged.
+                // The first tier whose bound is at least the total sets the rate. For example,
+                // total 3000 with "1000,5|5000,4" gives 4.00. If no bound reaches the total, the
+                // field is left unchanged.
                 foreach (string tier in tiers)
                 {
                     string[] tierParts = tier.Split(new char[] { ',' });
@@ -243,7 +241,7 @@ namespace obmeno.ui.view
                     decimal portion = Math.Min(decimal.Subtract(totalAmtToLoan, 0), decimal.Subtract(bound, 0));
                     if (portion == totalAmtToLoan)
                     {
-                        btb.setFieldValue(ProductIPOAppBTB.FIELD_INTEREST_RATE,decimal.Divide(decimal.Multiply(rate, portion), totalAmtToLoan).ToString("0.00"));
+                        btb.setFieldValue(ProductIPOAppBTB.FIELD_INTEREST_RATE, rate.ToString("0.00"));
                         return;
                     }
                 }
@@ -375,14 +373,14 @@ namespace obmeno.ui.view
                 // to each charge that is multiplied below.
                 decimal Ch4 = GstAmt / 100M;
 
-                Gst = (((decimal.Add(decimal.Multiply(MiscFeeAmt, Ch4), PrintingCharge) + decimal.Multiply(ShareDealingFee, Ch4)) + decimal.Multiply(ComputerCharge, Ch4)) + decimal.Multiply(otherCharge, Ch4)) + decimal.Multiply(ClearingFee, Ch4);
+                Gst = (((decimal.Add(decimal.Multiply(MiscFeeAmt, Ch4), decimal.Multiply(PrintingCharge, Ch4)) + decimal.Multiply(ShareDealingFee, Ch4)) + decimal.Multiply(ComputerCharge, Ch4)) + decimal.Multiply(otherCharge, Ch4)) + decimal.Multiply(ClearingFee, Ch4);
             }
             // GST stays 0.00 when WithGST is false. It is formatted with thousands grouping.
             btb.Gst = Gst.ToString("#,##0.00");
             decimal TotalClearFee = decimal.Add(Charge,BankFeeAmt);
             decimal TotalDutyFeeAmt = 0M;
             btb.StampDuty = TotalDutyFeeAmt.ToString("#,##0.00");
-            decimal TotalCharges = TotalClearFee + TotalDutyFeeAmt + ShareDealingFee + PrintingCharge + Gst + ComputerCharge + ClearingFee + DealingFee;
+            decimal TotalCharges = TotalClearFee + TotalDutyFeeAmt + ShareDealingFee + PrintingCharge + Gst + ComputerCharge + ClearingFee;
             btb.ChargesToBeDeductFromProceed=MiscFeeAmt.ToString("#,##0.00");
             if (this.TranChargeSetting == 1)
             {
