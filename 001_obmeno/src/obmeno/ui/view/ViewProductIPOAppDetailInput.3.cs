@@ -913,7 +913,7 @@ namespace obmeno.ui.view
 				// Stored loan figures are shown as their deposit complements here, the inverse of
 				// the conversion in BeforeOK.
 				txtAmt.Value = lib.util.Library.toDecimal(aRow["amount"]) - lib.util.Library.toDecimal(aRow["loan_amt"]);
-				txtRatio.Value = 100 - lib.util.Library.toDecimal(aRow["loan_ratio"]);
+				txtRatio.Value = aRow["loan_ratio"] is DBNull ? (object)DBNull.Value : 100 - lib.util.Library.toDecimal(aRow["loan_ratio"]);
 			}
 			else
 			{
