@@ -393,9 +393,11 @@ namespace obmeno.ui.view
                 decimal appPerShare = (ipoPrice ?? 0) + (decimal)(txtOddLotAdj.Value + txtSpreadAdj.Value);
                 decimal odPerShare = (ipoPrice ?? 0);
 
-                // This divides by zero and throws when the per-share figure is 0.
-                decimal appQty = Math.Round(((decimal)txtAppAmt.getValue()) / appPerShare, 0);
-                decimal odQty = Math.Round(((decimal)txtAppAmt.getValue()) / odPerShare, 0);
+                // Only the quotient of the allotment mode is worked out, so a per-share figure of
+                // 0 that the mode does not use throws nothing.
+                bool bareAllot = dataRow["ipo_loan_allot"].ToString().Equals("C");
+                decimal appQty = bareAllot ? 0 : Math.Round(((decimal)txtAppAmt.getValue()) / appPerShare, 0);
+                decimal odQty = bareAllot ? Math.Round(((decimal)txtAppAmt.getValue()) / odPerShare, 0) : 0;
 
                 decimal qty;
 
@@ -479,8 +481,8 @@ namespace obmeno.ui.view
 					decimal acbDiff;
 					decimal acsDiff;
 
-					if (decimal.TryParse((string)dataRow["acb_diff"], out acbDiff)
-							&& decimal.TryParse((string)dataRow["acs_diff"], out acsDiff))
+					if (decimal.TryParse(dataRow["acb_diff"] as string, out acbDiff)
+							&& decimal.TryParse(dataRow["acs_diff"] as string, out acsDiff))
 						txtSpreadAdj.Value = acsDiff - acbDiff;
 
 					txtPrice.Value = px - (buyOneSizeAdj == 0 ? 0 : txtSpreadAdj.Value);
@@ -535,7 +537,7 @@ namespace obmeno.ui.view
 						// The loan amount is truncated to a whole number in this branch.
 						txtLoanAmt.setValue((int)((txtRatio.Value as decimal? ?? 0) * updatedAppAmt / 100));
 
-                        if (dataRow["book_type"].Equals("IPO_ORDER_BOOK")) {
+                        if (dataRow["book_type"].Equals("IPO_ORDER_BOOK") && lastDone != null) {
 							txtPrice.Value = (decimal)lastDone - bookSpreadAdj * (decimal)txtSpreadAdj.Value;
 							if (int.TryParse(Convert.ToString(txtPrice.Value), out int inputPrice))
 								dataRow["last_done_i"] = inputPrice;
@@ -660,7 +662,7 @@ namespace obmeno.ui.view
 
             // The board fee is one per-share fee for below one lot, else whole lots times that
             // fee. For example, 2500 shares with 1000-share lots gives 2 × fee.
-            if (qty < boardLotQty)
+            if (qty < boardLotQty || boardLotQty == 0)
                 txtIntBoardHandlingFee.setValue(ConfigConst.IPO_INT_BOARD_FEE_PER_SHARE);
             else
                 txtIntBoardHandlingFee.setValue((int)(qty / boardLotQty) * ConfigConst.IPO_INT_BOARD_FEE_PER_SHARE);
