@@ -104,9 +104,12 @@ namespace obmeno.ui.view
             //Here is the save logic
             DataTable dt=(DataTable)viewProductWithdrawDetail1.DataSource;
             ProductWithdrawBLL l_BLL = new ProductWithdrawBLL();
-            // The branch is read from the current row of the detail binding. This cast fails if no
-            // row is current.
+            // The branch is read from the current row of the detail binding. Nothing is saved when
+            // the detail has no rows, as after a Confirm.
+            if (BindingContext[viewProductWithdrawDetail1.BindingSource].Count == 0) return;
             int i= l_BLL.SaveNewProductMove(dt, txtCaccID.Text.Trim(), (string)((DataRowView)BindingContext[viewProductWithdrawDetail1.BindingSource].Current).Row["selectedBracnh"]);
+            // The saved rows are cleared so that a second OK does not send them again.
+            dt.Clear();
             // The returned count is the number of rows sent, so an empty table shows no message.
             if (i > 0)
             {
