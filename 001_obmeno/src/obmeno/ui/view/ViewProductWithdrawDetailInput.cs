@@ -37,9 +37,9 @@ namespace obmeno.ui.view
         #region Overriden Methods
         private void txtQtyPerPaper_TextChanged(object sender, EventArgs e)
         {
-            // An empty or "0" paper count only refreshes the total. This keeps the division below
-            // from dividing by zero.
-            if (StringUtil.isEmpty(this.txtNoOfPaper.Text) || string.Compare(this.txtNoOfPaper.Text, "0") == 0)
+            // An empty, zero or unparseable paper count only refreshes the total. This keeps the
+            // division below from dividing by zero.
+            if (StringUtil.isEmpty(this.txtNoOfPaper.Text) || string.Compare(this.txtNoOfPaper.Text, "0") == 0 || StringUtil.tryParseDecimal(this.txtNoOfPaper.Text) == 0)
             {
                 this.updateTxtTotalQty();
                 return;
@@ -50,8 +50,8 @@ namespace obmeno.ui.view
                 return;
 
             // Quantity per paper = match qty * qty / number of papers, truncated to int by
-            // ToInt32. decimal.Parse throws on non-numeric text.
-            int num = MtsUtil.getNoOfPaperFactor(this.NoOfPaper, decimal.ToInt32(decimal.Divide(decimal.Multiply(decimal.Parse(this.txtMatchQty.Text), decimal.Parse(this.comboQty.Text)), decimal.Parse(this.txtNoOfPaper.Text))));
+            // ToInt32. An empty or non-numeric match qty counts as zero.
+            int num = MtsUtil.getNoOfPaperFactor(this.NoOfPaper, decimal.ToInt32(decimal.Divide(decimal.Multiply(StringUtil.tryParseDecimal(this.txtMatchQty.Text), decimal.Parse(this.comboQty.Text)), StringUtil.tryParseDecimal(this.txtNoOfPaper.Text))));
 
             // Writing this box raises its own TextChanged.
             this.txtNoOfPaper.Text = this.NoOfPaper.ToString();
