@@ -272,7 +272,6 @@ namespace obmeno.ui.view {
         /// its field.
         /// </summary>
         private void init (bool a_own_setting) {
-            a_own_setting = true;
             this.lblSplitOrderAction.Visible
                 = this.cbSplitOrderAction.Visible
                 = a_own_setting && MTSClientInfo.CurrentFeature.EnableUserExchangeInfoSplitOrderAction;
