@@ -134,10 +134,10 @@ namespace obmeno.ui
             if (a_condition != null && a_condition != "")
                 lkup4Condition.Value = a_condition;
 
-            // Validity is set without any check, but the expiry date is always reset to now and
-            // a_expiry_date is not used.
+            // Validity is set without any check; the expiry date is the one passed, or now when
+            // none is (DateTime.MinValue).
             cmbValidity.SelectedValue = a_validity;
-            dateExpiry.Value = DateTime.Now;
+            dateExpiry.Value = a_expiry_date == DateTime.MinValue ? DateTime.Now : a_expiry_date;
 
         }
 
