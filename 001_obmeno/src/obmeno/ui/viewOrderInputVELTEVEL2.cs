@@ -74,10 +74,10 @@ namespace obmeno.ui
 
             // The configured shortcut key sets buy with the buy-side price. Its upper-case form
             // sets sell with the sell-side price.
-            if (e.KeyCode.ToString() == m_adapter.getShortCutKey())
+            if (!e.Shift && e.KeyCode.ToString() == (m_adapter.getShortCutKey() == null ? "" : m_adapter.getShortCutKey().ToUpper()))
                 setScreen("B", getPrice("B", m_exchange, txtProduct.Text));
 
-            if (e.KeyCode.ToString() == (m_adapter.getShortCutKey() == null ? "" : m_adapter.getShortCutKey().ToUpper()))
+            if (e.Shift && e.KeyCode.ToString() == (m_adapter.getShortCutKey() == null ? "" : m_adapter.getShortCutKey().ToUpper()))
                 setScreen("S", getPrice("S", m_exchange, txtProduct.Text));
         }
 
