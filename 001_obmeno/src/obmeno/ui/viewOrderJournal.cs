@@ -1672,6 +1672,30 @@ namespace obmeno.ui
 			{
 				System.Collections.IList selectedRows = viewOrder.grid.getSelectedRows();
 
+				// Dealer and default journals do not create the order action items, so only the
+				// enquire item, when present, is prepared.
+				if (mnuAckOrder == null)
+				{
+					if (mnuEnquireOrder != null)
+					{
+						mnuEnquireOrder.Enabled = selectedRows.Count > 0;
+						mnuEnquireOrder.resetText();
+						if (selectedRows.Count == 1)
+						{
+							DataRow enqRow = (DataRow)selectedRows[0];
+							string enqText = enqRow["order_no"] + " " + ClientInfo.msg("Lookup.B/S." + enqRow["bs_flag"]) + " " + enqRow["product_code"]
+								+ " " + ClientInfo.msg("Price") + " " + Library.toDecimal(enqRow["price"]).ToString("0.######")
+								+ " " + ClientInfo.msg("Qty") + " " + Library.toDecimal(enqRow["qty"]).ToString("#,##0.######");
+							mnuEnquireOrder.Text = mnuEnquireOrder.Text + " " + enqText + mnuEnquireOrder.shortcutKeyText;
+						}
+						else if (selectedRows.Count > 1)
+						{
+							mnuEnquireOrder.Text = mnuEnquireOrder.Text + "..." + mnuEnquireOrder.shortcutKeyText;
+						}
+					}
+					return;
+				}
+
 				//clear disabled and text of all context menu items
 				mnuAckOrder.Enabled = false;
 				mnuCancelOrder.Enabled = false;
