@@ -36,6 +36,7 @@ namespace obmeno.ui
         private double lowPrice;
         private double closePrice;
         private double volume;
+        private double lastDayVolume = 0;
         private string productCode = String.Empty;
         /// <summary>
         /// Seconds are always written as "00", so every time in a minute maps to one key.
@@ -753,6 +754,8 @@ namespace obmeno.ui
             this.volume = 0;
             this.barInterval = 1;
             this.mainPanel = 0;
+            this.chartTimer.SynchronizingObject = this;
+            this.compensateTimer.SynchronizingObject = this;
             this.chartTimer.Elapsed += this.chartTimerEvent;
             // The interval is re-set after each tick so later ticks land on whole minutes of
             // server time.
@@ -786,6 +789,7 @@ namespace obmeno.ui
             this.closePrice = 0;
             this.volume = 0;
             this.mainPanel = 0;
+            this.lastDayVolume = 0;
             this.chartTimer.Enabled = false;
             this.axStockChartX1.RemoveAllSeries();
             this.priceData.Clear();
@@ -960,8 +964,11 @@ namespace obmeno.ui
                     this.latestBarKey = incompleteTimeKey;
                 }
                 //update titles
-                BarData latestBar = priceData[this.latestBarKey.ToString(this.timeFormat)];
-                setTitle(latestBar);
+                BarData latestBar;
+                if (priceData.TryGetValue(this.latestBarKey.ToString(this.timeFormat), out latestBar))
+                {
+                    setTitle(latestBar);
+                }
 
                 this.axStockChartX1.Update();
 
@@ -1038,7 +1045,14 @@ namespace obmeno.ui
                         if (!this.priceData.ContainsKey(a_time)){
                             // A new bar is always opened with zero volume; the volume of this
                             // first quote is not added to it.
-                            this.AddBar(a_price, serverDate, 0);
+                            if (a_price > 0)
+                            {
+                                this.AddBar(a_price, serverDate, 0);
+                            }
+                            else
+                            {
+                                this.AddLastCloseBar(serverDate);
+                            }
                         }
                         else
                         {
@@ -1464,6 +1478,11 @@ namespace obmeno.ui
                 {
                     vol = Convert.ToDouble(strVol);
                 }
+                // The feed sends the day's running volume, so only the rise since the previous
+                // message is passed on.
+                double dayVol = vol;
+                vol = (this.lastDayVolume > 0 && dayVol > this.lastDayVolume) ? dayVol - this.lastDayVolume : 0;
+                this.lastDayVolume = dayVol;
             }
             // A message with neither a positive price nor a positive volume is not passed on.
             if (price > 0 || vol > 0)
@@ -2045,12 +2064,13 @@ namespace obmeno.ui
             if (!Library.isEmpty(strLast))
             {
                 string strVol = data.getValue(obmeno.pricefeed.PQField.VOLUME);
+                double vol = 0;
                 if (!Library.isEmpty(strVol))
                 {
-                    double vol = (double)Library.fromShortFormString(strVol);
+                    vol = (double)Library.fromShortFormString(strVol);
                 }
                 String currentDateTime = UIMainForm.activeMainForm.serverClock.getServerTime().ToString(this.timeFormat);
-                this.ProcessQuoteReceived(Library.toDouble(strLast), currentDateTime, Library.toDouble(strVol));
+                this.ProcessQuoteReceived(Library.toDouble(strLast), currentDateTime, vol);
             }
         }
 
