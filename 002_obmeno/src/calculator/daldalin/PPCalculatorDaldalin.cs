@@ -207,6 +207,7 @@ namespace obmeno.calculator.daldalin
             String[] l_cash_list = new String[] { "HKD", "USDT", "USD", "SGD", "JPY", "GBP", "RMB" };
 
             decimal l_remain_cash = 0;
+            bool l_lend_added = false;
             for (int l_i = 0; l_i < l_cash_list.Length; l_i++)
             {
                 if (_cash_list.ContainsKey(l_cash_list[l_i]) && getLvCcy(l_cash_list[l_i]) != 1)
@@ -217,10 +218,11 @@ namespace obmeno.calculator.daldalin
                     // its own net cash less the USOP initial margin.
                     if (l_cash_model.getAllLv() == 2 && l_cash_model.LoanValue < 0)
                     { //critical 03-07-2018 if is 2, to let all LV calculator work for loan part...
-                        // getLendCashCcy ignores the loop currency for fiat codes, so each
-                        // qualifying fiat entry adds the same overall lend cash again; USDT falls
-                        // to 0.
-                        l_remain_cash += getLendCashCcy(l_cash_list[l_i], a_last_action_ccy, a_e_channel);
+                        // getLendCashCcy ignores the loop currency for fiat codes, so the overall
+                        // lend cash is added once only; USDT falls to 0.
+                        if (!l_lend_added)
+                            l_remain_cash += getLendCashCcy(l_cash_list[l_i], a_last_action_ccy, a_e_channel);
+                        l_lend_added = l_lend_added || l_cash_list[l_i] != "USDT";
                     }
                     else
                     {
@@ -254,6 +256,7 @@ namespace obmeno.calculator.daldalin
             //critical system BTC always in minus balance, even no use may also in 100m+...
 
             decimal l_hold_cash = 0;
+            bool l_hold_added = false;
             for (int l_i = 0; l_i < l_cash_list.Length; l_i++)
             {
                 if (_cash_list.ContainsKey(l_cash_list[l_i]) && getLvCcy(l_cash_list[l_i]) != 1)
@@ -264,7 +267,9 @@ namespace obmeno.calculator.daldalin
                     // fiat entry contributes nothing.
                     if (l_cash_model.getAllLv() == 2 && l_cash_model.LoanValue < 0)
                     { //critical 03-07-2018 if is 2, to let all LV calculator work for loan part...
-                        l_hold_cash += getHoldCashCcy(l_cash_list[l_i], a_last_action_ccy, a_e_channel);
+                        if (!l_hold_added)
+                            l_hold_cash += getHoldCashCcy(l_cash_list[l_i], a_last_action_ccy, a_e_channel);
+                        l_hold_added = l_hold_added || l_cash_list[l_i] != "USDT";
                     }
                 }
             }
