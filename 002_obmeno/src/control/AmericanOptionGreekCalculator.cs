@@ -139,14 +139,14 @@ namespace obmeno.control
                 else
                     a_sigma = (a_min + a_max) / 2.0;
 
-                value1 = calculateBinomial(a_sigma, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);
+                double valueMid = calculateBinomial(a_sigma, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);
                 // Accepts when the model price is within 0.01 of the target. This is a looser
                 // tolerance than the INCREMENT checks above.
-                if (Math.Abs(value1 - callPutValue) < 0.01)
+                if (Math.Abs(valueMid - callPutValue) < 0.01)
                 {
                     break;
                 }
-                else if (value1 > callPutValue) 
+                else if (valueMid > callPutValue) 
                     a_max = a_sigma;
                 else
                     a_min = a_sigma;
@@ -166,8 +166,7 @@ namespace obmeno.control
         }
 
         /// <summary>
-        /// 1000-step tree. The step size u uses a fixed constant independent of timeToMaturity,
-        /// while deltaT does scale with maturity.
+        /// 1000-step tree. The step size u scales with deltaT, which scales with maturity.
         /// </summary>
         public double calculateBinomial(double a_sigma, double underlyingPrice, double strikePrice, double dividendRate, double riskFreeRate, double timeToMaturity, string callPut)
         {
@@ -176,9 +175,8 @@ namespace obmeno.control
 
             double deltaT = timeToMaturity / 1000.0;
 
-            // Per-step move depends only on sigma; e.g. sigma 1.0 gives u = exp(sqrt(1/3818.182))
-            // ≈ 1.0163.
-            double u = Math.Exp(a_sigma * Math.Sqrt(1.0 / 1000.0 / 3.818182));
+            // Per-step move scales with sigma and the square root of deltaT.
+            double u = Math.Exp(a_sigma * Math.Sqrt(deltaT));
             double d = 1.0 / u;
 
             // Risk-neutral up probability. It falls outside 0..1 if the drift growth lies outside
@@ -198,25 +196,25 @@ namespace obmeno.control
             {
                 // Leaf i has i down moves and 1000 - i up moves, so index 0 is the highest price.
                 price = underlyingPrice * Math.Pow(d, i) * Math.Pow(u, 1000 - i);
-                // Leaf payoffs are not floored at zero and are already discounted one step here,
-                // before the backward loop.
+                // Leaf payoffs are floored at zero and left undiscounted; the backward loop
+                // discounts them.
                 if (callPut == "Put")
-                    value = TermVal(price, strikePrice, "Put") * discount;
+                    value = Math.Max(TermVal(price, strikePrice, "Put"), 0.0);
                 else
-                    value = TermVal(price, strikePrice, "Call") * discount;
+                    value = Math.Max(TermVal(price, strikePrice, "Call"), 0.0);
                 putCallArray[i] = value;
             }
 
             //Here's the loop
             double p;
-            // Backward induction. Each pass overwrites slots 0..i in place, and reads from i+1-j
-            // and i-j.
+            // Backward induction. Each pass overwrites slots 0..i in place, and reads from j
+            // and j+1.
             for (int i = 999; i >= 0; i--)
             {
                 for (int j = 0; j <= i; j++)
                 {
                     price = underlyingPrice * Math.Pow(d, j) * Math.Pow(u, i - j);
-                    p = discount * (pu * putCallArray[i + 1 - j] + pd * putCallArray[i - j]);
+                    p = discount * (pu * putCallArray[j] + pd * putCallArray[j + 1]);
 
                     if (callPut == "Put")
                         putCallArray[j] = Math.Max(TermVal(price, strikePrice, "Put"), p);
@@ -244,9 +242,8 @@ namespace obmeno.control
 
             double deltaT = timeToMaturity / 200.0;
 
-            // Step uses an extra 1/365/100 scaling, e.g. sigma 1.0 gives u ≈ exp(sqrt(1/139363.6))
-            // ≈ 1.00268.
-            double u = Math.Exp(a_sigma * Math.Sqrt(1.0 / 365.0 / 100.0 / 3.818182));
+            // Step scales with sigma and the square root of deltaT.
+            double u = Math.Exp(a_sigma * Math.Sqrt(deltaT));
             double d = 1.0 / u;
 
             double pu = (Math.Exp((riskFreeRate - dividendRate) * deltaT) - d) / (u - d);
@@ -264,9 +261,9 @@ namespace obmeno.control
             {
                 price = underlyingPrice * Math.Pow(d, i) * Math.Pow(u, 200 - i);
                 if (callPut == "Put")
-                    value = TermVal(price, strikePrice, "Put") * discount;
+                    value = Math.Max(TermVal(price, strikePrice, "Put"), 0.0);
                 else
-                    value = TermVal(price, strikePrice, "Call") * discount;
+                    value = Math.Max(TermVal(price, strikePrice, "Call"), 0.0);
                 putCallArray[i] = value;
             }
 
@@ -277,7 +274,7 @@ namespace obmeno.control
                 for (int j = 0; j <= i; j++)
                 {
                     price = underlyingPrice * Math.Pow(d, j) * Math.Pow(u, i - j);
-                    p = discount * (pu * putCallArray[i + 1 - j] + pd * putCallArray[i - j]);
+                    p = discount * (pu * putCallArray[j] + pd * putCallArray[j + 1]);
 
                     if (callPut == "Put")
                         putCallArray[j] = Math.Max(TermVal(price, strikePrice, "Put"), p);
