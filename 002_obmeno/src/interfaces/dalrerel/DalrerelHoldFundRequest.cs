@@ -116,6 +116,10 @@ namespace obmeno.interfaces.dalrerel
 
         public CheckFundRequest(string a_client_acc_id, string a_sub_account_id, string a_ccy, string a_company_code)
         {
+            client_acc_id = a_client_acc_id;
+            sub_account_id = a_sub_account_id;
+            ccy = a_ccy;
+            company_code = a_company_code;
         }
     }
     #endregion
