@@ -601,19 +601,22 @@ namespace obmeno.pricefeed.Pelvodex {
             _TblCont.Add(tblRow);
         }
         /// <summary>
-        /// Every body part is parsed into the same local row object, which is never added to
-        /// TblContents, so each part overwrites the previous one.
+        /// Each body part is parsed into its own row object, which is appended to TblContents.
         /// </summary>
         public override void loadFromByteArray(byte[] a_body) {
-            if (_TblCont == null) init(null);
+            if (_TblCont == null) addDef(_colDef);
             base.loadFromByteArray(a_body);
             UInt32 index = 0;
             TableRow tblRow = new TableRow();
             tblRow.columnDef = _colDef;
 
             foreach (MsgBodyPart msg in cont_body) {
-                tblRow.rowStart = (int)index;
-                tblRow.loadFromByteArray(msg.sValue);
+                TableRow partRow = new TableRow();
+                partRow.columnDef = _colDef;
+                partRow.rowStart = (int)index;
+                partRow.loadFromByteArray(msg.sValue);
+                _TblCont.Add(partRow);
+                index++;
             }
             tblRow.dataCells = null;
         }
