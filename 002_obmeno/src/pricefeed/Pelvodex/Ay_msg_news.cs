@@ -221,9 +221,9 @@ namespace obmeno.pricefeed.Pelvodex {
                 isSegmented = false;
                 int newSize = checked((int)(_partialLength - headerSize));
                 if (newSize > 0 && newSize < 65536 && (newSize + headerSize) == _partialLength) {  // supporting spliting only
-                    // The whole body, including the 8-byte binary header, is passed to the XML
-                    // string conversion.
-                    _news = SolaceUtils.FromXml<PelvodexNews>(SolaceUtils.asString(a_body));
+                    // The XML after the 8-byte binary header is passed to the string conversion.
+                    cont = SolaceUtils.GetSubBufUInt16(a_body, headerSize, newSize);
+                    _news = SolaceUtils.FromXml<PelvodexNews>(SolaceUtils.asString(cont));
                 }
                 // else ERROR
             }
@@ -242,7 +242,8 @@ namespace obmeno.pricefeed.Pelvodex {
                 if (inewSize > 0 && inewSize < 65536 && (inewSize + headerSize) == _partialLength) {
                     // supporting spliting only
                     _news = new PelvodexNews();
-                    _news = SolaceUtils.FromXml<PelvodexNews>(SolaceUtils.asString(a_body));
+                    byte[] cont = SolaceUtils.GetSubBufUInt16(a_body, headerSize, inewSize);
+                    _news = SolaceUtils.FromXml<PelvodexNews>(SolaceUtils.asString(cont));
                 }
 
                 // Throws NullReferenceException when the size test fails, because _news is then
@@ -257,7 +258,8 @@ namespace obmeno.pricefeed.Pelvodex {
             String ret = "";
             if (_totalLength > 0) {
                 ret += "Total Length : " + _totalLength.ToString() + LocalConstants.LF;
-                ret += newsItem.News.Text;
+                if (newsItem.News != null)
+                    ret += newsItem.News.Text;
                 ret += LocalConstants.LF;
             }
             return ret;
@@ -301,15 +303,15 @@ namespace obmeno.pricefeed.Pelvodex {
             // when news part is not included in News msg.            
         }
         /// <summary>
-        /// The first message is stored as is. After that, a message with the same Id as the stored
-        /// one is rejected with false, and anything else is merged according to Cmd.
+        /// The first message is stored as is. After that, a message with the same non-null Id as the
+        /// stored one is rejected with false, and anything else is merged according to Cmd.
         /// </summary>
         public Boolean process(PelvodexNews a_news) {
             if (_news == null) {
                 _news = a_news;
                 newsID = _news.Id;
             } else {
-                if (newsID == a_news.Id) return false;
+                if (newsID != null && newsID == a_news.Id) return false;
                 switch (a_news.Cmd) {
                     case NewsConstants.CMD_ADD:      // add headline
                         // New headlines are put first, so the list stays newest-first.
