@@ -225,9 +225,9 @@ namespace obmeno.pricefeed.Pelvodex
 
             this.setMsgCode((byte)MsgCode.BCHART_S);
 
-            // Each entry takes nine bytes: a four-byte index and a four-byte bar. For example, two
-            // bars give 8 + 18 = 26 bytes.
-            int nLength = (8 + (msgCount * 9));
+            // Each entry takes eight bytes: a four-byte index and a four-byte bar. For example, two
+            // bars give 5 + 16 = 21 bytes.
+            int nLength = (5 + (msgCount * 8));
             msgBody = new byte[nLength];
 
             int offset = 0;
