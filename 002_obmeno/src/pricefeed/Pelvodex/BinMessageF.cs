@@ -124,11 +124,11 @@ namespace obmeno.pricefeed.Pelvodex
 
             foreach (BinMessageF l_msg in this._messages)
             {
+                l_tmpList = new List<Byte>(l_msg.toByte());
                 if((this._pktSize + l_msg.hdrLen + l_msg.msgLen) > Int16.MaxValue)
                     return null;
 
                 this._pktSize += (ushort)(l_msg.hdrLen + l_msg.msgLen);
-                l_tmpList = new List<Byte>(l_msg.toByte());
                 l_outList.AddRange(l_tmpList);
             }
 
@@ -218,14 +218,18 @@ namespace obmeno.pricefeed.Pelvodex
                     continue;
                 }
 
+                bool l_found = false;
                 foreach (MsgBodyPartF l_old in this.msgBody)
                 {
                     if (l_old.tag == l_newPart.tag)
                     {
                         l_old.value.init(l_newPart.value);
+                        l_found = true;
                         break;
                     }
                 }
+                if (!l_found)
+                    this.msgBody.Add(l_newPart);
             }
         }
 
