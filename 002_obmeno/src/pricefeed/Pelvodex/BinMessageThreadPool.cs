@@ -179,12 +179,12 @@ namespace obmeno.pricefeed.Pelvodex
 
 		}
         /// <summary>
-        /// Always returns true, whatever the isSuspend field holds.
+        /// Returns what the isSuspend field holds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool isSuspendState()
         {
-            return true;
+            return isSuspend;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
