@@ -267,9 +267,25 @@ namespace obmeno.pricefeed.Pelvodex
 
             return null == l_rhs || null == l_rhs.entries
                     ? true
-                        : this._entries.Equals(l_rhs.entries)
+                        : sameEntries(l_rhs.entries)
                             ? false
                             : true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool sameEntries(SortedDictionary<int, FOrdBkEnt> a_rhs)
+        {
+            if (this._entries.Count != a_rhs.Count) return false;
+            foreach (var l_kv in this._entries)
+            {
+                if (!a_rhs.TryGetValue(l_kv.Key, out FOrdBkEnt l_other)) return false;
+                if (l_kv.Value == null || l_other == null)
+                {
+                    if (l_kv.Value != l_other) return false;
+                    continue;
+                }
+                if (l_kv.Value.position != l_other.position || l_kv.Value.quantity != l_other.quantity) return false;
+            }
+            return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FOrderBk getDiff(FOrderBk a_orderBk)
@@ -283,12 +299,11 @@ namespace obmeno.pricefeed.Pelvodex
                 if (l_diff.ContainsKey(l_ord.Value.position))
                 {
                     var l_tmp = l_diff[l_ord.Value.position];
-                    l_tmp.quantity = l_tmp.quantity == l_ord.Value.quantity ? l_tmp.quantity : l_ord.Value.quantity;
+                    l_diff[l_ord.Value.position] = new FOrdBkEnt(l_tmp.position, l_tmp.quantity == l_ord.Value.quantity ? l_tmp.quantity : l_ord.Value.quantity);
                 }
                 else
                 {
-                    l_ord.Value.quantity = 0;
-                    l_diff[l_ord.Value.position] = l_ord.Value;
+                    l_diff[l_ord.Value.position] = new FOrdBkEnt(l_ord.Value.position, 0);
                 }
             }
             l_ret.entries = l_diff;
