@@ -57,7 +57,8 @@ namespace obmeno.pricefeed.Pelvodex
       }
       else
       {
-        _responseReady.WaitOne(a_timeout_msec, false);
+        if (!_responseReady.WaitOne(a_timeout_msec, false))
+          throw new TimeoutException("MKD snapshot request timed out.");
       }
       if (_exception != null)
         throw _exception;
