@@ -23,6 +23,7 @@ namespace obmeno.pricefeed.Pelvodex
     }
     public MKDWorkerThreadRunnable(MarketDataThreadPool a_pool)
     {
+      pool = a_pool;
 
     }
     /// <summary>
