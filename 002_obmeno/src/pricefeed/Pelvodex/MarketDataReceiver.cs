@@ -60,6 +60,8 @@ namespace obmeno.pricefeed.Pelvodex
 			///
 			container.Add(this);
 			InitializeComponent();
+
+			init();
 		}
 
 		public MarketDataReceiver()
@@ -110,9 +112,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 			this.MarketDataAgent = new MarketDataAgent(amdaagentName);
 
-			// init runs only in the parameterless constructor. The container constructor leaves
-			// registeredProducts null and no agent set, so register calls made through it would
-			// fail.
+			// init runs from both constructors, so registeredProducts and the agent are always set.
 			SnapShotUpdate = true;
 		}
 
