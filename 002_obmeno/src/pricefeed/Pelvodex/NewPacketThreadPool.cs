@@ -166,7 +166,7 @@ namespace obmeno.pricefeed.Pelvodex
 				if ( l_runnable.getThreadState == System.Threading.ThreadState.WaitSleepJoin )
 				{
 					// A worker woken with null calls the callback once with null and then
-					// re-queues itself.
+					// returns to the idle queue.
 					l_runnable.run(null);
 				}
 			}
@@ -177,7 +177,12 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			lock(LockObj)
 			{
-				this.threads.Enqueue(a_runnable);
+				// A worker that stopProcess wakes while idle is already in the idle queue and stays
+				// there once.
+				if ( !this.threads.Contains(a_runnable) )
+				{
+					this.threads.Enqueue(a_runnable);
+				}
 
 				if ( !this.threadList.Contains(a_runnable) )
 				{
@@ -204,9 +209,9 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			lock(LockObj)
 			{
-				// With no idle worker the item is refused and false is returned. Callers must
-				// retry or drop it, because nothing is queued.
-				if ( this.threads.Count == 0 )
+				// While the pool is stopped or with no idle worker the item is refused and false is
+				// returned. Callers must retry or drop it, because nothing is queued.
+				if ( !this.isRunning || this.threads.Count == 0 )
 				{
 					return false;
 				}
