@@ -52,6 +52,8 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			this.processingSortKeys = new Hashtable();
 			this.runingKeys = new Hashtable();
+			// Workers synchronise on the pool instance, so the pool itself serves as the lock.
+			this.LockObj = this;
 		}
 
 		public void freeAllSortKey( Socket a_sortkey )
@@ -311,12 +313,17 @@ namespace obmeno.pricefeed.Pelvodex
 						l_keyQueue = new Queue();
 						this.processingSortKeys[a_sortkey_list[i]] = l_keyQueue;
 						this.runingKeys[a_sortkey_list[i]] = 1;
+
+						l_runKeys.Add(a_sortkey_list[i]);
+						l_runKeyQueues.Add(l_keyQueue);
 					}
 
 					l_keyQueue.Enqueue(a_data_list[i]);
+				}
 
-					l_runKeys.Add(a_sortkey_list[i]);
-					l_runKeyQueues.Add(l_keyQueue);
+				if ( l_runKeys.Count == 0 )
+				{
+					return true;
 				}
 
 				SDWorkerThreadRunnable l_runnable = (SDWorkerThreadRunnable) this.threads.Dequeue();
@@ -461,9 +468,22 @@ namespace obmeno.pricefeed.Pelvodex
 				{
 					try
 					{
-						while ( this.seqQueue[i].Count > 0 )
+						while ( true )
 						{
-							callback(seqQueue[i].Dequeue()) ;
+							object l_item;
+
+							lock(this.pool)
+							{
+								if ( this.seqQueue[i].Count == 0 )
+								{
+									this.pool.freeAllSortKey((Socket)this.keyList[i]);
+									break;
+								}
+
+								l_item = this.seqQueue[i].Dequeue();
+							}
+
+							callback(l_item) ;
 						}
 					}
 					catch ( Exception ex )
