@@ -191,8 +191,8 @@ namespace obmeno.pricefeed.Pelvodex {
             }
             else {
                 // The time is packed as HHMMSS followed by milliseconds; for example, 09:05:07.123
-                // becomes 9050823.
-                nKeyTime = (time.Hour * 1000000 + time.Minute * 10000 + time.Second * 100 + time.Millisecond);
+                // becomes 90507123.
+                nKeyTime = (time.Hour * 10000000 + time.Minute * 100000 + time.Second * 1000 + time.Millisecond);
             }
 
             byte[] body = new byte[nLength];
