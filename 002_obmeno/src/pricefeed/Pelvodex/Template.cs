@@ -145,6 +145,9 @@ namespace obmeno.pricefeed.Pelvodex
             byte[] body = null;
 
             body = new byte[getByteLength()];
+            if (body.Length == 0) {
+                return body;
+            }
 
             // BitConverter writes in the machine's byte order, which is little-endian on the usual
             // .NET Framework platforms.
