@@ -76,6 +76,11 @@ namespace obmeno.pricefeed.Pelvodex.connector
                     allowedExch = l_pair.Length > 12 ? l_pair.Substring(12) : l_pair;
             }
 
+            serializer = new JavaScriptSerializer();
+
+            userSessions = new Dictionary<string, KickOutItem>();
+            userSessions.Clear();
+
 #if DEBUG
             // Connect to backup server in debug mode
             createSlaveKickOutDataConnector(a_connector_id, serverName + ":" + listeningPort.ToString(), "");
@@ -84,11 +89,6 @@ namespace obmeno.pricefeed.Pelvodex.connector
             // Request set suspend from backup server, and rebuild list in SPDF PDF Servers
             sendRebuild();
 #endif
-
-            serializer = new JavaScriptSerializer();
-
-            userSessions = new Dictionary<string, KickOutItem>();
-            userSessions.Clear();
 
             createKickOutDataDistributor(a_connector_id, listeningPort.ToString() + ";", "");            
 
@@ -137,37 +137,40 @@ namespace obmeno.pricefeed.Pelvodex.connector
             string l_user_id = a_kickOutMessage.userid;
             string userID = l_client_sess_idno + "_" + l_user_id;
 
-            if (!userSessions.ContainsKey(userID))
+            lock (userSessions)
             {
-                // Store KO client to dictionary                 
-                userSessions.Add(userID, new KickOutItem(l_client_sess_idno, l_user_id, serverName));
-
-                debugOut("User login: {0}...", userID);
-            }
-            else
-            {
-                koCnt++;
-
-                KickOutItem l_item = userSessions[userID];
-
-                if (l_item.isKickTimeOut)
+                if (!userSessions.ContainsKey(userID))
                 {
-                    debugOut("Get Login msg from {0} but in KO timeout", userID);
-                    return;
+                    // Store KO client to dictionary                 
+                    userSessions.Add(userID, new KickOutItem(l_client_sess_idno, l_user_id, serverName));
+
+                    debugOut("User login: {0}...", userID);
                 }
-
-                l_item.isKickingOut = true;
-
-                if (l_item.ack)
+                else
                 {
-                    l_item.message = a_kickOutMessage.encode();
-                    debugOut("Get login msg from {0}. Sending KO msg...", userID);
-                    distributor.broadcast(l_item.message);
+                    koCnt++;
 
-                    l_item.counter = l_item.repeatTimes;
+                    KickOutItem l_item = userSessions[userID];
+
+                    if (l_item.isKickTimeOut)
+                    {
+                        debugOut("Get Login msg from {0} but in KO timeout", userID);
+                        return;
+                    }
+
+                    l_item.isKickingOut = true;
+
+                    if (l_item.ack)
+                    {
+                        l_item.message = a_kickOutMessage.encode();
+                        debugOut("Get login msg from {0}. Sending KO msg...", userID);
+                        distributor.broadcast(l_item.message);
+
+                        l_item.counter = l_item.repeatTimes;
+                    }
+
+                    debugOut("KickOut counter : {0}", koCnt);
                 }
-
-                debugOut("KickOut counter : {0}", koCnt);
             }
 
             if (string.IsNullOrEmpty(masterKODistributor.getRemoteHostname()))
@@ -255,12 +258,15 @@ namespace obmeno.pricefeed.Pelvodex.connector
             string l_user_id = l_msg.userid;
             string userID = l_client_sess_idno + "_" + l_user_id;
 
-            if (!userSessions.ContainsKey(userID))
-                return;
+            lock (userSessions)
+            {
+                if (!userSessions.ContainsKey(userID))
+                    return;
 
-            KickOutItem l_item = userSessions[userID];
-            l_item.counter = l_item.kickoutTimes;
-            l_item.isKickingOut = true;
+                KickOutItem l_item = userSessions[userID];
+                l_item.counter = l_item.kickoutTimes;
+                l_item.isKickingOut = true;
+            }
 
             // For Debug
             if(string.IsNullOrEmpty(l_client_sess_idno))
@@ -299,7 +305,9 @@ namespace obmeno.pricefeed.Pelvodex.connector
                 {
                     List<KickOutItem> l_KoListTemp = this.serializer.Deserialize<List<KickOutItem>>(rsp);
 
-                    List<KickOutItem> l_userSessionTemp = userSessions.Values.ToList();  // Has KO olders ?
+                    List<KickOutItem> l_userSessionTemp;
+                    lock (userSessions)
+                        l_userSessionTemp = userSessions.Values.ToList();  // Has KO olders ?
                     koCnt = l_userSessionTemp.Count;   // Restore koCnt        
 
                     debugOut("==> getCurrentSuspendUser completed. Suspend user Count: {0}", l_KoListTemp.Count);
@@ -309,6 +317,8 @@ namespace obmeno.pricefeed.Pelvodex.connector
                     {
                         InvokeEx.thread(() =>
                         {
+                          lock (userSessions)
+                          {
                             l_KoListTemp.ForEach(k =>
                             {
                                 string userID = k.client_sess_idno + "_" + k.userid;
@@ -334,6 +344,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
                             });
 
                             sendRebuildMsg(userSessions.Values.ToList());
+                          }
                         });
                     }
                 }
