@@ -250,6 +250,9 @@ namespace obmeno.pricefeed.Pelvodex.connector
                 {                   
                 }
             }
+
+            foreach (IBinPacket l_pkt in l_packets)
+                processPacket(l_pkt as BinPacket);
         }
 
 
@@ -257,8 +260,8 @@ namespace obmeno.pricefeed.Pelvodex.connector
         private void processPacket(BinPacket a_binPacket)
         {
 
-            // Used for packets that arrive while retransmission is active, for retransmitted
-            // packets, and for buffered packets that checkMsgSeq replays.
+            // Used for packets parsed in processMessage, for packets that arrive while retransmission
+            // is active, for retransmitted packets, and for buffered packets that checkMsgSeq replays.
             if (a_binPacket != null)
             {
                 switch (a_binPacket.packetType)
@@ -349,6 +352,13 @@ namespace obmeno.pricefeed.Pelvodex.connector
                                     debugOut("[SEQ]==> expSequence add expected seq {0}. expSequence.Count: {1}", a_binPacket.n4SeqNumber, expSequence.Count);
                                 }// end if 
                             }//end if(a_binPacket.n4SeqNumber > newSeq)
+                            else if (a_binPacket.n4SeqNumber == newSeq)
+                            {
+                                // In-order packet: send it out and advance the expected sequence.
+                                distributor.broadcast(a_binPacket.packet);
+                                oldSeq = a_binPacket.n4SeqNumber;
+                                newSeq = a_binPacket.n4SeqNumber + 1;
+                            }
                         }// end if
                         break;
                 }// end switch case
@@ -442,6 +452,12 @@ namespace obmeno.pricefeed.Pelvodex.connector
         {
 			if ( reconnectTimer.isStarted )
 				reconnectTimer.stop();
+			if ( msgSeqCheckTimer != null && msgSeqCheckTimer.isStarted )
+				msgSeqCheckTimer.stop();
+			if ( performanceMonitorTimer != null && performanceMonitorTimer.isStarted )
+				performanceMonitorTimer.stop();
+			if ( reader != null )
+				reader.disconnect();
         }
 
         // Monitor performance
