@@ -489,10 +489,11 @@ namespace obmeno.pricefeed.Pelvodex
         {
             if (a_obj is OlOrdBk)
             {
+                // Copies the other book's entries into a new list, so the two books share the
+                // entry objects but not the list.
+                SortedList<UInt64, OlOrdBkEnt> newEntries = new SortedList<UInt64, OlOrdBkEnt>(((OlOrdBk)a_obj).ordBkEntries);
                 ordBkEntries.Clear();
-                // After the clear this book shares the other book's list; changes through either
-                // object show up in both.
-                ordBkEntries = ((OlOrdBk)a_obj).ordBkEntries;
+                ordBkEntries = newEntries;
             }
             else
             {
@@ -504,10 +505,9 @@ namespace obmeno.pricefeed.Pelvodex
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public override Int32 getByteLength()
         {
-            // Computed from fixed sizes rather than by serializing: 38 per entry plus 5. toByte
-            // writes 34 bytes per entry plus a count byte and a 5-byte header, so the two only
-            // agree when the book is empty.
-            Int32 size = 38 * ordBkEntries.Count + 5;
+            // Computed from fixed sizes rather than by serializing: toByte writes 34 bytes per
+            // entry plus a count byte and a 5-byte header.
+            Int32 size = 34 * ordBkEntries.Count + 6;
             return size;
         }
 
@@ -586,8 +586,12 @@ namespace obmeno.pricefeed.Pelvodex
                 using (BinaryWriter binWriter = new BinaryWriter(mStream))
                 {
 					byteStream = new Byte[0];
-					// The count is cast to Byte, so a book with more than 255 orders writes a
-					// wrapped count.
+					// The count is written as one byte, so a book with more than 255 orders cannot
+					// be serialized.
+					if (count > Byte.MaxValue)
+					{
+						throw (new RangeException());
+					}
 					binWriter.Write((Byte)count);
 					foreach (KeyValuePair<UInt64, OlOrdBkEnt> entry in ordBkEntries)
 					{
@@ -778,9 +782,8 @@ namespace obmeno.pricefeed.Pelvodex
 
             for (int i = 0; i < a_id.Length; ++i)
             {
-                // The cast to Byte keeps only the low 8 bits, so broker IDs above 255 are written
-                // as a different value.
-                stringHolder.Append((Byte)a_id[i]);
+                // The full broker ID is written.
+                stringHolder.Append(a_id[i]);
                 stringHolder.Append(sep);
             }
             return stringHolder.ToString();        
@@ -795,7 +798,7 @@ namespace obmeno.pricefeed.Pelvodex
 
             for (int i = 0; i < a_id.Length; ++i)
             {
-                stringHolder.Append((Byte)a_id[i]);
+                stringHolder.Append(a_id[i]);
                 stringHolder.Append(sep);
             }
             if (stringHolder.Length > 0)
@@ -863,9 +866,8 @@ namespace obmeno.pricefeed.Pelvodex
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public override Int32 getByteLength()
         {
-            // Counts a 4-byte header where toByte writes 5 bytes, so the result is one less than
-            // the serialized size.
-            Int32 size = (Int32)_count * sizeof(Int16) + sizeof(Byte) + sizeof(int);
+            // Counts the 5-byte header that toByte writes, so the result is the serialized size.
+            Int32 size = (Int32)_count * sizeof(Int16) + sizeof(Byte) + 5;
             return size;
         }
 
@@ -1024,7 +1026,7 @@ namespace obmeno.pricefeed.Pelvodex
                 {
                     binWriter.Write(_sequence);
 			        // Writes the timestamp fields in the same order loadFromByteArray reads them;
-			        // changing one side breaks the 25-byte item layout.
+			        // changing one side breaks the 22-byte item layout.
 			        binWriter.Write(timestamp.hours);
 			        binWriter.Write(timestamp.minutes);
 			        binWriter.Write(timestamp.seconds);			
@@ -1160,10 +1162,10 @@ namespace obmeno.pricefeed.Pelvodex
 			System.IO.BinaryReader binReader = new System.IO.BinaryReader(memStrm);
 			_size = binReader.ReadUInt32();
 			binReader.ReadUInt32();  // first seq
-            // Each item is 25 bytes (4 seq, 3 time bytes, 2 timestamp, 4 price, 1 type, 8 volume);
+            // Each item is 22 bytes (4 seq, 3 time bytes, 2 timestamp, 4 price, 1 type, 8 volume);
             // rejecting a count larger than the remaining bytes allow stops the loop from reading
             // past the buffer.
-            if (_size > (memStrm.Length - memStrm.Position) / 25)
+            if (_size > (memStrm.Length - memStrm.Position) / 22)
             {
                 throw (new ArrayOutOfBoundsException());
             }
@@ -1171,7 +1173,7 @@ namespace obmeno.pricefeed.Pelvodex
 			for (int i = 0; i < _size; ++i)
 			{
 				item = new TransItem();
-				item.loadFromByteArray(binReader.ReadBytes(25));
+				item.loadFromByteArray(binReader.ReadBytes(22));
 				// Items are keyed by their own sequence; a duplicate sequence in the payload makes
 				// Add throw.
 				items.Add(item.sequence, item);
@@ -1221,9 +1223,9 @@ namespace obmeno.pricefeed.Pelvodex
         {
             if (a_obj is Trans)
             {
-                items.Clear();
-                // Clears this object's list and then shares the other object's list.
-                items = ((Trans)a_obj).items;
+                // Copies the other object's items into a new list, so the two share the item
+                // objects but not the list.
+                items = new SortedList<UInt32, TransItem>(((Trans)a_obj).items);
             }
             else
             {
@@ -1312,9 +1314,8 @@ namespace obmeno.pricefeed.Pelvodex
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public Byte[] toByte(UInt32 a_first, UInt32 a_last)
         {
-            // Falls back to the full list unless the condition fails; only a_first of 0 with
-            // a_last at least 0 reaches the ranged branch.
-            if ((a_last < a_first* 2) || (a_first > 0))
+            // Falls back to the full list when the range is empty.
+            if (a_last < a_first)
             {
                 return toByte();
             }
@@ -1334,16 +1335,26 @@ namespace obmeno.pricefeed.Pelvodex
                     {
 
                         byteStream = new Byte[0];
-                        // The count written comes from the requested range, not from how many
-                        // items the loop writes, e.g. first 0 and last 9 writes 10.
-                        binWriter.Write((UInt32)(a_last - a_first + 1));
-                        binWriter.Write(firstSeq);
-                        for (int i = Convert.ToInt32(a_first - firstSeq); i < _items.Count; ++i)
+                        // The count written is the number of items whose sequence lies in the
+                        // requested range, the same items the loop writes.
+                        UInt32 rangeCount = 0;
+                        foreach (UInt32 key in _items.Keys)
                         {
-                            // Indexes the sorted list by key, not by position, so this relies on
-                            // the keys being the positions 0, 1, 2 and so on.
-                            tmp = _items[(UInt32)i].toByte();
-                            binWriter.Write(tmp);
+                            if ((key >= a_first) && (key <= a_last))
+                            {
+                                ++rangeCount;
+                            }
+                        }
+                        binWriter.Write(rangeCount);
+                        binWriter.Write(firstSeq);
+                        foreach (KeyValuePair<UInt32, TransItem> item in _items)
+                        {
+                            // Selects items by sequence, so gaps in the keys are handled.
+                            if ((item.Key >= a_first) && (item.Key <= a_last))
+                            {
+                                tmp = item.Value.toByte();
+                                binWriter.Write(tmp);
+                            }
                         }
                         binWriter.Write(lastSeq);
                         binWriter.Flush();
@@ -1392,7 +1403,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             // Same range test as the ranged toByte, so the text and binary forms pick the same
             // branch.
-            if ((a_last < a_first * 2) || (a_first > 0))
+            if (a_last < a_first)
             {
                 return toTextStream();
             }
@@ -1404,11 +1415,14 @@ namespace obmeno.pricefeed.Pelvodex
                 dataStreamBuf.Append((a_last - a_first + 1).ToString());
                 dataStreamBuf.Append("\n");
                 
-                for (Int32 i = Convert.ToInt32(a_first - firstSeq); i < _items.Count; ++i)
+                foreach (KeyValuePair<UInt32, TransItem> item in _items)
                 {
-
-                    dataStreamBuf.Append(_items[(UInt32)i].toTextStream());
-                    dataStreamBuf.Append("\n");
+                    // Selects items by sequence, as the ranged toByte does.
+                    if ((item.Key >= a_first) && (item.Key <= a_last))
+                    {
+                        dataStreamBuf.Append(item.Value.toTextStream());
+                        dataStreamBuf.Append("\n");
+                    }
                 }
                 dataStreamBuf.Append("Trans(end): Trans Last seq#: ");
                 dataStreamBuf.Append(lastSeq.ToString());
@@ -1622,9 +1636,9 @@ namespace obmeno.pricefeed.Pelvodex
                 stringBuilder.Append("[");
                 stringBuilder.Append(_index.ToString());
                 stringBuilder.Append("]");
-                // Prints only the characters after the first _encLength, and prints the size
-                // marker when the text is not longer than that.
-                if (_encLength < _textData.Length)
+                // Prints the first _encLength characters, and prints the size marker when the
+                // text is shorter than that.
+                if (_encLength <= _textData.Length)
                 {
                     int len;
 
@@ -1633,7 +1647,7 @@ namespace obmeno.pricefeed.Pelvodex
                     // The extra slot keeps the Append range inside the array bounds.
                     Array.Resize(ref strChar, strChar.Length + 1);
                     stringBuilder.Append(" ");
-                    stringBuilder.Append(strChar, Convert.ToInt32(_encLength), Convert.ToInt32(len - _encLength));
+                    stringBuilder.Append(strChar, 0, Convert.ToInt32(_encLength));
                 }
                 else
                 {
@@ -1711,9 +1725,9 @@ namespace obmeno.pricefeed.Pelvodex
         {
             if (a_obj is MText)
             {
-                textData.Clear();
-                // Clears this object's dictionary and then shares the other object's dictionary.
-                textData = ((MText)a_obj).textData;
+                // Copies the other object's lines into a new dictionary, so the two share the
+                // line objects but not the dictionary.
+                textData = new SortedDictionary<Int32, MKDText>(((MText)a_obj).textData);
             }
             else
             {
@@ -1735,11 +1749,15 @@ namespace obmeno.pricefeed.Pelvodex
 			
 			System.IO.MemoryStream memStrm = new System.IO.MemoryStream(a_body);
 			System.IO.BinaryReader binReader = new System.IO.BinaryReader(memStrm);
+			// Skips the 5 placeholder bytes that toByte writes ahead of the records.
+			binReader.ReadBytes(5);
 			// Reads records until the stream ends; PeekChar returns -1 at end of stream, and each
-			// record is a 3-byte header followed by encLength text bytes.
+			// record is a 5-byte length header and a 3-byte field header followed by encLength
+			// text bytes.
 			while (binReader.PeekChar() >= 0)
 			{
 				text = new MKDText();
+				binReader.ReadBytes(5);  // length header written by MKDText.toByte
 				Byte[] t_array = binReader.ReadBytes(3);
 			    text.encLength = t_array[0];
                 text.lineNum = t_array[1];           
@@ -1887,11 +1905,16 @@ namespace obmeno.pricefeed.Pelvodex
                     (String.Compare(tmpQuoString, MKDConst.QUOTE_INDI) != 0) &&
                     (String.Compare(tmpQuoString, MKDConst.ECHO_QUOTE_INDI) != 0))
                 {   // Not a QUOTE or LIST ECHO
-                    // Copies into a temporary array built from newString, so newString itself is
-                    // not changed.
-                    Array.Copy(MKDConst.LIST_NON_QUOTE, newString.ToString().ToCharArray(), MKDConst.LIST_NON_QUOTE.Length);
+                    // Copies the non-quote marker over the start of the current text, widening
+                    // it when it is shorter than the marker, and uses the result as the prefix.
+                    char[] prefixChars = newString.ToString().ToCharArray();
+                    if (prefixChars.Length < MKDConst.LIST_NON_QUOTE.Length)
+                    {
+                        Array.Resize(ref prefixChars, MKDConst.LIST_NON_QUOTE.Length);
+                    }
+                    Array.Copy(MKDConst.LIST_NON_QUOTE, prefixChars, MKDConst.LIST_NON_QUOTE.Length);
 
-                    String prefixString = newString.ToString() + " ";
+                    String prefixString = new string(prefixChars) + " ";
                     InChar = text.Value.textData.ToCharArray();
                     Array.Resize(ref InChar, InChar.Length+1);
                     newString = new StringBuilder(prefixString);
