@@ -126,8 +126,8 @@ namespace obmeno.ui
 		#endregion
 
 		/// <summary>
-		/// Runs after a load; every AccTypStruct row is re-stamped with the cached account type and
-		/// the BT amount type.
+		/// Runs after a load; only newly added AccTypStruct rows are stamped with the cached account
+		/// type and the BT amount type.
 		/// </summary>
 		private void datasetControl_DataSetOpenAfter(object sender, lib.ui.appform.UIDataSetControlDataSetEventArgs e)
 		{
@@ -145,8 +145,10 @@ namespace obmeno.ui
 			AmtType amtType = (AmtType)lib.util.DSCCache.getDsccEntry("AMTTYP").MapValue("BT");
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
-				// Overwrites the key on every row, so all rows end up tied to whatever account
-				// type is in the cache.
+				// Rows loaded from storage keep their own key; only added rows take the cached
+				// account type.
+				if (dt.Rows[i].RowState != DataRowState.Added)
+					continue;
 				dt.Rows[i]["accTypStruct_acc_typ"] = lib.ui.form.FormViewBase.CCache.get("acctype_acc_typ");
 				dt.Rows[i]["accTypStruct_amt_typ"] = amtType.Id;
 				dt.Rows[i]["accTypStruct_amt_typ_text"] = amtType.Text;
@@ -169,12 +171,11 @@ namespace obmeno.ui
 			object[] o = uiGrid_CashRatio.GetCheckedItems();
 			for (int i = 0; i < o.Length; i++)
 			{
-				// Remove takes rows out of the table outright, so no Deleted state is left for the
-				// save to send.
+				// Delete marks rows as Deleted, so the save sends the removal.
 				DataRow row = (DataRow)((DataRowView)o[i]).Row;
 				if (row != null)
 					{
-					dataset.Tables["AccTypStruct"].Rows.Remove(row);
+					row.Delete();
 				}
 			}
 		}
