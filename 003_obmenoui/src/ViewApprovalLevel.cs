@@ -75,6 +75,10 @@ namespace obmeno.ui
 			this.cbApproveAll.CheckedChanged += new System.EventHandler(this.cbApproveAll_CheckedChanged);
 			this.cbApproveAll.ThreeState = false;
 			this.UIGroupBox1.Controls.Add(this.cbApproveAll);
+			this.Controls.Add(this.btnAddLimit);
+			this.Controls.Add(this.btnDeleteLimit);
+			this.Controls.Add(this.UIGroupBox1);
+			this.Controls.Add(this.checkApprove);
 			((System.ComponentModel.ISupportInitialize)(this.checkApprove.DataSource)).EndInit();
 			this.UIGroupBox1.ResumeLayout(false);
 			this.UIGroupBox1.PerformLayout();
@@ -93,9 +97,10 @@ namespace obmeno.ui
 
 		private void btnAddLimit_Click(object sender, EventArgs e)
 		{
+			if (checkApprove.SelectedItem == null)
+				return;
 			DataRow row = dataset.Tables["AppLvlStruct"].NewRow();
-			// Needs an item to be selected in the list; if none is selected the cast fails before
-			// a row is added.
+			// Needs an item to be selected in the list; if none is selected no row is added.
 			row["apl_agg_id"] = ((DataRowView)checkApprove.SelectedItem).Row["agg_id"].ToString();
 			row["apl_desk"] = ((DataRowView)checkApprove.SelectedItem).Row["agg_descr"].ToString();
 			// Every structure row takes its level from the first row of the main table, so that
@@ -120,7 +125,7 @@ namespace obmeno.ui
 					DataRow[] rows = this.dataset.Tables["AppLvlStruct"].Select("apl_agg_id = '" + rRow["agg_id"].ToString().Replace("'", "''") + "'");
 					if (rows.Length > 0)
 					{
-						this.dataset.Tables["AppLvlStruct"].Rows.Remove(rows[0]);
+						rows[0].Delete();
 					}
 				}
 			}
@@ -141,9 +146,10 @@ namespace obmeno.ui
 		{
 			if (cbApproveAll.Checked)
 			{
-				// Select All first clears the table and then adds one row per list item, so no
+				// Select All first deletes the existing rows and then adds one row per list item, so no
 				// duplicates are left.
-				this.dataset.Tables["AppLvlStruct"].Rows.Clear();
+				foreach (DataRow oldRow in this.dataset.Tables["AppLvlStruct"].Select())
+					oldRow.Delete();
 				for (int i = 0; i < checkApprove.Items.Count; i++)
 				{
 					// A failure on one item is ignored so the remaining items are still processed.
@@ -174,7 +180,7 @@ namespace obmeno.ui
 						DataRow[] rows = this.dataset.Tables["AppLvlStruct"].Select("apl_agg_id = '" + rRow["agg_id"].ToString().Replace("'", "''") + "'");
 						if (rows.Length > 0)
 						{
-							this.dataset.Tables["AppLvlStruct"].Rows.Remove(rows[0]);
+							rows[0].Delete();
 						}
 					}
 					catch { }
