@@ -209,11 +209,12 @@ namespace obmeno.ui
                 viVA.StartUpdate("MARGIN");
                 viVA.Update("MGN_EXPORTED_DATETIME", Last.SysDate);
 
-                // The join to INVST and MARGIN and the row filter are added only for the Bank
-                // startup type.
+                // The join to INVST and MARGIN and the row filter are added for every startup
+                // type.
                 switch (prmType)
                 {
                     case ViewBankSecFundApproval.eStartupType.Bank:
+                    default:
                         viVA.statement+=", INVST";
                         viVA.statement+=", MARGIN";
                         // A row must have status S, the chosen cash type, the value date as
@@ -242,6 +243,7 @@ namespace obmeno.ui
                 switch (prmType)
                 {
                     case ViewBankSecFundApproval.eStartupType.Bank:
+                    default:
                         var vrOutSp = TheApp.brokerDB.AssembleDBValues(vrOutParam);
                         // The file id returned by the procedure ties the voucher rows to this
                         // export. Reading them in process_seq_no order fixes the line order in the
