@@ -66,9 +66,11 @@ namespace obmeno.ui
 
             if (this.source4BuySellSummary.Source != null)
             {
-                this.source4BuySellSummary.Source.Tables[this.source4BuySellSummary.MemberName.Trim()].Clear();
                 if (this.source4BuySellSummary.Source.Tables.Contains(this.source4BuySellSummary.MemberName.Trim()))
+                {
+                    this.source4BuySellSummary.Source.Tables[this.source4BuySellSummary.MemberName.Trim()].Clear();
                     this.source4BuySellSummary.Source.Tables.RemoveAt(this.source4BuySellSummary.Source.Tables.IndexOf(this.source4BuySellSummary.MemberName.Trim()));
+                }
             }
             if (this.source4StockSummary.Source != null)
             {
@@ -96,7 +98,7 @@ namespace obmeno.ui
             if (l_ds == null) 
                 return null;
 
-            l_dt = this.source4BuySellSummary.Source.Tables[this.source4BuySellSummary.MemberName.Trim()];
+            l_dt = l_ds.Tables[0];
 
             l_dt.TableName = this.source4BuySellSummary.MemberName.Trim();
 
