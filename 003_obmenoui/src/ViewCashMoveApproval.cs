@@ -52,6 +52,11 @@ namespace obmeno.ui
         {
             if (disposing)
             {
+                if (this.timer != null)
+                {
+                    this.timer.Stop();
+                    this.timer.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
