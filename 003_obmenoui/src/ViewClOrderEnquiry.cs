@@ -313,6 +313,9 @@ namespace obmeno.ui
 
 			this.reset();
 
+			if (cgp_RecentOrder.getRowIndex() >= mco_navTable.DefaultView.Count)
+				return;
+
 			System.Data.DataRow l_row = mco_navTable.DefaultView[cgp_RecentOrder.getRowIndex()].Row;
 
 			ParameterRow l_param = new ParameterRow();
