@@ -359,7 +359,7 @@ namespace obmeno.ui
 
                 // Each row gets a sequence number built from the current time plus a counter, for
                 // example ending 001, 002, so rows made in the same millisecond still differ.
-                l_newrow[Resources.FieldAlcSeqNb] = String.Format("GJR{0:hhhh}{0:mmmm}{0:ss}{0:nnn}{1:000}", System.DateTime.Now, ++l_seq);
+                l_newrow[Resources.FieldAlcSeqNb] = String.Format("GJR{0:HH}{0:mm}{0:ss}{0:fff}{1:000}", System.DateTime.Now, ++l_seq);
 
                 l_t.Rows.Add(l_newrow);
             }
