@@ -94,7 +94,7 @@ namespace obmeno.ui
 			btnConfirmClient_Click(this, e);
 			CaccMessageQueueServer x_server = ((CaccMessageQueueServer) ServerRegistry.TheInstance.find(typeof(CaccMessageQueueServer)));
 			// Several source accounts may be separated by ';', each moving the full amount.
-			string[] x_from_caccs			= txtFromCacc.TextString.Split(';');
+			string[] x_from_caccs			= txtFromCacc.TextString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			int i							= 0;
 			string x_ccy					= txtCurrency.TextString;
 			decimal x_amt					= txtAmount.decValue();
