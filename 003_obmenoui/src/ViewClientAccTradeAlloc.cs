@@ -221,7 +221,7 @@ namespace obmeno.ui
 			// ViewtoolStrip
 			// 
 			this.ViewtoolStrip.BackColor = System.Drawing.SystemColors.Control;
-			this.ViewtoolStrip.Font = new System.Drawing.Font("MS Sans Serif", 6.75F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.World, ((byte)(0)));
+			this.ViewtoolStrip.Font = new System.Drawing.Font("MS Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.ViewtoolStrip.ImageList = new System.Windows.Forms.ImageList();
 			this.ViewtoolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnSaveAlloc,
