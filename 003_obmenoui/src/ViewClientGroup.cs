@@ -123,9 +123,9 @@ namespace obmeno.ui
         private void gridLimit_FormattingRow(object sender, RowLoadEventArgs e)
         {
             GridEXRow l_r = e.Row as GridEXRow;
-            // Casts the cell straight to bool, so a null override flag throws; overridden limits
+            // An empty override flag counts as not set; overridden limits
             // are shown in pink.
-            if ((bool)l_r.Cells[ColOverrideFlag].Value == true)
+            if (object.Equals(l_r.Cells[ColOverrideFlag].Value, true))
             {
                 l_r.RowStyle = new GridEXFormatStyle();
                 l_r.RowStyle.BackColor = System.Drawing.Color.Pink;
