@@ -128,22 +128,22 @@ namespace obmeno.ui
 		{
 			ParameterRow l_param = new ParameterRow();
 
-			// Each filter value is sent with indicator "Y". This needs every combo to have a
-			// selection and the trade date to be set; otherwise the ToString and the cast throw.
-			l_param.add("@exch_code", cmbExch.SelectedValue.ToString());
+			// Each filter value is sent with indicator "Y"; a combo without a selection sends an
+			// empty value, which filters nothing.
+			l_param.add("@exch_code", Convert.ToString(cmbExch.SelectedValue));
 			l_param.add("@exch_code_ind", "Y");
 			l_param.add("@ord_no", txtOrdNo.Value);
 			l_param.add("@ord_no_ind", "Y");
-			l_param.add("@prod_code", cmbProduct.SelectedValue.ToString());
+			l_param.add("@prod_code", Convert.ToString(cmbProduct.SelectedValue));
 			l_param.add("@prod_code_ind", "Y");
 			// The trade date is sent as yyyyMMdd, e.g. 2024-10-04 becomes "20241004".
 			l_param.add("@eff_date", ((DateTime)txtTradedate.Value).ToString("yyyyMMdd"));
 			l_param.add("@eff_date_ind", "Y");
-			l_param.add("@ins_type", cmbCType.SelectedValue.ToString());
+			l_param.add("@ins_type", Convert.ToString(cmbCType.SelectedValue));
 			l_param.add("@ins_type_ind", "Y");
 			l_param.add("@cacc_code", txtCacc.Value);
 			l_param.add("@cacc_code_ind", "Y");
-			l_param.add("@ordType", cmbOrdType.SelectedValue.ToString());
+			l_param.add("@ordType", Convert.ToString(cmbOrdType.SelectedValue));
 			l_param.add("@ordType_ind","Y");
 
 			this.retrieve(mco_etdTradeTable, "mco_etdTradeTable", "retrieveByParam", l_param);
