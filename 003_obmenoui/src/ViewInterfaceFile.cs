@@ -127,14 +127,12 @@ namespace obmeno.ui
 				DateTime l_19000101 = new DateTime(1900, 1, 1);
 				foreach (DataRow l_row in l_ds.Tables["mst_product"].Rows)
 				{
-					// Days to maturity are the hours until delivery, added as seconds to
-					// 1900-01-01, with day-of-month minus one. For example, 48 hours gives
-					// 1900-01-01 00:00:48, day 1, so 0 days. The figure is only meaningful for
-					// small values.
+					// Days to maturity are the whole days from now until delivery. For example,
+					// 48 hours gives 2 days.
 					l_clientat += StringUtil.getString(l_row, "cacc_code") + " - "
 						+ StringUtil.getString(l_row, "prod_code") + " - "
 						+ StringUtil.getString(l_row, "trade_price") 
-						+ (l_prod.Length == 2 && l_19000101 != (DateTime)l_row["deliverydate"] && language.StartsWith("CH")?", Price will reach Maturity in "+(l_19000101.AddSeconds(3600*(((DateTime)l_row["deliverydate"])-l_dateTime).TotalHours).Day-1).ToString()+" days":"" )+ "; \n";
+						+ (l_prod.Length == 2 && l_19000101 != (DateTime)l_row["deliverydate"] && language.StartsWith("CH")?", Price will reach Maturity in "+((int)(((DateTime)l_row["deliverydate"])-l_dateTime).TotalDays).ToString()+" days":"" )+ "; \n";
 				}
 				this._log.add(LogLevel.ERROR, l_clientat);
 				l_result = l_ds.Tables["mst_product"];
