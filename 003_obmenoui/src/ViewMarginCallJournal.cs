@@ -483,7 +483,9 @@ namespace obmeno.ui
 			DataRow l_row = _clientAccManager.Tables[_clientAccDataSetName].NewRow();
 			// The selected row is copied into a new row of the client account table so the message
 			// gets a detached copy.
-			l_row.ItemArray = ((DataRow)this.mco_caccTable.Rows[gridCacc.CurrentRowIndex]).ItemArray;
+			GridEXRow l_currentRow = gridCacc.CurrentRow;
+			if (l_currentRow == null || l_currentRow.DataRowIndex < 0) return;
+			l_row.ItemArray = ((DataRow)this.mco_caccTable.Rows[l_currentRow.DataRowIndex]).ItemArray;
 
 			this.sendNotificationMessage(l_row["acc_mgr_email"] as NotificationMessage, l_row);
 		}
@@ -619,7 +621,7 @@ namespace obmeno.ui
 
 				l_dt.TableName = l_names[i];
 
-				if (l_colNames != null && _currentRetrievalMode != RetrievalMode.Header) l_dt.Columns.AddRange(l_weatherHeaderDt.Columns.Cast<DataColumn>().ToArray());
+				if (l_colNames != null && _currentRetrievalMode != RetrievalMode.Header) l_dt.Columns.AddRange(l_colNames.Select((n, k) => new DataColumn(n, l_weatherHeaderDt.Columns[k].DataType)).Where(c => !l_dt.Columns.Contains(c.ColumnName)).ToArray());
 
 				for (int j = 0; j < l_dt.Rows.Count; j++)
 				{
@@ -628,7 +630,7 @@ namespace obmeno.ui
 						// Rows whose uplift display is "0" get no header values copied in.
 						if (l_dt.Rows[j]["_dsply_req_mgn_uplt"].ToString().Equals("0")) continue;
 
-						if (_currentRetrievalMode != RetrievalMode.Header)
+						if (_currentRetrievalMode != RetrievalMode.Header && l_colNames != null)
 						{
 							for (int k = 0; k < l_colNames.Length; k++)
 							{
