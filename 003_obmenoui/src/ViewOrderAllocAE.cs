@@ -22,6 +22,10 @@ namespace obmeno.ui
     /// </summary>
     public class ViewOrderAllocAE : ViewOrderAlloc
     {
+        // fee defaults held while they are zeroed for a non-full-time client
+        private object m_defaultMiscPrincipal;
+        private object m_defaultMiscFee6;
+        private bool m_feeDefaultsSaved = false;
 
 
         public ViewOrderAllocAE() : base()
@@ -284,10 +288,22 @@ namespace obmeno.ui
                     l_table.Columns["AgreementAccess"].DefaultValue = l_row[ColAgreementAccess];
 
                 // Only the first cell of the query result is checked; a FALSE result zeros these
-                // two fee defaults for this and any later rows.
+                // two fee defaults until a row that is not FALSE restores them.
                 if (l_isFullTimeClient!= null && l_isFullTimeClient.Rows[0][0].ToString() == "FALSE") {
+                    if (!m_feeDefaultsSaved)
+                    {
+                        m_defaultMiscPrincipal = l_table.Columns["MiscPrincipal"].DefaultValue;
+                        m_defaultMiscFee6 = l_table.Columns["MiscFee6"].DefaultValue;
+                        m_feeDefaultsSaved = true;
+                    }
                     l_table.Columns["MiscPrincipal"].DefaultValue = 0;
                     l_table.Columns["MiscFee6"].DefaultValue = 0;
+                }
+                else if (m_feeDefaultsSaved)
+                {
+                    l_table.Columns["MiscPrincipal"].DefaultValue = m_defaultMiscPrincipal;
+                    l_table.Columns["MiscFee6"].DefaultValue = m_defaultMiscFee6;
+                    m_feeDefaultsSaved = false;
                 }
 
                 // Without positions, each row is saved immediately; the closing action in finally
