@@ -125,7 +125,7 @@ namespace obmeno.ui
                     // into the filter as decimal text, so the match is exact.
                     l_rows = l_order_alloc.Select(COL_BS + "=\'" + Convert.toString(ldrv_row[COL_BS]) + "\' AND " +
                                                         COL_STOCK_LOCAL_CODE + "=\'" + Convert.toString(ldrv_row[COL_STOCK_LOCAL_CODE]) + "\' AND " +
-                                                        COL_ORDER_SHARE_PRICE + "=" + Convert.toDecimal(ldrv_row[COL_AVG_PRICE]) + "");
+                                                        COL_ORDER_SHARE_PRICE + "=" + Convert.toDecimal(ldrv_row[COL_AVG_PRICE]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
 
                     for (int l_idx = 0; l_idx < l_rows.Length; l_idx++)
                     {
@@ -312,7 +312,7 @@ namespace obmeno.ui
 		{
 			try
 			{
-				DataTable l_tbl = DS_OrderAllocBatch.This.TableSchema.Tables[DS_OrderAllocBatch.TABLE_T_ALLOC_TRADES];
+				DataTable l_tbl = this.source4Alloc.Source.Tables[DS_OrderAllocBatch.TABLE_T_ALLOC];
 				DataRow[] l_rows;
 				int l_idx = 0, l_ack = 0;
 				decimal l_nominal_qty = 0;
@@ -324,7 +324,7 @@ namespace obmeno.ui
 				l_nominal_qty = Convert.toDecimal(((DataRowView)e.Row.DataRow)[COL_NOMINAL_QTY]);
 				l_rows = l_tbl.Select(COL_BS + "=\'" + Convert.toString(((DataRowView)e.Row.DataRow)[COL_BS]) + "\' AND " +
                                         COL_STOCK_ID + "=\'" + Convert.toString(((DataRowView)e.Row.DataRow)[COL_STOCK_ID]) + "\' AND " +
-										COL_ORDER_SHARE_PRICE + "=" + Convert.toDecimal(((DataRowView)e.Row.DataRow)[COL_AVG_PRICE]) + "");
+										COL_ORDER_SHARE_PRICE + "=" + Convert.toDecimal(((DataRowView)e.Row.DataRow)[COL_AVG_PRICE]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
 				for(l_idx = 0; l_idx < l_rows.Length; l_idx++)
 				{
 					if(l_nominal_qty <= 0)
