@@ -153,10 +153,11 @@ namespace obmeno.ui
         {
             DataTable l_tbl = DS_OrderAlloc.This.TableSchema.Tables[DS_OrderAlloc.TABLE_T_ORDER_ALLOC];
             DataRow l_row;
+            this.gridOrder.MoveFirst();
             for (int idx = 0; idx < this.gridOrder.GetRows().Length; idx++)
             {
-                // The row is read from CurrentRow, and MoveNext below walks the cursor, so the
-                // loop depends on the cursor starting on the first grid row.
+                // The row is read from CurrentRow, and MoveNext below walks the cursor on from
+                // the first grid row.
                 DataRow la_row = ((DataRowView)this.gridOrder.CurrentRow.DataRow).Row;
                 if (la_row.RowState != DataRowState.Unchanged)
                 {
