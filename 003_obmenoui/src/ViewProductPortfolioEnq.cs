@@ -97,6 +97,7 @@ namespace obmeno.ui
 						if (x_product != null)
 						{
 							setProduct(x_row.getString("trade_msg_id"), x_row);
+							PriceFeedManager.TheInstance.getQuoteReceiver(x_config_entry.PriceSource).MessageReceived -= quoteReceiver_MessageReceived;
 							PriceFeedManager.TheInstance.getQuoteReceiver(x_config_entry.PriceSource).MessageReceived += quoteReceiver_MessageReceived;
 						}
 					}
@@ -278,6 +279,7 @@ namespace obmeno.ui
 
 			dataset.setPagination(0, false);
 			dataset.setDataSource("SelectProdByFilter", x_condition);
+			dataset.AfterFill -= new EventHandler(dataset_AfterFill);
 			dataset.AfterFill += new EventHandler(dataset_AfterFill);
 			dataset.fill(this.dataset.Table);
 		}
