@@ -57,8 +57,8 @@ namespace obmeno.ui.client
 				DataRow[] rows = lobjCacheDS.Tables[MTSCachedDataTableIdentifier.CASH_MOVE_TIME].Select(@"CorpId='" + outsrcCode + @"'");
 				foreach (DataRow crow in rows)
 				{
-					row[HIDEN_NAME] = (DateTime.Now.CompareTo(lobjDefaultTime) >= 0 ? DateTime.Now.ToString("yyyy-MM-dd ") : DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd ")) + crow["c1"];
-					if (Convert.ToBoolean(row[HIDEN_NAME])) 
+					row[HIDEN_NAME] = (DateTime.Now.TimeOfDay.CompareTo(lobjDefaultTime.TimeOfDay) >= 0 ? DateTime.Now.ToString("yyyy-MM-dd ") : DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd ")) + crow["c1"];
+					if (DateTime.Now.CompareTo(Convert.ToDateTime(row[HIDEN_NAME])) >= 0) 
 					{
 						row[HIDEN_NAME] = @"N/A";
 					}
