@@ -105,7 +105,7 @@ namespace obmeno.ui.client
                 // 80.
                 if (this._reverseMarginRatio)
                 {
-                    if (num2 != 0x7fffffffffffffffL)
+                    if (num2 != -9223372036854775808L)
                     {
                         num3 = num2;
                     }
@@ -192,7 +192,7 @@ namespace obmeno.ui.client
                 {
                     mu.UIMessageBox("明细阈值不能小于追保阈值！", "证券统一交易系统(SECM Trader)", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (num3 < num5)
+                else if ((num3 < num5) && (num5 != 0x7fffffffffffffffL))
                 {
                     mu.UIMessageBox("最差初始保证金比水位值不能小于保证金比例水位值！", "证券统一交易系统(SECM Trader)", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -254,6 +254,7 @@ namespace obmeno.ui.client
 
         private void InitializeComponent()
         {
+            this.dsSetting = new DSMarginCallJournalSetting();
             this.uiLabel1 = new UILabel();
             this.txtShowRatio = new UINumericTextBox();
             this.uiLabel2 = new UILabel();
@@ -613,7 +614,7 @@ namespace obmeno.ui.client
                 {
                     this.uiNumericTextBox1.Text = "";
                 }
-                if (num2 != -9223372036854775808L)
+                if ((num2 != -9223372036854775808L) && !(this._reverseMarginRatio && (num2 == 0x7fffffffffffffffL)))
                 {
                     this.uiNumericTextBox2.Text = ((double)num2).ToString();
                 }
