@@ -65,7 +65,8 @@ namespace obmeno.ui.client
                         _toMV = Convert.ToInt64(this.txtToMV.Text);
                     else
                         _toMV = long.MaxValue;
-                    _toMV = mu.Safe_Int64(mu.scaleValue(this.txtToMV.Text, 8));
+                    if (this.txtToMV.Text != "")
+                        _toMV = mu.Safe_Int64(mu.scaleValue(this.txtToMV.Text, 8));
 
                     _alert = Convert.ToDouble(this.txtAlertPercentage.Text);
                 }
@@ -225,12 +226,12 @@ namespace obmeno.ui.client
                     Int64 _max = this.dsSetting.product_position_summary_setting[0].TO_MV;
 
                     if (_min != Int64.MinValue && _min != Int64.MaxValue && _min != long.MaxValue)
-                        txtFromMV.Text = _min.ToString();
+                        txtFromMV.Text = (_min / 100000000M).ToString();
                     else
                         txtFromMV.Text = "";
                     
                     if (_max != Int64.MinValue && _max != Int64.MaxValue && _max != long.MaxValue)
-                        txtToMV.Text = _max.ToString();
+                        txtToMV.Text = (_max / 100000000M).ToString();
                     else
                         txtToMV.Text = "";
                 }
