@@ -21,6 +21,7 @@ namespace obmeno.ui.client
 
         public WELREVIAViewOrderInputVELTEVELMulti()
         {
+            this.InitializeComponent();
             // The view name is set here only when Define.CSDEBUG is on.
             if (Define.CSDEBUG)
             {
@@ -46,6 +47,8 @@ namespace obmeno.ui.client
             this.txtNum.Size = new Size(0x58, 0x18);
             this.txtNum.parentControl = this;
             this.txtNum.Validating += new CancelEventHandler(this.txtNum_Validating);
+            base.Controls.Add(this.txtNum);
+            base.Controls.Add(this.uiLabel8);
             base.Name = "WELREVIAViewOrderInputVELTEVELMulti";
             base.Size = new Size(0x190, 0x144);
             base.ResumeLayout(false);
