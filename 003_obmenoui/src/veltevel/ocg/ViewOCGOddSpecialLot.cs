@@ -99,11 +99,12 @@ namespace obmeno.ui.veltevel.ocg
 
 			OCGSpecialHandlingInstruction l_msg = new OCGSpecialHandlingInstruction(l_info);
 
+			ConnectionInfo l_conn_info = null;
 			try
 			{
 				// The connection comes from the OAPI pool rather than a per-exchange pool, with
 				// the same one-minute acquire wait.
-				ConnectionInfo l_conn_info = app.getVELTEVEL().getOAPI().getConnectionPool().aquire(Consts.c_interactive,1000*60);  
+				l_conn_info = app.getVELTEVEL().getOAPI().getConnectionPool().aquire(Consts.c_interactive,1000*60);  
 				// Only the session id is stamped here. No MOUSEID is set, unlike on the BSS
 				// screen.
 				l_msg.setField (OAPI.SESSION_ID, l_conn_info.SessionId);
@@ -117,6 +118,11 @@ namespace obmeno.ui.veltevel.ocg
 				// Any failure, from acquire through send, is passed on with the info and the
 				// message.
 				handleSaveError(l_info, l_msg, ex );
+			}
+			finally
+			{
+				if ( l_conn_info != null )
+					app.getVELTEVEL().getOAPI().getConnectionPool().release(l_conn_info);
 			}
 		}
 		#endregion
