@@ -76,6 +76,12 @@ namespace obmeno.ui.view
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing && this.timer != null)
+      {
+        this.timer.Stop();
+        this.timer.Tick -= this.timer_Tick;
+        this.timer.Dispose();
+      }
       if (disposing && (components != null))
       {
         components.Dispose();
