@@ -55,7 +55,7 @@ namespace obmeno.ui.view
       DataTable _tb;
       // Scans every row already loaded on the page for the same currency; a currency held in the
       // database but not loaded is not seen here.
-      IEnumerable<DataRow> _rows = this.getPage().getData().Table.Select().AsEnumerable().Where(row => row.Field<string>(ApplicationConstants.C_CCY) == ((string)_dr[ApplicationConstants.C_CCY]));
+      IEnumerable<DataRow> _rows = this.getPage().getData().Table.Select().AsEnumerable().Where(row => row.Field<string>(ApplicationConstants.C_CCY) == _dr.Field<string>(ApplicationConstants.C_CCY));
       // CopyToDataTable throws on an empty sequence, so an empty table stands in when nothing
       // matches.
       _tb = _rows.Any() ? _rows.CopyToDataTable() : new DataTable();
