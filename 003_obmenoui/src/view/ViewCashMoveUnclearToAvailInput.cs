@@ -57,9 +57,16 @@ namespace obmeno.ui.view
         e.Cancel();
         return;
       }
-      // Compares the typed text against the current cap; text that is not a number throws here
-      // instead of cancelling.
-      if (Convert.ToDecimal(txtMovementAmount.Text) > Convert.ToDecimal(txtMovementAmount.NumericMaxValue))
+      // Compares the typed text against the current cap; text that is not a number cancels with
+      // a message.
+      decimal _amount;
+      if (!decimal.TryParse(txtMovementAmount.Text, out _amount))
+      {
+        this.MessageBox("Amount to be moved is not a valid number");
+        e.Cancel();
+        return;
+      }
+      if (_amount > Convert.ToDecimal(txtMovementAmount.NumericMaxValue))
       {
         this.MessageBox("Amount to be moved can't more then max amount");
         e.Cancel();
