@@ -170,7 +170,7 @@ namespace obmeno.ui.view
             public static readonly string ACTIVE_NFE_3 = "ACTIVE_NFE_3";
             public static readonly string ACTIVE_NFE_4 = "ACTIVE_NFE_4";
             public static readonly string PASSIVE_NFE_1 = "PASSIVE_NFE_1";
-            public static readonly string PASSIVE_NFE_2 = "PACTIVE_NFE_2";
+            public static readonly string PASSIVE_NFE_2 = "PASSIVE_NFE_2";
 
         }
 
