@@ -38,14 +38,14 @@ namespace obmeno.ui.view
 
         public class EntitySubType {
 
-            public static string FI_1 = "FI_1t";
+            public static string FI_1 = "FI_1";
             public static string FI_2 = "FI_2";
             public static string ACTIVE_NFE_1 = "ACTIVE_NFE_1";
             public static string ACTIVE_NFE_2 = "ACTIVE_NFE_2";
             public static string ACTIVE_NFE_3 = "ACTIVE_NFE_3";
             public static string ACTIVE_NFE_4 = "ACTIVE_NFE_4";
             public static string PASSIVE_NFE_1 = "PASSIVE_NFE_1";
-            public static string PASSIVE_NFE_2 = "PACTIVE_NFE_2";
+            public static string PASSIVE_NFE_2 = "PASSIVE_NFE_2";
         }
 
         public ViewCRSRegisterInput()
