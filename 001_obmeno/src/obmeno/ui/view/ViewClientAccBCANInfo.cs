@@ -47,16 +47,16 @@ namespace obmeno.ui.view
         {
             // ToString is called on the cell value without a null check, and the value is read
             // again for each comparison.
-            if (gridData.GetValue(KEY_FIELD_NAME_1).ToString() == "I")
+            if (e.Row.Cells[KEY_FIELD_NAME_1].Value.ToString() == "I")
             {
-                gridData.SetValue(KEY_FIELD_NAME_1, "个人");
+                e.Row.Cells[KEY_FIELD_NAME_1].Value = "个人";
             }
-            else if (gridData.GetValue(KEY_FIELD_NAME_1).ToString() == "C")
+            else if (e.Row.Cells[KEY_FIELD_NAME_1].Value.ToString() == "C")
             {
-                gridData.SetValue(KEY_FIELD_NAME_1, "公司");
+                e.Row.Cells[KEY_FIELD_NAME_1].Value = "公司";
             }
             else
-                gridData.SetValue(KEY_FIELD_NAME_1, gridData.GetValue(KEY_FIELD_NAME_1));
+                e.Row.Cells[KEY_FIELD_NAME_1].Value = e.Row.Cells[KEY_FIELD_NAME_1].Value;
         }
 
         //用于给窗体传值来在grid控件里添加data
@@ -70,6 +70,7 @@ namespace obmeno.ui.view
 
         public void clearAllRows()
         {
+            gridData.SelectAll();
             gridData.DeleteSelected();
         }
 
