@@ -41,6 +41,8 @@ namespace obmeno.ui
 			
 			// Both timers start disabled. They are enabled only once history has loaded and the
 			// minute alignment is known.
+			chartTimer.SynchronizingObject = this;
+			compensateTimer.SynchronizingObject = this;
 			chartTimer.Elapsed += new ElapsedEventHandler(chartTimerEvent);
 			chartTimer.Interval = 60000;	// Every 60 seconds
 			chartTimer.Enabled = false;
