@@ -14,11 +14,15 @@ namespace obmeno.exception
 	[Serializable()]
     public class MIDENOExceedPwdResetSTException : AppException
     {
+        public MIDENOExceedPwdResetSTException() {}
+
+        protected MIDENOExceedPwdResetSTException(SerializationInfo info, StreamingContext context) : base(info, context) {}
+
         /// <summary>
         /// Handles 'GetObjectData' - 明示的なシリアル化を行う場合
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void GetObjectData(SerializationInfo info, StreamingContext context){}
+        public override void GetObjectData(SerializationInfo info, StreamingContext context){ base.GetObjectData(info, context); }
 		
 		/// <summary>
 		/// 获取本地化异常消息    
