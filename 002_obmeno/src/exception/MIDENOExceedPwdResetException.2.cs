@@ -14,11 +14,20 @@ namespace obmeno.exception
     {
         #region operations
 
+        public MIDENOExceedPwdResetException()
+        {
+        }
+
+        protected MIDENOExceedPwdResetException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+
         /// <summary>
-        /// Adds nothing to info, so serializing this exception carries none of its state.
+        /// Writes the base exception's state into info.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+            base.GetObjectData(info, context);
         }
 
         public override string getLocalizedExceptionMessage(string a_language)
