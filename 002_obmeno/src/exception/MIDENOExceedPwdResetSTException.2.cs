@@ -14,11 +14,20 @@ namespace obmeno.exception
     {
         #region operations
 
+        public MIDENOExceedPwdResetSTException()
+        {
+        }
+
+        protected MIDENOExceedPwdResetSTException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+
         /// <summary>
-        /// Writes nothing into info, so a serialized copy holds none of this exception's state.
+        /// Writes the base exception's state into info.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+            base.GetObjectData(info, context);
         }
 
         public override string getLocalizedExceptionMessage(string a_language)
