@@ -213,8 +213,8 @@ namespace obmeno.pricefeed.Pelvodex {
             this.setMsgCode((byte) MsgCode.LCHART_S);
 
             // Each entry takes five bytes: a four-byte index and a one-byte value. For example,
-            // three entries give 8 + 15 = 23 bytes.
-            int nLength = (8 + (msgCount * 5));
+            // three entries give 5 + 15 = 20 bytes.
+            int nLength = (5 + (msgCount * 5));
             msgBody = new byte[nLength];
 
             int offset = 0;
