@@ -201,8 +201,8 @@ namespace obmeno.pricefeed.Pelvodex {
             this.setMsgCode((byte) MsgCode.LCHART_V);
 
             // Each entry takes eight bytes: a four-byte index and a four-byte value. For example,
-            // two entries give 8 + 16 = 24 bytes.
-            int nLength = (8 + (msgCount * 8));
+            // two entries give 5 + 16 = 21 bytes.
+            int nLength = (5 + (msgCount * 8));
             msgBody = new byte[nLength];
 
             int offset = 0;
