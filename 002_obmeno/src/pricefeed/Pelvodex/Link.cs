@@ -207,8 +207,8 @@ namespace obmeno.pricefeed.Pelvodex
             this.setMsgCode((byte)MsgCode.LINK);
 
             // Each entry takes 12 bytes: a four-byte key and an eight-byte value. For example, two
-            // entries give 15 + 24 = 39 bytes.
-            int nLength = (15 + (msgCount * 12));
+            // entries give 5 + 24 = 29 bytes.
+            int nLength = (5 + (msgCount * 12));
             msgBody = new byte[nLength];
 
             int offset = 0;
