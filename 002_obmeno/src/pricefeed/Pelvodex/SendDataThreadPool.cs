@@ -148,8 +148,8 @@ namespace obmeno.pricefeed.Pelvodex
 			{
 				if ( l_runnable.getThreadState == System.Threading.ThreadState.WaitSleepJoin )
 				{
-					// Empty lists wake a waiting worker with nothing to process, and it then goes
-					// back to the idle queue.
+					// Empty lists wake a waiting worker with nothing to process, and it then stays
+					// in the idle queue.
 					l_runnable.run( new List<Object>(), new List<Queue>() );
 				}
 			}
@@ -160,7 +160,12 @@ namespace obmeno.pricefeed.Pelvodex
 		{
 			lock(LockObj)
 			{
-				this.threads.Enqueue(a_runnable);
+				// A worker that stopProcess wakes while idle is already in the idle queue and stays
+				// there once.
+				if ( !this.threads.Contains(a_runnable) )
+				{
+					this.threads.Enqueue(a_runnable);
+				}
 
 				if ( !this.threadList.Contains(a_runnable) )
 				{
@@ -226,6 +231,12 @@ namespace obmeno.pricefeed.Pelvodex
 
 			lock(LockObj)
 			{
+				// A stopped pool takes no more data.
+				if ( !this.isRunning )
+				{
+					return false;
+				}
+
 				if ( this.processingSortKeys.Contains(a_sortkey) )
 				{
 					l_keyQueue = (Queue) this.processingSortKeys[a_sortkey];
@@ -278,7 +289,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 			lock(LockObj)
 			{
-				if ( a_data_list.Count != a_sortkey_list.Count )
+				if ( !this.isRunning || a_data_list.Count != a_sortkey_list.Count )
 				{
 					return false;
 				}
