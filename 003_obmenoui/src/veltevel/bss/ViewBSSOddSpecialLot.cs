@@ -84,11 +84,12 @@ namespace obmeno.ui.veltevel.bss
 			// when acquiring a connection fails.
 			BSSSpecialHandlingInstruction l_msg = new BSSSpecialHandlingInstruction( l_info );
 
+			ConnectionInfo l_conn_info = null;
 			try
 			{
 				// Waits up to 1000*60 = 60,000 ms, one minute, for an interactive connection from
 				// the pool of this order's exchange.
-				ConnectionInfo l_conn_info = app.getBSS(l_info.Exchange).getConnectionPool().aquire(Consts.c_interactive,1000*60);  
+				l_conn_info = app.getBSS(l_info.Exchange).getConnectionPool().aquire(Consts.c_interactive,1000*60);  
 				// Stamps the message with the acquired connection's session id.
 				l_msg.setField( BSS.SESSIONID, l_conn_info.SessionId);
 				// A new GUID is generated on every save, so each message carries its own MOUSEID.
@@ -105,6 +106,11 @@ namespace obmeno.ui.veltevel.bss
 				// A failure in acquire, setField or sendMessage lands here, together with the info
 				// and the message.
 				handleSaveError ( l_info, l_msg, ex );
+			}
+			finally
+			{
+				if ( l_conn_info != null )
+					app.getBSS(l_info.Exchange).getConnectionPool().release(l_conn_info);
 			}
 		}
 
