@@ -78,9 +78,10 @@ namespace obmeno.ui.veltevel.bss
 
 			// Logged before the try, so the message is recorded even when the send fails.
 			debugOut("l_msg::{0}\n", l_msg);
+			ConnectionInfo l_conn_info = null;
 			try
 			{
-				ConnectionInfo l_conn_info = app.getBSS(l_info.Exchange).getConnectionPool().aquire(Consts.c_interactive,1000*60);  
+				l_conn_info = app.getBSS(l_info.Exchange).getConnectionPool().aquire(Consts.c_interactive,1000*60);  
 				// The user and password typed on this screen, trimmed of surrounding spaces, are
 				// set on the pooled connection. USERID then takes the same trimmed value.
 				l_conn_info.User = txtUser.Text.Trim();
@@ -99,6 +100,11 @@ namespace obmeno.ui.veltevel.bss
 			catch ( Exception ex )
 			{
 				handleSaveError(l_info, l_msg, ex );
+			}
+			finally
+			{
+				if ( l_conn_info != null )
+					app.getBSS(l_info.Exchange).getConnectionPool().release(l_conn_info);
 			}
 		}
 		private void debugOut(object a_msg, params object[] a_param)
