@@ -307,6 +307,7 @@ namespace obmeno.ui
             // 
             // viewIPOApp
             // 
+            this.Controls.Add(this.tableLayoutPanel2);
             this.Name = "viewIPOApp";
             this.Size = new System.Drawing.Size(1328, 512);
             this.Load += new System.EventHandler(this.viewIPOApp_Load);
