@@ -261,6 +261,7 @@ namespace obmeno.ui.sp
 
         override protected void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
 
