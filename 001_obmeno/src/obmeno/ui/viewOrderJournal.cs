@@ -1659,6 +1659,14 @@ namespace obmeno.ui
 		}
 		
 		
+		// The order summary that the context menu items show: order number, side, product, price and qty
+		private static string orderSummary(DataRow row)
+		{
+			return row["order_no"] + " " + ClientInfo.msg("Lookup.B/S." + row["bs_flag"]) + " " + row["product_code"]
+				+ " " + ClientInfo.msg("Price") + " " + Library.toDecimal(row["price"]).ToString("0.######")
+				+ " " + ClientInfo.msg("Qty") + " " + Library.toDecimal(row["qty"]).ToString("#,##0.######");
+		}
+
 		/// <summary>
 		/// Rebuilds the context menu each time it opens. Every item is first disabled and its text
 		/// reset, so labels from a previous selection never pile up. With one row selected, each
@@ -1680,17 +1688,9 @@ namespace obmeno.ui
 					{
 						mnuEnquireOrder.Enabled = selectedRows.Count > 0;
 						mnuEnquireOrder.resetText();
-						if (selectedRows.Count == 1)
+						if (selectedRows.Count > 0)
 						{
-							DataRow enqRow = (DataRow)selectedRows[0];
-							string enqText = enqRow["order_no"] + " " + ClientInfo.msg("Lookup.B/S." + enqRow["bs_flag"]) + " " + enqRow["product_code"]
-								+ " " + ClientInfo.msg("Price") + " " + Library.toDecimal(enqRow["price"]).ToString("0.######")
-								+ " " + ClientInfo.msg("Qty") + " " + Library.toDecimal(enqRow["qty"]).ToString("#,##0.######");
-							mnuEnquireOrder.Text = mnuEnquireOrder.Text + " " + enqText + mnuEnquireOrder.shortcutKeyText;
-						}
-						else if (selectedRows.Count > 1)
-						{
-							mnuEnquireOrder.Text = mnuEnquireOrder.Text + "..." + mnuEnquireOrder.shortcutKeyText;
+							mnuEnquireOrder.Text = mnuEnquireOrder.Text + (selectedRows.Count == 1 ? " " + orderSummary((DataRow)selectedRows[0]) : "...") + mnuEnquireOrder.shortcutKeyText;
 						}
 					}
 					return;
@@ -1725,9 +1725,7 @@ namespace obmeno.ui
 					{
 						DataRow row = (DataRow)selectedRows[0];
 						
-						string sText = row["order_no"] + " " + ClientInfo.msg("Lookup.B/S." + row["bs_flag"]) + " " + row["product_code"]
-							+ " " + ClientInfo.msg("Price") + " " + Library.toDecimal(row["price"]).ToString("0.######")
-							+ " " + ClientInfo.msg("Qty") + " " + Library.toDecimal(row["qty"]).ToString("#,##0.######");
+						string sText = orderSummary(row);
 						
 						mnuAckOrder.Text = mnuAckOrder.Text + " " + sText + mnuAckOrder.shortcutKeyText;
 						mnuCancelOrder.Text = mnuCancelOrder.Text + " " + sText + mnuCancelOrder.shortcutKeyText;
