@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The per-client screens (003_obmenoui/src/client), opened from the main form's function list.</summary>
+	/// <summary>The per-client screens (src/obmeno/ui/client), opened from the main form's function list.</summary>
 	public class ClientScreensTests
 	{
 		/// <summary>Screens whose code came with empty bodies: they open from their function and carry its code.</summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The core of 002_obmeno: the Pelvodex feed's message parts read back what they write.</summary>
+	/// <summary>The core: Pelvodex feed's message parts read back what they write.</summary>
 	public class CoreTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens brought in by the sweep of ui/view, ui/veltevel/bss, ui/sfull, ui/veltevel/pns and 003_obmenoui/src.</summary>
+	/// <summary>Screens brought in by the sweep of ui/view, ui/veltevel/bss, ui/sfull, ui/veltevel/pns and src/obmeno/ui.</summary>
 	public class SweepCTests
 	{
 		private static T field<T>(object a_view, string a_name)

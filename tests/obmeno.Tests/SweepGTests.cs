@@ -6,7 +6,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens brought in by the third sweep of 003_obmenoui (sweepG), opened over the back-end stand-in.</summary>
+	/// <summary>Screens brought in by the third sweep of the screens of the third part, opened over the back-end stand-in.</summary>
 	public class SweepGTests
 	{
 		private static T field<T>(object a_view, string a_name)
