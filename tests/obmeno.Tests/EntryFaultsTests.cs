@@ -88,7 +88,7 @@ namespace obmeno.Tests
 			{
 				ViewSPOptionMaster l_view = Assert.IsType<ViewSPOptionMaster>(l_form.view);
 				l_form.Show();
-				Timer l_user = SPWorkTests.answerDialog(typeof(ViewSPSelectProduct), delegate (UIForm a_dialog)
+				Timer l_user = SPOptionLadderAndDepthTests.answerDialog(typeof(ViewSPSelectProduct), delegate (UIForm a_dialog)
 				{
 					TreeView l_tree = (TreeView)a_dialog.view.Controls.Find("tree", true)[0];
 					TreeNode l_exchange = l_tree.Nodes.Cast<TreeNode>().Single(n => ((ProductTreeNode)n).exchange == "HKF");

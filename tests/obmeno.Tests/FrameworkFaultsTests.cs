@@ -119,12 +119,12 @@ namespace obmeno.Tests
 				lib.ui.control.UIGrid l_grid = ((lib.ui.appform.UIViewCcy)l_form.view).gridCcy;
 				DataTable l_table = ((lib.ui.appform.UIViewCcy)l_form.view).datasetControl.DataTable;
 				DataGridViewRow l_usd = l_grid.Rows.Cast<DataGridViewRow>().First(r => "USD".Equals(r.Cells["ccy"].Value));
-				GridFaults2Tests.click(l_grid, l_usd.Cells["rate"].ColumnIndex, l_usd.Index);
+				GridTableRowAndDecimalsTests.click(l_grid, l_usd.Cells["rate"].ColumnIndex, l_usd.Index);
 				typeIntoCell(l_grid, "rate", "7.77");
 				Assert.Equal(7.77m, Library.toDecimal(((DataRowView)l_usd.DataBoundItem)["rate"]));
 
 				// a click on the last row, F2 puts its cell into edit: Down goes to the edit box
-				GridFaults2Tests.click(l_grid, 0, l_grid.Rows.Count - 1);
+				GridTableRowAndDecimalsTests.click(l_grid, 0, l_grid.Rows.Count - 1);
 				int l_count = l_table.Rows.Count;
 				pressKey(l_grid, Keys.F2);
 				pressKey(l_grid.EditingControl, Keys.Down);

@@ -15,7 +15,7 @@ namespace obmeno.Tests
 		private static void pickAndClick(UIFunctionForm a_form, string a_code, string a_task)
 		{
 			DataGridView l_grid = ((UIViewCcy)a_form.view).gridCcy;
-			GridFaults2Tests.click(l_grid, 0, l_grid.Rows.Cast<DataGridViewRow>().First(r => a_code.Equals(r.Cells["ccy"].Value)).Index);
+			GridTableRowAndDecimalsTests.click(l_grid, 0, l_grid.Rows.Cast<DataGridViewRow>().First(r => a_code.Equals(r.Cells["ccy"].Value)).Index);
 			a_form.toolBar.Items.Cast<ToolStripItem>().First(i => i.Text == a_task).PerformClick();
 			Application.DoEvents();
 		}

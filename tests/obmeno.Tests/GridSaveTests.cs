@@ -20,7 +20,7 @@ namespace obmeno.Tests
 				UIViewCodeTables l_view = (UIViewCodeTables)l_form.view;
 				DataGridView l_grid = l_view.gridCodes;
 				l_view.comboTableType.SelectedItem = "IDB_ROLE_OLR";
-				GridFaults2Tests.click(l_grid, 1, 0);
+				GridTableRowAndDecimalsTests.click(l_grid, 1, 0);
 				FrameworkFaultsTests.pressKey(l_grid, Keys.Insert);
 				FrameworkFaultsTests.typeIntoCell(l_grid, "code", "TR");
 				l_grid.CurrentCell = l_grid.CurrentRow.Cells["description"];

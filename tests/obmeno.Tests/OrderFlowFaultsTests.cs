@@ -101,7 +101,7 @@ namespace obmeno.Tests
 				box(l_form, "txtCacc", "C0002");
 				DataTable l_trades = (DataTable)FrameworkFaultsTests.field(l_form.view, "tableTrades");
 				Assert.Empty(l_trades.Select("trade_id = 'T000001'"));
-				Timer l_user = SPWorkTests.answerDialog(typeof(ViewClientAccTradeAllocTo), delegate (UIForm a_dialog)
+				Timer l_user = SPOptionLadderAndDepthTests.answerDialog(typeof(ViewClientAccTradeAllocTo), delegate (UIForm a_dialog)
 				{
 					a_dialog.view.Controls.Find("txtClientAcc", true)[0].Text = "C0001";
 					((Button)a_dialog.view.Controls.Find("btnOK", true)[0]).PerformClick();
@@ -134,7 +134,7 @@ namespace obmeno.Tests
 				l_grid.CurrentCell = l_grid.Rows.Cast<DataGridViewRow>().Single(r => l_no.Equals(((DataRowView)r.DataBoundItem)["order_no"])).Cells[0];
 				string l_reason = null;
 				int l_limits = 0;
-				Timer l_user = SPWorkTests.answerDialog(typeof(ViewOrderApproval), delegate (UIForm a_dialog)
+				Timer l_user = SPOptionLadderAndDepthTests.answerDialog(typeof(ViewOrderApproval), delegate (UIForm a_dialog)
 				{
 					l_reason = a_dialog.view.Controls.Find("uiTextBox6", true)[0].Text;
 					l_limits = ((DataTable)FrameworkFaultsTests.field(a_dialog.view, "tableLimits")).Select("name = 'Cash'").Length;

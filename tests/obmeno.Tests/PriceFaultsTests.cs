@@ -67,10 +67,10 @@ namespace obmeno.Tests
 			{
 				ViewSPPriceQuoteList l_view = (ViewSPPriceQuoteList)l_form.view;
 				string l_picked = null;
-				Timer l_user = SPWorkTests.answerDialog(typeof(ViewSPSelectProductInput), delegate (UIForm a_input)
+				Timer l_user = SPOptionLadderAndDepthTests.answerDialog(typeof(ViewSPSelectProductInput), delegate (UIForm a_input)
 				{
 					Button l_show = (Button)a_input.view.Controls.Find("btnShowTree", true)[0];
-					Timer l_tree_user = SPWorkTests.answerDialog(typeof(ViewSPSelectProduct), delegate (UIForm a_tree)
+					Timer l_tree_user = SPOptionLadderAndDepthTests.answerDialog(typeof(ViewSPSelectProduct), delegate (UIForm a_tree)
 					{
 						TreeView l_tree = (TreeView)a_tree.view.Controls.Find("tree", true)[0];
 						l_tree.SelectedNode = l_tree.Nodes.Cast<ProductTreeNode>().Single(n => n.exchange == "HKEX").Nodes.Cast<ProductTreeNode>().Single(n => n.productRow["product_code"].Equals("00005"));

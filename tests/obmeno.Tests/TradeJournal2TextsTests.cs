@@ -15,7 +15,7 @@ namespace obmeno.Tests
 		[Fact]
 		public void tradeJournal2HeadsItsColumnsByTheirTexts()
 		{
-			UIFunctionForm l_form = CashFundHollowTests.open("MTS.TradeJournal2");
+			UIFunctionForm l_form = CashDeskFundAndBondTests.open("MTS.TradeJournal2");
 			try
 			{
 				Header l_header = l_form.view.Controls.OfType<ViewTrades2>().Single().grid.Headers[0];
@@ -32,14 +32,14 @@ namespace obmeno.Tests
 		[Fact]
 		public void aTradeMadeWhileTheJournalIsOpenShowsItsAmountAsTheLoadedOnes()
 		{
-			UIFunctionForm l_journal = CashFundHollowTests.open("MTS.TradeJournal2");
-			UIFunctionForm l_input = CashFundHollowTests.open("MTS.OrderInput");
+			UIFunctionForm l_journal = CashDeskFundAndBondTests.open("MTS.TradeJournal2");
+			UIFunctionForm l_input = CashDeskFundAndBondTests.open("MTS.OrderInput");
 			try
 			{
 				ViewTrades2 l_view = l_journal.view.Controls.OfType<ViewTrades2>().Single();
 				int l_count = l_view.dataTable.Rows.Count;
 				((ViewOrderInput)l_input.view).setValue("S", "HKEX", "00005", "C0001", "L", 62.45m, 400m, null, null, null, System.DateTime.MinValue);
-				CashFundHollowTests.click(l_input, "btnSave");
+				CashDeskFundAndBondTests.click(l_input, "btnSave");
 				for (System.DateTime l_until = System.DateTime.Now.AddSeconds(10); l_view.dataTable.Rows.Count == l_count && System.DateTime.Now < l_until; System.Threading.Thread.Sleep(50))
 				{
 					System.Windows.Forms.Application.DoEvents();

@@ -12,10 +12,10 @@ namespace obmeno.Tests
 		[Fact]
 		public void clientPositionCallsHeadersAreEachTheirOwn()
 		{
-			UIFunctionForm l_form = CashFundHollowTests.open("MTS.CaccPosition");
+			UIFunctionForm l_form = CashDeskFundAndBondTests.open("MTS.CaccPosition");
 			try
 			{
-				CashFundHollowTests.type(l_form, "txtCacc", "C0002");
+				CashDeskFundAndBondTests.type(l_form, "txtCacc", "C0002");
 				TabControl l_pages = (TabControl)l_form.view.Controls.Find("pagesInfo", true)[0];
 				TabPage l_calls = (TabPage)l_form.view.Controls.Find("pageCalls", true)[0];
 				System.Drawing.Rectangle l_tab = l_pages.GetTabRect(l_pages.TabPages.IndexOf(l_calls));
