@@ -11,7 +11,7 @@ using Xunit;
 namespace obmeno.Tests
 {
 	/// <summary>Screens that nothing opened before, opened now from the main window's function list.</summary>
-	public class JoinedPagesTests
+	public class OrderInputsAndOptionQuotesTests
 	{
 		private static DataTable orders(string a_cacc)
 		{
