@@ -11,7 +11,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The shell and admin screens of the second pass, opened as the program opens them, over the back-end stand-in.</summary>
+	/// <summary>The shell and admin screens, opened as the program opens them, over the back-end stand-in.</summary>
 	public class AdminInputScreensTests
 	{
 		private static T field<T>(object a_view, string a_name)

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The admin screens, product lookups and server stubs brought into the build, over the back-end stand-in.</summary>
+	/// <summary>The admin screens, product lookups and server stubs, over the back-end stand-in.</summary>
 	public class AdminLookupsAndServerStubsTests
 	{
 		[Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The portfolio, margin, IPO and bond/fund screens brought into the build, opened from the main window's functions.</summary>
+	/// <summary>The portfolio, margin, IPO and bond/fund screens, opened from the main window's functions.</summary>
 	public class BondFundAndPositionScreensTests
 	{
 		[Theory]

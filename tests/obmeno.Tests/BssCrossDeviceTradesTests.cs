@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens brought in by the sweep of ui/view, ui/veltevel/bss, ui/sfull, ui/veltevel/pns and src/obmeno/ui.</summary>
+	/// <summary>BSS Cross Device, opened from the function list: Retrieve Trade lists the broker's trades.</summary>
 	public class BssCrossDeviceTradesTests
 	{
 		private static T field<T>(object a_view, string a_name)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Cash and stock movement screens brought into the build, opened from the main form's function list.</summary>
+	/// <summary>Cash and stock movement screens, opened from the main form's function list.</summary>
 	public class CashAndStockMovementScreensTests
 	{
 		/// <summary>Screens whose code came with empty bodies: they open from their function and carry its code.</summary>

@@ -5,10 +5,10 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Cash and stock movement screens of the second pass, opened from the main form's function list.</summary>
+	/// <summary>Cash and stock movement screens, opened from the main form's function list.</summary>
 	public class CashDesksAndTradeEntriesTests
 	{
-		/// <summary>The trade entries (bodies empty in the first commit) open from their functions on the trade data set.</summary>
+		/// <summary>The trade entries open from their functions on the trade data set.</summary>
 		[Theory]
 		[InlineData("MTS.TransCashDepositV2", typeof(obmeno.ui.ViewTransCashDepositV2))]
 		[InlineData("MTS.TransCashWithdrawV2", typeof(obmeno.ui.ViewTransCashWithdrawV2))]

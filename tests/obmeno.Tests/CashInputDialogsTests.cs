@@ -6,7 +6,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens brought in by the third sweep of the screens of the third part, opened over the back-end stand-in.</summary>
+	/// <summary>The bank currency, cash credit ratio and unclear-to-available input dialogs, opened over the back-end stand-in.</summary>
 	public class CashInputDialogsTests
 	{
 		private static T field<T>(object a_view, string a_name)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Client account maintenance screens brought into the build: CRS holders ...</summary>
+	/// <summary>Client account maintenance screens: CRS holders ...</summary>
 	public class ClientAccountMaintenanceTests
 	{
 		private static T own<T>(object a_view, string a_name)

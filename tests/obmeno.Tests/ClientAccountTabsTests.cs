@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Client account tabs and screens brought into the build in the second pass: authorized persons, exchange products ...</summary>
+	/// <summary>Client account tabs and screens: authorized persons, exchange products ...</summary>
 	public class ClientAccountTabsTests
 	{
 		private static T own<T>(object a_view, string a_name)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults that today's shared changes brought to screens their menders did not open, driven as a user does.</summary>
+	/// <summary>Client Position's calls page, driven as a user does.</summary>
 	public class ClientPositionCallsTests
 	{
 		/// <summary>Client Position, C0002, the calls page clicked: the call's status and its order's status are told apart by their headers.</summary>

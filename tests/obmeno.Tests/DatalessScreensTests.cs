@@ -3,7 +3,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens of the ui P-Z sweep that hold no data of their own, opened from the function list of the logged-on session.</summary>
+	/// <summary>Screens that hold no data of their own, opened from the function list of the logged-on session.</summary>
 	public class DatalessScreensTests
 	{
 		[Theory]

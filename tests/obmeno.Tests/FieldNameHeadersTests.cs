@@ -6,7 +6,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens head the columns issues 39-41 found raw by their texts, not by their field names.</summary>
+	/// <summary>Screens head their columns by their texts, not by their field names.</summary>
 	public class FieldNameHeadersTests
 	{
 		/// <summary>The columns of a_parent's grids (DataGridView and Dapfor) headed by their own field name.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults of issue 32 seen by use on the fund, position, order input, cash approval and bond screens, driven as a user does.</summary>
+	/// <summary>The fund, position, order input, cash approval and bond screens, driven as a user does.</summary>
 	public class FundPositionCashAndBondScreensTests
 	{
 		/// <summary>Fund Subscription, its amount reset to 0 by its Save: leaving the fee box and closing the screen ask for no minimum amount.</summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Grids met by use, second round: a grid given a new table, a new row typed after a click, a price's decimals.</summary>
+	/// <summary>Grids met by use: a grid given a new table, a new row typed after a click, a price's decimals.</summary>
 	public class GridTableRowAndDecimalsTests
 	{
 		/// <summary>A left click on the cell a_column, a_row of a_grid.</summary>

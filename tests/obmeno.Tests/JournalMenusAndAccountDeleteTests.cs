@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults met from the menu in the fifth and sixth rounds: the order journal 2 right-click menus and Client Account's Delete.</summary>
+	/// <summary>The order journal 2 right-click menus and Client Account's Delete, met from the menu.</summary>
 	public class JournalMenusAndAccountDeleteTests
 	{
 		/// <summary>Picks the first order of the journal 2 on a_form with a click and right-clicks it; the menu, once open (Mono's menu loop), is left as a user

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens show the texts of the keys and fields issue 36 found raw on screen (see MessageTextsTests).</summary>
+	/// <summary>Screens show the texts of their keys and fields, not the raw keys and fields (see MessageTextsTests).</summary>
 	public class KeyAndFieldTextsTests
 	{
 		/// <summary>Each column of the screen's grids (DataGridView and Dapfor) as "field=header".</summary>

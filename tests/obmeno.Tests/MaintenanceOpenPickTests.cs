@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The maintenance screens of the Code Tables, Users and AEs, Products and Client Accounts menus, used the user's way after the framework's changes.</summary>
+	/// <summary>The maintenance screens of the Code Tables, Users and AEs, Products and Client Accounts menus: Open picks the entry from the list it shows, used the user's way.</summary>
 	public class MaintenanceOpenPickTests
 	{
 		/// <summary>A user who, in the next list that opens, picks the row whose a_column is a_value, or with no a_value closes it (the list's columns go in a_columns).</summary>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Market data fields that the quote screens read (issue 36 item 9), each screen opened from the menu with a product typed in.</summary>
+	/// <summary>Market data fields that the quote screens read, each screen opened from the menu with a product typed in.</summary>
 	public class MarketFieldsTests
 	{
 		/// <summary>Pumps the window messages until a_done, at most ten seconds.</summary>

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Issue 50: faults met from the menu that the reviewed mends take away (Cash Movement, AE Groups of an AE, AFE Connector, Global Order Input 2, Global Order Input (Client Order Group), Price Quote List, Order Journal 2, Trade Volume).</summary>
+	/// <summary>Screens opened from the menu, used as a user does (Cash Movement, AE Groups of an AE, AFE Connector, Global Order Input 2, Global Order Input (Client Order Group), Price Quote List, Order Journal 2, Trade Volume).</summary>
 	public class MenuScreenEdgeCasesTests
 	{
 		/// <summary>Cash Movement: a withdrawal of a negative amount is refused, not booked as a deposit.</summary>

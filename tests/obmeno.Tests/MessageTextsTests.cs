@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens show the texts of the keys issue 33 found on screen, not the keys (see TextsTests).</summary>
+	/// <summary>Screens show the texts of their message keys in errors, titles and captions, not the keys (see TextsTests).</summary>
 	public class MessageTextsTests
 	{
 		[Fact]

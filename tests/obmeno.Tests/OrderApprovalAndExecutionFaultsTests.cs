@@ -4,7 +4,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults left from use: a buy over the cash confirmed, an unknown order at Order Execution, an exchange report beyond the order.</summary>
+	/// <summary>Order approval and execution met by use: a buy over the cash confirmed, an unknown order at Order Execution, an exchange report beyond the order.</summary>
 	public class OrderApprovalAndExecutionFaultsTests
 	{
 		/// <summary>A buy from BSS Trades over the account's cash, confirmed, waits for approval (the self-approval step reads the user's approval level).</summary>

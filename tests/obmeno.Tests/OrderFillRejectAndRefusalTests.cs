@@ -14,7 +14,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Issue 36 items 3 to 5 as a user meets them: a dealer's fill moves the account and shows in the trade journal, a cancelled fill leaves the other's price, a reject reason shows, refusals name the quantity and the stage.</summary>
+	/// <summary>Order fills, rejects and refusals as a user meets them: a dealer's fill moves the account and shows in the trade journal, a cancelled fill leaves the other's price, a reject reason shows, refusals name the quantity and the stage.</summary>
 	public class OrderFillRejectAndRefusalTests
 	{
 		private static ITradingEngine engine()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Order, fund and gateway screens of the fourth round, used the user's way.</summary>
+	/// <summary>Order, fund and gateway screens, used the user's way.</summary>
 	public class OrderFundAndGatewayScreensTests
 	{
 		/// <summary>Types a_text into the screen's box a_name and leaves it by Tab, as a user does.</summary>

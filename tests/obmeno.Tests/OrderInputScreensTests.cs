@@ -11,7 +11,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The order input variants brought into the build, opened through the main window's function list.</summary>
+	/// <summary>The order input variants, opened through the main window's function list.</summary>
 	public class OrderInputScreensTests
 	{
 		private static DataTable caccOrders(string a_cacc)

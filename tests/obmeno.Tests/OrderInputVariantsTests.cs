@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The order entry variants of the second pass, opened through the main window's function list.</summary>
+	/// <summary>The order entry variants, opened through the main window's function list.</summary>
 	public class OrderInputVariantsTests
 	{
 		private static DataTable caccOrders(string a_cacc)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The third sweep's screens of src/obmeno/ui, opened through the main window's function list.</summary>
+	/// <summary>The VELTEVEL 4 order input, opened through the main window's function list.</summary>
 	public class OrderInputVeltevel4Tests
 	{
 		/// <summary>The VELTEVEL 4 order input: its buy button turns a sell into a buy, which the stand-in's engine keeps.</summary>

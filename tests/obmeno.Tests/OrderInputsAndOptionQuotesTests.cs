@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens that nothing opened before, opened now from the main window's function list.</summary>
+	/// <summary>The global and HKF order inputs and the HK options price quotes, opened from the main window's function list.</summary>
 	public class OrderInputsAndOptionQuotesTests
 	{
 		private static DataTable orders(string a_cacc)

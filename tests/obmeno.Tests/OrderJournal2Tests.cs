@@ -14,7 +14,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The order journal 2 screens (on the ViewOrders2 order grid) and the client order journal of the third pass, opened from the function list of the logged-on session.</summary>
+	/// <summary>The order journal 2 screens (on the ViewOrders2 order grid) and the client order journal, opened from the function list of the logged-on session.</summary>
 	public class OrderJournal2Tests
 	{
 		private static T field<T>(object a_object, System.Type a_type, string a_name)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Issue 44: Open's pick lists and the order errors show texts, not keys; PPS DO Transactions opens wide enough for its filters.</summary>
+	/// <summary>Open's pick lists and the order errors show texts, not keys; PPS DO Transactions opens wide enough for its filters.</summary>
 	public class PickListAndOrderErrorTextsTests
 	{
 		/// <summary>Users, Approval Levels, Account Types, Product Information and Client Account (EVRERO): Open with no key lists the entries under texts, no column headed by its field name.</summary>

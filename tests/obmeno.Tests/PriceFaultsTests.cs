@@ -13,7 +13,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Faults of the price and trade screens (issue 32), each worked from the menu as a user works it.</summary>
+	/// <summary>Faults of the price and trade screens, each worked from the menu as a user works it.</summary>
 	public class PriceFaultsTests
 	{
 		private static UIFunctionForm open(string a_function)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The GridEX grids of the price screens after issue 44, used the user's way.</summary>
+	/// <summary>The GridEX grids of the price screens, used the user's way.</summary>
 	public class PriceQuoteListGridTests
 	{
 		/// <summary>Price Quote List: a product taken out with the Delete key comes back when its code is typed again.</summary>

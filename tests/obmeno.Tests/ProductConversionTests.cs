@@ -7,7 +7,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens of the third sweep (part E), opened from the main form's function list.</summary>
+	/// <summary>Product Conversion (GARTEVO), opened from the main form's function list.</summary>
 	public class ProductConversionTests
 	{
 		private static T field<T>(object a_view, string a_name)

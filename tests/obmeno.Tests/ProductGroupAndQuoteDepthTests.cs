@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The price, product and SP screens after the fourth round, used the user's way.</summary>
+	/// <summary>The price, product and SP screens, used the user's way.</summary>
 	public class ProductGroupAndQuoteDepthTests
 	{
 		/// <summary>Product Groups > Add: the product lookup shows the columns the group takes (no second name column), and the product picked joins the group with its name.</summary>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens of the report, IPO, product, stock movement, user, system, code table, news, kiosk, operation and margin menus, driven as a user does.</summary>
+	/// <summary>The Products screen, driven as a user does.</summary>
 	public class ProductSaveTests
 	{
 		private static T field<T>(object a_object, Type a_type, string a_name)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The price screens of the second pass, opened through the main window's function list.</summary>
+	/// <summary>The price screens, opened through the main window's function list.</summary>
 	public class QuoteDetailVcmAndQuoteListTests
 	{
 		private static object field(object a_object, string a_name)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens whose members the first commit left empty, at work: opened from the function list as a user does.</summary>
+	/// <summary>Quote list 2, the position screen and the trade book and journal at work: opened from the function list as a user does.</summary>
 	public class QuoteList2PositionAndTradeBookTests
 	{
 		private static UIFunctionForm open(string a_function)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The portfolio, margin, IPO and bond screens of the second pass, opened from the main window's functions.</summary>
+	/// <summary>The portfolio, margin, IPO and bond screens, opened from the main window's functions.</summary>
 	public class RiskControlAlertTests
 	{
 		[Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Issue 52: faults met from the menu that the reviewed mends take away (SP Option Master, SP Price Depth, BSS Cross Device, Stock Withdrawal Requests, Cash Movement Approval, AE Group Monitor).</summary>
+	/// <summary>Screens opened from the menu, used as a user does (SP Option Master, SP Price Depth, BSS Cross Device, Stock Withdrawal Requests, Cash Movement Approval, AE Group Monitor).</summary>
 	public class SPDepthWithdrawalAndTimerTests
 	{
 		/// <summary>SP Option Master, Window Mode > Advanced: the put side shows the same bid/ask columns as the call side.</summary>

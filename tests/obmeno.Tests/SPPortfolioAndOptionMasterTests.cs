@@ -6,7 +6,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The futures and options (SP) terminal's screens of the second pass.</summary>
+	/// <summary>The futures and options (SP) terminal's portfolio and option master.</summary>
 	public class SPPortfolioAndOptionMasterTests
 	{
 		private static T find<T>(Control a_view, string a_name) where T : Control

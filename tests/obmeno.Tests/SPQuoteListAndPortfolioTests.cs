@@ -9,7 +9,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The SP screens of issues 39 and 41, used the user's way.</summary>
+	/// <summary>SP Price Quote List and SP Portfolio, used the user's way.</summary>
 	public class SPQuoteListAndPortfolioTests
 	{
 		/// <summary>Pumps the window messages until a_done, at most ten seconds.</summary>

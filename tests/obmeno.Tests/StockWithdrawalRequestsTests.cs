@@ -5,7 +5,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Regression sweep of the movement, cash, portfolio and fund screens, used the user's way.</summary>
+	/// <summary>Stock Withdrawal Requests, used the user's way.</summary>
 	public class StockWithdrawalRequestsTests
 	{
 		/// <summary>Stock Withdrawal Requests: a request filed by Confirm shows on In Progress with its request number and time.</summary>

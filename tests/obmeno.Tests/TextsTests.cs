@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Screens show the texts of the message keys their designers and code name (issue 26 item 2), not the keys.</summary>
+	/// <summary>Screens show the texts of the message keys their designers and code name, not the keys.</summary>
 	public class TextsTests
 	{
 		internal static T field<T>(object a_object, string a_name)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The trade book, journal and allocation screens brought into the build, opened from the function list of the logged-on session.</summary>
+	/// <summary>The trade book, journal and allocation screens, opened from the function list of the logged-on session.</summary>
 	public class TradeBookScreensTests
 	{
 		[Theory]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>The order book, journal and trade files of the second pass, opened from the function list of the logged-on session.</summary>
+	/// <summary>The order book, journal and trade files, opened from the function list of the logged-on session.</summary>
 	public class TradeJournalAndExchangeTradesTests
 	{
 		private static T field<T>(object a_object, System.Type a_type, string a_name)

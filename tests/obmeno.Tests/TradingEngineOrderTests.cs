@@ -12,7 +12,7 @@ using Xunit;
 
 namespace obmeno.Tests
 {
-	/// <summary>Order screens of the fourth round used the user's way: done trades, a short sell, Cancel All, the dealer's screens, the HKF ticket.</summary>
+	/// <summary>Order screens used the user's way: done trades, a short sell, Cancel All, the dealer's screens, the HKF ticket.</summary>
 	public class TradingEngineOrderTests
 	{
 		private static ITradingEngine engine()
