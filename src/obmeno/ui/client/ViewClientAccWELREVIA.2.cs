@@ -364,11 +364,11 @@ namespace obmeno.ui.client
             // The id is read from the first row of table 0. Every added row in table 0 gets a
             // client_id derived from it, and every added tableWELREVIA row is linked to it, so
             // table 0 must already hold the account id before commit.
-            string q = dataSet.Tables[0].Rows[0]["client_acc_id"].ToString();
+            string clientAccId = dataSet.Tables[0].Rows[0]["client_acc_id"].ToString();
             DataRow[] drs0 = dataSet.Tables[0].Select(null, null, DataViewRowState.Added);
             foreach (DataRow dr in drs0)
             {
-                dr["client_id"] = WELREVIAInfo.toClientID(q);
+                dr["client_id"] = WELREVIAInfo.toClientID(clientAccId);
             }
 
             // Pending edits are ended first so that a row still being edited is in Added state and
@@ -377,7 +377,7 @@ namespace obmeno.ui.client
             DataRow[] drs2 = tableWELREVIA.Select(null, null, DataViewRowState.Added);
             foreach (DataRow dr in drs2)
             {
-                dr["client_acc_id"] = q;
+                dr["client_acc_id"] = clientAccId;
             }
 
             // The WELREVIA rows are saved through the transaction that runs after the main one.
@@ -432,9 +432,9 @@ namespace obmeno.ui.client
 
         [MethodImpl(MethodImplOptions.NoInlining)] private void createNewAcc(String a_prefix)
         {
-            ViewClientAccCopyNewAccWELREVIA obj = new ViewClientAccCopyNewAccWELREVIA();
-            obj.lblMsg.Text = "To Create " + a_prefix + "-Account From This Client a/c, Please Input";
-            if (obj.ShowDialog(this) == DialogResult.OK)
+            ViewClientAccCopyNewAccWELREVIA copyDialog = new ViewClientAccCopyNewAccWELREVIA();
+            copyDialog.lblMsg.Text = "To Create " + a_prefix + "-Account From This Client a/c, Please Input";
+            if (copyDialog.ShowDialog(this) == DialogResult.OK)
             {
                 DataRow drCacc = currentEditingRow(tableCacc);
                 string oldClientAccId = drCacc["client_acc_id"].ToString();
@@ -443,8 +443,8 @@ namespace obmeno.ui.client
                 string newClientAccId = a_prefix + oldClientAccId.Substring(1);
 
                 if (ClientLib.showConfirm(this, "Create " + newClientAccId + "(AE = "
-                    + obj.txtAE.Text
-                    + ", Handling Staff = " + obj.txtHandledBy.Text + ") ?",
+                    + copyDialog.txtAE.Text
+                    + ", Handling Staff = " + copyDialog.txtHandledBy.Text + ") ?",
                     MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     Cursor.Current = Cursors.WaitCursor;
@@ -461,8 +461,8 @@ namespace obmeno.ui.client
                     {
                         param.addParameter("new_acc_type", "C");
                     }
-                    param.addParameter("ae_code", obj.txtAE.Text);
-                    param.addParameter("handling_staff", obj.txtHandledBy.Text);
+                    param.addParameter("ae_code", copyDialog.txtAE.Text);
+                    param.addParameter("handling_staff", copyDialog.txtHandledBy.Text);
                     param.addParameter("sys_user", ClientInfo.CurrentLogonUser);
                     param.addParameter("sys_time", ClientLib.getServerSysDateTime());
                     param.addParameter("audit_id", ClientInfo.CurrentDBEngine.newSeqGuid());
@@ -624,17 +624,17 @@ namespace obmeno.ui.client
 
                 DataTable dt = ClientInfo.CurrentDBEngine.retrieveTable(
                     "ViewClientAccWELREVIA.GetHKIDClient", param);
-                StringBuilder text = new StringBuilder();
+                StringBuilder sameHkidClients = new StringBuilder();
                 if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dt.Rows)
                     {
-                        Library.joinString(text, Environment.NewLine,
+                        Library.joinString(sameHkidClients, Environment.NewLine,
                         dr["client_acc_id"] + " " + dr["name"]);
                     }
                     ClientLib.showMessage(this, "The Following Client a/c Has Same HKID With This Client"
                         + Environment.NewLine
-                        + text.ToString());
+                        + sameHkidClients.ToString());
                 }
             }
         }

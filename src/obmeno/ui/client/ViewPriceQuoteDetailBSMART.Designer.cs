@@ -784,19 +784,19 @@ namespace obmeno.ui.client
 				this.clearScreen();
 			}
 			this.lastProductId = e.data.product_id;
-			bool flag = Library.isBetweenTimePeriod(UIMainForm.activeMainForm.serverClock.getServerTime(), MTSClientInfo.CurrentCommonClientSetting.ServerSetting.TradingHourRealTimePQ);
-			this.refreshColumnLabel(flag);
+			bool showFreeFigOnly = Library.isBetweenTimePeriod(UIMainForm.activeMainForm.serverClock.getServerTime(), MTSClientInfo.CurrentCommonClientSetting.ServerSetting.TradingHourRealTimePQ);
+			this.refreshColumnLabel(showFreeFigOnly);
 			System.Data.DataRow productById = MTSClientInfo.getProductById(e.data.product_id);
-			string text = productById["ps_code"].ToString();
-			System.Data.DataRow dataRow = this.tableSummary.Rows[0];
+			string psCode = productById["ps_code"].ToString();
+			System.Data.DataRow summaryRow = this.tableSummary.Rows[0];
 			object[] allData = e.data.getAllData();
 			for (int i = 0; i < allData.Length; i++)
 			{
 				if (allData[i] != null && allData[i] is string)
 				{
 					PQField pQField = (PQField)i;
-					string text2 = (string)allData[i];
-					if (!this.handlePQField(dataRow, pQField, text2))
+					string value = (string)allData[i];
+					if (!this.handlePQField(summaryRow, pQField, value))
 					{
 						string fieldName = PQMapping.getAttribute((int)pQField).fieldName;
 						System.Data.DataColumn dataColumn = this.tableSummary.Columns[fieldName];
@@ -806,49 +806,49 @@ namespace obmeno.ui.client
 							{
 							case PQField.Nominal:
 							case PQField.Bid:
-								dataRow[dataColumn] = text2;
-								decimal num = Library.toDecimal(dataRow["nominal"]);
-								decimal d = Library.toDecimal(dataRow["prev_close"]);
-								decimal num2 = num - d;
-								if (d == 0m || num == 0m)
+								summaryRow[dataColumn] = value;
+								decimal nominal = Library.toDecimal(summaryRow["nominal"]);
+								decimal prevClose = Library.toDecimal(summaryRow["prev_close"]);
+								decimal diff = nominal - prevClose;
+								if (prevClose == 0m || nominal == 0m)
 								{
-									dataRow["chg_percent"] = "";
-									dataRow["chg"] = "";
+									summaryRow["chg_percent"] = "";
+									summaryRow["chg"] = "";
 								}
 								else
 								{
-									dataRow["chg_percent"] = "(" + this.formatNumber(Library.round(num2 * 100m / d, 2)) + "%)";
-									dataRow["chg"] = this.formatNumber(num2);
+									summaryRow["chg_percent"] = "(" + this.formatNumber(Library.round(diff * 100m / prevClose, 2)) + "%)";
+									summaryRow["chg"] = this.formatNumber(diff);
 								}
-								this.txtChg.ForeColor = this.getColor(num2);
-								this.txtChgPercent.ForeColor = this.getColor(num2);
-								this.txtNominal.ForeColor = this.getColor(num2);
+								this.txtChg.ForeColor = this.getColor(diff);
+								this.txtChgPercent.ForeColor = this.getColor(diff);
+								this.txtNominal.ForeColor = this.getColor(diff);
 								if (pQField == PQField.Nominal)
 								{
-									if (num == 0m)
+									if (nominal == 0m)
 									{
-										dataRow["spread"] = "0 / 0";
+										summaryRow["spread"] = "0 / 0";
 									}
 									else
 									{
 										string product_sub_type = productById["product_sub_type"].ToString();
-										decimal a = Library.toDecimal(productById["decimal_denom"]);
-										dataRow["spread"] = (num - this.priceChecker.getPrice(a, text, product_sub_type, num, -1)).ToString("0.##########") + " / " + (this.priceChecker.getPrice(a, text, product_sub_type, num, 1) - num).ToString("0.##########");
+										decimal decimalDenom = Library.toDecimal(productById["decimal_denom"]);
+										summaryRow["spread"] = (nominal - this.priceChecker.getPrice(decimalDenom, psCode, product_sub_type, nominal, -1)).ToString("0.##########") + " / " + (this.priceChecker.getPrice(decimalDenom, psCode, product_sub_type, nominal, 1) - nominal).ToString("0.##########");
 									}
 								}
 								break;
 							default:
 								if (pQField != PQField.SeqNo && pQField != PQField.ProdName)
 								{
-									dataRow[dataColumn] = text2;
+									summaryRow[dataColumn] = value;
 								}
 								else
 								{
-									dataRow[dataColumn] = text2;
-									string text3 = dataRow["status"].ToString();
-									string text4 = ((text3 == "S") ? ("(" + ClientInfo.msg("Lookup.PRO_STATUS.S", new string[0]) + ") ") : string.Empty) + e.data.product_code + " " + dataRow["name"].ToString();
-									dataRow["display_name"] = text4;
-									base.Text = text4;
+									summaryRow[dataColumn] = value;
+									string status = summaryRow["status"].ToString();
+									string displayName = ((status == "S") ? ("(" + ClientInfo.msg("Lookup.PRO_STATUS.S", new string[0]) + ") ") : string.Empty) + e.data.product_code + " " + summaryRow["name"].ToString();
+									summaryRow["display_name"] = displayName;
+									base.Text = displayName;
 								}
 								break;
 							}
@@ -856,13 +856,13 @@ namespace obmeno.ui.client
 					}
 				}
 			}
-			if (flag)
+			if (showFreeFigOnly)
 			{
-				dataRow["nominal"] = "---";
-				dataRow["day_volume"] = "---";
-				dataRow["day_turnover"] = "---";
-				dataRow["day_high"] = "---";
-				dataRow["day_low"] = "---";
+				summaryRow["nominal"] = "---";
+				summaryRow["day_volume"] = "---";
+				summaryRow["day_turnover"] = "---";
+				summaryRow["day_high"] = "---";
+				summaryRow["day_low"] = "---";
 			}
 			for (int i = 0; i < allData.Length; i++)
 			{
@@ -870,15 +870,15 @@ namespace obmeno.ui.client
 				{
 					PQFieldList pQFieldList = (PQFieldList)i;
 					System.Collections.IList value = (System.Collections.IList)allData[i];
-					if (!this.handlePQFieldList(dataRow, pQFieldList, value))
+					if (!this.handlePQFieldList(summaryRow, pQFieldList, value))
 					{
 						switch (pQFieldList)
 						{
 						case PQFieldList.BuyPriceList:
-							this.fillPriceDepth(text, flag, value, this.tablePDBid);
+							this.fillPriceDepth(psCode, showFreeFigOnly, value, this.tablePDBid);
 							break;
 						case PQFieldList.SellPriceList:
-							this.fillPriceDepth(text, flag, value, this.tablePDAsk);
+							this.fillPriceDepth(psCode, showFreeFigOnly, value, this.tablePDAsk);
 							break;
 						}
 					}
@@ -893,30 +893,30 @@ namespace obmeno.ui.client
 			a_table.Clear();
 			if (a_values != null)
 			{
-				int num = 0;
-				decimal num2 = 0m;
+				int step = 0;
+				decimal bestPrice = 0m;
 				if (a_table == this.tablePDAsk)
 				{
-					num2 = Library.toDecimal(this.tableSummary.Rows[0]["ask"]);
-					num = 1;
+					bestPrice = Library.toDecimal(this.tableSummary.Rows[0]["ask"]);
+					step = 1;
 				}
 				else
 				{
 					if (a_table == this.tablePDBid)
 					{
-						num2 = Library.toDecimal(this.tableSummary.Rows[0]["bid"]);
-						num = -1;
+						bestPrice = Library.toDecimal(this.tableSummary.Rows[0]["bid"]);
+						step = -1;
 					}
 				}
 				for (int i = 0; i < 10; i++)
 				{
 					System.Data.DataRow dataRow = a_table.NewRow();
-					decimal price = this.priceChecker.getPrice(0m, a_ps_code, null, num2, i * num);
+					decimal price = this.priceChecker.getPrice(0m, a_ps_code, null, bestPrice, i * step);
 					if (i == 0 && a_show_free_fig_only)
 					{
-						decimal price2 = this.priceChecker.getPrice(0m, a_ps_code, null, num2, num);
-						decimal d = price - price2;
-						dataRow["price"] = (d > 0m) ? ("+" + d.ToString("0.######")) : d.ToString("0.######");
+						decimal nextPrice = this.priceChecker.getPrice(0m, a_ps_code, null, bestPrice, step);
+						decimal diff = price - nextPrice;
+						dataRow["price"] = (diff > 0m) ? ("+" + diff.ToString("0.######")) : diff.ToString("0.######");
 					}
 					else
 					{
@@ -947,39 +947,39 @@ namespace obmeno.ui.client
 			try
 			{
 				string columnNameFromPoint = a_grid.getColumnNameFromPoint(e.X, e.Y);
-				int num = a_grid.RowPositionFromPoint(e.X, e.Y);
-				if (num >= 0 && columnNameFromPoint != null && this.tableSummary.Rows.Count > 0 && !Library.isEmpty(this.currentExchange) && !Library.isEmpty(this.currentProductCode))
+				int rowIndex = a_grid.RowPositionFromPoint(e.X, e.Y);
+				if (rowIndex >= 0 && columnNameFromPoint != null && this.tableSummary.Rows.Count > 0 && !Library.isEmpty(this.currentExchange) && !Library.isEmpty(this.currentProductCode))
 				{
-					decimal num2 = 0m;
+					decimal price = 0m;
 					System.Data.DataRow productByCode = MTSClientInfo.getProductByCode(this.currentExchange, this.currentProductCode);
-					string text = productByCode["ps_code"].ToString();
+					string psCode = productByCode["ps_code"].ToString();
 					string product_sub_type = productByCode["product_sub_type"].ToString();
 					decimal a_decimal_denom = Library.toDecimal(productByCode["decimal_denom"]);
-					System.Data.DataRow dataRow = this.tableSummary.Rows[0];
+					System.Data.DataRow summaryRow = this.tableSummary.Rows[0];
 					if (a_grid == this.gridPDBid)
 					{
-						num2 = this.checker.getPrice(a_decimal_denom, text, product_sub_type, Library.toDecimal(dataRow["bid"]), -num);
+						price = this.checker.getPrice(a_decimal_denom, psCode, product_sub_type, Library.toDecimal(summaryRow["bid"]), -rowIndex);
 					}
 					else
 					{
 						if (a_grid == this.gridPDAsk)
 						{
-							num2 = this.checker.getPrice(a_decimal_denom, text, product_sub_type, Library.toDecimal(dataRow["ask"]), num);
+							price = this.checker.getPrice(a_decimal_denom, psCode, product_sub_type, Library.toDecimal(summaryRow["ask"]), rowIndex);
 						}
 					}
-                    if (num2 != 0m)
+                    if (price != 0m)
                     {
-                        decimal num3 = -1m;
+                        decimal qty = -1m;
                         if (e.Clicks > 1 && !Library.isEmpty(MTSClientInfo.CurrentFeature.AutoFillQtyMode))
                         {
-                            num3 = this.getAutoFillQty(a_bs, num);
+                            qty = this.getAutoFillQty(a_bs, rowIndex);
                         }
                         string a_exchange = this.currentExchange;
                         string a_product_code = this.currentProductCode;
                         string a_order_type = null;
                         if (MTSClientInfo.CurrentFeature.AutoFillOrderType)
                         {
-                            if (num == 0)
+                            if (rowIndex == 0)
                             {
                                 a_order_type = "L";
                             }
@@ -988,7 +988,7 @@ namespace obmeno.ui.client
                                 a_order_type = "E";
                             }
                         }
-                        this.fillDataToOrderInputScreen(a_bs, a_exchange, a_product_code, a_order_type, num2, num3);
+                        this.fillDataToOrderInputScreen(a_bs, a_exchange, a_product_code, a_order_type, price, qty);
                     }
 				}
 			}
