@@ -143,7 +143,7 @@ namespace obmeno.ui.view
 		  // is exclusive and the upper bound inclusive, so an amount of 100 falls in the band
 		  // 0-100 and not in 100-200.
 		  double amout_num=globalUtil.parseDouble(a_amount);
-		  string formula_id1="";
+		  string formula_id="";
 		  DataTable dt_out;
 		  if (null==(dt_out=BaseUIConnector.fetchRailsChargeList(businfo.CCode,cmbTranType.Text))){
 			this.showMessage("Get charges fail");
@@ -156,14 +156,14 @@ namespace obmeno.ui.view
 		  foreach(DataRow dr in dt_out.Rows){
 		    double valueMin=globalUtil.parseDouble(dr["valueMin"].ToString().Trim());
 		    double valueMax=globalUtil.parseDouble(dr["valueMax"].ToString().Trim());
-		    // Only the first matching band is used. If no band matches, formula_id1 stays empty
+		    // Only the first matching band is used. If no band matches, formula_id stays empty
 		    // and addCharges returns without changing anything.
 		    if (amout_num>valueMin && amout_num<=valueMax){
-			  formula_id1="|"+dr["enquiryTypeCode"].ToString()+":"+dr["unit"].ToString().Trim()+","+dr["enquiryTypeAmt"].ToString().Trim();
+			  formula_id="|"+dr["enquiryTypeCode"].ToString()+":"+dr["unit"].ToString().Trim()+","+dr["enquiryTypeAmt"].ToString().Trim();
 		      break;
 		    }
 		  }
-		   addCharges(formula_id1);		
+		   addCharges(formula_id);		
 		}
 		
 		// ----------------------------------------------------------------

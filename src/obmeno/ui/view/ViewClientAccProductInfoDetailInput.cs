@@ -136,9 +136,9 @@ namespace obmeno.ui.view
 			{
 				string rs = this.txtExchange.Text;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				MsgBox.ShowError(ex3.Message, ex3);
+				MsgBox.ShowError(ex.Message, ex);
 			}
 		}
 

@@ -59,9 +59,9 @@ namespace obmeno.ui.view
 					this.grid.DeletingRecords += this.gridData_DeletingRecords;
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MsgBox.ShowError(ex2);
+				MsgBox.ShowError(ex);
 				if (this.grid != null)
 					this.grid.DeletingRecords += this.gridData_DeletingRecords;
 			}
