@@ -212,23 +212,23 @@ namespace obmeno.ui.client
 		private void init()
 		{
 			Color askBackColor = Color.Lavender;
-			((Janus.Windows.GridEX.GridEX)this.gridPDAsk).FormatStyles["background"].BackColor = askBackColor;
-			((Janus.Windows.GridEX.ScrollableBase)this.gridPDAsk).BackColor = askBackColor;
+			this.gridPDAsk.FormatStyles["background"].BackColor = askBackColor;
+			this.gridPDAsk.BackColor = askBackColor;
 			Color bidBackColor = Color.White;
-			((Janus.Windows.GridEX.GridEX)this.gridPDBid).FormatStyles["background"].BackColor = bidBackColor;
-			((Janus.Windows.GridEX.ScrollableBase)this.gridPDBid).BackColor = bidBackColor;
+			this.gridPDBid.FormatStyles["background"].BackColor = bidBackColor;
+			this.gridPDBid.BackColor = bidBackColor;
 			string key = BSFlag.Buy;
-			Janus.Windows.GridEX.GridEXFormatStyle gridEXFormatStyle = ((Janus.Windows.GridEX.GridEX)this.gridPDBid).FormatStyles.Add();
+			Janus.Windows.GridEX.GridEXFormatStyle gridEXFormatStyle = this.gridPDBid.FormatStyles.Add();
 			gridEXFormatStyle.Key = key;
 			gridEXFormatStyle.ForeColor = MTSInfo.getBSFlagColor(key);
-			((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["price"].HeaderStyle = gridEXFormatStyle;
-			((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["info"].HeaderStyle = gridEXFormatStyle;
+			this.gridPDBid.RootTable.Columns["price"].HeaderStyle = gridEXFormatStyle;
+			this.gridPDBid.RootTable.Columns["info"].HeaderStyle = gridEXFormatStyle;
 			key = BSFlag.Sell;
-			gridEXFormatStyle = ((Janus.Windows.GridEX.GridEX)this.gridPDAsk).FormatStyles.Add();
+			gridEXFormatStyle = this.gridPDAsk.FormatStyles.Add();
 			gridEXFormatStyle.Key = key;
 			gridEXFormatStyle.ForeColor = MTSInfo.getBSFlagColor(key);
-			((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["price"].HeaderStyle = gridEXFormatStyle;
-			((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["info"].HeaderStyle = gridEXFormatStyle;
+			this.gridPDAsk.RootTable.Columns["price"].HeaderStyle = gridEXFormatStyle;
+			this.gridPDAsk.RootTable.Columns["info"].HeaderStyle = gridEXFormatStyle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -764,16 +764,16 @@ namespace obmeno.ui.client
 		{
 			if (a_show_free_fig_only)
 			{
-				((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["info"].Caption = ClientInfo.msg("PQ.SupportIdx", new string[0]);
-				((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.BuyPriceList", new string[0]);
-				((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["info"].Caption = ClientInfo.msg("PQ.ResistanceIdx", new string[0]);
-				((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.SellPriceList", new string[0]);
+				this.gridPDBid.RootTable.Columns["info"].Caption = ClientInfo.msg("PQ.SupportIdx", new string[0]);
+				this.gridPDBid.RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.BuyPriceList", new string[0]);
+				this.gridPDAsk.RootTable.Columns["info"].Caption = ClientInfo.msg("PQ.ResistanceIdx", new string[0]);
+				this.gridPDAsk.RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.SellPriceList", new string[0]);
 				return;
 			}
-			((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["info"].Caption = ClientInfo.msg("BidSize", new string[0]);
-			((Janus.Windows.GridEX.GridEX)this.gridPDBid).RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.Bid", new string[0]);
-			((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["info"].Caption = ClientInfo.msg("AskSize", new string[0]);
-			((Janus.Windows.GridEX.GridEX)this.gridPDAsk).RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.Ask", new string[0]);
+			this.gridPDBid.RootTable.Columns["info"].Caption = ClientInfo.msg("BidSize", new string[0]);
+			this.gridPDBid.RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.Bid", new string[0]);
+			this.gridPDAsk.RootTable.Columns["info"].Caption = ClientInfo.msg("AskSize", new string[0]);
+			this.gridPDAsk.RootTable.Columns["price"].Caption = ClientInfo.msg("PQ.Ask", new string[0]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

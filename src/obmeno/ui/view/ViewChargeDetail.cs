@@ -173,7 +173,7 @@ namespace obmeno.ui.view
 			// are.
 			if (a_formula_id==null || a_formula_id=="")
 		       return;
-		    Hashtable ht = (Hashtable)globalData.hashFormula;
+		    Hashtable ht = globalData.hashFormula;
 		    
 		    DataTable temp_temp_table = new DataTable();
 		    temp_temp_table.Columns.Add("trantype");

@@ -120,21 +120,21 @@ namespace obmeno.ui.view
                return;
             }
             
-            ((UIDetailInputView)(((UIGrid)this.gridEX1).inputView)).suspendCheckConstraints = false;
-            ((UIDetailInputView)(((UIGrid)this.gridEX1).inputView)).suspendCheckBeforeOK = false;
-            if (!((UIGrid)this.gridEX1).checkConstraints())
+            ((UIDetailInputView)(this.gridEX1.inputView)).suspendCheckConstraints = false;
+            ((UIDetailInputView)(this.gridEX1.inputView)).suspendCheckBeforeOK = false;
+            if (!this.gridEX1.checkConstraints())
             {
                return;
             }
-            if (!((UIGrid)this.gridEX1).processBeforeOK())
+            if (!this.gridEX1.processBeforeOK())
             {
                return;
             }
             
-            ((UIGrid)this.gridEX1).linker.linkApplyChanges(API.AC_COMMIT, API.AC_RETURN);
+            this.gridEX1.linker.linkApplyChanges(API.AC_COMMIT, API.AC_RETURN);
 		    
-		    DataRow[] DDRow = new DataRow[((UIGrid)this.gridEX1).linker.drTable.Rows.Count];
-		    ((UIGrid)this.gridEX1).linker.drTable.Rows.CopyTo(DDRow,0);
+		    DataRow[] DDRow = new DataRow[this.gridEX1.linker.drTable.Rows.Count];
+		    this.gridEX1.linker.drTable.Rows.CopyTo(DDRow,0);
 		    ArrayList dr_list = Global.smf_activeWorkspace.InputBoxForm.DataRowToDelete.Values;
             for (int i=0;i<dr_list.Count;i++)
             {
@@ -142,13 +142,13 @@ namespace obmeno.ui.view
 
                 // Rows queued for deletion in the workspace are marked as deletes only if they are
                 // still present in this grid's table.
-                int row = globalUtil.Rad(((UIGrid)this.gridEX1).linker.drTable.Rows.IndexOf(dr));
+                int row = globalUtil.Rad(this.gridEX1.linker.drTable.Rows.IndexOf(dr));
                 if (row > -1)
                 { 
-                   ((UIGrid)this.gridEX1).linker.changeRowAction(row, UIGrid.NEWLINK_ACTION_DELETE);
+                   this.gridEX1.linker.changeRowAction(row, UIGrid.NEWLINK_ACTION_DELETE);
                 }
             }
-            ((UIGrid)this.gridEX1).linker.applyChanges(false);
+            this.gridEX1.linker.applyChanges(false);
         }
 		}
 	}
