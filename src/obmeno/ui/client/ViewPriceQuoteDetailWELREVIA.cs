@@ -211,8 +211,7 @@ namespace obmeno.ui.client
 		/// </summary>
 		public override string getMiscSettings()
 		{
-			string setting = null;
-			return setting;
+			return null;
 		}
 
 		public override void setMiscSettings(string a_setting)

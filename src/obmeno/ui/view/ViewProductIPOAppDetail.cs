@@ -99,8 +99,7 @@ namespace obmeno.ui.view
 
 		public IPOInfo getIPOInfo()
 		{
-			var info = new IPOInfo();
-			return info;
+			return new IPOInfo();
 		}
 
 		/// <summary>
