@@ -70,13 +70,13 @@ namespace obmeno.ui.view
         {
             // Only digits, backspace (8) and Enter (13) reach the box; any other key is dropped,
             // so the account number stays numeric.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8 && e.KeyChar != 13)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = true;
             }
             // Enter is let through above so that it can reload the in-progress list for the typed
             // account.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 FetchInProgressTable();
             }
