@@ -110,7 +110,7 @@ namespace obmeno.ui.view
               style.FontStrikeout = TriState.True;
               this.gridData.GetRow(rows[i]).RowStyle    = style;
               
-              DataRow dataRow = (DataRow)this.gridData.linker.getChkTable().Rows[rows[i]];
+              DataRow dataRow = this.gridData.linker.getChkTable().Rows[rows[i]];
               // The first two characters of the system date are dropped for the stored date
               // fields.
               dataRow["effect_to_date"] = API.systemDate.Substring(2);
