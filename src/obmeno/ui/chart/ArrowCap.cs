@@ -95,9 +95,9 @@ namespace obmeno.ui.chart
             // IndexOutOfRangeException, and parts that are not numbers throw FormatException.
             props = value.ToString().Split(',');
             return new ArrowCap(
-                (int)Convert.ToInt32(props[0]),
-                (int)Convert.ToInt32(props[1]),
-                (bool)Convert.ToBoolean(props[2]));
+                Convert.ToInt32(props[0]),
+                Convert.ToInt32(props[1]),
+                Convert.ToBoolean(props[2]));
         }
 
         public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
