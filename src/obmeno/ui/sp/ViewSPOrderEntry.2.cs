@@ -248,17 +248,15 @@ namespace obmeno.ui.sp
         /// </summary>
         protected override void setBSColor(string a_bs)
         {
-            string bs = a_bs;
-
-            this.BackColor = MTSInfo.getBSFlagBackColor(bs);
+            this.BackColor = MTSInfo.getBSFlagBackColor(a_bs);
 
             // Only the button for the current side stays visible.
-            if (bs == order.BSFlag.Buy)
+            if (a_bs == order.BSFlag.Buy)
             {
                 this.btnBuy.Visible = true;
                 this.btnSell.Visible = false;
             }
-            else if (bs == order.BSFlag.Sell)
+            else if (a_bs == order.BSFlag.Sell)
             {
                 this.btnBuy.Visible = false;
                 this.btnSell.Visible = true;
