@@ -703,17 +703,17 @@ namespace obmeno.ui.veltevel.bss
 
             foreach (AMSMessage msg in a_msg.getTagValueList("1018A"))
             {
-                DataRow contract = t.NewRow();
-                contract["order_seq_num"]	= msg.getTagValue("0C20");
-                contract["scty_code"]	= msg.getTagValue("2035B");
-                contract["order_side"]	= msg.getTagValue("99191");
-                contract["order_type"]	= msg.getTagValue("99192");
-                contract["price"]	= msg.getTagValue("1033T");
-                contract["order_filled_qty"]	= msg.getTagValue("99568");
-                contract["order_out_qty"]	= msg.getTagValue("99569");
-                contract["order_tot_qty"]	= msg.getTagValue("99573");
-                contract["broker_comment"]			= msg.getTagValue("1072");
-                t.Rows.Add(contract);
+                DataRow order = t.NewRow();
+                order["order_seq_num"]	= msg.getTagValue("0C20");
+                order["scty_code"]	= msg.getTagValue("2035B");
+                order["order_side"]	= msg.getTagValue("99191");
+                order["order_type"]	= msg.getTagValue("99192");
+                order["price"]	= msg.getTagValue("1033T");
+                order["order_filled_qty"]	= msg.getTagValue("99568");
+                order["order_out_qty"]	= msg.getTagValue("99569");
+                order["order_tot_qty"]	= msg.getTagValue("99573");
+                order["broker_comment"]			= msg.getTagValue("1072");
+                t.Rows.Add(order);
 
                 // Overwritten on every row, so after the loop the copy holds the sequence number
                 // of the last order on this page. For rows 101, 102 and 103, the next request
@@ -760,11 +760,11 @@ namespace obmeno.ui.veltevel.bss
             {
                 req.setTagValue("2035B", scty_code);
                 ICommonCacheService cache = (ICommonCacheService)ObjectRepository.getServerService(MTSServiceNames.CommonCacheService);
-                DataTable row = cache.findProductByCode("VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", scty_code));
-                if (row == null || row.Rows.Count==0)
+                DataTable stocks = cache.findProductByCode("VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", scty_code));
+                if (stocks == null || stocks.Rows.Count==0)
                     throw new AppException("Error.NotFound", "=Product");
 
-                market = row.Rows[0]["exch_info_1"].ToString();
+                market = stocks.Rows[0]["exch_info_1"].ToString();
             }
             else
             {
@@ -814,19 +814,19 @@ namespace obmeno.ui.veltevel.bss
             debugOut(a_msg.getRawString());
             foreach (AMSMessage msg in a_msg.getTagValueList("99176"))
             {
-                DataRow contract = t.NewRow();
-                contract["trade_time"]	= msg.getTagValue("99299");
-                contract["scty_code"]	= msg.getTagValue("2035B");
-                contract["trade_side"]	= msg.getTagValue("99453");
-                contract["trade_price"]	= msg.getTagValue("2032L");
-                contract["trade_qty"]	= msg.getTagValue("4035A");
-                contract["broker_comment"]			= msg.getTagValue("1072");
+                DataRow trade = t.NewRow();
+                trade["trade_time"]	= msg.getTagValue("99299");
+                trade["scty_code"]	= msg.getTagValue("2035B");
+                trade["trade_side"]	= msg.getTagValue("99453");
+                trade["trade_price"]	= msg.getTagValue("2032L");
+                trade["trade_qty"]	= msg.getTagValue("4035A");
+                trade["broker_comment"]			= msg.getTagValue("1072");
                 // The counter broker comes from 99244 when the side is "B" and from 99034 for any
                 // other side.
-                contract["counter_broker"]	= msg.getTagValue("99453")=="B"?
+                trade["counter_broker"]	= msg.getTagValue("99453")=="B"?
                     msg.getTagValue("99244"):msg.getTagValue("99034");
 
-                t.Rows.Add(contract);
+                t.Rows.Add(trade);
 
                 // Copies the stock, side and 0B20 value of the last trade on the page into the
                 // next request. With no trades, the copy goes out unchanged.
