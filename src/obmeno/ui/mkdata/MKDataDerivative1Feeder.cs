@@ -105,10 +105,10 @@ namespace obmeno.ui.mkdata
             {
                 // Compares the parsed number, not the text, so "1.0" after "1" counts as no
                 // change.
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._nominal != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._nominal != parsed)
                 {
-                    this._nominal = i;
+                    this._nominal = parsed;
                     Notify(ArgsColNominal);
                 }
             }
@@ -122,10 +122,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._prev_cls != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._prev_cls != parsed)
                 {
-                    this._prev_cls = i;
+                    this._prev_cls = parsed;
                 }
             }
         }
@@ -138,10 +138,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._chg != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._chg != parsed)
                 {
-                    this._chg = i;
+                    this._chg = parsed;
                     Notify(ArgsColChg);
                 }
             }
@@ -159,10 +159,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._chg_pcnt != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._chg_pcnt != parsed)
                 {
-                    this._chg_pcnt = i;
+                    this._chg_pcnt = parsed;
                     Notify(ArgsColChgPcnt);
                 }
             }
@@ -176,10 +176,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._volume != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._volume != parsed)
                 {
-                    this._volume = i;
+                    this._volume = parsed;
                     Notify(ArgsColVolume);
                 }
             }
@@ -193,10 +193,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._turnover != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._turnover != parsed)
                 {
-                    this._turnover = i;
+                    this._turnover = parsed;
                     Notify(ArgsColTurnover);
                 }
             }
@@ -210,10 +210,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._day_high != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._day_high != parsed)
                 {
-                    this._day_high = i;
+                    this._day_high = parsed;
                     Notify(ArgsColDayHigh);
                 }
             }
@@ -227,10 +227,10 @@ namespace obmeno.ui.mkdata
             }
             set
             {
-                decimal i = DapforUtility.ParseDecimal(value);
-                if (this._day_low != i)
+                decimal parsed = DapforUtility.ParseDecimal(value);
+                if (this._day_low != parsed)
                 {
-                    this._day_low = i;
+                    this._day_low = parsed;
                     Notify(ArgsColDayLow);
                 }
             }
