@@ -623,8 +623,8 @@ namespace obmeno.ui.sp
                                         // initializeUI adds them.
                                         for (int k = 0; k < 5; k++)
                                         {
-                                            var row1 = (PriceQuoteH)this.gridH.Rows[0].DataObject;
-                                            var row2 = (PriceQuoteH)this.gridH.Rows[1].DataObject;
+                                            var priceRow = (PriceQuoteH)this.gridH.Rows[0].DataObject;
+                                            var qtyRow = (PriceQuoteH)this.gridH.Rows[1].DataObject;
 
                                             if (ilist.Count > k)
                                             {
@@ -632,24 +632,24 @@ namespace obmeno.ui.sp
                                                 switch (k)
                                                 {
                                                     case 0:
-                                                        row1.bid1 = ilistd.getValue(PQField.price);
-                                                        row2.bid1 = ilistd.getValue(PQField.qty);
+                                                        priceRow.bid1 = ilistd.getValue(PQField.price);
+                                                        qtyRow.bid1 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 1:
-                                                        row1.bid2 = ilistd.getValue(PQField.price);
-                                                        row2.bid2 = ilistd.getValue(PQField.qty);
+                                                        priceRow.bid2 = ilistd.getValue(PQField.price);
+                                                        qtyRow.bid2 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 2:
-                                                        row1.bid3 = ilistd.getValue(PQField.price);
-                                                        row2.bid3 = ilistd.getValue(PQField.qty);
+                                                        priceRow.bid3 = ilistd.getValue(PQField.price);
+                                                        qtyRow.bid3 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 3:
-                                                        row1.bid4 = ilistd.getValue(PQField.price);
-                                                        row2.bid4 = ilistd.getValue(PQField.qty);
+                                                        priceRow.bid4 = ilistd.getValue(PQField.price);
+                                                        qtyRow.bid4 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 4:
-                                                        row1.bid5 = ilistd.getValue(PQField.price);
-                                                        row2.bid5 = ilistd.getValue(PQField.qty);
+                                                        priceRow.bid5 = ilistd.getValue(PQField.price);
+                                                        qtyRow.bid5 = ilistd.getValue(PQField.qty);
                                                         break;
                                                 }
                                             }
@@ -658,24 +658,24 @@ namespace obmeno.ui.sp
                                                 switch (k)
                                                 {
                                                     case 0:
-                                                        row1.bid1 = String.Empty;
-                                                        row2.bid1 = String.Empty;
+                                                        priceRow.bid1 = String.Empty;
+                                                        qtyRow.bid1 = String.Empty;
                                                         break;
                                                     case 1:
-                                                        row1.bid2 = String.Empty;
-                                                        row2.bid2 = String.Empty;
+                                                        priceRow.bid2 = String.Empty;
+                                                        qtyRow.bid2 = String.Empty;
                                                         break;
                                                     case 2:
-                                                        row1.bid3 = String.Empty;
-                                                        row2.bid3 = String.Empty;
+                                                        priceRow.bid3 = String.Empty;
+                                                        qtyRow.bid3 = String.Empty;
                                                         break;
                                                     case 3:
-                                                        row1.bid4 = String.Empty;
-                                                        row2.bid4 = String.Empty;
+                                                        priceRow.bid4 = String.Empty;
+                                                        qtyRow.bid4 = String.Empty;
                                                         break;
                                                     case 4:
-                                                        row1.bid5 = String.Empty;
-                                                        row2.bid5 = String.Empty;
+                                                        priceRow.bid5 = String.Empty;
+                                                        qtyRow.bid5 = String.Empty;
                                                         break;
                                                 }
                                             }
@@ -699,8 +699,8 @@ namespace obmeno.ui.sp
                                         }
                                         for (int k = 0; k < 5; k++)
                                         {
-                                            var row1 = (PriceQuoteH)this.gridH.Rows[0].DataObject;
-                                            var row2 = (PriceQuoteH)this.gridH.Rows[1].DataObject;
+                                            var priceRow = (PriceQuoteH)this.gridH.Rows[0].DataObject;
+                                            var qtyRow = (PriceQuoteH)this.gridH.Rows[1].DataObject;
 
                                             if (ilist.Count > k)
                                             {
@@ -708,24 +708,24 @@ namespace obmeno.ui.sp
                                                 switch (k)
                                                 {
                                                     case 0:
-                                                        row1.ask1 = ilistd.getValue(PQField.price);
-                                                        row2.ask1 = ilistd.getValue(PQField.qty);
+                                                        priceRow.ask1 = ilistd.getValue(PQField.price);
+                                                        qtyRow.ask1 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 1:
-                                                        row1.ask2 = ilistd.getValue(PQField.price);
-                                                        row2.ask2 = ilistd.getValue(PQField.qty);
+                                                        priceRow.ask2 = ilistd.getValue(PQField.price);
+                                                        qtyRow.ask2 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 2:
-                                                        row1.ask3 = ilistd.getValue(PQField.price);
-                                                        row2.ask3 = ilistd.getValue(PQField.qty);
+                                                        priceRow.ask3 = ilistd.getValue(PQField.price);
+                                                        qtyRow.ask3 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 3:
-                                                        row1.ask4 = ilistd.getValue(PQField.price);
-                                                        row2.ask4 = ilistd.getValue(PQField.qty);
+                                                        priceRow.ask4 = ilistd.getValue(PQField.price);
+                                                        qtyRow.ask4 = ilistd.getValue(PQField.qty);
                                                         break;
                                                     case 4:
-                                                        row1.ask5 = ilistd.getValue(PQField.price);
-                                                        row2.ask5 = ilistd.getValue(PQField.qty);
+                                                        priceRow.ask5 = ilistd.getValue(PQField.price);
+                                                        qtyRow.ask5 = ilistd.getValue(PQField.qty);
                                                         break;
                                                 }
                                             }
@@ -734,24 +734,24 @@ namespace obmeno.ui.sp
                                                 switch (k)
                                                 {
                                                     case 0:
-                                                        row1.ask1 = String.Empty;
-                                                        row2.ask1 = String.Empty;
+                                                        priceRow.ask1 = String.Empty;
+                                                        qtyRow.ask1 = String.Empty;
                                                         break;
                                                     case 1:
-                                                        row1.ask2 = String.Empty;
-                                                        row2.ask2 = String.Empty;
+                                                        priceRow.ask2 = String.Empty;
+                                                        qtyRow.ask2 = String.Empty;
                                                         break;
                                                     case 2:
-                                                        row1.ask3 = String.Empty;
-                                                        row2.ask3 = String.Empty;
+                                                        priceRow.ask3 = String.Empty;
+                                                        qtyRow.ask3 = String.Empty;
                                                         break;
                                                     case 3:
-                                                        row1.ask4 = String.Empty;
-                                                        row2.ask4 = String.Empty;
+                                                        priceRow.ask4 = String.Empty;
+                                                        qtyRow.ask4 = String.Empty;
                                                         break;
                                                     case 4:
-                                                        row1.ask5 = String.Empty;
-                                                        row2.ask5 = String.Empty;
+                                                        priceRow.ask5 = String.Empty;
+                                                        qtyRow.ask5 = String.Empty;
                                                         break;
                                                 }
                                             }
