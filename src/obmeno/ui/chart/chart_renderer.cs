@@ -115,15 +115,15 @@ namespace obmeno.ui.chart
       {
         Control tmp;
         PropertyGrid pg;
-        object p1;        
+        object gridView;        
         frm_Formula frm = null;
 
         pg = (PropertyGrid)GetFieldValue(Context, "_propertyGrid");        
-        p1 = pg.GetType().GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pg);
-        while (p1 != null)
+        gridView = pg.GetType().GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pg);
+        while (gridView != null)
         {
-          tmp = Control.FromHandle((IntPtr)((int)p1.GetType().InvokeMember("GetParentWindowHandle",
-            System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, p1, new object[] { })));
+          tmp = Control.FromHandle((IntPtr)((int)gridView.GetType().InvokeMember("GetParentWindowHandle",
+            System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, gridView, new object[] { })));
           
           while (tmp != null)
           {
