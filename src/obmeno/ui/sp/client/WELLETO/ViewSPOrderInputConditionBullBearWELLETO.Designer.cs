@@ -1,6 +1,6 @@
 namespace obmeno.ui.sp.client.WELLETO
 {
-	// The designer half of ViewSPOrderInputConditionBullBearWELLETO: its designer fields, declared nowhere in the source.
+	// The designer half of ViewSPOrderInputConditionBullBearWELLETO: its designer fields.
 	public partial class ViewSPOrderInputConditionBullBearWELLETO
 	{
 		private System.ComponentModel.IContainer components = null;

@@ -1,6 +1,6 @@
 namespace obmeno.ui.sp.client.WELLETO
 {
-	// The designer half of ViewSPOrderInputConditionOCOYXSHF: its designer fields, declared nowhere in the source.
+	// The designer half of ViewSPOrderInputConditionOCOYXSHF: its designer fields.
 	public partial class ViewSPOrderInputConditionOCOYXSHF
 	{
 		private System.ComponentModel.IContainer components = null;
