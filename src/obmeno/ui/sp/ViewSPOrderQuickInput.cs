@@ -299,7 +299,7 @@ namespace obmeno.ui.sp
         /// </summary>
         protected override void sendOrderBefore(OrderInputInfo a_info)
         {
-            //HK Custom Policies (20151021_TSR#52870):
+            //HK Custom Policies:
             //拋空不可用市價盤
             if (obmeno.env.local_settings.assert(obmeno.env.local_settings.MM_POLICY.hk))
             {
