@@ -116,8 +116,7 @@ namespace obmeno.ui.mkdata
 		{
 			// A quantity of zero means nothing is prefilled; callers should treat it as no
 			// auto-fill quantity.
-			decimal ret_qty = 0;
-			return ret_qty;
+			return 0;
 		}
 
 		private decimal getAutoFillQtyITF(string a_bs, string a_exchange, string a_product_code, bool a_isOffer)
@@ -140,9 +139,7 @@ namespace obmeno.ui.mkdata
 		/// </summary>
 		public static decimal getMaxSellPortfolioQty(string a_cacc_id, string a_product_id)
 		{
-			decimal ret_amt = 0;
-
-			return ret_amt;
+			return 0;
 		}
 
 		private void gridBid_MouseMove(object sender, MouseEventArgs e)
