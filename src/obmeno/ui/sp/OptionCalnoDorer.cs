@@ -58,7 +58,7 @@ namespace obmeno.ui.sp
             get
             {
                 // Null until setCallProductId; the option chain's underlying row has no put.
-                return call_pro_row == null ? null : ((DataRow)call_pro_row)["pro_id"].ToString().Trim();
+                return call_pro_row == null ? null : call_pro_row["pro_id"].ToString().Trim();
             }
 
         }
@@ -66,7 +66,7 @@ namespace obmeno.ui.sp
         {
             get
             {
-                return ((DataRow)call_pro_row)["pro_code"].ToString().Trim();
+                return call_pro_row["pro_code"].ToString().Trim();
             }
         }
         public string callExchangeCode
@@ -74,7 +74,7 @@ namespace obmeno.ui.sp
             get
             {
                 if (call_pro_row == null) return "none";
-                return ((DataRow)call_pro_row).getString("ex_code");
+                return call_pro_row.getString("ex_code");
             }
         }
         public void setPutProductId(DataRow a_pro_row)
@@ -85,7 +85,7 @@ namespace obmeno.ui.sp
         {
             get
             {
-                return put_pro_row == null ? null : ((DataRow)put_pro_row)["pro_id"].ToString().Trim();
+                return put_pro_row == null ? null : put_pro_row["pro_id"].ToString().Trim();
             }
         }
 
