@@ -160,7 +160,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		// Keyed by decimal strike, so rows come out in ascending strike order and a call and a put
 		// with the same strike share one row. A second product with the same strike and side
 		// replaces the earlier id on that row.
-		SortedList<decimal, OptionCalnoDorer> callMap = new SortedList<decimal, OptionCalnoDorer>();
+		SortedList<decimal, OptionCalnoDorer> strikeMap = new SortedList<decimal, OptionCalnoDorer>();
 		// Maps each option product id to its row, for both call and put ids. The underlying future
 		// is never added here.
 		Dictionary<string, OptionCalnoDorer> rowMap = new Dictionary<string, OptionCalnoDorer>();
@@ -181,10 +181,10 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 				}
 
 				OptionCalnoDorer row = null;
-				callMap.TryGetValue(t_strike, out row);
+				strikeMap.TryGetValue(t_strike, out row);
 				if (row == null) {
 					row = new OptionCalnoDorer(t_strike.ToString());
-					callMap[t_strike] = row;
+					strikeMap[t_strike] = row;
 				}
 
 				string product_id = t.productRow["product_id"].ToString();
@@ -232,7 +232,7 @@ public class ViewSPOptionMaster : ViewPriceQuote, obmeno.ui.sp.IViewSP {
 		// strike price
 		rowsData = rowMap;
 
-		foreach (OptionCalnoDorer row in callMap.Values) {
+		foreach (OptionCalnoDorer row in strikeMap.Values) {
 			grid.Rows.Add(row);
 
 			if (row.callProductId != null) {
