@@ -575,12 +575,12 @@ namespace obmeno.ui.veltevel.bss
             // rows selected nothing is sent, yet the confirmation message below is still shown.
             foreach (DataRow aRow in gridTrades.getSelectedRows())
             {
-                cache.ICommonCacheService _che = (cache.ICommonCacheService) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.CommonCacheService)) ;
+                cache.ICommonCacheService cacheService = (cache.ICommonCacheService) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.CommonCacheService)) ;
                 obmeno.veltevel.bss.BSSMessage aMsg = new obmeno.veltevel.bss.BSSMessage("5592");
 
                 string sSCTY = aRow["scty_code"].ToString();
 
-                DataTable _tbl = _che.findProductByCode("VELTEVEL", obmeno.info.MTSInfo.formatProductCode("VELTEVEL" ,sSCTY));
+                DataTable stocks = cacheService.findProductByCode("VELTEVEL", obmeno.info.MTSInfo.formatProductCode("VELTEVEL" ,sSCTY));
                 aMsg.setTagValue("2035B", sSCTY);
                 // The trade reference group identifies which reported trade the exchange should
                 // act on, so it must come from the row, never from the input fields.
@@ -595,11 +595,11 @@ namespace obmeno.ui.veltevel.bss
                 // "0012".
                 aMsg.broker = Library.padLeft(sBroker, 4, '0');
 
-                obmeno.veltevel.bss.IBSSController  _ibss = (obmeno.veltevel.bss.IBSSController ) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.BSSController)) ;
+                obmeno.veltevel.bss.IBSSController  controller = (obmeno.veltevel.bss.IBSSController ) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.BSSController)) ;
                 // The product lookup result is indexed at row 0 with no count check, so a security
                 // code the cache cannot resolve throws here and stops the loop; requests already
                 // sent for earlier rows are not undone.
-                _ibss.sendSyncBSSMessage(aRow["og_code"].ToString(),_tbl.Rows[0]["exch_info_1"].ToString(),aMsg) ;
+                controller.sendSyncBSSMessage(aRow["og_code"].ToString(),stocks.Rows[0]["exch_info_1"].ToString(),aMsg) ;
             }
 
 
@@ -610,14 +610,14 @@ namespace obmeno.ui.veltevel.bss
         {
             foreach (DataRow aRow in gridTrades.getSelectedRows())
             {
-                cache.ICommonCacheService _che = (cache.ICommonCacheService) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.CommonCacheService)) ;
+                cache.ICommonCacheService cacheService = (cache.ICommonCacheService) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.CommonCacheService)) ;
                 // Reclassification carries the three class fields typed below the grid, applied
                 // alike to every selected row. Those boxes force upper case; an empty box is sent
                 // as an empty value.
                 obmeno.veltevel.bss.BSSMessage aMsg = new obmeno.veltevel.bss.BSSMessage("1592");
 
                 string sSCTY = aRow["scty_code"].ToString();
-                DataTable _tbl = _che.findProductByCode("VELTEVEL", obmeno.info.MTSInfo.formatProductCode("VELTEVEL" ,sSCTY));
+                DataTable stocks = cacheService.findProductByCode("VELTEVEL", obmeno.info.MTSInfo.formatProductCode("VELTEVEL" ,sSCTY));
                 aMsg.setTagValue("2035B", sSCTY);
                 aMsg.setTagValue("99659", aRow["trade_ref_group"].ToString());
                 aMsg.setTagValue("99453", aRow["trade_side"].ToString());
@@ -628,10 +628,10 @@ namespace obmeno.ui.veltevel.bss
                 string sBroker = aRow["trade_side"].ToString() == "B" ? aRow["buy_broker_num"].ToString() : aRow["sell_broker_num"].ToString();
                 aMsg.broker = Library.padLeft(sBroker, 4, '0');
 
-                obmeno.veltevel.bss.IBSSController  _ibss = (obmeno.veltevel.bss.IBSSController ) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.BSSController)) ;
+                obmeno.veltevel.bss.IBSSController  controller = (obmeno.veltevel.bss.IBSSController ) (lib.service.ObjectRepository.getServerService(obmeno.info.MTSServiceNames.BSSController)) ;
                 // Same row-0 product lookup as the reject path: an unknown security code throws
                 // and leaves the rest of the selection unsent.
-                _ibss.sendSyncBSSMessage(aRow["og_code"].ToString(),_tbl.Rows[0]["exch_info_1"].ToString(),aMsg) ;
+                controller.sendSyncBSSMessage(aRow["og_code"].ToString(),stocks.Rows[0]["exch_info_1"].ToString(),aMsg) ;
             }
 
             lib.util.ClientLib.showMessage(this, "Trade Classification Change Request Sent") ;
@@ -647,11 +647,11 @@ namespace obmeno.ui.veltevel.bss
             // The date comes from the server clock, so "today" follows the server rather than the
             // workstation.
             aRow.addParameter("today", lib.util.ClientLib.getServerSysDate()) ;
-			System.Data.DataTable _tbl = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetCTF", aRow);
+			System.Data.DataTable trades = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetCTF", aRow);
             // Merge matches tables by name, so the result is renamed to the grid's table;
             // otherwise it would be added as a separate table and the grid would show nothing.
-            _tbl.TableName = this.tableTrades.TableName;
-            dataSet.Merge(_tbl);
+            trades.TableName = this.tableTrades.TableName;
+            dataSet.Merge(trades);
         }
 
         private void btnRetrieveManual_Click(object sender, System.EventArgs e)
@@ -660,9 +660,9 @@ namespace obmeno.ui.veltevel.bss
             lib.data.ParameterRow aRow = new lib.data.ParameterRow() ;
             aRow.addParameter("msg_id", "7519");
             aRow.addParameter("today", lib.util.ClientLib.getServerSysDate()) ;
-			System.Data.DataTable _tbl = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetNonAMTrades", aRow);
-            _tbl.TableName = this.tableTrades.TableName;
-            dataSet.Merge(_tbl);
+			System.Data.DataTable trades = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetNonAMTrades", aRow);
+            trades.TableName = this.tableTrades.TableName;
+            dataSet.Merge(trades);
         }
 
         private void btnRetrieveAutomatch_Click(object sender, System.EventArgs e)
@@ -673,9 +673,9 @@ namespace obmeno.ui.veltevel.bss
             // in the named query.
             aRow.addParameter("msg_id", "7519");
             aRow.addParameter("today", lib.util.ClientLib.getServerSysDate()) ;
-			System.Data.DataTable _tbl = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetAMTrades", aRow);
-            _tbl.TableName = this.tableTrades.TableName;
-            dataSet.Merge(_tbl);
+			System.Data.DataTable trades = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewBSSTrades.GetAMTrades", aRow);
+            trades.TableName = this.tableTrades.TableName;
+            dataSet.Merge(trades);
         }
 
         private void ViewBSSTrades_Load(object sender, System.EventArgs e)
