@@ -207,13 +207,13 @@ namespace obmeno.ui.sp {
         /// empty, and the catch ends the loop.
         /// </summary>
         private static void showPendingMessage(Object state) {
-            MessageDataObject _obj = (MessageDataObject)state;
+            MessageDataObject message = (MessageDataObject)state;
 
             while (true) {
                 try {
-                    ViewSPConfirmation _obj2 = pendingMessage.Dequeue();
+                    ViewSPConfirmation pendingView = pendingMessage.Dequeue();
 
-                    if (_obj2 != null && _obj2.Tag != null && _obj2.Tag is TimerDataObject) {
+                    if (pendingView != null && pendingView.Tag != null && pendingView.Tag is TimerDataObject) {
                    
                     }
 
