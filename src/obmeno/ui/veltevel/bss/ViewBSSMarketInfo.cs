@@ -290,7 +290,7 @@ namespace obmeno.ui.veltevel.bss
 			System.Text.StringBuilder buf = new System.Text.StringBuilder();
 			
           	// Each entry of the returned list is one page line, appended in the order received.
-          	foreach (AMSMessage item in (System.Collections.IEnumerable)resAMSMsg.getTagValueList("99580"))
+          	foreach (AMSMessage item in resAMSMsg.getTagValueList("99580"))
 			{
 			    buf.Append(item.getTagValue("99120") + Environment.NewLine);
 			}
@@ -311,7 +311,7 @@ namespace obmeno.ui.veltevel.bss
 			AMSMessage resAMSMsg = _BSSController.sendSyncBSSMessage(txtOG.Text, null, reqAMSMsg);
 			System.Text.StringBuilder buf = new System.Text.StringBuilder();
 			
-          	foreach (AMSMessage item in (System.Collections.IEnumerable)resAMSMsg.getTagValueList("99229"))
+          	foreach (AMSMessage item in resAMSMsg.getTagValueList("99229"))
 			{
 			    buf.Append(item.getTagValue("7035B") + Environment.NewLine);
 			}
@@ -319,7 +319,7 @@ namespace obmeno.ui.veltevel.bss
 			System.Text.StringBuilder buf2 = new System.Text.StringBuilder();			
           	// The turnover ranking is a separate list in the same reply, so the two columns can
           	// differ in length.
-          	foreach (AMSMessage item in (System.Collections.IEnumerable)resAMSMsg.getTagValueList("99306"))
+          	foreach (AMSMessage item in resAMSMsg.getTagValueList("99306"))
 			{
               buf2.Append(item.getTagValue("6035B") + Environment.NewLine);
 			}
