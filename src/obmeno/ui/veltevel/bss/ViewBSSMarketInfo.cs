@@ -309,22 +309,22 @@ namespace obmeno.ui.veltevel.bss
 			reqAMSMsg.setTagValue("99132", txtMarket.Text);
 			IBSSController _BSSController = (IBSSController)lib.service.ObjectRepository.getServerService(MTSServiceNames.BSSController);
 			AMSMessage resAMSMsg = _BSSController.sendSyncBSSMessage(txtOG.Text, null, reqAMSMsg);
-			System.Text.StringBuilder buf = new System.Text.StringBuilder();
+			System.Text.StringBuilder byQty = new System.Text.StringBuilder();
 			
           	foreach (AMSMessage item in resAMSMsg.getTagValueList("99229"))
 			{
-			    buf.Append(item.getTagValue("7035B") + Environment.NewLine);
+			    byQty.Append(item.getTagValue("7035B") + Environment.NewLine);
 			}
 		
-			System.Text.StringBuilder buf2 = new System.Text.StringBuilder();			
+			System.Text.StringBuilder byTurnover = new System.Text.StringBuilder();			
           	// The turnover ranking is a separate list in the same reply, so the two columns can
           	// differ in length.
           	foreach (AMSMessage item in resAMSMsg.getTagValueList("99306"))
 			{
-              buf2.Append(item.getTagValue("6035B") + Environment.NewLine);
+              byTurnover.Append(item.getTagValue("6035B") + Environment.NewLine);
 			}
-			txtByQty.Text = buf.ToString();
-			txtByTurnover.Text = buf2.ToString();			
+			txtByQty.Text = byQty.ToString();
+			txtByTurnover.Text = byTurnover.ToString();			
 		}
 
 	}
