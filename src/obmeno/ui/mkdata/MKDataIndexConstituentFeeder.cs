@@ -135,25 +135,25 @@ namespace obmeno.ui.mkdata
         public bool delayNotify = false;
 
         /// <summary>
-        /// Explicit accessors over the private vm delegate, so Notify and DelayNotify can test it
+        /// Explicit accessors over the private _propertyChanged delegate, so Notify and DelayNotify can test it
         /// for null before invoking.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged
         {
-            add { vm += value; }
-            remove { vm -= value; }
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
         }
 
-        private PropertyChangedEventHandler vm;
+        private PropertyChangedEventHandler _propertyChanged;
 
         /// <summary>
         /// Raises the event at once. With no subscribers it does nothing.
         /// </summary>
         protected void Notify(PropertyChangedEventArgs args)
         {
-            if (vm != null)
+            if (_propertyChanged != null)
             {
-                vm(this, args);
+                _propertyChanged(this, args);
             }
         }
 
@@ -163,7 +163,7 @@ namespace obmeno.ui.mkdata
         /// </summary>
         protected void DelayNotify(PropertyChangedEventArgs args)
         {
-            if (vm != null)
+            if (_propertyChanged != null)
             {
                 if (pendingProperty != null)
                 {
@@ -173,7 +173,7 @@ namespace obmeno.ui.mkdata
                 }
                 else
                 {
-                    vm(this, args);
+                    _propertyChanged(this, args);
                 }
             }
         }
