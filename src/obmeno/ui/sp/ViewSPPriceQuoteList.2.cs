@@ -83,7 +83,7 @@ namespace obmeno.ui.sp
 			SPUtil.initGrid(this.grid);
 
 			// Initialize connection
-			receiver.quoteConnector = ((MainForm)(object)UIMainForm.activeMainForm).priceQuoteConnector;
+			receiver.quoteConnector = ((MainForm)UIMainForm.activeMainForm).priceQuoteConnector;
 			// The connector is taken from the active main form, which must be a MainForm. The
 			// connection is made sure of before quotes are needed.
 			receiver.quoteConnector.ensureConnected();
