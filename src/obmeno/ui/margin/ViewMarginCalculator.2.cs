@@ -169,14 +169,14 @@ namespace obmeno.ui.margin
 
         private void notifyAutoRefreshSummary()
         {
-            DateTime n = DateTime.Now;
+            DateTime now = DateTime.Now;
             // This throttles refreshes triggered by quotes: the summary is recalculated only when
             // more than the configured number of seconds have passed since the last auto refresh.
             // Quotes arriving in between only update the price cache.
-            if (n.AddSeconds(-info.MTSClientInfo.CurrentFeature.FuturesOptionsPortfolioAutoRefreshSummary).
+            if (now.AddSeconds(-info.MTSClientInfo.CurrentFeature.FuturesOptionsPortfolioAutoRefreshSummary).
                 CompareTo(this.lastAutoRefreshSummaryTime) > 0)
             {
-                this.lastAutoRefreshSummaryTime = n;
+                this.lastAutoRefreshSummaryTime = now;
                 this.refreshAccountSummary();
             }
         }
@@ -221,15 +221,15 @@ namespace obmeno.ui.margin
                 string bs_flag = row["bs_flag"].ToString();
                 decimal outstand_qty = comm.toDecimal(row["outstand_qty"]);
 
-                DataRow r = order_data_tbl.NewRow();
-                comm.copyDataRow(row, r);
+                DataRow order_row = order_data_tbl.NewRow();
+                comm.copyDataRow(row, order_row);
 
                 // Outstanding orders are signed like positions: a buy keeps its quantity and a
                 // sell is negated. For example, a sell of 5 at 120 gives qty -5 and cost -600.
-                r["qty"] = (bs_flag == order.BSFlag.Buy ? outstand_qty : -outstand_qty);
-                r["cost"] = (bs_flag == order.BSFlag.Buy ? outstand_qty : -outstand_qty) * comm.toDecimal(row["outstand_price"]);
+                order_row["qty"] = (bs_flag == order.BSFlag.Buy ? outstand_qty : -outstand_qty);
+                order_row["cost"] = (bs_flag == order.BSFlag.Buy ? outstand_qty : -outstand_qty) * comm.toDecimal(row["outstand_price"]);
 
-                order_data_tbl.Rows.Add(r);
+                order_data_tbl.Rows.Add(order_row);
             }
 
             // AcceptChanges marks the copied rows as unchanged, so the grid starts with no pending
