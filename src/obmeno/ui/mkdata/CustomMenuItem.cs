@@ -9,7 +9,7 @@ namespace obmeno.ui.mkdata
     /// </summary>
     class CustomMenuItem : MenuItem
     {
-        private System.Drawing.SolidBrush myDrawPen;
+        private System.Drawing.SolidBrush textBrush;
         private PictureBox picTick;
 
         private bool _selected = false;
@@ -64,7 +64,7 @@ namespace obmeno.ui.mkdata
         public CustomMenuItem()
             : base()
         {
-            this.myDrawPen = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(31, 72, 135));
+            this.textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(31, 72, 135));
             picTick = new PictureBox();
             picTick.Visible = false;
             // The text constructor does not set OwnerDraw, so OnMeasureItem and OnDrawItem run
@@ -75,7 +75,7 @@ namespace obmeno.ui.mkdata
         public CustomMenuItem(String text)
             : base(text)
         {
-            this.myDrawPen = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(31, 72, 135));
+            this.textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(31, 72, 135));
 
             picTick = new PictureBox();
             picTick.Height = 15;
@@ -95,25 +95,25 @@ namespace obmeno.ui.mkdata
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            System.Drawing.Brush state;
+            System.Drawing.Brush backBrush;
             // A checked item gets the highlight colour. Hover and normal states both use
             // BackColor; e.State is compared with == so combined flags never match.
             if (this.Checked) // this paints selected item
             {
                 // A new brush is created on every paint and never disposed.
-                state = new System.Drawing.SolidBrush(_HighlightColor);
+                backBrush = new System.Drawing.SolidBrush(_HighlightColor);
             }
             else if (e.State == DrawItemState.Selected)
             {
-                state = new System.Drawing.SolidBrush(_BackColor);
+                backBrush = new System.Drawing.SolidBrush(_BackColor);
             }
             else
             {
-                state = new System.Drawing.SolidBrush(_BackColor);
+                backBrush = new System.Drawing.SolidBrush(_BackColor);
             }
-            e.Graphics.FillRectangle(state, e.Bounds);
+            e.Graphics.FillRectangle(backBrush, e.Bounds);
             // Text starts 20px in, leaving room on the left of the item.
-            e.Graphics.DrawString(this.Text, _font, myDrawPen, e.Bounds.X + 20, e.Bounds.Y + 2, StringFormat.GenericTypographic);
+            e.Graphics.DrawString(this.Text, _font, textBrush, e.Bounds.X + 20, e.Bounds.Y + 2, StringFormat.GenericTypographic);
         }
     }
 }
