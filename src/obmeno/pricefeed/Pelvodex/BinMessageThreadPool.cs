@@ -115,7 +115,7 @@ namespace obmeno.pricefeed.Pelvodex
             get
 			{
 				// The getter always returns 0 and does not read p_maxThread.
-				return (int)0;
+				return 0;
 			}
             [MethodImpl(MethodImplOptions.NoInlining)]
             set

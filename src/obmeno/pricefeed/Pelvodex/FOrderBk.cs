@@ -204,7 +204,7 @@ namespace obmeno.pricefeed.Pelvodex
                 else
                 {
                     FOrdBkEnt l_tmp = this._entries[ent.Value.position];
-                    var newQty = (UInt64)ent.Value.quantity;
+                    var newQty = ent.Value.quantity;
                     l_tmp.quantity = l_tmp.quantity == newQty ? l_tmp.quantity : newQty;
                 }
             }

@@ -270,7 +270,7 @@ namespace obmeno.pricefeed.Pelvodex
 			// refreshed some other way.
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				((MarketDataAgent)(this._marketDataAgent)).registerProducts(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
+				this._marketDataAgent.registerProducts(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace obmeno.pricefeed.Pelvodex
 			{
 				fieldList = new ArrayList();
 			}
-			else if (fieldList.Count == 1 && fieldList[0] is byte && (byte)fieldList[0] == (byte)byte.MaxValue)
+			else if (fieldList.Count == 1 && fieldList[0] is byte && (byte)fieldList[0] == byte.MaxValue)
 			{
 				fieldList.RemoveAt(0);
 			}
@@ -348,7 +348,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				((MarketDataAgent)(this._marketDataAgent)).unregisterProduct(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
+				this._marketDataAgent.unregisterProduct(this, new string[] { toProductId(a_exchangeCode, a_productCode) });
 			}
 		}
 
@@ -360,7 +360,7 @@ namespace obmeno.pricefeed.Pelvodex
 
 			if (this._autoRefreshFilterWhenRemove == true)
 			{
-				((MarketDataAgent)(this._marketDataAgent)).unregisterProduct(this, l_productIds);
+				this._marketDataAgent.unregisterProduct(this, l_productIds);
 			}
 		}
 	}

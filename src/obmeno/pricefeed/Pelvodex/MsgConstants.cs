@@ -559,7 +559,7 @@ namespace obmeno.pricefeed.Pelvodex
             // returned as a type.
             if (index.Equals(AYI.UNDEFINED))
             {
-                return (int)PFT.ERR;
+                return PFT.ERR;
             }
             return index;
         }

@@ -596,7 +596,7 @@ namespace obmeno.pricefeed.Pelvodex
             }
 
 
-            return this._theTime.CompareTo((inst as TmHMS)._theTime);
+            return this._theTime.CompareTo(inst._theTime);
         }
 
         //load the byte stream to MsgContents
@@ -610,7 +610,7 @@ namespace obmeno.pricefeed.Pelvodex
                 time_t.initial[1] = a_body[2];
                 time_t.initial[0] = a_body[3];
 
-                Time_t theTime = (Time_t)time_t.theValue;
+                Time_t theTime = time_t.theValue;
 
                 // An hour byte of 0xFE means blank and 0xFF means break; anything else is read as
                 // hour, minute and second.
@@ -826,7 +826,7 @@ namespace obmeno.pricefeed.Pelvodex
                 time_thm.initial[1] = a_body[2];
                 time_thm.initial[0] = a_body[3];
 
-                Time_thm theTime = (Time_thm)time_thm.theValue;
+                Time_thm theTime = time_thm.theValue;
 
                 // The hour-minute form checks only for 0xFF (break); there is no blank marker on
                 // load.
@@ -955,7 +955,7 @@ namespace obmeno.pricefeed.Pelvodex
         public int CompareTo(Object a_obj)
         {
             YrMthD inst = (YrMthD)a_obj;
-            return this._theDate.CompareTo((inst as YrMthD)._theDate);
+            return this._theDate.CompareTo(inst._theDate);
         }
 
         public void SetDate(UInt16 a_yr, byte a_month, byte a_day)
@@ -980,7 +980,7 @@ namespace obmeno.pricefeed.Pelvodex
                 date_t.initial[1] = a_body[2];
                 date_t.initial[0] = a_body[3];
 
-                Date_t theDate = (Date_t)date_t.theValue;
+                Date_t theDate = date_t.theValue;
 
                 // Throws if the decoded year, month or day is not a valid calendar date.
                 _theDate = new DateTime(
@@ -1128,7 +1128,7 @@ namespace obmeno.pricefeed.Pelvodex
             month_day_t.initial[1] = a_body[0];
             month_day_t.initial[0] = a_body[1];
 
-            Month_day_t theDate = (Month_day_t)month_day_t.theValue;
+            Month_day_t theDate = month_day_t.theValue;
 
             base.SetDate(defaultYr,
         (byte)theDate.month,
@@ -1312,7 +1312,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             byte[] body = new byte[4] { 0, 0, 0, 0 };
 
-            ordclass_t1.theValue = (int)orderToKMB((uint)_orders);
+            ordclass_t1.theValue = (int)orderToKMB(_orders);
             Array.Copy(ordclass_t1.initial, body, 4);
 
             smsHdr_t1.value = (int)_encoded;
@@ -1475,7 +1475,7 @@ namespace obmeno.pricefeed.Pelvodex
                 _entries = new SortedDictionary<Int32, OrdBkEnt>();
 
                 //all entries are packed into the byte stream
-                OrdBkEnt[] ords = new OrdBkEnt[(int)a_body.Length / 10];
+                OrdBkEnt[] ords = new OrdBkEnt[a_body.Length / 10];
 
                 byte[] body = new byte[4];
 
@@ -1560,7 +1560,7 @@ namespace obmeno.pricefeed.Pelvodex
 
             ret = false;
 
-            for (i = 0; i < (int)this._entries.Count; i++)
+            for (i = 0; i < this._entries.Count; i++)
             {
                 // Looks entries up by index as key, so positions must run from 0 upward without
                 // gaps or this throws.

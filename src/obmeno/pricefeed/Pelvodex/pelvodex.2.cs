@@ -186,7 +186,7 @@ namespace obmeno.pricefeed.Pelvodex
                     // are read, since source and destination overlap in the same array.
                     for (int i = length - 1; i >= 0; i--)
                     {
-                        byteStream[i + _bodyLength] = (Byte)(byteStream[i]);
+                        byteStream[i + _bodyLength] = byteStream[i];
                     }
                     tmpGroup = new Byte[length];
                     // The header holds the total length including the header itself, e.g. a book
@@ -609,7 +609,7 @@ namespace obmeno.pricefeed.Pelvodex
 					// smear the first byte across the payload.
 					for (int i = length - 1; i >= 0; i--)
 					{
-						byteStream[i + 5] = (Byte)(byteStream[i]);
+						byteStream[i + 5] = byteStream[i];
 					}
 					tmpGroup = new Byte[length];
 					// The length written is the full array size after the resize, so a reader must
@@ -832,7 +832,7 @@ namespace obmeno.pricefeed.Pelvodex
 					Array.Resize(ref byteStream, length + 5);
 					for (int i = length - 1; i >= 0; i--)
 					{
-						byteStream[i + 5] = (Byte)(byteStream[i]);
+						byteStream[i + 5] = byteStream[i];
 					}
 					tmpGroup = new Byte[length];
 					tmpGroup = BitConverter.GetBytes(byteStream.Length);
@@ -1266,7 +1266,7 @@ namespace obmeno.pricefeed.Pelvodex
 			        Array.Resize(ref byteStream, length + 5);
 			        for (int i = length - 1; i >= 0; --i)
 			        {
-				        byteStream[i + 5] = (Byte)(byteStream[i]);
+				        byteStream[i + 5] = byteStream[i];
 			        }
 			        tmp = new Byte[length];
 			        tmp = BitConverter.GetBytes(byteStream.Length);
@@ -1300,7 +1300,7 @@ namespace obmeno.pricefeed.Pelvodex
                     Array.Resize(ref byteStream, length + 5);
                     for (int i = length - 1; i >= 0; --i)
                     {
-                        byteStream[i + 5] = (Byte)(byteStream[i]);
+                        byteStream[i + 5] = byteStream[i];
                     }
                     tmp = new Byte[length];
                     tmp = BitConverter.GetBytes(byteStream.Length);
@@ -1365,7 +1365,7 @@ namespace obmeno.pricefeed.Pelvodex
                         Array.Resize(ref byteStream, length + 5);
                         for (int i = length - 1; i >= 0; --i)
                         {
-                            byteStream[i + 5] = (Byte)(byteStream[i]);
+                            byteStream[i + 5] = byteStream[i];
                         }
                         tmp = new Byte[length];
                         tmp = BitConverter.GetBytes(byteStream.Length);
@@ -1612,7 +1612,7 @@ namespace obmeno.pricefeed.Pelvodex
 			        Array.Resize(ref byteStream, length + 5);
 			        for (int i = length - 1; i >= 0; i--)
 			        {
-				        byteStream[i + 5] = (Byte)(byteStream[i]);
+				        byteStream[i + 5] = byteStream[i];
 			        }
 			        tmpGroup = new Byte[length];
 			        tmpGroup = BitConverter.GetBytes(byteStream.Length);
@@ -1855,7 +1855,7 @@ namespace obmeno.pricefeed.Pelvodex
                     Array.Resize(ref byteStream, length + 5);
                     for (int i = length - 1; i >= 0; i--)
                     {
-                        byteStream[i + 5] = (Byte)(byteStream[i]);
+                        byteStream[i + 5] = byteStream[i];
                     }
                     tmpGroup = new Byte[length];
                     tmpGroup = BitConverter.GetBytes(byteStream.Length);
@@ -2210,7 +2210,7 @@ namespace obmeno.pricefeed.Pelvodex
                     Array.Resize(ref byteStream, length + 5);
                     for (int i = length - 1; i >= 0; i--)
                     {
-                        byteStream[i + 5] = (Byte)(byteStream[i]);
+                        byteStream[i + 5] = byteStream[i];
                     }
                     tmp = new Byte[length];
                     tmp = BitConverter.GetBytes(byteStream.Length);

@@ -54,13 +54,13 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<BinMessage> convertMarketDataToBinMsg(MarketData a_MKData, byte a_msgType)
         {
-            return (List<BinMessage>)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<BinMessage> addMsgBodyPart(BinMessage a_binMsg, MarketData a_MKData)
         {
-            return (List<BinMessage>)null;
+            return null;
         }
       
         /// <summary>
@@ -71,7 +71,7 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BinPacket convertBinMessageToBinPkt(BinMessage a_binMsg)
         {
-            return (BinPacket)null;
+            return null;
         }
 
         /// <summary>
@@ -81,13 +81,13 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<BinMessageF> convertMarketDataToBinMsgF(MarketData a_MKData, byte a_msgType)
         {
-            return (List<BinMessageF>)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<BinMessageF> addMsgBodyPartF(BinMessageF a_binMsg, MarketData a_MKData)
         {
-            return (List<BinMessageF>)null;
+            return null;
         }
 
         /// <summary>
@@ -99,19 +99,19 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static MarketData compareData(MarketData a_MKData, MarketData a_MKDataCache)
         {
-            return (MarketData)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static MarketData compareDataCache(MarketData a_MKData, MarketData a_MKDataCache)
         {
-            return (MarketData)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static MarketData convertMarketDataToMsgDataType(MarketData a_MKData)
         {
-            return (MarketData)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -145,31 +145,31 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string removeDecimalPointStr(string a_str, int a_place)
         {
-            return (string)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static OrderBk convertToOrderBook(string a_str)
         {
-            return (OrderBk)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BrokerQ convertToBrokerQueue(string a_str)
         {
-            return (BrokerQ)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Trans convertToTrans(string a_str)
         {
-            return (Trans)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Trans convertLastToTrans(uint a_seq, string a_time, decimal a_price, byte a_type, string a_vol)
         {
-            return (Trans)null;
+            return null;
         }
 
         /// <summary>

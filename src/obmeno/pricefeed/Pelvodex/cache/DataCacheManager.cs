@@ -44,7 +44,7 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual DataTable initSetting(string a_enabled_flag, string a_module_id)
         {
-            return (DataTable)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -59,13 +59,13 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual DataDistributor createDistributor(System.Data.DataRow a_info)
         {
-            return (DataDistributor)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual DataDistributor createDistributor(string a_connector_id, string a_connector_class, string a_remark)
         {
-            return (DataDistributor)null;
+            return null;
         }
 
         /// <summary>
@@ -143,13 +143,13 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MarketData compare(MarketData a_MKData, MarketData a_MKDataCache)
         {
-            return (MarketData)null;
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MarketData compareCache(MarketData a_MKData, MarketData a_MKDataCache)
         {
-            return (MarketData)null;
+            return null;
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace obmeno.pricefeed.Pelvodex.cache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MarketData setMarketDataCache(MarketData a_MKData)
         {
-            return (MarketData)null;
+            return null;
         }
 
         /// <summary>

@@ -99,16 +99,16 @@ namespace obmeno.pricefeed.Pelvodex.connector
 
                 switch (a_binPacket.packetType)
                 {
-                    case (ushort)PacketDefinition.ST_PKT_HEARTBEAT:
+                    case PacketDefinition.ST_PKT_HEARTBEAT:
                         broadcastMessage(a_binPacket.packet, (uint)(l_second % numDistributor));
                         message[(uint)(l_second % numDistributor)].Enqueue(a_binPacket.packet);
                         break;
 
-                    case (ushort)PacketDefinition.ST_PKT_SYS_CTRL:
+                    case PacketDefinition.ST_PKT_SYS_CTRL:
                     broadcastMessage(a_binPacket.packet, (uint)(l_second % numDistributor));
                     break;
 
-                    case (ushort)PacketDefinition.PKT_BUY_BACK_PRICE:
+                    case PacketDefinition.PKT_BUY_BACK_PRICE:
                     broadcastMessage(a_binPacket.packet, (uint)(l_second % numDistributor));
                     break;									
 

@@ -20,7 +20,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string processWebRequest(string a_url)
         {
-            return (string)null;
+            return null;
         }
 
         /// <summary>
