@@ -614,12 +614,12 @@ namespace obmeno.pricefeed.Pelvodex
 
                 // An hour byte of 0xFE means blank and 0xFF means break; anything else is read as
                 // hour, minute and second.
-                if (theTime.hour == 0xFE)
+                if (theTime.hour == BLANK_BYTE)
                 {
                     SetBlank();
                     _loaded = true;
                 }
-                else if (theTime.hour == 0xFF)
+                else if (theTime.hour == BREAK_BYTE)
                 {
                     SetBreak();
                     _loaded = true;
@@ -830,7 +830,7 @@ namespace obmeno.pricefeed.Pelvodex
 
                 // The hour-minute form checks only for 0xFF (break); there is no blank marker on
                 // load.
-                if (theTime.hour == 0xFF)
+                if (theTime.hour == BREAK_BYTE)
                 {
                     SetBreak();
                     _loaded = true;
