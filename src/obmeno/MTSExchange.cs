@@ -99,7 +99,7 @@ namespace obmeno {
                 _holidays.Add(dt_start, dt_end);
             }
 
-            DateTime l_tmp2 = l_utc.Date;
+            DateTime l_day = l_utc.Date;
 
             // When today is a trading day the first generated session is taken as current;
             // otherwise the first session added on a later non-holiday day becomes current.
@@ -110,10 +110,10 @@ namespace obmeno {
                 _currentSession = l_current_session;
                 while (true)
                 {
-                    if (IsHoliday(l_tmp2) == false)
-                        AddSessionSet(l_tmp2);
+                    if (IsHoliday(l_day) == false)
+                        AddSessionSet(l_day);
 
-                    l_tmp2 = l_tmp2.AddDays(1);
+                    l_day = l_day.AddDays(1);
 
                     // Guards against looping forever when every day is a holiday.
                     if (_sessions.Count > 1000)
@@ -129,14 +129,14 @@ namespace obmeno {
             {
                 while (true)
                 {
-                    if (IsHoliday(l_tmp2) == false)
+                    if (IsHoliday(l_day) == false)
                     {
-                        AddSessionSet(l_tmp2);
+                        AddSessionSet(l_day);
                         Session l_current_session = _sessions.First();
                         _currentSession = l_current_session;
                     }
 
-                    l_tmp2 = l_tmp2.AddDays(1);
+                    l_day = l_day.AddDays(1);
 
                     if (_sessions.Count > 1000)
                         throw new Exception("oh noes! way too many days");

@@ -50,29 +50,29 @@ namespace obmeno.control {
                         // Setting Text below raises OnTextChanged again; this flag makes that
                         // nested call skip reformatting so the handler doesn't recurse forever.
                         isValueChanging = true;
-                        int tos;
+                        int fromEnd;
                         if(SelectionStart == 0 && SelectionLength == 0) {
-						    tos = 0;
+						    fromEnd = 0;
 					    } else {
 						    // The distance is measured from the end of the text because
 						    // reformatting adds or removes separators before the caret, which
 						    // shifts a position counted from the start.
-						    tos = this.Text.Length - this.SelectionStart + this.SelectionLength;
+						    fromEnd = this.Text.Length - this.SelectionStart + this.SelectionLength;
 					    }
 
                         if (debugMode){
-                            debugOut("before translate1 rpos,len,select,select_len = "+tos+","+this.Text.Length+","+this.SelectionStart+","+this.SelectionLength+"="+this.Text);
+                            debugOut("before translate1 rpos,len,select,select_len = "+fromEnd+","+this.Text.Length+","+this.SelectionStart+","+this.SelectionLength+"="+this.Text);
                         }
                         Text = Library.toDecimal(Text).ToString(FormatString);
                         // Keeps the caret at the same distance from the end of the text after
                         // reformatting, so inserting or removing thousands commas doesn't move it.
-                        // Example: in "1,234" with the caret before "4", tos is 1; after typing a
+                        // Example: in "1,234" with the caret before "4", fromEnd is 1; after typing a
                         // digit the text becomes "12,345" and the caret lands before "5".
-                        int tos2 = this.Text.Length - tos;
+                        int newStart = this.Text.Length - fromEnd;
                         // Only restore the caret when the computed position falls inside the new
                         // text, for example when reformatting shortened it.
-                        if (tos2 >= 0 && tos2 <= this.Text.Length) {
-                            this.SelectionStart = tos2;
+                        if (newStart >= 0 && newStart <= this.Text.Length) {
+                            this.SelectionStart = newStart;
                         }
                         if (debugMode) {
                             debugOut("after translate1 len,select,select_len = " + this.Text.Length + "," + this.SelectionStart + "," + this.SelectionLength + "=" + this.Text);
