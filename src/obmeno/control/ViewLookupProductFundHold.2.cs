@@ -95,7 +95,7 @@ namespace obmeno.control
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string getProductTypeTreeNodeText(string a_product_type, string a_product_sub_type)
         {
-            return default(string);
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -138,19 +138,19 @@ namespace obmeno.control
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataRow showLookup(IWin32Window a_control, string a_fund_house_code, string a_client_acc_id)
         {
-            return default(DataRow);
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataRow showLookup(IWin32Window a_control, string a_default_exchange)
         {
-            return default(DataRow);
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Collections.IList showLookupMultiSelect(IWin32Window a_control, string a_default_exchange)
         {
-            return default(System.Collections.IList);
+            return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
