@@ -100,9 +100,7 @@ namespace obmeno.pricefeed.Pelvodex
 
         public string getFullMsg()
         {
-            string sRt = null;
-
-            return sRt;
+            return null;
         }
 
         public byte[] toByte() { return null; }
