@@ -604,19 +604,19 @@ namespace obmeno.pricefeed.Pelvodex
 
 					// Reserves 5 header bytes; an empty book gives 1 count byte plus 5, so the
 					// header value is 6.
-					Array.Resize(ref byteStream, length + 5);
+					Array.Resize(ref byteStream, length + _bodyLength);
 					// Shifts right from the end because the ranges overlap; copying forward would
 					// smear the first byte across the payload.
 					for (int i = length - 1; i >= 0; i--)
 					{
-						byteStream[i + 5] = byteStream[i];
+						byteStream[i + _bodyLength] = byteStream[i];
 					}
 					tmpGroup = new Byte[length];
 					// The length written is the full array size after the resize, so a reader must
 					// count the 5 header bytes as part of it.
 					tmpGroup = BitConverter.GetBytes(byteStream.Length);
 					// Widens the 4-byte integer to 5 bytes; the fifth byte is always zero.
-					Array.Resize(ref tmpGroup, 5);
+					Array.Resize(ref tmpGroup, _bodyLength);
 					tmpGroup.CopyTo(byteStream, 0);
                 }
             }
@@ -829,14 +829,14 @@ namespace obmeno.pricefeed.Pelvodex
 					byteStream = mStream.ToArray();
 					Int32 length = byteStream.Length;
 
-					Array.Resize(ref byteStream, length + 5);
+					Array.Resize(ref byteStream, length + _bodyLength);
 					for (int i = length - 1; i >= 0; i--)
 					{
-						byteStream[i + 5] = byteStream[i];
+						byteStream[i + _bodyLength] = byteStream[i];
 					}
 					tmpGroup = new Byte[length];
 					tmpGroup = BitConverter.GetBytes(byteStream.Length);
-					Array.Resize(ref tmpGroup, 5);
+					Array.Resize(ref tmpGroup, _bodyLength);
 					tmpGroup.CopyTo(byteStream, 0);
 			
                 }
@@ -867,7 +867,7 @@ namespace obmeno.pricefeed.Pelvodex
         public override Int32 getByteLength()
         {
             // Counts the 5-byte header that toByte writes, so the result is the serialized size.
-            Int32 size = (Int32)_count * sizeof(Int16) + sizeof(Byte) + 5;
+            Int32 size = (Int32)_count * sizeof(Int16) + sizeof(Byte) + _bodyLength;
             return size;
         }
 
@@ -1263,14 +1263,14 @@ namespace obmeno.pricefeed.Pelvodex
 			        byteStream = mStream.ToArray();
 			        Int32 length = byteStream.Length;
 
-			        Array.Resize(ref byteStream, length + 5);
+			        Array.Resize(ref byteStream, length + _bodyLength);
 			        for (int i = length - 1; i >= 0; --i)
 			        {
-				        byteStream[i + 5] = byteStream[i];
+				        byteStream[i + _bodyLength] = byteStream[i];
 			        }
 			        tmp = new Byte[length];
 			        tmp = BitConverter.GetBytes(byteStream.Length);
-			        Array.Resize(ref tmp, 5);
+			        Array.Resize(ref tmp, _bodyLength);
 			        tmp.CopyTo(byteStream, 0);
                 }
             }
@@ -1297,14 +1297,14 @@ namespace obmeno.pricefeed.Pelvodex
                     byteStream = mStream.ToArray();
                     Int32 length = byteStream.Length;
 
-                    Array.Resize(ref byteStream, length + 5);
+                    Array.Resize(ref byteStream, length + _bodyLength);
                     for (int i = length - 1; i >= 0; --i)
                     {
-                        byteStream[i + 5] = byteStream[i];
+                        byteStream[i + _bodyLength] = byteStream[i];
                     }
                     tmp = new Byte[length];
                     tmp = BitConverter.GetBytes(byteStream.Length);
-                    Array.Resize(ref tmp, 5);
+                    Array.Resize(ref tmp, _bodyLength);
                     tmp.CopyTo(byteStream, 0);
                     return byteStream;
                 }
@@ -1362,14 +1362,14 @@ namespace obmeno.pricefeed.Pelvodex
                         byteStream = mStream.ToArray();
                         Int32 length = byteStream.Length;
 
-                        Array.Resize(ref byteStream, length + 5);
+                        Array.Resize(ref byteStream, length + _bodyLength);
                         for (int i = length - 1; i >= 0; --i)
                         {
-                            byteStream[i + 5] = byteStream[i];
+                            byteStream[i + _bodyLength] = byteStream[i];
                         }
                         tmp = new Byte[length];
                         tmp = BitConverter.GetBytes(byteStream.Length);
-                        Array.Resize(ref tmp, 5);
+                        Array.Resize(ref tmp, _bodyLength);
                         tmp.CopyTo(byteStream, 0);
                     }
                 }
@@ -1609,14 +1609,14 @@ namespace obmeno.pricefeed.Pelvodex
 			        byteStream = mStream.ToArray();
 			        Int32 length = byteStream.Length;
 
-			        Array.Resize(ref byteStream, length + 5);
+			        Array.Resize(ref byteStream, length + _bodyLength);
 			        for (int i = length - 1; i >= 0; i--)
 			        {
-				        byteStream[i + 5] = byteStream[i];
+				        byteStream[i + _bodyLength] = byteStream[i];
 			        }
 			        tmpGroup = new Byte[length];
 			        tmpGroup = BitConverter.GetBytes(byteStream.Length);
-			        Array.Resize(ref tmpGroup, 5);
+			        Array.Resize(ref tmpGroup, _bodyLength);
 			        tmpGroup.CopyTo(byteStream, 0);
                 }
             }
@@ -1750,14 +1750,14 @@ namespace obmeno.pricefeed.Pelvodex
 			System.IO.MemoryStream memStrm = new System.IO.MemoryStream(a_body);
 			System.IO.BinaryReader binReader = new System.IO.BinaryReader(memStrm);
 			// Skips the 5 placeholder bytes that toByte writes ahead of the records.
-			binReader.ReadBytes(5);
+			binReader.ReadBytes(_bodyLength);
 			// Reads records until the stream ends; PeekChar returns -1 at end of stream, and each
 			// record is a 5-byte length header and a 3-byte field header followed by encLength
 			// text bytes.
 			while (binReader.PeekChar() >= 0)
 			{
 				text = new MKDText();
-				binReader.ReadBytes(5);  // length header written by MKDText.toByte
+				binReader.ReadBytes(_bodyLength);  // length header written by MKDText.toByte
 				Byte[] t_array = binReader.ReadBytes(3);
 			    text.encLength = t_array[0];
                 text.lineNum = t_array[1];           
@@ -1813,7 +1813,7 @@ namespace obmeno.pricefeed.Pelvodex
                 using (BinaryWriter binWriter = new BinaryWriter(mStream))
                 {
                     byteStream = new Byte[0];
-                    tmpGroup = new Byte[5];
+                    tmpGroup = new Byte[_bodyLength];
                     // Five placeholder bytes are written here and the real header is added in
                     // front again below, so the output carries these 5 zero bytes after the
                     // header.
@@ -1852,14 +1852,14 @@ namespace obmeno.pricefeed.Pelvodex
                     byteStream = mStream.ToArray();            // Access the inner buffer
                     Int32 length = byteStream.Length;
 
-                    Array.Resize(ref byteStream, length + 5);
+                    Array.Resize(ref byteStream, length + _bodyLength);
                     for (int i = length - 1; i >= 0; i--)
                     {
-                        byteStream[i + 5] = byteStream[i];
+                        byteStream[i + _bodyLength] = byteStream[i];
                     }
                     tmpGroup = new Byte[length];
                     tmpGroup = BitConverter.GetBytes(byteStream.Length);
-                    Array.Resize(ref tmpGroup, 5);
+                    Array.Resize(ref tmpGroup, _bodyLength);
                     tmpGroup.CopyTo(byteStream, 0);
                 }
             }
@@ -2178,7 +2178,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             // 5 header bytes plus 2 length bytes plus the text, e.g. 10 characters gives 17,
             // assuming one byte per character.
-            Int32 size = 5 + 2 + _encLength;
+            Int32 size = _bodyLength + 2 + _encLength;
             return size;
         }
 
@@ -2207,14 +2207,14 @@ namespace obmeno.pricefeed.Pelvodex
                     byteStream = mStream.ToArray();
                     Int32 length = byteStream.Length;
 
-                    Array.Resize(ref byteStream, length + 5);
+                    Array.Resize(ref byteStream, length + _bodyLength);
                     for (int i = length - 1; i >= 0; i--)
                     {
-                        byteStream[i + 5] = byteStream[i];
+                        byteStream[i + _bodyLength] = byteStream[i];
                     }
                     tmp = new Byte[length];
                     tmp = BitConverter.GetBytes(byteStream.Length);
-                    Array.Resize(ref tmp, 5);
+                    Array.Resize(ref tmp, _bodyLength);
                     tmp.CopyTo(byteStream, 0);
                 }
             }
