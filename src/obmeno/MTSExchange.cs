@@ -56,7 +56,7 @@ namespace obmeno {
                 if (Convert.ToString(dr["exchange_code"]) != a_code)
                     continue;
 
-                SessionDef me = new SessionDef(
+                SessionDef def = new SessionDef(
                     Convert.ToString(dr["name"]),
                     Convert.ToString(dr["start_time"]),
                     Convert.ToString(dr["end_time"]),
@@ -64,7 +64,7 @@ namespace obmeno {
                     Convert.ToString(dr["allow_trade"])
                 );
 
-                _sessionDef.Add(me);
+                _sessionDef.Add(def);
             }
 
             // Must run before the time zone is read: the earliest-starting definition becomes the

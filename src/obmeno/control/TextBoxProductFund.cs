@@ -43,8 +43,8 @@ namespace obmeno.control {
 			return base.IsInputKey(keyData);
 		}
 		protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e) {
-			int a = e.KeyValue;
-			if ((e.Modifiers == Keys.None) && ((Lid.doNothingKeys).Contains(a))) {
+			int keyValue = e.KeyValue;
+			if ((e.Modifiers == Keys.None) && ((Lid.doNothingKeys).Contains(keyValue))) {
 				return;
 			}
 

@@ -49,12 +49,12 @@ namespace obmeno.pricefeed {
 		//gets called every 1 second: resets the distribution count once the interval has passed
 		public void run() {
 			if (interval <= 0) return;
-			DateTime t = DateTime.Now;
+			DateTime now = DateTime.Now;
 			// The next period counts from when the reset actually happened, so late calls push
 			// later resets back. With interval 60 and a reset at 10:00:00, a call at 10:01:00.4
 			// resets and the next reset comes no earlier than 10:02:00.4.
-			if (lastRunTime.AddSeconds(interval) <= t) {
-				lastRunTime = t;
+			if (lastRunTime.AddSeconds(interval) <= now) {
+				lastRunTime = now;
 				host.distributingAgentDataCount = 0;
 			}
 		}

@@ -292,10 +292,10 @@ namespace obmeno.pricefeed.Pelvodex
             {
                 // The step count is ceil(log2(quantity * 100 / 0xFFFF)) / 5 in integer division,
                 // so each step is a shift of 5 bits.
-                var a = (int)(Math.Ceiling(Math.Log(((double)((double)quantity * (double)100) / ((double)0xFFFF)), 2)) / 5);
+                var steps = (int)(Math.Ceiling(Math.Log(((double)((double)quantity * (double)100) / ((double)0xFFFF)), 2)) / 5);
                 // The tag is 6 plus the step count, which matches the (magnify & 0x0F) - 6 shift
                 // used when decoding.
-                return ((int)(quantity >> (a * 5))) | (((0x06 + a) & 0xFF) << 24);
+                return ((int)(quantity >> (steps * 5))) | (((0x06 + steps) & 0xFF) << 24);
             }
         }
     }
