@@ -179,7 +179,7 @@ namespace obmeno.pricefeed.Pelvodex
         private int _snapshotTimerInterval = 1000;
         private bool _hasPelvodexDelayService = false;
         private bool _PelvodexDelayServiceByVPN = false;
-        private string l_CMS_Channel = null;
+        private string _cmsChannel = null;
         #endregion
         #region protected method
 
@@ -392,7 +392,7 @@ namespace obmeno.pricefeed.Pelvodex
         /// <summary>
         /// Stores the channel as given, including null. The field itself starts as null.
         /// </summary>
-        public void SetCMSChannel(string a_channel) { l_CMS_Channel = a_channel; }
+        public void SetCMSChannel(string a_channel) { _cmsChannel = a_channel; }
 
         public void SetPelvodexDelayService(bool b) { _hasPelvodexDelayService = b; }
 
