@@ -119,12 +119,12 @@ namespace obmeno.control
         double calcVolatilityAndGreeks(string a_exchange, double futuresPrice, double strike, double dividendRate, double riskFreeRate, double timeToMaturity, double callPutValue, string callPut)
         {
             // initial calculation
-            double value1 = calculateBinomial(1.0, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);   //sigma = 100.0%
+            double valueMaxSigma = calculateBinomial(1.0, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);   //sigma = 100.0%
             // A price that already matches at sigma 100% returns 1.0 without searching.
-            if (Math.Abs(callPutValue - value1) < MarketData.INCREMENT) return 1.0;
+            if (Math.Abs(callPutValue - valueMaxSigma) < MarketData.INCREMENT) return 1.0;
 
-            double value2 = calculateBinomial(0.0001, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);//sigma =  0.01%
-            if (Math.Abs(callPutValue - value2) < MarketData.INCREMENT) return 0.0001;
+            double valueMinSigma = calculateBinomial(0.0001, futuresPrice, strike, dividendRate, riskFreeRate, timeToMaturity, callPut);//sigma =  0.01%
+            if (Math.Abs(callPutValue - valueMinSigma) < MarketData.INCREMENT) return 0.0001;
 
             double a_min = 0.0001, a_sigma = 0, a_max = 1.0;
 
@@ -132,9 +132,9 @@ namespace obmeno.control
             while (count-- > 0)
             {
                 // assign sigma
-                if (0 < callPutValue && callPutValue <= value2)
+                if (0 < callPutValue && callPutValue <= valueMinSigma)
                     a_sigma = (a_min + 0.0001) / 2.0;
-                else if (value1 <= callPutValue)
+                else if (valueMaxSigma <= callPutValue)
                     a_sigma = (a_max + 0.9999) / 2.0;
                 else
                     a_sigma = (a_min + a_max) / 2.0;
