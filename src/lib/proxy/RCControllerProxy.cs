@@ -30,10 +30,10 @@ namespace lib.proxy {
             // The "as" cast yields null when the payload does not decode to a Hashtable. The index
             // on the next line then throws, outside the try, so nothing is logged for malformed
             // input.
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
             // A missing "aData" key reads as null rather than throwing, because Hashtable returns
             // null for absent keys.
-            object l_data = l_hash1["aData"];
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -49,17 +49,17 @@ namespace lib.proxy {
             }
             // The request table is reused for the reply, so it is cleared first. Otherwise "aData"
             // would be echoed back to the caller.
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Same reply shape as the other void-result methods: only "aReturnValue" set to null.
         /// </summary>
         public virtual void startProcessors_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -70,9 +70,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace lib.proxy {
         /// cannot tell an unset result from a real zero.
         /// </summary>
         public virtual void a55e0a01ac539ca0dfdc9775b3dee6532_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             // Initialised before the try so the catch block can log the current value.
             System.Int64 l_return_data = default(System.Int64);
 
@@ -94,17 +94,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Int64 reply. The default of 0 is sent whenever no value is assigned.
         /// </summary>
         public virtual void SetPriceAlertData_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -116,14 +116,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void afcc7d148aad1ac31d6260dd9c78bd97b_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -134,17 +134,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Void-result reply. The returned table always carries a null value.
         /// </summary>
         public virtual void GetPriceAlertData_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -155,14 +155,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void a804a7ab7468e3561422e8edab0c8d687_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -174,17 +174,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Int64 reply built the same way as SetPriceAlertData_1.
         /// </summary>
         public virtual void SetDBAlertData_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -196,14 +196,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void ab0ad4e831988f8ebc763694a0e2ec54c_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -214,17 +214,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Void-result reply carrying null, like GetPriceAlertData_0.
         /// </summary>
         public virtual void GetDBAlertData_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -235,14 +235,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void a3b3c42cb558949938fbaf08ec480bfab_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -254,9 +254,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
@@ -264,8 +264,8 @@ namespace lib.proxy {
         /// as failure to the caller.
         /// </summary>
         public virtual void SetRiskControlResults_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Boolean l_return_data = default(System.Boolean);
 
             try {
@@ -277,14 +277,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void a7eb2afe05e76423129e06fc56ea78cd0_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -295,17 +295,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Void-result reply. The table holds "aReturnValue" = null.
         /// </summary>
         public virtual void GetCaccPortfolioChangedTime_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -316,14 +316,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void aa6ee5653a19fb2dbcd3781bd2b5acd27_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -335,17 +335,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Int64 reply. A value of 0 comes back unless the body sets one.
         /// </summary>
         public virtual void GetLastNominalRef_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -357,14 +357,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void a3b957c2e4ea9a0fd527065e5bb503f4d_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -376,17 +376,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Int64 reply with the same default-0 behaviour.
         /// </summary>
         public virtual void GetTradingStatusRef_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -398,14 +398,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void af80afca72cdde75d57f519ed78a0194f_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -417,17 +417,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Int64 reply with the same default-0 behaviour.
         /// </summary>
         public virtual void GetTurnOverRef_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -439,14 +439,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void ae70e024baa0afeebf833ca6d480d743f_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -458,9 +458,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
@@ -468,8 +468,8 @@ namespace lib.proxy {
         /// default is 0.
         /// </summary>
         public virtual void IsIlliquidStock_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -481,14 +481,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void aa461ffed48feb2fe2ea510dc7f1b0543_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -500,17 +500,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// The result type is Int64, defaulting to 0, the same as IsIlliquidStock_1.
         /// </summary>
         public virtual void IsDerivatives_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Int64 l_return_data = default(System.Int64);
 
             try {
@@ -522,14 +522,14 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         public virtual void ab0aeb2239dea59acd71874f726e9e85a_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -540,17 +540,17 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Void-result reply. The returned table holds null under "aReturnValue".
         /// </summary>
         public virtual void NewMessageID_0(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -561,9 +561,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
     }
 }

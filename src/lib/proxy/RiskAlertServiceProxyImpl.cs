@@ -52,8 +52,8 @@ namespace lib.proxy {
         public virtual void a3e1f021ac61bcc38639ca5bc814d2870_1(byte [] a_data, out byte [] a_return_data) {
             // If the payload does not decode to a Hashtable, the cast gives null and the next line
             // throws before any logging.
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Boolean l_return_data = default(System.Boolean);
 
             try {
@@ -67,17 +67,17 @@ namespace lib.proxy {
             }
             // The reply reuses the request table, so it is cleared to drop "aData" before the
             // result is written.
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Boolean reply that defaults to false when the body assigns nothing.
         /// </summary>
         public virtual void ValidatePriceQuote_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Boolean l_return_data = default(System.Boolean);
 
             try {
@@ -89,9 +89,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
     }
 }

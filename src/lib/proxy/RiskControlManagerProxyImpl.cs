@@ -49,8 +49,8 @@ namespace lib.proxy {
         }
 
         public virtual void ae7da69028960d0a50866e59106c08e9c_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
             System.Boolean l_return_data = default(System.Boolean);
 
             try {
@@ -71,17 +71,17 @@ namespace lib.proxy {
                 throw;
             }
             // The request keys are cleared so that only the Boolean result travels back.
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = l_return_data;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = l_return_data;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
 
         /// <summary>
         /// Void-result reply. The returned table holds null under "aReturnValue".
         /// </summary>
         public virtual void PrcessRCResultData_1(byte [] a_data, out byte [] a_return_data) {
-            System.Collections.Hashtable l_hash1 = this.serializer.serialize(a_data) as System.Collections.Hashtable;
-            object l_data = l_hash1["aData"];
+            System.Collections.Hashtable l_table = this.serializer.serialize(a_data) as System.Collections.Hashtable;
+            object l_data = l_table["aData"];
 
             try {
             } catch(Exception e) {
@@ -92,9 +92,9 @@ namespace lib.proxy {
                 );
                 throw;
             }
-            l_hash1.Clear();
-            l_hash1["aReturnValue"] = null;
-            a_return_data = this.deserializer.deserialize(l_hash1);
+            l_table.Clear();
+            l_table["aReturnValue"] = null;
+            a_return_data = this.deserializer.deserialize(l_table);
         }
     }
 }
