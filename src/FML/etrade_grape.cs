@@ -55,23 +55,23 @@ public bool _isRun = false;
         string[] symbols = new string[count];
         for (int i = 0; i < count; i++)
         {
-            var window = _grid.GetBody().GetRow(i);
+            var row = _grid.GetBody().GetRow(i);
             // Rows with ViewIndex -1 have no display position, so they are never reported.
-            if (window.ViewIndex == -1)
+            if (row.ViewIndex == -1)
             {
                 continue;
             }
 
             // Appending "" turns a null cell value into an empty string, so null and empty symbols
             // are both skipped by the next check.
-            string symbol = window.CellValue("symbol") + "";
+            string symbol = row.CellValue("symbol") + "";
             if (symbol == "")
             {
                 continue;
             }
 
             // Rows at or above the last visible row are on screen and are left out of the report.
-            if (window.ViewIndex <= last_displayindex)
+            if (row.ViewIndex <= last_displayindex)
             {
                 continue;
             }
