@@ -91,8 +91,7 @@ namespace FML.Scan
                     retRSI[i] = 0;
                 }
             }
-            FormulaPackage FP = new FormulaPackage("RSI", retRSI);
-            return FP;
+            return new FormulaPackage("RSI", retRSI);
         }
 
         public override string LongName

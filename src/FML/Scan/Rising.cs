@@ -29,8 +29,7 @@ namespace FML.Scan
                 // infinity or NaN.
                 ret[i] = DP.LOW[i] / DP.LOW[i - 1];
             }
-            FormulaPackage FP = new FormulaPackage("LOW", ret);
-            return FP;
+            return new FormulaPackage("LOW", ret);
         }
 
         public override string LongName

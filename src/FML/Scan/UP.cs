@@ -30,8 +30,7 @@ namespace FML.Scan
                 // infinity or NaN.
                 ret[i] = DP.CLOSE[i] / DP.CLOSE[i - 1];
             }
-            FormulaPackage FP = new FormulaPackage("UP", ret);
-            return FP;
+            return new FormulaPackage("UP", ret);
         }
 
         public override string LongName
