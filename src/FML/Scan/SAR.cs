@@ -41,7 +41,7 @@ namespace FML.Scan
             // N-1 serves as an offset from StartOffset for both the seed and the loop.
             int N1 = (int)this.N;
             double[] SAR = new double[DP.Count];
-            double AFT, AF0, EP, HIGH0, HIGH1, LOW0, LOW1, SAR0, SAR1, Falg;
+            double AFT, AF0, EP, HIGH0, HIGH1, LOW0, LOW1, SAR0, SAR1, TREND;
             // These locals hide the STEP and MAXP parameters: the step is always 0.02 and the cap
             // 0.2.
             double STEP = 0.02;
@@ -54,13 +54,13 @@ namespace FML.Scan
             if (DP.CLOSE[Start] >=DP.CLOSE[Start + N1])
             {
                 SAR[Start + N1] = TLOW;
-                Falg = 1;
+                TREND = 1;
                 EP = THIGH;
             }
             else
             {
                 SAR[Start + N1] = THIGH;
-                Falg = 0;
+                TREND = 0;
                 EP = TLOW;
             }
             AFT = STEP;
@@ -76,15 +76,15 @@ namespace FML.Scan
                 LOW0 = DP.LOW[i-1];
                 LOW1 = DP.LOW[i-2];
                 // Price touching SAR reverses the trend: SAR jumps to EP and AF resets to STEP.
-                if ((Falg == 1 && (SAR1 > DP.LOW[i])) || (Falg == 0 && (SAR1 < DP.HIGH[i])))
+                if ((TREND == 1 && (SAR1 > DP.LOW[i])) || (TREND == 0 && (SAR1 < DP.HIGH[i])))
                 {
                     SAR[i] = EP;//反向
-                    Falg = (Falg+1) % 2;
-                    AFT = STEP; EP = Falg == 0 ? DP.LOW[i] : DP.HIGH[i];
+                    TREND = (TREND+1) % 2;
+                    AFT = STEP; EP = TREND == 0 ? DP.LOW[i] : DP.HIGH[i];
                 }
                 else
                 {
-                    if (Falg == 1)
+                    if (TREND == 1)
                     {
                         double m;
                         if (LOW1>LOW0)
