@@ -18,7 +18,7 @@ namespace lib.core
 			string l_text = string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}: {3} {4} @ {5} ({6} {7}{8}{9})",
 				ClientInfo.msg("Msg.Confirm"), a_action, a_kind, a_bs, a_qty, a_price, a_product, a_order_type, a_validity,
 				string.IsNullOrEmpty(a_expiry) ? "" : " " + a_expiry);
-			return ClientLib.showConfirm((Control)null, l_text, MessageBoxButtons.YesNo) == DialogResult.Yes;
+			return ClientLib.showConfirm(null, l_text, MessageBoxButtons.YesNo) == DialogResult.Yes;
 		}
 
 		public static void showInfo(string a_message)

@@ -138,7 +138,7 @@ namespace lib.data
 		/// <summary>A call the transaction makes when it runs (order 0).</summary>
 		public void addStep(lib.bizlet.RemoteCall a_step)
 		{
-			addStep((short) 0, a_step);
+			addStep(0, a_step);
 		}
 
 		/// <summary>A call the transaction makes when it runs, the lower orders first.</summary>

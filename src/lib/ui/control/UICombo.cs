@@ -114,7 +114,7 @@ namespace lib.ui.control
 				}
 				if (m_dbData == null || m_dbDataKey != l_key)
 				{
-					m_dbData = UIWinCombo.retrieveLookupTable(l_key, this.lookupCondition, this.lookupParameter as ParameterRow);
+					m_dbData = UIWinCombo.retrieveLookupTable(l_key, this.lookupCondition, this.lookupParameter);
 					m_dbDataKey = l_key;
 				}
 				return m_dbData;
