@@ -247,9 +247,8 @@ namespace lib.ui.control
 			IEnumerable<KeyValuePair<object, DataRow>> l_rows = m_keys;
 			foreach (SortKey l_key in this.ActiveInmem.SortKeys.AsEnumerable().Reverse())
 			{
-				SortKey l_k = l_key;
-				Func<KeyValuePair<object, DataRow>, string> l_value = x => x.Value.Table.Columns.Contains(l_k.Column) ? Convert.ToString(x.Value[l_k.Column]) : "";
-				l_rows = l_k.Order == RowSortOrder.DESC ? l_rows.OrderByDescending(l_value).ToList() : l_rows.OrderBy(l_value).ToList();
+				Func<KeyValuePair<object, DataRow>, string> l_value = x => x.Value.Table.Columns.Contains(l_key.Column) ? Convert.ToString(x.Value[l_key.Column]) : "";
+				l_rows = l_key.Order == RowSortOrder.DESC ? l_rows.OrderByDescending(l_value).ToList() : l_rows.OrderBy(l_value).ToList();
 			}
 			foreach (KeyValuePair<object, DataRow> l_entry in l_rows.ToList())
 			{
