@@ -1,4 +1,4 @@
-// Namespaces that the files of 002_obmeno's core name in their usings and that hold none of the types they use.
+// Namespaces that files of obmeno (exceptions, streaming, margin, price feed ...) name in their usings and that hold none of the types they use.
 namespace obmeno.veltevel.encryption { }
 namespace lib.span { }
 namespace lib.csp { }
