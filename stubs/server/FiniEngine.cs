@@ -8,15 +8,15 @@ namespace obmeno.veltevel.fini
 {
 	public class FiniEngine : lib.proxy.FiniEngineProxy, IFiniEngine
 	{
-		/// <summary>Marks the applications of the table (client_acc_id) to the IPO l_ipoDatas as exported (E).</summary>
-		public void ExportEipoAPP(Object l_ipoDatas, DataTable l_table)
+		/// <summary>Marks the applications of the table (client_acc_id) to the IPO a_ipo as exported (E).</summary>
+		public void ExportEipoAPP(Object a_ipo, DataTable a_table)
 		{
 			DataTable l_apps = ServerData.getTable("ipo_apps");
 			lock (l_apps)
 			{
-				foreach (DataRow l_row in l_table.Rows)
+				foreach (DataRow l_row in a_table.Rows)
 				{
-					foreach (DataRow l_app in l_apps.Select(filter(l_ipoDatas, l_row)))
+					foreach (DataRow l_app in l_apps.Select(filter(a_ipo, l_row)))
 					{
 						l_app["status"] = "E";
 					}
@@ -24,16 +24,16 @@ namespace obmeno.veltevel.fini
 			}
 		}
 
-		/// <summary>Takes each row of the table (client_acc_id, apply_qty, apply_amt) as the client's application to the IPO l_ipoDatas, replacing one held.</summary>
-		public void UploadIPOSubscription(Object l_ipoDatas, DataTable l_table)
+		/// <summary>Takes each row of the table (client_acc_id, apply_qty, apply_amt) as the client's application to the IPO a_ipo, replacing one held.</summary>
+		public void UploadIPOSubscription(Object a_ipo, DataTable a_table)
 		{
 			DataTable l_apps = ServerData.getTable("ipo_apps");
 			lock (l_apps)
 			{
-				foreach (DataRow l_row in l_table.Rows)
+				foreach (DataRow l_row in a_table.Rows)
 				{
-					DataRow[] l_held = l_apps.Select(filter(l_ipoDatas, l_row));
-					DataRow l_app = l_held.Length > 0 ? l_held[0] : l_apps.Rows.Add(Convert.ToString(l_ipoDatas), l_row["client_acc_id"]);
+					DataRow[] l_held = l_apps.Select(filter(a_ipo, l_row));
+					DataRow l_app = l_held.Length > 0 ? l_held[0] : l_apps.Rows.Add(Convert.ToString(a_ipo), l_row["client_acc_id"]);
 					l_app["apply_qty"] = l_row["apply_qty"];
 					l_app["apply_amt"] = l_row["apply_amt"];
 					l_app["status"] = "A";
