@@ -70,8 +70,7 @@ namespace obmeno.server
 
 		public DataTable findOGInfo(string a_og_code)
 		{
-			DataTable l_table = ServerData.getTable("sites_bss_info");
-			DataTable l_result = l_table.Clone();
+			DataTable l_result = ServerData.getTable("sites_bss_info").Clone();
 			l_result.ImportRow(find(a_og_code));
 			return l_result;
 		}

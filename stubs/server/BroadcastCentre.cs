@@ -39,8 +39,7 @@ namespace obmeno.server
 		{
 			try
 			{
-				NetworkStream l_in = a_client.GetStream();
-				BinaryReader l_reader = new BinaryReader(l_in);
+				BinaryReader l_reader = new BinaryReader(a_client.GetStream());
 				while (true)
 				{
 					int l_length = l_reader.ReadInt32();

@@ -46,8 +46,7 @@ namespace obmeno.server
 
 		private static DataRow find(string a_table, params object[] a_conditions)
 		{
-			DataTable l_table = table(a_table);
-			foreach (DataRow l_row in l_table.Rows)
+			foreach (DataRow l_row in table(a_table).Rows)
 			{
 				bool l_match = true;
 				for (int i = 0; i + 1 < a_conditions.Length && l_match; i += 2)
