@@ -36,12 +36,12 @@ namespace Janus.Windows.GridEX
 			if (Column == null)
 			{
 				List<string> l_parts = new List<string>();
-				foreach (GridEXFilterCondition l_c in m_conditions)
+				foreach (GridEXFilterCondition l_condition in m_conditions)
 				{
-					string l_e = l_c.toFilterExpression();
-					if (l_e.Length > 0)
+					string l_expression = l_condition.toFilterExpression();
+					if (l_expression.Length > 0)
 					{
-						l_parts.Add("(" + l_e + ")");
+						l_parts.Add("(" + l_expression + ")");
 					}
 				}
 				return string.Join(" AND ", l_parts.ToArray());
