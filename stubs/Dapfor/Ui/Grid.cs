@@ -294,9 +294,8 @@ namespace Dapfor.Net.Ui
 				IOrderedEnumerable<Row> l_sorted = null;
 				foreach (Column l_col in l_header.SortedColumns)
 				{
-					Column l_c = l_col;
-					bool l_desc = l_header.m_descending.ContainsKey(l_c) && l_header.m_descending[l_c];
-					Func<Row, object> l_key = r => r.getValue(l_c.Id);
+					bool l_desc = l_header.m_descending.ContainsKey(l_col) && l_header.m_descending[l_col];
+					Func<Row, object> l_key = r => r.getValue(l_col.Id);
 					l_sorted = l_sorted == null
 						? (l_desc ? l_middle.OrderByDescending(l_key, ValueComparer.Instance) : l_middle.OrderBy(l_key, ValueComparer.Instance))
 						: (l_desc ? l_sorted.ThenByDescending(l_key, ValueComparer.Instance) : l_sorted.ThenBy(l_key, ValueComparer.Instance));
