@@ -65,9 +65,9 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public UpdatedKey(string a_key)
         {
-            string[] arr1 = a_key.Split(new char[] { '|' });
+            string[] parts = a_key.Split(new char[] { '|' });
 
-            order_id = arr1[0];
+            order_id = parts[0];
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

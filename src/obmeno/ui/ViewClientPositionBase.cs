@@ -2337,12 +2337,12 @@ namespace obmeno.ui {
                 l_param.dataSource.Tables.Add(l_tbl);
                 l_param.dataMember = l_data.TableName;
                 IReportService l_service = (IReportService)ObjectRepository.getServerService(ServiceNames.REPORT);
-                ReportData l_data2 = l_service.getReport(l_param);
-                MemoryStream l_data3 = new MemoryStream(l_data2.data);
+                ReportData l_report_data = l_service.getReport(l_param);
+                MemoryStream l_stream = new MemoryStream(l_report_data.data);
                 // The report document is loaded from the start of the returned bytes.
-                l_data3.Position = 0L;
+                l_stream.Position = 0L;
                 UIActiveReport l_report = new UIActiveReport();
-                l_report.activeReport.Document.Load(l_data3);
+                l_report.activeReport.Document.Load(l_stream);
                 UIViewReportPreview.showReport(l_report);
             }
             catch(Exception exp) {

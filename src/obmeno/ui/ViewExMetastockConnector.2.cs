@@ -76,10 +76,10 @@ namespace obmeno.ui {
                 // mapping. The grid still shows both rows.
                 mapping[contractId] = new MappingInfo(mappingCode);
 
-                DataRow r2 = tableMapping.NewRow();
-                r2["product_code"] = code;
-                r2["mapping_code"] = mappingCode;
-                tableMapping.Rows.Add(r2);
+                DataRow mappingRow = tableMapping.NewRow();
+                mappingRow["product_code"] = code;
+                mappingRow["mapping_code"] = mappingCode;
+                tableMapping.Rows.Add(mappingRow);
 
             }
             tableMapping.AcceptChanges();

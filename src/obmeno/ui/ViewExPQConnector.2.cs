@@ -95,12 +95,12 @@ namespace obmeno.ui
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void rawMsgReader_MessageReceived(object sender, SocketReaderEventArgs e)
         {
-            string str = Encoding.UTF8.GetString(e.message);
-            this.debugOut("message recv = " + str);
-            QuoteResponse response = (QuoteResponse) Library.readObjectFromXml(str, typeof(QuoteResponse), null);
+            string message = Encoding.UTF8.GetString(e.message);
+            this.debugOut("message recv = " + message);
+            QuoteResponse response = (QuoteResponse) Library.readObjectFromXml(message, typeof(QuoteResponse), null);
             if (response == null)
             {
-                this.debugOut("null response = " + str);
+                this.debugOut("null response = " + message);
             }
             else if (Library.isEmpty(response.SeqNo))
             {
@@ -137,8 +137,8 @@ namespace obmeno.ui
         {
             if ((a_exchange == "VELTEVEL") && this.socketConnector.isConnected())
             {
-                string str = "Cmd=Chg&EquityNo=" + Library.toInt(a_product_code) + Environment.NewLine;
-                this.socketConnector.sendMessage(Encoding.ASCII.GetBytes(str));
+                string command = "Cmd=Chg&EquityNo=" + Library.toInt(a_product_code) + Environment.NewLine;
+                this.socketConnector.sendMessage(Encoding.ASCII.GetBytes(command));
             }
         }
 

@@ -60,34 +60,34 @@ namespace obmeno.ui
             {
                 NameValuePairs pairs = new NameValuePairs(a_login_info.stationRemark);
                 string url = pairs["sso"];
-                string str4 = pairs["sso_reply"];
-                string str5 = null;
+                string replyUrl = pairs["sso_reply"];
+                string loginUrl = null;
                 if (!Library.isEmpty(url))
                 {
-                    str5 = url + "/sso/ssologin?account={user}&passwd={pwd}&ReturnURL=" + HttpUtility.UrlEncode(str4) + "%2fmts.web%2fSSOReply.aspx%3fsite%3d{site}%26user%3d{user}%26time%3d{time}%26login_key%3d{login_key}";
+                    loginUrl = url + "/sso/ssologin?account={user}&passwd={pwd}&ReturnURL=" + HttpUtility.UrlEncode(replyUrl) + "%2fmts.web%2fSSOReply.aspx%3fsite%3d{site}%26user%3d{user}%26time%3d{time}%26login_key%3d{login_key}";
                 }
-                if (!Library.isEmpty(str5))
+                if (!Library.isEmpty(loginUrl))
                 {
-                    this.debugOut("sso login url = " + str5, new object[0]);
+                    this.debugOut("sso login url = " + loginUrl, new object[0]);
                     string time = a_login_info.createTime;
                     string user = a_user;
                     string site = a_site;
                     string hashString = Library.hashString("MD5", site + ":" + user + ":" + time);
                     MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider();
                     byte[] bytes = Encoding.UTF8.GetBytes(a_pwd);
-                    byte[] buffer2 = provider.ComputeHash(bytes);
+                    byte[] passwordHash = provider.ComputeHash(bytes);
                     provider.Clear();
-                    string loginKey = Library.toHexaDecimalString(buffer2);
+                    string loginKey = Library.toHexaDecimalString(passwordHash);
                     System.Collections.IDictionary values = new System.Collections.Hashtable();
                     values["site"] = HttpUtility.UrlEncode(site);
                     values["user"] = HttpUtility.UrlEncode(user);
                     values["pwd"] = HttpUtility.UrlEncode(loginKey);
                     values["time"] = HttpUtility.UrlEncode(time);
                     values["login_key"] = HttpUtility.UrlEncode(hashString);
-                    str5 = TemplateConvertor.convertTemplate(str5, values);
-                    WebRequest request = WebRequest.Create(str5);
-                    string str9 = new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd();
-                    SSOResponse response = (SSOResponse) Library.readObjectFromXml(str9, typeof(SSOResponse), null);
+                    loginUrl = TemplateConvertor.convertTemplate(loginUrl, values);
+                    WebRequest request = WebRequest.Create(loginUrl);
+                    string responseXml = new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd();
+                    SSOResponse response = (SSOResponse) Library.readObjectFromXml(responseXml, typeof(SSOResponse), null);
                     if (response == null)
                     {
                         throw new Exception("Invalid SSO Response");

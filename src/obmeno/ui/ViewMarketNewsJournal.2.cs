@@ -161,16 +161,16 @@ namespace obmeno.ui
                 DataRow selectedRow = this.gridData.getSelectedRow();
                 string newsId = selectedRow["id"].ToString();
                 string newsSource = selectedRow["news_source"].ToString();
-                bool flag = true;
+                bool showNews = true;
                 if (newsSource == "FINET")
                 {
                     if (!this.isFinetNewsRegistered)
                     {
                         this.isFinetNewsRegistered = FinetNewsLogin.isUserRegistered(this);
-                        flag = this.isFinetNewsRegistered;
+                        showNews = this.isFinetNewsRegistered;
                     }
                 }
-                if (flag)
+                if (showNews)
                 {
                     IMarketNewsService serverService = (IMarketNewsService) ObjectRepository.getServerService(MTSServiceNames.News);
                     string newsHeader = selectedRow["news_header"].ToString();
