@@ -721,7 +721,7 @@ namespace obmeno.ui
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string l_order_journal_func =  (string) MTSClientInfo.getUserInfoSettingString("order_journal_func");
+                string l_order_journal_func =  MTSClientInfo.getUserInfoSettingString("order_journal_func");
                 if (l_order_journal_func == "CR_ENQ")
                 {
                     string column = a_view.grid.getColumnNameFromPoint(e.X, e.Y);

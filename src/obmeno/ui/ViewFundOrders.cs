@@ -101,7 +101,7 @@ namespace obmeno.ui
 
 			//Must understand the decimal point digit for the value additionalFee
 			decimal checkDecimalPoint = additionalFee - Math.Truncate(additionalFee);
-			e.Row.Cells["foorder_additional_fee"].Text = Convert.ToString(Math.Round((decimal)additionalFee,
+			e.Row.Cells["foorder_additional_fee"].Text = Convert.ToString(Math.Round(additionalFee,
 				checkDecimalPoint > 0 ? 3 : 2));
 
 			// Under the new net amount formula, debit cash is highlighted for every account except
