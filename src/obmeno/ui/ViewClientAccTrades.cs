@@ -86,8 +86,7 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private decimal calcAvgPrice(decimal a_nav_cost, decimal a_qty, int a_decimal_denom)
 		{
-			decimal l_return = 0;
-			return l_return;
+			return 0;
 		}
 
 		#endregion
@@ -273,8 +272,7 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private decimal getNominalFromCache(string a_exchange, string a_code)
 		{
-			decimal l_return = 0;
-			return l_return;
+			return 0;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -2086,8 +2086,7 @@ namespace obmeno.ui {
             string l_class_name = findPortfolioClassName( a_product_type_group );
             // Views are cached by class name, so two product type groups configured with the same
             // class share one view.
-            IViewClientPortfolio l_view = ( IViewClientPortfolio )this.portfolioViews[l_class_name];
-            return l_view;
+            return ( IViewClientPortfolio )this.portfolioViews[l_class_name];
         }
 
         private string findPortfolioClassName(string a_product_type_group) {
