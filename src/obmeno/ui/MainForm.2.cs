@@ -209,15 +209,15 @@ namespace obmeno.ui
 				aParam.action = "Logout";
 				
 				obmeno.data.BRIBEVIKAuditTrailLogger atlogger = new obmeno.data.BRIBEVIKAuditTrailLogger();
-				System.Collections.Generic.List<lib.data.AuditLogParameter> l = new System.Collections.Generic.List<lib.data.AuditLogParameter>();
-				l.Add(aParam);
-				lib.data.SqlStatementTransactionObject o = atlogger.logAuditTrail(null, l.ToArray());
+				System.Collections.Generic.List<lib.data.AuditLogParameter> auditParams = new System.Collections.Generic.List<lib.data.AuditLogParameter>();
+				auditParams.Add(aParam);
+				lib.data.SqlStatementTransactionObject statement = atlogger.logAuditTrail(null, auditParams.ToArray());
 				// A null statement from the logger means nothing is executed; only a non-null
 				// statement goes into a fresh transaction.
-				if (o != null)
+				if (statement != null)
 				{
 					tr = new lib.data.Transaction();
-					tr.addSqlStatement(o);
+					tr.addSqlStatement(statement);
 					dbEngine.executeTransaction(tr);
 				}
 			}
