@@ -258,7 +258,7 @@ namespace obmeno.ui
 		/// </summary>
 		private void btnAddGroup_Click(object sender, System.EventArgs e)
 		{
-			UIViewLookup.selectDataRow(this, "AE", (ParameterRow)null, tableGroupAE, "ae_code", "ae_code,name");
+			UIViewLookup.selectDataRow(this, "AE", null, tableGroupAE, "ae_code", "ae_code,name");
 		}
 	}
 }

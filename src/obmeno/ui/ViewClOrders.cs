@@ -727,7 +727,7 @@ namespace obmeno.ui
         private void initBroadcastReceiver()
         {
             this.broadcastReceiver.socketReceiver = lib.ui.appform.UIMainForm.activeMainForm.socketConnector;
-            ((lib.streaming.SocketConnector)this.broadcastReceiver.socketReceiver).ensureConnected();
+            this.broadcastReceiver.socketReceiver.ensureConnected();
         }
 
         private void gridData_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)

@@ -2827,7 +2827,7 @@ namespace obmeno.ui
 
 		private void btnPatchGenPwd_Click(object sender, System.EventArgs e)
 		{
-			DataTable pingenDT = ClientInfo.CurrentDBEngine.retrieveTable("ViewClientAcc.getAllPinGenReq", (ParameterRow)null);
+			DataTable pingenDT = ClientInfo.CurrentDBEngine.retrieveTable("ViewClientAcc.getAllPinGenReq", null);
 			foreach(DataRow dr in pingenDT.Rows)
 			{
 				debugOut("generating pwd for client "+dr["client_acc_id"].ToString());

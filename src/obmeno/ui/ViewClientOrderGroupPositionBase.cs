@@ -458,8 +458,8 @@ namespace obmeno.ui
             // every row when the group is empty.
             if (Library.isEmpty(txtClientOrderGroup.Value))
             {
-                outstandOrdersFilter.setManagedClientGroup((string)null);
-                allOrdersFilter.setManagedClientGroup((string)null);
+                outstandOrdersFilter.setManagedClientGroup(null);
+                allOrdersFilter.setManagedClientGroup(null);
             }
             else
             {
@@ -809,7 +809,7 @@ namespace obmeno.ui
         {
             // Streamed orders that the outstanding filter rejects are cancelled here, so they
             // never enter the grid. Only the first row of the order event is tested.
-            e.Cancel = !outstandOrdersFilter.isJournalOrder(true, ((DataRow)e.order.orders[0]));
+            e.Cancel = !outstandOrdersFilter.isJournalOrder(true, e.order.orders[0]);
 
         }
         #endregion
@@ -1188,7 +1188,7 @@ namespace obmeno.ui
 
         private void viewOrder_OrderReceived(object sender, ViewOrders.OrderEventArgs e)
         {
-            e.Cancel = !allOrdersFilter.isJournalOrder(true, ((DataRow)e.order.orders[0]));
+            e.Cancel = !allOrdersFilter.isJournalOrder(true, e.order.orders[0]);
         }
 
         private void viewOrder_RowClick(object sender, System.Windows.Forms.MouseEventArgs e)

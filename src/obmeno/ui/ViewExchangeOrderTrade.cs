@@ -137,7 +137,7 @@ namespace obmeno.ui
 			l_param.add("@prod_code", Convert.ToString(cmbProduct.SelectedValue));
 			l_param.add("@prod_code_ind", "Y");
 			// The trade date is sent as yyyyMMdd, e.g. 2024-10-04 becomes "20241004".
-			l_param.add("@eff_date", ((DateTime)txtTradedate.Value).ToString("yyyyMMdd"));
+			l_param.add("@eff_date", txtTradedate.Value.ToString("yyyyMMdd"));
 			l_param.add("@eff_date_ind", "Y");
 			l_param.add("@ins_type", Convert.ToString(cmbCType.SelectedValue));
 			l_param.add("@ins_type_ind", "Y");
