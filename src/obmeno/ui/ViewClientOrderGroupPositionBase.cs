@@ -568,13 +568,13 @@ namespace obmeno.ui
                 {
                     viewOutstandOrder.clearAllRows();
                     ITradingEngine engine = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
-                    DataTable vo = engine.getCaccOutstandOrders(cacc_id);
+                    DataTable orders = engine.getCaccOutstandOrders(cacc_id);
 
                     // Clone copies the schema only, so the filtered rows are copied into a new
                     // table of the same shape.
-                    DataTable tab = vo.Clone();
+                    DataTable tab = orders.Clone();
 
-                    foreach (DataRow row in vo.Rows)
+                    foreach (DataRow row in orders.Rows)
                     {
                         // Outstanding and today's orders carry the group code in reference1.
                         // Positions carry it in group_code.
@@ -593,11 +593,11 @@ namespace obmeno.ui
                 {
                     viewOrder.clearAllRows();
                     ITradingEngine engine = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
-                    DataTable vo = engine.getCaccOrders(cacc_id);
+                    DataTable orders = engine.getCaccOrders(cacc_id);
 
-                    DataTable tab = vo.Clone();
+                    DataTable tab = orders.Clone();
 
-                    foreach (DataRow row in vo.Rows)
+                    foreach (DataRow row in orders.Rows)
                     {
                         if (filter(row, "reference1", Library.toString(this.txtClientOrderGroup.Value)))
                         {

@@ -175,8 +175,8 @@ namespace obmeno.ui {
 
                 // LastVol is treated as a running total, and its change since the previous quote
                 // is what gets sent as volume. The first quote for a contract sends the full
-                // total, because lastVol starts at 0. If the total falls, k is negative.
-                int k = vol - m.lastVol;
+                // total, because lastVol starts at 0. If the total falls, the change is negative.
+                int volumeChange = vol - m.lastVol;
 
                 // The stored volume is updated even for complete-data quotes that are not
                 // forwarded. A later partial quote therefore sends only the change since that
@@ -188,7 +188,7 @@ namespace obmeno.ui {
                 // the volume baseline.
                 if (!data.isCompleteData()) {
 
-                    sendTrade(data.product_id, lib.util.Library.toDateTime(data.getValue(PQField.LocalTime)), lib.util.Library.toInt(price), k, null);
+                    sendTrade(data.product_id, lib.util.Library.toDateTime(data.getValue(PQField.LocalTime)), lib.util.Library.toInt(price), volumeChange, null);
 
                 }
 
