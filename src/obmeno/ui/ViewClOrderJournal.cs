@@ -97,7 +97,6 @@ namespace obmeno.ui
             viewData.addActionColumn(viewData.colActionPop(ViewClOrders.ColOrderAudit, false, 2), new ViewerEventHandler(viewData_CRActionClicked)); //send audit screen
             viewData.addActionColumn(viewData.colAction(ViewClOrders.ColOperatorHistory, false, ViewConstants.ACTION_COLWIDTH), new ViewerEventHandler(viewData_CRActionClicked)); // operator's transaction history
 
-            //OMS-314
             viewData.addActionColumn(viewData.colAction("FIXDetails", false, ViewConstants.ACTION_COLWIDTH), new ViewerEventHandler(viewData_CRActionClicked)); 
             viewData.addActionColumn(viewData.colActionEdit("FIXMessageDetails", false, ViewConstants.ACTION_COLWIDTH), new ViewerEventHandler(viewData_CRActionClicked));
             viewData.addActionColumn(viewData.colActionDoc("Orphaned", false, ViewConstants.ACTION_COLWIDTH), new ViewerEventHandler(viewData_CRActionClicked));
@@ -233,7 +232,7 @@ namespace obmeno.ui
                 OrderLinked.Model = viewData.dataRow();
                 OrderLinked.editModel();
             }
-            else if (e.PropertyName == "FIXDetails") //OMS-314
+            else if (e.PropertyName == "FIXDetails")
             {
                  lib.ui.report.ViewReportSheetViewer l_ReportViewer =new lib.ui.report.ViewReportSheetViewer();
 
@@ -269,11 +268,11 @@ namespace obmeno.ui
                 l_viewer.Show();
                 l_ReportViewer.viewReport("lib.ui.report.ViewReportViewer");
             }
-            else if (e.PropertyName == "FIXMessageDetails") //OMS-314
+            else if (e.PropertyName == "FIXMessageDetails")
             {
                 MessageBox.Show("FIXMessage Test ("+e.DataRow[0]+")");
             }
-            else if (e.PropertyName == "Orphaned") //OMS-314
+            else if (e.PropertyName == "Orphaned")
             {
                 ViewOophanClOrder l_view = new ViewOophanClOrder();
                

@@ -473,7 +473,7 @@ namespace obmeno.ui
             return null;
         }
         /// <summary>
-        /// ACC-2547 [Trader Portfolio] Defination of "net position" should include all CCY position
+        /// Rate from a_from_ccy to a_to_ccy, so that the net position can include the positions of every currency.
         /// </summary>
         /// <param name="a_from_ccy"></param>
         /// <param name="a_to_ccy"></param>
@@ -485,7 +485,7 @@ namespace obmeno.ui
             return default(decimal);
         }
         /// <summary>
-        /// ACC-2547 [Trader Portfolio] Defination of "net position" should include all CCY position
+        /// Refreshes the summary, whose net position includes the positions of every currency; empty in this view.
         /// </summary>
         protected virtual void refreshSummary()
         {
