@@ -1130,12 +1130,12 @@ namespace obmeno.ui
                     decimal subQty = outstandQty / remainingCount;
                     if (lotSize > 0)
                     {
-                        decimal mod = (int)(subQty / lotSize) * lotSize;
-                        if (subQty != mod)
+                        decimal roundedQty = (int)(subQty / lotSize) * lotSize;
+                        if (subQty != roundedQty)
                         {
-                            mod += lotSize;
+                            roundedQty += lotSize;
                         }
-                        subQty = mod;
+                        subQty = roundedQty;
                     }
                     orderInputInfo.qty = subQty;
 
@@ -1248,15 +1248,15 @@ namespace obmeno.ui
             int interval = (int)this.txtAutoInterval.Value;
 
             TimeSpan diff = endTime.Subtract(beginTime);
-            int seconds = 0;            
+            int sendCount = 0;            
             int totalSecond = (int)diff.TotalSeconds;
             // For example, 10:00:00 to 11:00:00 at 60 s gives 3600 / 60 + 1 = 61. The result is 0
             // when To is not after From.
             if (totalSecond > 0)
             {
-                seconds = totalSecond/interval+1;                                
+                sendCount = totalSecond/interval+1;                                
             }
-            return seconds;
+            return sendCount;
         }
 
         private void btnStop_Click(object sender, System.EventArgs e)

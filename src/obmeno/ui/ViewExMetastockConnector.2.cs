@@ -96,8 +96,8 @@ namespace obmeno.ui {
 
             // Product ids are registered only after the mapping and the server exist. Quotes that
             // arrive earlier would find no mapping in sendTrade and be dropped.
-            foreach (DataRow r1 in table.Rows) {
-                string contractId = r1["product_id"].ToString();
+            foreach (DataRow r in table.Rows) {
+                string contractId = r["product_id"].ToString();
                 receiver.registerProductId(new string[] { contractId });
 
             }

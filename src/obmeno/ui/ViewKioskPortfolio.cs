@@ -862,7 +862,7 @@ namespace obmeno.ui {
 
 		public void setOutstandingOrders(DataTable a_table) {
 			DataTable orders = a_table;
-			IDictionary productOutstandBuyQty = new Hashtable();
+			IDictionary productOutstandSellQty = new Hashtable();
 			IDictionary cashOutstandBuyAmt = new Hashtable();
 			IDictionary cashOutstandBuyLV = new Hashtable();
 			foreach (DataRow row in orders.Rows) {
@@ -870,9 +870,9 @@ namespace obmeno.ui {
 				string product_code = row["product_code"].ToString() ;
 				string key = exchange_code + ":" + product_code;
 				string ccy = row["ccy"].ToString();
-				// Despite its name, productOutstandBuyQty collects only sell quantities, which the
+				// productOutstandSellQty collects only sell quantities, which the
 				// grid shows under OutstandSell.
-				decimal outstandQty = Library.toDecimal(productOutstandBuyQty[key]) ;
+				decimal outstandQty = Library.toDecimal(productOutstandSellQty[key]) ;
 				decimal outstandBuyAmt = Library.toDecimal(cashOutstandBuyAmt[ccy]) ;
 				decimal outstandBuyLV = Library.toDecimal(cashOutstandBuyLV[ccy]) ;
 				string bs = row["bs_flag"].ToString() ;
@@ -886,7 +886,7 @@ namespace obmeno.ui {
 				} else if (bs == BSFlag.Sell) {
 					outstandQty += out_qty ;
 				}
-				productOutstandBuyQty[key] = outstandQty;
+				productOutstandSellQty[key] = outstandQty;
 				cashOutstandBuyAmt[ccy] = outstandBuyAmt ;
 				cashOutstandBuyLV[ccy] = outstandBuyLV ;
 			}
@@ -908,7 +908,7 @@ namespace obmeno.ui {
 				string exchange_code = row["exchange_code"].ToString() ;
 				string product_code = row["product_code"].ToString() ;
 				string key = exchange_code + ":" + product_code;
-				decimal outstandQty = Library.toDecimal(productOutstandBuyQty[key]);
+				decimal outstandQty = Library.toDecimal(productOutstandSellQty[key]);
 				row["outstand_qty"] = (outstandQty == 0 ? DBNull.Value : (object)outstandQty);
 			}
 			tablePortfolio.AcceptChanges();
