@@ -435,9 +435,9 @@ namespace obmeno.ui
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void addRow(DataRow l_row)
+        private void addRow(DataRow a_row)
         {
-			String broker_eng = Library.toString(l_row[dataColBrokerEng.ColumnName]);
+			String broker_eng = Library.toString(a_row[dataColBrokerEng.ColumnName]);
 			
             //check is existing
             if(tableBrokerQuoteColor.Rows.Find(broker_eng)!=null)
@@ -447,7 +447,7 @@ namespace obmeno.ui
 					
             //New Row
             DataRow row = tableBrokerQuoteColor.NewRow();
-            Library.copyDataRow(l_row, row);
+            Library.copyDataRow(a_row, row);
             // New brokers default to yellow, stored as the signed ARGB integer in text form.
             // Yellow is 0xFFFFFF00, saved as "-256".
             row[dataColBrokerColor.ColumnName] = Color.Yellow.ToArgb().ToString();
@@ -473,10 +473,10 @@ namespace obmeno.ui
             // Walks backwards because Delete on a row added since the last load removes it from
             // Rows and shifts later indices. Loaded rows stay in place, marked Deleted, so the
             // save can remove them.
-            int rows = tableBrokerQuoteColor.Rows.Count;
-            while (--rows >= 0)
+            int index = tableBrokerQuoteColor.Rows.Count;
+            while (--index >= 0)
             {
-                tableBrokerQuoteColor.Rows[rows].Delete();
+                tableBrokerQuoteColor.Rows[index].Delete();
             }
         }
 

@@ -104,24 +104,24 @@ namespace obmeno.ui
             }
             else if (Library.isEmpty(response.SeqNo))
             {
-                decimal d = 0M;
+                decimal price = 0M;
                 if (response.AdvSide == "B")
                 {
-                    d = Math.Max(response.BidPx, response.MktBidPx);
+                    price = Math.Max(response.BidPx, response.MktBidPx);
                 }
                 if (response.AdvSide == "S")
                 {
-                    d = Math.Max(response.OfferPx, response.MktOfferPx);
+                    price = Math.Max(response.OfferPx, response.MktOfferPx);
                 }
-                d = Math.Max(response.Price, d);
+                price = Math.Max(response.Price, price);
                 string code = response.Code;
                 if (Library.isEmpty(code))
                 {
                     code = response.QuoteID;
                 }
-                if (d != 0M)
+                if (price != 0M)
                 {
-                    MTSClientInfo.fillDataToOrderInputScreen(this, base.formGroupCode, response.AdvSide, "VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", code), d);
+                    MTSClientInfo.fillDataToOrderInputScreen(this, base.formGroupCode, response.AdvSide, "VELTEVEL", MTSInfo.formatProductCode("VELTEVEL", code), price);
                 }
             }
         }
