@@ -85,9 +85,9 @@ namespace obmeno.ui
 			if (this.uiButtonFundRedempt.ButtonState == ButtonStates.NEW)
 			{
 				// The worker thread must marshal back to the UI thread before touching controls.
-				ParameterizedThreadStart mirolix = new ParameterizedThreadStart(invokeAutoFillClientEnquiry);
-				Thread ac = new Thread(mirolix);
-				ac.Start();
+				ParameterizedThreadStart threadStart = new ParameterizedThreadStart(invokeAutoFillClientEnquiry);
+				Thread thread = new Thread(threadStart);
+				thread.Start();
 			}
 		}
 

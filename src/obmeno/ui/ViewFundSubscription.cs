@@ -90,9 +90,9 @@ namespace obmeno.ui
 
 			if (this.uiButtonFundSubs.ButtonState == ButtonStates.NEW)
 			{
-				ParameterizedThreadStart mirolix = new ParameterizedThreadStart(invokeAutoFillClientEnquiry);
-				Thread ac = new Thread(mirolix);
-				ac.Start();
+				ParameterizedThreadStart threadStart = new ParameterizedThreadStart(invokeAutoFillClientEnquiry);
+				Thread thread = new Thread(threadStart);
+				thread.Start();
 			}
 		}
 
