@@ -43,13 +43,13 @@ namespace lib.proxy
 		/// <summary>
 		/// Export and upload forward to host.
 		/// </summary>
-		public virtual void ExportEipoAPP(Object l_ipoDatas, DataTable l_table)
+		public virtual void ExportEipoAPP(Object a_ipo, DataTable a_table)
 		{
-			host.ExportEipoAPP(l_ipoDatas, l_table);
+			host.ExportEipoAPP(a_ipo, a_table);
 		}
-		public virtual void UploadIPOSubscription(Object l_ipoDatas, DataTable l_table)
+		public virtual void UploadIPOSubscription(Object a_ipo, DataTable a_table)
 		{
-			host.UploadIPOSubscription(l_ipoDatas, l_table);
+			host.UploadIPOSubscription(a_ipo, a_table);
 		}
 	}
 }

@@ -45,10 +45,10 @@ namespace lib.proxy
 		/// Export and upload return without using service, so no data reaches the server through
 		/// this class.
 		/// </summary>
-		public void ExportEipoAPP(Object l_ipoDatas, DataTable l_table)
+		public void ExportEipoAPP(Object a_ipo, DataTable a_table)
 		{
 		}
-		public void UploadIPOSubscription(Object l_ipoDatas, DataTable l_table)
+		public void UploadIPOSubscription(Object a_ipo, DataTable a_table)
 		{
 		}
 	}

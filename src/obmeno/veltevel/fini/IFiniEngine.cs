@@ -8,8 +8,8 @@ namespace obmeno.veltevel.fini
 	/// </summary>
 	public interface IFiniEngine
 	{
-		void ExportEipoAPP(Object l_ipoDatas, DataTable l_table);
+		void ExportEipoAPP(Object a_ipo, DataTable a_table);
 
-		void UploadIPOSubscription(Object l_ipoDatas, DataTable l_table);
+		void UploadIPOSubscription(Object a_ipo, DataTable a_table);
 	}
 }
