@@ -475,25 +475,25 @@ namespace obmeno.ui
             lib.data.ParameterRow parameters = new lib.data.ParameterRow();
             parameters.addParameter("order_id", orderById.orders[0].order_id);
             DataTable table = lib.info.ClientInfo.CurrentDBEngine.retrieveTable("ViewOrderApproval.GetLimit", parameters);
-            StringBuilder builder = new StringBuilder();
-            StringBuilder builder2 = new StringBuilder();
+            StringBuilder engNames = new StringBuilder();
+            StringBuilder big5Names = new StringBuilder();
             foreach (DataRow row in table.Rows)
             {
                 // Each limit name is looked up three times: the user's language for the grid, and
                 // English and big5 for the default reject reason.
                 string name = lib.info.ClientInfo.msg("TradingLimit." + row["name"], new string[0]);
-                string str2 = lib.util.Library.msg("eng", "TradingLimit." + row["name"], new string[0]);
-                if (builder.Length > 0)
+                string engName = lib.util.Library.msg("eng", "TradingLimit." + row["name"], new string[0]);
+                if (engNames.Length > 0)
                 {
-                    builder.Append(", ");
+                    engNames.Append(", ");
                 }
-                builder.Append(str2);
-                string str3 = lib.util.Library.msg("big5", "TradingLimit." + row["name"], new string[0]);
-                if (builder2.Length > 0)
+                engNames.Append(engName);
+                string big5Name = lib.util.Library.msg("big5", "TradingLimit." + row["name"], new string[0]);
+                if (big5Names.Length > 0)
                 {
-                    builder2.Append(",");
+                    big5Names.Append(",");
                 }
-                builder2.Append(str3);
+                big5Names.Append(big5Name);
                 // The raw key is overwritten only after it has been used for all three lookups.
                 row["name"] = name;
             }
@@ -507,11 +507,11 @@ namespace obmeno.ui
             this.dataSet.Merge(table);
             // With no broken limits the reject reason is left as it was, so it can still hold text
             // from an earlier order.
-            if (builder.Length > 0)
+            if (engNames.Length > 0)
             {
                 // The default reason lists every broken limit in both languages, for example two
                 // limits A and B give big5 "A,B" and English "A, B".
-                this.txtRejectOrder.Text = "沒有足夠" + builder2 + "  Insufficient " + builder;
+                this.txtRejectOrder.Text = "沒有足夠" + big5Names + "  Insufficient " + engNames;
             }
             // Controls tagged "UPDATE" show the amended quantity and price; they are shown only
             // when the order carries an amendment id.

@@ -126,9 +126,9 @@ namespace obmeno.ui
             {
                 // Assumes the view is hosted in a UIFunctionForm; the cast throws otherwise, and
                 // FindForm returns null if the view is not on a form.
-                UIFunctionForm form1 = (UIFunctionForm) FindForm();
-                form1.Text = ClientInfo.msg("ViewOrderBook.Reconnect");
-                form1.setToolbarVisible(true);
+                UIFunctionForm form = (UIFunctionForm) FindForm();
+                form.Text = ClientInfo.msg("ViewOrderBook.Reconnect");
+                form.setToolbarVisible(true);
                 UIMainForm.activeMainForm.WindowState = FormWindowState.Maximized;
                 UIMainForm.activeMainForm.Activate();
 

@@ -271,10 +271,10 @@ namespace obmeno.ui
 		public override void initializeUI()
 		{
 			base.initializeUI();
-			Color backColor = OBMENOInfo.getBSFlagColor(BSFlag.Buy);
-			Color backColor2 = OBMENOInfo.getBSFlagColor(BSFlag.Sell);
-			this.btnBuy.BackColor = backColor;
-			this.btnSell.BackColor = backColor2;
+			Color buyColor = OBMENOInfo.getBSFlagColor(BSFlag.Buy);
+			Color sellColor = OBMENOInfo.getBSFlagColor(BSFlag.Sell);
+			this.btnBuy.BackColor = buyColor;
+			this.btnSell.BackColor = sellColor;
 			this.btnBuy.Text = ClientInfo.msg("Lookup.B/S.B", new string[0]);
 			this.btnSell.Text = ClientInfo.msg("Lookup.B/S.S", new string[0]);
 		}
@@ -325,18 +325,18 @@ namespace obmeno.ui
 		{
 			if (!e.Handled && !this.funcShortcutEnabled && e.KeyData == this.shortcutKeys.AO)
 			{
-				string text = Library.toString(this.txtOrderType.Value);
-				if (text == "A")
+				string orderType = Library.toString(this.txtOrderType.Value);
+				if (orderType == "A")
 				{
-					text = this.getDefaultOrderType();
+					orderType = this.getDefaultOrderType();
 				}
 				else
 				{
-					text = "A";
+					orderType = "A";
 				}
 				base.endCurrentEdit(this.dsOrder.orders);
 				DataRow dataRow = base.currentEditingRow(this.dsOrder.orders);
-				dataRow["order_type"] = text;
+				dataRow["order_type"] = orderType;
 				base.endCurrentEdit(this.dsOrder.orders);
 			}
 		}

@@ -1301,7 +1301,7 @@ namespace obmeno.ui
             CommonAPI l_api = CommonAPI.getInstance();
             obmeno.broadcast.BroadcastReceiver l_receiver = new obmeno.broadcast.BroadcastReceiver(getMethodDescription(SystemConstants.API.UPDATE_ORDER), "ORDER_INSTRUCTION", null, "onMessage");
 
-            ManageOrdersReceiver l_obj = new ManageOrdersReceiver(new string[] {
+            ManageOrdersReceiver l_ordersReceiver = new ManageOrdersReceiver(new string[] {
                 SystemConstants.API.UPDATE_ORDER,
                 Constants.COMPONENT_HEADER,
                 obmeno.broadcast.BroadcastReceiver.BroadcastMethodDispatcher.COMPONENT_BROADCAST_METHOD_STATUS,
@@ -1314,7 +1314,7 @@ namespace obmeno.ui
                 a_order_id,
                 l_update_dict,
                 ManageOrdersMethod.approveNoReason,
-                new PlaceOrderClientReceiver(null, l_receiver, null, l_obj));
+                new PlaceOrderClientReceiver(null, l_receiver, null, l_ordersReceiver));
         }
         #endregion // ApproveOrder
 

@@ -324,10 +324,10 @@ namespace obmeno.ui
 					if (a_visible)
 					{
 						int header_height = panelHeader.Height;
-						Point local = this.panelContent.Location;
+						Point location = this.panelContent.Location;
 						// The content panel is moved down and shrunk by the header height, so the
 						// two never overlap.
-						this.panelContent.Location = new Point(local.X, local.Y + header_height);
+						this.panelContent.Location = new Point(location.X, location.Y + header_height);
 						this.panelContent.Size = new Size(
 							this.panelContent.Width, 
 							this.panelContent.Height - header_height);
@@ -335,11 +335,11 @@ namespace obmeno.ui
 					else
 					{
 						int header_height = panelHeader.Height;
-						Point local = this.panelContent.Location;
+						Point location = this.panelContent.Location;
 						// With a 24px header and content at y=28, height 172, hiding gives y=4,
 						// height 196.
 						this.panelContent.Location = new System.Drawing.Point(
-							local.X,
+							location.X,
 							this.panelContent.Location.Y - header_height);
 						this.panelContent.Size = new Size(
 							this.panelContent.Width,

@@ -2790,8 +2790,8 @@ namespace obmeno.ui
         {
             if (!Library.isEmpty(e.Row.Cells[a_col].Value))
             {
-                decimal num = Library.toDecimal(e.Row.Cells[a_col].Value);
-                e.Row.Cells[a_col].Text = formatPrice(num, a_decimal_denom);
+                decimal price = Library.toDecimal(e.Row.Cells[a_col].Value);
+                e.Row.Cells[a_col].Text = formatPrice(price, a_decimal_denom);
             }
         }
 
@@ -2964,8 +2964,8 @@ namespace obmeno.ui
                         }
                         else
                         {
-                            var change1 = (double)e.Cell.Value;
-                            PaintHelper.AlphaBlend(e.Appearance, change1 > 0 ? Color.FromArgb(128, Color.DarkGreen) : change1 < 0 ? Color.FromArgb(128, Color.DarkRed)
+                            var changePercent = (double)e.Cell.Value;
+                            PaintHelper.AlphaBlend(e.Appearance, changePercent > 0 ? Color.FromArgb(128, Color.DarkGreen) : changePercent < 0 ? Color.FromArgb(128, Color.DarkRed)
                                 : Color.Transparent);
                         }
                         break;

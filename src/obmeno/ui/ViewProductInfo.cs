@@ -959,11 +959,11 @@ namespace obmeno.ui
 			this.tableLimit.AcceptChanges();
 
 			// 如果沒有資料, 則 market_order_ratio 要設為 null (預設為客戶最近預設的設定)
-			DataRow row2 = this.currentEditingRow(this.tableProductInfo);
+			DataRow infoRow = this.currentEditingRow(this.tableProductInfo);
 			// A row still in the Added state means no stored product_info row was loaded for this
 			// product; market_order_ratio is set to null so the new row holds no ratio of its own.
-			if (row2.RowState == DataRowState.Added)
-				row2["market_order_ratio"] = System.Convert.DBNull;
+			if (infoRow.RowState == DataRowState.Added)
+				infoRow["market_order_ratio"] = System.Convert.DBNull;
 			this.endCurrentEdit(this.tableProductInfo);
 		}
 

@@ -324,10 +324,10 @@ namespace obmeno.ui
             structure.status = MTSClientInfo.CurrentFeature.DefaultProductMoveStatus;
             // Stored before use so the clear handler can restore this type on the next blank row.
             this.defaultType = currentRow["tran_type"].ToString();
-            decimal num = lib.util.Library.toDecimal(currentRow["qty"]);
+            decimal qty = lib.util.Library.toDecimal(currentRow["qty"]);
             // Only "Withdraw" makes the quantity negative; any other type keeps it as entered, so
             // 100 withdrawn is sent as -100.
-            structure.qty = (this.defaultType == "Withdraw") ? -num : num;
+            structure.qty = (this.defaultType == "Withdraw") ? -qty : qty;
             beforeSave(structure);
             ITradingEngine service = (ITradingEngine) lib.service.ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
             service.insertCaccProduct(structure);

@@ -157,13 +157,13 @@ namespace obmeno.ui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void debugOut(object a_msg, params object[] a_param)
 		{
-			StringBuilder str = new StringBuilder("***** ViewTrades: [");
-			str.Append(this.Name).Append("] ");
+			StringBuilder msg = new StringBuilder("***** ViewTrades: [");
+			msg.Append(this.Name).Append("] ");
 			// a_msg must not be null. The text is passed through argumentsFormat with a_param, so
 			// placeholders in it are filled from those arguments.
-			str.Append(a_msg.ToString());
-			str.Append("\r\n");
-			Debug.WriteLine(StringUtil.argumentsFormat(str.ToString(), a_param));
+			msg.Append(a_msg.ToString());
+			msg.Append("\r\n");
+			Debug.WriteLine(StringUtil.argumentsFormat(msg.ToString(), a_param));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
