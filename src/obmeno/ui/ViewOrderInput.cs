@@ -3446,7 +3446,7 @@ namespace obmeno.ui
             {
                 foreach (DataRow r in MTSClientInfo.tableOrderInputShortcut.Rows)
                 {
-                    if (r["shortcut_key_code"].ToString() == ((Keys)a_key).ToString())
+                    if (r["shortcut_key_code"].ToString() == a_key.ToString())
                     {
                         return true;
                     }

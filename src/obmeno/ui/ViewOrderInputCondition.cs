@@ -223,8 +223,8 @@ namespace obmeno.ui
 			// This null check comes after a_cond has already been dereferenced above.
 			if(a_cond != null)
 			{
-				this.txtQty.Value = (decimal)a_cond.ConditionQty;
-				this.txtMax.Value = (decimal)a_cond.MaxUnfilledQty;
+				this.txtQty.Value = a_cond.ConditionQty;
+				this.txtMax.Value = a_cond.MaxUnfilledQty;
 			}
 
 			this.txtBasePrice.Value     = a_cond.BasePrice;

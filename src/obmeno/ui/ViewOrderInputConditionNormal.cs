@@ -114,7 +114,7 @@ namespace obmeno.ui
 			{
 				cond.OrderCondCd += "LIMIT";
 				// Unparsable text leaves the value at 0.
-				decimal.TryParse((String)txtCondition_Price.Text, out cond_decimal.Value);
+				decimal.TryParse(txtCondition_Price.Text, out cond_decimal.Value);
 				cond_decimal.eCommitString();
 			}
 			else

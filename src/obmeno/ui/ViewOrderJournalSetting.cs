@@ -93,7 +93,7 @@ namespace obmeno.ui
 			if (this.getDataSet() != null)	//20061208
 			{
 				//set confirmed read enable, let others call it
-				HelpUtil.ConfirmedRead = (bool)chkConfirmedRead.Checked;
+				HelpUtil.ConfirmedRead = chkConfirmedRead.Checked;
 				//append to history shouldn't be affected by local setting
 				controlOrderJournalSetting.applyField_SharedSetting();				
 			}
@@ -108,7 +108,7 @@ namespace obmeno.ui
 			// Right-click is turned off on the grid in this dialog.
 			controlOrderJournalSetting.GridRightClickEnabled = false;
 			//set confirmed read effect, submitted by whoever closes the form
-			this.chkConfirmedRead.Checked = (bool)HelpUtil.ConfirmedRead;
+			this.chkConfirmedRead.Checked = HelpUtil.ConfirmedRead;
 		}
 		
 		public DSOrderJournalSetting getDataSet()

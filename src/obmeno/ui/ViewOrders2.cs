@@ -1148,7 +1148,7 @@ namespace obmeno.ui
 
                     // Same request as the Space key and a CRATEng column click, with step_count +
                     // 1.
-                    this.updateOrder((int)l_editRow.step_count + 1);
+                    this.updateOrder(l_editRow.step_count + 1);
                 }
             }
             catch (Exception lEx) { }
