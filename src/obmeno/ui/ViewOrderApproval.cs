@@ -461,8 +461,7 @@ namespace obmeno.ui
             // for approval; a null amendment status counts as no amendment waiting.
             if ((orderById.orders[0].order_status != obmeno.order.OrderStatus.WaitForApprove) && (orderById.orders[0].Iscr_amend_statusNull() || (orderById.orders[0].cr_amend_status != obmeno.order.AmendStatus.WaitForApprove)))
             {
-                string[] args = new string[] { "=Lookup.ORDER_STATUS." + orderById.orders[0].order_status };
-                throw new lib.exception.AppException("Error.NotOutstandOrder", args);
+                throw new lib.exception.AppException("Error.NotOutstandOrder", new string[] { "=Lookup.ORDER_STATUS." + orderById.orders[0].order_status });
             }
             // Both data sets are cleared only after the checks pass, and before merging, so rows
             // from a previously shown order never mix with the new one.

@@ -3434,11 +3434,10 @@ namespace obmeno.ui
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool isShortCutKeyPressed(System.Windows.Forms.Keys a_key)
         {
-            System.Windows.Forms.Keys key = a_key;
             OrderInputShortcutKeys ctrlKeys = this.getShortcutKeys();
-            if (ctrlKeys.isShortCutKey(key)
-                && key != ctrlKeys.OrderUpdate
-                && key != ctrlKeys.OrderCancel)
+            if (ctrlKeys.isShortCutKey(a_key)
+                && a_key != ctrlKeys.OrderUpdate
+                && a_key != ctrlKeys.OrderCancel)
             {
                 return true;
             }

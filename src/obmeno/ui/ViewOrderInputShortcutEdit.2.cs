@@ -62,27 +62,19 @@ namespace obmeno.ui
             // account, product, price and quantity are not checked here.
             if (Library.isEmpty(row["bs_flag"]))
             {
-                string a_message = "Error.NullValue";
-                string[] args = new string[] { "=BS" };
-                throw new AppException(a_message, args);
+                throw new AppException("Error.NullValue", new string[] { "=BS" });
             }
             if (Library.isEmpty(row["exchange_code"]))
             {
-                string str2 = "Error.NullValue";
-                string[] objArray2 = new string[] { "=Exchange" };
-                throw new AppException(str2, objArray2);
+                throw new AppException("Error.NullValue", new string[] { "=Exchange" });
             }
             if (Library.isEmpty(row["order_type"]))
             {
-                string str3 = "Error.NullValue";
-                string[] objArray3 = new string[] { "=OrderType" };
-                throw new AppException(str3, objArray3);
+                throw new AppException("Error.NullValue", new string[] { "=OrderType" });
             }
             if (Library.isEmpty(row["shortcut_key_code"]))
             {
-                string str4 = "Error.NullValue";
-                string[] objArray4 = new string[] { "=ShortcutKey" };
-                throw new AppException(str4, objArray4);
+                throw new AppException("Error.NullValue", new string[] { "=ShortcutKey" });
             }
             // Runs only after the four required-field checks, so exchange_code and order_type are
             // non-empty here. Order types for which MTSInfo.isNullPrice is true store price 0, so

@@ -355,8 +355,7 @@ namespace obmeno.ui {
 			// This assumes the grid row is bound to a DataRowView; any other binding leaves l_drv
 			// null, and reading .Row then throws.
 			System.Data.DataRowView l_drv = a_row.DataRow as DataRowView;
-			DataRow  cached_data_row = l_drv.Row;
-			return cached_data_row;
+			return l_drv.Row;
 		}
 
 		private void debugOut( object a_msg, params Object [] a_param ) {
