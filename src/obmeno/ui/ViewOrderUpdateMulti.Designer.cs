@@ -34,7 +34,7 @@ namespace obmeno.ui
             this.txtOrdersCount = new System.Windows.Forms.TextBox();
             this.lbOrdersCount = new lib.ui.control.UILabel();
             this.ibPriceSel = new lib.ui.form.action.UIButtonAction();
-            this.tbPrice = new lib.ui.form.action.UITextBoxActionNumeric(1, 0, true, 13, 2147483647, 0.1D);
+            this.tbPrice = new lib.ui.form.action.UITextBoxActionNumeric(1, 0, true, 13, int.MaxValue, 0.1D);
             this.lbPrice = new lib.ui.control.UILabel();
             this.ibExit = new lib.ui.form.action.UIButtonAction();
             this.ibUpdate = new lib.ui.form.action.UIButtonAction();
