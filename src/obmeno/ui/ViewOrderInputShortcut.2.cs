@@ -341,9 +341,7 @@ namespace obmeno.ui
 
 		public override string getMiscSettings()
 		{
-			string ret = this.gridData.getColumnSettings();
-
-			return ret;
+			return this.gridData.getColumnSettings();
 		}
 
 		public override void initializeUI()

@@ -89,11 +89,7 @@ namespace obmeno.ui
 		/// </summary>
 		public obmeno.order.DSTradeJournalSetting getDataSet()
 		{
-			DSTradeJournalSetting l_setting = new DSTradeJournalSetting();	
-
-
-
-			return l_setting;
+			return new DSTradeJournalSetting();
 		}
 
 
