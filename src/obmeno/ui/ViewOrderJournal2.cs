@@ -129,7 +129,7 @@ namespace obmeno.ui
         if (!MTSClientInfo.isLiteVersion)
         {
           // The same empty/non-empty test on AEOrderJournalOrderAllocation picks the function id
-          // at 1419 and 1659. All three must stay in step.
+          // in viewOrder_OrderContextMenuPopup and performOrderAlloc. All three must stay in step.
           if (Library.isEmpty(MTSClientInfo.CurrentFeature.AEOrderJournalOrderAllocation))
             mnuOrderAlloc = viewOrder.addContextMenuFunction("OrderAlloc", @"=Func.MTS.OrderAlloc", Keys.None, funcOrder++);
           else
@@ -191,7 +191,7 @@ namespace obmeno.ui
       base.initializeUI();
 
       OrderInputShortcutKeys shortcutKeys = MTSClientInfo.getOrderInputShortcutKeys();
-      // These DefaultValues must be set before NewsettingRow at 195, because a new row takes its
+      // These DefaultValues must be set before NewsettingRow below, because a new row takes its
       // values from the column defaults at creation time.
       dsOrderJournalSetting.setting.Columns["order_update_key_code"].DefaultValue = Library.keyCodeToText(shortcutKeys.OrderUpdate);
       dsOrderJournalSetting.setting.Columns["order_cancel_key_code"].DefaultValue = Library.keyCodeToText(shortcutKeys.OrderCancel);
@@ -239,7 +239,7 @@ namespace obmeno.ui
       viewOrder.contextMenuQty.ActionPerformed += new StateEventHandler(contextMenuQty_ActionPerformed);
 
       // "Y" or "A" shows the pin buttons. Only "Y" makes a selection change release the pin
-      // (1601), so under "A" a pin survives clicking other rows.
+      // (viewOrder_SelectedRowChanged), so under "A" a pin survives clicking other rows.
       bool isShowUpAndDownButton = MTSClientInfo.CurrentFeature.ShowAllButtonsInOrderJournal == "Y" ||
         MTSClientInfo.CurrentFeature.ShowAllButtonsInOrderJournal == "A";
       tbDown.visible = isShowUpAndDownButton;
@@ -738,7 +738,7 @@ namespace obmeno.ui
     }
 
     /// <summary>
-    /// Also handed to the allocation dialog as its acknowledge callback (1665). It always acts on
+    /// Also handed to the allocation dialog as its acknowledge callback (performOrderAlloc). It always acts on
     /// the journal's current selection.
     /// </summary>
     void acknowledgeOrder()
@@ -1818,8 +1818,8 @@ namespace obmeno.ui
       DataRow row = viewOrder.grid.getSelectedRow();
       if (row != null)
       {
-        // The function id must match the one chosen for the menu at 115 and the access check at
-        // 1419.
+        // The function id must match the one chosen for the menu in the constructor and the access check in
+        // viewOrder_OrderContextMenuPopup.
         UIFunctionForm form = UIMainForm.activeMainForm.getFunctionForm(Library.isEmpty(MTSClientInfo.CurrentFeature.AEOrderJournalOrderAllocation) ?
           "MTS.OrderAlloc" : "MTS.OrderAllocAE");
         IViewOrderAlloc view = (IViewOrderAlloc)form.view;
