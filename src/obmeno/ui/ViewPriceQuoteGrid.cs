@@ -1261,14 +1261,14 @@ namespace obmeno.ui
 				products.Append(row["product_id"].ToString());
 			}
 
-			string cs = grid.getColumnSettings();
+			string columnSettings = grid.getColumnSettings();
 
 			dataSetSetting.Clear();
 
 			DataRow newRow = tableSetting.NewRow();
 			tableSetting.Rows.Add(newRow);
 			newRow["product"] = products;
-			newRow["grid"] = cs;
+			newRow["grid"] = columnSettings;
 			if (grid.Font != null)
 			{
 				// Size is written with the current culture; in a culture using a comma decimal,

@@ -858,9 +858,9 @@ namespace obmeno.ui
             // it.
             if (!isRowVisible(this.gridData.Row))
             {
-                int r = this.gridData.FirstRow;
+                int firstRow = this.gridData.FirstRow;
 
-                if (r >= 0 && r < this.gridData.RowCount)
+                if (firstRow >= 0 && firstRow < this.gridData.RowCount)
                 {
                     this.gridData.Row = this.gridData.FirstRow;
                 }
@@ -911,14 +911,14 @@ namespace obmeno.ui
 
                     r.BeginEdit();
 
-                    object[] objs = e.data.getAllData();
+                    object[] fieldValues = e.data.getAllData();
 
-                    for (int i = 0; i < objs.Length; i++)
+                    for (int i = 0; i < fieldValues.Length; i++)
                     {
                         // Fields that are null or list-valued are skipped, so partial feed
                         // messages leave the existing cells in place and depth lists are never
                         // written into a scalar cell.
-                        if (objs[i] != null && !(objs[i] is IList) )
+                        if (fieldValues[i] != null && !(fieldValues[i] is IList) )
                         {
                             // A feed field maps to a column by adding the side prefix to its field
                             // name, such as "c_" + "bid" giving c_bid. Fields with no matching
@@ -931,7 +931,7 @@ namespace obmeno.ui
                                 // Values are stored as strings because most quote columns are
                                 // untyped. The click handler later parses the price back out of
                                 // this text.
-                                r[col] = objs[i].ToString();
+                                r[col] = fieldValues[i].ToString();
                             }
                         }
                     }

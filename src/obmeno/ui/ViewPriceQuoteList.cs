@@ -1763,14 +1763,14 @@ namespace obmeno.ui
                 if ( lsb.Length > 0 ) lsb.Append( "," );
                 lsb.Append( row["product_id"].ToString() );
             }
-            string lstr = this.grid.getColumnSettings();
+            string lcolumnSettings = this.grid.getColumnSettings();
 
             this.dataSetSetting.Clear();
             {
                 DataRow lrow = this.tableSetting.NewRow();
                 this.tableSetting.Rows.Add( lrow );
                 lrow["product"] = lsb;
-                lrow["grid"] = lstr;
+                lrow["grid"] = lcolumnSettings;
                 lrow["hide_header"] = this.panelHeader.Visible ? "N" : "Y";
                 lrow["font"] = this.grid.getFontSetting();
                 this.dataSetSetting.AcceptChanges();
@@ -2029,8 +2029,8 @@ namespace obmeno.ui
                         string lprod = lrow["product_id"].ToString();
                         string lexcID = lprod.Split( ':' )[0];
                         string lunformattedProductId = lprod.Split( ':' )[1];
-                        int l_bug_workaround;
-                        if ( (lexcID == "VELTEVEL" && !int.TryParse( lunformattedProductId, out l_bug_workaround )) )
+                        int l_parsedCode;
+                        if ( (lexcID == "VELTEVEL" && !int.TryParse( lunformattedProductId, out l_parsedCode )) )
                         {
                             continue;
                         }

@@ -2004,7 +2004,7 @@ namespace obmeno.ui
 		{
 			int l_height;
 
-			bool l_flag = false;
+			bool l_havePD = false;
 			foreach (Column col in grid.Headers[0].VisibleColumns)
 			{
 				// A digit 1 to 5 in the column id marks a depth column, such as "PD_bid_3". Those
@@ -2012,7 +2012,7 @@ namespace obmeno.ui
 				// example a 15-pixel font gives 15 * 2 + 2 = 32.
 				if (col.Id.Contains("1") || col.Id.Contains("2") || col.Id.Contains("3") || col.Id.Contains("4") || col.Id.Contains("5"))
 				{
-					l_flag = true;
+					l_havePD = true;
 					break;
 				}
 			}
@@ -2027,7 +2027,7 @@ namespace obmeno.ui
 				l_height = grid.Font.Height;
 			}
 			
-			if (l_flag)
+			if (l_havePD)
 			{
 				l_height = l_height * 2;
 			}

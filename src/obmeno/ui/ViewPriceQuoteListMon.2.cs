@@ -2139,14 +2139,14 @@ namespace obmeno.ui {
                 l_key.Append(f.Instrument.Solace_Code);
             }
 
-            string l_str = this.grid.getColumnSettings();
+            string l_columnSettings = this.grid.getColumnSettings();
 
             // The settings table is cleared and holds exactly one row when serialized.
             dataSetSetting.Clear();
             DataRow row = tableSetting.NewRow();
             tableSetting.Rows.Add(row);
             row["product"] = l_key;
-            row["grid"] = l_str;
+            row["grid"] = l_columnSettings;
             row["hide_header"] = this.panelHeader.Visible ? "N" : "Y";
             row["font"] = this.grid.getFontSetting();
             dataSetSetting.AcceptChanges();

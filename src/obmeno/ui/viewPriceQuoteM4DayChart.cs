@@ -1664,15 +1664,15 @@ namespace obmeno.ui
             //Sometimes the last tick doesn't appear until you hit refresh.
             //This is something that might be "buggy." So luckily we can
             //force it to show when the control is repainted.
-            double ff;
+            double lastClose;
             int pan;
             pan = axStockChartX1.GetPanelBySeriesName(this.productCode + ".close");
             // Only the price panel's paint event forces the last tick to show.
             if (pan != e.panel) return;
             if (this.axStockChartX1.RealTimeXLabels)
             {
-                ff = axStockChartX1.GetValue(this.productCode + ".close", axStockChartX1.LastVisibleRecord);
-                axStockChartX1.ShowLastTick(this.productCode + ".close", ff);
+                lastClose = axStockChartX1.GetValue(this.productCode + ".close", axStockChartX1.LastVisibleRecord);
+                axStockChartX1.ShowLastTick(this.productCode + ".close", lastClose);
             }
         }
 
