@@ -1721,7 +1721,7 @@ namespace obmeno.ui
         private DataRow pickMyLoseOrder(DataRow o)
         {
             // Returns the row itself when it has no parent order.
-            DataRow l_parent_order = (DataRow)this.FindParentOrders(o);
+            DataRow l_parent_order = this.FindParentOrders(o);
 
             if (l_parent_order == null)
                 return o;
