@@ -63,7 +63,7 @@ namespace obmeno.ui
             // The security ID is mapped only when a product is entered.
             if(txtProduct.Text != "") setSecurityID(getDataTableValue().Product);
 
-            //Insert description for RO. Fix Links issue.
+            //Insert description for RO.
             DataRow l_row = order_helper.retrieveProductFromProductCode(currentInput.fund);
             if (l_row != null)
             {

@@ -303,7 +303,7 @@ namespace obmeno.ui
 		}
 		
 		/// <summary>
-		/// R50606/CHG50606 - Fix Order Ticket go to next line when pressed F6/F9 after input qty.
+		/// Gives the ticket's input controls the focus colour while the ticket has the focus.
 		/// </summary>
 		private void SetFocusColor()
 		{
@@ -443,7 +443,7 @@ namespace obmeno.ui
 			}
 		}
 
-		// R50606/CHG50606 - Fix Order Ticket go to next line when pressed F6/F9 after input qty.
+		// Gives the ticket's input controls the editing colour back when the ticket loses the focus.
 		private void SetLeaveColor()
 		{
 			// Restores the editing colour on every plain and n-prefixed control, whichever one was
@@ -485,13 +485,11 @@ namespace obmeno.ui
 			nTxtPrice.BackColor = ConfigUtil.BGColorControlEditing;
 		}
 		
-		// R50606/CHG50606 - Fix Order Ticket go to next line when pressed F6/F9 after input qty.
 		private void ViewOrderInputVELTEVEL5b_Enter(object sender, EventArgs e)
 		{
 			SetFocusColor();
 		}
 
-		// R50606/CHG50606 - Fix Order Ticket go to next line when pressed F6/F9 after input qty.
 		private void ViewOrderInputVELTEVEL5b_Leave(object sender, EventArgs e)
 		{
 			SetLeaveColor();

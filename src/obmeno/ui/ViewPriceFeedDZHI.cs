@@ -604,7 +604,6 @@ namespace obmeno.ui
             return getMaxSellPortfolioQty(account.cacc_id, product.getString(ProductProperty.PRODUCT_ID));
         }
 
-        //Step 3
         public static decimal getMaxSellPortfolioQty(string a_cacc_id, string a_product_id)
         {
             decimal max_sell_qty = initializeLoadMaxQty(
