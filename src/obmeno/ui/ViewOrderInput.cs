@@ -47,7 +47,7 @@ namespace obmeno.ui
         protected lib.ui.control.UILabel lblCaccName;
         protected lib.ui.control.UILabel lblProductName;
         private System.ComponentModel.IContainer components;
-        private System.ComponentModel.CancelEventHandler cl;
+        private System.ComponentModel.CancelEventHandler saveBefore;
         public bool closeAfterSave;
         protected lib.ui.control.UICombo txtOrderType;
         protected lib.ui.control.UIButton btnAdvSetting;
@@ -126,12 +126,12 @@ namespace obmeno.ui
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.cl = (System.ComponentModel.CancelEventHandler)System.Delegate.Combine(this.cl, value);
+                this.saveBefore = (System.ComponentModel.CancelEventHandler)System.Delegate.Combine(this.saveBefore, value);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.cl = (System.ComponentModel.CancelEventHandler)System.Delegate.Remove(this.cl, value);
+                this.saveBefore = (System.ComponentModel.CancelEventHandler)System.Delegate.Remove(this.saveBefore, value);
             }
         }
 
@@ -1276,7 +1276,7 @@ namespace obmeno.ui
 
             // to give chance to override by calling application
             CancelEventArgs oc = new CancelEventArgs();
-            if (cl != null) cl(this, oc);
+            if (saveBefore != null) saveBefore(this, oc);
             if (oc.Cancel) return;
 
             // This runs after SaveBefore, so a handler that changes the price is checked against
