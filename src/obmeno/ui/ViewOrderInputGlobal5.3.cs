@@ -432,19 +432,19 @@ namespace obmeno.ui
 			//##### Setup viewOrderInputCondition
 			if (MTSClientInfo.CurrentFeature.OrderConditionSeperate)
 			{
-				string exe;
+				string exchange;
 				// A configured default exchange takes priority over the exchange currently shown
 				// in the lookup.
 				if (lib.util.Library.isEmpty(defaultExchange))
 				{
-					exe = txtExchange.Text;
+					exchange = txtExchange.Text;
 				}
 				else
 				{
-					exe = defaultExchange;
+					exchange = defaultExchange;
 				}
-				debugOut("Passed to order condition :>" + exe + "<:");
-				viewOrderInputCondition.setupOrderCondition(exe);
+				debugOut("Passed to order condition :>" + exchange + "<:");
+				viewOrderInputCondition.setupOrderCondition(exchange);
 			}
 
 			// Only these three language codes set the notice; for any other language the designer
