@@ -2183,7 +2183,7 @@ namespace obmeno.ui
                 {
                     // Rows are matched on the Keys enum name, for example a modifier combination
                     // as its ToString gives it.
-                    string key = ((Keys)(e.KeyData)).ToString();
+                    string key = e.KeyData.ToString();
                     // The loop does not stop at the first match. Each matching row is applied in
                     // turn, and a later one can overwrite an earlier one or send again.
                     for (int i = 0; i < MTSClientInfo.tableOrderInputShortcut.Rows.Count; i++)

@@ -586,12 +586,12 @@ namespace obmeno.ui
         {
             if (!e.Handled)
             {
-                if (e.KeyData == (Keys)shortcutKeys.Buy)
+                if (e.KeyData == shortcutKeys.Buy)
                 {
                     e.Handled = true;
                     this.btnBuy.PerformClick();
                 }
-                else if (e.KeyData == (Keys)shortcutKeys.Sell)
+                else if (e.KeyData == shortcutKeys.Sell)
                 {
                     e.Handled = true;
                     this.btnSell.PerformClick();
