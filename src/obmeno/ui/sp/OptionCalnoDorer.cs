@@ -474,8 +474,7 @@ namespace obmeno.ui.sp
                 string c_strike = Convert.ToDecimal(this._strike).ToString();
                 this.gridRow.setValue("strike", c_strike);
                 this._pos_p = value;
-                // Concatenating with "" stores null as an empty string rather than null.
-                this.gridRow.setValue("pos_p", "" + value);
+                this.gridRow.setValue("pos_p", value == null ? null : String.Format("{0:#,##0.#####}", value));
             }
         }
         public string open_cont_p
