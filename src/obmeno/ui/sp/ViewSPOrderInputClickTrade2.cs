@@ -1200,7 +1200,7 @@ namespace obmeno.ui.sp
 
 
             //Repeat all prices, Sending multiple orders
-            if (cell != null && getOrderView().mmUtils != null)
+            if (cell != null && (cell.ColIndex == BID_COL || cell.ColIndex == ASK_COL) && getOrderView().mmUtils != null)
             {
 
                 for (int i = 0; i < gridMarketDepth.RowCount; i++)
