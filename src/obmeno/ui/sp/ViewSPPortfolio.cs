@@ -115,12 +115,6 @@ namespace obmeno.ui.sp
             {
                 debugOut("retreive client a/c : " + a_cacc_id);
 
-                DataRow drClntAcc = MTSClientInfo.getClientAccById(a_cacc_id);
-                this.FindForm().Text = this.Text+" - ["+ a_cacc_id + "] <"+drClntAcc["name"]+"> AE:"+ drClntAcc["ae_code"];
-                // The current account is recorded before the fetch. This is also the account that
-                // btnClosePos_Click stamps on the closing order.
-                currentClientAccId = a_cacc_id;
-
                 //get client pos
                 ITradingEngine t = (ITradingEngine)ObjectRepository.getServerService(MTSServiceNames.TradingEngine);
                 // All five tables come back in one call, keyed by relation name. Each one below is
@@ -132,6 +126,13 @@ namespace obmeno.ui.sp
                     , Constant.RelNames.cacc_limits
                     , Constant.RelNames.cacc_product_future_pos
                 });
+
+                DataRow drClntAcc = MTSClientInfo.getClientAccById(a_cacc_id);
+                this.FindForm().Text = this.Text+" - ["+ a_cacc_id + "] <"+drClntAcc["name"]+"> AE:"+ drClntAcc["ae_code"];
+                // The current account is recorded once the fetch has come back, so a failed fetch
+                // keeps the shown account and selecting the new one again retries. This is also
+                // the account that btnClosePos_Click stamps on the closing order.
+                currentClientAccId = a_cacc_id;
 
                 DataTable tClientPos = (DataTable)he[Constant.RelNames.cacc_cash_pos];
                 viewCash.setCash(a_cacc_id, tClientPos);
