@@ -369,9 +369,9 @@ namespace obmeno.ui.mkdata
 						share_sum += 1;
 					}
 
-					// The A/H ratio is a percentage of the H nominal, and throws
-					// DivideByZeroException when LastPrice is 0.
-					new_data_a.AShareNominal = ( ( share_price / share_sum / new_data_h.HShareNominal ) * 100 );
+					// The A/H ratio is a percentage of the H nominal, and stays 0 while LastPrice
+					// is 0.
+					new_data_a.AShareNominal = new_data_h.HShareNominal == 0 ? 0 : ( ( share_price / share_sum / new_data_h.HShareNominal ) * 100 );
 					new_data_a.AShareChg = "";
 					new_data_a.AShareChgPercent = "";
 					new_data_a.AShareTover = "";
