@@ -31,6 +31,7 @@ namespace obmeno.server
 			l_conditions["order_type"] = empty(a_info.order_type);
 			l_conditions["order_cond"] = empty(a_info.order_cond);
 			l_conditions["order_date"] = empty(a_info.date);
+			l_conditions["pns_investor_acc"] = empty(a_info.investor_id);
 			DataTable l_orders = ServerData.select(ServerData.getTable("pns_orders"), l_conditions);
 			l_orders.TableName = "orders";
 			DataTable l_trades = ServerData.getTable("pns_trades").Clone();

@@ -66,5 +66,25 @@ namespace obmeno.Tests
 				l_form.Close();
 			}
 		}
+
+		[Fact]
+		public void pnsOrderEnquiryFindsTheOrdersOfAnInvestor()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.PNSOrderEnquiry");
+			l_form.Show();
+			try
+			{
+				field<UIDateTimePicker>(l_form.view, "txtDate").Value = new System.DateTime(2026, 12, 14);
+				field<TextBox>(l_form.view, "txtInvestor").Text = "INV1002";
+				field<Button>(l_form.view, "btnFind").PerformClick();
+				DataTable l_orders = field<DataTable>(l_form.view, "tableOrder");
+				Assert.Equal(1, l_orders.Rows.Count);
+				Assert.Equal("B000102", l_orders.Rows[0]["bs_order_ref"]);
+			}
+			finally
+			{
+				l_form.Close();
+			}
+		}
 	}
 }

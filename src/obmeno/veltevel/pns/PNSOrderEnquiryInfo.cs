@@ -14,5 +14,6 @@ namespace obmeno.veltevel.pns
 		public string order_type;
 		public string order_cond;
 		public string date;
+		public string investor_id;
 	}
 }

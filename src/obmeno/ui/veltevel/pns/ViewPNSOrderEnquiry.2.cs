@@ -547,6 +547,7 @@ namespace obmeno.ui.veltevel.pns
 			info.order_no=txtBSOrder.Text;
 			info.order_type=txtOrderType.Text;
 			info.product_code=txtStock.Text;
+			info.investor_id=txtInvestor.Text;
 			// Sent as eight zero-padded digits: year, then month, then day.
 			info.date = this.txtDate.Value.ToString("yyyyMMdd");
 			
