@@ -565,7 +565,7 @@ namespace obmeno.ui
 
                             if (GV.is_it_responsive_layout)
                             {
-                                return;
+                                // no bottom docked product view to fill; the charges and the price view refresh below still run
                             }
                             else
                             {
