@@ -133,11 +133,8 @@ namespace obmeno.ui.client.dormelia {
 		#region Dispose
 
 		protected override void Dispose(bool disposing) {
-			if (disposing) {
-				// The nominal price helper is a shared instance, so disposing this form disposes
-				// it for every user of that instance.
-				NominalBidAskPricesHelper.Instance.Dispose();
-			}
+			// The nominal price helper is a shared instance that the other quote forms still use,
+			// so closing this form leaves it alone.
 			base.Dispose(disposing);
 		}
 		#endregion
