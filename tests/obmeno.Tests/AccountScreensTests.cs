@@ -255,5 +255,33 @@ namespace obmeno.Tests
 			Assert.Equal("ISI0042", ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0]["isi_no"]);
 			l_form.Dispose();
 		}
+
+		[Fact]
+		public void welreviaWAccountIsSavedOnTheZeroUSDRebatePlans()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.ClientAccWELREVIA");
+			UIControlFormView l_view = Assert.IsType<obmeno.ui.client.ViewClientAccWELREVIA>(l_form.view);
+			l_view.datasetControl.displayMessageAfterSave = false;
+			lib.data.ParameterRow l_key = new lib.data.ParameterRow();
+			l_key.addParameter("client_acc_id", "C0002");
+			Assert.True(l_view.datasetControl.directOpenDataSet(l_key));
+			object[] l_before = ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0].ItemArray;
+			try
+			{
+				l_view.datasetControl.dataSet.Tables["client_acc"].Rows[0]["client_acc_code"] = "W0002";
+				Assert.True(l_view.datasetControl.saveDataSet());
+				DataRow l_site = ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0];
+				Assert.Equal("0 PLAN", l_site["hkd_e_rebate_plan"]);
+				Assert.Equal("0 PLAN-USD", l_site["usd_e_rebate_plan"]);
+				Assert.Equal("0 PLAN-USD", l_site["usd_ts_rebate_plan"]);
+			}
+			finally
+			{
+				// the other screens' tests read the account as the data files give it
+				ServerData.getTable("client_acc").Select("client_acc_id = 'C0002'")[0]["client_acc_code"] = "C0002";
+				ServerData.getTable("welrevia_client_acc").Select("client_acc_id = 'C0002'")[0].ItemArray = l_before;
+				l_form.Dispose();
+			}
+		}
 	}
 }

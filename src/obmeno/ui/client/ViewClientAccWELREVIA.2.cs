@@ -304,15 +304,15 @@ namespace obmeno.ui.client
                 }
 
                 // H and W accounts are forced onto the zero rebate plans, and this overwrites
-                // whatever was chosen on screen. The USD plan code is written exactly as shown.
+                // whatever was chosen on screen.
                 if (prefix == "H" || prefix == "W")
                 {
                     drBS["hkd_e_rebate_plan"] = "0 PLAN";
                     drBS["hkd_ts_rebate_plan"] = "0 PLAN";
                     drBS["cny_e_rebate_plan"] = "0 PLAN";
                     drBS["cny_ts_rebate_plan"] = "0 PLAN";
-                    drBS["usd_e_rebate_plan"] = "O PLAN-USD";
-                    drBS["usd_ts_rebate_plan"] = "O PLAN-USD";
+                    drBS["usd_e_rebate_plan"] = "0 PLAN-USD";
+                    drBS["usd_ts_rebate_plan"] = "0 PLAN-USD";
                 }
             }
 
