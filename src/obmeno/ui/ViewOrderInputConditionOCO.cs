@@ -101,7 +101,8 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// COUPLED data is "COUPLED|method~main~sub~trigger". MARKET data is "MARKET|trigger|org".
+		/// COUPLED data is "COUPLED|method~main~sub~trigger". MARKET data is "MARKET|trigger|org",
+		/// after a "|" when it follows COUPLED data.
 		/// </summary>
 		public void setCondition(OrderCondition a_cond)
 		{
@@ -124,12 +125,15 @@ namespace obmeno.ui
 				txtCondStop_Sub.Value = Conv.decimalParse (Conv.nvl (cond_each [2], "0"));
 				txtCondStop_Trigger.Value = Conv.decimalParse (Conv.nvl (cond_each [3], "0"));
 			}
-			else if (lib.util.Conv.stringGet(cond, 0) == "MARKET")
+
+			// MARKET stands first, or after the two COUPLED parts
+			int l_market = rbCond_Coupled.Checked ? 2 : 0;
+			if (lib.util.Conv.stringGet(cond, l_market) == "MARKET")
 			{
 				cbCond_Market.Checked = true;
 
-				txtCondTrigger_Market.Value = Conv.decimalParse (cond [1]);
-				txtCondOrg_Market.Value = Conv.decimalParse (cond [2]);
+				txtCondTrigger_Market.Value = Conv.decimalParse (cond [l_market + 1]);
+				txtCondOrg_Market.Value = Conv.decimalParse (cond [l_market + 2]);
 			}
 		}
 
@@ -149,9 +153,8 @@ namespace obmeno.ui
 
 			if (cbCond_Market.Checked == true)
 			{
-				// With both options checked, the parts are concatenated with no separator after
-				// the coupled section.
-				cond.OrderCondCd += "MARKET";
+				// With both options checked, the MARKET part follows the coupled section after a "|".
+				cond.OrderCondCd += (rbCond_Coupled.Checked == true ? "|" : "") + "MARKET";
 				cond.OrderCondCd += "|" + this.txtCondTrigger_Market.Value + "|" + this.txtCondOrg_Market.Value;
 			}
 
