@@ -187,6 +187,41 @@ namespace obmeno.Tests
 			Assert.Single(caccOrders("C0001").Select("product_code = '1101' and bs_flag = 'B' and qty = 200 and price = " + l_price.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
+		/// <summary>The shortcut help of the keyboard order input shows the clear-order-screen key (Escape unless the user set another).</summary>
+		[Fact]
+		public void keyboardOrderInputHelpShowsTheClearScreenKey()
+		{
+			UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.OrderInputVELTEVEL2");
+			string l_shown = null;
+			Timer l_user = new Timer();
+			l_user.Interval = 200;
+			l_user.Tick += delegate
+			{
+				foreach (Form l_open in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), f => f.Modal && f.Visible)))
+				{
+					Control[] l_key = l_open.Controls.Find("keyClearScreen", true);
+					if (l_key.Length > 0)
+					{
+						l_shown = l_key[0].Text;
+						l_open.Close();
+					}
+				}
+			};
+			try
+			{
+				l_form.Show();
+				Application.DoEvents();
+				l_user.Start();
+				((Button)l_form.view.Controls.Find("btnShortcutHelp", true)[0]).PerformClick();
+				Assert.Equal(new KeysConverter().ConvertToString(Keys.Escape), l_shown);
+			}
+			finally
+			{
+				l_user.Dispose();
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>An order without a quantity is refused by the screen with its message and does not reach the engine.</summary>
 		[Theory]
 		[InlineData("MTS.OrderInputGlobal", "HKEX", "00700", 368.2)]

@@ -58,7 +58,7 @@ namespace obmeno.ui
 		}
 
 		/// <summary>
-		/// a_keys must not be null, because it is stored and read at once. The five key edits and
+		/// a_keys must not be null, because it is stored and read at once. The six key edits and
 		/// two text boxes are filled from it.
 		/// </summary>
 		public void setShortcutKeys(OrderInputShortcutKeys a_keys)
@@ -71,6 +71,7 @@ namespace obmeno.ui
 			this.keyCancelOrder.setKey(this.shortcutKeys.OrderCancel);
 			this.keyUpdateOrder.setKey(this.shortcutKeys.OrderUpdate);
 			this.keyEnquireOrder.setKey(this.shortcutKeys.OrderEnquire);
+			this.keyClearScreen.setKey(this.shortcutKeys.ClearScreen);
 
 			this.txtKeyClientPortfolio.Text = this.shortcutKeys.ClientPortfolio.ToString();
 			this.txtKeyActiveClientList.Text = this.shortcutKeys.ActiveClientList.ToString();
