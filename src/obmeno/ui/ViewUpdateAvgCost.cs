@@ -61,7 +61,7 @@ namespace obmeno.ui
             
             // The report flags are read from system parameters each time, so a copied record takes
             // the current defaults rather than the values of its source.
-            txtRealUnreal.Text = sysparamList.getParamTypeFlagVal(SysParamConstant.GF_PARAM_TYPE_CLIENT_POSITION_RPT, SysParamConstant.GF_PARAM_TYPE_REAL_UNREAL_PL);
+            txtRealUnreal.Text = sysparamList.getParamTypeFlagVal(SysParamConstant.GF_PARAM_TYPE_CLIENT_POSITION_RPT, SysParamConstant.GF_PARAM_CODE_REAL_UNREAL_PL);
             txtDisplayFxPosition.Text = sysparamList.getParamTypeFlagVal(SysParamConstant.GF_PARAM_TYPE_CLIENT_POSITION_RPT, SysParamConstant.GF_PARAM_CODE_SHOW_HIDE_FXPOSITION);
         }
 
