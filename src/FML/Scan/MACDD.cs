@@ -29,6 +29,7 @@ namespace FML.Scan
 <Parameter Name = ""SHORT"" Type=""int"" Caption=""短周期"" DecimalPlace=""0""/>
 <Parameter Name = ""M"" Type=""int"" Caption=""M"" DecimalPlace=""0""/>
 </Parameters>");
+    this.ParametersXMLDoc = Doc;
 }
 
         public override FormulaPackage Run(IDataProvider DP)
