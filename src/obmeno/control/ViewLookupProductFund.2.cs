@@ -243,8 +243,8 @@ namespace obmeno.control
     }
 
     /// <summary>
-    /// On OK the combo is reloaded for the fund house, and the account's trading group is read from
-    /// it before the tree is refreshed.
+    /// Before the dialog is shown the combo is set to the fund house, and the account's trading group
+    /// is read from it before the tree is refreshed.
     /// </summary>
     public DataRow showLookup(IWin32Window a_control, string a_fund_house_code, string a_client_acc_id)
     {
@@ -257,6 +257,11 @@ namespace obmeno.control
         setFundHouse(a_fund_house_code);
 
       }
+      // hardcoding for exchange dependent on account
+      txtExchange.setData(a_fund_house_code);
+      txtExchange.Text = a_fund_house_code;
+      cacc_trading_group = txtExchange.getData(a_client_acc_id, "TRADING_GROUP");
+      refreshExchangeTree(a_fund_house_code);
       
       ViewLookupShell m_shell_form = new ViewLookupShell();
       m_shell_form.showView(a_control, this);
@@ -264,12 +269,6 @@ namespace obmeno.control
       if (DialogResult.OK == m_shell_form.DialogResult)
       {
         this.debugOut("OK");
-        // hardcoding for exchange dependent on account
-        txtExchange.setData(a_fund_house_code);
-        txtExchange.Text = a_fund_house_code;
-        cacc_trading_group = txtExchange.getData(a_client_acc_id, "TRADING_GROUP");
-        refreshExchangeTree(a_fund_house_code);
-
         return m_selectedRows.Count > 0 ? (DataRow)m_selectedRows[0] : null;
       }
       else
