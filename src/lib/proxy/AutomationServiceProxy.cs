@@ -33,6 +33,7 @@ namespace lib.proxy
 
 		public override void setSecureServiceImpl(string a_service_name)
 		{
+			service = (AutomationServiceProxy)instance;
 		}
 		/// <summary>
 		/// Argument order is site, user, lang, from, to, all; Convert.ToDateTime and

@@ -34,6 +34,7 @@ namespace lib.proxy
 
 		public override void setSecureServiceImpl(string a_service_name)
 		{
+			service = (FiniEngineProxy)instance;
 		}
 		/// <summary>
 		/// Element 0 is passed on as a plain Object, so its type is checked only by FiniEngine;
