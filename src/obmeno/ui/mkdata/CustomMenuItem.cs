@@ -112,8 +112,9 @@ namespace obmeno.ui.mkdata
                 backBrush = new System.Drawing.SolidBrush(_BackColor);
             }
             e.Graphics.FillRectangle(backBrush, e.Bounds);
-            // Text starts 20px in, leaving room on the left of the item.
-            e.Graphics.DrawString(this.Text, _font, textBrush, e.Bounds.X + 20, e.Bounds.Y + 2, StringFormat.GenericTypographic);
+            // Text starts 20px in, leaving room on the left of the item. The dark text shows on the
+            // highlight colour; on the dark BackColor it is drawn in white.
+            e.Graphics.DrawString(this.Text, _font, this.Checked ? textBrush : System.Drawing.Brushes.White, e.Bounds.X + 20, e.Bounds.Y + 2, StringFormat.GenericTypographic);
         }
     }
 }
