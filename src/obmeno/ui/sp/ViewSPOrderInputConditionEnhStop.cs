@@ -118,10 +118,11 @@ namespace obmeno.ui.sp
         public void setFields(DataRow a_row,OrderCondition a_cond)
         {
          
+            // The side goes first: its change loads the live quote as the stop, which the saved
+            // stop price then replaces.
+            this.rbBuy.Checked = a_cond.Bullish;
+            this.rbSell.Checked = !a_cond.Bullish;
             this.txtStop.Value = a_cond.StopPrice;
-            // Buy is chosen when BID_TICK_BG_COLOR is zero or more, and sell otherwise.
-            this.rbBuy.Checked = (this.productInfoRow[obmeno.SPProductInfoTable.BID_TICK_BG_COLOR].ToInt() >= 0);
-            this.rbSell.Checked = !this.rbBuy.Checked;
             this.txtTolar.Value = a_cond.TrailingStop;
             this.cbTrailingStop.Checked = a_cond.Tolarance;
         }

@@ -104,11 +104,12 @@ namespace obmeno.ui.sp
 
         public void setFields( DataRow a_row,OrderCondition a_cond)
         {
-            this.txtStop.Value = a_cond.StopPrice;
             this.txtOcoPrice.Value = a_cond.ConditionPrice;
-            // The side comes from the product's BID_TICK_BG_COLOR sign, not from the condition.
-            this.rbBuy.Checked = (this.productInfoRow[obmeno.SPProductInfoTable.BID_TICK_BG_COLOR].ToInt() >= 0);
-            this.rbSell.Checked = !this.rbBuy.Checked;
+            // The side goes first: its change loads the live quote as the stop, which the saved
+            // stop price then replaces.
+            this.rbBuy.Checked = a_cond.Bullish;
+            this.rbSell.Checked = !a_cond.Bullish;
+            this.txtStop.Value = a_cond.StopPrice;
             this.txtTolar.Value = a_cond.TrailingStop;
         }
         public void resetBS()
