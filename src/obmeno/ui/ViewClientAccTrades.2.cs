@@ -257,7 +257,7 @@ namespace obmeno.ui
 
             // Work is skipped while an earlier tick is still busy. Ticks fire on a thread-pool
             // thread, not the UI thread.
-            DebugLib.performance(AutoAcceptChangesBusy, () =>
+            DebugLib.performance(!AutoAcceptChangesBusy, () =>
             {
                 try
                 {
