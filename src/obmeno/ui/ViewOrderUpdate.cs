@@ -133,14 +133,14 @@ namespace obmeno.ui
 
             int l_pricestep = addonInfo.getInstrument(selectedProduct).getPriceIndexIncrement(ConnectionNo, l_prev);
 
-            tbPrice.Text = PriceUtil.incPrice(tbPrice.Text, l_pricestep * (int)shortcutKeys.ShortCutKeyList["PriceUp"] , selectedProduct).ToString();
+            tbPrice.Text = PriceUtil.incPrice(tbPrice.Text, l_pricestep, selectedProduct).ToString();
 
             btConfirm_Click(this, null);
         }
 
         /// <summary>
-        /// Mirror of shortcutFuncPriceUp, stepping the price down by the PriceDown key's value; it
-        /// confirms immediately as well.
+        /// Mirror of shortcutFuncPriceUp, stepping the price down by one price step; it confirms
+        /// immediately as well.
         /// </summary>
         protected virtual void shortcutFuncPriceDown()
         {
@@ -157,7 +157,7 @@ namespace obmeno.ui
             }
 
             int l_pricestep = addonInfo.getInstrument(selectedProduct).getPriceIndexIncrement(ConnectionNo, l_prev);
-            tbPrice.Text = PriceUtil.incPrice(tbPrice.Text, -l_pricestep * (int)shortcutKeys.ShortCutKeyList["PriceDown"], selectedProduct).ToString();
+            tbPrice.Text = PriceUtil.incPrice(tbPrice.Text, -l_pricestep, selectedProduct).ToString();
             btConfirm_Click(this, null);
         }
 
