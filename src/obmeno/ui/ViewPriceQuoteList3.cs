@@ -623,10 +623,9 @@ namespace obmeno.ui
 
         public void setResgisterProductLimit(int a_max_count)
         {
-            // The value is set before the maximum, so it can briefly exceed the old maximum; the
-            // control's own checks on Value decide whether that is accepted.
-            this.numRegisteredStocks.Value = (decimal)a_max_count;
+            // The maximum is set before the value, so a limit above the old maximum is accepted.
             this.numRegisteredStocks.Maximum = (decimal)a_max_count;
+            this.numRegisteredStocks.Value = (decimal)a_max_count;
         }
 
         public void setPriceFormat(string a_price_format)
