@@ -152,10 +152,10 @@ namespace obmeno {
             // Sorted by local start so the session after the current one can be found by index.
             _sessions.Sort((x, y) => x.Start.CompareTo(y.Start));
 
-            // Only times of day are compared, so once today's current session has ended the next
-            // session in start order becomes current. Throws if the current session is the last
+            // Once today's current session has ended the next session in start order becomes
+            // current; a session of a later day is kept. Throws if the current session is the last
             // one.
-            if (l_tz_now.TimeOfDay > _currentSession.End.TimeOfDay && l_tz_now.TimeOfDay > _currentSession.Start.TimeOfDay)
+            if (l_tz_now > _currentSession.End && l_tz_now > _currentSession.Start)
             {
                 int l_pointer = _sessions.IndexOf(_currentSession);
                 _currentSession = _sessions[l_pointer + 1];
@@ -163,9 +163,8 @@ namespace obmeno {
         }
 
         /// <summary>
-        /// The argument must be non-null and in UTC. A weekend counts as a holiday only when the
-        /// date also falls in a holiday range; a date in no range makes Single throw and returns
-        /// false, and a date in more than one range also returns false.
+        /// The argument must be non-null and in UTC. A date in a holiday range, or a Saturday or
+        /// Sunday, is a holiday.
         /// </summary>
         public bool IsHoliday(DateTime? a_utc)
         {
@@ -175,7 +174,7 @@ namespace obmeno {
 
             try
             {
-                l_holiday = _holidays.Single(kv => kv.Key <= l_tz_now.Date && kv.Value >= l_tz_now.Date);
+                l_holiday = _holidays.FirstOrDefault(kv => kv.Key <= l_tz_now.Date && kv.Value >= l_tz_now.Date);
 
                 if (l_holiday.Key <= l_tz_now.Date && l_holiday.Value >= l_tz_now.Date)
                     return true;
