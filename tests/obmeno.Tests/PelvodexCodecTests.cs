@@ -56,6 +56,12 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void compactQuantityOfASmallQuantityReadsBackAsThatQuantity()
+		{
+			Assert.Equal(500L, PriceFeedPelvodex.qtyFromKMB((int)PriceFeedPelvodex.qtyToKMB(500)));
+		}
+
+		[Fact]
 		public void retransmissionLinkConnectsToItsGatewayAndKeepsItAlive()
 		{
 			TcpListener l_gateway = new TcpListener(IPAddress.Loopback, 0);

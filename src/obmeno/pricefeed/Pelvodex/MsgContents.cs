@@ -276,11 +276,11 @@ namespace obmeno.pricefeed.Pelvodex
         /// </summary>
         public static int qtyToKMB(long quantity)
         {
-            // Quantities under 6,553,500 are written raw with top byte 0x64, e.g. 500 becomes
-            // 0x640001F4.
+            // Quantities under 6,553,500 are written raw with top byte 0, e.g. 500 becomes
+            // 0x000001F4.
             if (quantity / 100 < 0xFFFF)
             {
-                return ((int)quantity) | (0x64 << 24);
+                return ((int)quantity);
             }
             else if (quantity / 100 / 1024 < 0xFFFF)
             {
@@ -293,9 +293,9 @@ namespace obmeno.pricefeed.Pelvodex
                 // The step count is ceil(log2(quantity * 100 / 0xFFFF)) / 5 in integer division,
                 // so each step is a shift of 5 bits.
                 var steps = (int)(Math.Ceiling(Math.Log(((double)((double)quantity * (double)100) / ((double)0xFFFF)), 2)) / 5);
-                // The tag is 6 plus the step count, which matches the (magnify & 0x0F) - 6 shift
-                // used when decoding.
-                return ((int)(quantity >> (steps * 5))) | (((0x06 + steps) & 0xFF) << 24);
+                // The tag is 0x66 plus the step count, which matches the (magnify & 0x0F) - 6
+                // shift used when decoding.
+                return ((int)(quantity >> (steps * 5))) | (((0x66 + steps) & 0xFF) << 24);
             }
         }
     }
