@@ -62,6 +62,19 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void binaryMessageReadsBackTheHeaderAndPartsItsWriterEncodes()
+		{
+			BinMessage l_msg = new BinMessage(100u);
+			l_msg.addBodyPart(new MsgBodyPart((ushort)4, (object)7u));
+			l_msg.itemCode = 42;
+			l_msg.msgType = 1;
+			BinMessage l_read = new BinMessage(l_msg.toByte());
+			Assert.Equal(42UL, l_read.itemCode);
+			Assert.Equal((byte)1, l_read.msgType);
+			Assert.Equal(7u, ((UIntContent)l_read.msgBody[0].msgCont).uintData);
+		}
+
+		[Fact]
 		public void retransmissionLinkConnectsToItsGatewayAndKeepsItAlive()
 		{
 			TcpListener l_gateway = new TcpListener(IPAddress.Loopback, 0);

@@ -264,20 +264,21 @@ namespace obmeno.pricefeed.Pelvodex
         /// </summary>
         public void loadFromByteArray(byte[] a_data)
         {
-            int l_offset = 0;
+            int l_offset = sizeof(ushort);
 
             setByteLimit(System.Convert.ToUInt32(a_data.Length));
             _msgLen = System.Convert.ToUInt16(a_data.Length);
 
-            // The item code is read from offset 0, the type from offset 8, the count from offsets
-            // 9 and 10, and parts start at offset 11. Each too-short input returns early and
-            // leaves the earlier fields and the body as they were.
+            // The two-byte length written by getMessageHeader is skipped: the item code is read
+            // from offset 2, the type from offset 10, the count from offsets 11 and 12, and parts
+            // start at offset 13. Each too-short input returns early and leaves the earlier fields
+            // and the body as they were.
             if (l_offset < 0 || l_offset + sizeof(ulong) > a_data.Length)
                 return;
 
             _itemCode = System.BitConverter.ToUInt64(a_data, l_offset);
 
-            l_offset = sizeof(ulong);
+            l_offset += sizeof(ulong);
 
             if (l_offset < 0 || l_offset >= a_data.Length)
                 return;
@@ -303,9 +304,10 @@ namespace obmeno.pricefeed.Pelvodex
             while (l_count > 0 && l_offset < a_data.Length)
             {
                 MsgBodyPart l_msg_part = new MsgBodyPart();
-                // Each part receives a copy of all the remaining bytes from its offset onward, not
-                // just its own slice.
-                l_msg_part.loadFromByteArray(a_data.Skip(l_offset).ToArray());
+                // The part's two-byte tag selects its content type; the content receives a copy of
+                // all the remaining bytes after the tag, not just its own slice.
+                l_msg_part.tagID = System.BitConverter.ToUInt16(a_data, l_offset);
+                l_msg_part.loadFromByteArray(a_data.Skip(l_offset + sizeof(ushort)).ToArray());
 
 
                 _msgBody.Add(l_msg_part);
