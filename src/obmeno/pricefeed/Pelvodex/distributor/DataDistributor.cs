@@ -234,7 +234,10 @@ namespace obmeno.pricefeed.Pelvodex.distributor
 		{
 			base.startDistributor();
 
-			// The heartbeat timer is started only after the base distributor has started.
+			// The heartbeat timer is made and started only after the base distributor has started;
+			// its interval is read from sourceId and serverId as they stand here.
+			this.heartbeatTimer = new TimerProcess(new KODataDisHeartbeatTimer(this));
+			this.heartbeatTimer.autoReset = true;
 			this.heartbeatTimer.start();	// Heart Beat
 		}
 
