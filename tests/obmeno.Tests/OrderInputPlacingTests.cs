@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using lib.exception;
@@ -197,7 +198,7 @@ namespace obmeno.Tests
 			l_user.Interval = 200;
 			l_user.Tick += delegate
 			{
-				foreach (Form l_open in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), f => f.Modal && f.Visible)))
+				foreach (Form l_open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
 				{
 					Control[] l_key = l_open.Controls.Find("keyClearScreen", true);
 					if (l_key.Length > 0)
