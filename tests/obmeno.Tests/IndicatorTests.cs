@@ -81,6 +81,19 @@ namespace obmeno.Tests
 		}
 
 		/// <summary>
+		/// The MACD and ADX cross scans read the bar before each bar; on a range that starts at the
+		/// first bar they start from the second.
+		/// </summary>
+		[Fact]
+		public void crossScansRunOnARangeFromTheFirstBar()
+		{
+			Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0 }, (double[])run(new FML.Scan.MACDD(), "SHORT", "2", "LONG", "4", "M", "2").RetValue);
+			Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0 }, (double[])run(new FML.Scan.MACDU(), "SHORT", "3", "LONG", "6", "M", "2").RetValue);
+			Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0 }, (double[])run(new FML.Scan.ADXU(), "N", "20", "M", "2").RetValue);
+			Assert.Equal(new double[12], (double[])run(new FML.Scan.ADXD(), "N", "20", "M", "2").RetValue);
+		}
+
+		/// <summary>
 		/// Closes 10, 11, 12, 11, 10, 10.5, 12 turn by 5 % at 12 and at 10: the zigzag joins 10, 12, 10
 		/// and the last close by straight lines.
 		/// </summary>

@@ -31,11 +31,11 @@ namespace FML.Scan
 
         public override FormulaPackage Run(IDataProvider DP)
         {
-            int Start = DP.StartOffset;
+            int Start = System.Math.Max(DP.StartOffset, 1);
             int End = DP.EndOffset;
             int N = (int)this.N;
             int M = (int)this.M;
-            // Sized to End; reads Start-1, so StartOffset must be at least 1.
+            // Sized to End; reads Start-1, so Start is bar 1 or later.
             double[] ADXD = new double[End];
             double[] DX = new double[End];
             double[] ADX = new double[End];

@@ -44,9 +44,9 @@ namespace FML.Scan
             double[] DIF = new double[End];
             double[] DEA = new double[End];
             double[] MACD = new double[End];
-            // Seeded from CLOSE[0]; the first loop reads DIF[i-1], needing Start >= 1.
+            // Seeded from CLOSE[0]; the first loop reads DIF[i-1], so it starts at bar 1 or later.
             DIF[0] = DP.CLOSE[0];
-            for (int i = Start; i < End; i++)
+            for (int i = System.Math.Max(Start, 1); i < End; i++)
             {
                 // SHORT-period smoothing is applied only while i < LONG.
                 if (LONG>i)
@@ -92,9 +92,9 @@ namespace FML.Scan
             }
             for (int i = LONG+1; i < End; i++)
             {
-                // Rewritten on each pass; touches Start-1, so Start must be at least 1.
+                // Rewritten on each pass; also touches the bar before Start, when there is one.
                 MACDD[Start] = 0;
-                MACDD[Start - 1] = 0;
+                MACDD[System.Math.Max(Start - 1, 0)] = 0;
                 if (MACD[i] < 0 && MACD[i - 1] >= 0)
                 {
                     MACDD[i] = 1;

@@ -44,9 +44,9 @@ namespace FML.Scan
             double[] DIF = new double[End];
             double[] DEA = new double[End];
             double[] MACD = new double[End];
-            // Seeded from CLOSE[0]; the warm-up loop reads DIF[i-1], so Start must be at least 1.
+            // Seeded from CLOSE[0]; the warm-up loop reads DIF[i-1], so it starts at bar 1 or later.
             DIF[0] = DP.CLOSE[0];
-            for (int i = Start; i < End; i++)
+            for (int i = System.Math.Max(Start, 1); i < End; i++)
             {
                 // The warm-up applies SHORT-period smoothing only while i < LONG.
                 if (LONG>i)
@@ -92,9 +92,9 @@ namespace FML.Scan
             }
             for (int i = LONG+1; i < End; i++)
             {
-                // These writes run every iteration and touch Start-1, so Start must be at least 1.
+                // These writes run every iteration and also touch the bar before Start, when there is one.
                 MACDU[Start] = 0;
-                MACDU[Start - 1] = 0;
+                MACDU[System.Math.Max(Start - 1, 0)] = 0;
                 if (MACD[i] > 0 && MACD[i - 1] <= 0)
                 {
                     MACDU[i] = 1;
