@@ -72,6 +72,12 @@ namespace obmeno.Tests
 			Assert.Equal(42UL, l_read.itemCode);
 			Assert.Equal((byte)1, l_read.msgType);
 			Assert.Equal(7u, ((UIntContent)l_read.msgBody[0].msgCont).uintData);
+
+			BinMessage l_made = new BinMessage("0005.HK", (byte)2, new MsgBodyPart((ushort)4, (object)9u));
+			BinMessage l_madeRead = new BinMessage(l_made.toByte());
+			Assert.Equal("0005.HK", l_made.prodID);
+			Assert.Equal((byte)2, l_madeRead.msgType);
+			Assert.Equal(9u, ((UIntContent)l_madeRead.msgBody[0].msgCont).uintData);
 		}
 
 		[Fact]

@@ -42,6 +42,7 @@ namespace obmeno.pricefeed.Pelvodex
         public BinMessage(string a_prod, byte a_type, MsgBodyPart a_part)
         {
             _msgBody = new List<MsgBodyPart>();
+            setByteLimit(ushort.MaxValue);
             addBodyPart(a_prod, a_type, a_part);
         }
 
