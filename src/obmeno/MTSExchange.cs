@@ -342,9 +342,8 @@ namespace obmeno {
             private SessionDef Definition;
 
             /// <summary>
-            /// The date argument is used as a local date. The UTC times do not use the definition's
-            /// time zone: they come from the first system zone in daylight saving, or a fixed
-            /// 8-hour offset.
+            /// The date argument is used as a local date; the UTC times come from the definition's
+            /// time zone.
             /// </summary>
             public Session(SessionDef a_def, DateTime a_utc)
             {
@@ -354,40 +353,12 @@ namespace obmeno {
                 Start = l_tz_now.Date.Add(a_def.StartTime);
                 End = l_tz_now.Date.Add(a_def.EndTime);
 
-                if (TimeZone.CurrentTimeZone.IsDaylightSavingTime(Start))
-                {
-                    foreach (TimeZoneInfo zoneInfo in TimeZoneInfo.GetSystemTimeZones())
-                    {
-                        if (zoneInfo.IsDaylightSavingTime(Start))
-                        {
-                            double hours;
-                            if (zoneInfo.BaseUtcOffset.Hours == 0)
-                            {
-                                hours = zoneInfo.GetUtcOffset(Start).TotalHours;
-                            }
-                            else
-                                hours = zoneInfo.BaseUtcOffset.Hours;
-
-                            UtcStart = Start.Date.Add(a_def.StartTime).AddHours(-hours);
-                            UtcEnd = End.Date.Add(a_def.EndTime).AddHours(-hours);
-                            return;
-                        }
-                    }
-                    // Reached only when no system zone is in daylight saving at Start; e.g. start
-                    // 09:30 gives 01:30 UTC.
-                    UtcStart = Start.Date.AddHours(-8 + a_def.StartTime.TotalHours);
-                    UtcEnd = End.Date.AddHours(-8 + a_def.EndTime.TotalHours);
-                }
-                else
-                {
-                    // A fixed 8-hour offset: local 09:30 becomes 01:30 UTC.
-                    UtcStart = Start.Date.Add(a_def.StartTime).AddHours(-8);
-                    UtcEnd = End.Date.Add(a_def.EndTime).AddHours(-8);
-                }
+                UtcStart = TimeZoneInfo.ConvertTimeToUtc(Start, a_def.TzInfo);
+                UtcEnd = TimeZoneInfo.ConvertTimeToUtc(End, a_def.TzInfo);
             }
 
             /// <summary>
-            /// Used by CreateSessions; UTC times come from the definition's own time zone, unlike
+            /// Used by CreateSessions; UTC times come from the definition's own time zone, as in
             /// the public constructor.
             /// </summary>
             private Session(SessionDef a_def, DateTime a_start, DateTime a_end)
