@@ -22,7 +22,7 @@ namespace obmeno.Tests
 			return null;
 		}
 
-		/// <summary>A deposit filed on Cash Movement (WELREVIA) waits on the deposit desk and on its small-amount desk; Approve there books it once, records the approval and the desk lists it no more.</summary>
+		/// <summary>A deposit filed on Cash Movement (WELREVIA) waits on the deposit desk and on its small-amount desk; Approve there books it once, records one remark of the approval and the desk lists it no more.</summary>
 		[Theory]
 		[InlineData("MTS.CashMoveDepositApprovalWELREVIA", "2468")]
 		[InlineData("MTS.CashMoveSmallAmtDepositApprovalWELREVIA", "1357")]
@@ -57,7 +57,7 @@ namespace obmeno.Tests
 				Assert.Equal("", FrameworkFaultsTests.newMessages(l_messages));
 				Assert.Equal("A", l_move["status"]);
 				Assert.Equal(l_before + decimal.Parse(a_amount), l_cash["cash_bal"]);
-				Assert.NotEmpty(ServerData.getTable("extended_infos").Select("fk_id = '" + l_move["id"] + "'"));
+				Assert.Single(ServerData.getTable("extended_infos").Select("fk_id = '" + l_move["id"] + "'"));
 				Assert.Null(listed(l_grid, l_move["id"]));
 			}
 			finally

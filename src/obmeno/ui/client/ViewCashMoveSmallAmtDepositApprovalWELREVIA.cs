@@ -21,7 +21,6 @@ namespace obmeno.ui.client
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			BeforeApprove += new TransactionCancelEventHandler(ViewCashMoveSmallAmtDepositApprovalWELREVIA_BeforeApprove);
 	}
 
 		protected override void initRetreiveCondition(ParameterRow a_param, SqlParameterRow a_sql_param)
