@@ -391,8 +391,8 @@ namespace obmeno.ui.view
 				string cacc_type = ((DataRow) ((DataRowView) e.Row.DataRow)[gridData._ac_data])[
 					C(gridData._ac_data_cacc_type)].ToString().Trim();
 					
-				// A "caccXXX" column is editable only on rows whose account type equals XXX.
-				e.Cancel = e.Column.Key.Substring(4) != cacc_type;
+				// A "cacc_idXXX" column is editable only on rows whose account type equals XXX.
+				e.Cancel = e.Column.Key != "cacc_id" + cacc_type;
 				
 			    if (!e.Cancel)
 			    {
