@@ -51,8 +51,8 @@ namespace obmeno.ui.view
 		}
 
 		/// <summary>
-		/// Sends the applicant's details for a duplicate ID check; any error is swallowed and the
-		/// result is not used.
+		/// Sends the applicant's details for a duplicate ID check and shows the server's message
+		/// when it reports a duplicate; any error is swallowed.
 		/// </summary>
 		private void checkIDDuplicate(object sender, EventArgs e)
 		{
@@ -81,6 +81,10 @@ namespace obmeno.ui.view
                         this.txtIDCard.ValueText, this.txtBirthday.ValueDate, this.txtCellPhone.ValueText,
                         this.txtFixedPhone.ValueText,
                         SessionData.brokerInformation.d1, foe.business.function.BaseFunction.VALIDATE_ID_DUPLICATE);
+				if (!result.rs.ToString().Equals("0"))
+				{
+					MsgBox.ShowError(result.tag4.ToString());
+				}
 			}
 			catch (AppException ex)
 			{
