@@ -335,18 +335,12 @@ namespace obmeno.ui
         private void btnAddRemark_Click(object sender, EventArgs e)
         {
             ///--- add remark
-            DataRow crremark = gridRemark.getFocusedDataRow();
-            // A remark is added only when a remark row already has focus; with an empty grid the
-            // button does nothing.
-            if (crremark != null)
-            {
-                gridRemark.AddRecord();
-                // These fields are filled on the row just added, taking branch, sales rep and a
-                // fresh key from the current form values.
-                gridRemark.GetFocusedDataRow()["branch_code"] = txtBranch.getValueString();
-                gridRemark.GetFocusedDataRow()["sr_code"] = txtSalesSource.getValueString();
-                gridRemark.GetFocusedDataRow()["CUST_RMK_ID"] = tableCRemark.newKeyId();
-            }
+            gridRemark.AddRecord();
+            // These fields are filled on the row just added, taking branch, sales rep and a
+            // fresh key from the current form values.
+            gridRemark.GetFocusedDataRow()["branch_code"] = txtBranch.getValueString();
+            gridRemark.GetFocusedDataRow()["sr_code"] = txtSalesSource.getValueString();
+            gridRemark.GetFocusedDataRow()["CUST_RMK_ID"] = tableCRemark.newKeyId();
         }
         private void btnDeleteRemark_Click(object sender, EventArgs e)
         {
