@@ -416,11 +416,12 @@ namespace obmeno.ui
             txtClientAccId.Text = a_cacc_id;
             toggleRefreshSummaryBtn(true);
             panelGrid.retrieve();
-            // Calls updateTradeTable on the grid's own result table and then points dataTable at
-            // that same table. On the first call dataTable can still be null, which makes Find
-            // throw.
-            updateTradeTable(panelGrid.Data.Tables["Result"]);
-            dataTable = panelGrid.Data.Tables["Result"];
+            // The grid's result table becomes dataTable on the first call, or when it is already
+            // that table; any other result is merged into dataTable by updateTradeTable.
+            if (dataTable != null && dataTable != panelGrid.Data.Tables["Result"])
+                updateTradeTable(panelGrid.Data.Tables["Result"]);
+            else
+                dataTable = panelGrid.Data.Tables["Result"];
             toggleRefreshSummaryBtn(false);
         }
 
