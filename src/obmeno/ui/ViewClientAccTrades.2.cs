@@ -184,7 +184,6 @@ namespace obmeno.ui
                     row.AcceptChanges();
                 }
                 const string regex1 = "(select )|([^,*])";
-                string regex2 = "(" + dataTable.Columns["client_acc_id"].ColumnName + ")|(" + dataTable.Columns["product_id"].ColumnName + ")";
 
                 //performance improvement for large data sets
                 foreach (DataRow row in dataTable.AsEnumerable().Where((DataRow r) => { return r.HasVersion(DataRowVersion.Original); }))
@@ -204,7 +203,7 @@ namespace obmeno.ui
                     // candidate.
                     foreach (DataRow r in 
                         grps.Where((IGrouping<char, DataRow> g) => { return g.Key == 'B'; }).First().Where(
-                            (DataRow r) => { return (r1_expurgated.Contains(r[regex2, DataRowVersion.Current] as string)); }))
+                            (DataRow r) => { return (r1_expurgated.Contains(r["client_acc_id", DataRowVersion.Current] as string) && r1_expurgated.Contains(r["product_id", DataRowVersion.Current] as string)); }))
                     {
                         string r2 = RowHashCode(r, DataRowVersion.Current);
 
