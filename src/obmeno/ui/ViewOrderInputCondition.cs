@@ -178,8 +178,8 @@ namespace obmeno.ui
 			cond.ConditionQtyType = (decimal.Compare(this.txtQty.Value, 0) > 0) ?
 				OrderCondition.QuantityType.NUMERIC : OrderCondition.QuantityType.NONE;
 			cond.MaxUnfilledQty = this.txtMax.Value;
-			// int.Parse throws on an empty or non-numeric max selection.
-			cond.OrderQtyType = (int.Parse(this.txtMax.SelectedValue) > 0) ?
+			// A max selection not yet made (no condition set on the panel) reads as NONE.
+			cond.OrderQtyType = (Conv.toInt(this.txtMax.SelectedValue) > 0) ?
 				OrderCondition.QuantityType.NUMERIC : OrderCondition.QuantityType.NONE;
 
 			cond.OrderCondCode = this.txtCond.SelectedValue;
