@@ -70,8 +70,10 @@ namespace obmeno.ui
         /// </summary>
         protected virtual void shortcutFuncQtyUp()
         {
-            // Double.Parse throws on empty or non-numeric text in any of these boxes.
-            double l_qty = Double.Parse(tbQty.Text);
+            // An empty or non-numeric quantity steps from 0; Double.Parse throws on such text in
+            // the original and minimum boxes.
+            double l_qty;
+            Double.TryParse(tbQty.Text, out l_qty);
             double l_orig_qty = Double.Parse(tbPrevOrdQtyBuy.Text);
             double l_min_qty = Double.Parse(tbPrevOrdMinQty.Text);
 
@@ -94,7 +96,8 @@ namespace obmeno.ui
         /// </summary>
         protected virtual void shortcutFuncQtyDown()
         {
-            double l_qty = Double.Parse(tbQty.Text);
+            double l_qty;
+            Double.TryParse(tbQty.Text, out l_qty);
             double l_min_qty = Double.Parse(tbPrevOrdMinQty.Text);
 
             l_qty = l_qty - 1;
