@@ -229,18 +229,17 @@ public void setCloneUser(string a_from_user, DataSet a_data_set, UIControlFormVi
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // The parent form closes before the confirmation is asked, so cancelling the prompt
-            // still leaves the form closed.
-            this.m_parent_control_form_view.close();
             try
             {
                     MessageFormatter10 l_msg_formatter = new MessageFormatter10();
 
                     int l_result = new UIMessageDialog().showConfirmDialog(obmeno.common.resources.ConstantResourceMessages.MSG_PLEASE_CONFIRM, l_msg_formatter);
-                    // The clone update only runs on an explicit Yes.
+                    // The clone update and the close only run on an explicit Yes, so declining
+                    // the prompt returns to editing.
                     if (l_result == lib.control.ParameterConst.PARAMETER_VALUE_YES)
                     {
                         updateCloneUser();
+                        this.m_parent_control_form_view.close();
                     }
 
                 // Reason codes refresh whether or not the user confirmed.
