@@ -45,6 +45,35 @@ namespace obmeno.Tests
 			}
 		}
 
+		/// <summary>Price Quote List (Solace) while its price server connection is down: the product entered is refused with the error, and once the connection is back the same product is added (it was kept as added without a row and skipped).</summary>
+		[Fact]
+		public void solaceListTakesAProductAgainAfterThePriceServerWasNotReady()
+		{
+			UIFunctionForm l_form = FrameworkFaultsTests.open("MTS.PriceQuoteList3");
+			try
+			{
+				obmeno.pricefeed.solace.SolaceDistributor l_solace = (obmeno.pricefeed.solace.SolaceDistributor)FrameworkFaultsTests.field(l_form.view, "solace");
+				l_solace.disconnect();
+				int l_shown = TestSession.messages.Count;
+				Control l_box = l_form.view.Controls.Find("txtStock", true)[0];
+				l_box.Text = "5";
+				FrameworkFaultsTests.pressKey(l_box, Keys.Return);
+				Assert.True(waitFor(() => TestSession.messages.Count > l_shown), "no error told");
+				Assert.Contains("not ready", TestSession.messages[l_shown]);
+				obmeno.info.MTSSystemFeature l_feature = obmeno.info.OBMENOClientInfo.CurrentFeature;
+				l_solace.cacheConnect(l_feature.Solace_Host, l_feature.Solace_UserName, l_feature.Solace_VPNName, l_feature.Solace_Password);
+				Assert.True(waitFor(() => l_solace.isSolaceReady()), "no connection");
+				l_box.Text = "5";
+				FrameworkFaultsTests.pressKey(l_box, Keys.Return);
+				lib.ui.control.UIGrid2 l_grid = (lib.ui.control.UIGrid2)l_form.view.Controls.Find("grid", true)[0];
+				Assert.True(waitFor(() => l_grid.Rows.Count == 1 && ((obmeno.common.DapforBusinessData.Feeder)l_grid.Rows[0].DataObject).Last > 0), "the product was not added");
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
 		/// <summary>Price Quote Detail (BSMART) of a cheap product two spreads above zero (08001 at 0.10): the bid side lists no price of 0 or below and sizes only at the levels above zero.</summary>
 		[Fact]
 		public void bsmartDetailOfACheapProductBidsAboveZero()

@@ -1911,9 +1911,9 @@ namespace obmeno.ui
 				l_name = l_prod["name"].ToString();
 				l_prevClose = Library.toDouble(l_prod["prev_close"]);
 				l_ps = l_prod["ccy"].ToString();
-				// The id is registered before the Solace wait below, so if that wait throws, the
-				// id stays in registeredStock and the table with no feeder, and a later add of the
-				// same id is skipped.
+				// The id is registered before the Solace wait below; if that wait gives up, the id
+				// and the table row are released before the error is thrown, so the same id can be
+				// added again.
 				registeredStock[a_id] = l_row;
 				tablePQ.Rows.Add(l_row);
 				tablePQ.AcceptChanges();
@@ -1933,6 +1933,8 @@ namespace obmeno.ui
 					if (l_count > 20)
 					{
 						debugOut("Subscription error for Solace not ready after 10 seconds");
+						registeredStock.Remove(a_id);
+						tablePQ.Rows.Remove(l_row);
 						throw new Exception("Subscription error for Price feed server not ready after 10 seconds.");
 					}
 				}
