@@ -471,6 +471,10 @@ namespace obmeno.ui.sp
             }
             set
             {
+                if (this.gridRow == null)
+                {
+                    return;
+                }
                 string c_strike = Convert.ToDecimal(this._strike).ToString();
                 this.gridRow.setValue("strike", c_strike);
                 this._pos_p = value;
