@@ -574,7 +574,7 @@ namespace obmeno.ui
                                 m_host.product_view_bottom.Clear();
                                 m_host.product_view_bottom.TableHeaders.Clear();
                                 m_host.product_view_bottom.GroupTotals.Clear();
-                                m_host.product_view_bottom.DataSource = GV.ipc_products.ds;
+                                m_host.product_view_bottom.DataSource = l_prds.ds;
                                 m_host.product_view_bottom.FilterCondition = ((FluentFilter)m_host.product_view_bottom.FilterCondition.ToString());
 
                                 resetColumn(m_host.product_view_bottom.RootTable.Columns);
