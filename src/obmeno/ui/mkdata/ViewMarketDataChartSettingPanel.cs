@@ -46,7 +46,7 @@ namespace obmeno.ui.mkdata
                     }
                     if (tempControl is UILabel)
                     {
-                        // inputID should look like CA_input1_label1_text or CA_input1_label1_color
+                        // inputID should look like CA_input1_label_1_label, a label's id as getMDChartSettingValue writes it
                         string[] tempStrArr = inputSetting.inputID.Split(new string[] { "_" }, StringSplitOptions.None);
                         if(tempStrArr.Length != 5)
                         {
@@ -62,7 +62,7 @@ namespace obmeno.ui.mkdata
                         {
                             continue;
                         }
-                        if(!tempStrArr[4].Equals("text"))
+                        if(!tempStrArr[4].Equals("label"))
                         {
                             continue;
                         }

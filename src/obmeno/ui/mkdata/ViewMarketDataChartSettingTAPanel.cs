@@ -52,10 +52,10 @@ namespace obmeno.ui.mkdata
                     }
                     if (tempControl is UILabel)
                     {
-                        // inputID should look like CA_TA_input1_label1_text or CA_TA_input1_label1_color
+                        // inputID should look like CA_TA_input1_label1_label
                         string[] tempStrArr = inputSetting.inputID.Split(new string[] { "_" }, StringSplitOptions.None);
                         // Label ids must have five parts: chart, "TA", input, label, kind. Only
-                        // the "text" kind is applied here.
+                        // the "label" kind, as setMDChartSettingValue writes it, is applied here.
                         if(tempStrArr.Length != 5)
                         {
                             continue;
@@ -70,7 +70,7 @@ namespace obmeno.ui.mkdata
                         {
                             continue;
                         }
-                        if(!tempStrArr[4].Equals("text"))
+                        if(!tempStrArr[4].Equals("label"))
                         {
                             continue;
                         }
