@@ -72,6 +72,12 @@ namespace obmeno.Tests
 			Assert.Equal(42UL, l_read.itemCode);
 			Assert.Equal((byte)1, l_read.msgType);
 			Assert.Equal(7u, ((UIntContent)l_read.msgBody[0].msgCont).uintData);
+			Assert.Equal(l_msg.toByte(), l_read.toByte());
+
+			BinMessage l_merged = new BinMessage(22u);
+			l_merged.addBodyPart(new MsgBodyPart((ushort)4, (object)7u));
+			l_merged.mergeBodyPart(new List<MsgBodyPart> { new MsgBodyPart((ushort)4, (object)8u) });
+			Assert.Equal((short)1, BitConverter.ToInt16(l_merged.toByte(), 11));
 
 			BinMessage l_made = new BinMessage("0005.HK", (byte)2, new MsgBodyPart((ushort)4, (object)9u));
 			BinMessage l_madeRead = new BinMessage(l_made.toByte());

@@ -319,23 +319,24 @@ namespace obmeno.pricefeed.Pelvodex
 
         /// <summary>
         /// The layout is bytes 0 and 1 for the total length as a short, bytes 2 to 9 for the item
-        /// code, byte 10 for the type, and bytes 11 and 12 for the number of parts in _msgBody.
+        /// code, byte 10 for the type, and bytes 11 and 12 for the number of parts written.
         /// </summary>
-        byte[] getMessageHeader(int a_len)
+        byte[] getMessageHeader(int a_len, int a_count)
         {
             byte[] l_result = new byte[2 + sizeof(ulong) + sizeof(byte) + sizeof(short)];
             Buffer.BlockCopy(System.BitConverter.GetBytes((short)a_len), 0, l_result, 0, sizeof(short));
             Buffer.BlockCopy(System.BitConverter.GetBytes((ulong)_itemCode), 0, l_result, 2, sizeof(ulong));
             l_result[2 + sizeof(ulong)] = _msgType;
-            Buffer.BlockCopy(System.BitConverter.GetBytes((short)_msgBody.Count), 0, l_result, 2 + sizeof(ulong) + sizeof(byte), sizeof(short));
+            Buffer.BlockCopy(System.BitConverter.GetBytes((short)a_count), 0, l_result, 2 + sizeof(ulong) + sizeof(byte), sizeof(short));
             return l_result;
         }
 
         /// <summary>
-        /// Parts are written in order until the next one would reach the limit; from that point
+        /// Parts are written in order until the next one would pass the limit; from that point
         /// every later part is left out, even a smaller one. For example, with a limit of 30 and
         /// 10-byte parts (2-byte tag plus 8-byte long), the first part gives 23 bytes, the second
-        /// would give 33, and writing stops at 23.
+        /// would give 33, and writing stops at 23. A message read back keeps its length as its
+        /// limit, so it is written again whole.
         /// </summary>
         public byte[][] toByte(bool l_new = true)
         {
@@ -346,7 +347,7 @@ namespace obmeno.pricefeed.Pelvodex
             {
                 int l_body_part_size = _msgBody[i].getByteLength();
 
-                if ((ulong)l_current_size + (ulong)l_body_part_size >= _msgLimit)
+                if ((ulong)l_current_size + (ulong)l_body_part_size > _msgLimit)
                     break;
 
                 l_contents.Add(_msgBody[i].toByte());
@@ -360,8 +361,9 @@ namespace obmeno.pricefeed.Pelvodex
 
             var l_final = new byte[l_current_size];
 
-            // The length field holds the size actually written, header included, not _msgLen.
-            var l_output = getMessageHeader(l_current_size);
+            // The length field holds the size actually written, header included, not _msgLen, and
+            // the count the parts actually written.
+            var l_output = getMessageHeader(l_current_size, l_contents.Count);
             Buffer.BlockCopy(l_output, 0, l_final, 0, l_output.Length);
 
             int l_offset = l_output.Length;
