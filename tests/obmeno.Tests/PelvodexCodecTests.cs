@@ -87,6 +87,15 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void signedPriceReadsWithItsDecimals()
+		{
+			Assert.Equal(12.34m, new SInt(12.34m, (byte)2).getDecValue());
+			Assert.Equal(-12.34m, new SInt(-1234, (byte)2).getDecValue());
+			Assert.Equal(12.34m, new SInt(new byte[] { 0x02, 0x00, 0x04, 0xD2 }).getDecValue());
+			Assert.Equal(-1234m, new SInt(new byte[] { 0xFF, 0xFF, 0xFB, 0x2E }).getDecValue());
+		}
+
+		[Fact]
 		public void retransmissionLinkConnectsToItsGatewayAndKeepsItAlive()
 		{
 			TcpListener l_gateway = new TcpListener(IPAddress.Loopback, 0);

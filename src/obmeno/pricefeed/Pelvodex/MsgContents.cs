@@ -117,12 +117,13 @@ namespace obmeno.pricefeed.Pelvodex
         }
 
         /// <summary>
-        /// Reads the decimal count from the top byte of the stored integer, so it replaces whatever
-        /// decimals a constructor or setter put there.
+        /// Reads the decimal count from the top byte of the stored integer when no constructor or
+        /// setter gave one.
         /// </summary>
         private void getDecimal()
         {
-             _decimals = (byte)(_intData >> 24);
+            if (_decimals == 0)
+                _decimals = (byte)getDecimal(_intData);
         }
 
         // container of contents, later for serialization/deserialization
@@ -145,8 +146,8 @@ namespace obmeno.pricefeed.Pelvodex
                 inti.initial[0] = a_body[3];
                 _intData = BitConverter.ToInt32(inti.initial, 0);
                 // The decimal count comes from the same top byte as the value itself, so values
-                // whose top byte is nonzero carry their scale in band.
-                _decimals = (byte)(_intData >> 24);
+                // whose top byte is 1 to 8 carry their scale in band; a negative value carries none.
+                _decimals = (byte)getDecimal(_intData);
                 _loaded = true;
             }
             else
@@ -210,14 +211,12 @@ namespace obmeno.pricefeed.Pelvodex
 
         public decimal getDecValue()
         {
-            // getDecValue and getDblValue re-read decimals from the top byte first, so a value
-            // built with the int and byte constructor loses that byte count unless it is also
-            // encoded in the top byte.
+            // getDecValue and getDblValue read decimals from the top byte when the value has none.
             this.getDecimal();
 
-            // The whole 32-bit value, including the top byte, is divided, e.g. 1234 with 2
-            // decimals gives 12.34.
-            decimal ret = (decimal)_intData;
+            // A top byte that carries the decimal count is masked off before dividing, e.g.
+            // 0x020004D2 and 1234 with 2 decimals both give 12.34.
+            decimal ret = (decimal)((byte)(_intData >> 24) == _decimals ? _intData & 0xFFFFFF : _intData);
             byte power = _decimals;
             while (power > 0)
             {
@@ -231,7 +230,7 @@ namespace obmeno.pricefeed.Pelvodex
         {
             this.getDecimal();
 
-            double ret = (double)_intData;
+            double ret = (double)((byte)(_intData >> 24) == _decimals ? _intData & 0xFFFFFF : _intData);
             byte power = _decimals;
             while (power > 0)
             {
