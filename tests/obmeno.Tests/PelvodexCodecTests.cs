@@ -96,6 +96,14 @@ namespace obmeno.Tests
 		}
 
 		[Fact]
+		public void breakAndBlankTimesSortAfterOrdinaryTimes()
+		{
+			TmHMS[] l_times = { new TmHMS(TmHMS.BREAK), new TmHMS(9, 30, 0), new TmHMS(TmHMS.BLANK), new TmHMS(16, 0, 0) };
+			Array.Sort(l_times);
+			Assert.Equal(new[] { new TimeSpan(9, 30, 0), new TimeSpan(16, 0, 0), TmHMS.BLANK, TmHMS.BREAK }, Array.ConvertAll(l_times, t => t.theTime));
+		}
+
+		[Fact]
 		public void retransmissionLinkConnectsToItsGatewayAndKeepsItAlive()
 		{
 			TcpListener l_gateway = new TcpListener(IPAddress.Loopback, 0);

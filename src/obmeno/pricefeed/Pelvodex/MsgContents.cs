@@ -565,8 +565,8 @@ namespace obmeno.pricefeed.Pelvodex
         }
 
         /// <summary>
-        /// BREAK and BLANK sort after every ordinary time; two equal sentinels compare as 0. Throws
-        /// if the argument is not a TmHMS.
+        /// BREAK and BLANK sort after every ordinary time, BLANK before BREAK as their hour bytes
+        /// do; two equal sentinels compare as 0. Throws if the argument is not a TmHMS.
         /// </summary>
         public int CompareTo(Object a_obj)
         {
@@ -583,15 +583,17 @@ namespace obmeno.pricefeed.Pelvodex
             {
                 if (inst._theTime == TmHMS.BLANK)
                     return 0;
+                else if (inst._theTime == TmHMS.BREAK)
+                    return -1;
                 else
                     return 1;
             }
             else
             {
                 if (inst._theTime == TmHMS.BLANK)
-                    return 1;
+                    return -1;
                 else if (inst._theTime == TmHMS.BREAK)
-                    return 1;
+                    return -1;
             }
 
 
