@@ -60,6 +60,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
             reader.MessageReceived += new CalnoDorMessageSocketReaderEventHandler(reader_MessageReceived);
             reader.SocketDisconnected += new CalnoDorMessageSocketReaderEventHandler(reader_SocketDisconnected);
             reader.debugLog = true;
+            reader.connect();
             
         }
 
