@@ -47,6 +47,9 @@ namespace obmeno.Tests
 			Assert.Equal(10u, l_spreadsRead.items[1000].sprd);
 			Assert.Equal(5000, l_spreadsRead.items[1000].upper);
 
+			Assert.Equal(new TimeSpan(9, 30, 0), new TmHMS(new TmHMS(9, 30, 0).toByte()).theTime);
+			Assert.Equal(TmHMS.BREAK, new TmHMS(new TmHMS(TmHMS.BREAK).toByte()).theTime);
+
 			OrderBkP l_book = new OrderBkP();
 			l_book.putEntry(new OrdBkEntP(1234, 0, 3, 800));
 			l_book.putEntry(new OrdBkEntP(1233, 1, 1, 200));

@@ -537,18 +537,21 @@ namespace obmeno.pricefeed.Pelvodex
             : base()
         {
             _theTime = new TimeSpan(a_hour, a_min, a_sec);
+            _loaded = true;
         }
 
         public TmHMS(string a_timestamp)
             : base()
         {
             _theTime = DateTime.Parse(a_timestamp).TimeOfDay;
+            _loaded = true;
         }
 
         public TmHMS(TimeSpan a_timesp)
             : base()
         {
             _theTime = a_timesp;
+            _loaded = true;
         }
 
         public TimeSpan theTime
@@ -681,9 +684,8 @@ namespace obmeno.pricefeed.Pelvodex
             if (_loaded)
             {
                 // Only hours, minutes and seconds are written, so days and sub-second parts are
-                // dropped; a sentinel time is written from its own components, not as 0xFE or
-                // 0xFF.
-                time_t.theValue.hour = (byte)this._theTime.Hours;
+                // dropped; a break is written as hour 0xFF, and a blank's own hours give 0xFE.
+                time_t.theValue.hour = this._theTime == TmHMS.BREAK ? BREAK_BYTE : (byte)this._theTime.Hours;
                 time_t.theValue.min = (byte)this._theTime.Minutes;
                 time_t.theValue.sec = (byte)this._theTime.Seconds;
 
@@ -857,7 +859,8 @@ namespace obmeno.pricefeed.Pelvodex
         {
             if (_loaded)
             {
-                time_thm.theValue.hour = (byte)this.theTime.Hours;
+                // A break is written as hour 0xFF, as the reader takes it.
+                time_thm.theValue.hour = this.theTime == TmHM.BREAK ? BREAK_BYTE : (byte)this.theTime.Hours;
                 time_thm.theValue.min = (byte)this.theTime.Minutes;
                 // The two reserved bytes are written as zero.
                 time_thm.theValue.r_1 = 0;
