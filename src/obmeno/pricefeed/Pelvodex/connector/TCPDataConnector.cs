@@ -48,6 +48,7 @@ namespace obmeno.pricefeed.Pelvodex.connector
 			reader.MessageReceived += new DataMessageSocketReaderEventHandler(reader_MessageReceived);
 			reader.SocketDisconnected += new DataMessageSocketReaderEventHandler(reader_SocketDisconnected);
 			reader.debugLog = true;
+			reader.connect();
 
         }
 
