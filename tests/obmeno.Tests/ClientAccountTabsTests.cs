@@ -427,12 +427,37 @@ namespace obmeno.Tests
 				own<Button>(l_view, "btnRefresh").PerformClick();
 				Assert.Equal(3, own<UIDboGrid>(l_view, "gridClientAcc").GetTotalRows());
 
+				own<Button>(l_view, "btSelectAll").PerformClick();
 				own<CheckBox>(l_view, "cbSWTokenActive").Checked = true;
 				own<CheckBox>(l_view, "cbSWTokenAcct10Mask").Checked = true;
 				own<Button>(l_view, "btBatchActive").PerformClick();
 				DataRow[] l_accounts = read("MTS.BatchActivateSWToken", null).Select("original_ae = 'AE01'", "client_acc_id");
 				Assert.Equal(new object[] { true, true, true }, l_accounts.Select(r => r["swtoken_activate"]).ToArray());
 				Assert.Equal("2-10", l_accounts[0]["token_acct_mask"]);
+			}
+			finally
+			{
+				l_form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void batchSwTokenActivationLeavesAnAccountNotTickedInactive()
+		{
+			lib.ui.form.UIFunctionForm l_form = TestSession.mainForm().getFunctionForm("MTS.BatchActivateSWToken");
+			try
+			{
+				l_form.Show();
+				TestSession.answerMessageBoxes();
+				object l_view = l_form.view;
+				own<UITextBox>(l_view, "txtFilterFrom").Text = "AE02";
+				own<Button>(l_view, "btSearchFromAE").PerformClick();
+				own<Button>(l_view, "btnRefresh").PerformClick();
+				Assert.Equal(1, own<UIDboGrid>(l_view, "gridClientAcc").GetTotalRows());
+
+				own<CheckBox>(l_view, "cbSWTokenActive").Checked = true;
+				own<Button>(l_view, "btBatchActive").PerformClick();
+				Assert.Equal(false, read("MTS.BatchActivateSWToken", null).Select("client_acc_id = 'C0003'")[0]["swtoken_activate"]);
 			}
 			finally
 			{

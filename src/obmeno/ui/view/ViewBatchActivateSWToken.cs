@@ -343,9 +343,9 @@ namespace obmeno.ui.view
                     ls_token_acct_mask = "2-12";
                 }
 
-                // Each visited row gets the same activation date, an expiry one year later, and
-                // the chosen mask. Example: activation on 15 Mar gives expiry on 15 Mar of the
-                // next year.
+                // Each row ticked in "action" gets the same activation date, an expiry one year
+                // later, and the chosen mask. Example: activation on 15 Mar gives expiry on 15 Mar
+                // of the next year.
                 for (gridClientAcc.MoveFirst(); !gridClientAcc.IsLastRow(); gridClientAcc.MoveNext())
                 {
                     // Commits any edit already open on the row so the values below start from a
@@ -353,6 +353,10 @@ namespace obmeno.ui.view
                     if (gridClientAcc.IsCurrentRowInEdit())
                     {
                         gridClientAcc.ApplyChanges();
+                    }
+                    if (!true.Equals(gridClientAcc.getSelectedRow()["action"]))
+                    {
+                        continue;
                     }
                     gridClientAcc.SetValue("swtoken_activate", true);
                     gridClientAcc.SetValue("swtoken_activation_date", ssToday);
