@@ -39,8 +39,8 @@ namespace obmeno.ui.client
         }
 
         /// <summary>
-        /// The table is cleared first, and one row is always added even when parsing fails.
-        /// Defaults are a lower bound of 0, an upper bound of long.MaxValue and an alert of 101.
+        /// The table is cleared first, and a row is added only when every box parses; an empty
+        /// upper bound stands for long.MaxValue.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -51,9 +51,8 @@ namespace obmeno.ui.client
                 Int64 _fromMV = 0L;
                 Int64 _toMV = long.MaxValue;
                 Double _alert = 101;
-                // Parsing stops at the first failure and the rest keep their defaults. Example: an
-                // empty lower-bound box makes Convert.ToInt64 throw, so the upper bound and alert
-                // also keep their defaults.
+                // Parsing stops at the first failure, which goes on to the input error below.
+                // Example: an empty lower-bound box makes Convert.ToInt64 throw.
                 try
                 {
                     _fromMV = Convert.ToInt64(this.txtFromMV.Text);
@@ -72,6 +71,7 @@ namespace obmeno.ui.client
                 }
                 catch
                 {
+                    throw;
                 }
 
                 this.dsSetting.product_position_summary_setting.Addproduct_position_summary_settingRow(_fromMV, _toMV, _alert);
@@ -80,8 +80,8 @@ namespace obmeno.ui.client
             }
             catch
             {
-                // Reached only when clearing the table or adding the row throws, since parsing
-                // errors are caught above.
+                // Reached when a box does not parse, or when clearing the table or adding the row
+                // throws.
                 mu.UIMessageBox("明细阈值输入错误！", "证券统一交易系统(SECM Trader)", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
