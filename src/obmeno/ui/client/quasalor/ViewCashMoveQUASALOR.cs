@@ -383,8 +383,8 @@ namespace obmeno.ui.client.quasalor
       }
       else 
       {
-        // The own-account path uses the txtBankAccFrc record. Exceptions go to debugOut, which
-        // discards them, so a failure here is silent.
+        // The own-account path uses the txtBankAccFrc record. An exception, such as no record
+        // selected, is shown to the user.
         try
         {
           string cur_branch = "";
@@ -439,6 +439,7 @@ namespace obmeno.ui.client.quasalor
         catch (Exception exc) 
         {
           debugOut ("Exception="+exc.StackTrace);
+          MsgBox.showInfo(exc.Message);
         }
       }
 
