@@ -99,7 +99,9 @@ namespace obmeno {
                 _holidays.Add(dt_start, dt_end);
             }
 
-            DateTime l_day = l_utc.Date;
+            // Noon of the exchange's own day, in UTC: stepped by whole days it falls on each local
+            // day in turn, as IsHoliday and AddSessionSet read it in the exchange time zone.
+            DateTime l_day = TimeZoneInfo.ConvertTimeToUtc(l_tz_now.Date.AddHours(12), _tzInfo);
 
             // When today is a trading day the first generated session is taken as current;
             // otherwise the first session added on a later non-holiday day becomes current.
@@ -152,10 +154,10 @@ namespace obmeno {
             // Sorted by local start so the session after the current one can be found by index.
             _sessions.Sort((x, y) => x.Start.CompareTo(y.Start));
 
-            // Once today's current session has ended the next session in start order becomes
-            // current; a session of a later day is kept. Throws if the current session is the last
-            // one.
-            if (l_tz_now > _currentSession.End && l_tz_now > _currentSession.Start)
+            // While the current session has ended the next session in start order becomes
+            // current, so every session of today that has ended is passed over; a session of a
+            // later day is kept. Throws if the current session is the last one.
+            while (l_tz_now > _currentSession.End && l_tz_now > _currentSession.Start)
             {
                 int l_pointer = _sessions.IndexOf(_currentSession);
                 _currentSession = _sessions[l_pointer + 1];
