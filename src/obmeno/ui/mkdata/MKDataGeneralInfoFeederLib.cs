@@ -363,9 +363,9 @@ namespace obmeno.ui.mkdata
         {
             get
             {
-                // When the safety check rejects _ma10, the column shows 50 rather than 0 or a
-                // dash.
-                Decimal d = 50;
+                // When the safety check rejects _ma10, the column shows 0 with UIDecimal places,
+                // as PE does.
+                Decimal d = 0;
 
                 if (MktData.FloatSafetyCheck(this._ma10))
                     d = this._ma10;
@@ -384,8 +384,8 @@ namespace obmeno.ui.mkdata
         {
             get
             {
-                // MA50 uses the same fallback to 50 as MA10.
-                Decimal d = 50;
+                // MA50 uses the same fallback to 0 as MA10.
+                Decimal d = 0;
                 if (MktData.FloatSafetyCheck(this._ma50))
                     d = this._ma50;
                 return d.ToString("N" + MktData.UIDecimal);
