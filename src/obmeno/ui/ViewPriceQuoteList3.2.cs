@@ -1424,10 +1424,8 @@ namespace obmeno.ui
 										l_feeder.Low = Convert.ToDouble(l_data_value);
 										break;
 									case PQField.Turnover:
-										// Turnover is written into the same Volume property, so
-										// whichever of the two fields comes later in the array
-										// decides what the cell shows.
-										l_feeder.Volume = l_data_value;
+										// The list has no turnover column, so turnover is consumed
+										// without effect and the Volume column keeps the volume.
 										break;
 									case PQField.PRODUCT_CONDITION:
 										l_feeder.Market.MarketState = l_data_value;
@@ -1560,7 +1558,6 @@ namespace obmeno.ui
 											l_feeder.Low = Convert.ToDouble(l_data_value);
 											break;
 										case PQField.Turnover:
-											l_feeder.Volume = l_data_value;
 											break;
 										case PQField.PRODUCT_CONDITION:
 											l_feeder.Market.MarketState = l_data_value;
