@@ -179,6 +179,9 @@ namespace obmeno.ui
         #endregion
 
 
+        // Set by sendOrderBefore when it reports a price of zero or less, so that sendOrder stops.
+        private bool keyPassPriceInvalid = false;
+
         /// <summary>
         /// 주문 전송 전 key pass 량과 실제 qty 량의 차이를 보정하기 위해 기존 qty 량보다 적을 경우
         /// diff 한 량으로 pass를 구해 qty 량보다 많도록 한다. 
@@ -233,8 +236,12 @@ namespace obmeno.ui
                         this.numeric_qty.value = qty;    // key pass 략 의도적으로 setting
 
                         // Conditional orders fail further along when the price is zero or less, so
-                        // that case is reported here.
-                        if (price <= 0) m.err(EC.MTS_ERR_INVALID_PRICE); // 기존에 0보다 작은지를 체크하지 않고 전송했는데 조건부는 단가가 작으면 error 가 나도록 backbone 이 되어 있다
+                        // that case is reported here and the send stopped.
+                        if (price <= 0) // 기존에 0보다 작은지를 체크하지 않고 전송했는데 조건부는 단가가 작으면 error 가 나도록 backbone 이 되어 있다
+                        {
+                            m.err(EC.MTS_ERR_INVALID_PRICE);
+                            keyPassPriceInvalid = true;
+                        }
                     }
                 }
             }
@@ -380,14 +387,15 @@ namespace obmeno.ui
                     }
                 }
 
-                // A price of zero or less is only reported when neither branch confirmed an
-                // adjustment.
+                // A price of zero or less is only reported, and the send stopped, when neither
+                // branch confirmed an adjustment.
                 if (!isFixed)
                 {
                     if (price <= 0)
                     {
                         debugOut("가격 : {0}, 세팅할 최소 수량 : {1} ", price, ctrl_qty);
                         m.err(EC.MTS_ERR_INVALID_PRICE);
+                        keyPassPriceInvalid = true;
                     }
                 }
             }
@@ -426,7 +434,9 @@ namespace obmeno.ui
         {
             // Any correction made here changes the controls before the quantity is read and before
             // the second makeInfo call below.
+            keyPassPriceInvalid = false;
             sendOrderBefore(makeInfo());
+            if (keyPassPriceInvalid) return;
 
             int qty;
             // The quantity must parse as an int and be positive; a decimal value fails to parse
