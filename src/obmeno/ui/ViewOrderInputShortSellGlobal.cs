@@ -62,9 +62,9 @@ namespace obmeno.ui
 
     protected override void resetValue()
     {
-      // This dereferences txtExchange.SelectedItem without a null check, so an exchange must
-      // already be selected before resetValue runs.
-      if(isExchangeSupported(txtExchange.SelectedItem.SubItems[1].Text))
+      // With no exchange selected, isExchangeSupported is given no code; it reads the selections
+      // itself.
+      if(isExchangeSupported(txtExchange.SelectedItem == null ? null : txtExchange.SelectedItem.SubItems[1].Text))
       {
         // The "C" row and the Open text are set before base.resetValue(), so the base reset sees
         // the short-sell defaults.
@@ -107,9 +107,9 @@ namespace obmeno.ui
 
     protected override void txtBS_ValueChanged(object sender, EventArgs e)
     {
-      // Like resetValue, this expects an exchange to be selected. Any other case falls through to
+      // Like resetValue, this also runs with no exchange selected. Any other case falls through to
       // the base handler.
-      if(isExchangeSupported(txtExchange.SelectedItem.SubItems[1].Text) && 
+      if(isExchangeSupported(txtExchange.SelectedItem == null ? null : txtExchange.SelectedItem.SubItems[1].Text) && 
         txtBS.Text.Equals(BUY_SELL.Sell[0]))
       {
         if (txtOpenClose.SelectedItem!= null && txtOpenClose.SelectedItem.SubItems[1].Text.Equals("C"))
