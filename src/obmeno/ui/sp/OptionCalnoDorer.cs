@@ -173,11 +173,11 @@ namespace obmeno.ui.sp
                 // ex_assign.
                 if(a_data.getValue(PQField.bid_vol)!=null)
                 {
-                    this.gridRow.setValue("bid_vol_c", this.calcIV_c(a_data.getValue(PQField.bid).ToString()));
+                    this.gridRow.setValue("bid_vol_c", this.calcIV_c(a_data.getValue(PQField.bid)));
                 }
                 if (a_data.getValue(PQField.ask_vol) != null)
                 {
-                    this.gridRow.setValue("ask_vol_c", this.calcIV_c(a_data.getValue(PQField.ask).ToString()));
+                    this.gridRow.setValue("ask_vol_c", this.calcIV_c(a_data.getValue(PQField.ask)));
                 }
 
                 idx_data_add = 1;
@@ -247,11 +247,11 @@ namespace obmeno.ui.sp
                 }
                 if (a_data.getValue(PQField.bid_vol) != null)
                 {
-                    this.gridRow.setValue("bid_vol_p", this.calcIV_p(a_data.getValue(PQField.bid).ToString()));
+                    this.gridRow.setValue("bid_vol_p", this.calcIV_p(a_data.getValue(PQField.bid)));
                 }
                 if (a_data.getValue(PQField.ask_vol) != null)
                 {
-                    this.gridRow.setValue("ask_vol_p", this.calcIV_p(a_data.getValue(PQField.ask).ToString()));
+                    this.gridRow.setValue("ask_vol_p", this.calcIV_p(a_data.getValue(PQField.ask)));
                 }
 
                 idx_data_add = 1;
