@@ -43,12 +43,11 @@ namespace obmeno.ui.sp
         public void setCondition(DSOrders.ordersRow a_row)
         {
             a_row.PROFIT_PRICE = this.txtProfit.Value;
-            // Profit amount is scaled by 10^DEC_IN_PRICE, or by 1 when there are no decimals; for
-            // example, 2 decimals, profit 1.5 and qty 100 gives 100*1.5*100 = 15000.
+            // Profit and loss amounts are scaled by 10^DEC_IN_PRICE, or by 1 when there are no
+            // decimals; for example, 2 decimals, profit 1.5 and qty 100 gives 100*1.5*100 = 15000.
             a_row.PROFIT_AMOUNT = (this.productInfoRow[SPProductInfoTable.DEC_IN_PRICE].ToInt() > 0 ? (decimal)Math.Pow(10, this.productInfoRow[SPProductInfoTable.DEC_IN_PRICE].ToInt()) : 1) * this.txtProfit.Value * a_row.QTY;
             a_row.LOSS_PRICE = this.txtLoss.Value;
-            // Loss amount is not scaled and is cut to an int; for example, 1.25 * 100 gives 125.
-            a_row.LOSS_AMOUNT = (int)(a_row.LOSS_PRICE * a_row.QTY);
+            a_row.LOSS_AMOUNT = (this.productInfoRow[SPProductInfoTable.DEC_IN_PRICE].ToInt() > 0 ? (decimal)Math.Pow(10, this.productInfoRow[SPProductInfoTable.DEC_IN_PRICE].ToInt()) : 1) * a_row.LOSS_PRICE * a_row.QTY;
             a_row.BULLISH = this.rbBuy.Checked;
         }
 
