@@ -1151,7 +1151,7 @@ namespace obmeno.ui
                     this.updateOrder(l_editRow.step_count + 1);
                 }
             }
-            catch (Exception lEx) { }
+            catch (Exception lEx) { ClientLib.errHandle(this, lEx); }
         }
 
         #endregion
@@ -1160,8 +1160,8 @@ namespace obmeno.ui
 
         /// <summary>
         /// Sends the current row's editable fields by ord_id with the caller's step count. Nothing
-        /// is sent when there is no current row or the row is not updatable, and any exception is
-        /// discarded.
+        /// is sent when there is no current row or the row is not updatable, and a failure to build
+        /// or send the update is shown to the user.
         /// </summary>
         private void updateOrder(int a_step_count)
         {            
@@ -1216,13 +1216,13 @@ namespace obmeno.ui
                         new PlaceOrderClientReceiver(this, l_receiver, new obmeno.dialog.DialogWaiting(this), null));
                 }
             }
-            catch (Exception lEx) { }
+            catch (Exception lEx) { ClientLib.errHandle(this, lEx); }
         }
 
         /// <summary>
-        /// Returns null when any argument is null, the row is not updatable, or anything throws;
-        /// a_obj must be a ViewOrders2. a_old_order_row is only null-checked. The step sent is the
-        /// row's step_count + 1.
+        /// Returns null when any argument is null, the row is not updatable, or anything throws (a
+        /// failure is shown to the user); a_obj must be a ViewOrders2. a_old_order_row is only
+        /// null-checked. The step sent is the row's step_count + 1.
         /// </summary>
         public static OrderReturnInfo updateOrder(object a_obj, DataRow a_old_order_row, OrderUpdateInfo a_info)
         {
@@ -1284,7 +1284,7 @@ namespace obmeno.ui
                         l_editRow.step_count + 1);
                 }
             }
-            catch (Exception a_exce) { }
+            catch (Exception a_exce) { ClientLib.errHandle(a_obj, a_exce); }
             return null;
         }
 
