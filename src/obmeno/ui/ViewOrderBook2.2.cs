@@ -171,7 +171,8 @@ namespace obmeno.ui
 
         virtual protected bool isJournalOrder( DSOrders.ordersRow a_order )
         {
-            return false;
+            // The streaming filter already picks the book's orders; subclasses may narrow this.
+            return true;
         }
 
         public override void setMiscSettings(string a_setting)
@@ -197,8 +198,7 @@ namespace obmeno.ui
         private void viewOrder_OrderReceived(object sender, ViewOrders2.OrderEventArgs e)
         {
             // Only the first row of the order's table is checked; setting Cancel rejects the
-            // order, so with the base isJournalOrder returning false every order is rejected
-            // unless a subclass overrides it.
+            // order.
             e.Cancel = !isJournalOrder(e.order.orders[0]);
         }
     }
