@@ -109,6 +109,7 @@ namespace obmeno.ui
             subscribePriceDService(retrieveTrades_lockless);
 
             AutoAcceptChangesTimer           = new System.Timers.Timer();
+            AutoAcceptChangesTimer.SynchronizingObject = this;
             AutoAcceptChangesTimer.Enabled   = true;
             AutoAcceptChangesTimer.Elapsed  += AutoAcceptChangesTimer_Elapsed;
             AutoAcceptChangesTimer.Interval  = GetAutoAcceptChangesInterval();
@@ -254,8 +255,8 @@ namespace obmeno.ui
             if (!NeedAcceptChanges())
                 return;
 
-            // Work is skipped while an earlier tick is still busy. Ticks fire on a thread-pool
-            // thread, not the UI thread.
+            // Work is skipped while an earlier tick is still busy. Ticks are raised on the UI
+            // thread (the timer's SynchronizingObject is this view).
             DebugLib.performance(!AutoAcceptChangesBusy, () =>
             {
                 try
@@ -266,8 +267,8 @@ namespace obmeno.ui
                         return;
                     // Estimates how many rows lie above the current scroll position. For example,
                     // 200 visible rows with the scroll at 30 of a maximum of 120 give a skip of
-                    // 50. A scroll maximum of 0 makes the integer division throw.
-                    int l_rows_skip = (int)decimal.Floor(l_rows*panelGrid.grid.VerticalScroll.Value/panelGrid.grid.VerticalScroll.Maximum);
+                    // 50. With no scroll range (a maximum of 0) no row lies above, so none is skipped.
+                    int l_rows_skip = panelGrid.grid.VerticalScroll.Maximum == 0 ? 0 : (int)decimal.Floor(l_rows*panelGrid.grid.VerticalScroll.Value/panelGrid.grid.VerticalScroll.Maximum);
                     int l_rows_fetch = l_rows - l_rows_skip;
                     if (l_rows_skip >= panelGrid.grid.DataRowCount)
                         return;
@@ -368,7 +369,7 @@ namespace obmeno.ui
         /// Rows already present, matched by the primary key of (floating_pl, amount_pl,
         /// client_acc_id, product_id), are copied over in place and removed from the incoming
         /// table. Only rows with no match are merged in. The loop runs backwards because matched
-        /// rows are deleted as it goes.
+        /// rows are removed as it goes.
         /// </summary>
         private void updateTradeTable(DataTable l_table)
         {
@@ -383,7 +384,7 @@ namespace obmeno.ui
                     // treated as not found and is added as a new row.
                     r["floating_pl"]                        = findRow["floating_pl"]; //never assume otherwise
                     findRow.ItemArray                       = (object[])r.ItemArray.Clone();
-                    r.Delete();
+                    l_table.Rows.Remove(r);
                 }
             }
             if (l_table.Rows.Count > 0)
